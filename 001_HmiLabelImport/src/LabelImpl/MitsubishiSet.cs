@@ -1,0 +1,44 @@
+using Hmi.Core;
+using CsvHelper;
+using CsvHelper.Configuration;
+using static Hmi.LabelImport.LabelOra;
+using Hmi.Project.Devices;
+using Hmi.Project.Var;
+using Hmi.Project.Modules;
+using Hmi.Project.Enumerate;
+
+namespace Hmi.LabelImport.LabelImpl
+{
+  /// <summary>
+  /// Keeps the CSV loading of the FX3U importer but replaces the serial defaults with a network
+  /// address.
+  /// </summary>
+  class MitsubishiSet : Mitsubishi_FX3USet
+  {
+    internal override InportConfigData GetInportConfigData()
+    {
+      var ret = new InportConfigData();
+      //抽象出来的配置文件信息，面向具体的设备，确定具体的协议，应该可以明确PLC的类型
+      ret.NativeConfigInfo.IPAddress = "192.168.1.3:2022";
+      ret.DriverKey = "MCProtocol";
+      ret.ProtocolName = "MCProtocol";
+      return ret;
+    }
+  }
+
+  /// <summary>
+  /// Same connection defaults as MitsubishiSet and Mitsubishi_QSet.
+  /// </summary>
+  class Mitsubishi_Q02HSet : Mitsubishi_FX3USet
+  {
+    internal override InportConfigData GetInportConfigData()
+    {
+      var ret = new InportConfigData();
+      //抽象出来的配置文件信息，面向具体的设备，确定具体的协议，应该可以明确PLC的类型
+      ret.NativeConfigInfo.IPAddress = "192.168.1.3:2022";
+      ret.DriverKey = "MCProtocol";
+      ret.ProtocolName = "MCProtocol";
+      return ret;
+    }
+  }
+}

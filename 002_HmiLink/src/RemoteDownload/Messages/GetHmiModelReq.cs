@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using Hmi.Link.Units;
+using Hmi.Link.Units.Extensions;
+
+namespace Hmi.Link.RemoteDownload.Messages
+{
+	/// <summary>
+	/// 获取HmiModel的请求
+	/// </summary>
+	public class GetHmiModelReq : HmiLinkMessage
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static GetHmiModelReq Creat(HmiLinkMBAP mbap)
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,130 @@
+using Google.Protobuf;
+using Hmi.BaseTool.Extend;
+using Hmi.Link.Interface;
+using System;
+
+namespace Hmi.Link.Units
+{
+    /// <summary>
+    /// 消息格式化默认实现
+    /// </summary>
+    public class DefultMessageFactory:IMessageFactory
+    {
+        /// <summary>
+        /// 创建请求报文
+        /// </summary>
+        /// <param name="functionCode">功能码</param>
+        /// <param name="commandNumber">命令码</param>
+        /// <param name="message">protobuf的封包对象</param>
+        /// <returns>请求报文</returns>
+        public ILinkMessage CreatRequestMessage<T>(byte functionCode, ushort commandNumber, T message) where T : IMessage
+        {
+            // The protobuf body comes after a 7-byte prefix (6 header bytes plus the function
+            // code), but the array is sized with the 10-byte MbapLength.
+            byte[] ProtocolDataUnit = message.ToByteArray();
+
+            // Example: a 20-byte body gives a 30-byte frame. The body fills bytes 7-26, which
+            // leaves bytes 27-29 as zero.
+            byte[] array = new byte[ProtocolDataUnit.Length + LinkConstValue.MbapLength];
+            // The length counts every byte after the first 6. For a 30-byte frame it is 24.
+            uint num = (uint)(array.Length - 6);
+            HmiLinkMBAP mBAP = default(HmiLinkMBAP);
+            mBAP.TransactionId = 0;
+            mBAP.ProtocolVersion = LinkConstValue.Version;
+            mBAP.ProtoMark = LinkConstValue.ProtoMark;
+            mBAP.CommandNumber = commandNumber;
+            // Narrowing to ushort drops the high bits once the frame is past 65541 bytes.
+            mBAP.ByteLength = (ushort)num;
+            byte[] mbapFrame = HmiLinkMBAP.GetMbapFrame(mBAP);
+
+            Array.Copy(mbapFrame, 0, array, 0, mbapFrame.Length);
+
+            // Written after the header copy, so the function code always wins over the length
+            // bytes at offset 6.
+            DataConvertUtility.SetDataBytes((uint)functionCode, array, 6);
+
+            // Must run last so the body overwrites whatever SetDataBytes put beyond byte 6.
+            Array.Copy(ProtocolDataUnit, 0, array, 7, ProtocolDataUnit.Length);
+
+            // Transaction id is always 0, so replies cannot be matched to requests by id.
+            HmiLinkMessage linkMessage = new HmiLinkMessage()
+            {
+                FunctionCode = functionCode,
+                CommandNumber = commandNumber,
+                ProtoVersion=LinkConstValue.Version,
+                TransactionId=default(ushort)
+            };
+            linkMessage.Initialize(array);
+
+            return linkMessage;
+        }
+
+        /// <summary>
+        /// Wraps raw bytes as-is. It reads data[6], so data needs at least 7 bytes, and the command
+        /// number is fixed at 3, the pass-through command.
+        /// </summary>
+        public ILinkMessage CreatTransmissionMessage(byte[] data)
+        {
+            HmiLinkMessage linkMessage = new HmiLinkMessage()
+            {
+                FunctionCode = data[6],
+                CommandNumber = 3,
+                ProtoVersion = LinkConstValue.Version,
+                TransactionId = default(ushort)
+            };
+            linkMessage.Initialize(data);
+
+            return linkMessage;
+        }
+
+        /// <summary>
+        /// 从原始数据流反序列化从机响应的消息
+        /// </summary>
+        /// <param name="messageframe">原始数据流</param>
+        /// <returns>从机响应的消息</returns>
+        public ILinkMessage DeserializeResponseMessage(byte[] messageframe)
+        {
+            // Byte 6 holds the function code; a frame shorter than 7 bytes throws
+            // IndexOutOfRangeException.
+            byte b = messageframe[6];
+
+            // Replies whose function code has its high bit set, other than 128 itself, are turned
+            // into exception responses.
+            if (IsExceptionFunctionCode(b))
+            {
+                SlaveExceptionResponse exceptionResponse = new SlaveExceptionResponse();
+                exceptionResponse.Initialize(messageframe);
+
+                return exceptionResponse;
+            }
+
+            HmiLinkMessage linkMessage = new HmiLinkMessage
+            {
+                FunctionCode = b,
+                ProtoVersion = messageframe[2],
+                CommandNumber = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 4, 0, 2),
+                TransactionId = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 0, 0, 2)
+            };
+            linkMessage.Initialize(messageframe);
+
+            return linkMessage;
+        }
+
+        /// <summary>
+        /// 是否是异常的功能码
+        /// </summary>
+        /// <param name="functionCode">功能码</param>
+        /// <returns>是否异常</returns>
+        private bool IsExceptionFunctionCode(byte functionCode)
+        {
+            // Codes 129..255 count as exceptions; 128 does not. The byte.MaxValue check is always
+            // true for a byte.
+            if (functionCode > 128)
+            {
+                return functionCode <= byte.MaxValue;
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using Hmi.BaseTool.Extend;
+
+namespace Hmi.Link.Units
+{
+    /// <summary>
+    /// Fixed 10-byte frame header. Layout: bytes 0-1 transaction id, byte 2 protocol version, byte
+    /// 3 proto mark, bytes 4-5 command number, bytes 6-9 byte length.
+    /// </summary>
+    public struct HmiLinkMBAP
+    {
+        public ushort TransactionId;
+
+        public byte ProtocolVersion;
+
+        public byte ProtoMark;
+
+        public ushort CommandNumber;
+
+        public uint ByteLength;
+
+        public static HmiLinkMBAP CreatNewByFrame(byte[] messageframe)
+        {
+            // Reads 4 bytes at offset 6 using CDAB word order; the frame must hold at least 10
+            // bytes or these reads run past its end.
+            int valueByByteLength = DataConvertUtility.GetValueByByteLength(messageframe, 6, 0, 4, ByteOrderFormat.BigEndianCDAB, false);
+
+
+            return new HmiLinkMBAP
+            {
+                TransactionId = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 0, 0, 2),
+                ProtocolVersion = messageframe[2],
+                ProtoMark = messageframe[3],
+                CommandNumber = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 4, 0, 2),
+                ByteLength= (uint)valueByByteLength
+            };
+        }
+
+        /// <summary>
+        /// Builds the 10-byte header from the struct; the byte order used is whatever SetDataBytes
+        /// writes by default.
+        /// </summary>
+        public static byte[] GetMbapFrame(HmiLinkMBAP mBAP)
+        {
+            byte[] array = new byte[LinkConstValue.MbapLength];
+            DataConvertUtility.SetDataBytes((uint)mBAP.TransactionId, array, 0);
+            array[2] = mBAP.ProtocolVersion;
+            array[3] = mBAP.ProtoMark;
+            DataConvertUtility.SetDataBytes((uint)mBAP.CommandNumber, array, 4);
+            // This 4-byte length field ends at byte 9; the request factory then writes the
+            // function code at byte 6, overwriting part of it.
+            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, array, 6);
+            return array;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Hmi.UI.IServices;
+using System.Windows.Forms;
+
+namespace Hmi.Core.Services.Images
+{
+    /// <summary>
+    /// Declares no members, so it carries no state or behaviour.
+    /// </summary>
+    public class SysImageServiceImple
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hmi.Core.Tool.Bak
+{
+    /// <summary>
+    /// Empty class.
+    /// </summary>
+    public  class XmlProvider
+    {
+    }
+}

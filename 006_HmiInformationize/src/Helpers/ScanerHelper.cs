@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using Hmi.Service;
+using Hmi.Core;
+using System.Net.NetworkInformation;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.Informationize.Helpers
+{
+    public class ScanerHelper
+    {
+        public ScanerHelper()
+        {
+        }
+
+        /// <summary>
+        /// Creates one shared instance on first use under a lock; the setter skips the lock and may
+        /// replace or clear it, and a later get creates a new one if it is null.
+        /// </summary>
+        public static ScanerHelper Instance
+        {
+            get
+            {
+                object obj = lockobj;
+                ScanerHelper result;
+                lock (obj)
+                {
+                    bool flag = ScanerHelper.instance == null;
+                    if (flag)
+                    {
+                        ScanerHelper.instance = new ScanerHelper();
+                    }
+                    result = ScanerHelper.instance;
+                }
+                return result;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ScanerHelper.instance = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BroadCastInit(EventHandler<BoardRecMessage> viewUsedIPAddr)
+        {
+            // Removing first keeps repeated calls from adding the same handler twice; removing an
+            // absent handler leaves the list unchanged.
+            this.ViewUsedIPAddr = (EventHandler<BoardRecMessage>)Delegate.Remove(this.ViewUsedIPAddr, viewUsedIPAddr);
+            this.ViewUsedIPAddr = (EventHandler<BoardRecMessage>)Delegate.Combine(this.ViewUsedIPAddr, viewUsedIPAddr);
+        }
+
+        /// <summary>
+        /// The null checks make repeated calls do nothing once both managers are gone.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DisposeUdpScan()
+        {
+            bool flag = this.udpServiceManagerNew != null;
+            if (flag)
+            {
+                this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+                this.udpServiceManagerNew.Dispose();
+                this.udpServiceManagerNew = null;
+            }
+            bool flag2 = this.udpServiceManagerOld != null;
+            if (flag2)
+            {
+                this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+                this.udpServiceManagerOld.Dispose();
+                this.udpServiceManagerOld = null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ScanUdpServerNew()
+        {
+            // Requires udpServiceManagerNew to be non-null; remove-then-add subscribes the handler
+            // exactly once.
+            this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+            this.udpServiceManagerNew.ViewUsedIPAddr += this.ViewUsedIPAddr;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SendBroadcastMessageNew()
+        {
+            this.udpServiceManagerNew.BroadcastMessageSendHandle();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DisposeNew()
+        {
+            bool flag = this.udpServiceManagerNew != null;
+            if (flag)
+            {
+                this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+                this.udpServiceManagerNew.Dispose();
+                this.udpServiceManagerNew = null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ScanUdpServerOld()
+        {
+            // Requires udpServiceManagerOld to be non-null; remove-then-add subscribes the handler
+            // exactly once.
+            this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+            this.udpServiceManagerOld.ViewUsedIPAddr += this.ViewUsedIPAddr;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SendBroadcastMessageOld()
+        {
+            this.udpServiceManagerOld.BroadcastMessageSendHandle();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DisposeOld()
+        {
+            bool flag = this.udpServiceManagerOld != null;
+            if (flag)
+            {
+                this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
+                this.udpServiceManagerOld.Dispose();
+                this.udpServiceManagerOld = null;
+            }
+        }
+        private static object lockobj = new object();
+        private static ScanerHelper instance = null;
+        /// <summary>
+        /// The two managers are handled separately; DisposeNew and DisposeOld each clear only their
+        /// own.
+        /// </summary>
+        private UdpServiceManager udpServiceManagerNew;
+        private UdpServiceManager udpServiceManagerOld;
+        /// <summary>
+        /// Same handler list is subscribed to both managers.
+        /// </summary>
+        public EventHandler<BoardRecMessage> ViewUsedIPAddr;
+    }
+}

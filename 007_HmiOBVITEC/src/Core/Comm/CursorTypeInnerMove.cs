@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+namespace Hmi.OBVITEC.Core.Comm
+{
+    /// <summary>
+    /// -1 clears the cursor state back to none.
+    /// </summary>
+    public enum CursorTypeInnerMove
+    {
+        /// <summary>
+        /// 清除状态
+        /// </summary>
+        Nothing = -1,
+
+        /// <summary>
+        /// 左右 箭头
+        /// </summary>
+        LeftRight = 0,
+
+        /// <summary>
+        /// 上下 箭头
+        /// </summary>
+        TopBottom = 1,
+
+        /// <summary>
+        /// 文本行间距
+        /// </summary>
+        Configure = 2
+    }
+}//end namespace

@@ -1,0 +1,34 @@
+namespace Hmi.OBVITEC.View
+{
+    partial class Xaisx_UserControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Xaisx_UserControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.Name = "Xaisx_UserControl";
+            this.Size = new System.Drawing.Size(1197, 21);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,71 @@
+using Hmi.Builder.Compile.CheckerModel;
+using Hmi.Core.Comm;
+using Hmi.Project;
+using Hmi.Project.Modules.Defination.Float;
+using System.Collections.Concurrent;
+using Hmi.Builder.Compile.Extends;
+using Hmi.Builder.Compile.Util;
+using Hmi.Core.Comm.BuildContent;
+using Hmi.Project.Modules.EcmaScripts;
+using Hmi.Project.Modules.FloatLib;
+using Hmi.Project.Units.EcmaScripts;
+using Hmi.Project.Units.Winio;
+using ScriptUnit = Hmi.UI.ScriptUnit;
+
+namespace Hmi.Builder.Compile.CompileCheckHandlers
+{
+    public class MacrosChecker : AbstractHandler
+    {
+        public MacrosChecker(ConcurrentBag<CompileResultMessage> messagelist) : base(messagelist)
+        {
+        }
+
+        public override bool Handle(bool lastresult)
+        {
+            // Routes through CheckCallMacros, which always returns true, so lastresult is dropped
+            // and the result is always a pass.
+            return CheckMacros(lastresult);
+        }
+
+        #region 检查宏的配置信息
+        /// <summary>
+        /// 检查宏
+        /// </summary>
+        /// <param name="lastresult"></param>
+        /// <returns></returns>
+        private bool CheckMacros(bool lastresult)
+        {
+            return CheckCallMacros();
+        }
+
+        /// <summary>
+        /// 检查宏执行
+        /// </summary>
+        /// <returns></returns>
+        private bool CheckCallMacros()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// These helpers return fixed values. CheckLog and IsMacroExist return true, and
+        /// ParpseMacroNameFromLogline returns null.
+        /// </summary>
+        private bool CheckLog(string logPath)
+        {
+            return true;
+        }
+
+        private bool IsMacroExist(string macroName)
+        {
+            return true;
+        }
+
+        private string ParpseMacroNameFromLogline(string line)
+        { 
+            return null;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,39 @@
+using Hmi.Builder.Compile.CheckerModel;
+using Hmi.UI.Set;
+using Hmi.UI.Tool;
+using Hmi.OBVITEC.Core;
+using Hmi.OBVITEC.Core.Selection;
+using Hmi.OBVITEC.Core.Shape;
+using Hmi.Builder.Compile.Util;
+using Hmi.Core.Comm;
+using Hmi.Core.Comm.BuildContent;
+using Hmi.Core.Util.Text;
+using Hmi.Project;
+using Hmi.Project.Modules.Defination.Float;
+using Hmi.Project.Modules.OnlineClient;
+using Hmi.Project.Modules.Units.Recipe;
+using Hmi.Project.Units.Recipe;
+using Hmi.UI.Set.BaseClass;
+
+namespace Hmi.Builder.Compile.CompileCheckHandlers
+{
+    class RecipeTableChecker : AbstractCheracker<Hmi.Units.Component.Recipe.RecipeTableControl>
+    {
+        #region 方法
+        /// <summary>
+        /// This returns default, meaning Result false with no message, for every recipe table
+        /// control.
+        /// </summary>
+        public override SubCheckResult Check(Hmi.Units.Component.Recipe.RecipeTableControl shape)
+        {
+            return default;
+        }
+
+
+        public override void Init()
+        {
+        }
+        #endregion
+
+    }
+}

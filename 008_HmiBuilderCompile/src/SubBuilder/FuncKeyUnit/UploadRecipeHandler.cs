@@ -1,0 +1,144 @@
+namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
+{
+    using Hmi.Builder.Compile.Core;
+    using Hmi.Core;
+    using Hmi.Project;
+    using Hmi.Project.Modules.Module.Control;
+    using Hmi.Project.Modules.Module.Data;
+    using Hmi.Project.Tags;
+    using Hmi.Project.Var;
+    using Hmi.Units.Component.FunctionKey;
+    using Hmi.OBVITEC.Core.Shape;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Xml.Serialization;
+
+    internal class UploadRecipeHandler:SetFuncElement
+    {
+        public override void FuncElementHandle(ParameterFunckey parameterFunckey)
+        {
+            string content = "";
+            if (parameterFunckey.Unit == null) return;
+            // Only the first recipe table is used. If there are no tables, or the unit is another
+            // kind, content stays empty and nothing is appended.
+            if (parameterFunckey.Unit is UpLoadRecipeKeyFunc upLoadRecipeKeyFunc)
+            {
+                List<Hmi.Project.DataTables.RecipeTable> recipeTables = DataModuleControl.CurrentInstance().RecipeConfig.RecipeCTables;
+                List<Hmi.Project.DataTables.RecipeTable> TableContent = recipeTables.FindAll((t) => { return true; });
+
+                if (TableContent.Count > 0)
+                {
+                    List<Hmi.Project.DataTables.RecipeItem> recipeItems = TableContent[0].RecipeContent;
+                    content = GetRecipeListStr(recipeItems);
+                }
+            }
+            string replacePattern = "FunkeyMacroUnionGetRecipes";
+            string iniContext = "";
+
+            string funckeyConfigMacroPath = @"Hmi.Units.Component.FunctionKey/Content/FunkeyMacroUnionGetRecipes.ini";
+            // The macro template is read before the empty check, so a missing template file throws
+            // even when there are no recipes.
+            using (StreamReader Reader = new StreamReader(Path.Combine(CompileContext.WorkSpacepath, funckeyConfigMacroPath), System.Text.Encoding.UTF8))
+            {
+                iniContext = Reader.ReadToEnd();
+            }
+            // An empty recipe list adds nothing at all, rather than a template with the marker
+            // left in it.
+            if (content != string.Empty)
+            {
+                parameterFunckey.SB.Append(ReplaceParaMark(iniContext, content, replacePattern));
+            }
+        }
+
+        private string GetRecipeListStr(List<Hmi.Project.DataTables.RecipeItem> recipeItems)
+        {
+            int index = 1;
+            string str = "";
+            // index is counted up once per item, but it never appears in the output.
+            recipeItems.ForEach((t) =>
+            {
+                string recipeItemNum = "";
+                t.VarInfos.ForEach((p) =>
+                {
+                    DataVarInfo dataVarInfo = p.DataVarInfo;
+                    if (dataVarInfo != null)
+                    {
+                        string realStr = "";
+                        // Maps the attribute code to a type name. Any code of 7 or more that is
+                        // not listed becomes REAL, 3 is INT, 2 is WORD, and anything below 2 is
+                        // BOOL.
+                        if ((int)dataVarInfo.DataVarAttribute >= 7)
+                        {
+                            if ((int)dataVarInfo.DataVarAttribute == 8)
+                            {
+                                realStr = "STRING";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 9)
+                            {
+                                realStr = "CWORD";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 10)
+                            {
+                                realStr = "CDWORD";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 11)
+                            {
+                                realStr = "CDINT";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 12)
+                            {
+                                realStr = "CUDINT";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 13)
+                            {
+                                realStr = "CREAL";
+                            }
+                            else
+                            {
+                                realStr = "REAL";
+                            }
+                        }
+                        else if ((int)dataVarInfo.DataVarAttribute >= 3)
+                        {
+                            if ((int)dataVarInfo.DataVarAttribute == 4)
+                            {
+                                realStr = "DWORD";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 5)
+                            {
+                                realStr = "DINT";
+                            }
+                            else if ((int)dataVarInfo.DataVarAttribute == 6)
+                            {
+                                realStr = "UDINT";
+                            }
+                            else
+                            {
+                                realStr = "INT";
+                            }
+                        }
+                        else if ((int)dataVarInfo.DataVarAttribute == 2)
+                        {
+                            realStr = "WORD";
+                        }
+                        else
+                        {
+                            realStr = "BOOL";
+                        }
+                        // Each entry holds the previous entry of the same item in its fourth
+                        // field, so the string grows with every variable. Example: the first
+                        // variable gives R/2,True,WORD,,1,5; the next one carries that whole text
+                        // inside it.
+                        string tempStr = $"{t.Name}/{(int)dataVarInfo.DataVarAttribute},{t.Save},{realStr},{recipeItemNum},{dataVarInfo.StationNo},{dataVarInfo.VarTagIndex}";
+                        recipeItemNum = tempStr;
+                        str += tempStr + ";";
+                    }
+                });
+                index++;
+            });
+
+            return str;
+        }
+    }
+}

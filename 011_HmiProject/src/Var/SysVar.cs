@@ -1,0 +1,10 @@
+namespace Hmi.Project.Var
+{
+    /// <summary>
+    /// Has no members, so instances carry no data.
+    /// </summary>
+    public class SysVar
+    {
+
+    }
+}

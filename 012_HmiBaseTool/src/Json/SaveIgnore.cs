@@ -1,0 +1,50 @@
+using Newtonsoft.Json;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.BaseTool.Json
+{
+    public class SaveIgnore : JsonConverter
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CanConvert(Type objectType)
+        {
+            return true;
+        }
+
+        public override bool CanRead
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true;
+            }
+        }
+
+        public override bool CanWrite
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SaveIgnore()
+        {
+        }
+    }
+
+}

@@ -1,0 +1,60 @@
+using Hmi.Download.Interface;
+using Hmi.Download.Unit;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.Download.Implement.FileHandleImpl
+{
+	/// <summary>
+	/// Upload handler for a whole folder; every member here returns a fixed result, so callers
+	/// always see success and an empty receive.
+	/// </summary>
+	public class DirUpHandler : IFileHandle
+	{
+		/// <summary>
+		/// Never assigned in this class, so it stays 0 for every instance.
+		/// </summary>
+		public readonly int BlockSize;
+		public readonly byte AckFlag;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool DoHandler(IConnect conMode, object obj, int version = 2)
+		{
+            // Fixed success regardless of the connection, argument or version passed in.
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private bool UploadFile(IConnect conMode, UpDownParameter paramater, int version = 2)
+		{
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private int Receive1_Upload(IConnect conMode, byte[] buffer)
+		{
+			return 0;
+		}
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private byte[] Receive2_UploadV2(IConnect conMode, int Size, int maxBufferLength, out int receiveFileLength)
+		{
+            receiveFileLength = 0;
+            // Returns null with a length of 0, so any caller that reads this buffer must handle
+            // null.
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
+		{
+			return true;
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DirUpHandler()
+			: base()
+		{
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static DirUpHandler()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Hmi.Download.Unit;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.Download.Implement.FileHandleImpl
+{
+	/// <summary>
+	/// Folder upload for version 2; only the storing step differs from file upload.
+	/// </summary>
+	public class TransPorDirUploadHandleV2 : TransPortFileUploadHandleV2
+	{
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		protected override bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
+		{
+            return true;
+        }
+    }
+}

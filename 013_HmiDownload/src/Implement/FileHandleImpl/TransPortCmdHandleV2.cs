@@ -1,0 +1,25 @@
+using Hmi.Download.Interface;
+using Hmi.Download.Unit;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.Download.Implement.FileHandleImpl
+{
+	/// <summary>
+	/// Version 2 command sender over the version 2 base helpers.
+	/// </summary>
+	public class TransPortCmdHandleV2 : TransPortBaseHandleV2
+	{
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool DoHandler(IConnect conMode, object obj, int version = 2)
+		{
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		public bool SentCmd(IConnect conMode, UpDownParameter paramater)
+		{
+			// Reports success without using the connection.
+			return true;
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using Hmi.Download.Implement.FileHandleImpl;
+using Hmi.Download.Implement.FileHandleImpl.Pack;
+using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
+using Hmi.Download.Manage;
+using Hmi.Download.Unit;
+using System.Runtime.CompilerServices;
+
+namespace Hmi.Download.Protocol
+{
+    /// <summary>
+    /// Class RemoteV1.
+    /// </summary>
+    /// <seealso cref="Hmi.Download.Interface.IProtocol" />
+    public class RemoteV1 : Interface.IProtocol
+    {
+        /// <summary>
+        /// Emulates the download.
+        /// </summary>
+        /// <param name="conMode">The con mode.</param>
+        /// <param name="cmdEnum">The command enum.</param>
+        /// <param name="info">The information.</param>
+        /// <param name="pwd">The password.</param>
+        /// <returns>RecUpDownLoad.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RecUpDownLoad CmdDownload(Interface.IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
+        {
+            // Each RemoteV1 operation returns null, so CmdDownload through the manager logs an
+            // error and returns null for this flag.
+            return null;
+        }
+
+        /// <summary>
+        /// Receives the dir up load.
+        /// </summary>
+        /// <param name="conMode">The con mode.</param>
+        /// <param name="targetPath">The target path.</param>
+        /// <param name="sourcePath">The source path.</param>
+        /// <param name="pwd">The password.</param>
+        /// <returns>RecUpDownLoad.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RecUpDownLoad RecDirUpLoad(Interface.IConnect conMode, string targetPath, string sourcePath, string pwd)
+        {
+            // Callers get null back directly, since the manager does not wrap this call.
+            return null;
+        }
+
+        /// <summary>
+        /// Receives the file down load.
+        /// </summary>
+        /// <param name="conMode">The con mode.</param>
+        /// <param name="sourcePath">The source path.</param>
+        /// <param name="targetPath">The target path.</param>
+        /// <param name="mode">The mode.</param>
+        /// <param name="pwd">The password.</param>
+        /// <returns>RecUpDownLoad.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RecUpDownLoad RecFileDownLoad(Interface.IConnect conMode, string sourcePath, string targetPath, string mode, string pwd)
+        {
+            // A null result comes back with no error raised, so callers must check for null before
+            // reading the result.
+            return null;
+        }
+
+        /// <summary>
+        /// Ups the load process default.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="current">The current.</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpLoadProcessDefault(object sender, int current)
+        {
+        }
+
+        /// <summary>
+        /// Receives the file up load.
+        /// </summary>
+        /// <param name="conMode">The con mode.</param>
+        /// <param name="targetPath">The target path.</param>
+        /// <param name="pwd">The password.</param>
+        /// <param name="encryptPwd">The encrypt password.</param>
+        /// <returns>RecUpDownLoad.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RecUpDownLoad RecFileUpLoad(Interface.IConnect conMode, string targetPath, string pwd, string encryptPwd)
+        {
+            // Null is returned without any exception, so a failed remote upload is hard to tell
+            // apart from one that was never tried.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+using WeifenLuo.WinFormsUI.Docking;
+using Newtonsoft.Json;
+using System.Windows.Media.Media3D;
+using Hmi.Project.Var;
+using Newtonsoft.Json.Linq;
+using Hmi.Core;
+using Hmi.BaseTool;
+using Hmi.Core.ComunicationDrivers;
+
+namespace Hmi.UI.DataVarCmds
+{
+    #region Helped struct for basic data var information
+    /// <summary>
+    /// Marked serializable so instances can pass through binary serialization along with the rest
+    /// of the command data.
+    /// </summary>
+    [Serializable]
+    internal struct DeleteInfoHelpStruct
+    {
+        /// <summary>
+        /// Chaining to this() sets every field to its default before the body runs.
+        /// </summary>
+        public DeleteInfoHelpStruct(DataVarInfo dataVarInfo, int vid) : this()
+        {
+        }
+    }
+    #endregion
+}

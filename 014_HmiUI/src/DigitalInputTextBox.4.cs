@@ -1,0 +1,261 @@
+using Hmi.BaseTool;
+using Hmi.Core.Tool;
+using Hmi.Project.Enums;
+using Hmi.UI.UIProject;
+using Hmi.UI.Views;
+using Hmi.OBVITEC.Animation;
+using System;
+using System.Windows.Forms;
+
+namespace Hmi.UI
+{
+    public partial class DigitalInputTextBox : TextBox
+    {
+        /// <summary>
+        /// Checks Text against the active number format and limits. The accepted, reformatted value
+        /// is stored in prevValue. The finally block always writes prevValue back into Text, so the
+        /// box ends up showing the reformatted value on success and the last stored value on
+        /// failure.
+        /// </summary>
+        private void InputVerified()
+        {
+            try
+            {
+                string str = string.Empty;
+                // The octal mode takes precedence over supportType. When isOCT is set, the switch
+                // is skipped entirely and the octal result goes straight into prevValue.
+                if (isOCT)
+                {
+                    prevValue = VerifyHelper.GetOCTValue(Text, 32, true, (int)maxValue);
+                }
+                else
+                {
+                    // For the cases below, a case name is not the input type it checks. For
+                    // example, FLOAT parses as sbyte and DOUBLE as short, and each warning's title
+                    // names the type actually parsed. Keep the GetValue type argument, the casts
+                    // and the title text in step when a case is edited.
+                    switch (supportType)
+                    {
+                        case Hmi.Project.Enums.DigitalTypes.INT8:
+                            str = VerifyHelper.GetBCDValue(Text, 8, true, maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.INT16:
+                            str = VerifyHelper.GetBCDValue(Text, 16, true, maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.INT32:
+                            str = VerifyHelper.GetBCDValue(Text, 32, true, maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.INT64:
+                            str = VerifyHelper.GetBCDValue(Text, 64, true, maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT8:
+                            str = VerifyHelper.GetHexValue(Text, 8, true, (ulong)maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT16:
+                            str = VerifyHelper.GetHexValue(Text, 16, true, (ulong)maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT32:
+                            str = VerifyHelper.GetHexValue(Text, 32, true, (ulong)maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT64:
+                            str = VerifyHelper.GetHexValue(Text, 64, true, (ulong)maxValue);
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.FLOAT:
+                            // dynamic lets one variable hold the parsed integer and then the
+                            // double quotient. The later comparison with minValue and maxValue,
+                            // and the ToString call, bind at runtime to whichever type is stored.
+                            dynamic dynamic1 = 0;
+                            // With decimal places, the parsed whole number is treated as a scaled
+                            // value. For example, 125 with decimalNum 2 becomes 125 / 10^2 = 1.25,
+                            // and "F2" formats it as "1.25".
+                            if (decimalNum > 0)
+                            {
+                                dynamic1 = VerifyHelper.GetValue<sbyte>(Text, (sbyte)maxValue, (sbyte)minValue, decimalNum);
+                                dynamic1 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic1 = VerifyHelper.GetValue<sbyte>((TextBox)this, true, (sbyte)maxValue, (sbyte)minValue);
+                            // This is a second range check on the scaled result, made against the
+                            // uncast minValue and maxValue. Failing it shows the localized range
+                            // warning and throws, so control jumps to the catch and prevValue is
+                            // left unchanged.
+                            if (dynamic1 < minValue || dynamic1 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int8", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                // The exception is used only to reach the shared restore path in
+                                // the catch block. The warning has already been shown by this
+                                // point.
+                                throw new InvalidCastException();
+                            }
+                            // "F" plus decimalNum fixes the number of decimals shown. For example,
+                            // decimalNum 0 gives "F0", which prints 7 as "7", and decimalNum 3
+                            // gives "F3", which prints 1.5 as "1.500".
+                            str = dynamic1.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.DOUBLE:
+                            dynamic dynamic2 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic2 = VerifyHelper.GetValue<short>(Text, (short)maxValue, (short)minValue, decimalNum);
+                                dynamic2 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic2 = VerifyHelper.GetValue<short>((TextBox)this, true, (short)maxValue, (short)minValue);
+                            if (dynamic2 < minValue || dynamic2 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic2.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UFLOAT:
+                            dynamic dynamic3 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic3 = VerifyHelper.GetValue<int>(Text, (int)maxValue, (int)minValue, decimalNum);
+                                dynamic3 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic3 = VerifyHelper.GetValue<int>((TextBox)this, true, (int)maxValue, (int)minValue);
+                            if (dynamic3 < minValue || dynamic3 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic3.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UDOUBLE:
+                            dynamic dynamic4 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic4 = VerifyHelper.GetValue<long>(Text, (long)maxValue, (long)minValue, decimalNum);
+                                dynamic4 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic4 = VerifyHelper.GetValue<long>((TextBox)this, true, (long)maxValue, (long)minValue);
+                            if (dynamic4 < minValue || dynamic4 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic4.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT8_ANALOG:
+                            dynamic dynamic5 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic5 = VerifyHelper.GetValue<byte>(Text, (byte)maxValue, (byte)minValue, decimalNum);
+                                dynamic5 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic5 = VerifyHelper.GetValue<byte>((TextBox)this, true, (byte)maxValue, (byte)minValue);
+                            if (dynamic5 < minValue || dynamic5 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt8", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic5.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT16_ANALOG:
+                            dynamic dynamic6 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic6 = VerifyHelper.GetValue<ushort>(Text, (ushort)maxValue, (ushort)minValue, decimalNum);
+                                dynamic6 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic6 = VerifyHelper.GetValue<ushort>((TextBox)this, true, (ushort)maxValue, (ushort)minValue);
+                            if (dynamic6 < minValue || dynamic6 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic6.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT32_ANALOG:
+                            dynamic dynamic7 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic7 = VerifyHelper.GetValue<uint>(Text, (uint)maxValue, (uint)minValue, decimalNum);
+                                dynamic7 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic7 = VerifyHelper.GetValue<uint>((TextBox)this, true, (uint)maxValue, (uint)minValue);
+                            if (dynamic7 < minValue || dynamic7 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic7.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.UINT64_ANALOG:
+                            dynamic dynamic8 = 0;
+                            if (decimalNum > 0)
+                            {
+                                dynamic8 = VerifyHelper.GetValue<ulong>(Text, (ulong)maxValue, (ulong)minValue, decimalNum);
+                                dynamic8 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                            }
+                            else
+                                dynamic8 = VerifyHelper.GetValue<ulong>((TextBox)this, true, (ulong)maxValue, (ulong)minValue);
+                            if (dynamic8 < minValue || dynamic8 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = dynamic8.ToString(string.Format("F{0}", (object)decimalNum));
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.FLOAT_ANALOG:
+                            // The floating analog types are parsed directly, with no decimalNum
+                            // scaling. The result is printed with the default ToString, so
+                            // decimalNum does not control its decimals.
+                            float num1 = VerifyHelper.GetValue<float>((TextBox)this, true, (float)maxValue, (float)minValue);
+                            if (num1 < minValue || num1 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Float", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = num1.ToString();
+                            break;
+                        case Hmi.Project.Enums.DigitalTypes.DOUBLE_ANALOG:
+                            double num3 = VerifyHelper.GetValue<double>((TextBox)this, true, (double)maxValue, (double)minValue);
+                            if (num3 < minValue || num3 > maxValue)
+                            {
+                                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Double", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                throw new InvalidCastException();
+                            }
+                            str = num3.ToString();
+                            break;
+                        // Any type not listed here is accepted exactly as typed, with no parsing
+                        // and no range check.
+                        default:
+                            str = Text;
+                            break;
+                    }
+                    // prevValue is updated only after a case finishes without throwing. This makes
+                    // prevValue the last value that passed verification.
+                    prevValue = str;
+                }
+            }
+            catch (Exception ex)
+            {
+                // If no value has been accepted yet, zero is shown using the current number of
+                // decimals. For example, decimalNum 2 gives "0.00".
+                Text = string.IsNullOrEmpty(prevValue) ? 0.ToString(string.Format("F{0}", (object)decimalNum)) : prevValue;
+                // This puts the caret at the end of the restored text.
+                SelectionStart = Text.Length;
+                // Only the exception message is logged. The user has already been warned by the
+                // message box in the failing case, if that case shows one.
+                LoggingService.Error((object)ex.Message);
+            }
+            finally
+            {
+                // This runs on both success and failure, so number is refreshed from
+                // NumberFormat() every time, before Text is set.
+                number = NumberFormat();
+                // This line runs last on every path and overwrites whatever Text held before,
+                // including the text set in the catch block.
+                Text = prevValue;
+            }
+        }
+    }
+}

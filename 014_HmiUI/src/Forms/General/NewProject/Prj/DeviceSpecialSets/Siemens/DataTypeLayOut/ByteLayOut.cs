@@ -1,0 +1,18 @@
+namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataTypeLayOut
+{
+    internal class ByteLayOut : AbstractLayOut
+    {
+        /// <summary>
+        /// One byte, shown in hex.
+        /// </summary>
+        public ByteLayOut() : base()
+        {
+            DataTypeName = "Byte";
+            OccupiedByteCount = 1;
+            IsBit = false;
+            MatchedVarDatatype = Project.Enums.VarDataTypes.Uint8;
+            MatchedDigitalFmts = Project.Enums.DigitalFmts.Hex;
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataTypeLayOut
+{
+    /// <summary>
+    /// A hardware identifier kept as a 2-byte Word and shown in hex rather than in decimal.
+    /// </summary>
+    internal class HW_DEVICELayOut : AbstractLayOut
+    {
+        public HW_DEVICELayOut(){
+			DataTypeName="HW_DEVICE"; 
+			OccupiedByteCount=2; 
+			IsBit=false; 
+			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.Word; 
+			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Hex; 
+		}
+    }
+}

@@ -1,0 +1,16 @@
+namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataTypeLayOut
+{
+    /// <summary>
+    /// A hardware identifier kept as a 2-byte Word and shown in hex rather than in decimal.
+    /// </summary>
+    internal class HW_IEPORTLayOut : AbstractLayOut
+    {
+        public HW_IEPORTLayOut(){
+			DataTypeName="HW_IEPORT"; 
+			OccupiedByteCount=2; 
+			IsBit=false; 
+			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.Word; 
+			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Hex; 
+		}
+    }
+}

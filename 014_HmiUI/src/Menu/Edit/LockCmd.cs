@@ -1,0 +1,33 @@
+using System;
+using Hmi.Frame.Drawing;
+using Hmi.Frame.Comm;
+using Hmi.Frame.Tool;
+using System.Windows.Forms;
+using Hmi.UI.Menu;
+using Hmi.OBVITEC.Commands;
+using Hmi.OBVITEC.View;
+using Hmi.OBVITEC.Core.Shape;
+
+
+namespace Hmi.UI.Menu.Edit
+{
+    class LockCmd : IMenuCommand
+    {
+        #region IMenuCommand Members
+
+        /// <summary>
+        /// Locks the selected shapes through the undo manager so the lock can be undone.
+        /// </summary>
+        public void MenuClick(object sender, EventArgs e)
+        {
+            ObvitecView obvitec = UIHelper.Ins.CurObvitec;
+            if (obvitec != null)
+            {
+                HMIApp.Ins.CurObvitec.ObvitecCore.GetSelection().Layer.UndoMgr.LockShapes(obvitec.ObvitecCore.GetSelectShapes());
+            }
+        }
+
+        #endregion
+    }
+
+}

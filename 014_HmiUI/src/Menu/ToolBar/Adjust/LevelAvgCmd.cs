@@ -1,0 +1,18 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Comm;
+using Hmi.OBVITEC.Operation;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.Adjust
+{
+    public class LevelAvgCmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // Does nothing when no screen is open; this command calls SplitH.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.SplitH();
+        }
+    }
+}

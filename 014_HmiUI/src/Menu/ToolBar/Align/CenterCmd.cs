@@ -1,0 +1,18 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Comm;
+using Hmi.OBVITEC.Operation;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.Align
+{
+    public class CenterCmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // Does nothing when no screen is open; this command calls CenterV.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.CenterV();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Comm;
+using Hmi.OBVITEC.Operation;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.Align
+{
+    public class RightAlignCmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // Does nothing when no screen is open; otherwise calls Right on the current screen.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.Right();
+        }
+    }
+}

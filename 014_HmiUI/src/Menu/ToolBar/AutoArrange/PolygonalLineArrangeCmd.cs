@@ -1,0 +1,19 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.OBVITEC.Core.Shape;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.AutoArrange
+{
+    class PolygonalLineArrangeCmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // A new shape is created on every click, using the PolygonalLine method, and is passed
+            // as a UI-button call.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(new AutoArrangeShape(AutoArrangeMethod.PolygonalLine), OBVITECInterfaceMethod.UIButton);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Comm;
+using Hmi.OBVITEC.Operation;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.MirrorAndSpin
+{
+    public class LevelsymmetryCmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // Does nothing when no screen is open; otherwise calls Levelsymmetry on the current
+            // screen.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.Levelsymmetry();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Comm;
+using Hmi.OBVITEC.Operation;
+using Hmi.OBVITEC.View;
+using System;
+
+namespace Hmi.UI.Menu.ToolBar.MirrorAndSpin
+{
+    public class Rotate180Cmd : IMenuCommand
+    {
+        public void MenuClick(object sender, EventArgs e)
+        {
+            // Does nothing when no screen is open; otherwise calls Rotate180.
+            if (HMIApp.Ins.CurObvitec != null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.Rotate180();
+        }
+    }
+}

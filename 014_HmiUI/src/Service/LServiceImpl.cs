@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using Hmi.Project;
+
+namespace Hmi.UI.Service
+{
+    /// <summary>
+    /// Per-project cache of services, created from the ProjectServiceAttribute on the requested
+    /// type.
+    /// </summary>
+    public class LServiceImpl : ILService
+    {
+        private HMIProject prj;
+        private Dictionary<Type, object> defServiceDict = new Dictionary<Type, object>();
+
+        public T GetService<T>()
+        {
+            object obj;
+
+            lock (this.defServiceDict)
+            {
+                // A miss is cached too, even as null. A type with no attribute or no
+                // DefaultImplementation then returns default(T) on every later call without
+                // looking again.
+                if (!defServiceDict.TryGetValue(typeof(T), out obj))
+                {
+                    object[] atts = typeof(T).GetCustomAttributes(typeof(ProjectServiceAttribute), false);
+                    if (atts.Length == 1)
+                    {
+                        ProjectServiceAttribute ixnotia = (ProjectServiceAttribute)atts[0]; 
+                        if (ixnotia.DefaultImplementation != null)
+                        {
+                            obj = Activator.CreateInstance(ixnotia.DefaultImplementation);
+                        }
+
+                        // Services that implement IProjectService receive the current project when
+                        // they are created.
+                        if (obj != null && obj is IProjectService)
+                        {
+                            (obj as IProjectService).SetProject(prj);
+                        }
+                    }
+                    this.defServiceDict.Add(typeof(T), obj);
+                }
+            }
+            // A cached object that does not implement T throws on this cast.
+            if (obj == null)
+            {
+                return default(T);
+            }
+            else
+                return ((T)obj);
+        }
+
+        /// <summary>
+        /// Clearing the cache makes the next GetService create fresh instances bound to this
+        /// project.
+        /// </summary>
+        public void Init(HMIProject prj)
+        {
+            this.prj = prj;
+            this.defServiceDict.Clear();
+        }
+        /// <summary>
+        /// Detaches the project from every cached service but keeps the services in the cache, so
+        /// their Enable turns false.
+        /// </summary>
+        public void Exit()
+        {
+            foreach(KeyValuePair<Type, object> pair in this.defServiceDict)
+            {
+                if(pair.Value is IProjectService)
+                {
+                    (pair.Value as IProjectService).UnsetProject();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Hmi.Core;
+
+
+namespace Hmi.UI
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class UIEvents
+    {
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+using Hmi.UI.Tables;
+
+namespace Hmi.Units.Component.FunctionDomain
+{
+    public partial class SetCoilForm : UI.Forms.HMIBaseForm
+    {
+        public SetCoilForm(SetCoilFunc coilFunc)
+        {
+            InitializeComponent();
+
+        }
+
+        private void CoilSetForm_Load(object sender, EventArgs e)
+        {
+        }
+
+
+        /// <summary>
+        /// The address is checked before the value, so only the first missing field is reported.
+        /// Whitespace counts as empty, and base.OnOk is not reached on failure.
+        /// </summary>
+        protected override void OnOk()
+        {
+            if (string.IsNullOrWhiteSpace(tbAddress.Text))
+            {
+                string msg = "意图操作的地址不能为空";
+                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                return;
+            }
+            if (string.IsNullOrWhiteSpace(tbVal.Text))
+            {
+                string msg = "需要写入的数据不能为空";
+                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                return;
+            }
+            base.OnOk();
+        }
+
+
+        #region designer code
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion designer code
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using Hmi.UI.Tables;
+
+namespace Hmi.Units.Component.FunctionDomain
+{
+    /// <summary>
+    /// 上传配方功能块界面
+    /// </summary>
+    public partial class UpLoadRecipeForm : UI.Forms.HMIBaseForm
+    {
+        public UpLoadRecipeForm(UpLoadRecipeFunc upLoadRecipeFunc)
+        {
+            InitializeComponent();
+
+        }
+
+        private void upLoadRecipeForm_Load(object sender, EventArgs e)
+        {
+        }
+
+
+        /// <summary>
+        /// The recipe code is required; whitespace counts as empty. On failure the dialog stays
+        /// open without saving.
+        /// </summary>
+        protected override void OnOk()
+        {
+            if (string.IsNullOrWhiteSpace(tbRecipeCode.Text))
+            {
+                string msg = "配方登录地址不能为空";
+                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "发送数据参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                return;
+            }
+            base.OnOk();
+        }
+
+
+        #region designer code
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion designer code
+
+    }
+}

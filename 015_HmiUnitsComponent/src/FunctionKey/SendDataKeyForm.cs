@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+using Hmi.Core;
+using Hmi.Core.Func;
+using Hmi.Project;
+using Hmi.Project.Enums;
+
+namespace Hmi.Units.Component.FunctionKey
+{
+    /// <summary>数据发送功能按键</summary>
+    public class SendDataKeyForm : Hmi.UI.Forms.HMIBaseForm
+    {
+        /// <summary>
+        /// Func is set after subscribing to Load. That order is harmless because Load fires on the
+        /// first show, never inside this constructor.
+        /// </summary>
+        public SendDataKeyForm(SendDataKeyFunc func)
+        {
+            InitializeComponent();
+
+            Load += SendDataKeyForm_Load;
+
+            Func = func;
+        }
+		void SendDataKeyForm_Load(object sender, EventArgs e){}	
+
+        protected override void OnOk(){}
+
+        protected override void OnCancel(){}
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+			//
+            // SendDataKeyForm
+            //
+            this.Name = "SendDataKeyForm";
+			this.ResumeLayout(false);
+        }
+	}
+}

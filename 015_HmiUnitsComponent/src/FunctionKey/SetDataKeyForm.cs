@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+using Hmi.Core;
+using Hmi.Core.Func;
+using Hmi.Project;
+using Hmi.Project.Enums;
+
+namespace Hmi.Units.Component.FunctionKey
+{
+    /// <summary>数据设置功能按键</summary>
+    public partial class SetDataKeyForm : Hmi.UI.Forms.HMIBaseForm
+    {
+        public SetDataKeyForm(SetDataKeyFunc func,int action)
+        {
+            InitializeComponent();
+            // The action number is stored before the form is shown, so Load and OnOk, which run
+            // later, can read it.
+            this.action = action;
+            Load += SetDataKeyForm_Load;
+
+            Func = func;
+        }
+        void SetDataKeyForm_Load(object sender, EventArgs e){}
+        
+        protected override void OnOk(){}
+        
+        private void SetValue(int index,double value){}
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+			//
+            // SetDataKeyForm
+            //
+            this.Name = "SetDataKeyForm";
+            this.ResumeLayout(false);
+        }
+    }
+}

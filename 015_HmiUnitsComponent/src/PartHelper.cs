@@ -1,0 +1,749 @@
+using System;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.Enums;
+using Hmi.Project.Modules;
+using Hmi.Project.Var;
+using Hmi.UI;
+using Hmi.UI.MainWin;
+using Hmi.OBVITEC.Core.Tool;
+using Hmi.OBVITEC.Core.UndoRedo;
+
+
+namespace Hmi.Units.Component
+{
+	public partial class PartHelper
+	{
+
+		public static Hmi.Project.ProjectPortVarsInfo portVarInfos = null;
+
+		/// <summary>
+		/// 将文件以读取和写入的方式打开。
+		/// </summary>
+		public const int OF_READWRITE = 2;
+
+		public const int OF_SHARE_DENY_NONE = 64;
+
+		/// <summary>
+		/// 函数功能：打开文件。
+		/// </summary>
+		/// <param name="lpPathName">string：文件的路径。</param>
+		/// <param name="iReadWrite">int：文件的打开习惯。</param>
+		/// <returns>intptr(往常)：新文件的指针（如果打开文件的过程中出错，则返回HFILE_ERROR（也就是返回值-1））。</returns>
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		public static extern IntPtr _lopen(string lpPathName, int iReadWrite);
+
+		/// <summary>
+		/// 函数功能：关闭文件。
+		/// </summary>
+		/// <param name="hObject">int：打开的文件的指针（这个指针是打开文件时，函数的返回值）。</param>
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		public static extern bool CloseHandle(IntPtr hObject);
+
+		public static void SetVarId(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int datatype = 0)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				switch (datatype)
+				{
+				default:
+					varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+					break;
+				case 0:
+					varInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+					break;
+				case 2:
+					varInfo = Hmi.Project.Var.DataVarInfo.StringVar(0);
+					break;
+				}
+			}
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, datatype)
+			{
+				Text = LanguageHelper.Ins.GetValueFromText("寄存器指定")
+			};
+			// On cancel, the default built above is still written back. An empty reference
+			// therefore ends up holding a default address.
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				ctrl.Text = GetVarInfoName(varInfo);
+			}
+			varIdRef.VarInfo = varInfo;
+		}
+
+		public static void SetVarIdInfo(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int datatype = 0, bool islabelArray = false)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				switch (datatype)
+				{
+				default:
+					varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+					break;
+				case 0:
+					varInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+					break;
+				case 2:
+					varInfo = Hmi.Project.Var.DataVarInfo.StringVar(0);
+					break;
+				}
+			}
+
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, datatype)
+			{
+				Text = LanguageHelper.Ins.GetValueFromText("寄存器指定"),
+				IsLabelArray = islabelArray
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				ctrl.Text = GetVarInfoName(varInfo);
+			}
+			varIdRef.VarInfo = varInfo;
+		}
+
+
+		public static void SetVarIdWithLimit(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int datatype = 0, bool allowFloat = true)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				switch (datatype)
+				{
+				default:
+					varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+					break;
+				case 0:
+					varInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+					break;
+				case 2:
+					varInfo = Hmi.Project.Var.DataVarInfo.StringVar(0);
+					break;
+				}
+			}
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, datatype)
+			{
+				Text = LanguageHelper.Ins.GetValueFromText("寄存器指定")
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				// A Float choice (DataFmt 4) is rejected and the method returns early. Both the
+				// ref varInfo and varIdRef then keep the value held before the dialog.
+				if (!allowFloat)
+				{
+					if (ia.IndirectVarInfo.DataFmt == 4)
+					{
+						MessageBox.Show(LanguageHelper.Ins.GetValueFromText("该项不允许使用Float类型，请重新选择"));
+						return;
+					}
+				}
+				varInfo = ia.IndirectVarInfo;
+				ctrl.Text = GetVarInfoName(varInfo);
+			}
+			varIdRef.VarInfo = varInfo;
+		}
+
+		public static void SetVarId(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, ref Hmi.Project.Var.DataVarInfo[] varInfos, int regCount, bool multi = false, bool isBitType = false)
+		{
+			// This overload shows no default variable, so varInfo must already be non-null.
+			// varInfos is rebuilt from the result even when the dialog is cancelled.
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, Convert.ToInt32(isBitType))
+			{
+				Text = "寄存器信息"
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				ctrl.Text = GetVarInfoName(varInfo);
+			}
+			if (multi)
+			{
+				varInfos = PartHelper.GetVarInfos(regCount, varInfo);
+			}
+		}
+
+
+		public static void InitControlByVar(Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int type, System.Windows.Forms.Control ctrl)
+		{
+			if (varIdRef == null || ctrl == null)
+			{
+				return;
+			}
+			if (!varIdRef.IsEmpty)
+			{
+				varInfo = varIdRef.VarInfo;
+			}
+			else
+			{
+				// For this method type 1 means bit, while in SetVarId datatype 1 falls to the
+				// default bit case. Anything other than 0 or 1 yields a string variable here.
+				switch (type)
+				{
+				default:
+					varInfo = Hmi.Project.Var.DataVarInfo.StringVar(0);
+					break;
+				case 0:
+					varInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+					break;
+				case 1:
+					varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+					break;
+				}
+			}
+			ctrl.Text = Hmi.Project.Control.ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfo);
+			Button btn = ctrl as Button;
+			if (btn != null && !btn.AutoEllipsis)
+			{
+				btn.AutoEllipsis = true;
+			}
+		}
+		/// <summary>
+		/// 根据寄存器设置按钮指定寄存器信息
+		/// </summary>
+		public static void SetControlByVar(ref Hmi.Project.Var.DataVarInfo varInfo, int type, System.Windows.Forms.Control ctrl, bool islabelArray = false)
+		{
+			if (varInfo == null)
+			{
+				switch (type)
+				{
+				default:
+					varInfo = Hmi.Project.Var.DataVarInfo.StringVar(0);
+					break;
+				case 0:
+					varInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+					break;
+				case 1:
+					varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+					break;
+				}
+			}
+			using (Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo sai = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, type){IsLabelArray = islabelArray})
+			{
+				if (sai.ShowDialog() == DialogResult.OK)
+				{
+					varInfo = sai.IndirectVarInfo;
+					if (ctrl != null)
+					{
+						ctrl.Text = sai.BtnName;
+					}
+				}
+			}
+		}
+
+		public static Hmi.Project.Var.DataVarInfo[] GetVarInfos(int count, Hmi.Project.Var.DataVarInfo varInfo)
+		{
+			// A count of zero or a null varInfo gives null, not an empty array. Callers must check
+			// for it.
+			if (count == 0 || varInfo == null)
+			{
+				return null;
+			}
+			Hmi.Project.Var.DataVarInfo[] infos = new Hmi.Project.Var.DataVarInfo[count];
+			switch (varInfo.UsedLabelType)
+			{
+			case Hmi.Project.Var.LabelUsedType.Port:
+			{
+				Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)varInfo.DevId, (int)varInfo.RegType);
+				if (regDport == null)
+				{
+					LoggingService.Error(string.Format("无法找到dbid = {0}, regtype = {1}", varInfo.DBId, varInfo.RegType));
+					// The device/register pair is missing, so the variable is reset to device 0.
+					// Bit data goes to register type 0 and everything else to type 2, and the
+					// register lookup is redone on that fallback.
+					varInfo.DevId = 0;
+					varInfo.DBId = 0;
+					varInfo.StaNo = 0;
+					varInfo.RegType = varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.Bit ? (short)0 : (short)2;
+					regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg(0, (int)varInfo.RegType);
+					// Long is not kept on the fallback register; it is turned into a two-register
+					// Float.
+					if (varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.Long)
+					{
+						varInfo.DataType = (short)Hmi.Project.Enums.VarDataTypes.Float;
+						varInfo.Count = 2;
+					}
+				}
+				int addrMax = (int)regDport.GetAddrMax(true);
+				Hmi.Project.Enums.VarDataTypes regDataType;
+				// If the register's DataType string is not a VarDataTypes name, no entry is filled
+				// and the array comes back all null.
+				if (Enum.TryParse<Hmi.Project.Enums.VarDataTypes>(regDport.DataType, out regDataType))
+				{
+					int step;
+					if (regDataType == VarDataTypes.Bit && !(varInfo.DataType == (short)VarDataTypes.Bit))
+					{
+						// When a bit-addressed register holds a non-bit value, the value spans 8
+						// bit addresses per word of Count. So the last valid start is addrMax - (8
+						// * Count - 1). Example: with addrMax 1000 and Count 2, the cap becomes
+						// 985.
+						addrMax -= 8 * varInfo.Count - 1;
+					}
+					else
+					{
+						// DataType seems to carry a bit width here, since it is divided by the
+						// register's own type value. Widths above 32 are cut down by a factor of
+						// 32 before the step is taken.
+						short dataLen = varInfo.DataType;
+						if (dataLen > 32)
+						{
+							dataLen /= 32;
+						}
+						// Step is the number of register addresses one value takes up. The cap is
+						// pulled back by step - 1 so the last value still fits. Example: with a
+						// width of 32 over a register type of 16, step is 2 and addrMax drops by
+						// 1.
+						step = dataLen / (short)regDataType;
+						if (step > 0)
+						{
+							addrMax -= step - 1;
+						}
+					}
+					// The address step is recomputed from the full DataType, not from the cut-down
+					// width above. It is forced to at least 1 so consecutive entries never share
+					// an address by accident of integer division.
+					step = varInfo.DataType / (short)regDataType;
+					if (step == 0) step = 1;
+					// For DBId 2 and 15, OriDataType sets the step whenever it yields a non-zero
+					// quotient.
+					if (varInfo.DBId == 2 || varInfo.DBId == 15)
+					{
+						step = varInfo.OriDataType / (short)regDataType == 0 ? step : varInfo.OriDataType / (short)regDataType;
+					}
+					for (int i = 0; i < count; i++)
+					{
+						infos[i] = varInfo.DeepClone<DataVarInfo>();
+						// Each entry is a deep clone, so changes to one element never reach
+						// varInfo or its siblings. Addresses past the register range are clamped
+						// to addrMax rather than wrapping, so trailing entries may repeat the last
+						// address.
+						infos[i].Addr = Math.Min(((infos[i].Addr + step * i)), addrMax);
+					}
+				}
+				break;
+			}
+			case Hmi.Project.Var.LabelUsedType.UserLabel:
+			case Hmi.Project.Var.LabelUsedType.SimpleUserLabel:
+			{
+				// The label is stripped and the address is expanded as a plain Port address. Only
+				// the first entry gets the label back, because the rest stand for raw consecutive
+				// addresses.
+				Hmi.Project.Var.LabelUsedType oldType = varInfo.UsedLabelType;
+				string labelname = varInfo.UsedLabelName;
+
+				varInfo.UsedLabelName = string.Empty;
+				varInfo.UsedLabelType = Hmi.Project.Var.LabelUsedType.Port;
+
+				// This recursion ends because UsedLabelType is now Port.
+				infos = PartHelper.GetVarInfos(count, varInfo);
+
+				if (infos == null)
+				{
+					return null;
+				}
+				Hmi.Project.Var.PortUserVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(labelname);
+				if (label != null)
+				{
+					infos[0].UsedLabelName = labelname;
+					infos[0].UsedLabelType = oldType;
+					// varInfo was changed above to drive the recursion, so its label is restored
+					// here. It stays stripped when the label is not found, which turns the
+					// variable into a plain address.
+					varInfo.UsedLabelType = oldType;
+					varInfo.UsedLabelName = labelname;
+				}
+				else
+				{
+					var win_out = UIHelper.Ins.Frame.IMainForm.GetWin<IWinOutput>("");
+					win_out.AddDescLog(string.Format("{0} : {1}", LanguageHelper.Ins.GetValueFromText("未找到用户标签"), varInfo.UsedLabelName));
+				}
+				break;
+			}
+			case Hmi.Project.Var.LabelUsedType.SysLabel:
+			{
+				string labelname = varInfo.UsedLabelName;
+
+				varInfo.UsedLabelName = string.Empty;
+				varInfo.UsedLabelType = Hmi.Project.Var.LabelUsedType.Port;
+
+				// Unlike the user-label case, varInfo is left as a Port address here even when the
+				// system label is found.
+				infos = PartHelper.GetVarInfos(count, varInfo);
+
+				if (infos == null)
+				{
+					return null;
+				}
+				Hmi.Project.Var.PortSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(labelname);
+				if (label != null)
+				{
+					infos[0].UsedLabelName = labelname;
+					infos[0].UsedLabelType = Hmi.Project.Var.LabelUsedType.SysLabel;
+				}
+				else
+				{
+					var win_out = UIHelper.Ins.Frame.IMainForm.GetWin<IWinOutput>("");
+					win_out.AddDescLog(string.Format("{0} : {1}", LanguageHelper.Ins.GetValueFromText("未找到系统标签"), varInfo.UsedLabelName));
+				}
+				break;
+			}
+			case Hmi.Project.Var.LabelUsedType.CodesysLabel:
+			{
+				Hmi.Project.Var.CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
+				// A CodeSys label with no parent node is changed into a local address and expanded
+				// as such. The address is kept, and the window and control ownership is copied
+				// from the label's own variable.
+				if (codeSys == null || codeSys.ParentNode == null)
+				{
+					if (codeSys != null && codeSys.VarInfo != null)
+					{
+
+						if (codeSys.VarInfo.IsBit)
+							varInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, varInfo.Addr, -1, true);
+						else if (codeSys.VarInfo.IsByte)
+							varInfo = Hmi.Project.Var.DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
+						else if (codeSys.VarInfo.IsString)
+							varInfo = Hmi.Project.Var.DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
+						varInfo.CtrlOrder = codeSys.VarInfo.DataVar.CtrlOrder;
+						varInfo.CtrlName = codeSys.VarInfo.DataVar.CtrlName;
+						varInfo.WinNo = codeSys.VarInfo.DataVar.WinNo;
+					}
+					else
+					{
+						ProjectPortVarControl.LabelToLocal(ref varInfo);
+					}
+					return PartHelper.GetVarInfos(count, varInfo);
+				}
+				// Only array element names step through the parent's elements. Each entry i is
+				// taken from the parent's element i past the current one and keeps varInfo's
+				// Addr2. Entries for which GetNextLabel returns null stay null.
+				if (codeSys.NodeName.IsMatchMutiArrayNode())
+				{
+					if (!codeSys.ParentNode.IsArrayOrString || codeSys.ParentNode.Ranges.Count == 0)
+					{
+						for (int i = 0; i < count; i++)
+						{
+							infos[i] = varInfo.DeepClone<DataVarInfo>();
+						}
+					}
+					else
+					{
+						for (int i = 0; i < count; i++)
+						{
+							Hmi.Project.Var.CodeSysVarLabel varLabel = codeSys.ParentNode.GetNextLabel(codeSys.NodeName, i);
+							if (varLabel != null)
+							{
+								infos[i] = varLabel.VarInfo.DataVar;
+								infos[i].UsedLabelName = varLabel.VarInfo.LabelName;
+								infos[i].Addr2 = varInfo.Addr2;
+							}
+						}
+					}
+				}
+				else
+				{
+					for (int i = 0; i < count; i++)
+					{
+						infos[i] = varInfo.DeepClone<DataVarInfo>();
+					}
+				}
+				break;
+			}
+			case Hmi.Project.Var.LabelUsedType.OmronLabel:
+			{
+				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(varInfo.UsedLabelName, (int)varInfo.DevId);
+				// An unknown Omron label drops to a plain Port address and is expanded that way.
+				if (label == null)
+				{
+					varInfo.UsedLabelType = Hmi.Project.Var.LabelUsedType.Port;
+					varInfo.UsedLabelName = string.Empty;
+					return PartHelper.GetVarInfos(count, varInfo);
+				}
+				Hmi.Project.Var.OmronEIPLabel eipLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
+				// Only an indexed name such as "Node[3]" is expanded. Each entry is a clone of the
+				// label's variable, and the element index is clamped to 0..MaxRange.
+				if (varInfo.UsedLabelName.IsMatch("\\[\\d{1,}\\]"))
+				{
+					int addr = label.DataVar.Addr;
+					infos[0] = label.DataVar.DeepClone<DataVarInfo>();
+
+					for (int i = 1; i < count; i++)
+					{
+						infos[i] = label.DataVar.DeepClone<DataVarInfo>();
+						int idx = addr + i;
+						if (idx < 0) idx = 0;
+						else if (idx > eipLabel.MaxRange) idx = eipLabel.MaxRange;
+						varInfo.UsedLabelName = string.Format("{0}[{1}]", eipLabel.NodeName, idx);
+						varInfo.Addr = addr;
+					}
+				}
+				else
+				{
+					for (int i = 0; i < count; i++)
+					{
+						infos[i] = varInfo.DeepClone<DataVarInfo>();
+					}
+				}
+				break;
+			}
+			}
+			return infos;
+		}
+
+		public static void UpdateVarIdRef(Hmi.Project.Var.DataVarIdRef varIdRef, Hmi.Project.Var.DataVarInfo varInfo, string ctrlName, int winNo)
+		{
+			if (varIdRef == null)
+			{
+				// A reference created here is local to this method, so a null argument makes the
+				// whole call have no visible effect.
+				varIdRef = new Hmi.Project.Var.DataVarIdRef();
+			}
+			// With a null varInfo, a filled reference is cleared. That is how UpdateVarIdRefs
+			// releases addresses when isUsed is false.
+			if (!varIdRef.IsEmpty && varInfo == null)
+			{
+				varIdRef.Clear();
+			}
+			else if (varInfo != null)
+			{
+				varInfo.CtrlName = ctrlName;
+				varInfo.WinNo = (ushort)winNo;
+				if (varInfo.OffsetDataVar != null)
+				{
+					varInfo.OffsetDataVar.CtrlName = ctrlName;
+					varInfo.OffsetDataVar.WinNo = (ushort)winNo;
+					// RawAddr records the base address whenever an offset variable is attached, so
+					// the offset can be applied again later.
+					varInfo.RawAddr = varInfo.Addr;
+				}
+				varIdRef.VarInfo = varInfo;
+			}
+		}
+		public static void VerifyDataVarCount(Hmi.Project.Var.DataVarInfo varInfo)
+		{
+			Hmi.Project.Var.LabelUsedType oldType = varInfo.UsedLabelType;
+			Hmi.Project.Modules.PrjDev prjpoint = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varInfo.DevId);
+			if (oldType == Hmi.Project.Var.LabelUsedType.Port && varInfo.DataType != (short)Hmi.Project.Enums.VarDataTypes.Bit)
+			{
+				// Count is set to DataType / 2 for non-bit Port variables. A DataType below 2
+				// gives a count of 0.
+				varInfo.Count = varInfo.DataType / 2;
+			}
+		}
+
+		public static void UpdateVarIdRefs(Hmi.Project.Var.DataVarIdRef[] varIdRefs, Hmi.Project.Var.DataVarInfo[] varInfos, string ctrlName, int winNo, bool isUsed)
+		{
+			// Only the shorter of the two arrays is walked, so extra entries on either side are
+			// left untouched.
+			for (int i = 0; i < varIdRefs.Length && i < varInfos.Length; i++)
+			{
+				UpdateVarIdRef(varIdRefs[i], isUsed ? varInfos[i] : null, ctrlName, winNo);
+			}
+		}
+
+
+		public static UndoRedoCmd UpdateDataVarId(bool IsChecked, Hmi.Project.Var.DataVarIdRef varIdRef, Hmi.Project.Var.DataVarInfo varInfo, string ctrlname, int winno)
+		{
+			if (varIdRef == null)
+			{
+				varIdRef = new Hmi.Project.Var.DataVarIdRef();
+			}
+			// Checked links varInfo to the control and window. It throws if varInfo is null.
+			// Unchecked clears the reference.
+			if (IsChecked)
+			{
+				varInfo.WinNo = Convert.ToUInt16(winno);
+				varInfo.CtrlName = ctrlname;
+				varIdRef.VarInfo = varInfo;
+				if (varIdRef.VarInfo.OffsetDataVar != null)
+				{
+					varIdRef.VarInfo.OffsetDataVar.WinNo = (ushort)winno;
+					varIdRef.VarInfo.OffsetDataVar.CtrlName = ctrlname;
+					varIdRef.VarInfo.RawAddr = varIdRef.VarInfo.Addr;
+				}
+			}
+			else
+			{
+				varIdRef.Clear();
+			}
+			// Always returns null. No undo command is produced.
+			return null;
+		}
+
+		public static void SetRegdisplay(System.Windows.Forms.Control ctrl, bool check)
+		{
+			ctrl.Visible = check;
+		}
+
+		public static void SetVarIdInit(Hmi.Project.Var.DataVarIdRef VarIdRef, ref Hmi.Project.Var.DataVarInfo VarInfo, System.Windows.Forms.Control ctrl, Hmi.Project.ProjectPortVarsInfo portVarInfos, short regType = 2)
+		{
+			VarInfo = VarIdRef.VarInfo;
+			if (VarInfo == null)
+			{
+				VarInfo = (regType == 2) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+				VarInfo.RegType = regType;
+			}
+			ctrl.Text = GetVarInfoName(VarInfo);
+			Button btn = ctrl as Button;
+			if (btn != null)
+			{
+				btn.AutoEllipsis = true;
+			}
+		}
+		public static void InitReg()
+		{
+			if (UIHelper.Ins.Project != null)
+			{
+				// This cast assumes the open project is a HMIProject_V3. Any other project type
+				// throws InvalidCastException.
+				portVarInfos = ((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo;
+			}
+		}
+		public static string InitRegButtonName(Hmi.Project.Var.DataVarIdRef dataVarIdRef, ref Hmi.Project.Var.DataVarInfo dataVarInfo, int regtype = 2)
+		{
+			InitReg();
+
+			dataVarInfo = dataVarIdRef.VarInfo;
+			if (dataVarInfo == null)
+			{
+				if (regtype == 2)
+				{
+					dataVarInfo = Hmi.Project.Var.DataVarInfo.WordVar(0);
+				}
+				else
+				{
+					dataVarInfo = Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+				}
+			}
+			return GetVarInfoName(dataVarInfo);
+		}
+
+		public static string InitScrollTextBtnName(Hmi.Project.Var.DataVarIdRef dataVarIdRef, ref Hmi.Project.Var.DataVarInfo dataVarInfo, int regtype = 2)
+		{
+			InitReg();
+
+			dataVarInfo = dataVarIdRef.VarInfo;
+			if (dataVarInfo == null)
+			{
+				dataVarInfo = (regtype == 2) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+			}
+			dataVarIdRef.VarInfo = dataVarInfo;
+			return GetVarInfoName(dataVarInfo);
+		}
+
+
+		public static string InitRegButtonName(Hmi.Project.Var.DataVarIdRef dataVarIdRef, ref Hmi.Project.Var.DataVarInfo dataVarInfo, int initAddr, int regtype = 2)
+		{
+			InitReg();
+
+			dataVarInfo = dataVarIdRef.VarInfo;
+			if (dataVarInfo == null)
+			{
+				dataVarInfo = (regtype == 2) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+				dataVarInfo.Addr = initAddr;
+			}
+			dataVarIdRef.VarInfo = dataVarInfo;
+			return GetVarInfoName(dataVarInfo);
+		}
+
+		public static string RegButtonClickEvent(ref Hmi.Project.Var.DataVarInfo dataVarInfo, string title)
+		{
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(dataVarInfo, 0);
+			ia.Text = title;
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				dataVarInfo = ia.IndirectVarInfo;
+				return ia.BtnName;
+			}
+			return null;
+		}
+		public static void SetVarId(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, Hmi.UI.DigitalInputBox dtb, int datatype = 0)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				varInfo = (datatype == 0) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+			}
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, datatype)
+			{
+				Text = LanguageHelper.Ins.GetValueFromText("寄存器地址")
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				dtb.SetSupportType(ia.DigitalType, -1, -1);
+				ctrl.Text = GetVarInfoName(varInfo);
+			}
+			varIdRef.VarInfo = varInfo;
+		}
+
+		public static string RegButtonClickEvent(Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, string title, bool isBitType = false)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				varInfo = isBitType ? Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true) : Hmi.Project.Var.DataVarInfo.WordVar(0);
+			}
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, Convert.ToInt32(isBitType))
+			{
+				Text = title
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				varIdRef.VarInfo = varInfo;
+				return ia.BtnName;
+			}
+			// On cancel, the default is still stored and its name is returned, so the button never
+			// shows null.
+			varIdRef.VarInfo = varInfo;
+			return GetVarInfoName(varInfo);
+		}
+
+		public static string RegGridButtonClickEvent(ref Hmi.Project.Var.DataVarInfo dataVarInfo, string title)
+		{
+			Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo(dataVarInfo, 0, null, true, true, true, false, false){NeedString = false};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				dataVarInfo = ia.VarInfo;
+				return ProjectControl.Instance.ProjectDeviceControl.GetVarName(dataVarInfo);
+			}
+			return null;
+		}
+
+		public static int SetVarId(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int logic, int datatype = 0)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				varInfo = (datatype == 0) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+			}
+			Hmi.Units.CommUI.SettingForms.SetAddress.SetAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.SetAddrInfo(varInfo, logic, datatype)
+			{
+				Text = LanguageHelper.Ins.GetValueFromText("寄存器指定")
+			};
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				varInfo = ia.IndirectVarInfo;
+				ctrl.Text = GetVarInfoName(varInfo);
+				logic = ia.Logic;
+			}
+			varIdRef.VarInfo = varInfo;
+			return logic;
+		}
+
+		public static void InitVarInfo(Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int datatype = 0)
+		{
+			varInfo = varIdRef.VarInfo;
+			if (varInfo == null)
+			{
+				varInfo = (datatype == 0) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
+			}
+			varIdRef.VarInfo = varInfo;
+		}
+	}
+
+}
