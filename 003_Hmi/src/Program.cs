@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Hmi.BaseTool;
-using Hmi.Core.DotNet;
-using Hmi.Project;
 using Hmi.UI;
 using Hmi.Update;
-using Hmi.OBVITEC;
 using Newtonsoft.Json;
 
 namespace Hmi

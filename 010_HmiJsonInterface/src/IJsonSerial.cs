@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Hmi.Json.Converter;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 

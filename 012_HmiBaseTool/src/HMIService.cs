@@ -86,7 +86,7 @@ namespace Hmi.BaseTool
         Dictionary<Type, object> defServiceDict = new Dictionary<Type, object>()
         {
             { typeof(ILoggingService), new Log4NetLoggingService()},
-            { typeof(IResourceService), new DefResourceService()}
+            { typeof(IResourceService), new ResourceService()}
         };
         public object GetService(Type serviceType)
         {

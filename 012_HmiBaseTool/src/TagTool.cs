@@ -5,13 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using Newtonsoft.Json;
 using log4net;
-using Hmi.Util.Drawings;
-using Hmi.Util.Utility;
 using Hmi.BaseTool;
-using Hmi.Util;
-using Hmi.Util.CommonApp;
-using Hmi.Util.Imports.Dlllib;
-using Hmi.Util.Drawings.Tag;
 using Hmi.BaseTool.EventArg;
 
 namespace Hmi.BaseTool

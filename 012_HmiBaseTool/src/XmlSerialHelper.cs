@@ -132,5 +132,19 @@ namespace Hmi.BaseTool
             return t;
         }
 
+        /// <summary>
+        /// Sets the named property of t, converting a text value to the property's type.
+        /// </summary>
+        private static void SetValue<T>(ref T t, string name, object value)
+        {
+            var prop = typeof(T).GetProperty(name);
+            if (prop == null || !prop.CanWrite) return;
+            var type = prop.PropertyType;
+            if (value is string text && type != typeof(string))
+                value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
+            object boxed = t;
+            prop.SetValue(boxed, value);
+            t = (T)boxed;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.Core.UI.Menu;
-using Hmi.Core.UI.PageTable;
 using Hmi.Frame.Kit;
 using Hmi.UI.Model;
 using System.Collections.Generic;

@@ -1,20 +1,13 @@
 using Hmi.BaseTool;
-using Hmi.Core.DotNet;
-using Hmi.Core.DotNet.Logger;
 using Hmi.Frame.Comm;
 using Hmi.Frame.Kit;
-using Hmi.Informationize.MES.WCF;
-using Hmi.Informationize.WCF.Server;
-using Hmi.Informationize;
 using Hmi.Project;
 using Hmi.Tools;
 using Hmi.Tools.Layout;
-using Hmi.OBVITEC.EventCall;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Hmi.UI.PropertyView.ViewModel;
 using Hmi.UI;
 using Hmi.Core.UI.Menu;
 

@@ -1,4 +1,3 @@
-using Hmi.BaseTool.Vers;
 using Newtonsoft.Json;
 using System;
 using System.Runtime.CompilerServices;

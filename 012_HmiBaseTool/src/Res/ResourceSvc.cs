@@ -1,6 +1,4 @@
 using Hmi.BaseTool.Config;
-using Hmi.BaseTool.Projects;
-using Hmi.BaseTool.Vers;
 using System.Collections;
 using System.Drawing;
 using System.Media;

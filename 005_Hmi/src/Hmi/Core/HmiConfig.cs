@@ -1,10 +1,7 @@
 using Hmi.BaseTool;
 using Hmi.BaseTool.Services.Config;
-using Hmi.BaseTool.Services.Log;
 using Hmi.Core;
 using Hmi.Core.Config;
-using Hmi.OBVITEC.View.FrameWork;
-using Hmi.OBVITEC.View.FrameWork.DBMgr;
 using Hmi.OBVITEC.Tool;
 
 namespace Hmi.Core

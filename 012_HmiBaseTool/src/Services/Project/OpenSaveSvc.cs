@@ -1,10 +1,5 @@
 using Hmi.BaseTool.Config;
 using Hmi.BaseTool.Json;
-using Hmi.BaseTool.Login;
-using Hmi.BaseTool.Num;
-using Hmi.BaseTool.Pass;
-using Hmi.BaseTool.Projects;
-using Hmi.BaseTool.Server;
 using Newtonsoft.Json;
 using System.IO.Compression;
 using System.Runtime.CompilerServices;

@@ -1,7 +1,5 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Hmi.Core.UI.Const;
-using Hmi.Core.UI.Loader;
 
 namespace Hmi.Core.ViewModel
 {

@@ -1,4 +1,3 @@
-using Hmi.UI.IServices;
 using System.Windows.Forms;
 
 namespace Hmi.Core.Services.Images

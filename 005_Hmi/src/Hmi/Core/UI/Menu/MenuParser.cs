@@ -1,6 +1,5 @@
 using Hmi.UI.Model;
 using DotNet.Utilities;
-using Hmi.Core.UI.Framework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,12 +7,9 @@ using System.Xml;
 using System.Windows.Forms;
 using Hmi.OBVITEC.View;
 using Hmi.Core.Services.Images;
-using Hmi.UI.IServices;
-using Hmi.Core.Services.Language;
 using Hmi.BaseTool;
 using Hmi.Frame.Comm;
 using System.Collections;
-using Hmi.BaseTool.OpcUtil;
 using Hmi.Core.Tool;
 
 namespace Hmi.Core.UI.Menu

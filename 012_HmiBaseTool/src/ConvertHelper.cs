@@ -1,0 +1,30 @@
+using System;
+using System.Globalization;
+
+namespace Hmi.BaseTool
+{
+    /// <summary>
+    /// Conversions between the panel's stored values and the text the editor shows.
+    /// </summary>
+    public static class ConvertHelper
+    {
+        /// <summary>
+        /// Text of a scaled integer that holds bct implied decimals, e.g. 150 with bct 2 gives "1.50".
+        /// </summary>
+        public static string StringFormat(object number, int bct)
+        {
+            decimal value = Convert.ToDecimal(number, CultureInfo.InvariantCulture);
+            if (bct <= 0) return value.ToString(CultureInfo.InvariantCulture);
+            for (int i = 0; i < bct; i++) value /= 10;
+            return value.ToString("F" + bct, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// As StringFormat(number, bct); T names the value's type at the caller.
+        /// </summary>
+        public static string StringFormat<T>(object number, int bct)
+        {
+            return StringFormat(number, bct);
+        }
+    }
+}

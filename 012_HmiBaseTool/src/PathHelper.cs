@@ -1,0 +1,18 @@
+using System;
+using System.IO;
+
+namespace Hmi.BaseTool
+{
+    /// <summary>
+    /// Turns paths under the program folder into paths relative to it.
+    /// </summary>
+    public static class PathHelper
+    {
+        public static string GetRelativePath(string path)
+        {
+            var root = Path.GetFullPath(HMIEnv.Ins.AppRootDir);
+            var full = Path.GetFullPath(path);
+            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? full.Substring(root.Length) : full;
+        }
+    }
+}

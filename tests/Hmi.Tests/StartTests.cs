@@ -1,0 +1,14 @@
+using System;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FaultReportOfNoExceptionIsEmpty()
+        {
+            Assert.Equal("", Program.GetExceptionMsg(null, "ignored"));
+        }
+    }
+}
