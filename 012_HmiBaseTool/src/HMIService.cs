@@ -32,6 +32,11 @@ namespace Hmi.BaseTool
             }
         }
         /// <summary>
+        /// The name of the user working in the editor.
+        /// </summary>
+        public static string UserName { get; set; }
+
+        /// <summary>
         /// 获取日志服务
         /// </summary>
         public static ILoggingService Logging

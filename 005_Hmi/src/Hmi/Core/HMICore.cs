@@ -2,7 +2,6 @@ using Hmi.Core.UI.Win;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.OBVITEC.View;
-using Hmi.OBVITEC.View.FrameWork;
 using Hmi.Frame;
 
 namespace Hmi.Core

@@ -13,128 +13,141 @@ namespace Hmi.BaseTool.Services.Config
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GetSysBoolean(string key, bool defaultValue = false)
         {
-            return true;
+            return iniConfig.GetBoolean(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetSysDouble(string key, double defaultValue = 0)
         {
-            return default(double);
+            return iniConfig.GetDouble(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetSysFloat(string key, float defaultValue = 0)
         {
-            return 0f;
+            return iniConfig.GetFloat(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetSysInt(string key, int defaultValue = 0)
         {
-            return default(int);
+            return iniConfig.GetInt(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetSysString(string key, string defaultValue = "")
         {
-            return null;
+            return iniConfig.GetString(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T GetSys<T>(string key, T defaultValue)
         {
-            return default(T);
+            return iniConfig.Get(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetSys<T>(string key, T value)
         {
+            iniConfig.Set(key, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveSys()
         {
+            iniConfig.Save();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveSys<T>(string key)
         {
+            iniConfig.Save(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearSys()
         {
+            iniConfig.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearSys(string key)
         {
+            iniConfig.Clear(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GetUserBoolean(string key, bool defaultValue = false)
         {
-            return true;
+            return sqlConfig.GetBoolean(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double GetUserDouble(string key, double defaultValue = 0)
         {
-            return default(double);
+            return sqlConfig.GetDouble(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float GetUserFloat(string key, float defaultValue = 0)
         {
-            return 0f;
+            return sqlConfig.GetFloat(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetUserInt(string key, int defaultValue = 0)
         {
-            return default(int);
+            return sqlConfig.GetInt(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetUserString(string key, string defaultValue = "")
         {
-            return null;
+            return sqlConfig.GetString(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T GetUser<T>(string key, T defaultValue)
         {
-            return default(T);
+            return sqlConfig.Get(key, defaultValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUser<T>(string key, T value)
         {
+            sqlConfig.Set(key, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveUser()
         {
+            sqlConfig.Save();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveUser<T>(string key)
         {
+            sqlConfig.Save(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearUser()
         {
+            sqlConfig.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClearUser(string key)
         {
+            sqlConfig.Clear(key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XConfigImple()
         {
+            // User settings live in the user's own folder, system settings beside the program.
+            sqlConfig = new FileConfig(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Hmi", "user.config.xml"));
+            iniConfig = new FileConfig(System.IO.Path.Combine(HMIEnv.Ins.AppRootDir, "Config", "sys.config.xml"));
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Hmi.Core;
 using Hmi.Core.UI.Win;
 using Hmi.OBVITEC.View;
 using WeifenLuo.WinFormsUI.Docking;

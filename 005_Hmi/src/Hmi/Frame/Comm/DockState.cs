@@ -2,6 +2,7 @@ namespace Hmi.Frame.Comm
 {
     public enum  DockState
     {
+         DockLeftAutoHide = 3,
          /// <summary>
          /// DockLeft and DockMidTool share the value 8, so they compare equal.
          /// </summary>

@@ -122,6 +122,28 @@ namespace Hmi.UI.Model
     /// </summary>
     public class NavMenuItem : ListMenuItem
     {
+        public string DisplayName;
+
+        public List<NavMenuItem> SubItems = new List<NavMenuItem>();
+
+        public void AddSubItemDrop(NavMenuItem item)
+        {
+            SubItems.Add(item);
+        }
+
+        /// <summary>
+        /// A menu item showing DisplayName, with one drop-down item per sub item.
+        /// </summary>
+        public System.Windows.Forms.ToolStripMenuItem MenuItem
+        {
+            get
+            {
+                var menu = new System.Windows.Forms.ToolStripMenuItem(LanguageHelper.Ins.GetValueFromText(DisplayName)) { Name = Name };
+                foreach (var sub in SubItems)
+                    menu.DropDownItems.Add(sub.MenuItem);
+                return menu;
+            }
+        }
     }
 
     public class NavMenus
