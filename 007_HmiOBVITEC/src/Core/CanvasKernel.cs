@@ -1,4 +1,3 @@
-using DotNet.Utilities;
 using Hmi.OBVITEC.Core.Action;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
@@ -142,6 +141,13 @@ namespace Hmi.OBVITEC.Core
                     StartAction(new DrawCircleAction(shape));
                     break;
             }
+        }
+        /// <summary>
+        /// 外部接口：按图元的类型选择画法，带点集的图元(IShapeEventHandler)单击画点，其余放置
+        /// </summary>
+        public void DrawShape(BaseShape shape)
+        {
+            DrawShape(shape, shape is Events.IShapeEventHandler ? OBVITECInterfaceMethod.ClickDrawControl : OBVITECInterfaceMethod.PlaceControl);
         }
         /// <summary>
         /// 初始化，传入窗口控件
@@ -2232,7 +2238,7 @@ namespace Hmi.OBVITEC.Core
                     item.Rect.Size.Height);
                 // The moved rectangle is pulled back inside the canvas area. The offset is
                 // measured after that, so a shape at the edge gets a smaller or zero offset.
-                rect = Hmi.OBVITEC.Core.Tool.RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
+                rect = RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
                 // Offsets are taken from Position, not from the Rect used above. The two are
                 // assumed to share the same top-left.
                 p.Add(new Point(rect.X - item.Position.X,
@@ -2259,7 +2265,7 @@ namespace Hmi.OBVITEC.Core
                     item.Rect.Location.Y + (moveByKey ? 1 : this.CanvasConfig.IV),
                     item.Rect.Size.Width,
                     item.Rect.Size.Height);
-                rect = Hmi.OBVITEC.Core.Tool.RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
+                rect = RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
                 p.Add(new Point(rect.X - item.Position.X,
                                 rect.Y - item.Position.Y));
             }
@@ -2285,7 +2291,7 @@ namespace Hmi.OBVITEC.Core
                     item.Rect.Location.Y,
                     item.Rect.Size.Width,
                     item.Rect.Size.Height);
-                rect = Hmi.OBVITEC.Core.Tool.RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
+                rect = RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
                 p.Add(new Point(rect.X - item.Position.X,
                                 rect.Y - item.Position.Y));
             }
@@ -2310,7 +2316,7 @@ namespace Hmi.OBVITEC.Core
                     item.Rect.Location.Y,
                     item.Rect.Size.Width,
                     item.Rect.Size.Height);
-                rect = Hmi.OBVITEC.Core.Tool.RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
+                rect = RectTool.Reclaim(rect, this.selection.Layer.Cnf.Rect, false);
                 p.Add(new Point(rect.X - item.Position.X,
                                 rect.Y - item.Position.Y));
             }

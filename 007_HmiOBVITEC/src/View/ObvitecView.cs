@@ -4,13 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using Hmi.OBVITEC.Core;
-using DotNet.Utilities;
 using Newtonsoft.Json;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Action.Combination;
 using Hmi.OBVITEC.Core.Action;
 using Hmi.BaseTool;
-using Hmi.BaseTool.LibraryBuilder;
 
 
 namespace Hmi.OBVITEC.View

@@ -1,5 +1,4 @@
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.Controller;
 using Hmi.OBVITEC.Core.Shape;
 using System;
 using System.Drawing;

@@ -49,8 +49,16 @@ namespace Hmi.OBVITEC.Core.Comm
         /// <summary>
         /// 多段线
         /// </summary>
-        PolygonalLineArrange
+        PolygonalLineArrange,
         #endregion 多段线
+
+        // 排列命令使用的名称
+        Rect = RectArrange,
+        RectLine = RectLineArrange,
+        CircleLine = CircleLineArrange,
+        Line = LineArrange,
+        Dot = DotArrange,
+        PolygonalLine = PolygonalLineArrange
     }
     #endregion 排列对齐控件枚举
 }//end namespace

@@ -22,6 +22,48 @@ namespace Hmi.OBVITEC.Core.Comm
         /// <summary>画矩形</summary>
         DrawRectControl = 7,
         /// <summary>画圆形</summary>
-        DrawCircleControl = 8
+        DrawCircleControl = 8,
+
+        // 各控件命令使用的名称，按控件的画法归到上面的方法
+        None = PlaceControl,
+        NONE = PlaceControl,
+        Normal = PlaceControl,
+        NormalAdd = PlaceControl,
+        AddIN = PlaceControl,
+        AddShape = PlaceControl,
+        DoAddShape = PlaceControl,
+        Create = PlaceControl,
+        Created = PlaceControl,
+        CreateType = PlaceControl,
+        CreateFromMenuBarClick = PlaceControl,
+        NewShape = PlaceControl,
+        new_ = PlaceControl,
+        Interface = PlaceControl,
+        ObjectDisplay = PlaceControl,
+        OPERATE = PlaceControl,
+        OnMenu = PlaceControl,
+        OnLButtonDown = PlaceControl,
+        SelectedCreat = PlaceControl,
+        Click = PlaceControl,
+        Mouse = PlaceControl,
+        MOUSE = PlaceControl,
+        MouseUntilClick = PlaceControl,
+        AttachMouse = PlaceControl,
+        ShowPropertyDialog = PlaceControl,
+        /// <summary>拖出区域的控件</summary>
+        UserDraw = DrawControl,
+        CONTINUEPEN = DrawControl,
+        /// <summary>自动排列</summary>
+        UIButton = DrawAutoArrangeControl,
+        /// <summary>折线</summary>
+        DrawMouseInput = ClickDrawControl,
+        /// <summary>直线</summary>
+        LoadCtlToObvitec = ClickDrawSingleLineControl,
+        /// <summary>管道</summary>
+        opera_DrawCatheter = ClickDrawRightAngleControl,
+        /// <summary>圆弧</summary>
+        opera_DrawControl = ClickDrawArcControl,
+        /// <summary>矩形</summary>
+        ld__add = DrawRectControl
     }
 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Tool;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.Track;
-using Hmi.OBVITEC.Core.Track.Trigger;
 
 namespace Hmi.OBVITEC.Core.Comm
 {

@@ -1,7 +1,4 @@
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Shape.Property.Base;
-using Hmi.OBVITEC.Core.Track.Matrix;
-using Hmi.OBVITEC.Resource;
 using Hmi.OBVITEC.Tool;
 using System;
 using System.Collections.Generic;
@@ -15,7 +12,7 @@ namespace Hmi.OBVITEC.Core.Comm
 	/// 模板控件图元列表
 	/// </summary>
 	[Serializable]
-	public class TemplateShape : SelectableShape, IResizeNotifyControl
+	public class TemplateShape : BaseShape, IResizeNotifyControl
 	{
 		/// <summary>
 		/// 控件集合（非反射方式创建）

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.Entity;
 using Hmi.OBVITEC.Core.Shape;
 using System.Drawing.Drawing2D;
 using Hmi.OBVITEC.Core.Action;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.DrawLayer;
-using Hmi.OBVITEC.Core.Interface;
 using Hmi.OBVITEC.Core.Shape;
 
 namespace Hmi.OBVITEC.Core.Extend

@@ -1,6 +1,4 @@
-using DotNet.Utilities;
 using Hmi.BaseTool;
-using Hmi.OBVITEC.Core.Animation;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Events;
 using Hmi.OBVITEC.Core.Marker;

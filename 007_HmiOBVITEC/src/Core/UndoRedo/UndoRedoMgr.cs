@@ -1,7 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.DataInterface;
-using Hmi.OBVITEC.Core.Path;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.OBVITEC.Core.UndoRedo;

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Zalvebex.OBVITEC.Core.Comm;
-using Zalvebex.OBVITEC.Core.DrawLayer;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.OBVITEC.Core.DrawLayer;
 
-namespace Zalvebex.OBVITEC.Core.Shape
+namespace Hmi.OBVITEC.Core.Shape
 {
     /// <summary>
     /// Guide for a polyline whose segments switch between horizontal and vertical. curDir 0 means

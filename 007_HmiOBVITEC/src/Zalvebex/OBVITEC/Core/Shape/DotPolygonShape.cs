@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Zalvebex.OBVITEC.Core.Comm;
-using Zalvebex.OBVITEC.Core.DrawLayer;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.OBVITEC.Core.DrawLayer;
 
-namespace Zalvebex.OBVITEC.Core.Shape
+namespace Hmi.OBVITEC.Core.Shape
 {
     /// <summary>
     /// Dashed guide for a polygon being drawn: the clicked points joined in order, plus a

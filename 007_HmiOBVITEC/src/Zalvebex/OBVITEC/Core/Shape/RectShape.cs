@@ -1,10 +1,9 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Zalvebex.OBVITEC.Core.Comm;
-using Zalvebex.OBVITEC.Core.DrawLayer;
-using Zalvebex.OBVITEC.Core.Command;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.OBVITEC.Core.DrawLayer;
 
-namespace Zalvebex.OBVITEC.Core.Shape
+namespace Hmi.OBVITEC.Core.Shape
 {
     /// <summary>
     /// Dashed guide outline of a rectangle, drawn on top of the editor while the user drags; it can
