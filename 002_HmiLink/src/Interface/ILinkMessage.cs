@@ -45,5 +45,20 @@ namespace Hmi.Link.Interface
         /// afterwards.
         /// </summary>
         void Initialize(byte[] frame);
+
+        /// <summary>
+        /// 等待应答时使用的锁
+        /// </summary>
+        object Lockobj { get; }
+
+        /// <summary>
+        /// 要发送的字节
+        /// </summary>
+        byte[] GetData();
+
+        /// <summary>
+        /// 应答解析出的消息
+        /// </summary>
+        T GetResult<T>() where T : Google.Protobuf.IMessage, new();
     }
 }

@@ -16,5 +16,12 @@ namespace Hmi.Link.Interface
         ILinkMessage CreatTransmissionMessage(byte[] data);
 
         ILinkMessage DeserializeResponseMessage(byte[] messageframe);
+
+        /// <summary>
+        /// Builds a request that a reply of type T2 answers, with its own transaction id.
+        /// </summary>
+        ILinkMessage ConstructRequestMessage<T1, T2>(byte functionCode, T1 message)
+            where T1 : IMessage
+            where T2 : IMessage;
     }
 }

@@ -121,6 +121,11 @@ namespace Hmi.Link.ProtoBufUnits
     {
         [OriginalName("FourG")]
         FourG = 0,
+        /// <summary>
+        /// The default (0) as the generated messages name it.
+        /// </summary>
+        [OriginalName("InternetBreakIn")]
+        InternetBreakIn = 0,
         [OriginalName("WIFI")]
         Wifi = 1,
         [OriginalName("Wired")]
@@ -165,6 +170,11 @@ namespace Hmi.Link.ProtoBufUnits
     {
         [OriginalName("AllPorts")]
         AllPorts = 0,
+        /// <summary>
+        /// The default (0) as the generated messages name it.
+        /// </summary>
+        [OriginalName("VncPort")]
+        VncPort = 0,
         [OriginalName("FreePorts")]
         FreePorts = 1
     }
@@ -172,6 +182,11 @@ namespace Hmi.Link.ProtoBufUnits
     {
         [OriginalName("Normal")]
         Normal = 0,
+        /// <summary>
+        /// The default (0) as the generated messages name it.
+        /// </summary>
+        [OriginalName("ReadFirstAcess")]
+        ReadFirstAcess = 0,
         [OriginalName("WiFiMessage")]
         WiFiMessage = 1
     }

@@ -98,6 +98,10 @@ namespace Hmi.Link.ProtoBufUnits {
     /// </summary>
     [pbr::OriginalName("Bit")] Bit = 0,
     /// <summary>
+    ///默认值（0），生成的消息以此名称表示未设置
+    /// </summary>
+    [pbr::OriginalName("DataTypeBasenone")] DataTypeBasenone = 0,
+    /// <summary>
     ///字节
     /// </summary>
     [pbr::OriginalName("Byte")] Byte = 1,

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
@@ -20,13 +21,18 @@ namespace Hmi.Link.RemoteDownload
 	public class RemoteDownloadClient : HmiLinkClient
 	{
 		private ClientTypeEnum _clientType;
+		/// <summary>
+		/// The file being downloaded and where its progress goes, for the reply handler.
+		/// </summary>
+		private FileStream downloadStream;
+		private IProgress<int> downloadProgress;
 
 		public override ClientTypeEnum ClientType
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(ClientTypeEnum);
+				return _clientType;
 			}
 		}
 
@@ -37,7 +43,10 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ILinkMessage DownloadRequest<T1>(T1 message) where T1 : ILinkMessage, new()
 		{
-			return null;
+			DownloadTransport.Write(message);
+			ILinkMessage response = DownloadTransport.ReadResponse<ILinkMessage>();
+			DownloadTransport.ValidateResponse(message, response);
+			return response;
 		}
 
 		/// <summary>
@@ -46,7 +55,13 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Task<ILinkMessage> DownloadRequestAsync<T1>(T1 message) where T1 : HmiLinkMessage
 		{
-			return default(Task<ILinkMessage>);
+			return Task.Factory.StartNew(() =>
+			{
+				DownloadTransport.Write(message);
+				ILinkMessage response = DownloadTransport.ReadResponse<ILinkMessage>();
+				DownloadTransport.ValidateResponse(message, response);
+				return response;
+			});
 		}
 
 		private RemoteDownloadTransport DownloadTransport
@@ -54,7 +69,7 @@ namespace Hmi.Link.RemoteDownload
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return (RemoteDownloadTransport)Transport;
 			}
 		}
 
@@ -64,7 +79,12 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static RemoteDownloadClient CreatNewLocal(TcpClient tcpClient)
 		{
-			return default(RemoteDownloadClient);
+			RemoteDownloadClient client = new RemoteDownloadClient { _clientType = ClientTypeEnum.Local };
+			client.RegisterMessageFactory(new DefultMessageFactory());
+			RemoteDownloadTransport transport = new RemoteDownloadTransport(new TcpClientAdapter(tcpClient));
+			transport.RecieveDownloadResponse += client.DownloadTransport_RecieveDownloadResponse;
+			client.RegisterTransport(transport);
+			return client;
 		}
 
 		/// <summary>
@@ -75,7 +95,14 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PasswordVerificationResponse VerifyPassword(string password)
 		{
-			return default(PasswordVerificationResponse);
+			// The panel compares the MD5 of the password, as 32 hex digits.
+			string md5 = password.ToMd5String();
+			byte[] payload = System.Text.Encoding.ASCII.GetBytes(md5);
+			HmiLinkMBAP mbap = Creatmbap(payload.Length);
+			PasswordVerificationRequest request = PasswordVerificationRequest.Creat(mbap, md5);
+			request.FunctionCode = DownloadFunctionCodes.PasswordVerificationCode;
+			request.Initialize(mbap.ToFrame(request.FunctionCode, payload));
+			return (PasswordVerificationResponse)DownloadRequest(request);
 		}
 
 		/// <summary>
@@ -86,7 +113,12 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GetVersionResponse GetVersion(string Name)
 		{
-			return default(GetVersionResponse);
+			byte[] payload = System.Text.Encoding.ASCII.GetBytes(Name);
+			HmiLinkMBAP mbap = Creatmbap(payload.Length);
+			GetVersionReq request = GetVersionReq.Creat(mbap, Name);
+			request.FunctionCode = DownloadFunctionCodes.GetVersionCode;
+			request.Initialize(mbap.ToFrame(request.FunctionCode, payload));
+			return (GetVersionResponse)DownloadRequest(request);
 		}
 
 		/// <summary>
@@ -96,7 +128,7 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GetHmiModelResponse GetHmiModel()
 		{
-			return default(GetHmiModelResponse);
+			return (GetHmiModelResponse)DownloadRequest(GetHmiModelReq.Creat(Creatmbap(0)));
 		}
 
 		/// <summary>
@@ -109,8 +141,14 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DownloadInitResponse InitLower(string fileMd5, uint filesize, out int interval)
 		{
-			interval = 0;
-			return default(DownloadInitResponse);
+			interval = CaculatePackageInterval(filesize);
+			DownloadInitReqStruct request = new DownloadInitReqStruct
+			{
+				FileMd5 = fileMd5.ToCharArray(0, 16),
+				TotalSize = filesize,
+				PackResponseInterval = (ushort)interval
+			};
+			return (DownloadInitResponse)DownloadRequest(DownloadInitRequest.Creat(Creatmbap(Marshal.SizeOf(request)), request));
 		}
 
 		/// <summary>
@@ -122,6 +160,25 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DownloadFile(FileStream fileStream, int startindex, int interval, IProgress<int> UpdateScheduleAction)
 		{
+			downloadStream = fileStream;
+			downloadProgress = UpdateScheduleAction;
+			DownloadTransport.DownloadInit(position =>
+			{
+				// The first package starts at the break point; later ones where the last reply left off.
+				long start = position == 0 ? startindex : position;
+				int size = (int)Math.Min(LinkConstValue.DownLoadSinglePackageSize, fileStream.Length - start);
+				DownloadPackageStruct packageStruct = new DownloadPackageStruct { StartPosition = (uint)start, Data = new byte[size] };
+				fileStream.Seek(start, SeekOrigin.Begin);
+				fileStream.Read(packageStruct.Data, 0, size);
+				DownloadPackage package = DownloadPackage.Creat(Creatmbap(4 + size), packageStruct);
+				package.IsFinalPackage = start + size >= fileStream.Length;
+				return package;
+			}, interval);
+			DownloadTransport.StartSendDownloadPackage();
+			if (DownloadTransport.DownloadState < 0)
+			{
+				throw new DownloadExpection();
+			}
 		}
 
 		/// <summary>
@@ -130,6 +187,11 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DownloadTransport_RecieveDownloadResponse(object sender, RecieveDownloadResponseEventArgs e)
 		{
+			DownloadResponseStruct result = e.DownloadResponse.Package;
+			e.ContinueDownload = result.IsSuccess == 1;
+			// A reply is sent once the package is kept, so the next package starts where this one ended.
+			e.FlashBackPosition = downloadStream.Position;
+			downloadProgress?.Report((int)(downloadStream.Position * 100 / Math.Max(1, downloadStream.Length)));
 		}
 
 		/// <summary>
@@ -138,7 +200,13 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public HmiLinkMBAP Creatmbap(int datalength)
 		{
-			return default(HmiLinkMBAP);
+			return new HmiLinkMBAP
+			{
+				ProtocolVersion = LinkConstValue.Version,
+				ProtoMark = LinkConstValue.ProtoMark,
+				CommandNumber = LinkConstValue.DownloadCommandNumber,
+				ByteLength = (uint)(datalength + 1)
+			};
 		}
 
 		/// <summary>
@@ -147,7 +215,8 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ushort CaculatePackageInterval(uint totalsize)
 		{
-			return 0;
+			// 20 ms, and 1 ms more for each whole package of the file, at most one second.
+			return (ushort)Math.Min(1000u, 20u + totalsize / LinkConstValue.DownLoadSinglePackageSize);
 		}
 	}
 }

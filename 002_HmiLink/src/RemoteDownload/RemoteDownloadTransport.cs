@@ -42,8 +42,9 @@ namespace Hmi.Link.RemoteDownload
 		public int SendPackageTimeInterval;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public RemoteDownloadTransport(IStreamResource streamResource)
+		public RemoteDownloadTransport(IStreamResource streamResource) : base(streamResource)
 		{
+			readLockobj = new object();
 		}
 
 		/// <summary>
@@ -54,12 +55,28 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void OnValidateResponse(ILinkMessage request, ILinkMessage response)
 		{
+			if (response.IsExpection)
+			{
+				throw new SlaveException((SlaveExceptionResponse)response);
+			}
+			if (response.FunctionCode != request.FunctionCode)
+			{
+				throw new DownloadExpection();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private byte[] Read(IStreamResource streamResource)
 		{
-			return null;
+			lock (readLockobj)
+			{
+				byte[] frame = streamResource.ReadFrame();
+				if (frame == null)
+				{
+					throw new DownloadExpection();
+				}
+				return frame;
+			}
 		}
 
 		/// <summary>
@@ -68,13 +85,14 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override ILinkMessage ReadResponse<T>()
 		{
-			return null;
+			return DeserializeResponseMessage(Read(StreamResource));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private ILinkMessage ReadResponseCanTimeOut()
 		{
-			return null;
+			// The stream's read timeout bounds the wait; a timeout throws IOException.
+			return ReadResponse<ILinkMessage>();
 		}
 
 		/// <summary>
@@ -83,6 +101,8 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void Write(ILinkMessage message)
 		{
+			byte[] data = message.GetData();
+			StreamResource.Write(data, 0, data.Length);
 		}
 
 		/// <summary>
@@ -93,7 +113,42 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ILinkMessage DeserializeResponseMessage(byte[] messageframe)
 		{
-			return null;
+			HmiLinkMBAP mbap = HmiLinkMBAP.CreatNewByFrame(messageframe);
+			byte functionCode = messageframe[LinkConstValue.MbapLength];
+			HmiLinkMessage message;
+			if (IsExceptionFunctionCode(functionCode))
+			{
+				SlaveExceptionResponse exceptionResponse = new SlaveExceptionResponse { FunctionCode = functionCode };
+				exceptionResponse.Initialize(messageframe);
+				return exceptionResponse;
+			}
+			HmiLinkMessage frameOnly = new HmiLinkMessage();
+			frameOnly.Initialize(messageframe);
+			byte[] payload = frameOnly.Payload();
+			switch (functionCode)
+			{
+				case DownloadFunctionCodes.PasswordVerificationCode:
+					message = PasswordVerificationResponse.Creat(mbap, payload[0]);
+					break;
+				case DownloadFunctionCodes.GetVersionCode:
+					message = GetVersionResponse.Creat(mbap, System.Text.Encoding.ASCII.GetString(payload));
+					break;
+				case DownloadFunctionCodes.GetModelCode:
+					message = GetHmiModelResponse.Creat(mbap, payload);
+					break;
+				case DownloadFunctionCodes.DownloadInitCode:
+					message = new DownloadInitResponse { mbap = mbap };
+					break;
+				case DownloadFunctionCodes.DownloadCode:
+					message = new DownloadResponse { mbap = mbap };
+					break;
+				default:
+					message = frameOnly;
+					break;
+			}
+			message.FunctionCode = functionCode;
+			message.Initialize(messageframe);
+			return message;
 		}
 
 		/// <summary>
@@ -104,7 +159,7 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool IsExceptionFunctionCode(byte functioncode)
 		{
-			return true;
+			return functioncode > 128;
 		}
 
 		/// <summary>
@@ -115,10 +170,12 @@ namespace Hmi.Link.RemoteDownload
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
+				recieveDownloadResponse += value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
+				recieveDownloadResponse -= value;
 			}
 		}
 
@@ -131,6 +188,10 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DownloadInit(Func<long, DownloadPackage> func, int interval, int sendPackageInterval = 50)
 		{
+			GetDownloadPackageFunc = func;
+			ResponseInterval = interval;
+			SendPackageTimeInterval = sendPackageInterval;
+			DownloadState = 0;
 		}
 
 		/// <summary>
@@ -139,6 +200,25 @@ namespace Hmi.Link.RemoteDownload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void StartSendDownloadPackage()
 		{
+			// Each package waits for its reply; the handler of RecieveDownloadResponse says whether to go
+			// on and from which position.
+			long position = 0;
+			while (true)
+			{
+				DownloadPackage package = GetDownloadPackageFunc(position);
+				Write(package);
+				ILinkMessage response = ReadResponseCanTimeOut();
+				ValidateResponse(package, response);
+				RecieveDownloadResponseEventArgs args = new RecieveDownloadResponseEventArgs { DownloadResponse = (DownloadResponse)response };
+				recieveDownloadResponse?.Invoke(this, args);
+				if (!args.ContinueDownload || package.IsFinalPackage)
+				{
+					DownloadState = args.ContinueDownload ? 1 : -1;
+					return;
+				}
+				position = args.FlashBackPosition;
+				Sleep(SendPackageTimeInterval);
+			}
 		}
 	}
 }

@@ -270,6 +270,52 @@ namespace Hmi.Link.Transports
         }
 
         /// <summary>
+        /// 应答读取循环，第一次发送时启动
+        /// </summary>
+        private System.Threading.Tasks.Task readLoop;
+
+        /// <summary>
+        /// 发送请求字节；应答由读取循环按事务标识符交还给等待的请求
+        /// </summary>
+        public void Send(byte[] data)
+        {
+            lock (_syncLock)
+            {
+                streamResource.Write(data, 0, data.Length);
+                if (readLoop == null)
+                {
+                    readLoop = System.Threading.Tasks.Task.Factory.StartNew(ReadLoop, System.Threading.Tasks.TaskCreationOptions.LongRunning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads replies until the stream ends and wakes the request whose transaction id each
+        /// reply carries.
+        /// </summary>
+        private void ReadLoop()
+        {
+            while (true)
+            {
+                ILinkMessage response;
+                try
+                {
+                    response = ReadResponse<ILinkMessage>();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                if (response == null)
+                {
+                    return;
+                }
+                ushort id = (ushort)DataConvertUtility.GetValueByByteLength(response.MessageFrame, 0, 0, 2);
+                (Helper.TransactionIdHelper.Take(id) as HmiLinkMessage)?.SetResponse(response);
+            }
+        }
+
+        /// <summary>
         /// 关闭数据传输对象，释放内存资源
         /// </summary>
         public void Close()

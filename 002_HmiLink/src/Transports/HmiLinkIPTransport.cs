@@ -62,10 +62,12 @@ namespace Hmi.Link.Transports
         /// <returns>数据帧</returns>
         private byte[] Read(IStreamResource streamResource)
         {
-            // Returns an empty frame without touching the stream, so a caller gets zero bytes
-            // rather than a block or an exception.
-            byte[] buffer = new byte[0];
-                return buffer;
+            // One read gives one frame: the function code and body overwrite the length bytes of the
+            // header, so the frame carries no length of its own. An empty result means the stream ended.
+            byte[] buffer = new byte[LinkConstValue.DownLoadSinglePackageSize];
+            int count = streamResource.Read(buffer, 0, buffer.Length);
+            System.Array.Resize(ref buffer, count);
+            return buffer;
         }
 
         /// <summary>
@@ -95,8 +97,8 @@ namespace Hmi.Link.Transports
         /// <returns></returns>
         internal override ILinkMessage ReadResponse<T>()
         {
-            // Callers get null back, so they must check for null before using the response.
-            return null;
+            byte[] frame = Read(StreamResource);
+            return frame.Length == 0 ? null : messageFactory.DeserializeResponseMessage(frame);
         }
 
         /// <summary>
@@ -105,6 +107,7 @@ namespace Hmi.Link.Transports
         /// <param name="message">请求报文</param>
         internal override void Write(ILinkMessage message)
         {
+            StreamResource.Write(message.MessageFrame, 0, message.MessageFrame.Length);
         }
     }
 }

@@ -60,6 +60,20 @@ namespace Hmi.Link.Units
         }
 
         /// <summary>
+        /// Builds an information request and registers it under a new transaction id, written into
+        /// bytes 0-1, so the transport can hand the reply with that id back to it.
+        /// </summary>
+        public ILinkMessage ConstructRequestMessage<T1, T2>(byte functionCode, T1 message) where T1 : IMessage where T2 : IMessage
+        {
+            ILinkMessage linkMessage = CreatRequestMessage(functionCode, LinkConstValue.InformationCommandNumber, message);
+            ushort id = Helper.TransactionIdHelper.Register(linkMessage);
+            linkMessage.MessageFrame[0] = (byte)id;
+            linkMessage.MessageFrame[1] = (byte)(id >> 8);
+            linkMessage.TransactionId = id;
+            return linkMessage;
+        }
+
+        /// <summary>
         /// Wraps raw bytes as-is. It reads data[6], so data needs at least 7 bytes, and the command
         /// number is fixed at 3, the pass-through command.
         /// </summary>

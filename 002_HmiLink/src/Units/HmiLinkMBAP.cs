@@ -36,8 +36,8 @@ namespace Hmi.Link.Units
         }
 
         /// <summary>
-        /// Builds the 10-byte header from the struct; the byte order used is whatever SetDataBytes
-        /// writes by default.
+        /// Builds the 10-byte header from the struct; the length goes in CDAB word order, the
+        /// other fields in SetDataBytes' default order.
         /// </summary>
         public static byte[] GetMbapFrame(HmiLinkMBAP mBAP)
         {
@@ -47,8 +47,9 @@ namespace Hmi.Link.Units
             array[3] = mBAP.ProtoMark;
             DataConvertUtility.SetDataBytes((uint)mBAP.CommandNumber, array, 4);
             // This 4-byte length field ends at byte 9; the request factory then writes the
-            // function code at byte 6, overwriting part of it.
-            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, array, 6);
+            // function code at byte 6, overwriting part of it. Written in the word order that
+            // CreatNewByFrame reads it in.
+            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, array, 6, ByteOrderFormat.BigEndianCDAB);
             return array;
         }
     }

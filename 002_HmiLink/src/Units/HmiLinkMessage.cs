@@ -10,6 +10,77 @@ namespace Hmi.Link.Units
     public class HmiLinkMessage : ILinkMessage
     {
         /// <summary>
+        /// 应答报文，到达后唤醒等待在Lockobj上的请求方
+        /// </summary>
+        private ILinkMessage response;
+
+        public HmiLinkMessage()
+        {
+        }
+
+        /// <summary>
+        /// 远程下载消息：报文头与消息类型
+        /// </summary>
+        public HmiLinkMessage(HmiLinkMBAP mbap, HmiLinkMessageType msgType)
+        {
+            this.mbap = mbap;
+            MsgType = msgType;
+        }
+
+        /// <summary>
+        /// 远程下载消息的报文头
+        /// </summary>
+        public HmiLinkMBAP mbap { get; set; }
+
+        /// <summary>
+        /// 远程下载消息类型
+        /// </summary>
+        public HmiLinkMessageType MsgType { get; set; }
+
+        /// <summary>
+        /// 请求方等待应答时使用的锁
+        /// </summary>
+        public object Lockobj { get; } = new object();
+
+        /// <summary>
+        /// 要发送的字节
+        /// </summary>
+        public virtual byte[] GetData()
+        {
+            return messageframe;
+        }
+
+        /// <summary>
+        /// 把应答交给请求并唤醒等待方
+        /// </summary>
+        public void SetResponse(ILinkMessage message)
+        {
+            lock (Lockobj)
+            {
+                response = message;
+                System.Threading.Monitor.PulseAll(Lockobj);
+            }
+        }
+
+        /// <summary>
+        /// 把应答报文功能码之后的字节解析为T；异常应答抛出SlaveException
+        /// </summary>
+        public T GetResult<T>() where T : Google.Protobuf.IMessage, new()
+        {
+            if (response == null)
+            {
+                return default(T);
+            }
+            if (response.IsExpection)
+            {
+                return response.GetResult<T>();
+            }
+            T result = new T();
+            result.MergeFrom(new Google.Protobuf.CodedInputStream(response.MessageFrame, 7, response.MessageFrame.Length - 7));
+            return result;
+        }
+
+        /// <summary>
         /// Holds the same array the caller passed in, so later changes to that array show up
         /// through MessageFrame and mBAP.
         /// </summary>

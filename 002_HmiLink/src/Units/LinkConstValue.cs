@@ -308,5 +308,25 @@ namespace Hmi.Link.Units
         /// 0x0B：下载数据功能码
         /// </summary>
         public const byte DownloadCode = 11;
+
+        /// <summary>
+        /// 0x04：请求上载功能码
+        /// </summary>
+        public const byte RequestUploadCode = 4;
+
+        /// <summary>
+        /// 0x05：上载密码功能码
+        /// </summary>
+        public const byte UploadPasswdCode = 5;
+
+        /// <summary>
+        /// 0x06：允许上载功能码
+        /// </summary>
+        public const byte AllowUploadCode = 6;
+
+        /// <summary>
+        /// 0x07：重启功能码
+        /// </summary>
+        public const byte RebootCode = 7;
     }
 }

@@ -9,6 +9,21 @@ namespace Hmi.Link.Units
     /// </summary>
     public class SlaveExceptionResponse : ILinkMessage
     {
+        public object Lockobj { get; } = new object();
+
+        public byte[] GetData()
+        {
+            return messageframe;
+        }
+
+        /// <summary>
+        /// 异常应答没有结果，抛出SlaveException
+        /// </summary>
+        public T GetResult<T>() where T : Google.Protobuf.IMessage, new()
+        {
+            throw new Exceptions.SlaveException(this);
+        }
+
         /// <summary>
         /// 从机响应的异常消息的字节数组结构体
         /// </summary>

@@ -23,6 +23,8 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TcpClientAdapter(TcpClient tcpClient, int readtimeout = 3000)
 		{
+			this.tcpClient = tcpClient;
+			tcpClient.ReceiveTimeout = readtimeout;
 		}
 
 		/// <summary>
@@ -33,7 +35,7 @@ namespace Hmi.Link.Units
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return tcpClient.Available > 0;
 			}
 		}
 
@@ -45,7 +47,7 @@ namespace Hmi.Link.Units
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return System.Threading.Timeout.Infinite;
 			}
 		}
 
@@ -57,11 +59,12 @@ namespace Hmi.Link.Units
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return tcpClient.ReceiveTimeout;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				tcpClient.ReceiveTimeout = value;
 			}
 		}
 
@@ -73,11 +76,12 @@ namespace Hmi.Link.Units
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return tcpClient.SendTimeout;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				tcpClient.SendTimeout = value;
 			}
 		}
 
@@ -111,6 +115,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Write(byte[] buffer, int offset, int size)
 		{
+			tcpClient.GetStream().Write(buffer, offset, size);
 		}
 
 		/// <summary>
@@ -119,7 +124,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int Read(byte[] buffer, int offset, int size)
 		{
-			return 0;
+			return tcpClient.GetStream().Read(buffer, offset, size);
 		}
 
 		/// <summary>
@@ -128,6 +133,8 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DiscardInBuffer()
 		{
+			byte[] buffer = new byte[tcpClient.Available];
+			tcpClient.GetStream().Read(buffer, 0, buffer.Length);
 		}
 
 		/// <summary>
@@ -136,6 +143,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Close()
 		{
+			tcpClient.Close();
 		}
 
 		/// <summary>
@@ -144,6 +152,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Dispose()
 		{
+			tcpClient.Close();
 		}
 
 		/// <summary>
@@ -156,7 +165,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public IAsyncResult BeginRead(byte[] buffer, int offset, int size, AsyncCallback callback)
 		{
-			return null;
+			return tcpClient.GetStream().BeginRead(buffer, offset, size, callback, null);
 		}
 
 		/// <summary>
@@ -165,7 +174,7 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int EndRead(IAsyncResult asyncResult)
 		{
-			return 0;
+			return tcpClient.GetStream().EndRead(asyncResult);
 		}
 
 		/// <summary>
@@ -174,6 +183,12 @@ namespace Hmi.Link.Units
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void TryReconnect(IPAddress iPAddress, int port)
 		{
+			if (!tcpClient.Connected)
+			{
+				tcpClient.Close();
+				tcpClient = new TcpClient();
+				tcpClient.Connect(iPAddress, port);
+			}
 		}
 	}
 }

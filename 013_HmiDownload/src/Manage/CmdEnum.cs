@@ -21,6 +21,14 @@ namespace Hmi.Download.Manage
 		/// </summary>
 		SetEncryptPwd = 14,
 		GetEncryptPwd = 15,
-		QueryState
+		QueryState,
+		HmiStart,
+		HmiStop,
+		HmiRestart,
+		RuntimeMode,
+		SimulatorMode,
+		VirtualMode,
+		WorkStandBy,
+		DiagnoseMode
 	}
 }

@@ -10,6 +10,10 @@ namespace Hmi.Download.Manage
 		/// </summary>
 		Lan = 0,
 		Remote = 1,
-		USB = 2
+		USB = 2,
+		/// <summary>
+		/// No way of downloading chosen.
+		/// </summary>
+		Null = 4
 	}
 }

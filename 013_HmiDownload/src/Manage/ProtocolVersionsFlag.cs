@@ -9,6 +9,11 @@ namespace Hmi.Download.Manage
 		LocalV2,
 		RemoteV1,
 		LRUnifyV1,
-		LRUnifyV2
+		LRUnifyV2,
+		/// <summary>
+		/// The unified protocols carry the encryption, so the encrypting flags name the same two.
+		/// </summary>
+		EncryptV1 = LRUnifyV1,
+		EncryptV2 = LRUnifyV2
 	}
 }

@@ -1,3 +1,4 @@
+using Hmi.Download.Implement.UpDownLoaderImpl;
 using Hmi.Download.Interface;
 using System.Runtime.CompilerServices;
 
@@ -25,12 +26,18 @@ namespace Hmi.Download.Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Create(DownLoadType type)
         {
-            // This guard only returns early; any other type also falls through with no effect, so
-            // Loader is never set here.
-            if (type == default(DownLoadType) || type == DownLoadType.Null)
+            // Lan is 0, the default, so only Null means that nothing is chosen.
+            if (type == DownLoadType.Null)
             {
                 return;
             }
+            // The remote way goes through the same loader, over the remote V1 protocol.
+            Loader = new LANUpDownLoad();
+            if (type.HasFlag(DownLoadType.Remote))
+            {
+                ((LANUpDownLoad)Loader).Protocol = ProtocolVersionsFlag.RemoteV1;
+            }
+            Loader.Init();
         }
 
         /// <summary>

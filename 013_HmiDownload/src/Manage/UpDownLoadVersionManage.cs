@@ -1,7 +1,6 @@
 using Hmi.BaseTool.Except;
 using Hmi.BaseTool.Log;
-using Hmi.Download.Implement.ResourceEncrypt.V1;
-using Hmi.Download.Implement.ResourceEncrypt.V2;
+using Hmi.Download.Implement.FileHandleImpl;
 using Hmi.Download.Interface;
 using Hmi.Download.Protocol;
 using Hmi.Download.Unit;
@@ -167,9 +166,9 @@ namespace Hmi.Download.Manage
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int EncryptProject(byte[] streamBuffer, UpDownParameter parameter)
         {
-            // This call always uses the V1 encrypt handler, even though CommonProUnifyV2 has a
+            // This call always uses the V1 encrypt handler (TransPortEncryptHandle), even though CommonProUnifyV2 has a
             // separate V2 handler for the same job.
-            return new TransPortEncryptHandleV1().EncryptProject(streamBuffer, parameter);
+            return new TransPortEncryptHandle().Encrypt(streamBuffer, parameter.Cipher);
         }
 
         #endregion 接口,API

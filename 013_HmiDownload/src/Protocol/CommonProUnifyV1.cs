@@ -1,15 +1,9 @@
-using Hmi.BaseTool.TypeExpansion;
 using Hmi.Download.Implement;
 using Hmi.Download.Implement.FileHandleImpl;
-using Hmi.Download.Implement.FileHandleImpl.Pack;
-using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
 using Hmi.Download.Interface;
-using Hmi.Download.License;
 using Hmi.Download.Manage;
-using Hmi.Download.RemoteConnector;
-using Hmi.Download.RequestIOT.KuRiDiP;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.LocalV1Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
@@ -137,7 +131,7 @@ namespace Hmi.Download.Protocol
         {
             // This uses TransPortEncryptHandle, not the V2 handler, and builds a new one per call,
             // so the field above is never used.
-            return new TransPortEncryptHandle().EncryptProject(streamBuffer, parameter);
+            return new TransPortEncryptHandle().Encrypt(streamBuffer, parameter.Cipher);
         }
     }//end
 }

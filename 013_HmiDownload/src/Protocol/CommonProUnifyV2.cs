@@ -1,15 +1,9 @@
-using Hmi.BaseTool.TypeExpansion;
 using Hmi.Download.Implement;
 using Hmi.Download.Implement.FileHandleImpl;
-using Hmi.Download.Implement.FileHandleImpl.Pack;
-using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
 using Hmi.Download.Interface;
-using Hmi.Download.License;
 using Hmi.Download.Manage;
-using Hmi.Download.RemoteConnector;
-using Hmi.Download.RequestIOT.KuRiDiP;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.LocalV1Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
@@ -139,7 +133,7 @@ namespace Hmi.Download.Protocol
         {
             // A new V2 handler is built for each call, and the transPortEncryptHandle field is
             // left unused.
-            return new TransPortEncryptHandleV2().EncryptProject(streamBuffer, parameter);
+            return new TransPortEncryptHandleV2().Encrypt(streamBuffer, parameter.Cipher);
         }
     }//end
 }//end namespace

@@ -1,11 +1,8 @@
-using Hmi.BaseTool.TypeExpansion;
 using Hmi.Download.Implement.FileHandleImpl;
-using Hmi.Download.Implement.FileHandleImpl.Pack;
-using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
 using Hmi.Download.Interface;
 using Hmi.Download.Manage;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.LocalV1Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System.Runtime.CompilerServices;
 
 namespace Hmi.Download.Protocol

@@ -1,6 +1,5 @@
 using Hmi.Download.Implement.FileHandleImpl;
-using Hmi.Download.Implement.FileHandleImpl.Pack;
-using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
+using Hmi.Download.Interface;
 using Hmi.Download.Manage;
 using Hmi.Download.Unit;
 using System.Runtime.CompilerServices;
@@ -56,9 +55,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad RecFileDownLoad(Interface.IConnect conMode, string sourcePath, string targetPath, string mode, string pwd)
         {
-            // A null result comes back with no error raised, so callers must check for null before
-            // reading the result.
-            return null;
+            return new RemoteFileDownloadHandle().FileDownLoad(conMode, sourcePath, targetPath, mode, pwd);
         }
 
         /// <summary>

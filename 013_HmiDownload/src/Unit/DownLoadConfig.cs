@@ -1,6 +1,4 @@
 using Hmi.Core;
-using Hmi.ScreenConfig;
-using Hmi.UserConfiguration;
 using System;
 
 namespace Hmi.Download.Unit
@@ -73,9 +71,8 @@ namespace Hmi.Download.Unit
             this._installment = true;
             this._hideSysMenu = false;
             this._syncTime = true;
-            // Screen direction comes from the current canvas type at construction, so a config
-            // created before the canvas changes keeps the older direction.
-            this._dirScreen = (int)BaseTool.动态画布类型();
+            // Screen direction starts landscape (0); the caller sets DirScreen from the project.
+            this._dirScreen = 0;
             _defaultBootLogo=true;
             // An empty Version (0.0) until a real system version is filled in, so comparisons
             // never meet null here.

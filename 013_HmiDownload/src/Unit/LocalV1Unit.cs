@@ -101,6 +101,13 @@ namespace Hmi.Download.Unit
             /// 获取方向
             /// </summary>
             GetRotation,
+            WD_START_HMI,
+            WD_STOP_HMI,
+            WD_RESTART_HMI,
+            WD_START_SIM,
+            WD_START_ANALOGUE,
+            WD_STOP_SYSTEM,
+            WD_DIAGNOSE_HMI,
         }
 
         /// <summary>
@@ -197,7 +204,8 @@ namespace Hmi.Download.Unit
             DS_CommuFail=101,
             DS_SignError=102,
             DS_SignNotMatch=103,
-            DS_UnKnown=104
+            DS_UnKnown=104,
+            OK=DS_OK
         }
 
 

@@ -17,7 +17,7 @@ namespace Hmi.Link.RemoteDownload.Messages
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DownloadInitReqStruct);
+				return Helper.ByteToStruct<DownloadInitReqStruct>(this.Payload());
 			}
 		}
 
@@ -27,7 +27,9 @@ namespace Hmi.Link.RemoteDownload.Messages
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DownloadInitRequest Creat(HmiLinkMBAP mbap, DownloadInitReqStruct downloadInitReqStruct)
 		{
-			return null;
+			DownloadInitRequest message = new DownloadInitRequest { mbap = mbap, FunctionCode = DownloadFunctionCodes.DownloadInitCode };
+			message.Initialize(mbap.ToFrame(message.FunctionCode, Helper.StuctToByte(downloadInitReqStruct)));
+			return message;
 		}
 	}
 }

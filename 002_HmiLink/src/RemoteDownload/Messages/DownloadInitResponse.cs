@@ -18,7 +18,7 @@ namespace Hmi.Link.RemoteDownload.Messages
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DownloadInitResponseStruct);
+				return Helper.ByteToStruct<DownloadInitResponseStruct>(this.Payload());
 			}
 		}
 
@@ -28,7 +28,9 @@ namespace Hmi.Link.RemoteDownload.Messages
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DownloadInitResponse Creat(HmiLinkMBAP mbap, DownloadInitResponseStruct downloadInitReqStruct)
 		{
-			return null;
+			DownloadInitResponse message = new DownloadInitResponse { mbap = mbap, FunctionCode = DownloadFunctionCodes.DownloadInitCode };
+			message.Initialize(mbap.ToFrame(message.FunctionCode, Helper.StuctToByte(downloadInitReqStruct)));
+			return message;
 		}
 	}
 }

@@ -21,11 +21,12 @@ namespace Hmi.Link.RemoteDownload.Messages
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return isFinalPackage;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				isFinalPackage = value;
 			}
 		}
 
@@ -35,7 +36,14 @@ namespace Hmi.Link.RemoteDownload.Messages
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DownloadPackage Creat(HmiLinkMBAP mbap, DownloadPackageStruct downloadPackageStruct)
 		{
-			return null;
+			// The data array is variable in length, so the package is laid out by hand: the 4-byte start
+			// position, then the data.
+			byte[] payload = new byte[4 + downloadPackageStruct.Data.Length];
+			System.BitConverter.GetBytes(downloadPackageStruct.StartPosition).CopyTo(payload, 0);
+			downloadPackageStruct.Data.CopyTo(payload, 4);
+			DownloadPackage message = new DownloadPackage { mbap = mbap, FunctionCode = DownloadFunctionCodes.DownloadCode };
+			message.Initialize(mbap.ToFrame(message.FunctionCode, payload));
+			return message;
 		}
 	}
 }

@@ -15,14 +15,16 @@ namespace Hmi.Link.RemoteDownload.Messages
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DownloadResponseStruct);
+				return Helper.ByteToStruct<DownloadResponseStruct>(this.Payload());
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DownloadResponse Creat(HmiLinkMBAP mbap, DownloadResponseStruct downloadResponseStruct)
 		{
-			return null;
+			DownloadResponse message = new DownloadResponse { mbap = mbap, FunctionCode = DownloadFunctionCodes.DownloadCode };
+			message.Initialize(mbap.ToFrame(message.FunctionCode, Helper.StuctToByte(downloadResponseStruct)));
+			return message;
 		}
 	}
 }

@@ -12,7 +12,9 @@ namespace Hmi.Link.RemoteDownload.Messages
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static GetHmiModelReq Creat(HmiLinkMBAP mbap)
 		{
-			return null;
+			GetHmiModelReq message = new GetHmiModelReq { mbap = mbap, FunctionCode = DownloadFunctionCodes.GetModelCode };
+			message.Initialize(mbap.ToFrame(message.FunctionCode, new byte[0]));
+			return message;
 		}
 	}
 }

@@ -13,8 +13,9 @@ namespace Hmi.Link.Units.Exceptions
 		public SlaveExceptionResponse Response;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public SlaveException(SlaveExceptionResponse exceptionResponse)
+		public SlaveException(SlaveExceptionResponse exceptionResponse) : base("Slave exception response, function code " + exceptionResponse.FunctionCode)
 		{
+			Response = exceptionResponse;
 		}
 	}
 }

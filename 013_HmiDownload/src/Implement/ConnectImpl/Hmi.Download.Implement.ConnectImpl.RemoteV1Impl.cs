@@ -1,7 +1,5 @@
-using PriroDor.Crypto;
 using Hmi.Download.Interface;
 using Hmi.Link.RemoteDownload;
-using Hmi.Utility.Tool;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -34,7 +32,7 @@ namespace Hmi.Download.Implement.ConnectImpl
         private TcpClient client;
 
         /// <summary>
-        /// Backing field for the retry limit. The public property does not read or write it.
+        /// Backing field for the retry limit.
         /// </summary>
         private int _maxRetryCount;
 
@@ -47,6 +45,8 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// Backing field for the port. The Port property does not read or write it.
         /// </summary>
         private int _port;
+        private string _password;
+        private int _timeOut = ConstConfig.RemoteReadTimeOut;
         #endregion
 
         #region 成员属性
@@ -56,9 +56,8 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public bool IsConnect
         {
-            // Always true, even before Connect has run, so it cannot be used to gate a send.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return client != null && client.Connected; }
         }
         #endregion
 
@@ -68,13 +67,10 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public int MaxRetryCount
         {
-            // The getter always gives 0 and the setter discards its value, so a retry limit set
-            // here has no effect.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return 0; }
-            // Assignments are dropped.
+            get { return _maxRetryCount; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { _maxRetryCount = value; }
         }
         #endregion
 
@@ -84,12 +80,10 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public string Ip
         {
-            // Always null, even after Init or after a value is assigned.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
-            // Assignments are dropped. Pass the address through Init instead.
+            get { return _ip; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { _ip = value; }
         }
         #endregion
 
@@ -99,11 +93,10 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public int Port
         {
-            // Always 0, whatever was set.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return 0; }
+            get { return _port; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { _port = value; }
         }
         #endregion
 
@@ -113,12 +106,10 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public string Password
         {
-            // Always null. A key assigned here is not kept.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
-            // Assignments are dropped.
+            get { return _password; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { _password = value; }
         }
         #endregion
 
@@ -128,12 +119,10 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// </summary>
         public int TimeOut
         {
-            // Always 0. Use ResetTimeOut to change the timeout.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return 0; }
-            // Assignments are dropped.
+            get { return _timeOut; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { _timeOut = value; }
         }
         #endregion
         #endregion
@@ -145,7 +134,9 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Init(string ip, int port, string password = "")
         {
-            // Succeeds for any address, port or key, including an empty key.
+            _ip = ip;
+            _port = port;
+            _password = password;
             return true;
         }
 
@@ -168,8 +159,24 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Connect()
         {
-            // Always true, whatever the state of the link.
-            return true;
+            // Connects to the panel's download port, then has the panel check the password; a refused
+            // password closes the link again.
+            try
+            {
+                client = new TcpClient();
+                client.Connect(_ip, _port);
+                client.ReceiveTimeout = _timeOut;
+                _downloadClient = RemoteDownloadClient.CreatNewLocal(client);
+                if (_downloadClient.VerifyPassword(_password).VerificationResult == 1)
+                {
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            DisConnect();
+            return false;
         }
         #endregion
 
@@ -178,7 +185,12 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// Always true, and safe to call repeatedly.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool DisConnect() { return true; }
+        public bool DisConnect()
+        {
+            client?.Close();
+            client = null;
+            return true;
+        }
         #endregion
 
         #region 重新连接
@@ -188,8 +200,8 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ReConnect()
         {
-            // Always true.
-            return true;
+            DisConnect();
+            return Connect();
         }
         #endregion
 
@@ -200,8 +212,15 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Retry()
         {
-            // Always true. Retry loops that stop on success stop after the first attempt.
-            return true;
+            for (int i = 0; i < _maxRetryCount; i++)
+            {
+                if (ReConnect())
+                {
+                    return true;
+                }
+                System.Threading.Thread.Sleep(ConstConfig.RemoteRetryGap);
+            }
+            return false;
         }
         #endregion
 
@@ -212,8 +231,7 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SendByte(byte[] bytes, bool isEncrypt = false)
         {
-            // Reports success for any array, including null or empty, and whether or not
-            // encryption is asked for.
+            client.GetStream().Write(bytes, 0, bytes.Length);
             return true;
         }
         #endregion
@@ -225,8 +243,7 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int Receive(byte[] buffer)
         {
-            // Gives 0 bytes read and leaves the buffer unchanged.
-            return 0;
+            return client.GetStream().Read(buffer, 0, buffer.Length);
         }
         #endregion
 
@@ -237,8 +254,18 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int ReceiveBytes(byte[] buffer)
         {
-            // Gives 0 and leaves the buffer unchanged.
-            return 0;
+            // Fills the whole buffer unless the link ends first.
+            int count = 0;
+            while (count < buffer.Length)
+            {
+                int read = client.GetStream().Read(buffer, count, buffer.Length - count);
+                if (read <= 0)
+                {
+                    break;
+                }
+                count += read;
+            }
+            return count;
         }
         #endregion
 
@@ -250,7 +277,11 @@ namespace Hmi.Download.Implement.ConnectImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ResetTimeOut(int timeOut)
         {
-
+            _timeOut = timeOut;
+            if (client != null)
+            {
+                client.ReceiveTimeout = timeOut;
+            }
         }
         #endregion
     }

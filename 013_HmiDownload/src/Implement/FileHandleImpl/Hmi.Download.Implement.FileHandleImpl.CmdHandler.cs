@@ -1,14 +1,10 @@
-using CRC32;
 using Hmi.Download.Implement.ConnectImpl;
-using Hmi.Download.Implement.ConnectImpl.Transmision;
-using Hmi.Download.Implement.ConnectImpl.Transmision.Stucts;
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.RemoteV1Unit;
+using static Hmi.Download.Unit.RemoteV1Unit;
 using System.Windows.Forms;
 using DotNet.Utilities;
 using System.Security.Cryptography;
-using Hmi.Download.Implement.AlgorithmImpl;
 using System.Runtime.CompilerServices;
 
 namespace Hmi.Download.Implement.FileHandleImpl

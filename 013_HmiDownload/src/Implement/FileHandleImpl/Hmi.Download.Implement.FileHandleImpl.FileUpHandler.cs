@@ -1,13 +1,7 @@
-using CRC32;
-using FileModule;
 using Hmi.Download.Implement.ConnectImpl;
-using Hmi.Download.Implement.ConnectImpl.Transmision;
-using Hmi.Download.Implement.ConnectImpl.Transmision.Stucts;
-using Hmi.Download.Implement.WaveFormImpl.ConcreteImpl;
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.RemoteV1Unit;
-using Hmi.Download.Implement.AlgorithmImpl;
+using static Hmi.Download.Unit.RemoteV1Unit;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;

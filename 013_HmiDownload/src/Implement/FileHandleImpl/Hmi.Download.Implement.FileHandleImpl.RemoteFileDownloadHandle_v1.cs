@@ -1,10 +1,11 @@
-using CRC32;
 using Hmi.Download.Implement.ConnectImpl;
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.RemoteV1Unit;
+using static Hmi.Download.Unit.RemoteV1Unit;
+using Hmi.Link.Units;
+using Hmi.Link.RemoteDownload;
+using Hmi.Link.RemoteDownload.Messages;
 using System.IO;
-using Hmi.Download.Implement.AlgorithmImpl;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
@@ -44,8 +45,7 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool DoHandler(IConnect conMode, object obj, int version = 2)
         {
-            // As written, this always reports success, whatever the link or object passed in.
-            return true;
+            return SentCmd(conMode, (UpDownParameter)obj, version) == (int)LocalV1Unit.Success.DownloadSuccess;
         }
         #endregion
 
@@ -56,8 +56,21 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int SentCmd(IConnect conMode, UpDownParameter paramater, int version = 2)
         {
-            // Returns 0 for every input and version.
-            return 0;
+            // The remote link's download client sends the init request (file MD5 and size), and the panel
+            // answers with the break point from which the packages then go.
+            RemoteDownloadClient client = ((RemoteV1Impl)conMode)._downloadClient;
+            using (FileStream fileStream = File.OpenRead(paramater.SourcePath))
+            {
+                int interval;
+                DownloadInitResponse response = client.InitLower(BaseTool.MD5Helper.MD5Sum(paramater.SourcePath), (uint)fileStream.Length, out interval);
+                if (response.Response.IsReady != 1)
+                {
+                    return (int)LocalV1Unit.Error.DownloadReceiveCmd1Fail;
+                }
+                startBreak = response.Response.BreakPoint;
+                client.DownloadFile(fileStream, (int)startBreak, interval, null);
+            }
+            return (int)LocalV1Unit.Success.DownloadSuccess;
         }
         #endregion
 
@@ -92,9 +105,12 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DownloadPackageStruct GetDownloadPackageStruct(FileStream fileStream, uint seekbreak, ref bool isfinalPackage)
         {
-            // Always returns null and leaves isfinalPackage unchanged, so callers must check for
-            // null before use.
-            return null;
+            int size = (int)System.Math.Min(DownLoadSinglePackageSize, fileStream.Length - seekbreak);
+            DownloadPackageStruct package = new DownloadPackageStruct { StartPosition = seekbreak, Data = new byte[size] };
+            fileStream.Seek(seekbreak, SeekOrigin.Begin);
+            fileStream.Read(package.Data, 0, size);
+            isfinalPackage = seekbreak + size >= fileStream.Length;
+            return package;
         }
         #endregion
 

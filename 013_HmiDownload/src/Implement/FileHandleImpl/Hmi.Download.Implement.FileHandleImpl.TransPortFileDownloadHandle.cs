@@ -1,12 +1,7 @@
-using CRC32;
 using Hmi.Download.Implement.ConnectImpl;
-using Hmi.Download.Implement.ConnectImpl.Transmision;
-using Hmi.Download.Implement.ConnectImpl.Transmision.Stucts;
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.RemoteV1Unit;
-using Hmi.Download.Implement.AlgorithmImpl;
-using Hmi.Utility.RT.Packet;
+using static Hmi.Download.Unit.RemoteV1Unit;
 using System.IO;
 using System.Windows.Forms;
 using System.Security.AccessControl;

@@ -1,7 +1,9 @@
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
 using System.Runtime.CompilerServices;
-using Hmi.Download.Unit.RemoteV1Unit;
+using static Hmi.Download.Unit.RemoteV1Unit;
+using Hmi.Link.Units;
+using Hmi.Link.RemoteDownload.Messages;
 
 namespace Hmi.Download.Implement.FileHandleImpl
 {

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using Hmi.Download.Interface;
 using Hmi.Download.Manage;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.LocalV1Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System.Runtime.CompilerServices;
 
 namespace Hmi.Download.Implement.FileHandleImpl

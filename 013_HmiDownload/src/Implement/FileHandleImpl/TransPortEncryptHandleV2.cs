@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
-using Hmi.Download.Unit.LocalV1Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System.Runtime.CompilerServices;
 using Hmi.Download.Manage;
 

@@ -1,14 +1,8 @@
 using System;
 using System.Net.Sockets;
-using LibraryIO.FileGz;
-using LibraryIO.FileHelper;
-using LibraryIO.FileIni;
-using LibraryIO.FileZip;
-using Crc32NEThelper;
 using DotNet.Utilities;
 using Hmi.Download.Interface;
 using Hmi.Download.Protocol;
-using Hmi.Core.Link;
 using Hmi.Core;
 using Hmi.BaseTool.Class;
 

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Hmi.Download.Impl;
+using Hmi.Download.Implement.ConnectImpl;
+using Hmi.Download.Interface;
+using Hmi.Download.Manage;
+using Hmi.Download.Unit;
+using Hmi.Service;
+
+namespace Hmi.Download.Implement.UpDownLoaderImpl
+{
+    /// <summary>
+    /// What every way of reaching the panel shares: the settings, the link, and download, upload
+    /// and scan through UpDownLoadVersionManage.
+    /// </summary>
+    public abstract class BaseUpDownLoad : IUpDownLoader
+    {
+        public event EventHandler<HmiScanMessage> BoardRecEvent;
+        public event EventHandler BoardSendEvent;
+
+        public abstract int CurrentMode { get; }
+        public abstract string CurrentModeName { get; }
+        public DownLoadConfig Config { get; set; }
+        public ReqBackConfig ReqConfig { get; set; }
+        public List<HmiScanMessage> ModelCollections { get; set; }
+        public Form MainForm { get; set; }
+
+        /// <summary>
+        /// The compiled project file that DownLoad sends.
+        /// </summary>
+        public string SourcePath { get; set; }
+
+        /// <summary>
+        /// The panel's port for the remote link.
+        /// </summary>
+        public int RemotePort { get; set; } = ConstConfig.RemoteDownloadBindingPort;
+
+        /// <summary>
+        /// The protocol the requests go by.
+        /// </summary>
+        public ProtocolVersionsFlag Protocol { get; set; } = ProtocolVersionsFlag.LocalV2;
+
+        /// <summary>
+        /// Result of the last download or upload.
+        /// </summary>
+        public RecUpDownLoad LastResult { get; private set; }
+
+        private UdpServiceManager udpService;
+
+        public virtual void Init()
+        {
+            Config = Config ?? new DownLoadConfig();
+            ReqConfig = ReqConfig ?? new ReqBackConfig();
+            ModelCollections = ModelCollections ?? new List<HmiScanMessage>();
+        }
+
+        public virtual void Dispose()
+        {
+            udpService?.CloseUdpCliend();
+        }
+
+        /// <summary>
+        /// The panel's address as set in the settings.
+        /// </summary>
+        public virtual string GetDownLoadIPAddr()
+        {
+            return Config.IPAttr;
+        }
+
+        /// <summary>
+        /// The link of the chosen protocol; the remote link goes to the address of the settings.
+        /// </summary>
+        protected virtual IConnect CreateConnect()
+        {
+            RemoteV1Impl connect = new RemoteV1Impl { MaxRetryCount = ConstConfig.RemoteRetryCount };
+            connect.Init(Protocol == ProtocolVersionsFlag.RemoteV1 ? Config.IPAttr : GetDownLoadIPAddr(), RemotePort, Config.DownLoadPassword);
+            return connect;
+        }
+
+        public bool TestConnect()
+        {
+            IConnect connect = CreateConnect();
+            bool connected = connect.Connect();
+            connect.DisConnect();
+            return connected;
+        }
+
+        public bool MeetDownLoadCondition(ref int ret)
+        {
+            ret = File.Exists(SourcePath) ? 0 : (int)LocalV1Unit.Error.DownloadFileFail;
+            return ret == 0;
+        }
+
+        /// <summary>
+        /// The panel system is not updated from here.
+        /// </summary>
+        public bool UpdateDownSys()
+        {
+            return false;
+        }
+
+        public bool MeetDownLoadConditionAndNeedUpdateDownload(ref int ret)
+        {
+            return MeetDownLoadCondition(ref ret) && UpdateDownSys();
+        }
+
+        /// <summary>
+        /// Sends SourcePath to the panel; LastResult tells how it went.
+        /// </summary>
+        public void DownLoad()
+        {
+            Run(connect => UpDownLoadVersionManage.Ins.RecFileDownLoad(connect, SourcePath, "", "", Config.DownLoadPassword, Protocol));
+        }
+
+        public bool MeetUpLoadCondition()
+        {
+            return Config.AllowUpLoad;
+        }
+
+        public void FileUpLoadFunction(string fileSavePath)
+        {
+            Run(connect => UpDownLoadVersionManage.Ins.RecFileUpLoad(connect, fileSavePath, Config.UploadPassword, Config.EncryptPwd, Protocol));
+        }
+
+        public void UpLoadDir(List<string> files, string uploadDir)
+        {
+            foreach (string file in files)
+            {
+                Run(connect => UpDownLoadVersionManage.Ins.RecDirUpLoad(connect, uploadDir, file, Config.UploadPassword, Protocol));
+            }
+        }
+
+        /// <summary>
+        /// Starts listening for panels and asks them to answer; answers come through
+        /// UdpServiceManager.GetBoardRec.
+        /// </summary>
+        public void ScanUdpServer()
+        {
+            ModelCollections.Clear();
+            udpService = udpService ?? new UdpServiceManager(0);
+            udpService.Start();
+            SendBroadcastMessage();
+        }
+
+        public void SendBroadcastMessage()
+        {
+            udpService?.SendMessageByBroadcast("Hello, HMI-Tool", 62255);
+            BoardSendEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public string GetVersionsByCommmand()
+        {
+            RecUpDownLoad result = null;
+            Run(connect => result = UpDownLoadVersionManage.Ins.CmdDownload(connect, CmdEnum.GetVersion, "", Config.DownLoadPassword, Protocol));
+            return result?.Parameter?.Info;
+        }
+
+        /// <summary>
+        /// Connects, runs the request and disconnects; a refused link gives a failed result.
+        /// </summary>
+        private void Run(Func<IConnect, RecUpDownLoad> request)
+        {
+            IConnect connect = CreateConnect();
+            if (!connect.Connect())
+            {
+                LastResult = new RecUpDownLoad { evReault = false };
+                return;
+            }
+            try
+            {
+                LastResult = request(connect) ?? new RecUpDownLoad { evReault = false };
+            }
+            finally
+            {
+                connect.DisConnect();
+            }
+        }
+    }
+}
