@@ -35,6 +35,11 @@ namespace Hmi.Stubs.Panel
         public int RefusedCount { get; private set; }
 
         /// <summary>
+        /// Function codes of the panel commands received (reboot, start, diagnose...).
+        /// </summary>
+        public System.Collections.Generic.List<byte> Commands { get; } = new System.Collections.Generic.List<byte>();
+
+        /// <summary>
         /// The port listened on (the one given, or the one the system chose for 0).
         /// </summary>
         public int RemotePort { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
@@ -140,6 +145,12 @@ namespace Hmi.Stubs.Panel
                         Downloaded = receiving;
                     }
                     return new byte[] { 1, 0, 0 };
+                case 0x07:
+                case byte command when command >= 17 && command <= 23:
+                    // Reboot, and the commands start, stop, restart, simulate, analogue, stand by
+                    // and diagnose (CmdDefine's numbers).
+                    Commands.Add(functionCode);
+                    return Encoding.ASCII.GetBytes("OK");
                 default:
                     code = 0xF0;
                     return new byte[] { functionCode };

@@ -1,3 +1,5 @@
+using Hmi.Download.Implement.UpDownLoaderImpl;
+using Hmi.Download.Manage;
 using Hmi.Frame.Comm;
 using System;
 using System.Runtime.CompilerServices;
@@ -19,6 +21,12 @@ namespace Hmi.Download.Diagnose
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MenuClick(object sender, EventArgs e)
         {
+            // Puts the panel into diagnose mode over the chosen way of downloading (remote if none yet).
+            if (UpDownLoadManager.Ins.Loader == null)
+            {
+                UpDownLoadManager.Ins.Create(DownLoadType.Remote);
+            }
+            ((BaseUpDownLoad)UpDownLoadManager.Ins.Loader).SendCommand(CmdEnum.DiagnoseMode);
         }
     }
 }

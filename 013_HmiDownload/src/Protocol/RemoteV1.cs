@@ -23,9 +23,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(Interface.IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // Each RemoteV1 operation returns null, so CmdDownload through the manager logs an
-            // error and returns null for this flag.
-            return null;
+            return new RemoteCmdHandle().CmdDownload(conMode, cmdEnum, info, pwd);
         }
 
         /// <summary>

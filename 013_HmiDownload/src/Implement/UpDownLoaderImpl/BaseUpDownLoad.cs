@@ -152,9 +152,16 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
 
         public string GetVersionsByCommmand()
         {
-            RecUpDownLoad result = null;
-            Run(connect => result = UpDownLoadVersionManage.Ins.CmdDownload(connect, CmdEnum.GetVersion, "", Config.DownLoadPassword, Protocol));
-            return result?.Parameter?.Info;
+            return SendCommand(CmdEnum.GetVersion)?.Parameter?.Info;
+        }
+
+        /// <summary>
+        /// Sends a panel command (start, reboot, diagnose...); LastResult tells how it went.
+        /// </summary>
+        public RecUpDownLoad SendCommand(CmdEnum cmd)
+        {
+            Run(connect => UpDownLoadVersionManage.Ins.CmdDownload(connect, cmd, "", Config.DownLoadPassword, Protocol));
+            return LastResult;
         }
 
         /// <summary>
