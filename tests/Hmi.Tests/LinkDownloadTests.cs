@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using Hmi.BaseTool.Extend;
+using Hmi.Download.Implement.FileHandleImpl;
+using Hmi.Download.Implement.UpDownLoaderImpl;
+using Hmi.Download.Manage;
+using Hmi.Link.Interface;
+using Hmi.Link.ProtoBufUnits;
+using Hmi.Link.Units;
+using Hmi.Link.Units.Exceptions;
+using Hmi.Stubs.Panel;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 002 (link) and 013 (download) against the stand-in panel on 127.0.0.1.
+    /// </summary>
+    public class LinkDownloadTests : IDisposable
+    {
+        private readonly PanelStandIn panel = new PanelStandIn(0) { Password = "1234" };
+        private readonly string project = Path.GetTempFileName();
+        private readonly byte[] projectBytes = new byte[500000];
+
+        public LinkDownloadTests()
+        {
+            new Random(7).NextBytes(projectBytes);
+            File.WriteAllBytes(project, projectBytes);
+        }
+
+        public void Dispose()
+        {
+            panel.Dispose();
+            File.Delete(project);
+        }
+
+        private BaseUpDownLoad RemoteLoader(string password)
+        {
+            UpDownLoadManager.Ins.Create(DownLoadType.Remote);
+            BaseUpDownLoad loader = (BaseUpDownLoad)UpDownLoadManager.Ins.Loader;
+            loader.Config.IPAttr = "127.0.0.1";
+            loader.RemotePort = panel.RemotePort;
+            loader.Config.DownLoadPassword = password;
+            loader.SourcePath = project;
+            return loader;
+        }
+
+        [Fact]
+        public void RemoteDownloadDeliversTheWholeProjectInPackets()
+        {
+            BaseUpDownLoad loader = RemoteLoader("1234");
+            loader.DownLoad();
+            Assert.True(loader.LastResult.evReault);
+            Assert.Equal(projectBytes, panel.Downloaded);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndNothingIsSent()
+        {
+            BaseUpDownLoad loader = RemoteLoader("4321");
+            loader.DownLoad();
+            Assert.False(loader.LastResult.evReault);
+            Assert.Equal(1, panel.RefusedCount);
+            Assert.Null(panel.Downloaded);
+        }
+
+        [Fact]
+        public void PanelCommandsReachThePanel()
+        {
+            BaseUpDownLoad loader = RemoteLoader("1234");
+            Assert.True(loader.SendCommand(CmdEnum.DiagnoseMode).evReault);
+            Assert.Equal("1.0.0", loader.GetVersionsByCommmand());
+            Assert.Equal(new byte[] { CmdDefine.WD_DIAGNOSE_HMI }, panel.Commands);
+        }
+
+        [Fact]
+        public void HeaderFieldsAndLengthInCdabWordOrder()
+        {
+            HmiLinkMBAP mbap = new HmiLinkMBAP { TransactionId = 0x1234, ProtocolVersion = 1, ProtoMark = 2, CommandNumber = 2, ByteLength = 0x00010002 };
+            byte[] frame = HmiLinkMBAP.GetMbapFrame(mbap);
+            Assert.Equal(new byte[] { 0x34, 0x12, 1, 2, 2, 0, 0x00, 0x02, 0x00, 0x01 }, frame);
+            Assert.Equal(mbap, HmiLinkMBAP.CreatNewByFrame(frame));
+            Assert.Equal(0x0302, DataConvertUtility.GetValueByByteLength(new byte[] { 3, 2 }, 0, 0, 2, ByteOrderFormat.BigEndianABCD));
+        }
+
+        [Fact]
+        public void RequestsCarryFunctionCodeBodyAndOwnTransactionIds()
+        {
+            DefultMessageFactory factory = new DefultMessageFactory();
+            SystemInfoMessage body = new SystemInfoMessage { Name = "n" };
+            ILinkMessage first = factory.ConstructRequestMessage<SystemInfoMessage, SystemInfoMessage>(0x01, body);
+            ILinkMessage second = factory.ConstructRequestMessage<SystemInfoMessage, SystemInfoMessage>(0x01, body);
+            Assert.Equal(0x01, first.MessageFrame[6]);
+            Assert.Equal(body.ToByteArray(), first.MessageFrame.Skip(7).Take(body.CalculateSize()).ToArray());
+            Assert.NotEqual(first.TransactionId, second.TransactionId);
+            Assert.Equal(first.TransactionId, BitConverter.ToUInt16(first.MessageFrame, 0));
+        }
+
+        [Fact]
+        public void ReplyFunctionCodeAbove128IsAnException()
+        {
+            DefultMessageFactory factory = new DefultMessageFactory();
+            ILinkMessage exception = factory.DeserializeResponseMessage(new byte[] { 1, 0, 1, 2, 1, 0, 0x81, 3 });
+            Assert.True(exception.IsExpection);
+            Assert.Throws<SlaveException>(() => exception.GetResult<SystemInfoMessage>());
+            Assert.False(factory.DeserializeResponseMessage(new byte[] { 1, 0, 1, 2, 1, 0, 0x80, 3 }).IsExpection);
+        }
+
+        [Fact]
+        public void PackagesAreAtMost204800BytesAndTheLastIsFlagged()
+        {
+            RemoteFileDownloadHandle handle = new RemoteFileDownloadHandle();
+            using (FileStream stream = File.OpenRead(project))
+            {
+                bool final = true;
+                Assert.Equal(204800, handle.GetDownloadPackageStruct(stream, 0, ref final).Data.Length);
+                Assert.False(final);
+                Assert.Equal(500000 - 409600, handle.GetDownloadPackageStruct(stream, 409600, ref final).Data.Length);
+                Assert.True(final);
+            }
+        }
+    }
+}
