@@ -1,0 +1,27 @@
+using System;
+
+namespace Hmi.Project.Modules.Units.NewPrjModel
+{
+    /// <summary>
+    /// 一个屏型的描述，取自 hmi.db 的 HMI_Screen
+    /// </summary>
+    [Serializable]
+    public class HMIDesc
+    {
+        public int ID;
+        public string ScreenModel = string.Empty;
+        public string ScreenSize = string.Empty;
+        public int Width = 800;
+        public int Height = 480;
+        public int Brightness;
+        public string Color = string.Empty;
+        public int Touch;
+        public ShellMaterial Material;
+        public int Memory;
+        public int Storage;
+        public string HoleSize = string.Empty;
+        public HmiPortDescribe HmiPortDesc = new HmiPortDescribe();
+        public bool IsSupportCodeSys;
+        public bool IsSupportOpcuaServer;
+    }
+}

@@ -1,0 +1,92 @@
+using Hmi.Project.Enums;
+using Newtonsoft.Json;
+using System;
+
+namespace Hmi.Project.Units.Resource
+{
+    /// <summary>
+    /// 工程中的一个资源：键、类型与原始文件的哈希
+    /// </summary>
+    [Serializable]
+    public class ProjectResourceItem
+    {
+        public string Key = Guid.NewGuid().ToString("N");
+        public string FileHash = string.Empty;
+        public ResType Type;
+
+        /// <summary>
+        /// 缓存的图像，资源改动后由 Invalid 清除
+        /// </summary>
+        [NonSerialized, JsonIgnore]
+        public IntPtr ImagePtr;
+
+        public string GetHash()
+        {
+            return FileHash;
+        }
+
+        public virtual void Invalid()
+        {
+            ImagePtr = IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// 复制为一个新键的资源，引用同一原始文件
+        /// </summary>
+        public ProjectResourceItem Clone()
+        {
+            var item = (ProjectResourceItem)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(this), GetType());
+            item.Key = Guid.NewGuid().ToString("N");
+            return item;
+        }
+    }
+
+    [Serializable]
+    public class BmpProjectResourceItem : ProjectResourceItem
+    {
+        public ResImageConfig ImageConfig;
+
+        public BmpProjectResourceItem()
+        {
+            Type = ResType.ResPic_BMP;
+        }
+    }
+
+    [Serializable]
+    public class SvgProjectResourceItem : ProjectResourceItem
+    {
+        public ResImageConfig ImageConfig;
+
+        public SvgProjectResourceItem()
+        {
+            Type = ResType.ResPic_SVG;
+        }
+    }
+
+    [Serializable]
+    public class GifProjectResourceItem : BmpProjectResourceItem
+    {
+        public GifProjectResourceItem()
+        {
+            Type = ResType.ResPic_GIF;
+        }
+    }
+
+    [Serializable]
+    public class WavProjectResourceItem : ProjectResourceItem
+    {
+        public WavProjectResourceItem()
+        {
+            Type = ResType.ResSound_WAV;
+        }
+    }
+
+    [Serializable]
+    public class MP4ProjectResourceItem : ProjectResourceItem
+    {
+        public MP4ProjectResourceItem()
+        {
+            Type = ResType.ResVideo_MP4;
+        }
+    }
+}
