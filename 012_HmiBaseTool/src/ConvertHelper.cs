@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 
 namespace Hmi.BaseTool
@@ -25,6 +26,32 @@ namespace Hmi.BaseTool
         public static string StringFormat<T>(object number, int bct)
         {
             return StringFormat(number, bct);
+        }
+
+        /// <summary>
+        /// A colour as the integer that projects store (ARGB).
+        /// </summary>
+        public static int ColorToInt(Color color)
+        {
+            return color.ToArgb();
+        }
+
+        public static Color IntToColor(int color)
+        {
+            return Color.FromArgb(color);
+        }
+
+        /// <summary>
+        /// Pixels (96 per inch) to points (72 per inch).
+        /// </summary>
+        public static float PxToPt(float px)
+        {
+            return px * 72f / 96f;
+        }
+
+        public static float PtToPx(float pt)
+        {
+            return pt * 96f / 72f;
         }
     }
 }
