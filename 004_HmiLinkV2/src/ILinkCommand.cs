@@ -16,5 +16,10 @@ namespace Hmi.Link.V2
 
         bool ToObject(byte[] data);
 
+        /// <summary>
+        /// The package that carries this command.
+        /// </summary>
+        void SetIPackage(Package.IPackage package);
+
     }
 }

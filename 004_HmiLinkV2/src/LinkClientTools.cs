@@ -79,6 +79,17 @@ namespace Hmi.Link.V2
         /// </summary>
         public int Code;
         public byte[] Data;
+        public int SeqId;
+        public string Msg;
+
+        /// <summary>
+        /// True for the success code 0.
+        /// </summary>
+        public bool Result => Code == 0;
+
+        public AckResult()
+        {
+        }
 
         /// <summary>
         /// 确认码必须手动实例化给他赋值，他的构造函数被隐藏了

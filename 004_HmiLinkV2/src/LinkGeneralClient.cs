@@ -207,7 +207,7 @@ namespace Hmi.Link.V2
                     // Sorted ascending by signal_level, so the weakest entry comes first. A null
                     // scan_infos list throws, and the exception is caught, logged and the unsorted
                     // result returned.
-                    ack.scan_infos.Sort(delegate (ScanWIFIInfo obj1, ScanWIFIInfo obj2)
+                    ack.scan_infos.Sort(delegate (ScanWifiItem obj1, ScanWifiItem obj2)
                     {
                         return obj1.signal_level.CompareTo(obj2.signal_level);
                     });

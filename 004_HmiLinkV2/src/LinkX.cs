@@ -8,10 +8,10 @@ using System.Threading;
 
 namespace Hmi.Link.V2
 {
-    public class LinkClientImpl : ILinkClient, IProtoClient
+    public partial class LinkClientImpl : ILinkClient, IProtoClient
     {
 
-        private ClientParam param;
+        protected ClientParam linkClientParam;
         protected TcpClient tcpClient;
         private NetworkStream ns;
         private IProto proto;
@@ -28,7 +28,7 @@ namespace Hmi.Link.V2
 
         public bool Connect(ClientParam param)
         {
-            this.param = param;
+            this.linkClientParam = param;
             return true;
         }
 
@@ -104,14 +104,15 @@ namespace Hmi.Link.V2
 
             var clientId = Guid.NewGuid().ToString();
 
-            this.mqttClient = new uPLibrary.Networking.M2Mqtt.MqttClient(param.host, param.port, false, null, null, uPLibrary.Networking.M2Mqtt.MqttSslProtocols.None);
+            this.mqttClient = new uPLibrary.Networking.M2Mqtt.MqttClient(param.IP, param.Port, false, null, null, uPLibrary.Networking.M2Mqtt.MqttSslProtocols.None);
             mqttClient.MqttMsgPublishReceived += MqttReciveMsg;
 
-            var authStu = mqttClient.Connect(clientId, param.user, param.pwd);
+            var authStu = mqttClient.Connect(clientId, param.Username, param.Password);
             if(authStu != uPLibrary.Networking.M2Mqtt.Messages.MqttMsgConnack.CONN_ACCEPTED)
             {
                 return false;
             }
+            MQTTCommon.Client = this;
             Subscribe($"hmi/pd/v0/{this.uuid}/", "#");
             Subscribe($"hmi/pc/v0/{this.uuid}/", "#");
 

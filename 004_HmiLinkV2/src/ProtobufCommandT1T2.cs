@@ -14,6 +14,7 @@ namespace Hmi.Link.V2
         public T2 resp;
         private byte cmd;
         private byte subCmd;
+        private Package.IPackage package;
 
         public ProtobufCommandT1T2(T1 t, byte cmd, byte subcmd = 0)
         {
@@ -42,6 +43,11 @@ namespace Hmi.Link.V2
             ((IMessage)resp).MergeFrom(data);
             // Always true. Malformed data throws from MergeFrom instead.
             return true;
+        }
+
+        public void SetIPackage(Package.IPackage package)
+        {
+            this.package = package;
         }
 
         public byte Cmd

@@ -19,6 +19,22 @@ namespace Hmi.Link.V2.Package
         /// </summary>
         List<byte[]> ToPackageBytes();
 
+        /// <summary>
+        /// The frame: header, then payload.
+        /// </summary>
+        byte[] ToBytes();
+
+        /// <summary>
+        /// Called first with the header bytes, then with the payload bytes; false when the bytes do
+        /// not fit.
+        /// </summary>
+        bool Init(byte[] data, int len);
+
+        /// <summary>
+        /// Payload length that the header announces.
+        /// </summary>
+        int PayloadLen();
+
     }
 
  

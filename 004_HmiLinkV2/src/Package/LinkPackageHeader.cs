@@ -21,11 +21,20 @@ namespace Hmi.Link.V2.Package
         public int DataLen;
 
         /// <summary>
-        /// RecvPack reads exactly this many bytes for a header.
+        /// Bit 7 of Mark: set on a package that answers another.
+        /// </summary>
+        public bool HandleFlag
+        {
+            get { return (Mark & 0x80) != 0; }
+            set { Mark = (byte)(value ? Mark | 0x80 : Mark & 0x7F); }
+        }
+
+        /// <summary>
+        /// RecvPack reads exactly this many bytes for a header: the packed size of the fields, 10.
         /// </summary>
         public static int Size()
         {
-            return 12;
+            return Marshal.SizeOf(typeof(LinkPackageHeader));
         }
     }
 }

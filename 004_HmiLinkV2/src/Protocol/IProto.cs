@@ -11,6 +11,16 @@ namespace Hmi.Link.V2.Protocol
         /// </summary>
         bool SendPack(IProtoClient client, ref int tid,  byte[] data, byte cmd, byte subcmd);
 
+        /// <summary>
+        /// A request package for the command, with the next sequence id, waiting for its answer.
+        /// </summary>
+        LinkCmdReqPackage BuilderCmdPackage(ILinkCommand cmd);
+
+        /// <summary>
+        /// Splits received bytes into answer packages and hands them to RespFactoryRepository.
+        /// </summary>
+        void ResolvePackage(byte[] data);
+
 
 
 
@@ -25,5 +35,15 @@ namespace Hmi.Link.V2.Protocol
         int ProtoWrite(byte[] data, int len);
 
         int ProtoRead(byte[] data, int len);
+
+        /// <summary>
+        /// Writes len bytes of data; false when they could not be sent.
+        /// </summary>
+        bool Send(byte[] data, int len);
+
+        /// <summary>
+        /// Reads exactly len bytes; null when they do not arrive in time.
+        /// </summary>
+        byte[] Recv(int len);
     }
 }

@@ -12,6 +12,53 @@ namespace Hmi.Link.V2.Protocol
         private int id_;
 
         private IPackage lastSendPackage;
+        private readonly IProtoClient client;
+
+        public LinkProto() { }
+
+        /// <summary>
+        /// The client that command packages built here are written to.
+        /// </summary>
+        public LinkProto(IProtoClient client)
+        {
+            this.client = client;
+        }
+
+        public LinkCmdReqPackage BuilderCmdPackage(ILinkCommand cmd)
+        {
+            if (cmd == null)
+            {
+                return null;
+            }
+            id_ += 1;
+            LinkPackageHeader header = ((LinkPackage)NextPackage(null, cmd.Cmd, cmd.SubCmd)).Header;
+            header.SeqID = (ushort)id_;
+            var pack = new LinkCmdReqPackage(header, cmd, client);
+            AckFactoryRepository.Instance().Add(pack.SeqId, pack);
+            return pack;
+        }
+
+        public void ResolvePackage(byte[] data)
+        {
+            int offset = 0;
+            int headSize = LinkPackageHeader.Size();
+            while (data != null && data.Length - offset >= headSize)
+            {
+                byte[] head = new byte[headSize];
+                System.Array.Copy(data, offset, head, 0, headSize);
+                var resp = new LinkCmdRespPackage();
+                resp.Init(head, headSize);
+                if (resp.PayloadLen() < 0 || data.Length - offset - headSize < resp.PayloadLen())
+                {
+                    return;
+                }
+                byte[] payload = new byte[resp.PayloadLen()];
+                System.Array.Copy(data, offset + headSize, payload, 0, payload.Length);
+                resp.Init(payload, payload.Length);
+                RespFactoryRepository.Instance().Add(resp.SeqId, resp);
+                offset += headSize + payload.Length;
+            }
+        }
         public ushort ID { get { return (ushort)ProtoType.L2; } }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace Hmi.Link.V2.Utility {
@@ -7,11 +8,30 @@ namespace Hmi.Link.V2.Utility {
     /// </summary>
     public class LinkHelper {
         public static byte[] StructToBytes(Object structObj) {
-            return null;
+            int size = Marshal.SizeOf(structObj);
+            byte[] bytes = new byte[size];
+            IntPtr ptr = Marshal.AllocHGlobal(size);
+            try {
+                Marshal.StructureToPtr(structObj, ptr, false);
+                Marshal.Copy(ptr, bytes, 0, size);
+            } finally {
+                Marshal.FreeHGlobal(ptr);
+            }
+            return bytes;
         }
 
         public static T BytesToStuct<T>(byte[] bytes) {
-            return default(T);
+            int size = Marshal.SizeOf(typeof(T));
+            if (bytes == null || bytes.Length < size) {
+                return default(T);
+            }
+            IntPtr ptr = Marshal.AllocHGlobal(size);
+            try {
+                Marshal.Copy(bytes, 0, ptr, size);
+                return (T)Marshal.PtrToStructure(ptr, typeof(T));
+            } finally {
+                Marshal.FreeHGlobal(ptr);
+            }
         }
 
 
