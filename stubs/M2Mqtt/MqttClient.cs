@@ -2,6 +2,7 @@
 // .NET Framework: a small MQTT 3.1.1 client over a plain TCP socket with only the members that
 // 004_HmiLinkV2 calls (connect, subscribe, unsubscribe, publish at QoS 0 or 1, receive).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
@@ -21,7 +22,10 @@ namespace uPLibrary.Networking.M2Mqtt
     {
         public delegate void MqttMsgPublishEventHandler(object sender, MqttMsgPublishEventArgs e);
 
-        /// <summary>Raised on the reading thread for each PUBLISH the broker sends.</summary>
+        /// <summary>
+        /// Raised for each PUBLISH the broker sends, in order, on a thread of its own, so that a
+        /// handler may publish and wait for the acknowledgement.
+        /// </summary>
         public event MqttMsgPublishEventHandler MqttMsgPublishReceived;
 
         private const int AckTimeout = 10000;
@@ -34,6 +38,7 @@ namespace uPLibrary.Networking.M2Mqtt
         private readonly ManualResetEvent connAck = new ManualResetEvent(false);
         private byte connAckCode = 0xFF;
         private int nextId;
+        private readonly BlockingCollection<MqttMsgPublishEventArgs> received = new BlockingCollection<MqttMsgPublishEventArgs>();
 
         public bool IsConnected { get; private set; }
 
@@ -65,6 +70,7 @@ namespace uPLibrary.Networking.M2Mqtt
             if ((flags & 0x80) != 0) WriteString(body, username);
             if ((flags & 0x40) != 0) WriteString(body, password);
             new Thread(ReadLoop) { IsBackground = true, Name = "M2Mqtt reader" }.Start();
+            new Thread(DispatchLoop) { IsBackground = true, Name = "M2Mqtt dispatcher" }.Start();
             Send(0x10, body.ToArray());
             if (!connAck.WaitOne(AckTimeout)) throw new IOException("no CONNACK from the broker");
             IsConnected = connAckCode == MqttMsgConnack.CONN_ACCEPTED;
@@ -180,6 +186,15 @@ namespace uPLibrary.Networking.M2Mqtt
             catch (IOException) { }
             catch (ObjectDisposedException) { }
             IsConnected = false;
+            received.CompleteAdding();
+        }
+
+        private void DispatchLoop()
+        {
+            foreach (var e in received.GetConsumingEnumerable())
+            {
+                MqttMsgPublishReceived?.Invoke(this, e);
+            }
         }
 
         private void Dispatch(byte type, byte[] body)
@@ -203,7 +218,7 @@ namespace uPLibrary.Networking.M2Mqtt
                     }
                     var message = new byte[body.Length - pos];
                     Array.Copy(body, pos, message, 0, message.Length);
-                    MqttMsgPublishReceived?.Invoke(this, new MqttMsgPublishEventArgs(topic, message));
+                    received.Add(new MqttMsgPublishEventArgs(topic, message));
                     break;
                 case 4: // PUBACK
                 case 9: // SUBACK

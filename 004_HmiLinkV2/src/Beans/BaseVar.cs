@@ -214,19 +214,47 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Equals(object other) {
-      return true;
+      return Equals(other as BaseVar);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool Equals(BaseVar other) {
-      return true;
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (DevId != other.DevId) return false;
+      if (StaNo != other.StaNo) return false;
+      if (RegType != other.RegType) return false;
+      if (DataType != other.DataType) return false;
+      if (Addr1 != other.Addr1) return false;
+      if (Count != other.Count) return false;
+      if (Addr != other.Addr) return false;
+      if (RegDataType != other.RegDataType) return false;
+      if (ProtocolId != other.ProtocolId) return false;
+      return Equals(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override int GetHashCode() {
-      return 0;
+      int hash = 1;
+      if (DevId != 0) hash ^= DevId.GetHashCode();
+      if (StaNo != 0) hash ^= StaNo.GetHashCode();
+      if (RegType != 0) hash ^= RegType.GetHashCode();
+      if (DataType != 0) hash ^= DataType.GetHashCode();
+      if (Addr1 != 0) hash ^= Addr1.GetHashCode();
+      if (Count != 0) hash ^= Count.GetHashCode();
+      if (Addr != 0) hash ^= Addr.GetHashCode();
+      if (RegDataType != 0) hash ^= RegDataType.GetHashCode();
+      if (!string.IsNullOrEmpty(protocolId_)) hash ^= protocolId_.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -238,22 +266,167 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void WriteTo(pb::CodedOutputStream output) {
+      if (DevId != 0) {
+        output.WriteRawTag(8);
+        output.WriteInt32(DevId);
+      }
+      if (StaNo != 0) {
+        output.WriteRawTag(16);
+        output.WriteInt32(StaNo);
+      }
+      if (RegType != 0) {
+        output.WriteRawTag(24);
+        output.WriteInt32(RegType);
+      }
+      if (DataType != 0) {
+        output.WriteRawTag(32);
+        output.WriteInt32(DataType);
+      }
+      if (Addr1 != 0) {
+        output.WriteRawTag(40);
+        output.WriteInt32(Addr1);
+      }
+      if (Count != 0) {
+        output.WriteRawTag(48);
+        output.WriteInt32(Count);
+      }
+      if (Addr != 0) {
+        output.WriteRawTag(56);
+        output.WriteInt32(Addr);
+      }
+      if (RegDataType != 0) {
+        output.WriteRawTag(64);
+        output.WriteInt32(RegDataType);
+      }
+      if (!string.IsNullOrEmpty(protocolId_)) {
+        output.WriteRawTag(74);
+        output.WriteString(protocolId_);
+      }
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(output);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public int CalculateSize() {
-      return 0;
+      int size = 0;
+      if (DevId != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(DevId);
+      }
+      if (StaNo != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(StaNo);
+      }
+      if (RegType != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(RegType);
+      }
+      if (DataType != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(DataType);
+      }
+      if (Addr1 != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Addr1);
+      }
+      if (Count != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Count);
+      }
+      if (Addr != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Addr);
+      }
+      if (RegDataType != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(RegDataType);
+      }
+      if (!string.IsNullOrEmpty(protocolId_)) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(protocolId_);
+      }
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(BaseVar other) {
+      if (other == null) {
+        return;
+      }
+      if (other.DevId != 0) {
+        DevId = other.DevId;
+      }
+      if (other.StaNo != 0) {
+        StaNo = other.StaNo;
+      }
+      if (other.RegType != 0) {
+        RegType = other.RegType;
+      }
+      if (other.DataType != 0) {
+        DataType = other.DataType;
+      }
+      if (other.Addr1 != 0) {
+        Addr1 = other.Addr1;
+      }
+      if (other.Count != 0) {
+        Count = other.Count;
+      }
+      if (other.Addr != 0) {
+        Addr = other.Addr;
+      }
+      if (other.RegDataType != 0) {
+        RegDataType = other.RegDataType;
+      }
+      if (!string.IsNullOrEmpty(other.protocolId_)) {
+        protocolId_ = other.protocolId_;
+      }
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
+            break;
+          case 8: {
+            devId_ = input.ReadInt32();
+            break;
+          }
+          case 16: {
+            staNo_ = input.ReadInt32();
+            break;
+          }
+          case 24: {
+            regType_ = input.ReadInt32();
+            break;
+          }
+          case 32: {
+            dataType_ = input.ReadInt32();
+            break;
+          }
+          case 40: {
+            addr1_ = input.ReadInt32();
+            break;
+          }
+          case 48: {
+            count_ = input.ReadInt32();
+            break;
+          }
+          case 56: {
+            addr_ = input.ReadInt32();
+            break;
+          }
+          case 64: {
+            regDataType_ = input.ReadInt32();
+            break;
+          }
+          case 74: {
+            protocolId_ = input.ReadString();
+            break;
+          }
+        }
+      }
     }
     #endregion
 

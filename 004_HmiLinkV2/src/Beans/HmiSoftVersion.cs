@@ -15,7 +15,10 @@ namespace Hmi.Link.V2.Beans
             set { softWareVersionLength = value; }
         }
 
+        [Newtonsoft.Json.JsonIgnore]
         public bool HasSoftWareVersionLength => softWareVersionLength.HasValue;
+
+        public bool ShouldSerializeSoftWareVersionLength() => HasSoftWareVersionLength;
     }
 
     public sealed partial class LinkProject

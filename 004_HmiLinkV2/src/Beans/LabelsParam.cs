@@ -124,19 +124,35 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Equals(object other) {
-      return true;
+      return Equals(other as LabelsParam);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool Equals(LabelsParam other) {
-      return true;
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (Qos != other.Qos) return false;
+      if (!userLabels_.Equals(other.userLabels_)) return false;
+      if (!object.Equals(SysLabels, other.SysLabels)) return false;
+      return Equals(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override int GetHashCode() {
-      return 0;
+      int hash = 1;
+      if (Qos != 0) hash ^= Qos.GetHashCode();
+      hash ^= userLabels_.GetHashCode();
+      if (sysLabels_ != null) hash ^= SysLabels.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -148,22 +164,82 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void WriteTo(pb::CodedOutputStream output) {
+      if (Qos != 0) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Qos);
+      }
+      userLabels_.WriteTo(output, _map_userLabels_codec);
+      if (sysLabels_ != null) {
+        output.WriteRawTag(26);
+        output.WriteMessage(SysLabels);
+      }
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(output);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public int CalculateSize() {
-      return 0;
+      int size = 0;
+      if (Qos != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Qos);
+      }
+      size += userLabels_.CalculateSize(_map_userLabels_codec);
+      if (sysLabels_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(SysLabels);
+      }
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(LabelsParam other) {
+      if (other == null) {
+        return;
+      }
+      if (other.Qos != 0) {
+        Qos = other.Qos;
+      }
+      userLabels_.Add(other.userLabels_);
+      if (other.sysLabels_ != null) {
+        if (sysLabels_ == null) {
+          sysLabels_ = new LabelInfoArray();
+        }
+        SysLabels.MergeFrom(other.SysLabels);
+      }
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
+            break;
+          case 8: {
+            qos_ = (QosEnum) input.ReadEnum();
+            break;
+          }
+          case 18: {
+            userLabels_.AddEntriesFrom(input, _map_userLabels_codec);
+            break;
+          }
+          case 26: {
+            if (sysLabels_ == null) {
+              sysLabels_ = new LabelInfoArray();
+            }
+            input.ReadMessage(sysLabels_);
+            break;
+          }
+        }
+      }
     }
     #endregion
 

@@ -134,19 +134,37 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override bool Equals(object other) {
-      return true;
+      return Equals(other as ServerParam);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public bool Equals(ServerParam other) {
-      return true;
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (ServerID != other.ServerID) return false;
+      if (SeverIP != other.SeverIP) return false;
+      if (UserName != other.UserName) return false;
+      if (Pwd != other.Pwd) return false;
+      return Equals(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override int GetHashCode() {
-      return 0;
+      int hash = 1;
+      if (ServerID != 0) hash ^= ServerID.GetHashCode();
+      if (!string.IsNullOrEmpty(severIP_)) hash ^= severIP_.GetHashCode();
+      if (!string.IsNullOrEmpty(userName_)) hash ^= userName_.GetHashCode();
+      if (!string.IsNullOrEmpty(pwd_)) hash ^= pwd_.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -158,22 +176,97 @@ namespace Hmi.Link.V2.Beans {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void WriteTo(pb::CodedOutputStream output) {
+      if (ServerID != 0) {
+        output.WriteRawTag(8);
+        output.WriteInt32(ServerID);
+      }
+      if (!string.IsNullOrEmpty(severIP_)) {
+        output.WriteRawTag(18);
+        output.WriteString(severIP_);
+      }
+      if (!string.IsNullOrEmpty(userName_)) {
+        output.WriteRawTag(26);
+        output.WriteString(userName_);
+      }
+      if (!string.IsNullOrEmpty(pwd_)) {
+        output.WriteRawTag(34);
+        output.WriteString(pwd_);
+      }
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(output);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public int CalculateSize() {
-      return 0;
+      int size = 0;
+      if (ServerID != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(ServerID);
+      }
+      if (!string.IsNullOrEmpty(severIP_)) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(severIP_);
+      }
+      if (!string.IsNullOrEmpty(userName_)) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(userName_);
+      }
+      if (!string.IsNullOrEmpty(pwd_)) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(pwd_);
+      }
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(ServerParam other) {
+      if (other == null) {
+        return;
+      }
+      if (other.ServerID != 0) {
+        ServerID = other.ServerID;
+      }
+      if (!string.IsNullOrEmpty(other.severIP_)) {
+        severIP_ = other.severIP_;
+      }
+      if (!string.IsNullOrEmpty(other.userName_)) {
+        userName_ = other.userName_;
+      }
+      if (!string.IsNullOrEmpty(other.pwd_)) {
+        pwd_ = other.pwd_;
+      }
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
+            break;
+          case 8: {
+            serverID_ = input.ReadInt32();
+            break;
+          }
+          case 18: {
+            severIP_ = input.ReadString();
+            break;
+          }
+          case 26: {
+            userName_ = input.ReadString();
+            break;
+          }
+          case 34: {
+            pwd_ = input.ReadString();
+            break;
+          }
+        }
+      }
     }
     #endregion
 
