@@ -6,13 +6,15 @@ using pb = global::Google.Protobuf;
 namespace Hmi.Link.V2
 {
     /// <summary>
-    /// JSON of the link's parameters and replies (UTF-8). Protobuf byte fields travel as Base64.
+    /// JSON of the link's parameters and replies (UTF-8). Protobuf byte fields travel as Base64;
+    /// null members are left out, since a protobuf field refuses null.
     /// </summary>
     public static class JsonHelper
     {
         internal static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
         {
-            Converters = { new ByteStringConverter() }
+            Converters = { new ByteStringConverter() },
+            NullValueHandling = NullValueHandling.Ignore
         };
 
         public static byte[] T2Bytes<T>(T t)
