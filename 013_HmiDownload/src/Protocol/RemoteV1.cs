@@ -1,6 +1,5 @@
 using Hmi.Download.Implement.FileHandleImpl;
-using Hmi.Download.Implement.FileHandleImpl.Pack;
-using Hmi.Download.Implement.ResourceEncrypt.V1.CRCUtil;
+using Hmi.Download.Interface;
 using Hmi.Download.Manage;
 using Hmi.Download.Unit;
 using System.Runtime.CompilerServices;
@@ -24,9 +23,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(Interface.IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // Each RemoteV1 operation returns null, so CmdDownload through the manager logs an
-            // error and returns null for this flag.
-            return null;
+            return new RemoteCmdHandle().CmdDownload(conMode, cmdEnum, info, pwd);
         }
 
         /// <summary>
@@ -56,9 +53,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad RecFileDownLoad(Interface.IConnect conMode, string sourcePath, string targetPath, string mode, string pwd)
         {
-            // A null result comes back with no error raised, so callers must check for null before
-            // reading the result.
-            return null;
+            return new RemoteFileDownloadHandle().FileDownLoad(conMode, sourcePath, targetPath, mode, pwd);
         }
 
         /// <summary>
