@@ -26,7 +26,7 @@ namespace Hmi.Link.V2.Beans
     }
 
     /// <summary>
-    /// Holder for the file descriptor of LinkSys.proto, built once from the fields of its messages.
+    /// Holder for the file descriptor of LinkSys.proto, built once from its serialized form.
     /// </summary>
     public static class LinkSysInfoReflection
     {
@@ -35,18 +35,15 @@ namespace Hmi.Link.V2.Beans
 
         static LinkSysInfoReflection()
         {
-            var file = new pbr::FileDescriptorProto { Name = "LinkSys.proto", Package = "Link", Syntax = "proto3" };
-            var linkSysInfo = new pbr::DescriptorProto { Name = "LinkSysInfo" };
-            linkSysInfo.Field.Add(new pbr::FieldDescriptorProto { Name = "Items", JsonName = "Items", Number = 1, Label = pbr::FieldDescriptorProto.Types.Label.Repeated, Type = pbr::FieldDescriptorProto.Types.Type.Message, TypeName = ".Link.SysInfoItem" });
-            file.MessageType.Add(linkSysInfo);
-            var sysInfoItem = new pbr::DescriptorProto { Name = "SysInfoItem" };
-            sysInfoItem.Field.Add(new pbr::FieldDescriptorProto { Name = "Name", JsonName = "Name", Number = 1, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.String });
-            sysInfoItem.Field.Add(new pbr::FieldDescriptorProto { Name = "Value", JsonName = "Value", Number = 2, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.String });
-            file.MessageType.Add(sysInfoItem);
-            descriptor = pbr::FileDescriptor.FromGeneratedCode(pb::MessageExtensions.ToByteArray(file), new pbr::FileDescriptor[0],
-                new pbr::GeneratedClrTypeInfo(null, null, new[] {
-                new pbr::GeneratedClrTypeInfo(typeof(LinkSysInfo), LinkSysInfo.Parser, new[] { "Items" }, null, null, null, null),
-                new pbr::GeneratedClrTypeInfo(typeof(SysInfoItem), SysInfoItem.Parser, new[] { "Name", "Value" }, null, null, null, null)
+            byte[] descriptorData = global::System.Convert.FromBase64String(string.Concat(
+                "Cg1MaW5rU3lzLnByb3RvEgRMaW5rIjYKC0xpbmtTeXNJbmZvEicKBUl0ZW1z",
+                "GAEgAygLMhEuTGluay5TeXNJbmZvSXRlbVIFSXRlbXMiNwoLU3lzSW5mb0l0",
+                "ZW0SEgoETmFtZRgBIAEoCVIETmFtZRIUCgVWYWx1ZRgCIAEoCVIFVmFsdWVi",
+                "BnByb3RvMw=="));
+            descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData, new pbr::FileDescriptor[0],
+                new pbr::GeneratedClrTypeInfo(null, new[] {
+                    new pbr::GeneratedClrTypeInfo(typeof(LinkSysInfo), LinkSysInfo.Parser, new[] { "Items" }, null, null, null),
+                    new pbr::GeneratedClrTypeInfo(typeof(SysInfoItem), SysInfoItem.Parser, new[] { "Name", "Value" }, null, null, null)
                 }));
         }
     }

@@ -38,7 +38,7 @@ namespace Hmi.Link.V2.Beans
     }
 
     /// <summary>
-    /// Holder for the file descriptor of VncConfig.proto, built once from the fields of its messages.
+    /// Holder for the file descriptor of VncConfig.proto, built once from its serialized form.
     /// </summary>
     public static class VncConfigReflection
     {
@@ -47,17 +47,15 @@ namespace Hmi.Link.V2.Beans
 
         static VncConfigReflection()
         {
-            var file = new pbr::FileDescriptorProto { Name = "VncConfig.proto", Package = "Link", Syntax = "proto3" };
-            var vncConfig = new pbr::DescriptorProto { Name = "VncConfig" };
-            vncConfig.Field.Add(new pbr::FieldDescriptorProto { Name = "DevIP", JsonName = "DevIP", Number = 1, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.String });
-            vncConfig.Field.Add(new pbr::FieldDescriptorProto { Name = "ListenPort", JsonName = "ListenPort", Number = 2, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.Int32 });
-            vncConfig.Field.Add(new pbr::FieldDescriptorProto { Name = "VpnIP", JsonName = "VpnIP", Number = 3, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.String });
-            vncConfig.Field.Add(new pbr::FieldDescriptorProto { Name = "VpnPort", JsonName = "VpnPort", Number = 4, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.Int32 });
-            vncConfig.Field.Add(new pbr::FieldDescriptorProto { Name = "Vpnpassword", JsonName = "Vpnpassword", Number = 5, Label = pbr::FieldDescriptorProto.Types.Label.Optional, Type = pbr::FieldDescriptorProto.Types.Type.String });
-            file.MessageType.Add(vncConfig);
-            descriptor = pbr::FileDescriptor.FromGeneratedCode(pb::MessageExtensions.ToByteArray(file), new pbr::FileDescriptor[0],
-                new pbr::GeneratedClrTypeInfo(null, null, new[] {
-                new pbr::GeneratedClrTypeInfo(typeof(VncConfig), VncConfig.Parser, new[] { "DevIP", "ListenPort", "VpnIP", "VpnPort", "Vpnpassword" }, null, null, null, null)
+            byte[] descriptorData = global::System.Convert.FromBase64String(string.Concat(
+                "Cg9WbmNDb25maWcucHJvdG8SBExpbmsikwEKCVZuY0NvbmZpZxIUCgVEZXZJ",
+                "UBgBIAEoCVIFRGV2SVASHgoKTGlzdGVuUG9ydBgCIAEoBVIKTGlzdGVuUG9y",
+                "dBIUCgVWcG5JUBgDIAEoCVIFVnBuSVASGAoHVnBuUG9ydBgEIAEoBVIHVnBu",
+                "UG9ydBIgCgtWcG5wYXNzd29yZBgFIAEoCVILVnBucGFzc3dvcmRiBnByb3Rv",
+                "Mw=="));
+            descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData, new pbr::FileDescriptor[0],
+                new pbr::GeneratedClrTypeInfo(null, new[] {
+                    new pbr::GeneratedClrTypeInfo(typeof(VncConfig), VncConfig.Parser, new[] { "DevIP", "ListenPort", "VpnIP", "VpnPort", "Vpnpassword" }, null, null, null)
                 }));
         }
     }
