@@ -67,9 +67,8 @@ namespace Hmi.UI
         /// <returns></returns>
         public abstract BaseDisplayUnit GetDisplayPropertyUnit();
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll", EntryPoint = "DrawString")]
-        public static extern int DrawString(IntPtr hDC, [MarshalAs(UnmanagedType.LPWStr)] string text, [MarshalAs(UnmanagedType.LPWStr)] string fontname, int fontsize,
-          int color, int x, int y, int w, int h);
+        public static int DrawString(IntPtr hDC, string text, string fontname, int fontsize,
+          int color, int x, int y, int w, int h) => HmiRenderLib.RenderLib.DrawString(hDC, text, fontname, fontsize, color, x, y, w, h);
 
         [JsonIgnore]
         public HdcRenderHelper RenderHlp

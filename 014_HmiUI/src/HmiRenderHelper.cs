@@ -145,39 +145,27 @@ namespace Hmi.UI
         private static IResourceApi resApi;
 
         #region DLL
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static void InitResourceAPI(ResFuncs resFuncs);
+        public static void InitResourceAPI(ResFuncs resFuncs) => HmiRenderLib.RenderLib.InitResourceAPI(resFuncs);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static void SetStatusLang(Int16 status, Int16 lang);
+        public static void SetStatusLang(Int16 status, Int16 lang) => HmiRenderLib.RenderLib.SetStatusLang(status, lang);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static IntPtr NewImage(byte[] data, int size);
+        public static IntPtr NewImage(byte[] data, int size) => HmiRenderLib.RenderLib.NewImage(data, size);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static int ControlRender(IntPtr hDC, float zoom, string name, byte[] json);
+        public static int ControlRender(IntPtr hDC, float zoom, string name, byte[] json) => HmiRenderLib.RenderLib.ControlRender(hDC, zoom, name, json);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static void InitRender(IntPtr hDC ,int w,int h);
+        public static void InitRender(IntPtr hDC ,int w,int h) => HmiRenderLib.RenderLib.InitRender(hDC, w, h);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        [HandleProcessCorruptedStateExceptions]
-        public extern static IntPtr ControlRenderEx(IntPtr hDC, IntPtr ctrlptr, DrawHelper.RenderInfo info, string name, byte[] json);
+        public static IntPtr ControlRenderEx(IntPtr hDC, IntPtr ctrlptr, DrawHelper.RenderInfo info, string name, byte[] json) => HmiRenderLib.RenderLib.ControlRenderEx(hDC, ctrlptr, info.Zoom, info.X, info.Y, info.Width, info.Height, name, json);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static int BeginRender(IntPtr hDC, float zoom);
+        public static int BeginRender(IntPtr hDC, float zoom) => HmiRenderLib.RenderLib.BeginRender(hDC, zoom);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static int EndRender(IntPtr hDC);
+        public static int EndRender(IntPtr hDC) => HmiRenderLib.RenderLib.EndRender(hDC);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static int ReleaseControl(IntPtr ctrlptr);
+        public static int ReleaseControl(IntPtr ctrlptr) => HmiRenderLib.RenderLib.ReleaseControl(ctrlptr);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static IntPtr ControlModelInit(String name, byte[] json); 
+        public static IntPtr ControlModelInit(String name, byte[] json) => HmiRenderLib.RenderLib.ControlModelInit(name, json);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static IntPtr NewMemoryWithSet(int size);
+        public static IntPtr NewMemoryWithSet(int size) => HmiRenderLib.RenderLib.NewMemoryWithSet(size);
 
         [DllImport("gdi32.dll")]
         public static extern uint GetPixel(IntPtr hDC, int nXPos, int nYPos);
@@ -191,14 +179,11 @@ namespace Hmi.UI
         [DllImport("user32.dll")]
         public static extern Int32 ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static double GetStringWidth(IntPtr hDC, byte[] font, int size, byte[] txt);
+        public static double GetStringWidth(IntPtr hDC, byte[] font, int size, byte[] txt) => HmiRenderLib.RenderLib.GetStringWidth(hDC, font, size, txt);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static int GetStringHeight(IntPtr hDC, byte[] font, int size);
+        public static int GetStringHeight(IntPtr hDC, byte[] font, int size) => HmiRenderLib.RenderLib.GetStringHeight(hDC, font, size);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        public extern static String GetHmiVersion(byte[] ver);
+        public static String GetHmiVersion(byte[] ver) => HmiRenderLib.RenderLib.GetHmiVersion(ver);
         #endregion
         /// <summary>
         /// Must run before any rendering, because the native library calls back through these
