@@ -1,0 +1,77 @@
+using System.Threading;
+using Hmi.BaseTool;
+using Hmi.Core;
+using Hmi.Frame;
+using Hmi.OBVITEC.View;
+using Hmi.Project;
+
+namespace Hmi.UI
+{
+    /// <summary>
+    /// The editor's shared state: the open project, the frame, the current canvas and the helpers
+    /// the windows and commands share. The canvas comes from HMIApp, the frame from HMICore.
+    /// </summary>
+    public class UIHelper
+    {
+        private static readonly UIHelper ins_ = new UIHelper();
+
+        public static UIHelper Ins
+        {
+            get { return ins_; }
+        }
+
+        /// <summary>
+        /// The open project; setting it also sets HMICore's project, which the frame and the
+        /// project events read.
+        /// </summary>
+        public HMIProject_V3 Project
+        {
+            get { return HMICore.Ins.Project as HMIProject_V3; }
+            set { HMICore.Ins.Project = value; }
+        }
+
+        public IFrame Frame
+        {
+            get { return HMICore.Ins.Frame; }
+        }
+
+        public ObvitecView CurObvitec
+        {
+            get { return HMIApp.Ins.CurObvitec; }
+        }
+
+        public HMIEnv Env
+        {
+            get { return HMIEnv.Ins; }
+        }
+
+        /// <summary>
+        /// The project's port variables, where the system address labels are kept.
+        /// </summary>
+        public ProjectPortVarsInfo DataVarSvc
+        {
+            get { return Project.PortVarsInfo; }
+        }
+
+        /// <summary>
+        /// Holds the project file locked while it is open.
+        /// </summary>
+        public ProjectLockHelper ProjectLockHelper { get; } = new ProjectLockHelper();
+
+        public WaittingFormCaller WaittingFormCaller { get; } = new WaittingFormCaller();
+
+        /// <summary>
+        /// Signalled while no save runs: a save resets it and sets it again when done, and a
+        /// second save or the auto-backup waits on it.
+        /// </summary>
+        public ManualResetEventSlim ManualResetEventSlim { get; } = new ManualResetEventSlim(true);
+
+        /// <summary>
+        /// Called when a project is set. The register limits are read live from the project's
+        /// system settings (OuterDeviceRegInfo.GetAddrMax), so there is nothing cached to renew.
+        /// </summary>
+        public void UpdateRegMax()
+        {
+        }
+    }
+}
