@@ -19,26 +19,29 @@ namespace Hmi.UI.Locators
             {
                 // Two setting types map to SystemSetLocator; each call returns a new instance, and
                 // the locators hold no state.
-                case Core.Comm.BuildContent.GolobalSetType.变量报警管理:
+                case Core.Comm.BuildContent.GolobalSetType.SystemSet:
                     locator = new SystemSetLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.变量报警订制:
+                case Core.Comm.BuildContent.GolobalSetType.AlarmLogin:
                     locator = new AlarmLoginLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.变量值操作记录:
+                case Core.Comm.BuildContent.GolobalSetType.OperationRecord:
                     locator = new OperationRecordLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.数据采样管理:
+                case Core.Comm.BuildContent.GolobalSetType.DataSimple:
                     locator = new DataSimpleLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.高级功能使能:
+                case Core.Comm.BuildContent.GolobalSetType.AdvanceFunction:
                     locator = new AdvanceFunctionLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.变量值操作记录打印:
+                case Core.Comm.BuildContent.GolobalSetType.OperationRecordPrint:
                     locator = new OperationRecordPrintLocator();
                     break;
-                case Core.Comm.BuildContent.GolobalSetType.网络时间同步:
+                case Core.Comm.BuildContent.GolobalSetType.TimeDateSet:
                     locator = new SystemSetLocator();
+                    break;
+                case Core.Comm.BuildContent.GolobalSetType.PrintSet:
+                    locator = new PrintSetLocatorL();
                     break;
             }
             return locator;

@@ -8,7 +8,9 @@ namespace Hmi.Core.Comm.BuildContent
         DataSimple,//数据采样
         AdvanceFunction,//高级功能
         OperationRecordPrint,
-        PrintSet
+        PrintSet,
+        TimeDateSet,//时间日期(网络时间同步)
+        WinSet
     }
 
     public class GolobalSetContent

@@ -1,0 +1,9 @@
+namespace Hmi.UI.Service.Database
+{
+    /// <summary>
+    /// The program database service, reached through ProjectService.DataBaseService.
+    /// </summary>
+    public interface IDataBaseService
+    {
+    }
+}
