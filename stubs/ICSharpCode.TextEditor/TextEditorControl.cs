@@ -174,6 +174,14 @@ namespace ICSharpCode.TextEditor.Document
             return new LineSegment { Offset = start, Length = len, TotalLength = total };
         }
 
+        public TextLocation OffsetToPosition(int offset)
+        {
+            var box = editor.Box;
+            offset = Math.Max(0, Math.Min(offset, box.TextLength));
+            int line = box.GetLineFromCharIndex(offset);
+            return new TextLocation(offset - GetLineSegment(line).Offset, line);
+        }
+
         public int PositionToOffset(TextLocation p)
         {
             var seg = GetLineSegment(Math.Max(0, p.Line));

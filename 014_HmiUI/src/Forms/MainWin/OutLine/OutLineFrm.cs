@@ -1,5 +1,4 @@
 using Hmi.Frame.Comm;
-using Hmi.Core.UI.Forms.ChildForm;
 using Hmi.Core.UI.Win;
 using Hmi.Project;
 using Hmi.Project.Control;
@@ -925,7 +924,6 @@ namespace Hmi.UI.Forms.MainWin.OutLine
             this.tvCustom.ItemHeight = 20;
             this.tvCustom.Location = new Point(3, 27);
             this.tvCustom.Name = "tvCustom";
-            this.tvCustom.SelectedNodes = ((List<TreeNode>)(resources.GetObject("tvCustom.SelectedNodes")));
             this.tvCustom.Size = new Size(258, 486);
             this.tvCustom.TabIndex = 0;
             // 
