@@ -32,6 +32,8 @@ namespace Hmi.UI
         #region 基础编译软件
         private void AddFrm(BDockContent fm, DockState dockState)
         {
+            fm.ShowHint = (WeifenLuo.WinFormsUI.Docking.DockState)dockState;
+            Core.HMICore.Ins.Frame.IMainForm.AddWindow(fm);
         }
 
         /// <summary>
@@ -131,6 +133,21 @@ namespace Hmi.UI
         /// </summary>
         public void LoadDockFrms()
         {
+            // Each tool window is named by its Chinese title, which the View menu and the
+            // default layout look it up by; the title shown is its translation.
+            AddTool(new Window.ProjectWindowFrm(), "工程树", DockState.DockLeft);
+            AddTool(new Window.ToolBox(), "控件窗口", DockState.DockLeft);
+            AddTool(new Window.AddressFrm(), "地址预览", DockState.DockRight);
+            AddTool(new Forms.MainWin.OutLine.OutLineFrm(), "大纲", DockState.DockRight);
+            AddTool(new Window.PropertyFrm(), "属性", DockState.DockRight);
+            AddTool(new Window.OutputFrm(), "输出窗口", DockState.DockBottom);
+        }
+
+        private void AddTool(BDockContent fm, string name, DockState dockState)
+        {
+            fm.Name = name;
+            fm.Text = LanguageHelper.Ins.GetValueFromText(name);
+            AddFrm(fm, dockState);
         }
 
         /// <summary>
@@ -182,6 +199,7 @@ namespace Hmi.UI
         public void Ready()
         {
             LoadMenu();
+            LoadDockFrms();
         }
         #endregion
     }

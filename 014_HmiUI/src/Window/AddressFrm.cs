@@ -1,3 +1,4 @@
+using Hmi.BaseTool;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -22,8 +23,8 @@ namespace Hmi.UI.Window
 
         public AddressFrm()
         {
-            Name = "AddressFrm";
-            Text = "地址预览";
+            Name = "地址预览";
+            Text = LanguageHelper.Ins.GetValueFromText("地址预览");
             ClientSize = new Size(360, 300);
             lvAddr.Columns.Add("地址", 140);
             lvAddr.Columns.Add("控件", 120);

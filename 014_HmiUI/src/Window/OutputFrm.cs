@@ -21,8 +21,8 @@ namespace Hmi.UI.Window
 
         public OutputFrm()
         {
-            Name = "OutputFrm";
-            Text = "输出窗口";
+            Name = "输出窗口";
+            Text = LanguageHelper.Ins.GetValueFromText("输出窗口");
             ClientSize = new Size(600, 160);
             Controls.Add(lstLog);
             lstLog.DoubleClick += LstLog_DoubleClick;

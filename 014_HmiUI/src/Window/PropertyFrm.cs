@@ -1,4 +1,5 @@
 using System;
+using Hmi.BaseTool;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,8 +16,8 @@ namespace Hmi.UI.Window
 
         public PropertyFrm()
         {
-            Name = "PropertyFrm";
-            Text = "属性";
+            Name = "属性";
+            Text = LanguageHelper.Ins.GetValueFromText("属性");
             ClientSize = new Size(260, 400);
             Controls.Add(grid);
             grid.PropertyValueChanged += (s, e) => UIHelper.Ins.CurObvitec.Refresh();
