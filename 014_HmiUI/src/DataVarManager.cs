@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using Hmi.Core;
 using Hmi.Project;
-using Hmi.Project.Common;
 
 namespace Hmi.UI
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Hmi.Core;
 using Hmi.OBVITEC.View;
-using HmiScreenEditor;
-using MathLib;
 using Microsoft.Win32;
 
 namespace Hmi.UI

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using Hmi.Project;
-using Hmi.Project.BaseControl;
 using Hmi.OBVITEC.Core.Shape;
 using System.Text;
-using Hmi.Project.Common;
 using Hmi.OBVITEC.Core.DrawLayer;
 using Hmi.BaseTool;
 

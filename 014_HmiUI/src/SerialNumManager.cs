@@ -5,10 +5,7 @@ using System.Diagnostics;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Units;
-using Hmi.Units.ControlStyle;
-using Hmi.OBVITEC.Core.Geometry;
 using Hmi.OBVITEC.Core.Shape;
-using MathLib;
 
 namespace Hmi.UI
 {

@@ -7,7 +7,6 @@ using Hmi.Project.Var;
 using Newtonsoft.Json.Linq;
 using Hmi.Core;
 using Hmi.BaseTool;
-using Hmi.Core.ComunicationDrivers;
 
 namespace Hmi.UI.DataVarCmds
 {

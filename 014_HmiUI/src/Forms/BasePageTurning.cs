@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Hmi.BaseTool;
-using Hmi.UI.Interface;
 
 namespace Hmi.UI.Forms
 {

@@ -3,7 +3,6 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Modules.Enums;
 using Hmi.OBVITEC;
-using Hmi.OBVITEC.Preferences;
 using Hmi.OBVITEC.Tool;
 using System;
 using System.IO;

@@ -6,7 +6,6 @@ using Hmi.Core;
 using System;
 using System.Reflection;
 using static Hmi.Core.HMICore;
-using Hmi.OBVITEC.Comm;
 using Hmi.OBVITEC.View;
 
 namespace Hmi.UI.Menu

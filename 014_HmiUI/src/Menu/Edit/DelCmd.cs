@@ -1,7 +1,6 @@
 using System;
 using Hmi.Frame.Comm;
 using Hmi.UI.Menu;
-using Hmi.Frame.Tool;
 
 namespace Hmi.UI.Menu.Edit
 {

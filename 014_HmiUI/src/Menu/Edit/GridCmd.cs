@@ -1,7 +1,5 @@
 using System;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
-using Hmi.Frame.Control.Page;
 using Hmi.Project;
 using Hmi.OBVITEC.View;
 using Hmi.BaseTool.Services.Config;

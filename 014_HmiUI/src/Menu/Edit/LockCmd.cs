@@ -1,10 +1,7 @@
 using System;
-using Hmi.Frame.Drawing;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
 using System.Windows.Forms;
 using Hmi.UI.Menu;
-using Hmi.OBVITEC.Commands;
 using Hmi.OBVITEC.View;
 using Hmi.OBVITEC.Core.Shape;
 

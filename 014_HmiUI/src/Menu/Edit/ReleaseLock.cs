@@ -1,8 +1,6 @@
 using System;
 using Hmi.Frame.Comm;
 using Hmi.UI.Menu;
-using Hmi.Frame.Tool;
-using Hmi.OBVITEC.Commands;
 using Hmi.OBVITEC.Core.Shape;
 
 namespace Hmi.UI.Menu.Edit

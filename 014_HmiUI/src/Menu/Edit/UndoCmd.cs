@@ -1,8 +1,5 @@
 using System;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
-using Hmi.Frame.Control.Page.PageTree;
-using Hmi.Frame.Drawing.Win;
 using Hmi.OBVITEC.View;
 using Hmi.UI.Menu;
 using Hmi.OBVITEC.Core.Comm;

@@ -1,6 +1,5 @@
 using System;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
 using Hmi.OBVITEC.View;
 using Hmi.OBVITEC.Core.Comm;
 

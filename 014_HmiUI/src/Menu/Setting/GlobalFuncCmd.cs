@@ -1,4 +1,3 @@
-using Hmi.BaseTool.Permission;
 using Hmi.Core;
 using Hmi.Frame.Comm;
 using Hmi.Project;

@@ -1,7 +1,6 @@
 using System;
 using Hmi.Frame.Comm;
 using Hmi.OBVITEC.View;
-using Hmi.OBVITEC.Event;
 
 namespace Hmi.UI.Menu.View
 {

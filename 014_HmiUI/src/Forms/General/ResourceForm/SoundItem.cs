@@ -1,4 +1,3 @@
-using Hmi.UI.Common.UI;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;

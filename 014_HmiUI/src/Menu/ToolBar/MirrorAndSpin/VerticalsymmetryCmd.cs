@@ -1,7 +1,5 @@
 using System;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
-using Hmi.Frame.Control.Page.PageTree;
 
 namespace Hmi.UI.Menu.ToolBar.MirrorAndSpin
 {

@@ -1,6 +1,4 @@
 using Hmi.Frame.Comm;
-using Hmi.OBVITEC.Comm;
-using Hmi.OBVITEC.Operation;
 using Hmi.OBVITEC.View;
 using System;
 

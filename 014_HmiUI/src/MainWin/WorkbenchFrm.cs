@@ -9,7 +9,7 @@ using Hmi.Project.Units;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Hmi.UI.Forms.MainWin
+namespace Hmi.UI.MainWin
 {
     /// <summary>
     /// 页面文档窗口：主窗口DockPanel中的一页，内含该页的画布ObvitecView
