@@ -1,7 +1,6 @@
 using NAudio.Wave;
 using Hmi.BaseTool;
 using System;
-using System.Windows;
 using System.IO;
 
 namespace Hmi.UI.Forms.General.ResourceForm
@@ -35,7 +34,7 @@ namespace Hmi.UI.Forms.General.ResourceForm
             if (!File.Exists(FilePath))
             {
                 LoggingService.Info(FilePath + LanguageHelper.Ins.GetValueFromText("资源文件不存在"));
-                System.Windows.MessageBox.Show(LanguageHelper.Ins.GetValueFromText("资源文件不存在"));
+                System.Windows.Forms.MessageBox.Show(LanguageHelper.Ins.GetValueFromText("资源文件不存在"));
                 return;
             }
 
@@ -54,7 +53,7 @@ namespace Hmi.UI.Forms.General.ResourceForm
             catch (Exception ex)
             {
                 LoggingService.Error(FilePath + LanguageHelper.Ins.GetValueFromText("播放失败") + ex.ToString());
-                System.Windows.MessageBox.Show(FilePath + LanguageHelper.Ins.GetValueFromText("播放失败"));
+                System.Windows.Forms.MessageBox.Show(FilePath + LanguageHelper.Ins.GetValueFromText("播放失败"));
             }
         }
 
@@ -88,7 +87,7 @@ namespace Hmi.UI.Forms.General.ResourceForm
                 catch (Exception ex)
                 {
                     LoggingService.Error(FilePath + LanguageHelper.Ins.GetValueFromText("停止播放失败") + ex.ToString());
-                    System.Windows.MessageBox.Show(FilePath + LanguageHelper.Ins.GetValueFromText("停止播放失败"));
+                    System.Windows.Forms.MessageBox.Show(FilePath + LanguageHelper.Ins.GetValueFromText("停止播放失败"));
                 }
             }
         }
