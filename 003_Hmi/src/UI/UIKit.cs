@@ -145,9 +145,11 @@ namespace Hmi.UI
 
         private void AddTool(BDockContent fm, string name, DockState dockState)
         {
+            // A DockForm attribute on the window's class names the state it opens in.
+            var dockForm = (DockFormAttribute)Attribute.GetCustomAttribute(fm.GetType(), typeof(DockFormAttribute));
             fm.Name = name;
             fm.Text = LanguageHelper.Ins.GetValueFromText(name);
-            AddFrm(fm, dockState);
+            AddFrm(fm, dockForm?.DockState ?? dockState);
         }
 
         /// <summary>

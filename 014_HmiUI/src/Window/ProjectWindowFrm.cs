@@ -45,7 +45,7 @@ namespace Hmi.UI.Window
     /// <summary>
     /// 工程树窗体
     /// </summary>
-    [DockFormAttribute(DockState.DockLeft, Title = "工程树", FormClassType = typeof(ProjectWindowFrm))]
+    [DockFormAttribute(Hmi.Frame.Comm.DockState.DockLeft, Title = "工程树", FormClassType = typeof(ProjectWindowFrm))]
     public class ProjectWindowFrm : BToolWindow, MainWin.IWinProject, Core.UI.Win.IProjectWin
     {
         #region 参数和私有变量

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace Hmi.UI.Window
 {
-    [DockForm(DockState.DockLeft, Title = "控件窗口", FormClassType = typeof(ToolBox))]
+    [DockForm(Hmi.Frame.Comm.DockState.DockLeft, Title = "控件窗口", FormClassType = typeof(ToolBox))]
     public class ToolBox : BToolWindow, IWinToolBox
     {
         private List<ToolMenuItem> toolMenus;

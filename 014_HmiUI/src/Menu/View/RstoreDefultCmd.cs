@@ -5,6 +5,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using Hmi.Core;
 using System.Collections.Generic;
 using Hmi.BaseTool;
+using DockState = WeifenLuo.WinFormsUI.Docking.DockState;
 
 namespace Hmi.UI.Menu.View
 {

@@ -18,7 +18,7 @@ using Hmi.OBVITEC.Core.UndoRedo;
 
 namespace Hmi.UI.Forms.MainWin.OutLine
 {
-    [DockForm(DockState.DockLeftAutoHide, Title = "大纲", FormClassType = typeof(OutLineFrm))]
+    [DockForm(Hmi.Frame.Comm.DockState.DockLeftAutoHide, Title = "大纲", FormClassType = typeof(OutLineFrm))]
     public class OutLineFrm : BToolWindow, IWinOutLine, IBaseWin
     {
         /// <summary>
