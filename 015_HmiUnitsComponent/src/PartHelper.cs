@@ -14,7 +14,7 @@ using Hmi.OBVITEC.Core.UndoRedo;
 
 namespace Hmi.Units.Component
 {
-	public partial class PartHelper
+	public static partial class PartHelper
 	{
 
 		public static Hmi.Project.ProjectPortVarsInfo portVarInfos = null;
@@ -743,6 +743,54 @@ namespace Hmi.Units.Component
 				varInfo = (datatype == 0) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
 			}
 			varIdRef.VarInfo = varInfo;
+		}
+			/// <summary>
+		/// 对窗体中的输入控件添加修改事件，任一值改变后启用“应用”按钮
+		/// </summary>
+		public static void UpdateEvent(Hmi.UI.Forms.HMIBaseForm form)
+		{
+			AddModifyEvent(form.Controls, () => form.SetBtnApplyEnable(true));
+		}
+
+		private static void AddModifyEvent(Control.ControlCollection ctrls, Action modify)
+		{
+			foreach (Control ctrl in ctrls)
+			{
+				if (ctrl is TextBoxBase || ctrl is ComboBox)
+					ctrl.TextChanged += (sender, e) => modify();
+				if (ctrl is ComboBox cb)
+					cb.SelectedIndexChanged += (sender, e) => modify();
+				else if (ctrl is CheckBox chb)
+					chb.CheckedChanged += (sender, e) => modify();
+				else if (ctrl is RadioButton rb)
+					rb.CheckedChanged += (sender, e) => modify();
+				else if (ctrl is NumericUpDown nud)
+					nud.ValueChanged += (sender, e) => modify();
+				else if (ctrl is DataGridView dgv)
+					dgv.CellValueChanged += (sender, e) => modify();
+				AddModifyEvent(ctrl.Controls, modify);
+			}
+		}
+
+		/// <summary>
+		/// 获取字符串中的数字，如 "a12b3" 得 123；空串得 -1
+		/// </summary>
+		public static int GetIntInString(this string str)
+		{
+			int strInt = -1;
+			if (!string.IsNullOrEmpty(str))
+			{
+				strInt = int.Parse(System.Text.RegularExpressions.Regex.Replace(str, @"[^0-9]+", ""));
+			}
+			return strInt;
+		}
+
+		/// <summary>
+		/// 变量的显示名（标签名或地址）
+		/// </summary>
+		public static string GetVarInfoName(this Hmi.Project.Var.DataVarInfo varInfo)
+		{
+			return ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfo);
 		}
 	}
 
