@@ -1,8 +1,6 @@
 using Svg;
 using System.Drawing.Drawing2D;
-using Hmi.Utility.ExtensionMethod;
-using System.Windows.Forms;
-using Hmi.View.CommonControl.ToolTipForm;
+using System.Linq;
 
 namespace Hmi.Units.Component
 {
@@ -34,6 +32,20 @@ namespace Hmi.Units.Component
         {
             get;
             set;
+        }
+
+        /// <summary>
+        /// 取遮罩中第一个 T 元素的路径（已作用其自身变换）；没有这种元素时返回 null
+        /// </summary>
+        public GraphicsPath GetFillGraphicsPathFromMask(SvgDocument mask)
+        {
+            T element = mask.Descendants().OfType<T>().FirstOrDefault();
+            if (element == null)
+                return null;
+            GraphicsPath path = (GraphicsPath)element.Path(null).Clone();
+            if (element.Transforms != null && element.Transforms.Count > 0)
+                path.Transform(element.Transforms.GetMatrix());
+            return path;
         }
 
     }
