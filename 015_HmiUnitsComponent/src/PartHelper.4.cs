@@ -366,7 +366,7 @@ namespace Hmi.Units.Component {
                 else if ((((int)content.DataType) < 32) && (content.Number != 1)) {
                     content.Number = 1;
                 }
-                if (((content.DataFmt != DigitalFmts.FLOAT) && (content.DecimalNum > 0))) {
+                if (((content.DataFmt != DigitalFmts.Float) && (content.DecimalNum > 0))) {
                     content.DecimalNum = 0;
                 }
                 if ((content.IntegerNum < 1)) {
@@ -410,7 +410,7 @@ namespace Hmi.Units.Component {
             long min = 0L;
             try {
                 switch (type) {
-                    case DigitalTypes.BCD64Bit:
+                    case DigitalTypes.BCD_64Bit:
                         if ((value < 0)) value = 0;
                         else if ((((ulong)value) > ConstValueBase.BCDMaxValue)) value = ConstValueBase.BCDMaxValue;
                         string temp = ((ulong)value).ToString("X");
@@ -424,65 +424,65 @@ namespace Hmi.Units.Component {
                         {
                             return temp;
                         }
-                    case DigitalTypes.HEX64Bit:
+                    case DigitalTypes.Hex_64Bit:
                         if ((value < 0)) value = 0;
                         else if ((((ulong)value) > ConstValueBase.HEXMaxValue)) return ConstValueBase.HEXMaxValue.ToString("X");
                         return ((ulong)value).ToString("X");
-                    case DigitalTypes.UNSIGNED64BIT:
+                    case DigitalTypes.Unsigned_64Bit:
                         if ((value < 0)) value = 0;
                         else if ((((ulong)value) > ConstValueBase.UnsignedMaxValue)) return ConstValueBase.UnsignedMaxValue.ToString();
                         break;
-                    case DigitalTypes.BCD8Bit:
+                    case DigitalTypes.BCD_8Bit:
                         max = ConstValueBase.BCD8MaxValue;
                         min = 0;
                         break;
-                    case DigitalTypes.UINT8Bit:
+                    case DigitalTypes.Unsigned_8Bit:
                         max = 255;
                         min = 0;
                         break;
-                    case DigitalTypes.INT8Bit:
+                    case DigitalTypes.Signed_8Bit:
                         max = 127;
                         min = -128;
                         break;
-                    case DigitalTypes.BCD16Bit:
+                    case DigitalTypes.BCD_16Bit:
                         max = ConstValueBase.BCD16MaxValue;
                         min = 0;
                         break;
-                    case DigitalTypes.UINT16Bit:
+                    case DigitalTypes.Unsigned_16Bit:
                         max = 65535;
                         min = 0;
                         break;
-                    case DigitalTypes.INT16Bit:
+                    case DigitalTypes.Signed_16Bit:
                         max = 32767;
                         min = -32768;
                         break;
-                    case DigitalTypes.BCD32Bit:
+                    case DigitalTypes.BCD_32Bit:
                         max = ConstValueBase.BCD32MaxValue;
                         min = 0;
                         break;
-                    case DigitalTypes.INT32Bit:
+                    case DigitalTypes.Signed_32Bit:
                         max = 2147483647;
                         min = -2147483648;
                         break;
-                    case DigitalTypes.INT64Bit:
+                    case DigitalTypes.Signed_64Bit:
                         max = ConstValueBase.SignedMaxValue;
                         min = ConstValueBase.SignedMinValue;
                         break;
-                    case DigitalTypes.HEX8Bit:
+                    case DigitalTypes.Hex_8Bit:
                         max = 255;
                         min = 0;
                         break;
-                    case DigitalTypes.HEX16Bit:
+                    case DigitalTypes.Hex_16Bit:
                         max = 65535;
                         min = 0;
                         break;
-                    case DigitalTypes.HEX32Bit:
-                    case DigitalTypes.UINT32Bit:
+                    case DigitalTypes.Hex_32Bit:
+                    case DigitalTypes.Unsigned_32Bit:
                         max = 4294967295;
                         min = 0;
                         break;
-                    case DigitalTypes.FLOAT:
-                    case DigitalTypes.DOUBLE:
+                    case DigitalTypes.Float_32Bit:
+                    case DigitalTypes.Float_64Bit:
                         if ((value > ConstValueBase.FloatMaxValue)) return ConstValueBase.FloatMaxValue.ToString();
                         else if ((value < ConstValueBase.FloatMinValue)) return ConstValueBase.FloatMinValue.ToString();
                         return MathHelper.ToDoubleString(MathHelper.RoundSafe(value, bct));
@@ -530,7 +530,7 @@ namespace Hmi.Units.Component {
         public static int CheckRange(ref double srcId, DigitalTypes type) {
             int oper_rc = 0;
             switch (type) {
-                case DigitalTypes.BCD8Bit:
+                case DigitalTypes.BCD_8Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -540,7 +540,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.BCD16Bit:
+                case DigitalTypes.BCD_16Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -550,7 +550,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.BCD32Bit:
+                case DigitalTypes.BCD_32Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -560,7 +560,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.BCD64Bit:
+                case DigitalTypes.BCD_64Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -570,8 +570,8 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.UINT8Bit:
-                case DigitalTypes.HEX8Bit:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Hex_8Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -581,8 +581,8 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.UINT16Bit:
-                case DigitalTypes.HEX16Bit:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Hex_16Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -592,8 +592,8 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.UINT32Bit:
-                case DigitalTypes.HEX32Bit:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Hex_32Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -603,7 +603,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.HEX64Bit:
+                case DigitalTypes.Hex_64Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -613,7 +613,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.UNSIGNED64BIT:
+                case DigitalTypes.Unsigned_64Bit:
                     if ((srcId < 0)) {
                         srcId = 0;
                         oper_rc = 1;
@@ -623,7 +623,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.INT8Bit:
+                case DigitalTypes.Signed_8Bit:
                     if ((srcId < -128)) {
                         srcId = -128;
                         oper_rc = 1;
@@ -633,7 +633,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.INT16Bit:
+                case DigitalTypes.Signed_16Bit:
                     if ((srcId < -32768)) {
                         srcId = -32768;
                         oper_rc = 1;
@@ -643,7 +643,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.INT32Bit:
+                case DigitalTypes.Signed_32Bit:
                     if ((srcId < -2147483648)) {
                         srcId = -2147483648;
                         oper_rc = 1;
@@ -653,7 +653,7 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.INT64Bit:
+                case DigitalTypes.Signed_64Bit:
                     if ((srcId < ConstValueBase.SignedMinValue)) {
                         srcId = ConstValueBase.SignedMinValue;
                         oper_rc = 1;
@@ -663,8 +663,8 @@ namespace Hmi.Units.Component {
                         oper_rc = -1;
                     }
                     break;
-                case DigitalTypes.FLOAT:
-                case DigitalTypes.DOUBLE:
+                case DigitalTypes.Float_32Bit:
+                case DigitalTypes.Float_64Bit:
                     if ((srcId < ConstValueBase.FloatMinValue)) {
                         srcId = ConstValueBase.FloatMinValue;
                         oper_rc = 1;
@@ -686,63 +686,63 @@ namespace Hmi.Units.Component {
             max = 0;
             min = 0;
             switch (type) {
-                case DigitalTypes.BCD8Bit:
+                case DigitalTypes.BCD_8Bit:
                     max = ConstValueBase.BCD8MaxValue;
                     min = 0;
                     break;
-                case DigitalTypes.UINT8Bit:
-                case DigitalTypes.HEX8Bit:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Hex_8Bit:
                     max = 255;
                     min = 0;
                     break;
-                case DigitalTypes.INT8Bit:
+                case DigitalTypes.Signed_8Bit:
                     max = 127;
                     min = -128;
                     break;
-                case DigitalTypes.BCD16Bit:
+                case DigitalTypes.BCD_16Bit:
                     max = ConstValueBase.BCD16MaxValue;
                     min = 0;
                     break;
-                case DigitalTypes.UINT16Bit:
-                case DigitalTypes.HEX16Bit:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Hex_16Bit:
                     max = 65535;
                     min = 0;
                     break;
-                case DigitalTypes.INT16Bit:
+                case DigitalTypes.Signed_16Bit:
                     max = 32767;
                     min = -32768;
                     break;
-                case DigitalTypes.BCD32Bit:
+                case DigitalTypes.BCD_32Bit:
                     max = ConstValueBase.BCD32MaxValue;
                     min = 0;
                     break;
-                case DigitalTypes.UINT32Bit:
-                case DigitalTypes.HEX32Bit:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Hex_32Bit:
                     max = 4294967295;
                     min = 0;
                     break;
-                case DigitalTypes.INT32Bit:
+                case DigitalTypes.Signed_32Bit:
                     max = 2147483647;
                     min = -2147483648;
                     break;
-                case DigitalTypes.BCD64Bit:
+                case DigitalTypes.BCD_64Bit:
                     max = ConstValueBase.BCDMaxValue;
                     min = 0;
                     break;
-                case DigitalTypes.HEX64Bit:
+                case DigitalTypes.Hex_64Bit:
                     max = 1.8446744073709552e+19;
                     min = 0;
                     break;
-                case DigitalTypes.INT64Bit:
+                case DigitalTypes.Signed_64Bit:
                     max = ConstValueBase.SignedMaxValue;
                     min = ConstValueBase.SignedMinValue;
                     break;
-                case DigitalTypes.UNSIGNED64BIT:
+                case DigitalTypes.Unsigned_64Bit:
                     max = ConstValueBase.UnsignedMaxValue;
                     min = 0;
                     break;
-                case DigitalTypes.FLOAT:
-                case DigitalTypes.DOUBLE:
+                case DigitalTypes.Float_32Bit:
+                case DigitalTypes.Float_64Bit:
                     max = ConstValueBase.FloatMaxValue;
                     min = ConstValueBase.FloatMinValue;
                     break;

@@ -25,24 +25,24 @@ namespace Hmi.Units.Component
                 switch (type)
                 {
                     //Byte(BCD)
-                    case DigitalTypes.Bcd8Bit:
+                    case DigitalTypes.BCD_8Bit:
                         // The BCD text is parsed with HexNumber, so each digit of the returned
                         // string maps to one hex nibble. "99" gives 0x99 = 153.
                         val = VerifyHelper.GetBCDValue(val, 8, false, ulong.MaxValue);
                         result = byte.Parse(val, NumberStyles.HexNumber);
                         break;
                     //Word(BCD)
-                    case DigitalTypes.Bcd16Bit:
+                    case DigitalTypes.BCD_16Bit:
                         val = VerifyHelper.GetBCDValue(val, 16, false, ulong.MaxValue);
                         result = ushort.Parse(val, NumberStyles.HexNumber);
                         break;
                     //DWord(BCD)
-                    case DigitalTypes.Bcd32Bit:
+                    case DigitalTypes.BCD_32Bit:
                         val = VerifyHelper.GetBCDValue(val, 32, false, ulong.MaxValue);
                         result = uint.Parse(val, NumberStyles.HexNumber);
                         break;
                     //DDWord(BCD)
-                    case DigitalTypes.Bcd64Bit:
+                    case DigitalTypes.BCD_64Bit:
                         // Only the 64-bit BCD and hex cases pass true and a project-wide cap. The
                         // narrower cases pass ulong.MaxValue and leave the limit to the Parse of
                         // their own width.
@@ -51,41 +51,41 @@ namespace Hmi.Units.Component
                         break;
 
                     //Byte(十六进制)
-                    case DigitalTypes.Hex8Bit:
+                    case DigitalTypes.Hex_8Bit:
                         //去掉非16进制的字符
                         val = VerifyHelper.GetHexValue(val, 8, false, ulong.MaxValue);
                         result = byte.Parse(val, NumberStyles.HexNumber);
                         break;
                     //Word(十六进制)
-                    case DigitalTypes.Hex16Bit:
+                    case DigitalTypes.Hex_16Bit:
                         val = VerifyHelper.GetHexValue(val, 16, false, ulong.MaxValue);
                         result = ushort.Parse(val, NumberStyles.HexNumber);
                         break;
                     //DWord(十六进制)
-                    case DigitalTypes.Hex32Bit:
+                    case DigitalTypes.Hex_32Bit:
                         val = VerifyHelper.GetHexValue(val, 32, false, ulong.MaxValue);
                         result = uint.Parse(val, NumberStyles.HexNumber);
                         break;
                     //DDWord(十六进制)
-                    case DigitalTypes.Hex64Bit:
+                    case DigitalTypes.Hex_64Bit:
                         val = VerifyHelper.GetHexValue(val, 64, true, ConstValueBase.HEXMaxValue);
                         result = ulong.Parse(val, NumberStyles.HexNumber);
                         break;
 
                     //Byte(10进制Signed)
-                    case DigitalTypes.Signed8Bit:
+                    case DigitalTypes.Signed_8Bit:
                         result = VerifyHelper.GetValue<sbyte>(val);
                         break;
                     //Word(10进制Signed)
-                    case DigitalTypes.Signed16Bit:
+                    case DigitalTypes.Signed_16Bit:
                         result = VerifyHelper.GetValue<short>(val);
                         break;
                     //DWord(10进制Signed)
-                    case DigitalTypes.Signed32Bit:
+                    case DigitalTypes.Signed_32Bit:
                         result = VerifyHelper.GetValue<int>(val);
                         break;
                     //DDWord(10进制Signed)
-                    case DigitalTypes.Signed64Bit:
+                    case DigitalTypes.Signed_64Bit:
                         Int64 signed;
 
                         if (!Int64.TryParse(val, out signed)
@@ -105,19 +105,19 @@ namespace Hmi.Units.Component
                         break;
 
                     //Byte(10进制Unsigned)
-                    case DigitalTypes.Unsigned8Bit:
+                    case DigitalTypes.Unsigned_8Bit:
                         result = VerifyHelper.GetValue<byte>(val);
                         break;
                     //Word(10进制Unsigned)
-                    case DigitalTypes.Unsigned16Bit:
+                    case DigitalTypes.Unsigned_16Bit:
                         result = VerifyHelper.GetValue<ushort>(val);
                         break;
                     //DWord(10进制Unsigned)
-                    case DigitalTypes.Unsigned32Bit:
+                    case DigitalTypes.Unsigned_32Bit:
                         result = VerifyHelper.GetValue<uint>(val);
                         break;
                     //DDWord(10进制Unsigned)
-                    case DigitalTypes.Unsigned64Bit:
+                    case DigitalTypes.Unsigned_64Bit:
                         UInt64 unsigned;
                         if (!UInt64.TryParse(val, out unsigned)
                             || unsigned > ConstValueBase.UnsignedMaxValue
@@ -133,8 +133,8 @@ namespace Hmi.Units.Component
                         break;
 
                     //浮点
-                    case DigitalTypes.Float:
-                    case DigitalTypes.Double:
+                    case DigitalTypes.Float_32Bit:
+                    case DigitalTypes.Float_64Bit:
                         // Accepted only when the text parses and lies between FloatMinValue and
                         // FloatMaxValue. Float and Double share this branch and these limits.
                         if (!(double.TryParse(val, out result)
@@ -443,7 +443,7 @@ namespace Hmi.Units.Component
 
             if (Enum.TryParse<DigitalTypes>(type, out DigitalTypes digital)) return digital;
 
-            return DigitalTypes.Unsigned16Bit;
+            return DigitalTypes.Unsigned_16Bit;
         }
 
         public static void InitDibMaxAndMin(string type, string format, DigitalInputBox dibMax, DigitalInputBox dibMin, double max, double min, int integerNum, int decimalNum, EventHandler maxValueChange, EventHandler minValueChange)
