@@ -792,6 +792,120 @@ namespace Hmi.Units.Component
 		{
 			return ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfo);
 		}
+			/// <summary>
+		/// 对一组控件（含子控件）添加修改事件，任一值改变后启用所在窗体的“应用”按钮
+		/// </summary>
+		public static void AddEvent(Control.ControlCollection ctrls)
+		{
+			AddModifyEvent(ctrls, () => (ctrls.Owner.FindForm() as Hmi.UI.Forms.HMIBaseForm)?.SetBtnApplyEnable(true));
+		}
+
+		/// <summary>
+		/// 数据类型的取值范围
+		/// </summary>
+		public static void GetRange(ref double max, ref double min, DigitalTypes type)
+		{
+			GetMaxMinValue(type, out max, out min);
+		}
+
+		/// <summary>
+		/// 按数据类型（Word、DWord…）与格式（BCD、Hex、Signed、Unsigned、Float）取值范围
+		/// </summary>
+		public static DataRange GetValueRange(string type, string fmt)
+		{
+			GetMaxMinValue(GetDigitalTypes(type, fmt), out double max, out double min);
+			return new DataRange { Max = max, Min = min };
+		}
+
+		/// <summary>
+		/// 一个该类型的值在此寄存器中所占的地址数：按位寻址的寄存器为位数，其余为字数（至少 1）
+		/// </summary>
+		public static int GetAddrSpace(string dataTypeStr, Hmi.Project.Var.DataVarInfo varInfo)
+		{
+			int bits;
+			switch ((VarDataTypes)Enum.Parse(typeof(VarDataTypes), dataTypeStr))
+			{
+				case VarDataTypes.Bit:
+					bits = 1;
+					break;
+				case VarDataTypes.Byte:
+					bits = 8;
+					break;
+				case VarDataTypes.DWord:
+				case VarDataTypes.DWordOrder:
+					bits = 32;
+					break;
+				case VarDataTypes.DDWord:
+				case VarDataTypes.DDWordOrder:
+					bits = 64;
+					break;
+				default:
+					bits = 16;
+					break;
+			}
+			if (ProjectControl.Instance.ProjectDeviceControl.GetRegDataType(varInfo.DevId, varInfo.RegType) == 1)
+				return bits;
+			return Math.Max(1, bits / 16);
+		}
+
+		/// <summary>
+		/// 由图片文件的数据得到位图
+		/// </summary>
+		public static System.Drawing.Bitmap GetBitmapFromData(byte[] data)
+		{
+			using (var ms = new System.IO.MemoryStream(data))
+			using (var img = System.Drawing.Image.FromStream(ms))
+			{
+				return new System.Drawing.Bitmap(img);
+			}
+		}
+
+		/// <summary>
+		/// 把图片画成 width×height 的位图，按控件的方式旋转（360 - 角度，绕中心）并镜像（1 左右，2 左右上下，3 上下）
+		/// </summary>
+		public static System.Drawing.Bitmap RoateBitmap(System.Drawing.Bitmap bitmap, float rotateAngle, int width, int height, int mirrorState)
+		{
+			var result = new System.Drawing.Bitmap(width, height);
+			using (var g = System.Drawing.Graphics.FromImage(result))
+			{
+				var matrix = new System.Drawing.Drawing2D.Matrix();
+				if (rotateAngle > 0 && rotateAngle < 360)
+					matrix.RotateAt(360 - rotateAngle, new System.Drawing.PointF(width / 2f, height / 2f));
+				if (mirrorState == 1 || mirrorState == 2)
+				{
+					matrix.Scale(-1f, 1f, System.Drawing.Drawing2D.MatrixOrder.Append);
+					matrix.Translate(width, 0, System.Drawing.Drawing2D.MatrixOrder.Append);
+				}
+				if (mirrorState == 2 || mirrorState == 3)
+				{
+					matrix.Scale(1f, -1f, System.Drawing.Drawing2D.MatrixOrder.Append);
+					matrix.Translate(0, height, System.Drawing.Drawing2D.MatrixOrder.Append);
+				}
+				g.Transform = matrix;
+				g.DrawImage(bitmap, 0, 0, width, height);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// 文件是否被其他程序独占
+		/// </summary>
+		public static bool IsOccupied(string path)
+		{
+			if (!System.IO.File.Exists(path))
+				return false;
+			try
+			{
+				using (new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
+				{
+					return false;
+				}
+			}
+			catch (System.IO.IOException)
+			{
+				return true;
+			}
+		}
 	}
 
 }
