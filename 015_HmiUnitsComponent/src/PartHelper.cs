@@ -714,6 +714,20 @@ namespace Hmi.Units.Component
 			return null;
 		}
 
+		/// <summary>
+		/// 指定地址（isBit 时为位地址），确定后返回地址的显示名，取消返回 null
+		/// </summary>
+		public static string SetAddrInfoByBit(ref Hmi.Project.Var.DataVarInfo dataVarInfo, string title, bool isBit)
+		{
+			Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo(dataVarInfo, isBit ? 1 : 0) { Text = title };
+			if (ia.ShowDialog() == DialogResult.OK)
+			{
+				dataVarInfo = ia.VarInfo;
+				return GetVarInfoName(dataVarInfo);
+			}
+			return null;
+		}
+
 		public static int SetVarId(System.Windows.Forms.Control ctrl, Hmi.Project.Var.DataVarIdRef varIdRef, ref Hmi.Project.Var.DataVarInfo varInfo, int logic, int datatype = 0)
 		{
 			varInfo = varIdRef.VarInfo;
