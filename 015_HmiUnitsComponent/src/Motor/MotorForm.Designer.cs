@@ -1,0 +1,247 @@
+using Hmi.UI;
+
+namespace Hmi.Units.Component.Motor
+{
+    partial class MotorForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tlpTab1 = new System.Windows.Forms.TableLayoutPanel();
+            this.ctrlDescPanel = new Hmi.UI.ControlDescPanel();
+            this.grpAddr = new System.Windows.Forms.GroupBox();
+            this.grpAddrFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnCtlSign = new System.Windows.Forms.Button();
+            this.grpLogic = new System.Windows.Forms.GroupBox();
+            this.grpLogicFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.rbLogicPos = new System.Windows.Forms.RadioButton();
+            this.rbLogicNeg = new System.Windows.Forms.RadioButton();
+            this.grpBlink = new System.Windows.Forms.GroupBox();
+            this.grpBlinkFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.chkUseBlink = new System.Windows.Forms.CheckBox();
+            this.rbBlinkOn = new System.Windows.Forms.RadioButton();
+            this.rbBlinkOff = new System.Windows.Forms.RadioButton();
+            this.lblBlinkFrequency = new System.Windows.Forms.Label();
+            this.nudBlinkFrequency = new System.Windows.Forms.NumericUpDown();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tlpTab2 = new System.Windows.Forms.TableLayoutPanel();
+            this.imgPanel = new Hmi.UI.UI.UserControls.ImageSetPanel();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tlpTab3 = new System.Windows.Forms.TableLayoutPanel();
+            this.securityPanel = new Hmi.UI.SecurityPanel();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tlpTab4 = new System.Windows.Forms.TableLayoutPanel();
+            this.locationPanel = new Hmi.UI.UserControls.LocationPanel();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tlpTab1.SuspendLayout();
+            this.grpAddr.SuspendLayout();
+            this.grpAddrFlow.SuspendLayout();
+            this.grpLogic.SuspendLayout();
+            this.grpLogicFlow.SuspendLayout();
+            this.grpBlink.SuspendLayout();
+            this.grpBlinkFlow.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.tlpTab2.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.tlpTab3.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.tlpTab4.SuspendLayout();
+            this.SuspendLayout();
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.TabIndex = 0;
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabPage1.Controls.Add(this.tlpTab1);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "基本属性";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tlpTab1.ColumnCount = 1;
+            this.tlpTab1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpTab1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpTab1.Name = "tlpTab1";
+            this.tlpTab1.RowCount = 5;
+            this.tlpTab1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 66F));
+            this.tlpTab1.Controls.Add(this.ctrlDescPanel, 0, 0);
+            this.ctrlDescPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ctrlDescPanel.Name = "ctrlDescPanel";
+            this.tlpTab1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 56F));
+            this.tlpTab1.Controls.Add(this.grpAddr, 0, 1);
+            this.grpAddr.Controls.Add(this.grpAddrFlow);
+            this.grpAddr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpAddr.Name = "grpAddr";
+            this.grpAddr.TabStop = false;
+            this.grpAddr.Text = "状态地址";
+            this.grpAddrFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpAddrFlow.Name = "grpAddrFlow";
+            this.grpAddrFlow.Controls.Add(this.btnCtlSign);
+            this.btnCtlSign.Name = "btnCtlSign";
+            this.btnCtlSign.Size = new System.Drawing.Size(200, 25);
+            this.btnCtlSign.Click += new System.EventHandler(this.btnCtlSign_Click);
+            this.tlpTab1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 56F));
+            this.tlpTab1.Controls.Add(this.grpLogic, 0, 2);
+            this.grpLogic.Controls.Add(this.grpLogicFlow);
+            this.grpLogic.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpLogic.Name = "grpLogic";
+            this.grpLogic.TabStop = false;
+            this.grpLogic.Text = "控制逻辑";
+            this.grpLogicFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpLogicFlow.Name = "grpLogicFlow";
+            this.grpLogicFlow.Controls.Add(this.rbLogicPos);
+            this.rbLogicPos.Name = "rbLogicPos";
+            this.rbLogicPos.AutoSize = true;
+            this.rbLogicPos.Text = "正逻辑";
+            this.grpLogicFlow.Controls.Add(this.rbLogicNeg);
+            this.rbLogicNeg.Name = "rbLogicNeg";
+            this.rbLogicNeg.AutoSize = true;
+            this.rbLogicNeg.Text = "反逻辑";
+            this.tlpTab1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tlpTab1.Controls.Add(this.grpBlink, 0, 3);
+            this.grpBlink.Controls.Add(this.grpBlinkFlow);
+            this.grpBlink.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpBlink.Name = "grpBlink";
+            this.grpBlink.TabStop = false;
+            this.grpBlink.Text = "闪烁";
+            this.grpBlinkFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpBlinkFlow.Name = "grpBlinkFlow";
+            this.grpBlinkFlow.Controls.Add(this.chkUseBlink);
+            this.chkUseBlink.Name = "chkUseBlink";
+            this.chkUseBlink.AutoSize = true;
+            this.chkUseBlink.Text = "使用闪烁";
+            this.chkUseBlink.CheckedChanged += new System.EventHandler(this.chkUseBlink_CheckedChanged);
+            this.grpBlinkFlow.Controls.Add(this.rbBlinkOn);
+            this.rbBlinkOn.Name = "rbBlinkOn";
+            this.rbBlinkOn.AutoSize = true;
+            this.rbBlinkOn.Text = "ON时闪烁";
+            this.grpBlinkFlow.Controls.Add(this.rbBlinkOff);
+            this.rbBlinkOff.Name = "rbBlinkOff";
+            this.rbBlinkOff.AutoSize = true;
+            this.rbBlinkOff.Text = "OFF时闪烁";
+            this.grpBlinkFlow.Controls.Add(this.lblBlinkFrequency);
+            this.lblBlinkFrequency.Name = "lblBlinkFrequency";
+            this.lblBlinkFrequency.AutoSize = true;
+            this.lblBlinkFrequency.Text = "频率(Hz)";
+            this.grpBlinkFlow.Controls.Add(this.nudBlinkFrequency);
+            this.nudBlinkFrequency.Name = "nudBlinkFrequency";
+            this.nudBlinkFrequency.DecimalPlaces = 1;
+            this.nudBlinkFrequency.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.nudBlinkFrequency.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.nudBlinkFrequency.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+            this.nudBlinkFrequency.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.tlpTab1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabPage2.Controls.Add(this.tlpTab2);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "外观";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            this.tlpTab2.ColumnCount = 1;
+            this.tlpTab2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpTab2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpTab2.Name = "tlpTab2";
+            this.tlpTab2.RowCount = 2;
+            this.tlpTab2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 420F));
+            this.tlpTab2.Controls.Add(this.imgPanel, 0, 0);
+            this.imgPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.imgPanel.Name = "imgPanel";
+            this.imgPanel.CanCancelImage = false;
+            this.tlpTab2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabPage3.Controls.Add(this.tlpTab3);
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Text = "安全";
+            this.tabPage3.UseVisualStyleBackColor = true;
+            this.tlpTab3.ColumnCount = 1;
+            this.tlpTab3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpTab3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpTab3.Name = "tlpTab3";
+            this.tlpTab3.RowCount = 2;
+            this.tlpTab3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 600F));
+            this.tlpTab3.Controls.Add(this.securityPanel, 0, 0);
+            this.securityPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.securityPanel.Name = "securityPanel";
+            this.tlpTab3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabPage4.Controls.Add(this.tlpTab4);
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Text = "位置";
+            this.tabPage4.UseVisualStyleBackColor = true;
+            this.tlpTab4.ColumnCount = 1;
+            this.tlpTab4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpTab4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpTab4.Name = "tlpTab4";
+            this.tlpTab4.RowCount = 2;
+            this.tlpTab4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 300F));
+            this.tlpTab4.Controls.Add(this.locationPanel, 0, 0);
+            this.locationPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.locationPanel.Name = "locationPanel";
+            this.tlpTab4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(519, 600);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "MotorForm";
+            this.Text = "电机";
+            this.Controls.SetChildIndex(this.tabControl1, 0);
+            this.tlpTab4.ResumeLayout(false);
+            this.tabPage4.ResumeLayout(false);
+            this.tlpTab3.ResumeLayout(false);
+            this.tabPage3.ResumeLayout(false);
+            this.tlpTab2.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            this.grpBlinkFlow.ResumeLayout(false);
+            this.grpBlink.ResumeLayout(false);
+            this.grpLogicFlow.ResumeLayout(false);
+            this.grpLogic.ResumeLayout(false);
+            this.grpAddrFlow.ResumeLayout(false);
+            this.grpAddr.ResumeLayout(false);
+            this.tlpTab1.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TableLayoutPanel tlpTab1;
+        private Hmi.UI.ControlDescPanel ctrlDescPanel;
+        private System.Windows.Forms.GroupBox grpAddr;
+        private System.Windows.Forms.FlowLayoutPanel grpAddrFlow;
+        private System.Windows.Forms.Button btnCtlSign;
+        private System.Windows.Forms.GroupBox grpLogic;
+        private System.Windows.Forms.FlowLayoutPanel grpLogicFlow;
+        private System.Windows.Forms.RadioButton rbLogicPos;
+        private System.Windows.Forms.RadioButton rbLogicNeg;
+        private System.Windows.Forms.GroupBox grpBlink;
+        private System.Windows.Forms.FlowLayoutPanel grpBlinkFlow;
+        private System.Windows.Forms.CheckBox chkUseBlink;
+        private System.Windows.Forms.RadioButton rbBlinkOn;
+        private System.Windows.Forms.RadioButton rbBlinkOff;
+        private System.Windows.Forms.Label lblBlinkFrequency;
+        private System.Windows.Forms.NumericUpDown nudBlinkFrequency;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TableLayoutPanel tlpTab2;
+        private Hmi.UI.UI.UserControls.ImageSetPanel imgPanel;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TableLayoutPanel tlpTab3;
+        private Hmi.UI.SecurityPanel securityPanel;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.TableLayoutPanel tlpTab4;
+        private Hmi.UI.UserControls.LocationPanel locationPanel;
+    }
+}
