@@ -25,34 +25,34 @@ namespace Hmi.UI
                 string inputValue = string.Empty;
                 switch (supportType)
                 {
-                    case DigitalTypes.BCD_D8:
+                    case DigitalTypes.BCD_8Bit:
                         // BCD input is checked against the bit width and maxValue. The helper
                         // returns the text to display.
                         inputValue = VerifyHelper.GetBCDValue(this.Text, 8, true, this.maxValue);
                         break;
-                    case DigitalTypes.BCD_D16:
+                    case DigitalTypes.BCD_16Bit:
                         inputValue = VerifyHelper.GetBCDValue(this.Text, 16, true, this.maxValue);
                         break;
-                    case DigitalTypes.BCD_D32:
+                    case DigitalTypes.BCD_32Bit:
                         inputValue = VerifyHelper.GetBCDValue(this.Text, 32, true, this.maxValue);
                         break;
-                    case DigitalTypes.BCD_D64:
+                    case DigitalTypes.BCD_64Bit:
                         inputValue = VerifyHelper.GetBCDValue(this.Text, 64, true, this.maxValue);
                         break;
-                    case DigitalTypes.Hex_D8:
+                    case DigitalTypes.Hex_8Bit:
                         // Hex limits are passed as ulong, and the bit width is passed as well.
                         inputValue = VerifyHelper.GetHexValue(this.Text, 8, true, (ulong)this.maxValue);
                         break;
-                    case DigitalTypes.Hex_D16:
+                    case DigitalTypes.Hex_16Bit:
                         inputValue = VerifyHelper.GetHexValue(this.Text, 16, true, (ulong)this.maxValue);
                         break;
-                    case DigitalTypes.Hex_D32:
+                    case DigitalTypes.Hex_32Bit:
                         inputValue = VerifyHelper.GetHexValue(this.Text, 32, true, (ulong)this.maxValue);
                         break;
-                    case DigitalTypes.Hex_D64:
+                    case DigitalTypes.Hex_64Bit:
                         inputValue = VerifyHelper.GetHexValue(this.Text, 64, true, (ulong)this.maxValue);
                         break;
-                    case DigitalTypes.Int_D8:
+                    case DigitalTypes.Signed_8Bit:
                         {
                             SByte sValue = 0;
                             // With decimal places, the typed text is read as a scaled integer.
@@ -94,7 +94,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.Int_D16:
+                    case DigitalTypes.Signed_16Bit:
                         {
                             Int16 sValue = 0;
                             if (decimalNum > 0)
@@ -120,7 +120,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.Int_D32:
+                    case DigitalTypes.Signed_32Bit:
                         {
                             Int32 sValue = 0;
                             if (decimalNum > 0)
@@ -146,7 +146,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.Int_D64:
+                    case DigitalTypes.Signed_64Bit:
                         {
                             Int64 sValue = 0;
                             if (decimalNum > 0)
@@ -175,7 +175,7 @@ namespace Hmi.UI
                             inputValue = ConvertHelper.StringFormat(sValue, this.decimalNum);
                             break;
                         }
-                    case DigitalTypes.UInt_D8:
+                    case DigitalTypes.Unsigned_8Bit:
                         {
                             Byte sValue = 0;
                             if (decimalNum > 0)
@@ -201,7 +201,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.UInt_D16:
+                    case DigitalTypes.Unsigned_16Bit:
                         {
                             UInt16 sValue = 0;
                             if (decimalNum > 0)
@@ -227,7 +227,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.UInt_D32:
+                    case DigitalTypes.Unsigned_32Bit:
                         {
                             UInt32 sValue = 0;
                             if (decimalNum > 0)
@@ -253,7 +253,7 @@ namespace Hmi.UI
                             inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
-                    case DigitalTypes.UInt_D64:
+                    case DigitalTypes.Unsigned_64Bit:
                         {
                             UInt64 sValue = 0;
                             if (decimalNum > 0)
@@ -281,7 +281,7 @@ namespace Hmi.UI
                             inputValue = ConvertHelper.StringFormat(sValue, this.decimalNum);
                             break;
                         }
-                    case DigitalTypes.Real_D32:
+                    case DigitalTypes.Float_32Bit:
                         {
                             // Reals are checked as double, against limits converted to double.
                             double sValue = VerifyHelper.GetValue(this, true, (double)this.maxValue, (double)this.minValue);
@@ -325,7 +325,7 @@ namespace Hmi.UI
                             }
                             break;
                         }
-                    case DigitalTypes.Real_D64:
+                    case DigitalTypes.Float_64Bit:
                         {
                             double sValue = VerifyHelper.GetValue(this, true, (double)this.maxValue, (double)this.minValue);
                             if (sValue < this.minValue

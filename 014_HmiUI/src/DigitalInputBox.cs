@@ -10,7 +10,7 @@ namespace Hmi.UI
     public partial class DigitalInputBox : TextBox
     {
         #region Public Property
-        private DigitalTypes supportType = DigitalTypes.UInt2;
+        private DigitalTypes supportType = DigitalTypes.Unsigned_16Bit;
 
         [Category("数据")]
         [Description("支持输入类型")]
@@ -30,7 +30,7 @@ namespace Hmi.UI
             set { NumberToString(value); }
         }
 
-        private object maxValue = ushort.MaxValue;
+        private dynamic maxValue = ushort.MaxValue;
 
         [Browsable(false)]
         public object MaxValue
@@ -38,7 +38,7 @@ namespace Hmi.UI
             get { return maxValue; }
         }
 
-        private object minValue = ushort.MinValue;
+        private dynamic minValue = ushort.MinValue;
 
         [Browsable(false)]
         public object MinValue
@@ -231,48 +231,48 @@ namespace Hmi.UI
             // expect.
             switch (supportType)
             {
-                case DigitalTypes.UInt1:
-                case DigitalTypes.Hex1:
-                case DigitalTypes.Hex_BCD1:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Hex_8Bit:
+                case DigitalTypes.BCD_8Bit:
                     maxValue = (byte)max;
                     minValue = (byte)min;
                     break;
-                case DigitalTypes.UInt2:
-                case DigitalTypes.Hex2:
-                case DigitalTypes.Hex_BCD2:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Hex_16Bit:
+                case DigitalTypes.BCD_16Bit:
                     maxValue = (ushort)max;
                     minValue = (ushort)min;
                     break;
-                case DigitalTypes.UInt4:
-                case DigitalTypes.Hex4:
-                case DigitalTypes.Hex_BCD4:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Hex_32Bit:
+                case DigitalTypes.BCD_32Bit:
                     maxValue = (uint)max;
                     minValue = (uint)min;
                     break;
-                case DigitalTypes.UInt8:
-                case DigitalTypes.Hex8:
-                case DigitalTypes.Hex_BCD8:
+                case DigitalTypes.Unsigned_64Bit:
+                case DigitalTypes.Hex_64Bit:
+                case DigitalTypes.BCD_64Bit:
                     maxValue = (ulong)max;
                     minValue = (ulong)min;
                     break;
-                case DigitalTypes.Int1:
+                case DigitalTypes.Signed_8Bit:
                     maxValue = (sbyte)max;
                     minValue = (sbyte)min;
                     break;
-                case DigitalTypes.Int2:
+                case DigitalTypes.Signed_16Bit:
                     maxValue = (short)max;
                     minValue = (short)min;
                     break;
-                case DigitalTypes.Int4:
+                case DigitalTypes.Signed_32Bit:
                     maxValue = (int)max;
                     minValue = (int)min;
                     break;
-                case DigitalTypes.Int8:
+                case DigitalTypes.Signed_64Bit:
                     maxValue = (long)max;
                     minValue = (long)min;
                     break;
-                case DigitalTypes.Float:
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_32Bit:
+                case DigitalTypes.Float_64Bit:
                     maxValue = max;
                     minValue = min;
                     break;
@@ -299,7 +299,7 @@ namespace Hmi.UI
             }
             else
             {
-                if (type == DigitalTypes.Float || type == DigitalTypes.Double)
+                if (type == DigitalTypes.Float_32Bit || type == DigitalTypes.Float_64Bit)
                     decimalNum = -1;
                 else
                     decimalNum = 0;
@@ -319,7 +319,7 @@ namespace Hmi.UI
 
             switch (type)
             {
-                case DigitalTypes.UInt1:
+                case DigitalTypes.Unsigned_8Bit:
                     byte ub;
                     // A string of '9's parsed as hexadecimal gives the largest value whose hex
                     // digits are all decimal digits, e.g. numLen 2 gives 0x99 = 153. When the
@@ -331,7 +331,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 2), System.Globalization.NumberStyles.HexNumber);
                     minValue = (byte)0;
                     break;
-                case DigitalTypes.UInt2:
+                case DigitalTypes.Unsigned_16Bit:
                     ushort us;
                     if (ushort.TryParse(new string('9', numLen), System.Globalization.NumberStyles.HexNumber, null, out us))
                         maxValue = us;
@@ -339,7 +339,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 4), System.Globalization.NumberStyles.HexNumber);
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.UInt4:
+                case DigitalTypes.Unsigned_32Bit:
                     uint ui;
                     if (uint.TryParse(new string('9', numLen), System.Globalization.NumberStyles.HexNumber, null, out ui))
                         maxValue = ui;
@@ -347,7 +347,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 8), System.Globalization.NumberStyles.HexNumber);
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.UInt8:
+                case DigitalTypes.Unsigned_64Bit:
                     ulong ul;
                     // Only a shorter length is parsed here; at full width the bound comes from
                     // ConstValueBase so that a full-length string of '9's is never parsed into
@@ -358,7 +358,7 @@ namespace Hmi.UI
                         maxValue = ConstValueBase.BCDMaxValue;
                     minValue = (ulong)0;
                     break;
-                case DigitalTypes.Hex1:
+                case DigitalTypes.Hex_8Bit:
                     byte hb;
                     // Same scheme with 'F' digits, e.g. numLen 3 gives 0xFFF = 4095; when the
                     // parse fails the type's full range is used.
@@ -368,7 +368,7 @@ namespace Hmi.UI
                         maxValue = (byte)0xFF;
                     minValue = (byte)0;
                     break;
-                case DigitalTypes.Hex2:
+                case DigitalTypes.Hex_16Bit:
                     ushort hus;
                     if (ushort.TryParse(new string('F', numLen), System.Globalization.NumberStyles.HexNumber, null, out hus))
                         maxValue = hus;
@@ -376,7 +376,7 @@ namespace Hmi.UI
                         maxValue = (ushort)0xFFFF;
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.Hex4:
+                case DigitalTypes.Hex_32Bit:
                     uint hui;
                     if (uint.TryParse(new string('F', numLen), System.Globalization.NumberStyles.HexNumber, null, out hui))
                         maxValue = hui;
@@ -384,7 +384,7 @@ namespace Hmi.UI
                         maxValue = uint.MaxValue;
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.Hex8:
+                case DigitalTypes.Hex_64Bit:
                     ulong hul;
                     if (numLen < numericLen && ulong.TryParse(new string('F', numLen), System.Globalization.NumberStyles.HexNumber, null, out hul))
                         maxValue = hul;
@@ -392,7 +392,7 @@ namespace Hmi.UI
                         maxValue = ConstValueBase.HEXMaxValue;
                     minValue = (ulong)0;
                     break;
-                case DigitalTypes.Int1:
+                case DigitalTypes.Signed_8Bit:
                     if (numLen < numericLen)
                     {
                         // Signed limits are symmetric in the digit count, e.g. numLen 3 gives
@@ -408,7 +408,7 @@ namespace Hmi.UI
                         minValue = (sbyte)(-128);
                     }
                     break;
-                case DigitalTypes.Int2:
+                case DigitalTypes.Signed_16Bit:
                     if (numLen < numericLen)
                     {
                         maxValue = (short.Parse(new string('9', numLen)));
@@ -420,7 +420,7 @@ namespace Hmi.UI
                         minValue = (short)(-32768);
                     }
                     break;
-                case DigitalTypes.Int4:
+                case DigitalTypes.Signed_32Bit:
                     if (numLen < numericLen)
                     {
                         maxValue = (int.Parse(new string('9', numLen)));
@@ -432,7 +432,7 @@ namespace Hmi.UI
                         minValue = int.MinValue;
                     }
                     break;
-                case DigitalTypes.Int8:
+                case DigitalTypes.Signed_64Bit:
                     if (numLen < numericLen)
                     {
                         maxValue = (long.Parse(new string('9', numLen)));
@@ -444,7 +444,7 @@ namespace Hmi.UI
                         minValue = ConstValueBase.SignedMinValue;
                     }
                     break;
-                case DigitalTypes.Hex_BCD1:
+                case DigitalTypes.BCD_8Bit:
                     // BCD limits are decimal: numLen 4 gives 9999 read as a plain decimal number,
                     // not as hexadecimal.
                     if (numLen < numericLen)
@@ -453,28 +453,28 @@ namespace Hmi.UI
                         maxValue = (byte)0xFF;
                     minValue = (byte)0;
                     break;
-                case DigitalTypes.Hex_BCD2:
+                case DigitalTypes.BCD_16Bit:
                     if (numLen < numericLen)
                         maxValue = ushort.Parse(new string('9', numLen));
                     else
                         maxValue = (ushort)0xFFFF;
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.Hex_BCD4:
+                case DigitalTypes.BCD_32Bit:
                     if (numLen < numericLen)
                         maxValue = uint.Parse(new string('9', numLen));
                     else
                         maxValue = uint.MaxValue;
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.Hex_BCD8:
+                case DigitalTypes.BCD_64Bit:
                     if (numLen < numericLen)
                         maxValue = ulong.Parse(new string('9', numLen));
                     else
                         maxValue = ConstValueBase.UnsignedMaxValue;
                     minValue = (ulong)0;
                     break;
-                case DigitalTypes.Float:
+                case DigitalTypes.Float_32Bit:
                     // The float bound is built as text from act integer '9's and bct fractional
                     // '9's, e.g. act 3 and bct 2 give "999.99", and mirrored for the minimum.
                     if (act > 0 && bct >= 0)
@@ -494,7 +494,7 @@ namespace Hmi.UI
                         minValue = ConstValueBase.FloatMinValue;
                     }
                     break;
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_64Bit:
                     if (act > 0 && bct >= 0)
                     {
                         string number = new string('9', act);
@@ -528,10 +528,10 @@ namespace Hmi.UI
 
             switch (supportType)
             {
-                case DigitalTypes.UInt1:
-                case DigitalTypes.UInt2:
-                case DigitalTypes.UInt4:
-                case DigitalTypes.UInt8:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Unsigned_64Bit:
                     // UInt types are stored as hex whose digits are read as decimal; any A–F digit
                     // means the value can't be written that way, so it is shown as '*' of the same
                     // length.
@@ -541,16 +541,16 @@ namespace Hmi.UI
                         Text = new string('*', Text.Length);
                     }
                     break;
-                case DigitalTypes.Hex1:
-                case DigitalTypes.Hex2:
-                case DigitalTypes.Hex4:
-                case DigitalTypes.Hex8:
+                case DigitalTypes.Hex_8Bit:
+                case DigitalTypes.Hex_16Bit:
+                case DigitalTypes.Hex_32Bit:
+                case DigitalTypes.Hex_64Bit:
                     Text = ((ulong)number).ToString("X");
                     break;
-                case DigitalTypes.Int1:
-                case DigitalTypes.Int2:
-                case DigitalTypes.Int4:
-                case DigitalTypes.Int8:
+                case DigitalTypes.Signed_8Bit:
+                case DigitalTypes.Signed_16Bit:
+                case DigitalTypes.Signed_32Bit:
+                case DigitalTypes.Signed_64Bit:
                     // Rounds positive fractional values to the nearest integer before the cast,
                     // which would otherwise truncate; negative values are not rounded here.
                     if (number > (long)number)
@@ -559,18 +559,18 @@ namespace Hmi.UI
                     }
                     this.Text = ConvertHelper.StringFormat((long)number, decimalNum);
                     break;
-                case DigitalTypes.Hex_BCD1:
-                case DigitalTypes.Hex_BCD2:
-                case DigitalTypes.Hex_BCD4:
-                case DigitalTypes.Hex_BCD8:
+                case DigitalTypes.BCD_8Bit:
+                case DigitalTypes.BCD_16Bit:
+                case DigitalTypes.BCD_32Bit:
+                case DigitalTypes.BCD_64Bit:
                     if (number > (long)number)
                     {
                         number = Math.Round(number, 0);
                     }
                     this.Text = ConvertHelper.StringFormat((ulong)number, decimalNum);
                     break;
-                case DigitalTypes.Float:
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_32Bit:
+                case DigitalTypes.Float_64Bit:
                     int i = 0;
                     // Finds the fewest decimals, up to 14, that reproduce the value exactly, e.g.
                     // 1.25 stops at i = 2. A fixed decimalNum of zero or more overrides this
@@ -621,39 +621,39 @@ namespace Hmi.UI
             }
             switch (supportType)
             {
-                case DigitalTypes.UInt1:
-                case DigitalTypes.Hex1:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Hex_8Bit:
                     byte ui1;
                     if (byte.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui1))
                     {
                         value = ui1;
                     }
                     break;
-                case DigitalTypes.UInt2:
-                case DigitalTypes.Hex2:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Hex_16Bit:
                     ushort ui2;
                     if (ushort.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui2))
                     {
                         value = ui2;
                     }
                     break;
-                case DigitalTypes.UInt4:
-                case DigitalTypes.Hex4:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Hex_32Bit:
                     uint ui4;
                     if (uint.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui4))
                     {
                         value = ui4;
                     }
                     break;
-                case DigitalTypes.UInt8:
-                case DigitalTypes.Hex8:
+                case DigitalTypes.Unsigned_64Bit:
+                case DigitalTypes.Hex_64Bit:
                     ulong ui8;
                     if (ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui8))
                     {
                         value = ui8;
                     }
                     break;
-                case DigitalTypes.Float:
+                case DigitalTypes.Float_32Bit:
                     int i32 = text.IndexOf('.');
                     if (i32 == -1)
                     {
@@ -673,7 +673,7 @@ namespace Hmi.UI
                     else
                         value = 0;
                     break;
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_64Bit:
                     int i64 = text.IndexOf('.');
                     if (i64 == -1)
                     {

@@ -30,7 +30,7 @@ namespace Hmi.UI
             }
             switch (this.supportType)
             {
-                case DigitalTypes.unsignedByte://代表无符号8位整型
+                case DigitalTypes.BCD_8Bit://代表无符号8位整型
                     byte byteTemp;
                     if (byte.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out byteTemp))
                         maxValue = byteTemp;
@@ -38,7 +38,7 @@ namespace Hmi.UI
                         maxValue = int.Parse("99", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
-                case DigitalTypes.unsignedWord://代表无符号16位整形
+                case DigitalTypes.BCD_16Bit://代表无符号16位整形
                     ushort ushortTemp;
                     if (ushort.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out ushortTemp))
                         maxValue = ushortTemp;
@@ -46,7 +46,7 @@ namespace Hmi.UI
                         maxValue = int.Parse("9999", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
-                case DigitalTypes.unsignedDoubleWord://代表无符号32位整型
+                case DigitalTypes.BCD_32Bit://代表无符号32位整型
                     uint uintTemp;
                     if (uint.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out uintTemp))
                         maxValue = uintTemp;
@@ -54,7 +54,7 @@ namespace Hmi.UI
                         maxValue = int.Parse("99999999", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
-                case DigitalTypes.unsignedLongWord://代表无符号64位整型
+                case DigitalTypes.BCD_64Bit://代表无符号64位整型
                     ulong ulongTemp;
 
                     if (ulong.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out ulongTemp))
@@ -63,7 +63,7 @@ namespace Hmi.UI
                         maxValue = int.Parse("9999999999999999", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
-                case DigitalTypes.unsignedHexByte://代表16进制的无符号8位整型
+                case DigitalTypes.Hex_8Bit://代表16进制的无符号8位整型
                     byte byteHexTemp;
                     // numAdd 'F' digits read as hex give the largest value of that width, e.g.
                     // numAdd=2 gives 0xFF = 255. When the string is too long for the type,
@@ -75,7 +75,7 @@ namespace Hmi.UI
 
                     minValue = 0;
                     break;
-                case DigitalTypes.unsignedHexShort://代表16进制的无符号16位整形
+                case DigitalTypes.Hex_16Bit://代表16进制的无符号16位整形
                     ushort ushortHexTemp;
                     if (ushort.TryParse(new string('F', numAdd), System.Globalization.NumberStyles.HexNumber, null, out ushortHexTemp))
                         maxValue = ushortHexTemp;
@@ -84,7 +84,7 @@ namespace Hmi.UI
 
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.unsignedHexInt32://代表16进制的无符号32位整型
+                case DigitalTypes.Hex_32Bit://代表16进制的无符号32位整型
                     uint uintHexTemp;
                     if (uint.TryParse(new string('F', numAdd), System.Globalization.NumberStyles.HexNumber, null, out uintHexTemp))
                         maxValue = uintHexTemp;
@@ -93,7 +93,7 @@ namespace Hmi.UI
 
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.unsignedHexInt64://代表16进制的无符号64位整型
+                case DigitalTypes.Hex_64Bit://代表16进制的无符号64位整型
                     ulong ulongHexTemp;
                     if (ulong.TryParse(new string('F', numAdd), System.Globalization.NumberStyles.HexNumber, null, out ulongHexTemp))
                         maxValue = ulongHexTemp;
@@ -102,7 +102,7 @@ namespace Hmi.UI
 
                     minValue = (ulong)0;
                     break;
-                case DigitalTypes.signedByte://代表有符号8位整型
+                case DigitalTypes.Signed_8Bit://代表有符号8位整型
                     // Only a budget below numericLen builds a limit of nines. Otherwise the whole
                     // sbyte range applies, which is not symmetric (-128..127).
                     if (numAdd < numericLen)
@@ -128,7 +128,7 @@ namespace Hmi.UI
                         minValue = (dynamic)minValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.signedShort://代表有符号16位整形
+                case DigitalTypes.Signed_16Bit://代表有符号16位整形
                     // Same rule as the signed byte case: a budget of nines, or the full short
                     // range, then scaling by the decimal count.
                     if (numAdd < numericLen)
@@ -147,7 +147,7 @@ namespace Hmi.UI
                         minValue = (dynamic)minValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.signedInt32://代表有符号32位整型
+                case DigitalTypes.Signed_32Bit://代表有符号32位整型
                     // Same rule for 32-bit values. A full budget falls back to
                     // int.MinValue..int.MaxValue.
                     if (numAdd < numericLen)
@@ -166,7 +166,7 @@ namespace Hmi.UI
                         minValue = (dynamic)minValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.signedInt64://代表有符号64位整型
+                case DigitalTypes.Signed_64Bit://代表有符号64位整型
                     // Same rule for 64-bit values. A full budget falls back to
                     // long.MinValue..long.MaxValue.
                     if (numAdd < numericLen)
@@ -185,7 +185,7 @@ namespace Hmi.UI
                         minValue = (dynamic)minValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.unsignedBitByte://代表无符号8位整型
+                case DigitalTypes.Unsigned_8Bit://代表无符号8位整型
                     // The lower limit of unsigned kinds stays 0, so only the upper limit is scaled
                     // by the decimal count.
                     if (numAdd < numericLen)
@@ -198,7 +198,7 @@ namespace Hmi.UI
                         maxValue = (dynamic)maxValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.unsignedBitShort://代表无符号16位整形
+                case DigitalTypes.Unsigned_16Bit://代表无符号16位整形
                     if (numAdd < numericLen)
                         maxValue = ushort.Parse(new string('9', numAdd));
                     else
@@ -209,7 +209,7 @@ namespace Hmi.UI
                         maxValue = (dynamic)maxValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.unsignedBitInt32://代表无符号32位整型
+                case DigitalTypes.Unsigned_32Bit://代表无符号32位整型
                     if (numAdd < numericLen)
                         maxValue = uint.Parse(new string('9', numAdd));
                     else
@@ -220,7 +220,7 @@ namespace Hmi.UI
                         maxValue = (dynamic)maxValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.unsignedBitInt64://代表无符号64位整型
+                case DigitalTypes.Unsigned_64Bit://代表无符号64位整型
                     if (numAdd < numericLen)
                         maxValue = ulong.Parse(new string('9', numAdd));
                     else
@@ -231,7 +231,7 @@ namespace Hmi.UI
                         maxValue = (dynamic)maxValue / Math.Pow(10, bct);
                     }
                     break;
-                case DigitalTypes.floatFormat://符点型
+                case DigitalTypes.Float_32Bit://符点型
                     if (numAdd < numericLen)
                     {
                         // The integer part is built from act itself, not from numAdd.
@@ -259,7 +259,7 @@ namespace Hmi.UI
                         minValue = float.MinValue;
                     }
                     break;
-                case DigitalTypes.doubleFormat://双精度浮点型
+                case DigitalTypes.Float_64Bit://双精度浮点型
                     if (numAdd < numericLen)
                     {
                         // Same construction as the float case, using act integer nines plus up to

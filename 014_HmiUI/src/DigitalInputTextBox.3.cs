@@ -33,10 +33,10 @@ namespace Hmi.UI
             {
                 switch (supportType)
                 {
-                    case DigitalTypes.USINT:
-                    case DigitalTypes.UINT:
-                    case DigitalTypes.UDINT:
-                    case DigitalTypes.ULINT:
+                    case DigitalTypes.BCD_8Bit:
+                    case DigitalTypes.BCD_16Bit:
+                    case DigitalTypes.BCD_32Bit:
+                    case DigitalTypes.BCD_64Bit:
                         Text = ((UInt64)number).ToString("X");
                         // When the hex text contains any letter digit A–F, the whole text becomes
                         // asterisks of the same length. For example, 255 gives "FF" and then "**",
@@ -46,27 +46,27 @@ namespace Hmi.UI
                             Text = new string('*', Text.Length);
                         }
                         break;
-                    case DigitalTypes.BYTE:
-                    case DigitalTypes.WORD:
-                    case DigitalTypes.DWORD:
-                    case DigitalTypes.LWORD:
+                    case DigitalTypes.Hex_8Bit:
+                    case DigitalTypes.Hex_16Bit:
+                    case DigitalTypes.Hex_32Bit:
+                    case DigitalTypes.Hex_64Bit:
                         // The WORD types show the hex text unchanged, letters included.
                         Text = ((UInt64)number).ToString("X");
                         break;
-                    case DigitalTypes.SINT:
-                    case DigitalTypes.INT:
-                    case DigitalTypes.DINT:
-                    case DigitalTypes.LINT:
-                    case DigitalTypes.FLOAT:
-                    case DigitalTypes.DOUBLE:
-                    case DigitalTypes.BCD16:
-                    case DigitalTypes.BCD32:
+                    case DigitalTypes.Signed_8Bit:
+                    case DigitalTypes.Signed_16Bit:
+                    case DigitalTypes.Signed_32Bit:
+                    case DigitalTypes.Signed_64Bit:
+                    case DigitalTypes.Unsigned_8Bit:
+                    case DigitalTypes.Unsigned_16Bit:
+                    case DigitalTypes.Unsigned_32Bit:
+                    case DigitalTypes.Unsigned_64Bit:
                         // decimalNum sets a fixed number of decimals. With decimalNum = 2, the
                         // value 3 shows as "3.00".
                         Text = number.ToString(string.Format("F{0}", decimalNum));
                         break;
-                    case DigitalTypes.REAL:
-                    case DigitalTypes.LREAL:
+                    case DigitalTypes.Float_32Bit:
+                    case DigitalTypes.Float_64Bit:
                         int i;
                         // This finds the fewest decimals that show the value exactly. For 2.5, 2.5
                         // × 10^0 is not whole but 2.5 × 10^1 = 25 is, so i = 1 and the text is
@@ -109,8 +109,8 @@ namespace Hmi.UI
             {
                 switch (supportType)
                 {
-                    case DigitalTypes.USINT:
-                    case DigitalTypes.BYTE:
+                    case DigitalTypes.BCD_8Bit:
+                    case DigitalTypes.Hex_8Bit:
                         byte byteData;
                         // TryParse fails on text that overflows the type, such as "100" for a
                         // byte, and also on non-hex text. In both cases value stays 0.
@@ -119,31 +119,31 @@ namespace Hmi.UI
                             value = byteData;
                         }
                         break;
-                    case DigitalTypes.UINT:
-                    case DigitalTypes.WORD:
+                    case DigitalTypes.BCD_16Bit:
+                    case DigitalTypes.Hex_16Bit:
                         ushort ushortData;
                         if (ushort.TryParse(Text, System.Globalization.NumberStyles.HexNumber, null, out ushortData))
                         {
                             value = ushortData;
                         }
                         break;
-                    case DigitalTypes.UDINT:
-                    case DigitalTypes.DWORD:
+                    case DigitalTypes.BCD_32Bit:
+                    case DigitalTypes.Hex_32Bit:
                         uint uintData;
                         if (uint.TryParse(Text, System.Globalization.NumberStyles.HexNumber, null, out uintData))
                         {
                             value = uintData;
                         }
                         break;
-                    case DigitalTypes.ULINT:
-                    case DigitalTypes.LWORD:
+                    case DigitalTypes.BCD_64Bit:
+                    case DigitalTypes.Hex_64Bit:
                         ulong ulongData;
                         if (ulong.TryParse(Text, System.Globalization.NumberStyles.HexNumber, null, out ulongData))
                         {
                             value = ulongData;
                         }
                         break;
-                    case DigitalTypes.REAL:
+                    case DigitalTypes.Float_32Bit:
                         int indexOfDecimalPoint = Text.IndexOf('.');
                         if (indexOfDecimalPoint == -1)
                         {
@@ -172,7 +172,7 @@ namespace Hmi.UI
                             value = 0;
                         }
                         break;
-                    case DigitalTypes.LREAL:
+                    case DigitalTypes.Float_64Bit:
                         int indexOfDecimal = Text.IndexOf('.');
                         if (indexOfDecimal == -1)
                         {

@@ -1,9 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
 using Hmi.Project.Enums;
-using Hmi.UI.UIProject;
-using Hmi.UI.Views;
-using Hmi.OBVITEC.Animation;
 using System;
 using System.Windows.Forms;
 
@@ -36,31 +33,31 @@ namespace Hmi.UI
                     // and the title text in step when a case is edited.
                     switch (supportType)
                     {
-                        case Hmi.Project.Enums.DigitalTypes.INT8:
+                        case Hmi.Project.Enums.DigitalTypes.BCD_8Bit:
                             str = VerifyHelper.GetBCDValue(Text, 8, true, maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.INT16:
+                        case Hmi.Project.Enums.DigitalTypes.BCD_16Bit:
                             str = VerifyHelper.GetBCDValue(Text, 16, true, maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.INT32:
+                        case Hmi.Project.Enums.DigitalTypes.BCD_32Bit:
                             str = VerifyHelper.GetBCDValue(Text, 32, true, maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.INT64:
+                        case Hmi.Project.Enums.DigitalTypes.BCD_64Bit:
                             str = VerifyHelper.GetBCDValue(Text, 64, true, maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT8:
+                        case Hmi.Project.Enums.DigitalTypes.Hex_8Bit:
                             str = VerifyHelper.GetHexValue(Text, 8, true, (ulong)maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT16:
+                        case Hmi.Project.Enums.DigitalTypes.Hex_16Bit:
                             str = VerifyHelper.GetHexValue(Text, 16, true, (ulong)maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT32:
+                        case Hmi.Project.Enums.DigitalTypes.Hex_32Bit:
                             str = VerifyHelper.GetHexValue(Text, 32, true, (ulong)maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT64:
+                        case Hmi.Project.Enums.DigitalTypes.Hex_64Bit:
                             str = VerifyHelper.GetHexValue(Text, 64, true, (ulong)maxValue);
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.FLOAT:
+                        case Hmi.Project.Enums.DigitalTypes.Signed_8Bit:
                             // dynamic lets one variable hold the parsed integer and then the
                             // double quotient. The later comparison with minValue and maxValue,
                             // and the ToString call, bind at runtime to whichever type is stored.
@@ -92,7 +89,7 @@ namespace Hmi.UI
                             // gives "F3", which prints 1.5 as "1.500".
                             str = dynamic1.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.DOUBLE:
+                        case Hmi.Project.Enums.DigitalTypes.Signed_16Bit:
                             dynamic dynamic2 = 0;
                             if (decimalNum > 0)
                             {
@@ -108,7 +105,7 @@ namespace Hmi.UI
                             }
                             str = dynamic2.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UFLOAT:
+                        case Hmi.Project.Enums.DigitalTypes.Signed_32Bit:
                             dynamic dynamic3 = 0;
                             if (decimalNum > 0)
                             {
@@ -124,7 +121,7 @@ namespace Hmi.UI
                             }
                             str = dynamic3.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UDOUBLE:
+                        case Hmi.Project.Enums.DigitalTypes.Signed_64Bit:
                             dynamic dynamic4 = 0;
                             if (decimalNum > 0)
                             {
@@ -140,7 +137,7 @@ namespace Hmi.UI
                             }
                             str = dynamic4.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT8_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Unsigned_8Bit:
                             dynamic dynamic5 = 0;
                             if (decimalNum > 0)
                             {
@@ -156,7 +153,7 @@ namespace Hmi.UI
                             }
                             str = dynamic5.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT16_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit:
                             dynamic dynamic6 = 0;
                             if (decimalNum > 0)
                             {
@@ -172,7 +169,7 @@ namespace Hmi.UI
                             }
                             str = dynamic6.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT32_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Unsigned_32Bit:
                             dynamic dynamic7 = 0;
                             if (decimalNum > 0)
                             {
@@ -188,7 +185,7 @@ namespace Hmi.UI
                             }
                             str = dynamic7.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.UINT64_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Unsigned_64Bit:
                             dynamic dynamic8 = 0;
                             if (decimalNum > 0)
                             {
@@ -204,7 +201,7 @@ namespace Hmi.UI
                             }
                             str = dynamic8.ToString(string.Format("F{0}", (object)decimalNum));
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.FLOAT_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Float_32Bit:
                             // The floating analog types are parsed directly, with no decimalNum
                             // scaling. The result is printed with the default ToString, so
                             // decimalNum does not control its decimals.
@@ -216,7 +213,7 @@ namespace Hmi.UI
                             }
                             str = num1.ToString();
                             break;
-                        case Hmi.Project.Enums.DigitalTypes.DOUBLE_ANALOG:
+                        case Hmi.Project.Enums.DigitalTypes.Float_64Bit:
                             double num3 = VerifyHelper.GetValue<double>((TextBox)this, true, (double)maxValue, (double)minValue);
                             if (num3 < minValue || num3 > maxValue)
                             {

@@ -9,7 +9,7 @@ namespace Hmi.UI
 {
     public partial class DigitalInputTextBox : TextBox
     {
-        private DigitalTypes supportType = DigitalTypes.UINT;
+        private DigitalTypes supportType = DigitalTypes.Unsigned_16Bit;
         [Category("数据")]
         [Description("支持输入类型")]
         [Browsable(true)]
@@ -31,14 +31,14 @@ namespace Hmi.UI
             }
         }
 
-        private object maxValue = (UInt16)UInt16.MaxValue;
+        private dynamic maxValue = (UInt16)UInt16.MaxValue;
         [Browsable(false)]
         public object MaxValue
         {
             get { return maxValue; }
         }
 
-        private object minValue = (UInt16)UInt16.MinValue;
+        private dynamic minValue = (UInt16)UInt16.MinValue;
         [Browsable(false)]
         public object MinValue
         {
@@ -70,6 +70,11 @@ namespace Hmi.UI
             InitializeComponent();
         }
         #endregion
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
 
         public void BackToPrevious()
         {
