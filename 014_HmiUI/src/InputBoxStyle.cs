@@ -27,12 +27,12 @@ namespace Hmi.UI
         /// <summary>Must not be empty.</summary>
         NullVerfity,
         Empty = NullVerfity,
-        /// <summary>A whole number.</summary>
+        /// <summary>Digits only, kept within the limits when XJVerifyMax is set (VerifyNumber).</summary>
         Number,
         数字 = Number,
         /// <summary>A decimal number.</summary>
         Float,
-        /// <summary>Shown masked.</summary>
+        /// <summary>One to eight letters or digits (VerityPwd).</summary>
         PassWord,
         /// <summary>A number between XJMinValue and XJMaxValue.</summary>
         CUSTOM,

@@ -25,6 +25,8 @@ namespace Hmi.UI.UserControls
         private int decimalPlaces;
         private Color color = Color.Black;
         private string customSize = string.Empty;
+        private Verfity verfityMode = Verfity.None;
+        private bool verifyAttached;
 
         public XJInput()
         {
@@ -138,14 +140,18 @@ namespace Hmi.UI.UserControls
             }
         }
 
-        public Verfity XJVerfityMode { get; set; }
+        public Verfity XJVerfityMode
+        {
+            get { return verfityMode; }
+            set { verfityMode = value; AttachVerify(); }
+        }
 
         /// <summary>Numbers above XJMaxValue or below XJMinValue are refused.</summary>
         public bool XJVerifyMax { get; set; }
 
         public bool XJAllowEmpty { get; set; } = true;
 
-        /// <summary>Whether text passes XJVerfityMode, XJAllowEmpty and, where set, the range.</summary>
+        /// <summary>Whether text passes the Float, CUSTOM and NullVerfity checks, XJAllowEmpty and, where set, the range.</summary>
         public bool IsValid(string text)
         {
             if (string.IsNullOrEmpty(text))
@@ -153,10 +159,6 @@ namespace Hmi.UI.UserControls
             decimal value = 0;
             switch (XJVerfityMode)
             {
-                case Verfity.Number:
-                    if (!long.TryParse(text, out long whole)) return false;
-                    value = whole;
-                    break;
                 case Verfity.Float:
                 case Verfity.CUSTOM:
                     if (!decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)) return false;
@@ -193,9 +195,10 @@ namespace Hmi.UI.UserControls
                     inputBox = new Label { TextAlign = ContentAlignment.MiddleLeft };
                     break;
                 default:
-                    inputBox = new TextBox { UseSystemPasswordChar = XJVerfityMode == Verfity.PassWord };
+                    inputBox = new TextBox();
                     break;
             }
+            verifyAttached = false;
             inputBox.Dock = DockStyle.Fill;
             inputBox.Validating += InputBox_Validating;
             ApplyRange();
@@ -203,6 +206,16 @@ namespace Hmi.UI.UserControls
             inputBox.BringToFront();
             if (inputBox is ComboBox cmb && !(inputBox is ComboBoxColorPicker) && dataSource is System.Collections.IList)
                 cmb.DataSource = dataSource;
+            AttachVerify();
+        }
+
+        /// <summary>Number and PassWord boxes are checked by their PatternState (VerifyNumber, VerityPwd), once a box.</summary>
+        private void AttachVerify()
+        {
+            if (verifyAttached || !(inputBox is TextBox) || (verfityMode != Verfity.Number && verfityMode != Verfity.PassWord))
+                return;
+            verifyAttached = true;
+            new SetVerityState { InputBox = inputBox, InputUser = this, VerfityInput = verfityMode }.SetEvent();
         }
 
         private void ApplyRange()
@@ -216,7 +229,8 @@ namespace Hmi.UI.UserControls
 
         private void InputBox_Validating(object sender, CancelEventArgs e)
         {
-            if (inputBox is NumericUpDown || inputBox is ComboBoxColorPicker || inputBox is Label || (inputBox is ComboBox c && c.DropDownStyle == ComboBoxStyle.DropDownList))
+            if (inputBox is NumericUpDown || inputBox is ComboBoxColorPicker || inputBox is Label || (inputBox is ComboBox c && c.DropDownStyle == ComboBoxStyle.DropDownList)
+                || verfityMode == Verfity.Number || verfityMode == Verfity.PassWord)
                 return;
             bool ok = IsValid(inputBox.Text);
             inputBox.BackColor = ok ? SystemColors.Window : Color.MistyRose;
