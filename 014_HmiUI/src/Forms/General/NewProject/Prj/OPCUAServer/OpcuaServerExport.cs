@@ -47,8 +47,6 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
         {
             ResultMsg result = new ResultMsg();
           
-            // EPPlus needs a license context set before any ExcelPackage is created.
-            OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
             try
             {
                 using (ExcelPackage package = new ExcelPackage())
@@ -178,7 +176,6 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             // The seed 0 keeps usedIds.Max() valid on the first call, so the first id handed out
             // is 1.
             List<int> usedIds = new List<int>() { 0 };
-            OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
             using (ExcelPackage package = new ExcelPackage())
             {
@@ -936,12 +933,12 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                 {
                     return GetFailResult(row, resultMsg, LanguageHelper.Ins.GetValueFromText("数据格式无法解析"));
                 }
-                if (digitalDmts != DigitalFmts._无格式_Unsigned)
+                if (digitalDmts != DigitalFmts.Unsigned)
                 {
                     return GetFailResult(row, resultMsg, LanguageHelper.Ins.GetValueFromText("数据格式不为Unsigned"));
                 }
 
-                dataVarInfo.DataFmt = (short)DigitalFmts._无格式_Unsigned;
+                dataVarInfo.DataFmt = (short)DigitalFmts.Unsigned;
             }
             else
             {

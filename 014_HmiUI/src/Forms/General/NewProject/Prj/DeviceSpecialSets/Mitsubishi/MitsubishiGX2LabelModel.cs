@@ -154,12 +154,12 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                             break;
                                         case GXWork2LabelDataType.INT:
                                             basevar.Count = 2;
-                                            basevar.DataFmt = (short)DigitalFmts.SHORT;
+                                            basevar.DataFmt = (short)DigitalFmts.Signed;
                                             basevar.DataType = (short)VarDataTypes.UINT16;
                                             break;
                                         case GXWork2LabelDataType.DINT:
                                             basevar.Count = 4;
-                                            basevar.DataFmt = (short) DigitalFmts.SHORT;
+                                            basevar.DataFmt = (short) DigitalFmts.Signed;
                                             basevar.DataType = (short) VarDataTypes.INT32;
                                             break;
                                         case GXWork2LabelDataType.DWORD:

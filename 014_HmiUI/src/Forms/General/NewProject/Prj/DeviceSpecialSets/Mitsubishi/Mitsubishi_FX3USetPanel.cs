@@ -1,19 +1,6 @@
 using Hmi.BaseTool;
-using Hmi.BaseTool.Common;
 using Hmi.Project;
-using Hmi.Project.Environments;
 using Hmi.Project.Var;
-using Hmi.UI.Forms.General.BindTag;
-using Hmi.UI.Forms.General.DevTag;
-using Hmi.OBVITEC.Forms.DevForms.PlcAddrSet;
-using Hmi.OBVITEC.Forms.DevForms.PlcAddrSet.K130;
-using Hmi.OBVITEC.Project.PlcAddrSet.K130FX5UC;
-using Hmi.OBVITEC.Project.PlcAddrSet.K130MII;
-using Hmi.OBVITEC.Src;
-using Hmi.OBVITEC.Lanravan_SU5E_SU6N_SU8E;
-using Hmi.OBVITEC.Lanravan_SU5E_SU6N_SU8E.Usb;
-using Hmi.OBVITEC.Util.Common;
-using Hmi.OBVITEC.Util.FileDownload;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -24,10 +11,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Hmi.OBVITEC.Project.ModbusColletorSetUp;
-using SP1DeviceId = Hmi.Project.SP1DeviceId;
-using Hmi.OBVITEC.MitsubishiProtocol
-    .FX3UDevAddrSet;
 using CsvHelper;
 using CsvHelper.Configuration;
 

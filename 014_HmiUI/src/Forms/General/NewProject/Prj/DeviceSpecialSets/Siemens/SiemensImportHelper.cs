@@ -13,7 +13,6 @@ using System.Reflection;
 using System.IO;
 using Hmi.BaseTool;
 using Hmi.Project;
-using Hmi.BaseTool.HmiTagHelper;
 
 namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
 {
@@ -33,42 +32,42 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
             switch (varDataTypes)
             {
                 case VarDataTypes.BitB:
-                    dataVarInfo = DataVarInfo.BitVar(idSta: 0, addr: 0);
+                    dataVarInfo = DataVarInfo.BitVar(addr: 0);
                     break;
                 case VarDataTypes.IntSW:
-                    dataVarInfo = DataVarInfo.WordVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.WordVar();
                     dataVarInfo.DataType = (short)VarDataTypes.IntSW;
                     break;
                 case VarDataTypes.UIntSW:
-                    dataVarInfo = DataVarInfo.WordVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.WordVar();
                     dataVarInfo.DataType = (short)VarDataTypes.UIntSW;
                     break;
                 case VarDataTypes.IntDW:
-                    dataVarInfo = DataVarInfo.WordVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.WordVar();
                     dataVarInfo.DataType = (short)VarDataTypes.IntDW;
                     break;
                 case VarDataTypes.FloatDW:
-                    dataVarInfo = DataVarInfo.WordVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.WordVar();
                     dataVarInfo.DataType = (short)VarDataTypes.FloatDW;
                     break;
                 case VarDataTypes.StringAscii:
-                    dataVarInfo = DataVarInfo.StringVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.StringVar();
                     dataVarInfo.DataType = (short)VarDataTypes.StringAscii;
                     break;
                 case VarDataTypes.StringUniCode:
-                    dataVarInfo = DataVarInfo.StringVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.StringVar();
                     dataVarInfo.DataType = (short)VarDataTypes.StringUniCode;
                     break;
                 case VarDataTypes.ByteStringAscii:
-                    dataVarInfo = DataVarInfo.StringVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.StringVar();
                     dataVarInfo.DataType = (short)VarDataTypes.ByteStringAscii;
                     break;
                 case VarDataTypes.ByteStringUniCode:
-                    dataVarInfo = DataVarInfo.StringVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.StringVar();
                     dataVarInfo.DataType = (short)VarDataTypes.ByteStringUniCode;
                     break;
                 case VarDataTypes.StringLE:
-                    dataVarInfo = DataVarInfo.StringVar(idSta: 0);
+                    dataVarInfo = DataVarInfo.StringVar();
                     dataVarInfo.DataType = (short)VarDataTypes.StringLE;
                     break;
             }

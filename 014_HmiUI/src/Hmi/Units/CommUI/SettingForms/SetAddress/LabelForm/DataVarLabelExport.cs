@@ -36,9 +36,6 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                     MessageBox.Show(LanguageHelper.Ins.GetValueFromText("该文件已被占用，请先解除文件占用后再导出"));
                     return;
                 }
-                // EPPlus needs a license context set before any ExcelPackage is created, so this
-                // comes first.
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 // 创建一个新的Excel包
                 using (ExcelPackage package = new ExcelPackage())
                 {
@@ -154,7 +151,6 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
         /// </summary>
         public static List<DataVarLabel> ImportDatavarLabelFromExcel(string path)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             FileInfo fileInfo = new FileInfo(path);
             List<DataVarLabel> dataVarLabels = new List<DataVarLabel>();
             SortedSet<string> errDeviecType = new SortedSet<string>();

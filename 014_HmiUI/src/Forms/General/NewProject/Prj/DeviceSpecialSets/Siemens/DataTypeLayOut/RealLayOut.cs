@@ -10,7 +10,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
 			OccupiedByteCount=4; 
 			IsBit=false; 
 			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.DWord; 
-			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Float64; 
+			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Float; 
 		}
     }
 }

@@ -10,7 +10,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
 			OccupiedByteCount=1; 
 			IsBit=false; 
 			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.Byte; 
-			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Int32S; 
+			MatchedDigitalFmts=Hmi.Project.Enums.DigitalFmts.Signed; 
 		}
     }
 }

@@ -21,7 +21,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 1;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.INT;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
 
@@ -39,7 +39,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 2;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.UINT16;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
 
 
         }
@@ -356,7 +356,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 2;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.UINT16;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
 
         }
     }
@@ -372,7 +372,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 12;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.UINT16;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
 
@@ -387,7 +387,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 4;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.INT32;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
 
@@ -420,7 +420,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 4;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.INT32;
-            MatchedDigitalFmts = DigitalFmts.USHORT;
+            MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
 
