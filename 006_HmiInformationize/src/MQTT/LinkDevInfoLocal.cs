@@ -4,21 +4,10 @@ using Hmi.Link.V2.Beans;
 using Hmi.Project;
 using Hmi.Core;
 using Hmi.OBVITEC;
-using Hmi.Workspace.Core;
-using Hmi.OBVITEC.UISystem;
-using Hmi.UI.Core;
-using Hmi.OBVITEC.UISystem.UIform;
-using Hmi.OBVITEC.UIFormPkg.UI;
-using Hmi.OBVITEC.UISystem.Circuit;
-using Hmi.Core.Resource;
 using Hmi.BaseTool;
-using Hmi.Workspace.Framework;
-using Hmi.BaseTool.ConsoleHmi;
 using Microsoft.Win32;
 using System.Net.Sockets;
 using System.Management;
-using Hmi.Message;
-using Hmi.DataQuery;
 using Newtonsoft.Json;
 
 namespace Hmi.Informationize.MQTT
