@@ -94,8 +94,10 @@ namespace Hmi.Informationize
         {
             this.dt = informationizeHelper;
             InitializeComponent();
+            functionPages = new List<IFunctionPage>();
             SizeChanged += Frm_SizeChanged;
             ResetUIByLanguager();
+            InformationizeMainFormLoad();
         }
 
         /// <summary>

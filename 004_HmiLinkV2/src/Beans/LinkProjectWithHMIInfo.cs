@@ -11,5 +11,8 @@ namespace Hmi.Link.V2.Beans
         /// its text).
         /// </summary>
         public uint HMISoftVer { get; set; }
+
+        /// <summary>The state of the read (0 or 1 lets the informationize window download).</summary>
+        public int Flag { get; set; }
     }
 }

@@ -1,0 +1,17 @@
+namespace Hmi.Informationize
+{
+    /// <summary>
+    /// A page of the informationize window: found by Name, set up once, told when its tab is shown
+    /// and left.
+    /// </summary>
+    public interface IFunctionPage
+    {
+        string Name { get; }
+
+        void TableHistory_Init();
+
+        void TableHistory_Shown();
+
+        void TableHistory_Hide();
+    }
+}
