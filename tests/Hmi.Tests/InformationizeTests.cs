@@ -1,9 +1,14 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Hmi.Informationize;
 using Hmi.Informationize.Connection;
 using Hmi.Informationize.MQTT;
+using Hmi.Informationize.VPNFunction;
 using Hmi.Stubs.Panel;
 using Xunit;
 
@@ -91,6 +96,69 @@ namespace Hmi.Tests
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
                 Assert.Throws<Newtonsoft.Json.JsonReaderException>(() => dialog.ParseFromString("not json"));
             }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        private static string ReadText(TcpClient client, int count)
+        {
+            byte[] buffer = new byte[count];
+            client.ReceiveTimeout = 5000;
+            int n = 0;
+            while (n < count)
+            {
+                n += client.GetStream().Read(buffer, n, count - n);
+            }
+            return Encoding.ASCII.GetString(buffer);
+        }
+
+        [Fact]
+        public void SerialPortIsForwardedOverTcpBothWays()
+        {
+            // The panel's forwarded serial port listens on 127.0.0.1; this computer's channel end on 127.0.0.2.
+            DefObj.Ip = "127.0.0.2";
+            DefObj.PortForIEDataTransfers = FreePort();
+            TcpListener panelSerial = new TcpListener(IPAddress.Loopback, DefObj.PortForIEDataTransfers);
+            panelSerial.Start();
+            PortTransmissionHelper transmission = new PortTransmissionHelper(null);
+            try
+            {
+                Assert.True(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 0, new CancellationTokenSource()));
+                TcpClient panelSide = panelSerial.AcceptTcpClient();
+                TcpClient localSide = new TcpClient();
+                localSide.Connect(DefObj.Ip, DefObj.PortForIEDataTransfers);
+
+                localSide.GetStream().Write(Encoding.ASCII.GetBytes("ping"), 0, 4);
+                Assert.Equal("ping", ReadText(panelSide, 4));
+                panelSide.GetStream().Write(Encoding.ASCII.GetBytes("pong!"), 0, 5);
+                Assert.Equal("pong!", ReadText(localSide, 5));
+            }
+            finally
+            {
+                transmission.CloseTransmission();
+                panelSerial.Stop();
+            }
+        }
+
+        [Fact]
+        public void AForwardToAnAbsentPanelFailsAndIsReported()
+        {
+            DefObj.Ip = "127.0.0.2";
+            DefObj.PortForIEDataTransfers = FreePort();
+            PortTransmissionHelper transmission = new PortTransmissionHelper(null);
+            Exception reported = null;
+            transmission.TransmissionHasExceptionEvent += (s, e) => reported = e.exception;
+            Assert.False(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 1, new CancellationTokenSource()));
+            Assert.IsType<SocketException>(reported);
+            Assert.False(transmission.Connected);
+            transmission.CloseTransmission();
         }
     }
 }

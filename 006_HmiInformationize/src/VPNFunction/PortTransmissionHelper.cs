@@ -35,10 +35,10 @@ namespace Hmi.Informationize.VPNFunction
             // One slot per flag; any flag outside 0 to 3 makes array access throw.
             virComConfigStatuses = new VirComConfigStatus[4]
             {
-            default(VirComConfigStatus),
-            default(VirComConfigStatus),
-            default(VirComConfigStatus),
-            default(VirComConfigStatus)
+            new VirComConfigStatus(),
+            new VirComConfigStatus(),
+            new VirComConfigStatus(),
+            new VirComConfigStatus(),
             };
         }
 
@@ -224,7 +224,6 @@ namespace Hmi.Informationize.VPNFunction
                 DiscardNull = false,
                 NewLine = "",
                 ReadTimeout = 100,
-                Hupcl = true,
                 WriteTimeout = 1000
             };
             try

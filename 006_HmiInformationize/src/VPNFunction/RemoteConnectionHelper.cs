@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using Hmi.Stubs.VirtualSerialPort;
+
+namespace Hmi.Informationize.VPNFunction
+{
+    /// <summary>
+    /// Addresses of the transfer channels, and the virtual serial port pairs of the driver.
+    /// </summary>
+    public static class RemoteConnectionHelper
+    {
+        private static List<string> pairs = new List<string>();
+
+        public static void InitServiceLog(int flag)
+        {
+            Trace.WriteLine("transmission channel " + flag + " starts");
+        }
+
+        /// <summary>
+        /// The channel's end point: the host of ip (before any ":port&amp;options") on
+        /// PortForIEDataTransfers plus the flag.
+        /// </summary>
+        public static IPEndPoint MakeFlagIPEndPoint(string ip, int flag)
+        {
+            string host = ip.Split(':', '&')[0];
+            return new IPEndPoint(IPAddress.Parse(host), DefObj.PortForIEDataTransfers + flag);
+        }
+
+        /// <summary>
+        /// Reads the driver's pairs again, as "COMa-COMb" lines.
+        /// </summary>
+        public static void ScanHardware()
+        {
+            pairs = VirtualPortPairs.List().Select(p => p.Key + "-" + p.Value).ToList();
+        }
+
+        public static List<string> TakeOutInfo()
+        {
+            return pairs;
+        }
+
+        /// <summary>
+        /// The index of the pair that holds the port, or -1.
+        /// </summary>
+        public static int GetOurPortPairNum(string portName, List<string> info)
+        {
+            return info.FindIndex(p => p.Split('-').Contains(portName));
+        }
+
+        public static void DeletePortPair(int num)
+        {
+            if (num >= 0 && num < pairs.Count)
+            {
+                VirtualPortPairs.Delete(pairs[num].Split('-')[0]);
+            }
+        }
+    }
+}
