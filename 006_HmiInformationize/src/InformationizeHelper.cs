@@ -22,6 +22,11 @@ namespace Hmi.Informationize
         public int Port { get; private set; }
 
         /// <summary>
+        /// The transfer channel (0 to 3) that the serial panel forwards on.
+        /// </summary>
+        public int ConnectPortNum { get; set; }
+
+        /// <summary>
         /// The panel's settings as last read or published.
         /// </summary>
         public LinkProjectWithHMIInfo AllInfo { get; set; }

@@ -15,11 +15,29 @@ namespace Hmi.Link.V2.Beans
     {
         public int SerialPort { get; set; }
         public SerialPortSetting SerialSetting { get; set; }
+
+        /// <summary>The two ports as the informationize window (006) shows them; "*" marks an unused side.</summary>
+        public SerialTransConfig Com1Info { get; set; }
+        public SerialTransConfig Com2Info { get; set; }
+        public int SerialTransEnableFlag { get; set; }
+    }
+
+    /// <summary>One port of the serial pass-through as text fields, "*" where unused.</summary>
+    public class SerialTransConfig
+    {
+        public string PortName { get; set; }
+        public string BaudRate { get; set; }
+        public string DataBits { get; set; }
+        public string Parity { get; set; }
+        public string StopBits { get; set; }
     }
 
     public sealed partial class TransConfig
     {
         public int TranType { get; set; }
+
+        /// <summary>Nonzero while the panel's transfer runs.</summary>
+        public int traOn { get; set; }
 
         /// <summary>The same as SerialTrans.</summary>
         [Newtonsoft.Json.JsonIgnore]
