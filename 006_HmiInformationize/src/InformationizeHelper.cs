@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Hmi.BaseTool;
 using Hmi.Link.V2;
 using Hmi.Link.V2.Beans;
 
@@ -54,6 +57,64 @@ namespace Hmi.Informationize
         public LinkGeneralClient GetHmiLink()
         {
             return hmiLink;
+        }
+
+        /// <summary>
+        /// The adapter the link runs over: the TCP client itself, or a ZSRLinkAdapter over a uart.
+        /// </summary>
+        public object GetHmiLinkAdapter()
+        {
+            return hmiLink.GetHmiLinkAdapter();
+        }
+
+        /// <summary>
+        /// The way between this computer and the panel that the pages set.
+        /// </summary>
+        public NetConfigLocal NetConfigLocal { get; set; } = new NetConfigLocal();
+
+        public DataOpretion DataOpretion { get; } = new DataOpretion();
+
+        /// <summary>
+        /// The page whose dialog was opened last.
+        /// </summary>
+        public string ClientDialogPage { get; private set; }
+
+        public void OpenClientDialog(string pageName)
+        {
+            ClientDialogPage = pageName;
+        }
+
+        /// <summary>
+        /// Keeps the way the link reports as current.
+        /// </summary>
+        public void UpdateCurrentNetAccess(NetAccessTypeEnum netAccessType, bool fromLink)
+        {
+            NetConfigLocal.NetAccessType.Normal = netAccessType;
+        }
+
+        /// <summary>
+        /// The source texts of the pages' keys (from their comments), through the language table.
+        /// </summary>
+        private static readonly Dictionary<string, string> Texts = new Dictionary<string, string>
+        {
+            { "TextForFrmMain97", "请选择" },
+            { "TextForDownloadPage15", "串口、USB" },
+            { "TextForDownloadPage16", "串口2、VPN" },
+            { "TextForNetCheckPage1", "请先配置网口" },
+            { "TextForNetCheckPage2", "扫描网络" },
+            { "TextForNetCheckPage3", "以太网口" },
+            { "TextForNetCheckPage4", "PC USB接口(U口)" },
+            { "TextForNetCheckPage7", "请选择联机方式!" },
+        };
+
+        public string GetLangaugerString(string key)
+        {
+            return LanguageHelper.Ins.GetValueFromText(Texts.TryGetValue(key, out string text) ? text : key);
+        }
+
+        public void ShowMsgBox(string text, string caption = "")
+        {
+            MessageBox.Show(text, caption);
         }
 
         /// <summary>

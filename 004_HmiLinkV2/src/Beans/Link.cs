@@ -102,6 +102,11 @@ namespace Hmi.Link.V2.Beans {
     ///网线
     /// </summary>
     [pbr::OriginalName("Wired")] Wired = 2,
+    /// <summary>
+    ///The ways of the informationize window (006) between this computer and the panel
+    /// </summary>
+    Select = 3, UsbAndSerialPort = 4, SerialPort2AndVpn = 5, Ethernet = 6, UsbOnTablet = 7,
+    NetAccess_None = 8, NetAccess_TCP = 9, NetAccess_Serial = 10, NetAccess_OpenVPN = 11, NetAccess_SMS = 12,
   }
 
   /// <summary>

@@ -21,6 +21,10 @@ namespace Hmi.Link.V2.Beans
         public object FirstUnit { get => firstUnit; set => firstUnit = value; }
         public object SecondUnit { get => secondUnit; set => secondUnit = value; }
 
+        /// <summary>The way to the panel that the informationize window (006) sets, and its choice (one-based, 0 none).</summary>
+        public NetAccessChoice<NetAccessTypeEnum> NetAccessType { get; set; } = new NetAccessChoice<NetAccessTypeEnum> { Normal = NetAccessTypeEnum.Select };
+        public NetAccessChoice<int> NetAccessTypeTwoChoose { get; set; } = new NetAccessChoice<int>();
+
         public static NetConfigLocal ConvertToLocal(NetConfig netConfig)
         {
             return null;
@@ -31,5 +35,17 @@ namespace Hmi.Link.V2.Beans
             return null;
         }
 
+    }
+
+    /// <summary>A setting of the way to the panel: the one in normal use.</summary>
+    public class NetAccessChoice<T>
+    {
+        public T Normal { get; set; }
+    }
+
+    /// <summary>The network settings as a download to the panel carries them.</summary>
+    public class NetConfigDownload
+    {
+        public NetConfigLocal Info { get; set; }
     }
 }

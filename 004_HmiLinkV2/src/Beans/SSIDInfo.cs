@@ -18,5 +18,8 @@ namespace Hmi.Link.V2.Beans
     {
         public SSIDInfo[] SSIDInfos { get; set; }
         public NetType[] NetList { get; set; }
+
+        /// <summary>The way to the panel, as the informationize window (006) attaches it.</summary>
+        public NetConfigLocal Info { get; set; }
     }
 }

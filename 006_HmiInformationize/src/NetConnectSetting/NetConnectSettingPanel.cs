@@ -2,26 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Hmi.Core.Interface;
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Link.V2.Interface;
-using Hmi.Informationize.DownloadStatusBar;
 using Hmi.Link.V2.Beans;
-using Hmi.Link.V2.Engine.Interface;
-using Hmi.Link.V2.Message;
-using Hmi.Link.V2.Message.Upload;
-using Hmi.Link.V2.Engine.Interface.Version1921;
-using Hmi.Informationize.Const;
-using Hmi.Link.V2.Message.Register;
-using Hmi.Link.V2.Message.Register.NetSetting;
 using Google.Protobuf;
-using Hmi.Informationize.Download;
-using Hmi.Informationize.WarmReboot;
 using Hmi.Project;
-using Hmi.Link.V2.ClientTransfer;
-using Hmi.Link.V2.Beans.Extend;
-using Hmi.Link.V2.Interface.Connect;
 
 namespace Hmi.Informationize.NetConnectSetting
 {
@@ -32,7 +17,7 @@ namespace Hmi.Informationize.NetConnectSetting
         public const string StaticPageName = "NetConnectSettingPage";
         public string PageName => StaticPageName;
         public bool HasShow { get; set; }
-        private NetConfig netCnf;
+        private NetConfigLocal netCnf;
         private int preFirst;
         private int preSecond;
         //正常情况下置false ,如果由其他页面手动切换，则设置true
@@ -50,7 +35,7 @@ namespace Hmi.Informationize.NetConnectSetting
         private Panel panelFirstParama;
         private Button btnScan;
 
-        private NetConfig NetCnf
+        private NetConfigLocal NetCnf
         {
             get
             {
@@ -492,6 +477,13 @@ namespace Hmi.Informationize.NetConnectSetting
         public void Recive(string pageName, object data)
         {
         }
+
+        // The informationize window's calls (IFunctionPage): set up, tab shown, tab left.
+        public void TableHistory_Init() => RefreshView();
+
+        public void TableHistory_Shown() => OnShown();
+
+        public void TableHistory_Hide() => OnClose();
 
         protected override void Dispose(bool disposing)
         {

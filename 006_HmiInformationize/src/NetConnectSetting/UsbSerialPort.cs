@@ -1,0 +1,56 @@
+using System.IO.Ports;
+using System.Windows.Forms;
+using Hmi.Link.V2.Beans;
+
+namespace Hmi.Informationize.NetConnectSetting
+{
+    /// <summary>
+    /// Settings of the way to the panel over its serial port and USB: the port and baud rate.
+    /// </summary>
+    public class UsbSerialPort : UserControl, ISelectModel
+    {
+        protected readonly InformationizeHelper infoHelper;
+
+        protected ComboBox cboPort = new ComboBox { Name = "cboPort", DropDownStyle = ComboBoxStyle.DropDownList, Left = 90, Top = 8 };
+
+        protected ComboBox cboBaudRate = new ComboBox { Name = "cboBaudRate", Left = 90, Top = 38 };
+
+        public UsbSerialPort(InformationizeHelper informationizeHelper)
+        {
+            infoHelper = informationizeHelper;
+            cboPort.Items.AddRange(SerialPort.GetPortNames());
+            cboBaudRate.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
+            cboBaudRate.Text = "115200";
+            Controls.Add(new Label { Text = "串口", Left = 8, Top = 11, AutoSize = true });
+            Controls.Add(new Label { Text = "波特率", Left = 8, Top = 41, AutoSize = true });
+            Controls.Add(cboPort);
+            Controls.Add(cboBaudRate);
+            Dock = DockStyle.Fill;
+        }
+
+        protected virtual NetAccessTypeEnum AccessType => NetAccessTypeEnum.UsbAndSerialPort;
+
+        /// <summary>
+        /// Shows the port of the given settings when they are of this way.
+        /// </summary>
+        public void InitAccessWay(NetConfigLocal netConfigLocal)
+        {
+            if (netConfigLocal.NetAccessType.Normal == AccessType && netConfigLocal.FirstUnit is SerialTransConfig port)
+            {
+                if (!cboPort.Items.Contains(port.PortName))
+                {
+                    cboPort.Items.Add(port.PortName);
+                }
+                cboPort.SelectedItem = port.PortName;
+                cboBaudRate.Text = port.BaudRate;
+            }
+        }
+
+        public NetConfigLocal GetNetConfigLocalUnit()
+        {
+            NetConfigLocal unit = new NetConfigLocal { FirstUnit = new SerialTransConfig { PortName = cboPort.Text, BaudRate = cboBaudRate.Text } };
+            unit.NetAccessType.Normal = AccessType;
+            return unit;
+        }
+    }
+}
