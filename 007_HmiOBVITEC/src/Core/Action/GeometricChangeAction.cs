@@ -8,7 +8,6 @@ namespace Hmi.OBVITEC.Core.Action
 {
     /// <summary>
     /// 拖动单个图元的附着点(直线、折线的端点)改变其形状，松开后记入撤销历史
-    /// 附着点状态：0 开始，1 拖动中，2 完成，4 取消
     /// </summary>
     public class GeometricChangeAction : ShapeAction
     {
@@ -36,13 +35,13 @@ namespace Hmi.OBVITEC.Core.Action
                 return;
             }
             oldShape = ObjectClone.DeepClone(shape);
-            shape.MoveAttachPoint(index, location, 0);
+            shape.MoveAttachPoint(index, location, ShapeChangeType.Create);
         }
 
         public override void OnMouseMove(Point location, Keys modifierKeys)
         {
             Sel.InvalidateRectWithShapes(shape.OutRect);
-            shape.MoveAttachPoint(index, location, 1);
+            shape.MoveAttachPoint(index, location, ShapeChangeType.Adjust);
             Sel.InvalidateRectWithShapes(shape.OutRect);
         }
 
@@ -58,7 +57,7 @@ namespace Hmi.OBVITEC.Core.Action
         {
             if (index >= 0)
             {
-                shape.MoveAttachPoint(index, marker.Position, 4, oldShape.Property.DeepClone<BaseProperty>());
+                shape.MoveAttachPoint(index, marker.Position, ShapeChangeType.Cancle, oldShape.Property.DeepClone<BaseProperty>());
                 Sel.InvalidateAllShapes();
             }
             base.AbortAction();

@@ -37,7 +37,19 @@ namespace Hmi.OBVITEC.Core.Comm
         LinePoint = 11,
 
         /// <summary>旋转</summary>
-        RoatePoint = 12
+        RoatePoint = 12,
+
+        // 控件代码中使用的名称
+        None = Nothing,
+        Center = MiddleCenter,
+        LeftTop = TopLeft,
+        CenterTop = TopCenter,
+        RightTop = TopRight,
+        LeftCenter = MiddleLeft,
+        RightCenter = MiddleRight,
+        LeftBottom = BottomLeft,
+        CenterBottom = BottomCenter,
+        RightBottom = BottomRight
     }
     #endregion 控件标记类型
 
@@ -122,6 +134,22 @@ namespace Hmi.OBVITEC.Core.Comm
         /// 可镜像操作
         /// </summary>
         MirrorEnable = 0x8,
+
+        // 控件代码中使用的名称
+        Nothing = None,
+        OM_None = None,
+        /// <summary>移动总是允许的</summary>
+        Move = None,
+        Both = ResizeX | ResizeY,
+        BothDir = ResizeX | ResizeY,
+        Size = ResizeX | ResizeY,
+        Wandh = ResizeX | ResizeY,
+        /// <summary>斜线：两个方向都可缩放</summary>
+        Line = ResizeX | ResizeY,
+        /// <summary>水平线：只改宽度</summary>
+        HorizonalLine = ResizeX,
+        /// <summary>竖直线：只改高度</summary>
+        VerticalLine = ResizeY,
     }
     #endregion 组态控件的操作方式枚举
 
