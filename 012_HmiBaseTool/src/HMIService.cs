@@ -32,6 +32,11 @@ namespace Hmi.BaseTool
             }
         }
         /// <summary>
+        /// The name of the user working in the editor.
+        /// </summary>
+        public static string UserName { get; set; }
+
+        /// <summary>
         /// 获取日志服务
         /// </summary>
         public static ILoggingService Logging
@@ -86,7 +91,7 @@ namespace Hmi.BaseTool
         Dictionary<Type, object> defServiceDict = new Dictionary<Type, object>()
         {
             { typeof(ILoggingService), new Log4NetLoggingService()},
-            { typeof(IResourceService), new DefResourceService()}
+            { typeof(IResourceService), new ResourceService()}
         };
         public object GetService(Type serviceType)
         {
