@@ -53,17 +53,13 @@ namespace Hmi.OBVITEC.Core.DrawLayer
         /// </summary>
         private BufferedGraphicsContext dc;
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll", CharSet = CharSet.Ansi)]
-        public extern static int ControlRenderBG(IntPtr hDC, IntPtr hbmp, int x, int y, int w, int h);
+        public static int ControlRenderBG(IntPtr hDC, IntPtr hbmp, int x, int y, int w, int h) => HmiRenderLib.RenderLib.ControlRenderBG(hDC, hbmp, x, y, w, h);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll", CharSet = CharSet.Ansi)]
-        public extern static int SetClip(IntPtr hDC, int x, int y, int w, int h);
+        public static int SetClip(IntPtr hDC, int x, int y, int w, int h) => HmiRenderLib.RenderLib.SetClip(hDC, x, y, w, h);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll", CharSet = CharSet.Ansi)]
-        public extern static int BeginRenderEx(IntPtr hDC, RenderInfo info);
+        public static int BeginRenderEx(IntPtr hDC, RenderInfo info) => HmiRenderLib.RenderLib.BeginRenderEx(hDC, info.Zoom);
 
-        [DllImport("HMI/LDLL/HmiRenderLib.dll", CharSet = CharSet.Ansi)]
-        public extern static int EndRenderEx(IntPtr hDC);
+        public static int EndRenderEx(IntPtr hDC) => HmiRenderLib.RenderLib.EndRenderEx(hDC);
 
         private RenderInfo renderInfo;
 
