@@ -16,7 +16,7 @@ namespace Hmi.OBVITEC.Core.Comm
         /// <summary>
         /// 画面四周留出的空白
         /// </summary>
-        public const int Margin = 40;
+        public const int Margin = 150;
 
         public int Width { get; set; }
 
