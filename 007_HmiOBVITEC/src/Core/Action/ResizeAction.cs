@@ -96,6 +96,7 @@ namespace Hmi.OBVITEC.Core.Action
             startPoint = location;
             startRect = Sel.SShape.Rect;
             isMoved = false;
+            alignHandler.CreteShapeCoord();
             alignHandler.RecordStartPoint(location);
         }
 
@@ -121,10 +122,10 @@ namespace Hmi.OBVITEC.Core.Action
 
         public override void OnMouseUp(Point location, Keys modifierKeys)
         {
+            alignHandler.EndDraw();
             if (isMoved)
             {
                 dimensionShow.EndDraw();
-                alignHandler.EndDraw();
                 Rectangle rect = NewRect(location);
                 if (rect != startRect)
                 {
@@ -141,10 +142,10 @@ namespace Hmi.OBVITEC.Core.Action
 
         public override void AbortAction()
         {
+            alignHandler.EndDraw();
             if (isMoved)
             {
                 dimensionShow.EndDraw();
-                alignHandler.EndDraw();
             }
             Sel.ClearMoveRectWithInvalid();
             base.AbortAction();
