@@ -17,11 +17,6 @@ namespace Hmi.UI.MainWin
     public class WorkbenchFrm : BDocWindow, IWorkbench
     {
         /// <summary>
-        /// 页面编号
-        /// </summary>
-        public int WinId { get; private set; }
-
-        /// <summary>
         /// 页面画布
         /// </summary>
         public ObvitecView OBVITEC
