@@ -32,7 +32,7 @@ namespace Hmi.OBVITEC.Core.Comm
         /// </summary>
         public float RotateAngle;
 
-        public SPoint RotateCenter;
+        public SPoint RotateCenter = new SPoint();
 
         /// <summary>
         /// 镜像状态，取值见MirrorStateEM

@@ -7,11 +7,15 @@ namespace Hmi.OBVITEC.Core.Comm
     /// 可序列化的整数点
     /// </summary>
     [Serializable]
-    public struct SPoint
+    public class SPoint
     {
         public int X;
 
         public int Y;
+
+        public SPoint()
+        {
+        }
 
         public SPoint(int x, int y)
         {
