@@ -41,6 +41,11 @@ namespace Hmi.OBVITEC.Core.Comm
 
         public int IsOnlySquare;
 
+        /// <summary>
+        /// 记录标志，属性更新、复制后清除
+        /// </summary>
+        public bool IsRecord;
+
         public OPMethodEM SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
 
         /// <summary>

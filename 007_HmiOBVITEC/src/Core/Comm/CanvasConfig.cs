@@ -71,5 +71,13 @@ namespace Hmi.OBVITEC.Core.Comm
         {
             get { return new Rectangle(0, 0, Width, Height); }
         }
+
+        /// <summary>
+        /// 给定屏幕尺寸的画面在画布中的位置：四周留出Margin
+        /// </summary>
+        public static Point CaculateCtxLocation(int height, int width)
+        {
+            return new Point(Margin, Margin);
+        }
     }
 }
