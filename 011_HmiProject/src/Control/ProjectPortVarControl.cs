@@ -2486,15 +2486,15 @@ namespace Hmi.Project.Control
             // needs 2 addresses.
             int varInfoNumberCount = varInfo.DataType == 1 || varInfo.DataType == 2 || varInfo.DataType == 64 ? varInfo.Count : varInfo.Count / 2;
 
-            if (varInfo.Addr < dev.MinAddr)
+            if (varInfo.Addr < reg.MinAddr)
             {
-                varInfo.Addr = dev.MinAddr;
+                varInfo.Addr = reg.MinAddr;
             }
-            else if ((varInfo.Addr + varInfoNumberCount - 1) > dev.GetAddrMax(true))
+            else if ((varInfo.Addr + varInfoNumberCount - 1) > reg.GetAddrMax(true))
             {
                 // Keeps the whole value inside the device. With a maximum of 9999 and 2 addresses,
                 // the start becomes at most 9998.
-                varInfo.Addr = (int)dev.GetAddrMax(true) - varInfoNumberCount + 1;
+                varInfo.Addr = (int)reg.GetAddrMax(true) - varInfoNumberCount + 1;
             }
 
 

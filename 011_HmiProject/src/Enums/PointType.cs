@@ -1,4 +1,4 @@
-namespace Hmi.Project.Enums
+namespace Hmi.Project.Var
 {
     /// <summary>
     /// 连接类型
@@ -13,6 +13,7 @@ namespace Hmi.Project.Enums
         /// <summary>
         /// PointNum is 5, one past the last connection type.
         /// </summary>
-        PointNum
+        PointNum,
+        PLCHandler,
     }
 }

@@ -86,7 +86,7 @@ namespace Hmi.Project.Modules
         /// <summary>
         /// 离线模拟设置
         /// </summary>
-        public List<Var.OfferLineSimInitMessage> OfferLineSimInitMessages { get; set; }
+        public List<Hmi.Project.Var.OfferLineSimInitMessage> OfferLineSimInitMessages { get; set; }
 
         private string commName;
         /// <summary>
@@ -254,7 +254,7 @@ namespace Hmi.Project.Modules
                 DevName="本地设备",
                 DevType = "本地设备",
                 PortID = 0,
-                PointStyle = Var.PointType.RS232,
+                PointStyle = Hmi.Project.Var.PointType.RS232,
                 StaNo = 0,
                 ProtocolId = "Local",
                 commName=null

@@ -124,7 +124,7 @@ namespace Hmi.Project.Modules
         /// <summary>
         /// 端口类型
         /// </summary>
-        public PortType Port { get; set; }
+        public PointType Port { get; set; }
 
         /// <summary>
         /// 端口参数

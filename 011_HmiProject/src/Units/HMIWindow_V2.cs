@@ -32,6 +32,10 @@ namespace Hmi.Project.Units
         public bool UsedAsKeypad;
         public int KeypadType;
         public List<BaseShape> shapes = new List<BaseShape>();
+        /// <summary>
+        /// 本画面用到的其他画面上的控件：画面号 -> 控件名
+        /// </summary>
+        public Dictionary<int, List<string>> UsedCtrls = new Dictionary<int, List<string>>();
 
         /// <summary>
         /// 图元，供画布使用

@@ -13,6 +13,7 @@ using Hmi.Project.MyException;
 using Hmi.Project.Properties;
 using Hmi.Project.Undo;
 using Hmi.Project.Units;
+using Hmi.Project.Units.Resource;
 using Hmi.Tool.Tool;
 using Hmi.Tool.Tool.Messenger;
 using Hmi.OBVITEC.Undo;
@@ -410,12 +411,12 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             public ProjectSystemSet SystemSet { get; set; }
             public ProjectResources Resources;
 
-            public ContextGroup(): base(Modules.HMIProject_V3.Version)
+            public ContextGroup(): base(HMIProject_V3.Version)
             {
                 
             }
 
-            public ContextGroup(HMIProject_V2 prj): base(Modules.HMIProject_V3.Version)
+            public ContextGroup(HMIProject_V2 prj): base(HMIProject_V3.Version)
             {
                 Info = prj.Info;
                 DataTables = prj.DataTables;
@@ -434,11 +435,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             public int Ver = 2;
             public ProjectResources Resources { get; set; }
 
-            public ResourceGroup(): base(Modules.HMIProject_V3.Version)
+            public ResourceGroup(): base(HMIProject_V3.Version)
             {
                 
             }
-            public ResourceGroup(HMIProject_V2 prj):base(Modules.HMIProject_V3.Version)
+            public ResourceGroup(HMIProject_V2 prj):base(HMIProject_V3.Version)
             {
                 Resources = prj.Resources;
             }
@@ -450,11 +451,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             public int Ver = 2;
             public ProjectPages Pages { get; set; }
 
-            public PagesGroup():base(Modules.HMIProject_V3.Version)
+            public PagesGroup():base(HMIProject_V3.Version)
             {
 
             }
-            public PagesGroup(HMIProject_V2 prj) : base(Modules.HMIProject_V3.Version)
+            public PagesGroup(HMIProject_V2 prj) : base(HMIProject_V3.Version)
             {
                 Pages = prj.Pages;
             }

@@ -12,6 +12,7 @@ using Hmi.Project.Loader;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.Units;
 using Hmi.Project.Modules.Units.Alarm;
+using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.Project.Secure;
 using Hmi.Project.Service;
 using Hmi.Project.Units;

@@ -14,6 +14,6 @@ namespace Hmi.Project.Modules.Units.Basic
         /// <summary>
         /// Created up front so a new unit never holds a null variable reference.
         /// </summary>
-        public Var.DataVarIdRef ExportCtrlVid { get; set; } = new Var.DataVarIdRef();
+        public Hmi.Project.Var.DataVarIdRef ExportCtrlVid { get; set; } = new Hmi.Project.Var.DataVarIdRef();
     }
 }
