@@ -109,9 +109,9 @@ namespace Hmi.UI.Widget.DrawPic
         {
             string camera = LanguageHelper.Ins.GetValueFromText("摄像头播放");
             string video = LanguageHelper.Ins.GetValueFromText("视频播放");
-            foreach (Control group in Controls)
+            foreach (System.Windows.Forms.Control group in Controls)
             {
-                foreach (Control btn in ((Group)group).Items.Controls)
+                foreach (System.Windows.Forms.Control btn in ((Group)group).Items.Controls)
                 {
                     var desc = ((ImageButton)btn).PicDesc;
                     if (desc == camera) btn.Visible = isSupportCamera;
