@@ -2,7 +2,6 @@ using System;
 
 using WeifenLuo.WinFormsUI.Docking;
 using Newtonsoft.Json;
-using System.Windows.Media.Media3D;
 using Hmi.Project.Var;
 using Newtonsoft.Json.Linq;
 using Hmi.Core;

@@ -35,7 +35,7 @@ namespace Hmi.UI.Menu.Setting
             // opened.
             if (!System.IO.File.Exists(filePath) && !System.IO.File.Exists(fileLang))
             {
-                System.Windows.MessageBox.Show(LanguageHelper.Ins.GetValueFromText("帮助文档不存在"), LanguageHelper.Ins.GetValueFromText("提示"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+                System.Windows.Forms.MessageBox.Show(LanguageHelper.Ins.GetValueFromText("帮助文档不存在"), LanguageHelper.Ins.GetValueFromText("提示"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
             else
             {
