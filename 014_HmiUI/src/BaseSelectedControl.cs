@@ -42,7 +42,6 @@ using System.Reflection;
 
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using TextManager;
 
