@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using Hmi.Core.Comm.BuildContent;
+using Hmi.Project.Permission;
+using Hmi.UI.Locators;
+using Hmi.UI.Widget.Control.SettingForms.Macros;
+using Hmi.UI.Widget.DrawPic;
+using ICSharpCode.TextEditor;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// The editor's windows and commands (014, 1 of 2) and the rules they rest on.
+    /// </summary>
+    public class UiCommandTests
+    {
+        [Fact]
+        public void CompileMessagesLocateTheGlobalSettingTheyName()
+        {
+            // A message about a global setting opens that setting; print settings and the
+            // network time (TimeDateSet) have theirs, the page settings (WinSet) none.
+            Assert.IsType<SystemSetLocator>(LocatorFactory.GetGolobalSetLocator(GolobalSetType.SystemSet));
+            Assert.IsType<AlarmLoginLocator>(LocatorFactory.GetGolobalSetLocator(GolobalSetType.AlarmLogin));
+            Assert.IsType<OperationRecordPrintLocator>(LocatorFactory.GetGolobalSetLocator(GolobalSetType.OperationRecordPrint));
+            Assert.IsType<PrintSetLocatorL>(LocatorFactory.GetGolobalSetLocator(GolobalSetType.PrintSet));
+            Assert.IsType<SystemSetLocator>(LocatorFactory.GetGolobalSetLocator(GolobalSetType.TimeDateSet));
+            Assert.Null(LocatorFactory.GetGolobalSetLocator(GolobalSetType.WinSet));
+        }
+
+        [Fact]
+        public void PermissionTableRefusesEmptyAndRepeatedNamesAndKeepsBitsPerUser()
+        {
+            var table = new UserPermissionManager();
+            Assert.Equal(0, table.AddPermissionUser("admin", "1", 1));
+            Assert.Equal(1, table.AddPermissionUser("user2", "", 0));
+            Assert.Equal(-1, table.AddPermissionUser(" ", "", 0));
+            Assert.Equal(-2, table.AddPermissionUser("admin", "2", 0));
+            Assert.Equal(2, table.PermissionList.Count);
+
+            table.EditPermission(1, 31, true);
+            table.EditPermission(1, 3, true);
+            table.EditPermission(1, 3, false);
+            table.EditPermission(5, 0, true);   // no such user: ignored
+            table.EditPermission(0, 32, true);  // no such bit: ignored
+            Assert.Equal(1, table.VerifyPermission(1, 31));
+            Assert.Equal(0, table.VerifyPermission(1, 3));
+            Assert.Equal(0u, table.PermissionList[0]._permissionRange);
+            Assert.Equal(0, table.VerifyPermission(7, 0));
+        }
+
+        [Fact]
+        public void ReplaceAllInTheMacroEditorReplacesEveryMatchOnce()
+        {
+            using (var editor = new TextEditorControl { Text = "Read(a);\nread(b);\nReadX" })
+            using (var form = new ReplaceForm(editor))
+            {
+                SetText(form, 0, "read");
+                SetText(form, 1, "Write");
+                Assert.Equal(3, form.ReplaceAll());   // not case-sensitive by default
+                Assert.Equal("Write(a);\nWrite(b);\nWriteX", editor.Text);
+                SetText(form, 0, "Missing");
+                Assert.Equal(0, form.ReplaceAll());
+                Assert.Equal("Write(a);\nWrite(b);\nWriteX", editor.Text);
+            }
+        }
+
+        [Fact]
+        public void ToolboxGroupsAreReplacedByTitleAndCameraAndVideoFollowThePanel()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            using (var menu = new VMenu())
+            {
+                form.Controls.Add(menu);
+                form.Show();
+                var items = new List<VMenuItem> { new VMenuItem { Text = "摄像头播放" }, new VMenuItem { Text = "视频播放" }, new VMenuItem { Text = "按钮" } };
+                menu.SetMenu(new List<VMenuItem> { new VMenuItem { Text = "常用", HasSubMenuItem = true } }, items);
+                menu.AddMenuItem("最近使用", new List<VMenuItem> { items[2] });
+                menu.AddMenuItem("最近使用", new List<VMenuItem> { items[0], items[2] });
+                Assert.Equal(new[] { "最近使用", "常用" }, menu.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text).Reverse().ToArray());
+
+                menu.UpdateMenus(false, true);
+                var buttons = menu.Controls.Cast<System.Windows.Forms.Control>()
+                    .SelectMany(g => g.Controls.OfType<System.Windows.Forms.FlowLayoutPanel>().SelectMany(f => f.Controls.OfType<ImageButton>())).ToList();
+                Assert.All(buttons.Where(b => b.PicDesc == "摄像头播放"), b => Assert.False(b.Visible));
+                Assert.All(buttons.Where(b => b.PicDesc == "视频播放"), b => Assert.True(b.Visible));
+            }
+        }
+
+        private static void SetText(System.Windows.Forms.Form form, int index, string text)
+        {
+            form.Controls.OfType<System.Windows.Forms.TextBox>().ElementAt(index).Text = text;
+        }
+    }
+}
