@@ -1,19 +1,11 @@
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Core.Config.Unit;
-using Hmi.Core.DataBase.Project;
-using Hmi.Core.UI.BaseUnit;
 using Hmi.Core.UI.Menu;
-using Hmi.LabelImport.Exports.Import;
 using Hmi.Project;
-using Hmi.Project.Components;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.Helper;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.Units.Alarm;
-using Hmi.Project.Modules.Units.Resource;
-using Hmi.Project.Properties;
 using Hmi.Project.Res;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Comm;
@@ -21,7 +13,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
 using Hmi.Project.Var.Trig;
-using Hmi.TestProject.MainForms;
 using Hmi.UI.BaseUnit;
 using Hmi.UI.MainWin;
 using Hmi.Units.ControlStyle;
@@ -43,7 +34,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using TextManager;
 
 
 namespace Hmi.UI

@@ -3,19 +3,13 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.UI.Forms.Communication;
 using Hmi.UI.Forms.General;
-using Hmi.UI.Forms.Security;
-using Hmi.UI.Forms.Signal;
-using Hmi.UI.Forms.System;
 using Hmi.UI.Locators;
 using Hmi.UI.MainWin;
 using System.Collections.Generic;
 using Hmi.Project.Units;
 using Hmi.UI.Forms.Macros;
-using Hmi.UI.Forms.Data;
 using Hmi.UI.Window;
-using Hmi.UI.SysSetting.UI;
 
 namespace Hmi.UI
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Shape;
-using MathLib;
 using Hmi.Project.DataTables;
 using Hmi.Project.Res;
 using Hmi.OBVITEC;

@@ -6,7 +6,6 @@ using Hmi.OBVITEC.Core.UndoRedo;
 using Hmi.OBVITEC.Tool;
 using System;
 using System.Collections.Generic;
-using Hmi.Core.BaseType.Service.Log;
 
 namespace Hmi.UI.DataVarCmds
 {

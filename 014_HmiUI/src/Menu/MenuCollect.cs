@@ -1,5 +1,4 @@
 using System.Xml;
-using Hmi.UI.Dialog;
 using Hmi.Core.Tool;
 using Hmi.UI.Model;
 using Hmi.Core;

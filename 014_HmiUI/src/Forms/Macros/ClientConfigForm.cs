@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Hmi.Project.Control;
 using Hmi.Project;
-using Hmi.OBVITEC.Core.Utility.VarInfoConvertUtils;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Var;
 using Hmi.Units.CommUI.SettingForms.SetAddress;

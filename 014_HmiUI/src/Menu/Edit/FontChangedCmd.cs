@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Tool;
 using System.Windows.Forms;
 using Hmi.Core.UI.Menu;
 

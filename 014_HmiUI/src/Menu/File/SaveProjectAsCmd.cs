@@ -1,8 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Core.Project.ProjectManager.FileModule;
 using Hmi.Frame.Comm;
-using Hmi.Frame.Control.Page.PageTree;
 using Hmi.Project.Control;
 using Hmi.UI.Forms.General.NewProject.PrjHelper;
 using System;

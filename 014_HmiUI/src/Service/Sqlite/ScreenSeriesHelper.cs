@@ -1,6 +1,5 @@
 using DotNet.Utilities;
 using Hmi.BaseTool;
-using Hmi.Core.Entity;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.UI.Forms.General.NewProject;

@@ -2,7 +2,6 @@ using Hmi.BaseTool;
 using Hmi.BaseTool.Services.Config;
 using Hmi.Core;
 using Hmi.Core.Config;
-using Hmi.Core.Entry;
 using Hmi.Core.Tool;
 using Hmi.Project;
 using Hmi.Project.Control;

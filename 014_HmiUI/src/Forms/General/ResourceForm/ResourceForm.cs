@@ -1,8 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Project.Control;
-using Hmi.Project.Control.Language.Json.CommonJson;
 using Hmi.Project.Enums;
-using Hmi.Project.Json;
 using Hmi.Project.Units.Resource;
 using System;
 using System.Collections;
