@@ -270,7 +270,7 @@ namespace Hmi.UI
         public bool OnOK(string ctrlName, int winNo = -1)
         {
             var info = GetAddrInfo(false);
-            if (info.UsedLabelType == LabelUsedType.NONE && ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(info.DevId) == null)
+            if (info.UsedLabelType == LabelUsedType.None && ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(info.DevId) == null)
             {
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("地址所在的设备不存在，请重新设置地址"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -323,7 +323,7 @@ namespace Hmi.UI
         private void UpdateLayout()
         {
             btnIndirect.Visible = isAllowIndirect && isDisplayIndirect;
-            bool numeric = varType == 0 && (varInfo == null || varInfo.UsedLabelType == LabelUsedType.NONE);
+            bool numeric = varType == 0 && (varInfo == null || varInfo.UsedLabelType == LabelUsedType.None);
             lblType.Visible = cmbType.Visible = cmbFormat.Visible = numeric;
         }
 
@@ -337,7 +337,7 @@ namespace Hmi.UI
             var limit = allowedTypes.Where(t => IsSupportByte || t != VarDataTypes.Byte).Select(t => (int)t).ToList();
             using (var form = new SetAddressInfo(GetAddrInfo(), varType, limit, IsAllowUseLabel, IsAllowIndirect, IsShowCodeSysDevice, false, IsVideoOrCameraForm))
             {
-                form.labelUsedType = varInfo.UsedLabelType != LabelUsedType.NONE ? varInfo.UsedLabelType : LabelUsed;
+                form.labelUsedType = varInfo.UsedLabelType != LabelUsedType.None ? varInfo.UsedLabelType : LabelUsed;
                 form.RequireLabelArray = IsLabelArray;
                 form.NeedString = IsSupportChar;
                 if (form.ShowDialog(FindForm()) != DialogResult.OK)

@@ -150,7 +150,7 @@ namespace Hmi.UI
             this.dvWordNotice.FormatEnabled = true;
             this.dvWordNotice.IsAllowIndirect = true;
             this.dvWordNotice.IsAllowUseLabel = true;
-            this.dvWordNotice.LabelUsed = Hmi.Project.Var.LabelUsedType.Unknown;
+            this.dvWordNotice.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvWordNotice.Location = new System.Drawing.Point(23, 167);
             this.dvWordNotice.Margin = new System.Windows.Forms.Padding(23, 3, 3, 3);
             this.dvWordNotice.Name = "dvWordNotice";
@@ -170,7 +170,7 @@ namespace Hmi.UI
             this.dvBitNotice.FormatEnabled = true;
             this.dvBitNotice.IsAllowIndirect = true;
             this.dvBitNotice.IsAllowUseLabel = true;
-            this.dvBitNotice.LabelUsed = Hmi.Project.Var.LabelUsedType.Unknown;
+            this.dvBitNotice.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvBitNotice.Location = new System.Drawing.Point(23, 53);
             this.dvBitNotice.Margin = new System.Windows.Forms.Padding(23, 3, 3, 3);
             this.dvBitNotice.Name = "dvBitNotice";

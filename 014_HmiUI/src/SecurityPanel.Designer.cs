@@ -187,7 +187,7 @@ namespace Hmi.UI
             dvEnabled.IsAllowIndirect = true;
             dvEnabled.IsAllowUseLabel = true;
             dvEnabled.IsShowCodeSysDevice = true;
-            dvEnabled.LabelUsed = Project.Var.LabelUsedType.所有系统使用;
+            dvEnabled.LabelUsed = Project.Var.LabelUsedType.UsedSystemLabel;
             dvEnabled.Location = new System.Drawing.Point(0, 0);
             dvEnabled.Name = "dvEnabled";
             dvEnabled.OffsetVarInfo = null;
@@ -390,7 +390,7 @@ namespace Hmi.UI
             dvShown.IsAllowIndirect = true;
             dvShown.IsAllowUseLabel = true;
             dvShown.IsShowCodeSysDevice = true;
-            dvShown.LabelUsed = Project.Var.LabelUsedType.所有系统使用;
+            dvShown.LabelUsed = Project.Var.LabelUsedType.UsedSystemLabel;
             dvShown.Location = new System.Drawing.Point(0, 0);
             dvShown.Name = "dvShown";
             dvShown.OffsetVarInfo = null;

@@ -423,7 +423,7 @@ namespace Hmi.UI
             this.addrPanel.FormatEnabled = true;
             this.addrPanel.IsAllowIndirect = true;
             this.addrPanel.IsAllowUseLabel = true;
-            this.addrPanel.LabelUsed = LabelUsedType.NULL;
+            this.addrPanel.LabelUsed = LabelUsedType.None;
             this.addrPanel.Location = new System.Drawing.Point(10, 17);
             this.addrPanel.Name = "addrPanel";
             this.addrPanel.OffsetVarInfo = null;

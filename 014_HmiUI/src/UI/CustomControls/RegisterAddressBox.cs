@@ -158,13 +158,13 @@ namespace Hmi.UI.UI.CustomControls
                         case Hmi.Project.Enums.VarDataTypes.Byte:
                             maxAddress -= 8 * count - 1;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int16:
+                        case Hmi.Project.Enums.VarDataTypes.Word:
                             maxAddress -= 16 * count - 1;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int32:
+                        case Hmi.Project.Enums.VarDataTypes.DWord:
                             maxAddress -= 32 * count - 1;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int64:
+                        case Hmi.Project.Enums.VarDataTypes.DDWord:
                             maxAddress -= 64 * count - 1;
                             break;
                     }
@@ -237,13 +237,13 @@ namespace Hmi.UI.UI.CustomControls
                         case Hmi.Project.Enums.VarDataTypes.Byte:
                             maxAddress -= 7;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int16:
+                        case Hmi.Project.Enums.VarDataTypes.Word:
                             maxAddress -= 15;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int32:
+                        case Hmi.Project.Enums.VarDataTypes.DWord:
                             maxAddress -= 31;
                             break;
-                        case Hmi.Project.Enums.VarDataTypes.Int64:
+                        case Hmi.Project.Enums.VarDataTypes.DDWord:
                             maxAddress -= 63;
                             break;                        
                     }

@@ -102,7 +102,7 @@ namespace Hmi.UI.UI.UserControls
                     res.UsedLabelName = label.LabelName;
                     // Labels are only listed while one of the two boxes is checked, so the other
                     // box implies a user label.
-                    res.UsedLabelType = this.chkSysLabel.Checked ? LabelUsedType.SystemLabel : LabelUsedType.UserLabel;
+                    res.UsedLabelType = this.chkSysLabel.Checked ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
                 }
             }
             return res;
@@ -121,7 +121,7 @@ namespace Hmi.UI.UI.UserControls
             this.txtStation.Text = device.StaNo.ToString();
             // This is computed before the branches because it also decides, at the end, whether
             // chkUsrLabel stays enabled.
-            var userLabels = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelById(device.ID).FindAll(t => (this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.BIT) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.BIT));
+            var userLabels = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelById(device.ID).FindAll(t => (this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.Bit) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.Bit));
             if (this.chkUsrLabel.Checked)
             {
                 if (userLabels == null)
@@ -149,11 +149,11 @@ namespace Hmi.UI.UI.UserControls
                     var sysLabels = ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel();
                     if (this.regType == 0)
                     {
-                        sysLabels = sysLabels.FindAll(t => t.DataVar.DataType == (int)Enums.VarDataTypes.BIT);
+                        sysLabels = sysLabels.FindAll(t => t.DataVar.DataType == (int)Enums.VarDataTypes.Bit);
                     }
                     else if (this.regType == 1)
                     {
-                        sysLabels = sysLabels.FindAll(t => t.DataVar.DataType > (int)Enums.VarDataTypes.BIT);
+                        sysLabels = sysLabels.FindAll(t => t.DataVar.DataType > (int)Enums.VarDataTypes.Bit);
                     }
                     this.cmbReg.DataSource = sysLabels;
                     this.cmbReg.DisplayMember = "LabelName";
@@ -164,11 +164,11 @@ namespace Hmi.UI.UI.UserControls
                 var devReg = ProjectControl.Instance.ProjectDeviceControl.GetRegs((short)device.ID);
                 if (this.regType == 0)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BIT));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Bit));
                 }
                 else if (this.regType == 1)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.WORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.LWORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
                 }
                 this.cmbReg.DataSource = devReg;
                 this.cmbReg.DisplayMember = "RegName";
@@ -217,12 +217,12 @@ namespace Hmi.UI.UI.UserControls
                 if (this.regType == 1)
                 {
                     Enums.VarDataTypes temp;
-                    if (Enum.TryParse(reg.DataType, out temp) && temp != Enums.VarDataTypes.BIT)
+                    if (Enum.TryParse(reg.DataType, out temp) && temp != Enums.VarDataTypes.Bit)
                     {
                         byteFactor = (int)temp;
                     }
                     else
-                        byteFactor = (int)Enums.VarDataTypes.DWORD;
+                        byteFactor = (int)Enums.VarDataTypes.DWord;
                 }
                 var dev = this.cmbDevice.SelectedItem as PrjDev;
                 // This must run before the two lines below, which read the limits it sets on
@@ -267,14 +267,14 @@ namespace Hmi.UI.UI.UserControls
             if (this.chkUsrLabel.Checked)
             {
                 if (chkSysLabel.Checked) chkSysLabel.Checked = false;
-                var userLabels = ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel().FindAll(t => t.DataVar.DevId == dev.ID && ((this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.BIT) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.BIT)));
+                var userLabels = ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel().FindAll(t => t.DataVar.DevId == dev.ID && ((this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.Bit) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.Bit)));
                 this.cmbReg.DataSource = userLabels;
                 this.cmbReg.DisplayMember = "LabelName";
             }
             else if (this.chkSysLabel.Checked)
             {
                 if (chkUsrLabel.Checked) chkUsrLabel.Checked = false;
-                var sysLabels = ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel().FindAll(t => t.DataVar.DevId == dev.ID && ((this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.BIT) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.BIT)));
+                var sysLabels = ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel().FindAll(t => t.DataVar.DevId == dev.ID && ((this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.Bit) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.Bit)));
                 this.cmbReg.DataSource = sysLabels;
                 this.cmbReg.DisplayMember = "LabelName";
             }
@@ -283,11 +283,11 @@ namespace Hmi.UI.UI.UserControls
                 var devReg = ProjectControl.Instance.ProjectDeviceControl.GetRegs((short)dev.ID);
                 if (this.regType == 0)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BIT));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Bit));
                 }
                 else if (this.regType == 1)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.WORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.LWORD) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
                 }
                 this.cmbReg.DataSource = devReg;
                 this.cmbReg.DisplayMember = "RegName";

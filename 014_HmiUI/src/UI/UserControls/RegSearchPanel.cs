@@ -90,7 +90,7 @@ namespace Hmi.UI.UI.UserControls
                 // added here.
                 infos[0] = label.DataVar;
                 infos[0].UsedLabelName = label.LabelName;
-                infos[0].UsedLabelType = this.chkSysLabel.Checked ? LabelUsedType.PublicLabel : LabelUsedType.PrivateLabel;
+                infos[0].UsedLabelType = this.chkSysLabel.Checked ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
             }
             return infos;
         }
@@ -175,7 +175,7 @@ namespace Hmi.UI.UI.UserControls
                         regs = regs.FindAll(t => ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.Byte)
                         || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.Word)
                         || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.DWord)
-                        || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.LWord));
+                        || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.DDWord));
                     }
                     cmbReg.DataSource = regs;
                     cmbReg.DisplayMember = nameof(OuterDeviceRegInfo.RegName);
@@ -338,7 +338,7 @@ namespace Hmi.UI.UI.UserControls
                     regs = regs.FindAll(t => ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.Byte)
                     || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.Word)
                     || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.DWord)
-                    || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.LWord));
+                    || ((VarDataTypes)t.SupportedTypes).HasFlag(VarDataTypes.DDWord));
                 }
                 cmbReg.DataSource = regs;
                 cmbReg.DisplayMember = nameof(OuterDeviceRegInfo.RegName);

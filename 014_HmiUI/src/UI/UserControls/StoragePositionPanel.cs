@@ -263,7 +263,7 @@ namespace Hmi.UI.UI.UserControls
                     // first one.
                     exportVarInfos = ProjectControl.Instance.ProjectPortVarControl.GetDataVars(exportVarInfos.Length, frm.IndirectVarInfo, true);
 
-                    if (exportVarInfos[0].UsedLabelType == LabelUsedType.SingleChoise || exportVarInfos[0].UsedLabelType == LabelUsedType.ForIndirect)
+                    if (exportVarInfos[0].UsedLabelType == LabelUsedType.UsedUserLabel || exportVarInfos[0].UsedLabelType == LabelUsedType.UsedSystemLabel)
                         btnHMIExport.Text = exportVarInfos[0].UsedLabelName;
                     else
                         btnHMIExport.Text = frm.BtnName;

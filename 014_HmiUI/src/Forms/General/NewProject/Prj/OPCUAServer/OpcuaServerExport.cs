@@ -87,7 +87,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                         // Col 21 always gets two parts joined by '|', for example "无标签|null" when
                         // there is no offset register. ImportCSV requires exactly two parts.
                         typeStr.Append(triggerInfo != null ? triggerInfo.UsedLabelType.ToString() : "null");
-                        if (triggerInfo != null && triggerInfo.UsedLabelType != LabelUsedType.无标签)
+                        if (triggerInfo != null && triggerInfo.UsedLabelType != LabelUsedType.None)
                         {
                             // Label-based registers are written by label name, and plain registers
                             // by register name. ParseLabel and ParseDataVarInfo look them up by
@@ -116,7 +116,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                             typeStr.Append("|" + (offsetInfo != null ? offsetInfo.UsedLabelType.ToString() : "null"));
                             var dev2 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(offsetInfo.DevId);
                             worksheet.Cells[i + 2, 14].Value = dev2.DevName;
-                            if (offsetInfo != null && offsetInfo.UsedLabelType != LabelUsedType.无标签)
+                            if (offsetInfo != null && offsetInfo.UsedLabelType != LabelUsedType.None)
                             {
                                 worksheet.Cells[i + 2, 15].Value = offsetInfo.UsedLabelName;
                             }
@@ -432,7 +432,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                         else
                         {
                             //使用系统标签idt,三部都是使用同一个excel
-                            if (parseType != LabelUsedType.无标签)
+                            if (parseType != LabelUsedType.None)
                             {
                                 // Both parsers read columns relative to the device column: col - 1
                                 // is the data type, and col + 1 through col + 6 are name, address,
@@ -461,7 +461,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                                 return msg;
                             }
 
-                            if (parseType2 != LabelUsedType.无标签)
+                            if (parseType2 != LabelUsedType.None)
                             {
                                 // The offset register is always parsed as a word variable (type
                                 // 1), whatever the trigger register type is.
@@ -610,13 +610,13 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             DataVarLabel label = null;
             switch (labelUsedType)
             {
-                case LabelUsedType.自定义:
+                case LabelUsedType.UsedUserLabel:
                     label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regName);
                     break;
-                case LabelUsedType.系统地址:
+                case LabelUsedType.UsedSystemLabel:
                     label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regName);
                     break;
-                case LabelUsedType.CodeSys标签:
+                case LabelUsedType.UsedCodeSysLabel:
                     // CodeSys and Omron labels are looked up per device, while user and system
                     // labels are looked up by name only.
                     var codeSysVar = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(regName, dev.ID);
@@ -626,7 +626,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                     }
                     label = codeSysVar.VarInfo;
                     break;
-                case LabelUsedType.欧姆龙标签:
+                case LabelUsedType.OmronEIPLabel:
                     label = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(regName, dev.ID);
                     break;
             }
@@ -675,7 +675,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             }
             // Only a CodeSys label used as a bit may carry a bit offset. For a non-bit label the
             // offset must lie in 0 to Datatype/2*8 - 1. Every other case requires -1.
-            if (type == 0 && labelUsedType == LabelUsedType.CodeSys标签)
+            if (type == 0 && labelUsedType == LabelUsedType.UsedCodeSysLabel)
             {
 
                 bool isIntegerWithRemainder = label != null && label.Datatype != VarDataTypes.Bit;

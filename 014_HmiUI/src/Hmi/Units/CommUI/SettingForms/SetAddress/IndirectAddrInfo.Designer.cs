@@ -131,7 +131,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             this.dvIndirect.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dvIndirect.IsAllowIndirect = false;
             this.dvIndirect.IsAllowUseLabel = false;
-            this.dvIndirect.LabelUsed = Hmi.Project.Var.LabelUsedType.Nothing;
+            this.dvIndirect.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvIndirect.Location = new System.Drawing.Point(10, 17);
             this.dvIndirect.Name = "dvIndirect";
             this.dvIndirect.OffsetVarInfo = null;

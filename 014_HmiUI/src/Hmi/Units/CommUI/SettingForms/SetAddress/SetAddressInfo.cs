@@ -283,9 +283,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 case 0:
                     lblTypeFmt.Text = LanguageHelper.Ins.GetValueFromText("数据类型");
 
-                    lblTypeFmt.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.NONE;
-                    cmbType.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.NONE;
-                    cmbFormat.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.NONE;
+                    lblTypeFmt.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.None;
+                    cmbType.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.None;
+                    cmbFormat.Visible = viewTypeAndFrmatPanel && labelUsedType == LabelUsedType.None;
                     txtRegCnt.Visible = false;
                     cmbStrType.Visible = false;
                     tlpBase.SetCellPosition(cmbType, new TableLayoutPanelCellPosition(1, 3));
@@ -313,7 +313,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     cmbType.Visible = false;
                     cmbFormat.Visible = false;
                     txtRegCnt.Visible = true;
-                    cmbStrType.Visible = labelUsedType == LabelUsedType.NONE;
+                    cmbStrType.Visible = labelUsedType == LabelUsedType.None;
                     tlpBase.SetCellPosition(cmbType, new TableLayoutPanelCellPosition(3, 3));
                     tlpBase.SetCellPosition(cmbFormat, new TableLayoutPanelCellPosition(4, 3));
                     tlpBase.SetCellPosition(txtRegCnt, new TableLayoutPanelCellPosition(1, 3));
@@ -324,12 +324,12 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 default:
                     break;
             }
-            lblAddr.Enabled = (labelUsedType == LabelUsedType.NONE);
-            regAddr.Enabled = (labelUsedType == LabelUsedType.NONE);
-            txtStation.Visible = labelUsedType == LabelUsedType.NONE;
-            lblStation.Visible = labelUsedType == LabelUsedType.NONE;
+            lblAddr.Enabled = (labelUsedType == LabelUsedType.None);
+            regAddr.Enabled = (labelUsedType == LabelUsedType.None);
+            txtStation.Visible = labelUsedType == LabelUsedType.None;
+            lblStation.Visible = labelUsedType == LabelUsedType.None;
             // The bit offset stays visible only for raw registers and POU labels.
-            if (!((labelUsedType == LabelUsedType.NONE) || (labelUsedType == LabelUsedType.POU)))
+            if (!((labelUsedType == LabelUsedType.None) || (labelUsedType == LabelUsedType.UsedPouLabel)))
             {
                 cmbOffset.Visible = false;
             }
@@ -340,7 +340,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             base.OnOk();
             // NONE builds a raw register address. Any other value copies a label's data into
             // varInfo.
-            if (labelUsedType == LabelUsedType.NONE)
+            if (labelUsedType == LabelUsedType.None)
             {
                 GetDataVarInfoWithoutLabel();
             }
@@ -444,7 +444,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             varInfo.Addr = (int)regAddr.Address;
 
 
-            varInfo.UsedLabelType = LabelUsedType.NONE;
+            varInfo.UsedLabelType = LabelUsedType.None;
             varInfo.UsedLabelName = string.Empty;
             if (varType == 0)
             {
@@ -502,15 +502,15 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
 
         void SetAddressInfo_Load(object sender, EventArgs e)
         {
-            if (varInfo.UsedLabelType == LabelUsedType.POU || varInfo.UsedLabelType == LabelUsedType.USER)
+            if (varInfo.UsedLabelType == LabelUsedType.UsedPouLabel || varInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
             {
                 chkUserLabel.Checked = true;
             }
-            else if (labelUsedType == LabelUsedType.USER)
+            else if (labelUsedType == LabelUsedType.UsedUserLabel)
             {
                 chkUserLabel.Checked = true;
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.Sys)
+            else if (varInfo.UsedLabelType == LabelUsedType.UsedSystemLabel)
             {
                 chkSystemLabel.Checked = true;
             }
@@ -520,7 +520,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             // below be found by index.
             CmbDevice_SelectedValueChanged(null, null);
 
-            if (labelUsedType == LabelUsedType.NONE)
+            if (labelUsedType == LabelUsedType.None)
             {
                 var ix = (cmbRegister.DataSource as List<OuterDeviceRegInfo>).FindIndex(t => t.Rid == varInfo.RegType);
                 if (ix != -1)
@@ -558,7 +558,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 }
                 regAddr.SetDataType((int)varInfo.DataType, currentRegCnt);
             }
-            else if (labelUsedType == LabelUsedType.USER || labelUsedType == LabelUsedType.POU)
+            else if (labelUsedType == LabelUsedType.UsedUserLabel || labelUsedType == LabelUsedType.UsedPouLabel)
             {
                 var ix = usrLabels.FindIndex(t => t.LabelName == varInfo.UsedLabelName);
                 if (ix != -1)
@@ -576,7 +576,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     }
                 }
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.Sys)
+            else if (varInfo.UsedLabelType == LabelUsedType.UsedSystemLabel)
             {
                 if (cmbRegister.DataSource != null && cmbRegister.DataSource is List<DataVarLabel> srcs)
                 {
@@ -603,8 +603,8 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 LoadPanelStyle(varType);
             }
 
-            if ((varInfo.UsedLabelType == LabelUsedType.POU
-                || varInfo.UsedLabelType == LabelUsedType.USER)
+            if ((varInfo.UsedLabelType == LabelUsedType.UsedPouLabel
+                || varInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 && cmbDevice.SelectedItem is PrjDev dev)
             {
                 var ws = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(UsedLabelName);
@@ -689,7 +689,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             // Each device change starts from NONE, or POU when already in POU, and the checkbox
             // branches below then raise it to USER or Sys. A device with no matching user labels
             // unchecks the box instead.
-            labelUsedType = (labelUsedType == LabelUsedType.POU) ? labelUsedType : LabelUsedType.NONE;
+            labelUsedType = (labelUsedType == LabelUsedType.UsedPouLabel) ? labelUsedType : LabelUsedType.None;
 
             if (chkUserLabel.Checked)
             {
@@ -700,7 +700,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 else
                 {
                     LoadVarLabels(1);
-                    labelUsedType = (labelUsedType == LabelUsedType.POU) ? labelUsedType : LabelUsedType.USER;
+                    labelUsedType = (labelUsedType == LabelUsedType.UsedPouLabel) ? labelUsedType : LabelUsedType.UsedUserLabel;
                 }
             }
             else if (chkSystemLabel.Checked)
@@ -714,7 +714,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 else
                 {
                     LoadVarLabels(2);
-                    labelUsedType = LabelUsedType.Sys;
+                    labelUsedType = LabelUsedType.UsedSystemLabel;
                 }
             }
             else
@@ -852,15 +852,15 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             DataVarLabel dl = null;
             if (dev.IsCodeSysDevice)
             {
-                labelUsedType = LabelUsedType.CodeSysSlave;
+                labelUsedType = LabelUsedType.UsedCodeSysLabel;
             }
             else if (dev.IsOmronEIP)
             {
-                labelUsedType = LabelUsedType.OMOREIP;
+                labelUsedType = LabelUsedType.OmronEIPLabel;
             }
             else if (dev.IsXDPOU)
             {
-                labelUsedType = LabelUsedType.POU;
+                labelUsedType = LabelUsedType.UsedPouLabel;
             }
 
             // 需要载入当前的索引 2016-4-19
@@ -871,7 +871,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 {
                     // CodeSys and POU entries are bound by the stored label name, and Omron
                     // entries by the name the device control derives from varInfo.
-                    if (labelUsedType == LabelUsedType.CodeSysSlave || labelUsedType == LabelUsedType.POU)
+                    if (labelUsedType == LabelUsedType.UsedCodeSysLabel || labelUsedType == LabelUsedType.UsedPouLabel)
                     {
                         BindDeviceLabelSource(varInfo.UsedLabelName);
                     }
@@ -1099,7 +1099,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     //  根据当前的标签类型更新选中类型
                     if ((lbl.DataVar.DBId == 2 || lbl.DataVar.DBId == 15) && chkUserLabel.Checked)
                     {
-                        labelUsedType = LabelUsedType.POU;
+                        labelUsedType = LabelUsedType.UsedPouLabel;
                     }
 
                     var dev = cmbDevice.SelectedItem as PrjDev;
@@ -1422,21 +1422,21 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 manualAddr = (int)regAddr.Address;
                 LoadVarLabels(1);
                 if (varInfo.DBId != 2 && varInfo.DBId != 15)
-                    labelUsedType = LabelUsedType.USER;
+                    labelUsedType = LabelUsedType.UsedUserLabel;
                 else
-                    labelUsedType = LabelUsedType.POU;
+                    labelUsedType = LabelUsedType.UsedPouLabel;
             }
             else if (tbox.Checked && tbox.Name == "chkSystemLabel")
             {
                 chkUserLabel.Checked = false;
                 manualAddr = (int)regAddr.Address;
                 LoadVarLabels(2);
-                labelUsedType = LabelUsedType.Sys;
+                labelUsedType = LabelUsedType.UsedSystemLabel;
             }
             if (!chkUserLabel.Checked && !chkSystemLabel.Checked)
             {
                 LoadRegisters(cmbDevice.SelectedItem as PrjDev);
-                labelUsedType = LabelUsedType.NONE;
+                labelUsedType = LabelUsedType.None;
             }
 
             LoadPanelStyle(varType);
@@ -1466,7 +1466,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     var dev = cmbDevice.SelectedItem as PrjDev;
 
                     // 使用用户标签时，根据选择的标签设置标签所属设备
-                    if (chkUserLabel.Checked && store.LabelUsed == LabelUsedType.USER)
+                    if (chkUserLabel.Checked && store.LabelUsed == LabelUsedType.UsedUserLabel)
                     {
                         // Choosing a user label from another device switches cmbDevice, which
                         // reloads the device view before the label list is rebuilt below.
@@ -1525,7 +1525,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                             chkUserLabel.Checked = false;
                         }
                     }
-                    else if (chkSystemLabel.Checked && store.LabelUsed == LabelUsedType.Sys)
+                    else if (chkSystemLabel.Checked && store.LabelUsed == LabelUsedType.UsedSystemLabel)
                     {
                         // System labels are only served by device 0, so the device is switched
                         // before the label is searched for.

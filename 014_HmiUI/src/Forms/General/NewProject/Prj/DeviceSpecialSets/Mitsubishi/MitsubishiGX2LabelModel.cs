@@ -150,21 +150,21 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                             // Count is in bytes: 2 for one-word types and 4 for
                                             // two-word types.
                                             basevar.Count = 2;
-                                            basevar.DataType = (short)VarDataTypes.UINT16;
+                                            basevar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork2LabelDataType.INT:
                                             basevar.Count = 2;
                                             basevar.DataFmt = (short)DigitalFmts.Signed;
-                                            basevar.DataType = (short)VarDataTypes.UINT16;
+                                            basevar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork2LabelDataType.DINT:
                                             basevar.Count = 4;
                                             basevar.DataFmt = (short) DigitalFmts.Signed;
-                                            basevar.DataType = (short) VarDataTypes.INT32;
+                                            basevar.DataType = (short) VarDataTypes.DWord;
                                             break;
                                         case GXWork2LabelDataType.DWORD:
                                             basevar.Count = 4;
-                                            basevar.DataType = (short) VarDataTypes.INT32;
+                                            basevar.DataType = (short) VarDataTypes.DWord;
                                             break;
                                     }
 

@@ -31,44 +31,17 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
             DataVarInfo dataVarInfo = null;
             switch (varDataTypes)
             {
-                case VarDataTypes.BitB:
+                case VarDataTypes.Bit:
                     dataVarInfo = DataVarInfo.BitVar(addr: 0);
                     break;
-                case VarDataTypes.IntSW:
-                    dataVarInfo = DataVarInfo.WordVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.IntSW;
+                case VarDataTypes.Byte:
+                case VarDataTypes.Word:
+                case VarDataTypes.DWord:
+                case VarDataTypes.DDWord:
+                    dataVarInfo = DataVarInfo.WordVar(0, (short)varDataTypes, (short)DigitalFmts.Hex);
                     break;
-                case VarDataTypes.UIntSW:
-                    dataVarInfo = DataVarInfo.WordVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.UIntSW;
-                    break;
-                case VarDataTypes.IntDW:
-                    dataVarInfo = DataVarInfo.WordVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.IntDW;
-                    break;
-                case VarDataTypes.FloatDW:
-                    dataVarInfo = DataVarInfo.WordVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.FloatDW;
-                    break;
-                case VarDataTypes.StringAscii:
+                case VarDataTypes.String:
                     dataVarInfo = DataVarInfo.StringVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.StringAscii;
-                    break;
-                case VarDataTypes.StringUniCode:
-                    dataVarInfo = DataVarInfo.StringVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.StringUniCode;
-                    break;
-                case VarDataTypes.ByteStringAscii:
-                    dataVarInfo = DataVarInfo.StringVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.ByteStringAscii;
-                    break;
-                case VarDataTypes.ByteStringUniCode:
-                    dataVarInfo = DataVarInfo.StringVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.ByteStringUniCode;
-                    break;
-                case VarDataTypes.StringLE:
-                    dataVarInfo = DataVarInfo.StringVar();
-                    dataVarInfo.DataType = (short)VarDataTypes.StringLE;
                     break;
             }
             return dataVarInfo;

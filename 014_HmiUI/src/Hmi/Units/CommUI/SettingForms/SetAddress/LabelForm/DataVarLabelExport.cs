@@ -106,7 +106,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             // A register offset is written as a register name. Any other kind of
                             // offset is written as the name of the label it uses, and the import
                             // resolves it by that name.
-                            regnames = dataVarLabels[i].DataVar.OffsetDataVar.UsedLabelType == LabelUsedType.RegType ? ProjectControl.Instance.ProjectDeviceControl.GetRegName(dataVarLabels[i].DataVar.OffsetDataVar.DBId, dataVarLabels[i].DataVar.OffsetDataVar.RegType) : dataVarLabels[i].DataVar.OffsetDataVar.UsedLabelName;
+                            regnames = dataVarLabels[i].DataVar.OffsetDataVar.UsedLabelType == LabelUsedType.None ? ProjectControl.Instance.ProjectDeviceControl.GetRegName(dataVarLabels[i].DataVar.OffsetDataVar.DBId, dataVarLabels[i].DataVar.OffsetDataVar.RegType) : dataVarLabels[i].DataVar.OffsetDataVar.UsedLabelName;
                             worksheet.Cells[i + 2, 13].Value = regnames;
                             worksheet.Cells[i + 2, 14].Value = dataVarLabels[i].DataVar.OffsetDataVar.Addr;
                             worksheet.Cells[i + 2, 15].Value = dataVarLabels[i].DataVar.OffsetDataVar.Addr2;
@@ -314,7 +314,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             datatype = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), worksheet.Cells[row, 17].Value.ToString());
                             datafmt = (DigitalFmts)Enum.Parse(typeof(DigitalFmts), worksheet.Cells[row, 18].Value.ToString());
 
-                            if (useLabelType == LabelUsedType.RegType)
+                            if (useLabelType == LabelUsedType.None)
                             {
                                 reg = ProjectControl.Instance.ProjectDeviceControl.GetReg(prjDev.DevName, regname);
                                 if (reg is null) continue;
@@ -325,21 +325,21 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                                 DataVarLabel dataVarLabel1 = null;
                                 // For a non-register offset, the referenced label must already
                                 // exist in the project. A lookup that misses drops the row.
-                                if (useLabelType == LabelUsedType.CodeSys)
+                                if (useLabelType == LabelUsedType.UsedCodeSysLabel)
                                 {
                                     CodeSysVarLabel codeSysVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(regname, prjDev.ID);
                                     if (codeSysVarLabel is null) continue;
                                     dataVarLabel1 = codeSysVarLabel.VarInfo;
                                 }
-                                else if (useLabelType == LabelUsedType.SysVar)
+                                else if (useLabelType == LabelUsedType.UsedSystemLabel)
                                 {
                                     dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regname);
                                 }
-                                else if (useLabelType == LabelUsedType.UsrVar)
+                                else if (useLabelType == LabelUsedType.UsedUserLabel)
                                 {
                                     dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                 }
-                                else if (useLabelType == LabelUsedType.Script)
+                                else if (useLabelType == LabelUsedType.UsedPouLabel)
                                 {
                                     DataVarLabel scriptLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                     if (scriptLabel is null) continue;
@@ -412,9 +412,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                 dvInfo.Count = 1;
                 return;
             }
-            if (datatype == VarDataTypes.DINT || datatype == VarDataTypes.FLOAT || datatype == VarDataTypes.DWORD || datatype == VarDataTypes.INT)
+            if (datatype == VarDataTypes.Word || datatype == VarDataTypes.DWord || datatype == VarDataTypes.DDWord || datatype == VarDataTypes.Byte)
             {
-                dvInfo.Count = GetTypeLens(datatype) / GetTypeLens(VarDataTypes.INT);
+                dvInfo.Count = GetTypeLens(datatype) / GetTypeLens(VarDataTypes.Byte);
             }
         }
 
@@ -432,16 +432,16 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                         typeBit = 1;
                     }
                     break;
-                case VarDataTypes.INT:
+                case VarDataTypes.Byte:
                     typeBit = 8;
                     break;
-                case VarDataTypes.DINT:
+                case VarDataTypes.Word:
                     typeBit = 16;
                     break;
-                case VarDataTypes.FLOAT:
+                case VarDataTypes.DWord:
                     typeBit = 32;
                     break;
-                case VarDataTypes.DWORD:
+                case VarDataTypes.DDWord:
                     typeBit = 64;
                     break;
             }

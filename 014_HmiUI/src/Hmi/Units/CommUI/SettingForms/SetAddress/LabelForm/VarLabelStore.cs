@@ -184,7 +184,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
             if (manageOnly)
                 return;
             SelectedLabel = CurrentLabel;
-            LabelUsed = rdoUser.Checked ? LabelUsedType.USER : LabelUsedType.Sys;
+            LabelUsed = rdoUser.Checked ? LabelUsedType.UsedUserLabel : LabelUsedType.UsedSystemLabel;
             if (SelectedLabel == null)
                 DialogResult = DialogResult.None;
         }

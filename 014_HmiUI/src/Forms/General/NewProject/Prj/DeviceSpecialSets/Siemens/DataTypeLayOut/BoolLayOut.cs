@@ -11,7 +11,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             DataTypeName = "Bool";
             OccupiedByteCount = 0;
             IsBit = true;
-            MatchedVarDatatype = Project.Enums.VarDataTypes.Bool;
+            MatchedVarDatatype = Project.Enums.VarDataTypes.Bit;
             MatchedDigitalFmts = Project.Enums.DigitalFmts.Default;
         }
     }

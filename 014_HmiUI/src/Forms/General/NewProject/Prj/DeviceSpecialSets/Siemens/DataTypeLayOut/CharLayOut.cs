@@ -10,7 +10,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             DataTypeName = "Char";
             OccupiedByteCount = 1;
             IsBit = false;
-            MatchedVarDatatype = Project.Enums.VarDataTypes.Uint8;
+            MatchedVarDatatype = Project.Enums.VarDataTypes.Byte;
             MatchedDigitalFmts = Project.Enums.DigitalFmts.Hex;
         }
     }

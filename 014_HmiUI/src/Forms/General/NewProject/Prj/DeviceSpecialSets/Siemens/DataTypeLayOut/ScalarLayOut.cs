@@ -20,7 +20,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "USInt";
             OccupiedByteCount = 1;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.INT;
+            MatchedVarDatatype = VarDataTypes.Byte;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
@@ -38,7 +38,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "Word";
             OccupiedByteCount = 2;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.UINT16;
+            MatchedVarDatatype = VarDataTypes.Word;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
 
 
@@ -355,7 +355,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "Date";
             OccupiedByteCount = 2;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.UINT16;
+            MatchedVarDatatype = VarDataTypes.Word;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
 
         }
@@ -371,7 +371,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "DTL";
             OccupiedByteCount = 12;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.UINT16;
+            MatchedVarDatatype = VarDataTypes.Word;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
@@ -386,7 +386,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "Time";
             OccupiedByteCount = 4;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.INT32;
+            MatchedVarDatatype = VarDataTypes.DWord;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }
@@ -403,7 +403,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             // offset of every member after it.
             OccupiedByteCount = 512;  //长度的不知道，按Unicode的最大长度xml文件中写的
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.STR;
+            MatchedVarDatatype = VarDataTypes.String;
         }
     }
 
@@ -419,7 +419,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             this.DataTypeName = "\u200BTime_Of_Day";
             OccupiedByteCount = 4;
             IsBit = false;
-            MatchedVarDatatype = VarDataTypes.INT32;
+            MatchedVarDatatype = VarDataTypes.DWord;
             MatchedDigitalFmts = DigitalFmts.Unsigned;
         }
     }

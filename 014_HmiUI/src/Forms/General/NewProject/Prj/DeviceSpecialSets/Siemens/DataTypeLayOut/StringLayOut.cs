@@ -11,7 +11,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             DataTypeName = "String";
             OccupiedByteCount = 256;
             IsBit = false;
-            MatchedVarDatatype = Project.Enums.VarDataTypes.S7String;
+            MatchedVarDatatype = Project.Enums.VarDataTypes.String;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             DataTypeName = "WChar";
             OccupiedByteCount = 2;
             IsBit = false;
-            MatchedVarDatatype = Project.Enums.VarDataTypes.Uint16;
+            MatchedVarDatatype = Project.Enums.VarDataTypes.Word;
             MatchedDigitalFmts = Project.Enums.DigitalFmts.Hex;
         }
     }
