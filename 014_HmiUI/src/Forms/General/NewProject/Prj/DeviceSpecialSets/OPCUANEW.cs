@@ -130,15 +130,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         {
             if (label == null)
                 return false;
-            // 1 means bit, 2 byte, 4 string. Any other mode rejects every leaf.
-            if (_addrMode == 1)
-                return label.IsBit;
-            else if (_addrMode == 2)
-                return label.IsByte;
-            else if (_addrMode == 4)
-                return label.IsString;
-
-            return false;
+            // The mode is a set of LabelVarType flags: 1 bit, 2 byte, 4 string. A mode with none of
+            // them rejects every leaf.
+            return ((_addrMode & (int)LabelVarType.Bit) != 0 && label.IsBit)
+                || ((_addrMode & (int)LabelVarType.Byte) != 0 && label.IsByte)
+                || ((_addrMode & (int)LabelVarType.String) != 0 && label.IsString);
         }
 
         /// <summary>

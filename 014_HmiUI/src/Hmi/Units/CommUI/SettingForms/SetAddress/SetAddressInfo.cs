@@ -97,23 +97,23 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
         {
             get
             {
-                LabelVarType type = LabelVarType.UNKNOWN;
+                LabelVarType type = LabelVarType.None;
 
                 switch (varType)
                 {
                     case 0: // digit
-                        type = LabelVarType.DIGIT;
+                        type = LabelVarType.Byte;
                         break;
                     case 1: // bit
-                        type = LabelVarType.BIT;
+                        type = LabelVarType.Bit;
                         break;
                     case 2: // string
-                        type = LabelVarType.STRING | LabelVarType.STRING_ARRAY;
+                        type = LabelVarType.String | LabelVarType.Array;
                         break;
                     default: break;
                 }
                 if (RequireLabelArray)
-                    type |= LabelVarType.DIGIT_ARRAY;
+                    type |= LabelVarType.Array;
                 return type;
             }
         }
@@ -888,7 +888,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     LabelVarType ltype = LabelVarType;
                     if (varType == 1)
                     {
-                        ltype = LabelVarType | LabelVarType.DIGIT;
+                        ltype = LabelVarType | LabelVarType.Byte;
                     }
                     dl = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysRoot(dev.ID)?.First(ltype);
                 }
@@ -901,7 +901,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     LabelVarType ltype = LabelVarType;
                     if (varType == 1)
                     {
-                        ltype = LabelVarType | LabelVarType.DIGIT;
+                        ltype = LabelVarType | LabelVarType.Byte;
                     }
                     var it = ProjectControl.Instance.ProjectPortVarControl.GetALLPouLabels(dev.ID);
                     PouLabel pl = null;
@@ -1647,24 +1647,24 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 LabelVarType lType = (LabelVarType)opttype;
                 // Bit lookups also accept digit labels. Other lookups accept strings when
                 // NeedString is set.
-                if (lType != LabelVarType.BIT)
+                if (lType != LabelVarType.Bit)
                 {
                     if (NeedString)
                     {
-                        lType |= LabelVarType.STRING;
+                        lType |= LabelVarType.String;
                     }
                 }
                 else
                 {
-                    lType |= LabelVarType.DIGIT;
+                    lType |= LabelVarType.Byte;
                 }
 
                 if (RequireLabelArray)
                 {
-                    lType |= LabelVarType.DIGIT_ARRAY;
+                    lType |= LabelVarType.Array;
                 }
 
-                var restChildForm = new OPCUASelectPanel(((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo.CodeSysDic[dev.ID], lType, selectedText);
+                var restChildForm = new OPCUANEW(((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo.CodeSysDic[dev.ID], (int)lType, selectedText);
                 if (restChildForm.ShowDialog() != DialogResult.OK)
                     return;
                 if (restChildForm.SelectedValue == null || restChildForm.SelectedValue.VarInfo == null)
@@ -1684,21 +1684,21 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             else if (dev.IsXDPOU)
             {
                 LabelVarType lType = (LabelVarType)opttype;
-                if (lType != LabelVarType.BIT)
+                if (lType != LabelVarType.Bit)
                 {
                     if (NeedString)
                     {
-                        lType |= LabelVarType.STRING;
+                        lType |= LabelVarType.String;
                     }
                 }
                 else
                 {
-                    lType |= LabelVarType.DIGIT;
+                    lType |= LabelVarType.Byte;
                 }
 
                 if (RequireLabelArray)
                 {
-                    lType |= LabelVarType.DIGIT_ARRAY;
+                    lType |= LabelVarType.Array;
                 }
                 var restChildForm = new PouSelectPanel(((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo.PouLabels[dev.ID], lType, selectedText);
                 if (restChildForm.ShowDialog() != DialogResult.OK)
