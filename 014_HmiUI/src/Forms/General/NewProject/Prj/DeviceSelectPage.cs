@@ -10,7 +10,9 @@ using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.Project.Var;
+using Hmi.Project.Modules.Var;
 using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets;
+using Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer;
 using Hmi.UI.Widget.IpInput;
 
 namespace Hmi.UI.Forms.General.NewProject.Prj
@@ -261,7 +263,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj
                 ipAddr.Enabled = nudPort.Enabled = net;
                 ipAddr.SetIpValue((dev.CommParam.NetParam.Addr ?? string.Empty).Split('.').Select(p => int.TryParse(p, out int v) ? v : 0).ToArray());
                 nudPort.Value = Math.Max(0, Math.Min(65535, dev.CommParam.NetParam.Port));
-                var special = DevSpecialSetFactory.GetDevSpecialSet(dev, this);
+                var special = dev.IsOpcuaServerDevice ? OpcuaServerButtons(dev) : DevSpecialSetFactory.GetDevSpecialSet(dev, this);
                 if (special != null)
                 {
                     special.Dock = DockStyle.Top;
@@ -330,6 +332,73 @@ namespace Hmi.UI.Forms.General.NewProject.Prj
             omronLabels.Remove(dev.ID);
             pouLabels.Remove(dev.ID);
             userLabels.Remove(dev.ID);
+        }
+
+        /// <summary>The variables of an OPC UA server device go out as CSV (and come back from it) or as a NodeSet XML.</summary>
+        private UserControl OpcuaServerButtons(PrjDev dev)
+        {
+            var panel = new UserControl { Height = 36 };
+            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            var btnExportCsv = new Button { Text = LanguageHelper.Ins.GetValueFromText("导出CSV"), AutoSize = true };
+            var btnImportCsv = new Button { Text = LanguageHelper.Ins.GetValueFromText("导入CSV"), AutoSize = true };
+            var btnExportXml = new Button { Text = LanguageHelper.Ins.GetValueFromText("导出XML"), AutoSize = true };
+            flow.Controls.AddRange(new Control[] { btnExportCsv, btnImportCsv, btnExportXml });
+            panel.Controls.Add(flow);
+            btnExportCsv.Click += (s, e) => SaveOpcua("CSV|*.csv", path => OpcuaServerExport.ExportCSV(Descendants(OpcuaRoot(dev)).ToList(), path));
+            btnExportXml.Click += (s, e) => SaveOpcua("XML|*.xml", path => OpcuaServerExport.ExportXML(OpcuaRoot(dev), path));
+            btnImportCsv.Click += (s, e) => ImportOpcuaCsv(dev);
+            return panel;
+        }
+
+        private OpcuaServerTreeNodeBase OpcuaRoot(PrjDev dev)
+        {
+            if (!project.PortVarsInfo.OpcuaServerTreeNodeBase.TryGetValue(dev.ID, out OpcuaServerTreeNodeBase root))
+                project.PortVarsInfo.OpcuaServerTreeNodeBase[dev.ID] = root = new OpcuaServerTreeNodeBase(true) { NodeFullPath = Hmi.Project.ConstConfig.OSRootNodeName };
+            return root;
+        }
+
+        private static IEnumerable<OpcuaServerTreeNodeBase> Descendants(OpcuaServerTreeNodeBase node)
+        {
+            foreach (var sub in node.SubBaseNodes ?? new List<OpcuaServerTreeNodeBase>())
+            {
+                yield return sub;
+                foreach (var deeper in Descendants(sub))
+                    yield return deeper;
+            }
+        }
+
+        private void SaveOpcua(string filter, Func<string, ResultMsg> export)
+        {
+            using (var dialog = new SaveFileDialog { Filter = filter })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                var result = export(dialog.FileName);
+                MessageBox.Show(result.Success ? LanguageHelper.Ins.GetValueFromText("导出成功") : result.Msg, Text);
+            }
+        }
+
+        /// <summary>Replaces the device's variable tree with the one a CSV file describes; a bad row is reported and changes nothing.</summary>
+        private void ImportOpcuaCsv(PrjDev dev)
+        {
+            using (var dialog = new OpenFileDialog { Filter = "CSV|*.csv" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                var result = OpcuaServerExport.ImportCSV(dialog.FileName);
+                if (!result.Success || result.Resut == null)
+                {
+                    MessageBox.Show(result.Msg, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                var nodes = result.Resut.Values.ToList();
+                var root = nodes.First(n => n.IsRoot);
+                foreach (var node in nodes.Where(n => n != root))
+                {
+                    var parent = nodes.FirstOrDefault(n => n.IsGroup && n.NodeFullPath == node.NodeParentPath) ?? root;
+                    parent.SubBaseNodes.Add(node);
+                }
+                project.PortVarsInfo.OpcuaServerTreeNodeBase[dev.ID] = root;
+                MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("导入{0}个节点"), nodes.Count - 1), Text);
+            }
         }
 
         private static int CountLabels(CodeSysVarLabel label)
