@@ -88,7 +88,7 @@ namespace Hmi.UI
             this.txtManual.Name = "txtManual";
             this.txtManual.Number = 0D;
             this.txtManual.Size = new System.Drawing.Size(60, 23);
-            this.txtManual.SupportType = DigitalTypes.Dec_32Bit;
+            this.txtManual.SupportType = DigitalTypes.Signed_32Bit;
             this.txtManual.TabIndex = 2;
             this.txtManual.Text = "0";
             // 

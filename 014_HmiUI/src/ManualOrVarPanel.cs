@@ -24,7 +24,7 @@ namespace Hmi.UI
         public event ValueHandler ValueChanged;
         private DataVarInfo varInfo;
         private int varType = 0;
-        private DigitalTypes inputType = DigitalTypes.Dec_32Bit;
+        private DigitalTypes inputType = DigitalTypes.Signed_32Bit;
 
         #region 构造函数和属性
         public ManualOrVarPanel()
@@ -78,7 +78,7 @@ namespace Hmi.UI
         /// </summary>
         /// <param name="mov"></param>
         /// <param name="isBit"></param>
-        public void InitPanel(ManualOrVar mov, bool isBit = false, int inputType = (int)DigitalTypes.Dec_32Bit)
+        public void InitPanel(ManualOrVar mov, bool isBit = false, int inputType = (int)DigitalTypes.Signed_32Bit)
         {
             if (mov == null) return;
             // 0 for a word variable, 1 for a bit; passed on to the address dialog.

@@ -189,7 +189,7 @@ namespace Hmi.UI
                 {
                     ((TrigRegVar)trigVar).relation2Value = (Conditions)this.cmbOpt.SelectedIndex;
                     ((TrigRegVar)trigVar).value = this.numWord.Number;
-                    if (this.numWord.SupportType == DigitalTypes.FloatType || this.numWord.SupportType == DigitalTypes.DoubleType)
+                    if (this.numWord.SupportType == DigitalTypes.Float_32Bit || this.numWord.SupportType == DigitalTypes.Float_64Bit)
                     {
                         (trigVar as TrigRegVar).DecimalNum = (int)nudDecimal.Value;
                     }
@@ -487,7 +487,7 @@ namespace Hmi.UI
             this.numWord.Name = "numWord";
             this.numWord.Number = 0D;
             this.numWord.Size = new System.Drawing.Size(66, 23);
-            this.numWord.SupportType = DigitalTypes.WordType;
+            this.numWord.SupportType = DigitalTypes.Unsigned_16Bit;
             this.numWord.TabIndex = 1;
             this.numWord.Text = "0";
             this.numWord.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
