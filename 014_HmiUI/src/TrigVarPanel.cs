@@ -142,13 +142,13 @@ namespace Hmi.UI
                 // Decimal places apply only to float formats. Maximum is set from the DWord or
                 // DDWord width before Value is assigned. DecimalNum is clamped into
                 // Minimum..Maximum because NumericUpDown.Value throws outside that range.
-                if (!triggerRegVar.VarIdRef.IsEmpty && triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float)
+                if (!triggerRegVar.VarIdRef.IsEmpty && triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float)
                 {
-                    if (triggerRegVar.VarIdRef.VarInfo.DataType == DigitalType.DWord)
+                    if (triggerRegVar.VarIdRef.VarInfo.DataType == (short)VarDataTypes.DWord)
                     {
                         this.nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DWord");
                     }
-                    else if (triggerRegVar.VarIdRef.VarInfo.DataType == DigitalType.DDWord)
+                    else if (triggerRegVar.VarIdRef.VarInfo.DataType == (short)VarDataTypes.DDWord)
                     {
                         this.nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DDWord");
                     }
@@ -267,8 +267,8 @@ namespace Hmi.UI
                         this.numWord.Text = triggerRegVar.value.ToString();
                         this.numWord.Visible = true;
                         this.numWord.Number = triggerRegVar.value;
-                        this.lblDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float);
-                        this.nudDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float);
+                        this.lblDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float);
+                        this.nudDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float);
                     }
                     break;
                 case "rdoBit":
