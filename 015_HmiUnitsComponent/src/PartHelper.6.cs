@@ -3,38 +3,20 @@
 using System;
 using System.Drawing;
 using Hmi.BaseTool;
-using Hmi.Core.Layout;
-using Hmi.Informationize.Common;
-using Hmi.Platform;
 using Hmi.Project.Control;
 using Hmi.Project.Modules;
-using Hmi.Project.PageScript;
 using Hmi.Project.Res;
 using Hmi.Project.Units;
-using Hmi.Project.Units.Attribute;
 using Hmi.Project.Var;
 using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Events;
-using Hmi.OBVITEC.Core.PropertyInterface;
-using Hmi.OBVITEC.Core.Scale;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.UI.BaseControls;
-using Hmi.OBVITEC.UI.Controls.Property;
-using Hmi.OBVITEC.UI.HMI.UIControls;
-using Hmi.OBVITEC.UI.UnityDX;
 using Hmi.Project.Units.Style;
-using Hmi.OBVITEC.Core.PropertyInterface.Res;
-using xgraph;
 using System.Linq;
 using System.Collections.Generic;
 using Hmi.Units.Component.CameraPlayer;
-using Hmi.Units.Component.Trend;
 using Hmi.Units.Component.VideoPlayer;
-using Hmi.OBVITEC.UI.Controls;
 using System.Collections;
-using ud;
-using Hmi.OBVITEC.Core.Scale.Scaleable;
-using Hmi.OBVITEC.Core.Scale.Output;
 
 
 
