@@ -1,0 +1,28 @@
+namespace Hmi.Units.Component.BarCode
+{
+    /// <summary>
+    /// 一维码类型；序号即传给渲染库的类型代码
+    /// </summary>
+    public enum OneDimensionCodeType
+    {
+        Code128,
+        Code39,
+        Code93,
+        EAN13,
+        EAN8,
+        UPCA,
+        UPCE,
+        Codabar,
+        ITF,
+    }
+
+    /// <summary>
+    /// 二维码类型；序号即传给渲染库的类型代码
+    /// </summary>
+    public enum TwoDimensionCodeType
+    {
+        QRCode,
+        PDF417,
+        DataMatrix,
+    }
+}
