@@ -22,22 +22,22 @@ namespace Hmi.Download.Protocol
         /// <summary>
         /// The transport command handle
         /// </summary>
-        private IFileHandle transPortCmdHandle;
+        private IFileHandle transPortCmdHandle = new TransPortCmdHandle();
 
         /// <summary>
         /// The transport file download handle
         /// </summary>
-        private IFileHandle transPortFileDownloadHandle;
+        private IFileHandle transPortFileDownloadHandle = new TransPortFileDownloadHandle();
 
         /// <summary>
         /// The transport fileupload handle
         /// </summary>
-        private IFileHandle transPortFileuploadHandle;
+        private IFileHandle transPortFileuploadHandle = new TransPortFileUploadHandle();
 
         /// <summary>
         /// The transport dirupload handle
         /// </summary>
-        private IFileHandle transPortDiruploadHandle;
+        private IFileHandle transPortDiruploadHandle = new TransPorDirUploadHandle();
 
         /// <summary>
         /// The transport encrypt handle
@@ -55,8 +55,6 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // None of the handle fields are assigned in this class, so a call that arrives through
-            // GetProtocol hits a null handle.
             return this.transPortCmdHandle.CmdDownload(conMode, cmdEnum, info, pwd);
         }
 

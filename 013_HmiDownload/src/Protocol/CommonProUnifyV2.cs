@@ -21,22 +21,22 @@ namespace Hmi.Download.Protocol
         /// <summary>
         /// The transport command handle
         /// </summary>
-        private IFileHandle transPortCmdHandle;
+        private IFileHandle transPortCmdHandle = new TransPortCmdHandleV2();
 
         /// <summary>
         /// The transport file download handle
         /// </summary>
-        private IFileHandle transPortFileDownloadHandle;
+        private IFileHandle transPortFileDownloadHandle = new TransPortFileDownloadHandleV2();
 
         /// <summary>
         /// The transport fileupload handle
         /// </summary>
-        private IFileHandle transPortFileuploadHandle;
+        private IFileHandle transPortFileuploadHandle = new TransPortFileUploadHandleV2();
 
         /// <summary>
         /// The transport dirupload handle
         /// </summary>
-        private IFileHandle transPortDiruploadHandle;
+        private IFileHandle transPortDiruploadHandle = new TransPorDirUploadHandleV2();
 
         /// <summary>
         /// The transport encrypt handle
@@ -54,8 +54,6 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // Nothing in this class assigns the handle fields, so each forwarding call throws
-            // NullReferenceException unless they are set some other way.
             return this.transPortCmdHandle.CmdDownload(conMode, cmdEnum, info, pwd);
         }
 

@@ -21,22 +21,22 @@ namespace Hmi.Download.Protocol
         /// <summary>
         /// command
         /// </summary>
-        private IFileHandle cmdSendManager; //命令发送Manager
+        private IFileHandle cmdSendManager = new TransPortCmdHandle(); //命令发送Manager
 
         /// <summary>
         /// file
         /// </summary>
-        private IFileHandle fileSendManager; //文件发送Manager
+        private IFileHandle fileSendManager = new TransPortFileDownloadHandle(); //文件发送Manager
 
         /// <summary>
         /// Up Receive File Data
         /// </summary>
-        private IFileHandle upLoadManager;//文件接收Manager
+        private IFileHandle upLoadManager = new TransPortFileUploadHandle();//文件接收Manager
 
         /// <summary>
         /// The up load dir manager
         /// </summary>
-        private IFileHandle upLoadDirManager;//文件接收Manager
+        private IFileHandle upLoadDirManager = new TransPorDirUploadHandle();//文件接收Manager
 
         #endregion 字段
 
@@ -51,8 +51,6 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // The handle fields are never assigned in this class, so these calls depend on them
-            // being set elsewhere or they throw.
             return this.cmdSendManager.CmdDownload(conMode, cmdEnum, info, pwd);
         }
 

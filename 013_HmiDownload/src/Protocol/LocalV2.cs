@@ -21,22 +21,22 @@ namespace Hmi.Download.Protocol
         /// <summary>
         /// command
         /// </summary>
-        private IFileHandle cmdSendManager; //命令发送Manager
+        private IFileHandle cmdSendManager = new TransPortCmdHandleV2(); //命令发送Manager
 
         /// <summary>
         /// file
         /// </summary>
-        private IFileHandle fileSendManager; //文件发送Manager
+        private IFileHandle fileSendManager = new TransPortFileDownloadHandleV2(); //文件发送Manager
 
         /// <summary>
         /// Up Receive File Data
         /// </summary>
-        private IFileHandle upLoadManager;//文件接收Manager
+        private IFileHandle upLoadManager = new TransPortFileUploadHandleV2();//文件接收Manager
 
         /// <summary>
         /// The up load dir manager
         /// </summary>
-        private IFileHandle upLoadDirManager;//文件接收Manager
+        private IFileHandle upLoadDirManager = new TransPorDirUploadHandleV2();//文件接收Manager
 
         #endregion 字段
 
@@ -51,8 +51,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad CmdDownload(IConnect conMode, CmdEnum cmdEnum, string info, string pwd)
         {
-            // This is the default protocol in UpDownLoadVersionManage, but its handle fields are
-            // never assigned in the code here.
+            // This is the default protocol in UpDownLoadVersionManage.
             return this.cmdSendManager.CmdDownload(conMode, cmdEnum, info, pwd);
         }
 
@@ -99,8 +98,6 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad RecDirUpLoad(IConnect conMode, string targetPath, string sourcePath, string pwd)
         {
-            // Like the other calls this throws NullReferenceException if upLoadDirManager is not
-            // set.
             return this.upLoadDirManager.DirUpLoad(conMode, targetPath, sourcePath, pwd);
         }
 

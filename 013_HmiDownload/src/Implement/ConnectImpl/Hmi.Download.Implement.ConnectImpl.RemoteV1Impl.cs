@@ -29,7 +29,7 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// <summary>
         /// TCP client held by this instance. DisConnect is where its resources are released.
         /// </summary>
-        private TcpClient client;
+        protected TcpClient client;
 
         /// <summary>
         /// Backing field for the retry limit.
@@ -157,7 +157,7 @@ namespace Hmi.Download.Implement.ConnectImpl
         /// 连接总线
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool Connect()
+        public virtual bool Connect()
         {
             // Connects to the panel's download port, then has the panel check the password; a refused
             // password closes the link again.

@@ -11,6 +11,8 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		protected override bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
 		{
+            System.IO.Directory.CreateDirectory(paramater.TargetPath);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(paramater.TargetPath, System.IO.Path.GetFileName(paramater.SourcePath)), buffer);
             return true;
         }
     }

@@ -1,5 +1,6 @@
 using Hmi.Download.Interface;
 using Hmi.Download.Unit;
+using static Hmi.Download.Unit.LocalV1Unit;
 using System.Runtime.CompilerServices;
 
 namespace Hmi.Download.Implement.FileHandleImpl
@@ -12,14 +13,20 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool DoHandler(IConnect conMode, object obj, int version = 2)
 		{
-            return true;
+            return SentCmd(conMode, (UpDownParameter)obj);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SentCmd(IConnect conMode, UpDownParameter paramater)
 		{
-			// Reports success without using the connection.
-			return true;
+			// The command (CmdLev2) goes with its info text; the panel's answer (CmdRec) comes back
+			// in paramater.Info.
+			byte[] text = System.Text.Encoding.UTF8.GetBytes(paramater.Info ?? ""), info = new byte[128];
+			System.Array.Copy(text, info, System.Math.Min(text.Length, info.Length));
+			CmdLev2 cmd = new CmdLev2 { cstart = ConstConfig.FrameStart, cmd = paramater.Cmd.ToString(), info = info, passwd = paramater.PassWord, cend = ConstConfig.FrameStart };
+			CommonProUnit recUnit = new CommonProUnit();
+			return DoRetry(conMode, NewUnit(TransCommand.SendCommand, paramater.PassWord, Hmi.Link.Helper.StuctToByte(cmd)), ref recUnit, paramater.Cmd) == (int)Error.OK
+				&& DeserializeResponseMessage(ref paramater, recUnit);
 		}
 	}
 }

@@ -12,14 +12,14 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool DoHandler(IConnect conMode, object obj, int version = 2)
 		{
-            return true;
+            return SentCmd(conMode, (UpDownParameter)obj);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public bool SentCmd(IConnect conMode, UpDownParameter paramater)
 		{
-			// Reports success without using the connection.
-			return true;
+			// The V1 frames, with the protocol byte 2.
+			return new TransPortCmdHandle { ProtocolVersion = 2 }.SentCmd(conMode, paramater);
 		}
 	}
 }

@@ -15,7 +15,8 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool DoHandler(IConnect conMode, object obj, int version = 2)
 		{
-            return true;
+            // The V1 frames, with the protocol byte 2.
+            return new TransPortFileDownloadHandle { ProtocolVersion = 2 }.DoHandler(conMode, obj, version);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

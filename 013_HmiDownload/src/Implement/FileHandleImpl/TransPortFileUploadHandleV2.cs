@@ -14,13 +14,24 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool DoHandler(IConnect conMode, object obj, int version = 2)
 		{
-			return true;
+			return SentCmd(conMode, (UpDownParameter)obj) == (int)Unit.LocalV1Unit.Error.OK;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public int SentCmd(IConnect conMode, UpDownParameter paramater)
 		{
-			return 0;
+			// The V1 frames, with the protocol byte 2; this handler's ReceiveFile stores the file.
+			return new Upload { ProtocolVersion = 2, Owner = this }.SentCmd(conMode, paramater);
+		}
+
+		private class Upload : TransPortFileUploadHandle
+		{
+			public TransPortFileUploadHandleV2 Owner;
+
+			protected override bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
+			{
+				return Owner.ReceiveFile(buffer, paramater);
+			}
 		}
 
         /// <summary>
@@ -29,6 +40,7 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
 		{
+			System.IO.File.WriteAllBytes(paramater.TargetPath, buffer);
 			return true;
 		}
 	}

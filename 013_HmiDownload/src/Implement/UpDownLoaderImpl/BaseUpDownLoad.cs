@@ -38,6 +38,13 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         public int RemotePort { get; set; } = ConstConfig.RemoteDownloadBindingPort;
 
         /// <summary>
+        /// The panel's LAN ports: commands, and files.
+        /// </summary>
+        public int CommonPort { get; set; } = ConstConfig.CommonPort;
+
+        public int DownLoadPort { get; set; } = ConstConfig.DownLoadPort;
+
+        /// <summary>
         /// The protocol the requests go by.
         /// </summary>
         public ProtocolVersionsFlag Protocol { get; set; } = ProtocolVersionsFlag.LocalV2;
@@ -70,18 +77,20 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         }
 
         /// <summary>
-        /// The link of the chosen protocol; the remote link goes to the address of the settings.
+        /// The link of the chosen protocol: the remote link goes to the address of the settings,
+        /// the LAN link to the given port of the panel (the address of the settings when set).
         /// </summary>
-        protected virtual IConnect CreateConnect()
+        protected virtual IConnect CreateConnect(int lanPort)
         {
-            RemoteV1Impl connect = new RemoteV1Impl { MaxRetryCount = ConstConfig.RemoteRetryCount };
-            connect.Init(Protocol == ProtocolVersionsFlag.RemoteV1 ? Config.IPAttr : GetDownLoadIPAddr(), RemotePort, Config.DownLoadPassword);
+            bool remote = Protocol == ProtocolVersionsFlag.RemoteV1;
+            IConnect connect = remote ? new RemoteV1Impl { MaxRetryCount = ConstConfig.RemoteRetryCount } : new NetImpl();
+            connect.Init(remote || !string.IsNullOrEmpty(Config.IPAttr) ? Config.IPAttr : GetDownLoadIPAddr(), remote ? RemotePort : lanPort, Config.DownLoadPassword);
             return connect;
         }
 
         public bool TestConnect()
         {
-            IConnect connect = CreateConnect();
+            IConnect connect = CreateConnect(CommonPort);
             bool connected = connect.Connect();
             connect.DisConnect();
             return connected;
@@ -111,7 +120,7 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         /// </summary>
         public void DownLoad()
         {
-            Run(connect => UpDownLoadVersionManage.Ins.RecFileDownLoad(connect, SourcePath, "", "", Config.DownLoadPassword, Protocol));
+            Run(DownLoadPort, connect => UpDownLoadVersionManage.Ins.RecFileDownLoad(connect, SourcePath, "", "", Config.DownLoadPassword, Protocol));
         }
 
         public bool MeetUpLoadCondition()
@@ -121,14 +130,14 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
 
         public void FileUpLoadFunction(string fileSavePath)
         {
-            Run(connect => UpDownLoadVersionManage.Ins.RecFileUpLoad(connect, fileSavePath, Config.UploadPassword, Config.EncryptPwd, Protocol));
+            Run(DownLoadPort, connect => UpDownLoadVersionManage.Ins.RecFileUpLoad(connect, fileSavePath, Config.UploadPassword, Config.EncryptPwd, Protocol));
         }
 
         public void UpLoadDir(List<string> files, string uploadDir)
         {
             foreach (string file in files)
             {
-                Run(connect => UpDownLoadVersionManage.Ins.RecDirUpLoad(connect, uploadDir, file, Config.UploadPassword, Protocol));
+                Run(DownLoadPort, connect => UpDownLoadVersionManage.Ins.RecDirUpLoad(connect, uploadDir, file, Config.UploadPassword, Protocol));
             }
         }
 
@@ -160,16 +169,16 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         /// </summary>
         public RecUpDownLoad SendCommand(CmdEnum cmd)
         {
-            Run(connect => UpDownLoadVersionManage.Ins.CmdDownload(connect, cmd, "", Config.DownLoadPassword, Protocol));
+            Run(CommonPort, connect => UpDownLoadVersionManage.Ins.CmdDownload(connect, cmd, "", Config.DownLoadPassword, Protocol));
             return LastResult;
         }
 
         /// <summary>
         /// Connects, runs the request and disconnects; a refused link gives a failed result.
         /// </summary>
-        private void Run(Func<IConnect, RecUpDownLoad> request)
+        private void Run(int lanPort, Func<IConnect, RecUpDownLoad> request)
         {
-            IConnect connect = CreateConnect();
+            IConnect connect = CreateConnect(lanPort);
             if (!connect.Connect())
             {
                 LastResult = new RecUpDownLoad { evReault = false };
