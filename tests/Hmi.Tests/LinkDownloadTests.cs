@@ -47,6 +47,67 @@ namespace Hmi.Tests
             return loader;
         }
 
+        private BaseUpDownLoad LanLoader(string password)
+        {
+            UpDownLoadManager.Ins.Create(DownLoadType.Lan);
+            BaseUpDownLoad loader = (BaseUpDownLoad)UpDownLoadManager.Ins.Loader;
+            loader.Config.IPAttr = "127.0.0.1";
+            loader.CommonPort = panel.CommonPort;
+            loader.DownLoadPort = panel.DownLoadPort;
+            loader.Config.DownLoadPassword = loader.Config.UploadPassword = password;
+            loader.SourcePath = project;
+            return loader;
+        }
+
+        [Fact]
+        public void LanDownloadAndUploadBringTheProjectBack()
+        {
+            BaseUpDownLoad loader = LanLoader("1234");
+            loader.DownLoad();
+            Assert.True(loader.LastResult.evReault);
+            Assert.Equal(projectBytes, panel.Downloaded);
+            string back = project + ".up";
+            loader.FileUpLoadFunction(back);
+            Assert.True(loader.LastResult.evReault);
+            Assert.Equal(projectBytes, File.ReadAllBytes(back));
+            File.Delete(back);
+            string folder = project + ".dir";
+            loader.UpLoadDir(new System.Collections.Generic.List<string> { Path.GetFileName(project) }, folder);
+            Assert.True(loader.LastResult.evReault);
+            Assert.Equal(projectBytes, File.ReadAllBytes(Path.Combine(folder, Path.GetFileName(project))));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void LanCommandsAndTheWrongPassword()
+        {
+            Assert.True(LanLoader("1234").SendCommand(CmdEnum.DiagnoseMode).evReault);
+            Assert.Equal(new[] { "DiagnoseMode" }, panel.CommandNames);
+            BaseUpDownLoad loader = LanLoader("4321");
+            loader.DownLoad();
+            Assert.False(loader.LastResult.evReault);
+            Assert.Null(panel.Downloaded);
+            Assert.False(loader.SendCommand(CmdEnum.HmiRestart).evReault);
+            Assert.Equal(2, panel.RefusedCount);
+        }
+
+        [Fact]
+        public void RemoteUploadBringsTheProjectBackBehindTheUploadPassword()
+        {
+            BaseUpDownLoad loader = RemoteLoader("1234");
+            loader.DownLoad();
+            string back = project + ".up";
+            panel.UploadPassword = loader.Config.UploadPassword = "up";
+            loader.FileUpLoadFunction(back);
+            Assert.True(loader.LastResult.evReault);
+            Assert.Equal(projectBytes, File.ReadAllBytes(back));
+            File.Delete(back);
+            loader.Config.UploadPassword = "no";
+            loader.FileUpLoadFunction(back);
+            Assert.False(loader.LastResult.evReault);
+            Assert.False(File.Exists(back));
+        }
+
         [Fact]
         public void RemoteDownloadDeliversTheWholeProjectInPackets()
         {

@@ -37,8 +37,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad RecDirUpLoad(Interface.IConnect conMode, string targetPath, string sourcePath, string pwd)
         {
-            // Callers get null back directly, since the manager does not wrap this call.
-            return null;
+            return new DirUpHandler().DirUpLoad(conMode, targetPath, sourcePath, pwd);
         }
 
         /// <summary>
@@ -77,9 +76,7 @@ namespace Hmi.Download.Protocol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecUpDownLoad RecFileUpLoad(Interface.IConnect conMode, string targetPath, string pwd, string encryptPwd)
         {
-            // Null is returned without any exception, so a failed remote upload is hard to tell
-            // apart from one that was never tried.
-            return null;
+            return new FileUpHandler().FileUpLoad(conMode, targetPath, pwd, encryptPwd);
         }
     }
 }

@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
-using System.Management;
 
 namespace Hmi.Service
 {
@@ -49,8 +48,6 @@ namespace Hmi.Service
                 return _cacheUDP != null && _cacheUDP.Count > 0;
             }
         }
-        [DllImport("Ws2_32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int inet_addr(string ip);
 
         public UdpServiceManager(int localPort)
         {
@@ -71,21 +68,20 @@ namespace Hmi.Service
         /// </summary>
         public  void GetNet()
         {
-            // Rebuilds the map from local address to broadcast address, using WMI settings of
-            // adapters that have IP enabled.
+            // Rebuilds the map from local address to broadcast address, from the adapters that
+            // are not down.
             _cacheIp.Clear();
             //取出各网络默认网关
-            ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();
             string h = "";
             string m = "";
-            foreach (ManagementObject mo in managementObjectCollection)
+            foreach (NetworkInterface mo in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (Convert.ToBoolean(mo["ipEnabled"]) == true)//当前网卡是否已启用 TCP/IP
+                if (mo.OperationalStatus != OperationalStatus.Down)//当前网卡是否已启用 TCP/IP
                 {
                     //一般获得的IP为string[]，子网掩码为IPSubnet
-                    string[] addresses = (string[])mo["IPAddress"];
-                    string[] IPSubnet = (string[])mo["IPSubnet"];
+                    UnicastIPAddressInformation[] unicast = mo.GetIPProperties().UnicastAddresses.ToArray();
+                    string[] addresses = unicast.Select(u => u.Address.ToString()).ToArray();
+                    string[] IPSubnet = unicast.Select(u => u.IPv4Mask?.ToString() ?? "").ToArray();
 
                     for (int i = 0; i < addresses.Length; i++)
                     {
@@ -96,9 +92,9 @@ namespace Hmi.Service
                         {
                             m = IPSubnet[i];
                         }
-                        // inet_addr returns -1 for strings that are not dotted IPv4, so IPv6
-                        // addresses are skipped.
-                        int ip = inet_addr(h);
+                        // -1 for what is not IPv4, so IPv6 addresses are skipped.
+                        IPAddress parsed;
+                        int ip = IPAddress.TryParse(h, out parsed) && parsed.AddressFamily == AddressFamily.InterNetwork ? 0 : -1;
                         Hmi.BaseTool.LoggingService.Info(($"Index:" + i.ToString() + " IPAddress:" + h + " IPSubnet:" + m +" IsIPv4:"+(ip != -1).ToString()));
                         if (ip != -1)
                         {

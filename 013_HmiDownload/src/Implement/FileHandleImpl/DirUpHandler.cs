@@ -5,8 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Hmi.Download.Implement.FileHandleImpl
 {
 	/// <summary>
-	/// Upload handler for a whole folder; every member here returns a fixed result, so callers
-	/// always see success and an empty receive.
+	/// Upload handler for a folder: each panel file is kept under its name in the folder asked for.
 	/// </summary>
 	public class DirUpHandler : IFileHandle
 	{
@@ -19,13 +18,16 @@ namespace Hmi.Download.Implement.FileHandleImpl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DoHandler(IConnect conMode, object obj, int version = 2)
 		{
-            // Fixed success regardless of the connection, argument or version passed in.
-            return true;
+            return UploadFile(conMode, (UpDownParameter)obj, version);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private bool UploadFile(IConnect conMode, UpDownParameter paramater, int version = 2)
 		{
-            return true;
+            // The file flow of the remote link, into the folder.
+            System.IO.Directory.CreateDirectory(paramater.TargetPath);
+            UpDownParameter file = new UpDownParameter { SourcePath = paramater.SourcePath, PassWord = paramater.PassWord };
+            file.TargetPath = System.IO.Path.Combine(paramater.TargetPath, System.IO.Path.GetFileName(paramater.SourcePath));
+            return new FileUpHandler().DoHandler(conMode, file, version);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private int Receive1_Upload(IConnect conMode, byte[] buffer)

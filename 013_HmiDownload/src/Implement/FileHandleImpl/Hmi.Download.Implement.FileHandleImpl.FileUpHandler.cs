@@ -5,6 +5,15 @@ using static Hmi.Download.Unit.RemoteV1Unit;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DotNet.Utilities.Extensions;
+using Hmi.Link.RemoteDownload;
+using Hmi.Link.Units;
+using Hmi.Link.Units.Extensions;
+using Hmi.Link.Units.Exceptions;
 
 namespace Hmi.Download.Implement.FileHandleImpl
 {
@@ -22,6 +31,28 @@ namespace Hmi.Download.Implement.FileHandleImpl
         /// 应答标志
         /// </summary>
         public readonly byte AckFlag = 1;
+
+        private string path;
+
+        private uint crc32;
+
+        /// <summary>
+        /// One request over the remote link; null when the panel answers with an exception.
+        /// </summary>
+        private static byte[] Request(IConnect conMode, byte code, byte[] payload)
+        {
+            RemoteDownloadClient client = ((RemoteV1Impl)conMode)._downloadClient;
+            HmiLinkMessage request = new HmiLinkMessage { FunctionCode = code };
+            request.Initialize(client.Creatmbap(payload.Length).ToFrame(code, payload));
+            try
+            {
+                return client.DownloadRequest(request).Payload();
+            }
+            catch (SlaveException)
+            {
+                return null;
+            }
+        }
         
         #region 上载文件的处理方式
         /// <summary>
@@ -30,8 +61,7 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool DoHandler(IConnect conMode, object obj, int version = 2)
         {
-            // Always reports success for any object or version.
-            return true;
+            return UploadFile(conMode, (UpDownParameter)obj, version);
         }
         #endregion
 
@@ -39,8 +69,26 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool UploadFile(IConnect conMode, UpDownParameter paramater, int version = 2)
         {
-            // Always true. No upload result reaches the caller.
-            return true;
+            // The upload password first (05), then the file block by block (04); the whole is
+            // checked against the panel's CRC-32 and kept at TargetPath.
+            path = paramater.SourcePath ?? "";
+            if (!SendCmd1_Upload(conMode, paramater))
+            {
+                return false;
+            }
+            MemoryStream file = new MemoryStream();
+            int total;
+            do
+            {
+                byte[] block = Receive2_Upload(conMode, (int)file.Length, BlockSize, out total);
+                if (block == null || (block.Length == 0 && total > file.Length))
+                {
+                    return false;
+                }
+                file.Write(block, 0, block.Length);
+            }
+            while (file.Length < total);
+            return Force.Crc32.Crc32Algorithm.Compute(file.ToArray()) == crc32 && ReceiveFile(file.ToArray(), paramater);
         }
         #endregion
 
@@ -51,8 +99,8 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool SendCmd1_Upload(IConnect conMode, UpDownParameter paramater)
         {
-            // Always true for any parameter.
-            return true;
+            byte[] reply = Request(conMode, DownloadFunctionCodes.UploadPasswdCode, Encoding.ASCII.GetBytes((paramater.PassWord ?? "").ToMd5String()));
+            return reply != null && reply.Length > 0 && reply[0] == 1;
         }
         #endregion
 
@@ -111,10 +159,17 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private byte[] Receive2_Upload(IConnect conMode, int Size, int maxBufferLength, out int receiveFileLength)
         {
-            // The out value must be set before return. It is 0 because no data is produced.
+            // Asks for the block at Size (04: start, most bytes, panel path); the answer holds the
+            // file's size and CRC-32 before the data.
             receiveFileLength = 0;
-            // Callers get null, not an empty array, so they must test for null.
-            return null;
+            byte[] reply = Request(conMode, DownloadFunctionCodes.RequestUploadCode, BitConverter.GetBytes(Size).Concat(BitConverter.GetBytes(maxBufferLength)).Concat(Encoding.UTF8.GetBytes(path)).ToArray());
+            if (reply == null || reply.Length < 8)
+            {
+                return null;
+            }
+            receiveFileLength = BitConverter.ToInt32(reply, 0);
+            crc32 = BitConverter.ToUInt32(reply, 4);
+            return reply.Skip(8).ToArray();
         }
         #endregion
 
@@ -139,7 +194,7 @@ namespace Hmi.Download.Implement.FileHandleImpl
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ReceiveFile(byte[] buffer, UpDownParameter paramater)
         {
-            // Reports success without reading the buffer.
+            File.WriteAllBytes(paramater.TargetPath, buffer);
             return true;
         }
         #endregion

@@ -15,7 +15,7 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
     /// What every way of reaching the panel shares: the settings, the link, and download, upload
     /// and scan through UpDownLoadVersionManage.
     /// </summary>
-    public abstract class BaseUpDownLoad : IUpDownLoader
+    public abstract partial class BaseUpDownLoad : IUpDownLoader
     {
         public event EventHandler<HmiScanMessage> BoardRecEvent;
         public event EventHandler BoardSendEvent;
@@ -43,6 +43,11 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         public int CommonPort { get; set; } = ConstConfig.CommonPort;
 
         public int DownLoadPort { get; set; } = ConstConfig.DownLoadPort;
+
+        /// <summary>
+        /// The port the panels listen on for the scan.
+        /// </summary>
+        public int ScanPort { get; set; } = Hmi.BaseTool.ConstValueBase.UDPServerPort;
 
         /// <summary>
         /// The protocol the requests go by.
@@ -142,22 +147,34 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         }
 
         /// <summary>
-        /// Starts listening for panels and asks them to answer; answers come through
-        /// UdpServiceManager.GetBoardRec.
+        /// Starts listening for panels and asks them to answer; each answer that UdpMsgConvert
+        /// reads goes to ModelCollections and BoardRecEvent.
         /// </summary>
         public void ScanUdpServer()
         {
             ModelCollections.Clear();
-            udpService = udpService ?? new UdpServiceManager(0);
+            udpService = udpService ?? new UdpServiceManager(ScanPort);
+            UdpServiceManager.GetBoardRec -= BoardRec;
+            UdpServiceManager.GetBoardRec += BoardRec;
             udpService.Start();
             SendBroadcastMessage();
         }
 
         public void SendBroadcastMessage()
         {
-            udpService?.SendMessageByBroadcast("Hello, HMI-Tool", 62255);
+            udpService?.SendMessageByBroadcast(Hmi.BaseTool.ConstValueBase.UdpBroadcastMessage);
             BoardSendEvent?.Invoke(this, EventArgs.Empty);
         }
+
+        private void BoardRec(object sender, BoardRecMessage e)
+        {
+            AddBoard(e);
+        }
+
+        /// <summary>
+        /// In BaseUpDownLoad.Scan.cs, built once UdpMsgConvert is.
+        /// </summary>
+        partial void AddBoard(BoardRecMessage e);
 
         public string GetVersionsByCommmand()
         {
