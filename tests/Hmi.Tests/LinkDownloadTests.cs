@@ -108,6 +108,20 @@ namespace Hmi.Tests
             Assert.False(File.Exists(back));
         }
 
+        [Fact(Skip = "UdpMsgConvert is out of the build until 011 has SerialEnum and TSH3ModelEnum")]
+        public void ScanFindsThePanel()
+        {
+            BaseUpDownLoad loader = LanLoader("1234");
+            loader.ScanPort = panel.ScanPort;
+            loader.ScanUdpServer();
+            for (int i = 0; i < 50 && loader.ModelCollections.Count == 0; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            loader.Dispose();
+            Assert.Contains(loader.ModelCollections, m => m.IP == "127.0.0.1" && m.DeviceID == panel.DeviceID);
+        }
+
         [Fact]
         public void RemoteDownloadDeliversTheWholeProjectInPackets()
         {
