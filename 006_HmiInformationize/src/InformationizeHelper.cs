@@ -112,6 +112,91 @@ namespace Hmi.Informationize
             return LanguageHelper.Ins.GetValueFromText(Texts.TryGetValue(key, out string text) ? text : key);
         }
 
+        private readonly Dictionary<string, string> points = new Dictionary<string, string>();
+
+        /// <summary>
+        /// True once the panel's settings were read.
+        /// </summary>
+        public bool IsDevDownloaddone => AllInfo != null;
+
+        public bool IsConnectToDev()
+        {
+            return hmiLink != null && hmiLink.IsConnected;
+        }
+
+        /// <summary>
+        /// A point's value as text, or null when it has none.
+        /// </summary>
+        public string GetPointValue(string name)
+        {
+            lock (points)
+            {
+                return points.TryGetValue(name, out string value) ? value : null;
+            }
+        }
+
+        public void SetPointValue(string name, string value)
+        {
+            lock (points)
+            {
+                points[name] = value;
+            }
+        }
+
+        /// <summary>
+        /// A point's value as a number, or null when it has none or is not a number.
+        /// </summary>
+        public int? GetIntPointValue(string name)
+        {
+            return int.TryParse(GetPointValue(name), out int value) ? value : (int?)null;
+        }
+
+        public void SetIntPointValue(string name, int value)
+        {
+            SetPointValue(name, value.ToString());
+        }
+
+        public T GetEnumPointValue<T>(string name) where T : struct
+        {
+            return (T)Enum.ToObject(typeof(T), GetIntPointValue(name) ?? 0);
+        }
+
+        /// <summary>
+        /// A switch point's state object, given when it is set.
+        /// </summary>
+        public bool GetSwitchPointValue(string name, out object value)
+        {
+            value = GetPointValue(name);
+            return value != null;
+        }
+
+        public NetAccessTypeEnum GetNetAccessType()
+        {
+            return GetEnumPointValue<NetAccessTypeEnum>(Protocol.NetAccessType);
+        }
+
+        /// <summary>
+        /// True when the panel's lower network goes over a serial port (serial or SMS).
+        /// </summary>
+        public bool IsNetUseSerial()
+        {
+            NetAccessTypeEnum type = GetNetAccessType();
+            return type == NetAccessTypeEnum.NetAccess_Serial || type == NetAccessTypeEnum.NetAccess_SMS;
+        }
+
+        public string GetDNSServer()
+        {
+            return GetPointValue("DNSServer");
+        }
+
+        /// <summary>
+        /// The one-based choice of the way to the panel (NetAccessTypeTwoChoose).
+        /// </summary>
+        public int GetNetworkAccessGroupIndex()
+        {
+            return NetConfigLocal.NetAccessTypeTwoChoose.Normal;
+        }
+
         public void ShowMsgBox(string text, string caption = "")
         {
             MessageBox.Show(text, caption);

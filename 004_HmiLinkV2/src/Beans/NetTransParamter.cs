@@ -11,6 +11,14 @@ namespace Hmi.Link.V2.Beans
         public int VpnPort { get; set; }
         public string Vpnpassword { get; set; } = "";
 
+        /// <summary>The VPN's network as the informationize window (006) sets it.</summary>
+        public string Ip { get; set; }
+        public string GateWay { get; set; }
+        public string NetSegment { get; set; }
+        public string IPAddressPoolStart { get; set; }
+        public string IPAddressPoolEnd { get; set; }
+        public string DNSServer { get; set; }
+
         protected override void WriteFields(pb::CodedOutputStream output)
         {
             WriteString(output, 1, VpnAdress);

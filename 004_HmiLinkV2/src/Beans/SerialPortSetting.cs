@@ -39,6 +39,14 @@ namespace Hmi.Link.V2.Beans
         /// <summary>Nonzero while the panel's transfer runs.</summary>
         public int traOn { get; set; }
 
+        /// <summary>The transfer as the informationize window (006) sets it: serial (IsCom) or VPN.</summary>
+        public bool IsCom { get; set; }
+        public NetAccessTypeEnum NetAccessType { get; set; }
+        public Hmi.Informationize.VPNFunction.IClientNetTransParamter ClientParamter { get; set; }
+        public NetTransParamter VPNConfig { get; set; }
+        public bool SetAOrB { get; set; }
+        public string Description { get; set; }
+
         /// <summary>The same as SerialTrans.</summary>
         [Newtonsoft.Json.JsonIgnore]
         public SerialTransParamter SerialTransParamter { get { return SerialTrans; } set { SerialTrans = value; } }

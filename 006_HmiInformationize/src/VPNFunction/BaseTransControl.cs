@@ -34,6 +34,11 @@ namespace Hmi.Informationize.VPNFunction
             InitializeComponent();
         }
 
+        public BaseTransControl(InformationizeHelper informationizeHelper) : this()
+        {
+            infoHelper = informationizeHelper;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

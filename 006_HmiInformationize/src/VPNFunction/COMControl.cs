@@ -80,23 +80,23 @@ namespace Hmi.Informationize.VPNFunction
 
 		private CheckBox chkUseCOM1;
 
-		private ComboBox CboCOM1StopBit;
+		internal ComboBox CboCOM1StopBit;
 
 		private Label label10;
 
-		private ComboBox CboCOM1Parity;
+		internal ComboBox CboCOM1Parity;
 
-		private Label label9;
+		internal Label label9;
 
-		private ComboBox CboCOM1Databit;
+		internal ComboBox CboCOM1Databit;
 
 		private Label label8;
 
-		private ComboBox CboCOM1Baudrate;
+		internal ComboBox CboCOM1Baudrate;
 
 		private Label label5;
 
-		private ComboBox CboCOM1PortName;
+		internal ComboBox CboCOM1PortName;
 
 		private Label label7;
 
@@ -110,7 +110,7 @@ namespace Hmi.Informationize.VPNFunction
 
 		private Label label1;
 
-		private Panel panelCom1;
+		internal Panel panelCom1;
 
 		private Panel panelCom2;
 
@@ -308,11 +308,12 @@ namespace Hmi.Informationize.VPNFunction
 		}
 
 		/// <summary>
-		/// portCOM1Config and traIp are never assigned in this class, so they are passed in their
-		/// current state; the COM2 selection must not be null.
+		/// Forwards COM1's settings to the connected panel; the COM2 selection must not be null.
 		/// </summary>
 		private void OpenPort()
 		{
+			portCOM1Config = GetLocalPortConfig();
+			traIp = infoHelper.Ip;
 			transmissionHelper.StatusTipChange = TransmissionHelper_StatusTipChange;
 			transmissionHelper.StartPortTrans(portCOM1Config, CboCOM2PortName.SelectedItem.ToString().Trim(), traIp, infoHelper.ConnectPortNum, CancellationTokenSource);
 			BtnState = true;
@@ -326,6 +327,33 @@ namespace Hmi.Informationize.VPNFunction
 		public void CloseFunction()
 		{
 			ClosePort();
+		}
+
+		/// <summary>
+		/// Stops the transfer (the page's switch to VPN or a disconnect).
+		/// </summary>
+		public void DisConnect(object sender, EventArgs e)
+		{
+			DisposeTra();
+		}
+
+		/// <summary>
+		/// Shows the button as stopped once the transfer has ended.
+		/// </summary>
+		public void CheckPortIsClose()
+		{
+			if (transmissionHelper == null || !transmissionHelper.Connected)
+			{
+				BtnState = false;
+			}
+		}
+
+		/// <summary>
+		/// True when COM1 has a port, baud rate and stop bits chosen.
+		/// </summary>
+		public bool CheckInput()
+		{
+			return CboCOM1PortName.SelectedItem != null && CboCOM1Baudrate.SelectedItem != null && CboCOM1StopBit.SelectedItem != null;
 		}
 
 		public void DisposeTra()

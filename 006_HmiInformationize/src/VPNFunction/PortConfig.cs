@@ -117,5 +117,19 @@ namespace Hmi.Informationize.VPNFunction
 				use = value;
 			}
 		}
+
+		/// <summary>
+		/// The page's form of the settings (TransmissionPage): frame type, odd parity check,
+		/// frame text, device and baud rate as text.
+		/// </summary>
+		public int FrameType { get; set; }
+
+		public bool IfOddCheck { get; set; }
+
+		public string FrameFormat { get; set; }
+
+		public HmiSerialCommDev CommDev { get; set; }
+
+		public string BaudRateString => BaudRate.ToString();
 	}
 }

@@ -16,7 +16,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ILogger = Hmi.BaseTool.ILogger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -169,6 +168,7 @@ namespace Hmi.Informationize.VPNFunction
                 comControl.LogEvent += VpnControl_LogEvent;
 
                 vpnControl = new VPNControl(infoHelper);
+                vpnControl.layoutTransmission = this;
                 vpnControl.Dock = DockStyle.Fill;
 
                 this.cmbTransmissionType.SelectedIndexChanged += CmbTransmissionType_SelectedIndexChanged;
@@ -316,7 +316,7 @@ namespace Hmi.Informationize.VPNFunction
             // not, and otherwise a message is shown and null returned.
             PortConfig PortConf = new PortConfig();
             // COM检查
-            if (string.IsNullOrEmpty(comControl.cmbPort.Text))
+            if (string.IsNullOrEmpty(comControl.CboCOM1PortName.Text))
             {
                 // 历史通讯恢复COM口
                 JToken jToken = null;
@@ -331,9 +331,8 @@ namespace Hmi.Informationize.VPNFunction
                 if (CurrentLowerNetAccess == NetAccessTypeEnum.NetAccess_Serial &&
                     GetHCommSrv.Instance.OperateVC.FaultHadHandled())
                 {
-                    // Stored values are strings: DataBits and StopBits go through int.Parse and
-                    // throw on non-numeric text, and StopBits "0" casts to StopBits.None. Parity
-                    // is only Odd or Even here, never None.
+                    // The stored data and stop bits are used as they are. Parity is only Odd or
+                    // Even here, never None.
                     PortConfig currentPortConfig = TransCnf.ClientParamter.LocalPortConfig;
                     if (currentPortConfig == null)
                     {
@@ -341,8 +340,8 @@ namespace Hmi.Informationize.VPNFunction
                         return null;
                     }
                     // 修改当前低层网通讯口
-                    PortConf.FrameFormat = GetPageInput.GetFrameFormat(int.Parse(currentPortConfig.DataBits),
-                                                                        (StopBits)int.Parse(currentPortConfig.StopBits),
+                    PortConf.FrameFormat = GetPageInput.GetFrameFormat(currentPortConfig.DataBits,
+                                                                        currentPortConfig.StopBits,
                                                                         currentPortConfig.IfOddCheck ? Parity.Odd : Parity.Even);
                     PortConf.CommDev = new HmiSerialCommDev(currentPortConfig.PortName, (currentPortConfig.BaudRateString));
                     PortConf.FrameType = GetPageInput.GetFrameType(currentPortConfig.FrameType);
@@ -356,8 +355,8 @@ namespace Hmi.Informationize.VPNFunction
                     string[] ss = GetHCommSrv.Instance.GetComPair();
                     // 选择两个端口中的一个
                     PortConfig currentPortConfig = jToken.ToObject<PortConfig>();
-                    PortConf.FrameFormat = GetPageInput.GetFrameFormat(int.Parse(currentPortConfig.DataBits),
-                                                                        (StopBits)int.Parse(currentPortConfig.StopBits),
+                    PortConf.FrameFormat = GetPageInput.GetFrameFormat(currentPortConfig.DataBits,
+                                                                        currentPortConfig.StopBits,
                                                                         currentPortConfig.IfOddCheck ? Parity.Odd : Parity.Even);
                     try
                     {
@@ -389,14 +388,14 @@ namespace Hmi.Informationize.VPNFunction
             else
             {
                 // 正常修改通讯口
-                PortConf.FrameFormat = GetPageInput.GetFrameFormat(int.Parse(comControl.cmbDataBit.Text),
-                                                                    (StopBits)comControl.cmbStopBit.SelectedIndex,
-                                                                    (Parity)comControl.cmbEvenOdd.SelectedIndex);
+                PortConf.FrameFormat = GetPageInput.GetFrameFormat(int.Parse(comControl.CboCOM1Databit.Text),
+                                                                    (StopBits)comControl.CboCOM1StopBit.SelectedIndex,
+                                                                    (Parity)comControl.CboCOM1Parity.SelectedIndex);
                 // The casts above use the combo index directly, so stop-bit items must follow
                 // StopBits order (index 0 is None) and parity items Parity order (0 None, 1 Odd, 2
                 // Even).
-                PortConf.CommDev = new HmiSerialCommDev(comControl.cmbPort.Text, comControl.cmbRate.Text);
-                PortConf.FrameType = GetPageInput.GetFrameType(comControl.cmbFrame.Text);
+                PortConf.CommDev = new HmiSerialCommDev(comControl.CboCOM1PortName.Text, comControl.CboCOM1Baudrate.Text);
+                PortConf.FrameType = GetPageInput.GetFrameType(comControl.CboCOM1Parity.Text);
             }
             return PortConf;
         }
@@ -464,13 +463,13 @@ namespace Hmi.Informationize.VPNFunction
                             || (infoHelper.GetIntPointValue(Protocol.MdtHostType).Value == (ushort)EMdtHostType.AndCfg)
                             )
                         {
-                            comControl.pnlParitySet.Visible = false;
-                            comControl.label5.Visible = false;
+                            comControl.CboCOM1Parity.Visible = false;
+                            comControl.label9.Visible = false;
                         }
                         else
                         {
-                            comControl.pnlParitySet.Visible = true;
-                            comControl.label5.Visible = true;
+                            comControl.CboCOM1Parity.Visible = true;
+                            comControl.label9.Visible = true;
                         }
                     }
 
@@ -494,13 +493,13 @@ namespace Hmi.Informationize.VPNFunction
                         || (infoHelper.GetIntPointValue(Protocol.MdtHostType).Value == (ushort)EMdtHostType.AndCfg)
                         )
                     {
-                        comControl.pnlParitySet.Visible = false;
-                        comControl.label5.Visible = false;
+                        comControl.CboCOM1Parity.Visible = false;
+                        comControl.label9.Visible = false;
                     }
                     else
                     {
-                        comControl.pnlParitySet.Visible = true;
-                        comControl.label5.Visible = true;
+                        comControl.CboCOM1Parity.Visible = true;
+                        comControl.label9.Visible = true;
                     }
                 }
                 comControl.Show();
@@ -638,9 +637,9 @@ namespace Hmi.Informationize.VPNFunction
                 LocalPortConfig = new PortConfig()
                 {
                     PortName = comPortStr,
-                    BaudRate = baudRate.ToString(),
-                    DataBits = dataBit.ToString(),
-                    StopBits = stopBit.ToString(),
+                    BaudRate = baudRate,
+                    DataBits = dataBit,
+                    StopBits = (StopBits)stopBit,
                     IfOddCheck = Verify == 1,
                     FrameType = frameType,
                 },
@@ -654,7 +653,7 @@ namespace Hmi.Informationize.VPNFunction
             this.DisPlayView(tsCnf);
         }
 
-        public bool OnDownloadAllClick(IMessage message)
+        public bool OnDownloadAllClick(IMessage message = null)
         {
             // Always reports success; this page sends nothing here.
             return true;
@@ -712,12 +711,11 @@ namespace Hmi.Informationize.VPNFunction
 
             // 往通讯设置中写入解析
             var frameType = TransCnf.ClientParamter.LocalPortConfig.FrameType;
-            // Empty stored values fall back to 19200 baud, COM2, 8 data bits and stop bits 0.
-            // Non-empty values go through int.Parse and throw on non-numeric text.
-            var bandrate = string.IsNullOrEmpty(TransCnf.ClientParamter.LocalPortConfig.BaudRate) ? 19200 : int.Parse(TransCnf.ClientParamter.LocalPortConfig.BaudRate);
+            // Unset stored values fall back to 19200 baud, COM2 and 8 data bits.
+            var bandrate = TransCnf.ClientParamter.LocalPortConfig.BaudRate == 0 ? 19200 : TransCnf.ClientParamter.LocalPortConfig.BaudRate;
             var comPort = string.IsNullOrEmpty(TransCnf.ClientParamter.LocalPortConfig.PortName) ? "COM2" : TransCnf.ClientParamter.LocalPortConfig.PortName;
-            var dataBit = string.IsNullOrEmpty(TransCnf.ClientParamter.LocalPortConfig.DataBits) ? 8 : int.Parse(TransCnf.ClientParamter.LocalPortConfig.DataBits);
-            var stopBit = string.IsNullOrEmpty(TransCnf.ClientParamter.LocalPortConfig.StopBits) ? 0 : int.Parse(TransCnf.ClientParamter.LocalPortConfig.StopBits);
+            var dataBit = TransCnf.ClientParamter.LocalPortConfig.DataBits == 0 ? 8 : TransCnf.ClientParamter.LocalPortConfig.DataBits;
+            var stopBit = (int)TransCnf.ClientParamter.LocalPortConfig.StopBits;
             // bool.ToString() is never empty, so verify is 1 when IfOddCheck is true and 0
             // otherwise.
             var verify = string.IsNullOrEmpty(TransCnf.ClientParamter.LocalPortConfig.IfOddCheck.ToString()) ? 0 : TransCnf.ClientParamter.LocalPortConfig.IfOddCheck ? 1 : 0;
@@ -750,6 +748,13 @@ namespace Hmi.Informationize.VPNFunction
         /// </summary>
         /// <param name="pageName">标识</param>
         /// <param name="data">数据</param>
+        // The informationize window's calls (IFunctionPage): set up, tab shown, tab left.
+        public void TableHistory_Init() => RefreshView();
+
+        public void TableHistory_Shown() => OnShown();
+
+        public void TableHistory_Hide() => OnClose();
+
         public void Recive(string pageName, object data)
         {
             //参数非法

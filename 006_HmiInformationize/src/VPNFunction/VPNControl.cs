@@ -20,6 +20,12 @@ namespace Hmi.Informationize.VPNFunction
     /// </summary>
     public class VPNControl : BaseTransControl
     {
+        // The INI section of the VPN network's values
+        private const string infName = "VPN";
+
+        // The page that holds this control, set by it
+        internal TransmissionPage layoutTransmission;
+
         // openvpn 使用的助手类
         OpenVPN openVPNHelper = new OpenVPN();
 

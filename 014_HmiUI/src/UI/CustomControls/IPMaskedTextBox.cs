@@ -15,6 +15,26 @@ namespace Hmi.UI.UI.CustomControls
         {
         }
 
+        /// <summary>The address the box was set up with (006's VPN settings compare against it).</summary>
+        public string InitIp { get; private set; } = "";
+
+        public void InitIpString(string ip)
+        {
+            InitIp = ip;
+            Text = ip;
+        }
+
+        public string GetIpString()
+        {
+            return Text.Trim();
+        }
+
+        /// <summary>Shows the address; the network it belongs to is not shown.</summary>
+        public void SetIpString(string ip, string netSegment = null)
+        {
+            Text = ip;
+        }
+
         #region "Text Property"
         
         public override String Text
