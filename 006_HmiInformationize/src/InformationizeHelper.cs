@@ -112,7 +112,7 @@ namespace Hmi.Informationize
             return LanguageHelper.Ins.GetValueFromText(Texts.TryGetValue(key, out string text) ? text : key);
         }
 
-        private readonly Dictionary<string, string> points = new Dictionary<string, string>();
+        private readonly Dictionary<string, object> points = new Dictionary<string, object>();
 
         /// <summary>
         /// True once the panel's settings were read.
@@ -131,7 +131,7 @@ namespace Hmi.Informationize
         {
             lock (points)
             {
-                return points.TryGetValue(name, out string value) ? value : null;
+                return points.TryGetValue(name, out object value) ? value?.ToString() : null;
             }
         }
 
@@ -162,12 +162,14 @@ namespace Hmi.Informationize
         }
 
         /// <summary>
-        /// A switch point's state object, given when it is set.
+        /// A switch point's state object (such as a VirUseCount), given when it is set.
         /// </summary>
         public bool GetSwitchPointValue(string name, out object value)
         {
-            value = GetPointValue(name);
-            return value != null;
+            lock (points)
+            {
+                return points.TryGetValue(name, out value) && value != null;
+            }
         }
 
         public NetAccessTypeEnum GetNetAccessType()
