@@ -6,6 +6,7 @@ using Hmi.BaseTool.Extend;
 using Hmi.Download.Implement.FileHandleImpl;
 using Hmi.Download.Implement.UpDownLoaderImpl;
 using Hmi.Download.Manage;
+using Hmi.Download.Unit;
 using Hmi.Link.Interface;
 using Hmi.Link.ProtoBufUnits;
 using Hmi.Link.Units;
@@ -181,6 +182,45 @@ namespace Hmi.Tests
             Assert.True(exception.IsExpection);
             Assert.Throws<SlaveException>(() => exception.GetResult<SystemInfoMessage>());
             Assert.False(factory.DeserializeResponseMessage(new byte[] { 1, 0, 1, 2, 1, 0, 0x80, 3 }).IsExpection);
+        }
+
+        private class LanFrames : TransPortBaseHandle
+        {
+            public byte[] Frame(TransCommand cmd, byte[] content, uint index, uint total)
+            {
+                CommonProUnit unit = NewUnit(cmd, "pw", content, index, total);
+                SetLenAndCRC(ref unit);
+                return new[] { unit.Start, unit.Protocol, unit.Cmd }.Concat(unit.Length).Concat(unit.TLV).Concat(unit.Content).Concat(unit.CRC).ToArray();
+            }
+
+            public int Check(byte[] frame, TransCommand sent)
+            {
+                CommonProUnit received = new CommonProUnit();
+                return Receive_Cmd(null, new CommonProUnit { Cmd = (byte)sent }, frame, ref received);
+            }
+        }
+
+        [Fact]
+        public void LanFramesCarryLengthTlvAndCrcAndDamageIsRefused()
+        {
+            LanFrames frames = new LanFrames();
+            byte[] frame = frames.Frame(TransCommand.DownLoad, new byte[] { 9, 8, 7 }, 2, 3);
+            Assert.Equal(new byte[] { 0xA5, 1, (byte)TransCommand.DownLoad }, frame.Take(3));
+            Assert.Equal(frame.Length - 11, BitConverter.ToInt32(frame, 3));
+            Assert.Equal(Force.Crc32.Crc32Algorithm.Compute(frame, 0, frame.Length - 4), BitConverter.ToUInt32(frame, frame.Length - 4));
+            var tags = new System.Collections.Generic.Dictionary<byte, byte[]>();
+            for (int i = 8; i < 8 + frame[7]; i += 2 + frame[i + 1])
+            {
+                tags[frame[i]] = frame.Skip(i + 2).Take(frame[i + 1]).ToArray();
+            }
+            Assert.Equal("pw", System.Text.Encoding.UTF8.GetString(tags[0x41]));
+            Assert.Equal(2u, BitConverter.ToUInt32(tags[0x50], 0));
+            Assert.Equal(3u, BitConverter.ToUInt32(tags[0x51], 0));
+            Assert.Equal(new byte[] { 9, 8, 7 }, frame.Skip(8 + frame[7]).Take(3));
+            Assert.Equal((int)LocalV1Unit.Error.OK, frames.Check(frame, TransCommand.DownLoad));
+            Assert.Equal((int)LocalV1Unit.Error.DS_UnKnown, frames.Check(frame, TransCommand.UpLoad));
+            frame[frame.Length - 6] ^= 1;
+            Assert.Equal((int)LocalV1Unit.Error.DS_SignError, frames.Check(frame, TransCommand.DownLoad));
         }
 
         [Fact]
