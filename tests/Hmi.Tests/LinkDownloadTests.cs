@@ -146,8 +146,21 @@ namespace Hmi.Tests
         public void PanelCommandsReachThePanel()
         {
             BaseUpDownLoad loader = RemoteLoader("1234");
-            Assert.True(loader.SendCommand(CmdEnum.DiagnoseMode).evReault);
+            Assert.True(loader.SendCommand(CmdEnum.Reboot).evReault);
             Assert.Equal("1.0.0", loader.GetVersionsByCommmand());
+            Assert.Equal(new byte[] { DownloadFunctionCodes.RebootCode }, panel.Commands);
+        }
+
+        [Fact]
+        public void DiagnoseMenuEntryPutsThePanelInDiagnoseMode()
+        {
+            RemoteLoader("1234");
+            System.Xml.XmlDocument units = new System.Xml.XmlDocument();
+            units.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UnitsConvert.xml"));
+            System.Xml.XmlElement unit = (System.Xml.XmlElement)units.SelectSingleNode("//Menus//Unit[@name='Diagnose']");
+            Assert.NotNull(units.SelectSingleNode("//NavGroup/Group/Unit[@id='#Diagnose']"));
+            Type command = Type.GetType(unit.GetAttribute("cmd") + ", " + unit.GetAttribute("namespace"), true);
+            ((Hmi.Frame.Comm.IMenuCommand)Activator.CreateInstance(command)).MenuClick(null, EventArgs.Empty);
             Assert.Equal(new byte[] { CmdDefine.WD_DIAGNOSE_HMI }, panel.Commands);
         }
 
