@@ -45,9 +45,11 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         public int DownLoadPort { get; set; } = ConstConfig.DownLoadPort;
 
         /// <summary>
-        /// The port the panels listen on for the scan.
+        /// The ports the panels listen on for the scan, and the old panels.
         /// </summary>
         public int ScanPort { get; set; } = Hmi.BaseTool.ConstValueBase.UDPServerPort;
+
+        public int ScanPortOld { get; set; } = Hmi.BaseTool.ConstValueBase.UDPServerPortOld;
 
         /// <summary>
         /// The protocol the requests go by.
@@ -59,7 +61,7 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         /// </summary>
         public RecUpDownLoad LastResult { get; private set; }
 
-        private UdpServiceManager udpService;
+        private UdpServiceManager udpService, udpServiceOld;
 
         public virtual void Init()
         {
@@ -71,6 +73,7 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         public virtual void Dispose()
         {
             udpService?.CloseUdpCliend();
+            udpServiceOld?.CloseUdpCliend();
         }
 
         /// <summary>
@@ -154,15 +157,18 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
         {
             ModelCollections.Clear();
             udpService = udpService ?? new UdpServiceManager(ScanPort);
+            udpServiceOld = udpServiceOld ?? new UdpServiceManager(ScanPortOld);
             UdpServiceManager.GetBoardRec -= BoardRec;
             UdpServiceManager.GetBoardRec += BoardRec;
             udpService.Start();
+            udpServiceOld.Start();
             SendBroadcastMessage();
         }
 
         public void SendBroadcastMessage()
         {
             udpService?.SendMessageByBroadcast(Hmi.BaseTool.ConstValueBase.UdpBroadcastMessage);
+            udpServiceOld?.SendMessageByBroadcast(Hmi.BaseTool.ConstValueBase.UdpBroadcastMessageOld);
             BoardSendEvent?.Invoke(this, EventArgs.Empty);
         }
 
