@@ -32,7 +32,7 @@ namespace Hmi.OBVITEC.Core.Comm
         /// </summary>
         public float RotateAngle;
 
-        public SPoint RotateCenter;
+        public SPoint RotateCenter = new SPoint();
 
         /// <summary>
         /// 镜像状态，取值见MirrorStateEM
@@ -40,6 +40,11 @@ namespace Hmi.OBVITEC.Core.Comm
         public int MirrorState;
 
         public int IsOnlySquare;
+
+        /// <summary>
+        /// 记录标志，属性更新、复制后清除
+        /// </summary>
+        public bool IsRecord;
 
         public OPMethodEM SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
 

@@ -16,7 +16,7 @@ namespace Hmi.OBVITEC.Core.Comm
         /// <summary>
         /// 画面四周留出的空白
         /// </summary>
-        public const int Margin = 40;
+        public const int Margin = 150;
 
         public int Width { get; set; }
 
@@ -70,6 +70,14 @@ namespace Hmi.OBVITEC.Core.Comm
         public Rectangle Rect
         {
             get { return new Rectangle(0, 0, Width, Height); }
+        }
+
+        /// <summary>
+        /// 给定屏幕尺寸的画面在画布中的位置：四周留出Margin
+        /// </summary>
+        public static Point CaculateCtxLocation(int height, int width)
+        {
+            return new Point(Margin, Margin);
         }
     }
 }
