@@ -321,6 +321,17 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void GridToggleReachesTheConfigOfTheLoadedPage()
+        {
+            var page = new CanvasConfig { CtxWidth = 1024, CtxHeight = 768, HasGrid = true };
+            kernel.SetConfig(page);
+
+            kernel.CanvasConfig.HasGrid = !kernel.CanvasConfig.HasGrid;
+            Assert.False(kernel.GetSelection().Layer.Cnf.HasGrid);
+            Assert.Equal(page.Width, canvas.Width);
+        }
+
+        [Fact]
         public void ZoomStepsStopAtTheLimits()
         {
             int steps = 0;

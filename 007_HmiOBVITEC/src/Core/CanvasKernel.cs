@@ -75,6 +75,7 @@ namespace Hmi.OBVITEC.Core
         {
             // The layer, canvas size and canvas configuration are set before the scroll helper
             // refreshes, because the refresh reads the canvas.
+            this.CanvasConfig = cfg;
             this.layer.Cnf = cfg;
             this.ViewContainer.Size = new Size(cfg.Width, cfg.Height);
             this.ViewContainer.Config = cfg;

@@ -427,6 +427,13 @@ namespace Hmi.OBVITEC.View
             canvasKernel.Init(canvas1);
             // 注册mouse事件
             RegisterMouseEvent();
+            // 原始大小：缩放回到1
+            canvasKernel.ObvitecEvent.OriginSizeEvent = () =>
+            {
+                canvasKernel.ScrlHlp.Zoom = 1f;
+                canvasKernel.ScrlHlp.RefreshViewRect(canvasKernel.ScrlHlp.Zoom);
+                AsixInvalidate();
+            };
 
             canvasKernel.ScrlHlp.SetVHScroll(this.vScrollBar1, this.hScrollBar1);
         }
