@@ -121,6 +121,47 @@ namespace Hmi.OBVITEC.Core.Shape
             }
         }
 
+        #region 加入、删除、复制时通知每个子图元
+        public override void OnAdd()
+        {
+            shapes.ForEach(t => t.OnAdd());
+        }
+
+        public override void OnCheck(bool isCrossProcess = false)
+        {
+            shapes.ForEach(t => t.OnCheck(isCrossProcess));
+        }
+
+        public override void OnDeleted(bool isRelease = false)
+        {
+            shapes.ForEach(t => t.OnDeleted(isRelease));
+        }
+
+        public override void OnCopyed(BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
+        {
+            var union = (UnionShape)newshape;
+            for (int i = 0; i < shapes.Count; i++)
+            {
+                shapes[i].OnCopyed(union.shapes[i], offsetNumber, segmentNumber, winno, blockRename);
+            }
+        }
+
+        public override void AfterCopyed()
+        {
+            shapes.ForEach(t => t.AfterCopyed());
+        }
+
+        public override void OnCrossProcessCopyed(ShapeCopyClass shapeCopyClass, int flag = 0)
+        {
+            shapes.ForEach(t => t.OnCrossProcessCopyed(shapeCopyClass, flag));
+        }
+
+        public override void OnPasteFromCut(ShapeCopyClass shapeCopyClass)
+        {
+            shapes.ForEach(t => t.OnPasteFromCut(shapeCopyClass));
+        }
+        #endregion
+
         /// <summary>
         /// 子图元属性修改引起尺寸变化之前
         /// </summary>
