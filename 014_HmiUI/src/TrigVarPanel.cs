@@ -142,13 +142,13 @@ namespace Hmi.UI
                 // Decimal places apply only to float formats. Maximum is set from the DWord or
                 // DDWord width before Value is assigned. DecimalNum is clamped into
                 // Minimum..Maximum because NumericUpDown.Value throws outside that range.
-                if (!triggerRegVar.VarIdRef.IsEmpty && triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float)
+                if (!triggerRegVar.VarIdRef.IsEmpty && triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float)
                 {
-                    if (triggerRegVar.VarIdRef.VarInfo.DataType == DigitalType.DWord)
+                    if (triggerRegVar.VarIdRef.VarInfo.DataType == (short)VarDataTypes.DWord)
                     {
                         this.nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DWord");
                     }
-                    else if (triggerRegVar.VarIdRef.VarInfo.DataType == DigitalType.DDWord)
+                    else if (triggerRegVar.VarIdRef.VarInfo.DataType == (short)VarDataTypes.DDWord)
                     {
                         this.nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DDWord");
                     }
@@ -189,7 +189,7 @@ namespace Hmi.UI
                 {
                     ((TrigRegVar)trigVar).relation2Value = (Conditions)this.cmbOpt.SelectedIndex;
                     ((TrigRegVar)trigVar).value = this.numWord.Number;
-                    if (this.numWord.SupportType == DigitalTypes.FloatType || this.numWord.SupportType == DigitalTypes.DoubleType)
+                    if (this.numWord.SupportType == DigitalTypes.Float_32Bit || this.numWord.SupportType == DigitalTypes.Float_64Bit)
                     {
                         (trigVar as TrigRegVar).DecimalNum = (int)nudDecimal.Value;
                     }
@@ -267,8 +267,8 @@ namespace Hmi.UI
                         this.numWord.Text = triggerRegVar.value.ToString();
                         this.numWord.Visible = true;
                         this.numWord.Number = triggerRegVar.value;
-                        this.lblDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float);
-                        this.nudDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == DigitalFormat.Float);
+                        this.lblDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float);
+                        this.nudDecimal.Visible = (this.triggerRegVar.VarIdRef.VarInfo.DataFmt == (short)DigitalFmts.Float);
                     }
                     break;
                 case "rdoBit":
@@ -423,7 +423,7 @@ namespace Hmi.UI
             this.addrPanel.FormatEnabled = true;
             this.addrPanel.IsAllowIndirect = true;
             this.addrPanel.IsAllowUseLabel = true;
-            this.addrPanel.LabelUsed = LabelUsedType.NULL;
+            this.addrPanel.LabelUsed = LabelUsedType.None;
             this.addrPanel.Location = new System.Drawing.Point(10, 17);
             this.addrPanel.Name = "addrPanel";
             this.addrPanel.OffsetVarInfo = null;
@@ -487,7 +487,7 @@ namespace Hmi.UI
             this.numWord.Name = "numWord";
             this.numWord.Number = 0D;
             this.numWord.Size = new System.Drawing.Size(66, 23);
-            this.numWord.SupportType = DigitalTypes.WordType;
+            this.numWord.SupportType = DigitalTypes.Unsigned_16Bit;
             this.numWord.TabIndex = 1;
             this.numWord.Text = "0";
             this.numWord.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;

@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Hmi.Informationize;
+using Hmi.Informationize.Connection;
+using Hmi.Informationize.MQTT;
+using Hmi.Informationize.VPNFunction;
+using Hmi.Stubs.Panel;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// The jobs of 006: the informationize window for a connected panel (the stand-in panel of 004)
+    /// and the import of a thing-model JSON.
+    /// </summary>
+    public class InformationizeTests : IDisposable
+    {
+        private readonly LinkV2PanelStandIn panel = new LinkV2PanelStandIn("1234");
+
+        public InformationizeTests()
+        {
+            panel.StartTcp(0);
+        }
+
+        public void Dispose()
+        {
+            panel.Dispose();
+        }
+
+        private ConnectionForm ConnectionFormFor(string password)
+        {
+            ConnectionForm form = ConnectionForm.ConnectionFormInstance(null, null);
+            form.IsFromDisconnected = false;
+            form.Controls["txtIp"].Text = "127.0.0.1";
+            form.Controls["txtPort"].Text = panel.TcpPort.ToString();
+            form.Controls["txtPassword"].Text = password;
+            return form;
+        }
+
+        [Fact]
+        public void WindowOpensForAConnectedPanelAndPublishesTheProject()
+        {
+            ConnectionForm connect = ConnectionFormFor("1234");
+            connect.Show();
+            InformationizeMainForm main = connect.ConnectAndOpen();
+            Assert.NotNull(main);
+            Assert.True(InformationizeMainForm.IsInformationizeMainFormExist());
+            TabControl tabs = (TabControl)main.Controls.Find("tabControl1", true).Single();
+            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+
+            main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
+            ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
+            Assert.Equal(5911, panel.Vnc.ListenPort);
+            main.Hide();
+        }
+
+        [Fact]
+        public void AWrongPasswordKeepsTheConnectionFormOpen()
+        {
+            ConnectionForm connect = ConnectionFormFor("0000");
+            Assert.Null(connect.ConnectAndOpen());
+            Assert.Contains("refused", connect.Controls["lblStatus"].Text);
+            connect.Dispose();
+        }
+
+        [Fact]
+        public void ThingModelJsonIsImportedWithStructMembers()
+        {
+            const string json = "{\"ProfileItems\":[{\"Identifier\":\"temp\",\"Name\":\"Temperature\",\"DataType\":{\"Type\":\"float\"}}," +
+                "{\"Identifier\":\"pos\",\"Name\":\"Position\",\"DataType\":{\"Type\":\"struct\",\"ArrayElement\":[{\"Name\":\"x\",\"DataType\":\"int\"},{\"Name\":\"y\",\"DataType\":\"int\"}]}}]}";
+            using (AliModelInput dialog = new AliModelInput())
+            {
+                dialog.Show();
+                dialog.Controls.Find("textJson", true).Single().Text = json;
+                ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(new[] { "temp", "pos", "pos.x", "pos.y" }, dialog.ModelInfos.Select(m => m.Identifier));
+                Assert.Equal("int", dialog.ModelInfos[3].DataType);
+                Assert.Equal(json, dialog.JsonText);
+            }
+        }
+
+        [Fact]
+        public void AModelWithoutItemsLeavesTheImportOpen()
+        {
+            using (AliModelInput dialog = new AliModelInput())
+            {
+                dialog.Show();
+                dialog.Controls.Find("textJson", true).Single().Text = "{\"ProfileItems\":[]}";
+                ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.Throws<Newtonsoft.Json.JsonReaderException>(() => dialog.ParseFromString("not json"));
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        private static string ReadText(TcpClient client, int count)
+        {
+            byte[] buffer = new byte[count];
+            client.ReceiveTimeout = 5000;
+            int n = 0;
+            while (n < count)
+            {
+                n += client.GetStream().Read(buffer, n, count - n);
+            }
+            return Encoding.ASCII.GetString(buffer);
+        }
+
+        [Fact]
+        public void SerialPortIsForwardedOverTcpBothWays()
+        {
+            // The panel's forwarded serial port listens on 127.0.0.1; this computer's channel end on 127.0.0.2.
+            DefObj.Ip = "127.0.0.2";
+            DefObj.PortForIEDataTransfers = FreePort();
+            TcpListener panelSerial = new TcpListener(IPAddress.Loopback, DefObj.PortForIEDataTransfers);
+            panelSerial.Start();
+            PortTransmissionHelper transmission = new PortTransmissionHelper(null);
+            try
+            {
+                Assert.True(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 0, new CancellationTokenSource()));
+                TcpClient panelSide = panelSerial.AcceptTcpClient();
+                TcpClient localSide = new TcpClient();
+                localSide.Connect(DefObj.Ip, DefObj.PortForIEDataTransfers);
+
+                localSide.GetStream().Write(Encoding.ASCII.GetBytes("ping"), 0, 4);
+                Assert.Equal("ping", ReadText(panelSide, 4));
+                panelSide.GetStream().Write(Encoding.ASCII.GetBytes("pong!"), 0, 5);
+                Assert.Equal("pong!", ReadText(localSide, 5));
+            }
+            finally
+            {
+                transmission.CloseTransmission();
+                panelSerial.Stop();
+            }
+        }
+
+        [Fact]
+        public void AForwardToAnAbsentPanelFailsAndIsReported()
+        {
+            DefObj.Ip = "127.0.0.2";
+            DefObj.PortForIEDataTransfers = FreePort();
+            PortTransmissionHelper transmission = new PortTransmissionHelper(null);
+            Exception reported = null;
+            transmission.TransmissionHasExceptionEvent += (s, e) => reported = e.exception;
+            Assert.False(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 1, new CancellationTokenSource()));
+            Assert.IsType<SocketException>(reported);
+            Assert.False(transmission.Connected);
+            transmission.CloseTransmission();
+        }
+    }
+}
