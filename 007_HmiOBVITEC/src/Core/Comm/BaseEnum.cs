@@ -165,7 +165,18 @@ namespace Hmi.OBVITEC.Core.Comm
         /// </summary>
         None = 0x0,
         Font = 0x1,
-        Image = 0x2
+        Image = 0x2,
+
+        // 控件代码中使用的名称
+        NONE = None,
+        NULL = None,
+        NONERES = None,
+        FONT = Font,
+        /// <summary>文字样式(字体)</summary>
+        StrStyle = Font,
+        String = Font,
+        ImageRes = Image,
+        All = Font | Image
     }
     #endregion 支持的资源类型
 }
