@@ -109,7 +109,7 @@ namespace Hmi.Tests
             Assert.False(File.Exists(back));
         }
 
-        [Fact(Skip = "UdpMsgConvert is out of the build until 011 has SerialEnum and TSH3ModelEnum")]
+        [Fact]
         public void ScanFindsThePanel()
         {
             BaseUpDownLoad loader = LanLoader("1234");
