@@ -139,6 +139,11 @@ namespace Hmi.Tests
                 Assert.Equal("ping", ReadText(panelSide, 4));
                 panelSide.GetStream().Write(Encoding.ASCII.GetBytes("pong!"), 0, 5);
                 Assert.Equal("pong!", ReadText(localSide, 5));
+
+                // Closing the transmission ends the forward: the panel sees its connection closed.
+                transmission.CloseTransmission();
+                panelSide.ReceiveTimeout = 5000;
+                Assert.Equal(0, panelSide.GetStream().Read(new byte[1], 0, 1));
             }
             finally
             {
