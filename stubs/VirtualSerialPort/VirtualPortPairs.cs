@@ -1,6 +1,6 @@
 // Stand-in for the virtual serial port driver (VSPD, CreateVirtualCom.exe), which can't be had
-// here: it keeps the pairs of port names made in this process. No port device is made, so a
-// SerialPort can't open these names.
+// here: it lists and deletes the driver's pairs of port names. Nothing in this program makes a
+// pair (CreateVirtualCom.exe is not run), so the list stays empty and no port device exists.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -9,14 +9,6 @@ namespace Hmi.Stubs.VirtualSerialPort
     public static class VirtualPortPairs
     {
         private static readonly List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
-
-        public static void Create(string portA, string portB)
-        {
-            lock (pairs)
-            {
-                pairs.Add(new KeyValuePair<string, string>(portA, portB));
-            }
-        }
 
         public static List<KeyValuePair<string, string>> List()
         {
