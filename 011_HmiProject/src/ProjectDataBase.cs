@@ -14,7 +14,6 @@ using Hmi.Project.Modules;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules.Enums;
 using Hmi.Project.Var;
-using Hmi.UI.Forms.General.NewProject.Prj;
 using Hmi.Project.Modules.Units.NewPrjModel;
 
 namespace Hmi.Project

@@ -2,10 +2,7 @@ using FileModule;
 using GalaSoft.MvvmLight.Messaging;
 using Hmi.BaseTool;
 using Hmi.BaseTool.EventArg;
-using Hmi.Project.Classes;
 using Hmi.Project.Modules;
-using Hmi.Project.MyException;
-using Hmi.Project.Properties;
 using Hmi.Project.VerConvert.ProjectLoader;
 using Hmi.Tool.Tool.Messenger;
 using System;
@@ -128,6 +125,7 @@ namespace Hmi.Project
                 }
                 catch (SaveFileException ex)
                 {
+                    lastException = ex.ToString();
                     LoggingService.Error("保存文件出错", ex);
                     return false;
                 }
@@ -149,6 +147,34 @@ namespace Hmi.Project
 
         public void SetTempPath(string path)
         {
+        }
+
+        private string lastException = string.Empty;
+
+        public string GetLastExceptions()
+        {
+            return lastException;
+        }
+
+        /// <summary>
+        /// 从工作目录重新读入一个画面（PageScreens\画面号），替换工程中的同号画面
+        /// </summary>
+        public void LoadSinglePage(HMIProject project, int pageID)
+        {
+            string file = System.IO.Path.Combine(HMIBaseTool.Ins.Env.TemporaryPrjPath, "PageScreens", pageID.ToString());
+            if (project == null || !System.IO.File.Exists(file)) return;
+            try
+            {
+                Units.HMIWindow win = null;
+                Project_Loader_V3.LoadByJson(ref win, file);
+                if (win == null) return;
+                project.Pages.Screens[(int)win.WinType][win.WinId] = win;
+            }
+            catch (Exception ex)
+            {
+                lastException = ex.ToString();
+                LoggingService.Error("读取页面出错", ex);
+            }
         }
 
 

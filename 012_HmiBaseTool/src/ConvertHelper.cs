@@ -36,9 +36,48 @@ namespace Hmi.BaseTool
             return color.ToArgb();
         }
 
-        public static Color IntToColor(int color)
+        public static Color IntToColor(this int color)
         {
             return Color.FromArgb(color);
+        }
+
+        /// <summary>
+        /// Seconds since 1970-01-01 of a local time.
+        /// </summary>
+        public static long GetTimeStamp(DateTime time)
+        {
+            return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+        }
+
+        /// <summary>
+        /// Number of characters that the largest value of a data type (VarDataTypes name: Bit,
+        /// Byte, Word, DWord, DDWord) takes in a format (DigitalFmts name: BCD, Hex, Signed,
+        /// Unsigned, Float; anything else counts one character per byte).
+        /// </summary>
+        public static int NumericLen(string dataFmt, string dataType)
+        {
+            int bytes;
+            switch (dataType)
+            {
+                case "Bit": case "Byte": bytes = 1; break;
+                case "Word": bytes = 2; break;
+                case "DWord": bytes = 4; break;
+                case "DDWord": bytes = 8; break;
+                default: bytes = 2; break;
+            }
+            switch (dataFmt)
+            {
+                case "BCD":
+                case "Hex":
+                    return bytes * 2;
+                case "Signed":
+                    return ((decimal)Math.Pow(2, 8 * bytes - 1)).ToString(CultureInfo.InvariantCulture).Length + 1;
+                case "Unsigned":
+                case "Float":
+                    return ((decimal)Math.Pow(2, 8 * bytes) - 1).ToString(CultureInfo.InvariantCulture).Length;
+                default:
+                    return bytes;
+            }
         }
 
         /// <summary>

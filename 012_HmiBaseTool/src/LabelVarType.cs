@@ -12,6 +12,13 @@ namespace Hmi.BaseTool
         Byte = 2,
         String = 4,
         Array = 8,
-        WString = 16
+        WString = 16,
+        BitType = Bit,
+        ByteType = Byte,
+        Arr = Array,
+        DWordFloat = 32,
+        TypeOrder = 64,
+        LWordString = 128,
+        Unknow = 256
     }
 }

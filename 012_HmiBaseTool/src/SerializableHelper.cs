@@ -35,15 +35,27 @@ namespace Hmi.BaseTool
             }
         }
 
-        public static object DeepCopyByBinary(object obj)
+        public static T DeepCopyByBinary<T>(this T obj)
         {
-            if (obj == null) return null;
+            if (obj == null) return default(T);
             using (var ms = new MemoryStream())
             {
                 var formatter = new BinaryFormatter();
                 formatter.Serialize(ms, obj);
                 ms.Position = 0;
-                return formatter.Deserialize(ms);
+                return (T)formatter.Deserialize(ms);
+            }
+        }
+
+        /// <summary>
+        /// Reads an object written with BinaryFormatter; t is unchanged when the file is missing.
+        /// </summary>
+        public static void DeserializeFromFile<T>(ref T t, string path)
+        {
+            if (!File.Exists(path)) return;
+            using (var fs = File.OpenRead(path))
+            {
+                t = (T)new BinaryFormatter().Deserialize(fs);
             }
         }
     }

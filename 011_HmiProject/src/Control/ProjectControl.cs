@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.Project.Annotations;
 using Hmi.Project.Control.DataTableControl;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.Units;

@@ -5,11 +5,9 @@ using System.Linq;
 using Hmi.Project.Var;
 using Hmi.Project.DAO;
 using Hmi.Project.Modules.FormDisplayUnit;
-using Hmi.Project.VarExchange;
 using Hmi.BaseTool;
 using Hmi.Project.Modules;
 using Hmi.Project.Enums;
-using Hmi.Project.StdType;
 using Hmi.Project.ControlInterface;
 using Hmi.OBVITEC.Core.Tool;
 

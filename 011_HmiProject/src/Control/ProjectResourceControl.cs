@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.BaseTool.HMIErrorUtil;
 using Hmi.Project.DAO;
 using Hmi.Project.Units.Resource;
 using System;

@@ -1,4 +1,3 @@
-using Hmi.Project.Modules.DataTable;
 using System;
 
 namespace Hmi.Project.DataTables

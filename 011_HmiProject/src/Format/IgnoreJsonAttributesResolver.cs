@@ -1,6 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.Project.Modules;
-using Hmi.Project.PrjTree;
 using Hmi.Project.Units;
 using Hmi.Project.Var;
 using Newtonsoft.Json.Serialization;

@@ -1,5 +1,4 @@
 using Hmi.Project.Modules;
-using Hmi.Project.PrjTree;
 using System;
 
 namespace Hmi.Project.Format

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Hmi.Project.Upload;
 using Hmi.Project.Var;
 using GalaSoft.MvvmLight;
-using Hmi.BaseTool.Device;
 
 namespace Hmi.Project.Modules
 {

@@ -1,10 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.BaseTool.HttpClient;
-using Hmi.BaseTool.UserTool;
-using Hmi.JsonClass;
-using Hmi.Project.Common;
-using Hmi.Project.Var.Bit;
-using Hmi.OBVITEC.Helper;
 
 namespace Hmi.Project.Modules
 {

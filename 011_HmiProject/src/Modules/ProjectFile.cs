@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Hmi.Project.Control;
 using System.IO;
-using Hmi.Project.Extention;
 using Hmi.BaseTool;
 using System.Xml;
 using System.Windows.Forms;

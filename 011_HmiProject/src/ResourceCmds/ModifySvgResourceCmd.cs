@@ -6,7 +6,6 @@ using Hmi.OBVITEC.Core.UndoRedo;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Resource;
-using Hmi.Project.Utils;
 
 namespace Hmi.Project.ResourceCmds
 {

@@ -1,4 +1,3 @@
-using Hmi.Project.Utilities;
 using System;
 
 namespace Hmi.Project.Units

@@ -1,7 +1,5 @@
 using Hmi.Project.Units;
-using Hmi.Project.Utilities;
 using System;
-using Hmi.Project.Extentions;
 namespace Hmi.Project.Units
 {
     /// <summary>

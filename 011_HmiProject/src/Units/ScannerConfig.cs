@@ -1,5 +1,4 @@
 using Hmi.Project.Modules;
-using Hmi.Project.Utilities;
 using System;
 using System.Collections.Generic;
 

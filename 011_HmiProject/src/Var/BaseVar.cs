@@ -102,7 +102,7 @@ namespace Hmi.Project.Var
         private int count = 2;                           //变量长度，单位寄存器点
 
         private short dataType = (short) VarDataTypes.Word;   //数据类型
-        private short dataFmt = (short)VarDataFormats.Hex;    //数据格式
+        private short dataFmt = (short)DigitalFmts.Hex;    //数据格式
 
         private short labelType = 0;
     }

@@ -9,5 +9,12 @@ namespace Hmi.Project.Var
     [Serializable]
     public class CodeSysVarLabelCollection : List<CodeSysVarLabel>
     {
+        /// <summary>
+        /// 名为 nodeName 的子节点；没有时为 null
+        /// </summary>
+        public CodeSysVarLabel Contains(string nodeName)
+        {
+            return Find(t => t.NodeName == nodeName);
+        }
     }
 }

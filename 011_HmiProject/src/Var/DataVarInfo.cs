@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Hmi.Project.Enums;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
-using Hmi.Project.Project;
 using Newtonsoft.Json;
-using Hmi.Project.Control.Base;
 
 namespace Hmi.Project.Var
 {
@@ -197,7 +195,7 @@ namespace Hmi.Project.Var
                 Addr2 = -1,
                 Count = 1,
                 DataType = (short) VarDataTypes.Byte,
-                DataFmt = (short) VarDataFormats.Hex
+                DataFmt = (short) DigitalFmts.Hex
             };
         }
 
@@ -210,7 +208,7 @@ namespace Hmi.Project.Var
                 Addr2 = -1,
                 Count = 2,
                 DataType = (short) VarDataTypes.Word,
-                DataFmt = (short) VarDataFormats.Hex
+                DataFmt = (short) DigitalFmts.Hex
             };
         }
 
@@ -242,7 +240,7 @@ namespace Hmi.Project.Var
                 Addr2 = -1,
                 Count = count,
                 DataType = type,
-                DataFmt = (short)VarDataFormats.Hex
+                DataFmt = (short)DigitalFmts.Hex
             };
         }
 
@@ -255,7 +253,7 @@ namespace Hmi.Project.Var
                 Addr2 = -1,
                 Count = 2,
                 DataType = (short)VarDataTypes.String,
-                DataFmt = (short)VarDataFormats.Hex
+                DataFmt = (short)DigitalFmts.Hex
             };
         }
 

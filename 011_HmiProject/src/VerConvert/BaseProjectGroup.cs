@@ -1,4 +1,3 @@
-using FileModule.Filter;
 using Hmi.BaseTool;
 using System;
 using System.Collections.Generic;

@@ -1,30 +1,7 @@
 using DotNet.Utilities;
 using Hmi.Project.Control.DataTableControl;
-using Hmi.Project.Control.VariableControl;
-using Hmi.Project.Control.VariableControl.VariableScaleControl;
-using Hmi.Project.Edit;
-using Hmi.Project.Serializablization;
-using Hmi.Project.Serializablization.DataTable;
-using Hmi.Project.Serializablization.Linker;
-using Hmi.Project.Serializablization.Trend;
-using Hmi.Project.Serializablization.Variable;
-using Hmi.Project.Serializablization.Variable.VariableScale;
-using Hmi.Project.Serializablization.WorkPage;
-using Hmi.Project.Serializablization.WorkPage.Controls;
-using Hmi.Project.Serializablization.WorkPage.Interface;
-using Hmi.Project.Serializablization.WorkPage.ShapeAppearancesProperty;
-using Hmi.Project.Serializablization.WorkPage.ShapesCollcetion;
-using Hmi.Project.SystemSetting;
-using Hmi.Project.Widget;
-using Hmi.WorkPage.ViewModel;
-using Hmi.WorkPage.ViewModel.Shapes;
-using Hmi.WorkPage.ViewModel.Shapes.ViewModelAppearance;
-using Hmi.WorkPage.ViewModel.Shapes.ViewModelAppearance.ViewModelFillings;
-using Hmi.WorkPage.ViewModel.Shapes.ViewModelAppearance.ViewModelStrokes;
-using Hmi.WorkPage.ViewModel.Shapes.ViewModelStrokes;
 using System.Drawing.Text;
 using System.Windows;
-using Variable = Hmi.Project.Serializablization.Variable.Variable;
 
 namespace Hmi.Project.Control.DataTableControl
 {

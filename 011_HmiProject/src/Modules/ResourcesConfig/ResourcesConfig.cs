@@ -1,4 +1,3 @@
-using Hmi.Project.Modules.Style;
 using System;
 
 namespace Hmi.Project.Modules.ResourcesConfig

@@ -1,15 +1,7 @@
 namespace Hmi.Project.Units.Basic
 {
     using System;
-    using Hmi.OBVITEC.Base.Expression;
-    using Hmi.OBVITEC.Base.Patterns.Model.Shapes.Properties;
 
-    using Hmi.OBVITEC.Base.Patterns.Model;
-    using Hmi.OBVITEC.Base.Patterns.Model.Draws;
-    using Hmi.OBVITEC.Base.Patterns.Model.Functionals;
-    using Hmi.OBVITEC.Base.Patterns.Command;
-    using Hmi.OBVITEC.Base.Patterns.Command.Executors;
-    using Hmi.OBVITEC.Base.Patterns.Model.Shapes;
    
 
 

@@ -10,6 +10,10 @@ namespace Hmi.Project.Units.Comm
     public class BaseDisplayUnit : BaseUnit
     {
         public string CtrlName = string.Empty;
+        /// <summary>
+        /// 控件的描述
+        /// </summary>
+        public string CtrlDescription = string.Empty;
         public int WinNo;
         public int X;
         public int Y;

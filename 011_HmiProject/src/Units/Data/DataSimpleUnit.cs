@@ -19,7 +19,7 @@ namespace Hmi.Project.Units.Data
         }
 
         public int SimpleGroupNo { get; set; }
-        public string SimpleGroupName { get; set; } = string.Empty;
+        public int SimpleGroupName { get; set; } = -1;
         public string SimpleGroup { get; set; } = string.Empty;
         public bool IsSave { get; set; } = true;
         /// <summary>

@@ -52,11 +52,12 @@ namespace Hmi.Project.Units.Resource
         }
     }
 
+    /// <summary>
+    /// SVG 图片；与位图一样带显示配置
+    /// </summary>
     [Serializable]
-    public class SvgProjectResourceItem : ProjectResourceItem
+    public class SvgProjectResourceItem : BmpProjectResourceItem
     {
-        public ResImageConfig ImageConfig;
-
         public SvgProjectResourceItem()
         {
             Type = ResType.ResPic_SVG;
