@@ -33,12 +33,14 @@ namespace Hmi.BaseTool.Json
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            reader.Skip();
             return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
+            writer.WriteNull();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
