@@ -25,6 +25,10 @@ namespace Hmi.OBVITEC.Core.Comm
         /// <summary>
         /// 文本行间距
         /// </summary>
-        Configure = 2
+        Configure = 2,
+        /// <summary>表格行线：上下拖动</summary>
+        Row = TopBottom,
+        /// <summary>表格列线：左右拖动</summary>
+        Col = LeftRight
     }
 }//end namespace
