@@ -165,6 +165,19 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void PropertyChangeIsUndoable()
+        {
+            var shape = Place(100, 100);
+            var changed = shape.Property.DeepClone<TestProperty>();
+            changed.Size = new Size(80, 60);
+
+            kernel.UpdateProperty(shape, changed);
+            Assert.Equal(new Size(80, 60), shape.Size);
+            kernel.Key_CtrZ();
+            Assert.Equal(new Size(40, 30), shape.Size);
+        }
+
+        [Fact]
         public void LockedShapeCannotBeDragged()
         {
             var shape = Place(100, 100);
