@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Drawing;
 
@@ -67,6 +68,7 @@ namespace Hmi.OBVITEC.Core.Comm
 
         public bool IsAlignUsed { get; set; }
 
+        [JsonIgnore]
         public Rectangle Rect
         {
             get { return new Rectangle(0, 0, Width, Height); }
