@@ -1,4 +1,5 @@
 using Hmi.OBVITEC.Core.Comm;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -38,6 +39,7 @@ namespace Hmi.OBVITEC.Core.Shape
         /// <summary>
         /// 组合内含有平移动画
         /// </summary>
+        [JsonIgnore]
         public bool IsAnim
         {
             get
