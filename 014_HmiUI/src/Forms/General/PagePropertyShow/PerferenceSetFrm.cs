@@ -736,7 +736,7 @@ namespace Hmi.UI.Forms.General.PagePropertyShow
             0,
             0,
             0});
-            this.cmbGridColor.XJVerfityMode = Hmi.BaseTool.Verfity.None;
+            this.cmbGridColor.XJVerfityMode = Hmi.UI.Verfity.None;
             this.cmbGridColor.XJVerifyMax = false;
             // 
             // nudIV
@@ -767,7 +767,7 @@ namespace Hmi.UI.Forms.General.PagePropertyShow
             0,
             0,
             0});
-            this.nudIV.XJVerfityMode = Hmi.BaseTool.Verfity.None;
+            this.nudIV.XJVerfityMode = Hmi.UI.Verfity.None;
             this.nudIV.XJVerifyMax = false;
             // 
             // nudIH
@@ -798,7 +798,7 @@ namespace Hmi.UI.Forms.General.PagePropertyShow
             0,
             0,
             0});
-            this.nudIH.XJVerfityMode = Hmi.BaseTool.Verfity.None;
+            this.nudIH.XJVerfityMode = Hmi.UI.Verfity.None;
             this.nudIH.XJVerifyMax = false;
             // 
             // chkGrid
