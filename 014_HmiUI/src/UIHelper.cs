@@ -54,9 +54,13 @@ namespace Hmi.UI
         }
 
         /// <summary>
-        /// Holds the project file locked while it is open.
+        /// Holds the project file locked while it is open (the file lock table of Hmi.BaseTool,
+        /// the fuller of the two lock helpers: it keeps one handle per file).
         /// </summary>
-        public ProjectLockHelper ProjectLockHelper { get; } = new ProjectLockHelper();
+        public FileLockHelper ProjectLockHelper
+        {
+            get { return FileLockHelper.Instance; }
+        }
 
         public WaittingFormCaller WaittingFormCaller { get; } = new WaittingFormCaller();
 

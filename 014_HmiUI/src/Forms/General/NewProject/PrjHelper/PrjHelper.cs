@@ -225,7 +225,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                             if(string.IsNullOrWhiteSpace(UIHelper.Ins.Project.Info.Path)) UIHelper.Ins.Project.Info.Path = path;
                             if (Path.GetExtension(UIHelper.Ins.Project.Info.Path) == Path.GetExtension(path))
                             {
-                                Hmi.BaseTool.FileLockHelper.Ins.UnLock(UIHelper.Ins.Project.Info.Path);
+                                Hmi.BaseTool.FileLockHelper.Instance.UnLock(UIHelper.Ins.Project.Info.Path);
                                 UIHelper.Ins.Project.Info.Path = path;
                             }
                         }
