@@ -390,23 +390,23 @@ namespace Hmi.UI
             int curCount = 0;
             foreach (DataVarInfo var in dataVarInfos)
             {
-                if (var.UsedLabelType == LabelUsedType.Null)
+                if (var.UsedLabelType == LabelUsedType.None)
                 {
                     text = ProjectControl.Instance.ProjectDeviceControl.GetVarName(var);
                 }
                 else
                 {
                     DataVarLabel dataVarLabel = null;
-                    if (var.UsedLabelType == LabelUsedType.User)
+                    if (var.UsedLabelType == LabelUsedType.UsedUserLabel)
                     {
                         dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(var.UsedLabelName);
                     }
-                    else if (var.UsedLabelType == LabelUsedType.System)
+                    else if (var.UsedLabelType == LabelUsedType.UsedSystemLabel)
                     {
                         dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(var.UsedLabelName);
                     }
-                    if (var.UsedLabelType == LabelUsedType.S7Symbol ||
-                        (var.UsedLabelType == LabelUsedType.CodeSys) || (var.UsedLabelType == LabelUsedType.Omron))
+                    if (var.UsedLabelType == LabelUsedType.UsedPouLabel ||
+                        (var.UsedLabelType == LabelUsedType.UsedCodeSysLabel) || (var.UsedLabelType == LabelUsedType.OmronEIPLabel))
                     {
                         text = var.UsedLabelName + (var.Addr2 >= 0 ? "." + var.Addr2.ToString() : string.Empty);
                     }
@@ -1125,17 +1125,17 @@ namespace Hmi.UI
         {
             if (!(varInfo != null && winNo >= 0) || string.IsNullOrEmpty(ctrlName)) return;
             DataVarLabel dataVarLabel = null;
-            if (varInfo.UsedLabelType == LabelUsedType.User
+            if (varInfo.UsedLabelType == LabelUsedType.UsedUserLabel
                 && !string.IsNullOrEmpty(varInfo.UsedLabelName))
             {
                 dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varInfo.UsedLabelName);
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.System
+            else if (varInfo.UsedLabelType == LabelUsedType.UsedSystemLabel
                 && !string.IsNullOrEmpty(varInfo.UsedLabelName))
             {
                 dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(varInfo.UsedLabelName);
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.CodeSys && !string.IsNullOrEmpty(varInfo.UsedLabelName))
+            else if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel && !string.IsNullOrEmpty(varInfo.UsedLabelName))
             {
                 if (isCrossProcess)
                 {
@@ -1164,11 +1164,11 @@ namespace Hmi.UI
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId)?.VarInfo;
                 }
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.Omron && !string.IsNullOrEmpty(varInfo.UsedLabelName))
+            else if (varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel && !string.IsNullOrEmpty(varInfo.UsedLabelName))
             {
                 dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(varInfo.UsedLabelName, varInfo.DevId);
             }
-            else if (varInfo.UsedLabelType == LabelUsedType.S7Symbol && !string.IsNullOrEmpty(varInfo.UsedLabelName))
+            else if (varInfo.UsedLabelType == LabelUsedType.UsedPouLabel && !string.IsNullOrEmpty(varInfo.UsedLabelName))
             {
                 var label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varInfo.UsedLabelName);
                 //暂时兼容，处理标签导入的场景
@@ -1179,11 +1179,11 @@ namespace Hmi.UI
             {
                 dataVarLabel.DataVar.Count = 0;
             }
-            if (varInfo.UsedLabelType == LabelUsedType.CodeSys || varInfo.UsedLabelType == LabelUsedType.Omron)
+            if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel || varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 if (dataVarLabel == null)
                 {
-                    varInfo.UsedLabelType = LabelUsedType.Null;
+                    varInfo.UsedLabelType = LabelUsedType.None;
                     varInfo.UsedLabelName = string.Empty;
                     varInfo.Addr = 0;
                     varInfo.DevId = 0;
@@ -1196,11 +1196,11 @@ namespace Hmi.UI
                     varInfo.DataType = dataVarLabel.DataVar.DataType;
                 }
             }
-            else if ((varInfo.DBId == 2 || varInfo.DBId == 15) && varInfo.UsedLabelType == LabelUsedType.User)
+            else if ((varInfo.DBId == 2 || varInfo.DBId == 15) && varInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
             {
                 if (dataVarLabel == null)
                 {
-                    varInfo.UsedLabelType = LabelUsedType.Null;
+                    varInfo.UsedLabelType = LabelUsedType.None;
                     varInfo.UsedLabelName = string.Empty;
                     varInfo.Addr = 0;
                     varInfo.DevId = 0;
@@ -1211,11 +1211,11 @@ namespace Hmi.UI
                         varInfo.RegType = (short)VarDataLocationTypes.PSB;
                 }
             }
-            else if (varInfo.UsedLabelType != LabelUsedType.Null
-                && varInfo.UsedLabelType != LabelUsedType.S7Symbol
+            else if (varInfo.UsedLabelType != LabelUsedType.None
+                && varInfo.UsedLabelType != LabelUsedType.UsedPouLabel
                 && (dataVarLabel == null || !IsEqualVar(dataVarLabel, varInfo)))
             {
-                varInfo.UsedLabelType = LabelUsedType.Null;
+                varInfo.UsedLabelType = LabelUsedType.None;
                 varInfo.UsedLabelName = string.Empty;
             }
 
@@ -1262,7 +1262,7 @@ namespace Hmi.UI
                                 varInfo.DataType = (short)type;
                             }
 
-                            int cnt = (varInfo.DataType == (int)VarDataTypes.Bool || varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.ByteHex) ? varInfo.Count : varInfo.Count / 2;
+                            int cnt = (varInfo.DataType == (int)VarDataTypes.Bit || varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Bytes) ? varInfo.Count : varInfo.Count / 2;
                             if (varInfo.Addr < regInfo.MinAddr)
                                 varInfo.Addr = regInfo.MinAddr;
                             else if (varInfo.Addr + cnt - 1 > regInfo.GetAddrMax())
@@ -1303,15 +1303,15 @@ namespace Hmi.UI
         private DataVarInfo GetDataVarInfoByDev(PrjDev dev, DataVarInfo varInfo)
         {
             if (dev == null || varInfo == null) return varInfo;
-            if (!(varInfo.UsedLabelType == LabelUsedType.CodeSys || varInfo.UsedLabelType == LabelUsedType.Omron) || varInfo.UsedLabelType == LabelUsedType.S7Symbol)
+            if (!(varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel || varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel) || varInfo.UsedLabelType == LabelUsedType.UsedPouLabel)
             {
                 varInfo.DevId = (short)dev.ID;
                 varInfo.DBId = (short)dev.DbID;
                 varInfo.UsedLabelName = "";
-                varInfo.UsedLabelType = LabelUsedType.Null;
+                varInfo.UsedLabelType = LabelUsedType.None;
                 varInfo.StaNo = dev.StaNo;
                 VarDataTypes dataType = (VarDataTypes)varInfo.DataType;
-                if (dataType == VarDataTypes.Bool)
+                if (dataType == VarDataTypes.Bit)
                     varInfo.RegType = (short)VarDataLocationTypes.PSB;
                 else
                     varInfo.RegType = (short)VarDataLocationTypes.PSW;
@@ -1330,7 +1330,7 @@ namespace Hmi.UI
             varInfo.RegType = (short)regInfo.Rid;
             VarDataTypes baseType = (VarDataTypes)varInfo.DataType;
             int arrayAddrCount = 0;
-            if (baseType > VarDataTypes.StringGbk)
+            if (baseType > VarDataTypes.String)
             {
                 baseType = (VarDataTypes)(varInfo.DataType / 32);
                 arrayAddrCount = varInfo.Count / (((short)baseType) / 2);
@@ -1344,7 +1344,7 @@ namespace Hmi.UI
                 }
                 varInfo.DataType = (short)baseType;
             }
-            if (varInfo.DataType == (int)VarDataTypes.Bool)
+            if (varInfo.DataType == (int)VarDataTypes.Bit)
             {
                 varInfo.DataFmt = (short)DataVarFmt.BitFmt;
                 int bcnt = regInfo.DataType == "Byte" ? 7 : regInfo.DataType == "Word" ? 15 : regInfo.DataType == "DWord" ? 31 : 63;
@@ -1359,9 +1359,9 @@ namespace Hmi.UI
                 }
                 varInfo.Count = 1;
             }
-            else if (varInfo.DataType > (int)VarDataTypes.Bool && varInfo.DataType < (int)VarDataTypes.StringGbk)
+            else if (varInfo.DataType > (int)VarDataTypes.Bit && varInfo.DataType < (int)VarDataTypes.String)
             {
-                if ((varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Int16)
+                if ((varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Word)
                     && varInfo.DataFmt == (short)DataVarFmt.BDHex)
                 {
                     varInfo.DataFmt = (short)DataVarFmt.DecFmt;
@@ -1369,14 +1369,14 @@ namespace Hmi.UI
                 varInfo.Addr2 = -1;
                 varInfo.Count = varInfo.DataType / 2;
             }
-            else if (varInfo.DataType > (int)VarDataTypes.StringGbk)
+            else if (varInfo.DataType > (int)VarDataTypes.String)
             {
                 varInfo.DataFmt = (short)DataVarFmt.DecFmt;
                 varInfo.Addr2 = -1;
                 int curCount = varInfo.DataType / 32 / 2;
                 varInfo.Count = curCount * arrayAddrCount;
             }
-            int cnt = (varInfo.DataType == (int)VarDataTypes.Bool || varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.ByteHex) ? varInfo.Count : varInfo.Count / 2;
+            int cnt = (varInfo.DataType == (int)VarDataTypes.Bit || varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Bytes) ? varInfo.Count : varInfo.Count / 2;
             if (varInfo.Addr < regInfo.MinAddr)
                 varInfo.Addr = regInfo.MinAddr;
             else if (varInfo.Addr + cnt - 1 > regInfo.GetAddrMax())
@@ -1393,7 +1393,7 @@ namespace Hmi.UI
         private Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo GetRegInfo(int devId, string regDataType, short type)
         {
             VarDataTypes baseType = (VarDataTypes)type;
-            if (baseType > VarDataTypes.StringGbk)
+            if (baseType > VarDataTypes.String)
             {
                 baseType = (VarDataTypes)((short)baseType / 32);
             }
@@ -1401,7 +1401,7 @@ namespace Hmi.UI
             var regInfo = regs.Find(t => t.DataType == regDataType && ((VarDataTypes)t.SupportedTypes).HasFlag(baseType));
             if (regInfo == null)
             {
-                if (baseType == VarDataTypes.Bool)
+                if (baseType == VarDataTypes.Bit)
                     regInfo = ProjectControl.Instance.ProjectDeviceControl.GetReg("本地设备", VarDataLocationTypes.PSB.ToString());
                 else
                     regInfo = ProjectControl.Instance.ProjectDeviceControl.GetReg("本地设备", VarDataLocationTypes.PSW.ToString());
@@ -1415,22 +1415,22 @@ namespace Hmi.UI
             {
                 return;
             }
-            if (dataVarIdRef.VarInfo.UsedLabelType != LabelUsedType.Null)
+            if (dataVarIdRef.VarInfo.UsedLabelType != LabelUsedType.None)
             {
                 DataVarLabel dataVarLabel = null;
-                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.User)
+                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.CodeSys)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(dataVarIdRef.VarInfo.UsedLabelName, dataVarIdRef.VarInfo.DevId)?.VarInfo;
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.Omron)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(dataVarIdRef.VarInfo.UsedLabelName, dataVarIdRef.VarInfo.DevId);
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.S7Symbol)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedPouLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
@@ -1441,7 +1441,7 @@ namespace Hmi.UI
                 if (dataVarLabel == null)
                 {
                     dataVarIdRef.VarInfo.UsedLabelName = string.Empty;
-                    dataVarIdRef.VarInfo.UsedLabelType = LabelUsedType.Null;
+                    dataVarIdRef.VarInfo.UsedLabelType = LabelUsedType.None;
                 }
             }
             List<PrjDev> devs = new List<PrjDev>();
@@ -1461,26 +1461,26 @@ namespace Hmi.UI
             {
                 switch ((VarDataTypes)dataVarIdRef.VarInfo.DataType)
                 {
-                    case VarDataTypes.Bool:
+                    case VarDataTypes.Bit:
                         dataVarIdRef.VarInfo = DataVarInfo.BitVar(0, 0, -1);
                         break;
                     case VarDataTypes.Byte:
                         dataVarIdRef.VarInfo = DataVarInfo.ByteVar(0);
                         break;
-                    case VarDataTypes.Int16:
+                    case VarDataTypes.Word:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.ByteHex:
+                    case VarDataTypes.Bytes:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.Int32:
+                    case VarDataTypes.DWord:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.StringGbk:
-                    case VarDataTypes.Int64:
+                    case VarDataTypes.String:
+                    case VarDataTypes.DDWord:
                     case VarDataTypes.Float:
-                    case VarDataTypes.Double:
-                    case VarDataTypes.StringUnicode:
+                    case VarDataTypes.DDWords:
+                    case VarDataTypes.Words:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
                     default:

@@ -34,18 +34,18 @@ namespace Hmi.UI.DataVarCmds
         public override void Excute()
         {
             DataVarLabel label = null;
-            if (this.labelUsedType == LabelUsedType.User)
+            if (this.labelUsedType == LabelUsedType.UsedUserLabel)
             {
                 label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(this.UsedlabelName);
             }
-            else if (this.labelUsedType == LabelUsedType.System)
+            else if (this.labelUsedType == LabelUsedType.UsedSystemLabel)
             {
                 label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(this.UsedlabelName);
             }
             if (label == null)
             {
                 WantAddDatvarInfo.UsedLabelName = string.Empty;
-                WantAddDatvarInfo.UsedLabelType = LabelUsedType.NULL;
+                WantAddDatvarInfo.UsedLabelType = LabelUsedType.None;
             }
             else
             {

@@ -126,7 +126,7 @@ namespace Hmi.UI.DataVarCmds
                 }
             }
             dataVarInfo.StaNo = stanobuff;
-            dataVarInfo.UsedLabelType = LabelUsedType.Normal;
+            dataVarInfo.UsedLabelType = LabelUsedType.None;
             // Binding to a fixed address drops any label link, so the item no longer follows a
             // label.
             dataVarInfo.UsedLabelName = string.Empty;
@@ -144,25 +144,25 @@ namespace Hmi.UI.DataVarCmds
                     case Project.Enums.VarDataTypes.Bit:
                         dataVarInfo.Addr2 = -1;
                         break;
-                    case Project.Enums.VarDataTypes.Int8:
+                    case Project.Enums.VarDataTypes.Byte:
                         {
                             if (dataVarInfo.Addr2 == -1) dataVarInfo.Addr2 = 0;
                             else if (dataVarInfo.Addr2 > 7) dataVarInfo.Addr2 = 7;
                         }
                         break;
-                    case Project.Enums.VarDataTypes.Int16:
+                    case Project.Enums.VarDataTypes.Word:
                         {
                             if (dataVarInfo.Addr2 == -1) dataVarInfo.Addr2 = 0;
                             else if (dataVarInfo.Addr2 > 15) dataVarInfo.Addr2 = 15;     
                         }
                         break;
-                    case Project.Enums.VarDataTypes.Int32:
+                    case Project.Enums.VarDataTypes.DWord:
                         {
                             if (dataVarInfo.Addr2 == -1) dataVarInfo.Addr2 = 0;
                             else if (dataVarInfo.Addr2 > 31) dataVarInfo.Addr2 = 31;
                         }
                         break;
-                    case Project.Enums.VarDataTypes.Int64:
+                    case Project.Enums.VarDataTypes.DDWord:
                         {
                             if (dataVarInfo.Addr2 == -1) dataVarInfo.Addr2 = 0;
                             else if (dataVarInfo.Addr2 > 63) dataVarInfo.Addr2 = 63;
@@ -202,24 +202,24 @@ namespace Hmi.UI.DataVarCmds
             datavarinfo.UsedLabelName = labelnamebuff;
             datavarinfo.UsedLabelType = labeltypebuff;
             DataVarLabel dataVarLabel = null;
-            if (labeltypebuff == LabelUsedType.User) //与用户标签绑定
+            if (labeltypebuff == LabelUsedType.UsedUserLabel) //与用户标签绑定
             {
                 dataVarLabel = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(labelnamebuff);
             }
-            else if (labeltypebuff == LabelUsedType.System) //与系统标签绑定
+            else if (labeltypebuff == LabelUsedType.UsedSystemLabel) //与系统标签绑定
             {
                 dataVarLabel = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(labelnamebuff);
             }
-            else if (labeltypebuff == LabelUsedType.CodeSys) //与codesys内部变量绑定
+            else if (labeltypebuff == LabelUsedType.UsedCodeSysLabel) //与codesys内部变量绑定
             {
                 dataVarLabel = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(labelnamebuff, replaceDevid)?.VarInfo;
             }
-            else if (labeltypebuff == LabelUsedType.LVGL) //与标签绑定
+            else if (labeltypebuff == LabelUsedType.UsedPouLabel) //与标签绑定
             {
                 // LVGL labels are looked up among the user labels, the same as User.
                 dataVarLabel = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(labelnamebuff);
             }
-            else if (labeltypebuff == LabelUsedType.Omron) //与欧姆龙变量绑定
+            else if (labeltypebuff == LabelUsedType.OmronEIPLabel) //与欧姆龙变量绑定
             {
                 dataVarLabel = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(labelnamebuff, replaceDevid);
             }

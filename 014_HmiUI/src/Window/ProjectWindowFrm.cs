@@ -567,7 +567,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             if (dataVarIdRef.VarInfo.UsedLabelType != LabelUsedType.None)//标签
             {
                 DataVarLabel dataVarLabel;
-                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.Custom)
+                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
@@ -614,22 +614,22 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                     case VarDataTypes.Float:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.BlockString:
+                    case VarDataTypes.DDWord:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.BlockBCD:
+                    case VarDataTypes.String:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockWord:
+                    case VarDataTypes.Words:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockFloat:
+                    case VarDataTypes.DWords:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockRdWt:
+                    case VarDataTypes.DDWords:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockParameter:
+                    case VarDataTypes.Bytes:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
                 }

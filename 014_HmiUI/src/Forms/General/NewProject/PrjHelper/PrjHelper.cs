@@ -831,7 +831,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 {
                     varIdRef.VarInfo.DBId = 88;
                 }
-                if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.CodeSys)
+                if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, (int)varIdRef.VarInfo.DevId);
                     if (varlabel != null && varlabel.IsWString)
@@ -1131,7 +1131,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             BindingList<ConfigInfo> alarms = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().AlarmLogin.AlarmConfigProperty.ConfigInfoLst;
             foreach (var alarm in alarms)
             {
-                if (alarm.ReadAddress.VarInfo.UsedLabelType == LabelUsedType.User)
+                if (alarm.ReadAddress.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(alarm.ReadAddress.VarInfo.UsedLabelName);
                     if (label != null)
@@ -1264,7 +1264,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         varIdRef.VarInfo.OffsetDataVar.StaNo = dev.StaNo;
                     }
                 }
-                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.Alarm)
+                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varIdRef.VarInfo.UsedLabelName);
                     if (label != null && label.DataVar != null)
@@ -1465,7 +1465,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 if (varIdRef.IsEmpty)
                     continue;
 
-                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.System)
+                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedSystemLabel)
                 {
                     string labelName = Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(varIdRef.VarInfo.UsedLabelName);
                     if (sysLblNames.ContainsKey(labelName))
@@ -1479,7 +1479,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                     }
                     if (label == null)
                     {
-                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.NoneAsgn;
+                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.None;
                         varIdRef.VarInfo.UsedLabelName = string.Empty;
                     }
                     else
@@ -1489,7 +1489,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         varIdRef.VarInfo = label.DataVar;
                         varIdRef.VarInfo.CtrlName = ctrlName;
                         varIdRef.VarInfo.WinNo = WinNo;
-                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.System;
+                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.UsedSystemLabel;
                         varIdRef.VarInfo.UsedLabelName = labelName;
                     }
                 }
