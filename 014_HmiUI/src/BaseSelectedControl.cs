@@ -133,7 +133,7 @@ namespace Hmi.UI
         /// <summary>
         /// 支持资源类型
         /// </summary>
-        private SupportResTypes supportResType = SupportResTypes.NONE;
+        private SupportResTypes supportResType = SupportResTypes.None;
 
         public SupportResTypes SupportResType
         {
@@ -455,7 +455,7 @@ namespace Hmi.UI
                     shapes = new List<BaseShape>() { this };
                 (HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("")).UpdateDataVars(shapes);
             }
-            if ((supportResType & SupportResTypes.FONT) == SupportResTypes.FONT)
+            if ((supportResType & SupportResTypes.Font) == SupportResTypes.Font)
             {
                 var stringStyle = GetStringStyle();
                 if (stringStyle != null && stringStyle.Count > 0)
