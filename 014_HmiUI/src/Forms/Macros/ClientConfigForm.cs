@@ -100,7 +100,7 @@ namespace Hmi.UI.Forms.Macros
             }
 
             // The port is edited as a WORD value or register.
-            novPort.InitNumOrVarPanel(selectStruct.Port, Hmi.Project.Enums.DigitalTypes.WORD);
+            novPort.InitNumOrVarPanel(selectStruct.Port, Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit);
 
             // A stored type outside the combo's two entries (0 = TCP, 1 = UDP) is shown as TCP
             // without changing the item.

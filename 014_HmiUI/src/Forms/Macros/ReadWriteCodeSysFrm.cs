@@ -153,10 +153,10 @@ namespace Hmi.UI.Forms.Macros
                 // 根节点存在，才允许继续操作
                 LabelVarType tempLabeType = (LabelVarType)this.regType;
                 // String nodes also carry the string-label flag when searching the tree.
-                if ((tempLabeType & LabelVarType.CODESYS_STRING) == LabelVarType.CODESYS_STRING) // 字符串节点，只支持读操作
+                if ((tempLabeType & LabelVarType.String) == LabelVarType.String) // 字符串节点，只支持读操作
                 {
                     // 增加字符串标记
-                    tempLabeType |= LabelVarType.CODESYS_STRING_LABEL;
+                    tempLabeType |= LabelVarType.WString;
                 }
                 // codesysDic remembers the last label chosen per device, so switching back to a
                 // device restores its label.
@@ -218,13 +218,13 @@ namespace Hmi.UI.Forms.Macros
                 }
             }
             string initstrName = this.cmbCodeSysLabels.SelectedItem.ToString();
-            OpcuaStringType stringType = OpcuaStringType.WSTRING;
+            OpcuaStringType stringType = OpcuaStringType.OnlyWString;
             LabelVarType tempLabeType = (LabelVarType)this.regType;
-            if ((tempLabeType & LabelVarType.CODESYS_STRING) == LabelVarType.CODESYS_STRING) // 字符串节点，只支持读操作
+            if ((tempLabeType & LabelVarType.String) == LabelVarType.String) // 字符串节点，只支持读操作
             {
                 // 增加字符串标记
-                tempLabeType |= LabelVarType.CODESYS_STRING_LABEL;
-                stringType = OpcuaStringType.STRING;
+                tempLabeType |= LabelVarType.WString;
+                stringType = OpcuaStringType.OnlyString;
             }
             using (OPCUASelectPanel frm = new OPCUASelectPanel(this.rootLabelCheck, tempLabeType, initstrName, stringType))
             {
