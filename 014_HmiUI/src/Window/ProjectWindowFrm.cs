@@ -1746,7 +1746,6 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.ClientSize = new System.Drawing.Size(244, 411);
             this.Controls.Add(this.tlpProject);
             this.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Float | WeifenLuo.WinFormsUI.Docking.DockAreas.DockLeft | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight | WeifenLuo.WinFormsUI.Docking.DockAreas.DockTop | WeifenLuo.WinFormsUI.Docking.DockAreas.DockBottom;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ProjectWindowFrm";
             this.cmsWindowNew.ResumeLayout(false);
             this.cmsWindowOpt.ResumeLayout(false);

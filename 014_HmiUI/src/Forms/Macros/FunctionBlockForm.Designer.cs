@@ -283,7 +283,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btNew
             // 
-            this.btNew.Image = ((System.Drawing.Image)(resources.GetObject("btNew.Image")));
             this.btNew.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btNew.Name = "btNew";
             this.btNew.Size = new System.Drawing.Size(36, 40);
@@ -292,7 +291,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnSave
             // 
-            this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
             this.btnSave.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(36, 40);
@@ -301,7 +299,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnCut
             // 
-            this.btnCut.Image = ((System.Drawing.Image)(resources.GetObject("btnCut.Image")));
             this.btnCut.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCut.Name = "btnCut";
             this.btnCut.Size = new System.Drawing.Size(36, 40);
@@ -310,7 +307,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnCopy
             // 
-            this.btnCopy.Image = ((System.Drawing.Image)(resources.GetObject("btnCopy.Image")));
             this.btnCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCopy.Name = "btnCopy";
             this.btnCopy.Size = new System.Drawing.Size(36, 40);
@@ -319,7 +315,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnPaste
             // 
-            this.btnPaste.Image = ((System.Drawing.Image)(resources.GetObject("btnPaste.Image")));
             this.btnPaste.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPaste.Name = "btnPaste";
             this.btnPaste.Size = new System.Drawing.Size(36, 40);
@@ -328,7 +323,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btndel
             // 
-            this.btndel.Image = ((System.Drawing.Image)(resources.GetObject("btndel.Image")));
             this.btndel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btndel.Name = "btndel";
             this.btndel.Size = new System.Drawing.Size(36, 40);
@@ -337,7 +331,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnUndo
             // 
-            this.btnUndo.Image = ((System.Drawing.Image)(resources.GetObject("btnUndo.Image")));
             this.btnUndo.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnUndo.Name = "btnUndo";
             this.btnUndo.Size = new System.Drawing.Size(36, 40);
@@ -346,7 +339,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnReform
             // 
-            this.btnReform.Image = ((System.Drawing.Image)(resources.GetObject("btnReform.Image")));
             this.btnReform.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnReform.Name = "btnReform";
             this.btnReform.Size = new System.Drawing.Size(36, 40);
@@ -355,7 +347,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnCompile
             // 
-            this.btnCompile.Image = ((System.Drawing.Image)(resources.GetObject("btnCompile.Image")));
             this.btnCompile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCompile.Name = "btnCompile";
             this.btnCompile.Size = new System.Drawing.Size(36, 40);
@@ -364,7 +355,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnHelp
             // 
-            this.btnHelp.Image = ((System.Drawing.Image)(resources.GetObject("btnHelp.Image")));
             this.btnHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnHelp.Name = "btnHelp";
             this.btnHelp.Size = new System.Drawing.Size(36, 40);
@@ -374,7 +364,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnSearchReplace
             // 
-            this.btnSearchReplace.Image = ((System.Drawing.Image)(resources.GetObject("btnSearchReplace.Image")));
             this.btnSearchReplace.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSearchReplace.Name = "btnSearchReplace";
             this.btnSearchReplace.Size = new System.Drawing.Size(60, 40);
@@ -383,7 +372,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnComment
             // 
-            this.btnComment.Image = ((System.Drawing.Image)(resources.GetObject("btnComment.Image")));
             this.btnComment.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnComment.Name = "btnComment";
             this.btnComment.Size = new System.Drawing.Size(36, 40);
@@ -392,7 +380,6 @@ namespace Hmi.UI.Forms.Macros
             // 
             // btnCancelComment
             // 
-            this.btnCancelComment.Image = ((System.Drawing.Image)(resources.GetObject("btnCancelComment.Image")));
             this.btnCancelComment.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCancelComment.Name = "btnCancelComment";
             this.btnCancelComment.Size = new System.Drawing.Size(60, 40);

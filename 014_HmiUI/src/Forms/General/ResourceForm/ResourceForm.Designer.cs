@@ -175,7 +175,6 @@ namespace Hmi.UI.Forms.General.ResourceForm
             // 
             // imgListDir
             // 
-            this.imgListDir.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListDir.ImageStream")));
             this.imgListDir.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListDir.Images.SetKeyName(0, "folder.png");
             // 

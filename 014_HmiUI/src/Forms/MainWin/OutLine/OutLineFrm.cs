@@ -979,7 +979,6 @@ namespace Hmi.UI.Forms.MainWin.OutLine
                 | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight
                 | WeifenLuo.WinFormsUI.Docking.DockAreas.DockTop
                 | WeifenLuo.WinFormsUI.Docking.DockAreas.DockBottom;
-            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "OutLineFrm";
             this.Text = "大纲";
             this.FormClosing += new FormClosingEventHandler(this.OutLineFrm_FormClosing);
