@@ -133,7 +133,7 @@ namespace Hmi.UI
         /// <summary>
         /// 支持资源类型
         /// </summary>
-        private SupportResTypes supportResType = SupportResTypes.None;
+        private SupportResTypes supportResType = SupportResTypes.NONE;
 
         public SupportResTypes SupportResType
         {
@@ -455,7 +455,7 @@ namespace Hmi.UI
                     shapes = new List<BaseShape>() { this };
                 (HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("")).UpdateDataVars(shapes);
             }
-            if ((supportResType & SupportResTypes.Font) == SupportResTypes.Font)
+            if ((supportResType & SupportResTypes.FONT) == SupportResTypes.FONT)
             {
                 var stringStyle = GetStringStyle();
                 if (stringStyle != null && stringStyle.Count > 0)

@@ -47,13 +47,13 @@ namespace Hmi.UI.Menu.Edit
                 {
                     foreach (var item in unionShape.shapes)
                     {
-                        if (item is BaseSelectedControl bsc && bsc.SupportResType.HasFlag(SupportResTypes.Font))
+                        if (item is BaseSelectedControl bsc && bsc.SupportResType.HasFlag(SupportResTypes.StrStyle))
                         {
                             return true;
                         }
                     }
                 }
-                else if (shape is BaseSelectedControl bsc && bsc.SupportResType.HasFlag(SupportResTypes.Font))
+                else if (shape is BaseSelectedControl bsc && bsc.SupportResType.HasFlag(SupportResTypes.StrStyle))
                 {
                     return true;
                 }
@@ -132,7 +132,7 @@ namespace Hmi.UI.Menu.Edit
         {
             // Returns true only if at least one style changed. Fixed fonts and auto-sized fonts
             // are skipped for the matching kind of change.
-            if (!(shape is BaseSelectedControl selectedControl) || !selectedControl.SupportResType.HasFlag(SupportResTypes.Font))
+            if (!(shape is BaseSelectedControl selectedControl) || !selectedControl.SupportResType.HasFlag(SupportResTypes.StrStyle))
             {
                 return false;
             }
