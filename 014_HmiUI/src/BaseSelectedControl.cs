@@ -6,6 +6,7 @@ using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.Units.Alarm;
+using Hmi.Project.Modules.Units.Resource;
 using Hmi.Project.Res;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Comm;
@@ -1105,7 +1106,7 @@ namespace Hmi.UI
                     varInfo.RegType == dataVar.RegType &&
                     varInfo.Addr == dataVar.Addr &&
                     varInfo.Addr2 == dataVar.Addr2 &&
-                    (label.Datatype >= LabelDataType.Array || varInfo.Count == dataVar.Count) &&
+                    (label.Datatype >= VarDataTypes.Bytes || varInfo.Count == dataVar.Count) &&
                     varInfo.DataType == dataVar.DataType &&
                     varInfo.DataFmt == dataVar.DataFmt &&
                     varInfo.OffsetDataVar?.DBId == dataVar.OffsetDataVar?.DBId &&
