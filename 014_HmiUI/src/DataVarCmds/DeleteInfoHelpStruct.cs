@@ -22,7 +22,15 @@ namespace Hmi.UI.DataVarCmds
         /// </summary>
         public DeleteInfoHelpStruct(DataVarInfo dataVarInfo, int vid) : this()
         {
+            DataVarInfo = dataVarInfo;
+            Vid = vid;
         }
+
+        /// <summary>The variable as it was before the delete, so undo can put it back.</summary>
+        public DataVarInfo DataVarInfo { get; }
+
+        /// <summary>The variable's id before the delete.</summary>
+        public int Vid { get; }
     }
     #endregion
 }
