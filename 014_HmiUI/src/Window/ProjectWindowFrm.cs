@@ -1824,7 +1824,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             {
                 // No category node is created for the macro page types, so their winNodes entries
                 // stay null. Later code checks for that.
-                if (i == (int)PageType.UserMacro || i == (int)PageType.SysMacro)
+                if (i == (int)PageType.ScreenTemplate || i == (int)PageType.WindowTemplate)
                 {
                     continue;
                 }
@@ -1909,15 +1909,15 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         /// 把已有的对象不创建窗口添加到目录中
         /// </summary>
         /// <param name="hmiWin"></param>
-        public void AddExsitWorkbetchSubNode(HMIWindow hmiWin, TreeView PrjTree, ContextMenuStrip menuStrip, int pageType = (int)PageType.Integrated)
+        public void AddExsitWorkbetchSubNode(HMIWindow hmiWin, TreeView PrjTree, ContextMenuStrip menuStrip, int pageType = (int)PageType.PageTypeCount)
         {
             // Integrated means the category was not given, so it is worked out from the window
             // number.
-            if (pageType == (int)PageType.Integrated)
+            if (pageType == (int)PageType.PageTypeCount)
             {
                 pageType = PrjPageSvc.GetPageTypeIdx(hmiWin.WinId);
             }
-            if (pageType == (int)PageType.Integrated || winNodes[pageType] == null)
+            if (pageType == (int)PageType.PageTypeCount || winNodes[pageType] == null)
                 return;
 
             //创建子节点
@@ -1952,7 +1952,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             // This matches by window name inside the category. Integrated or unknown numbers
             // return null.
             int idx = PrjPageSvc.GetPageTypeIdx(no);
-            if (idx == -1 || idx == (int)PageType.Integrated)
+            if (idx == -1 || idx == (int)PageType.PageTypeCount)
             {
                 return null;
             }
