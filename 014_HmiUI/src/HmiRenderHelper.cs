@@ -334,9 +334,9 @@ namespace Hmi.UI
         private static int GetSize(float size)
         {
             // Throws InvalidCastException if the current project is not an HMIProject_V3.
-            if (((HMIProject_V3)UIHelper.Ins.Project).Info.FontUnit == HmiFontUnit.Pt)
+            if (((HMIProject_V3)UIHelper.Ins.Project).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
-                return ConvertHelper.PtToPx(size);
+                return (int)ConvertHelper.PtToPx(size);
             }
             // A pixel size is truncated: 12.7 gives 12.
             return (int)size;

@@ -53,7 +53,7 @@ namespace Hmi.UI
                 }
                 UIHelper.Ins.Frame.IMainForm.SelCurDoc(frm);
                 //加载过则自动注册批量复制事件
-                BatchCopyForm.BotchCopyManager.Ins.RegisterBatchCopyEvent(frm.OBVITEC);
+                Forms.General.BatchCopyForm.BotchCopyManager.Ins.RegisterBatchCopyEvent(frm.OBVITEC);
                 UIHelper.Ins.Frame.IMainForm.SetAppTitle(UIHelper.Ins.Project.Info.PrjName + " - " + win.WinName);
 
                 List<BaseShape> shs = win.shapes;

@@ -244,7 +244,7 @@ namespace Hmi.UI.Forms.Macros
                 var panel = sender as NumOrVarPanel;
                 if (panel != null)
                 {
-                    classItem.Port = panel.GetNumOrVar();
+                    classItem.Port = panel.GetNumOrVar(string.Empty);
                 }
                 else
                 {

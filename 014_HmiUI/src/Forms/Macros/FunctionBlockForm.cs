@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.BaseTool.HMIService;
 using Hmi.Core;
 using Hmi.Core.Tool;
 using Hmi.Frame.Comm;

@@ -176,7 +176,7 @@ namespace Hmi.UI.Forms.Macros
                         // A remembered label is kept only if it suits the register type: bit needs
                         // REG_BOOL, word needs REG_BYTE through REG_INT64. With regType 4 neither
                         // matches, so the first matching node is taken again.
-                        if ((this.regType == 1 && node.VarInfo.Datatype == VarDataTypes.REG_BOOL) || (this.regType == 2 && (node.VarInfo.Datatype >= VarDataTypes.REG_BYTE && node.VarInfo.Datatype <= VarDataTypes.REG_INT64)))
+                        if ((this.regType == 1 && node.VarInfo.Datatype == VarDataTypes.Bit) || (this.regType == 2 && (node.VarInfo.Datatype >= VarDataTypes.Byte && node.VarInfo.Datatype <= VarDataTypes.DDWord)))
                         {
                             this.BindingCodeSysLabel(dev.ID, this.codesysDic[dev.ID]);
                         }

@@ -26,7 +26,7 @@ namespace Hmi.UI.Widget.Control.SettingForms.Macros
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(285, 140);
-            foreach (var dev in ProjectControl.Instance.ProjectDeviceControl.GetPrjDevs())
+            foreach (var dev in ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices())
                 cmbDevice.Items.Add(dev.DevName);
             if (cmbDevice.Items.Count > 0) cmbDevice.SelectedIndex = 0;
             nudCount.Visible = isMulti;

@@ -986,7 +986,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
         public void VerifyShapeProperty()
         {
             fontSizeCollection.Clear();
-            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == HMIFontUnit.PointUnit)
+            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Pt)
             {
                 for (int i = 4; i < 64; i++)
                 {
