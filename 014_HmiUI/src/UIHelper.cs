@@ -24,9 +24,9 @@ namespace Hmi.UI
         /// The open project; setting it also sets HMICore's project, which the frame and the
         /// project events read.
         /// </summary>
-        public HMIProject_V3 Project
+        public HMIProject Project
         {
-            get { return HMICore.Ins.Project as HMIProject_V3; }
+            get { return HMICore.Ins.Project as HMIProject; }
             set { HMICore.Ins.Project = value; }
         }
 

@@ -37,7 +37,7 @@ namespace Hmi.UI.Widget.Control.SettingForms.Macros
         /// <summary>
         /// Compiles script as block name of project; returns the folder holding 1.log.
         /// </summary>
-        public string Build(string name, string script, HMIProject_V3 project)
+        public string Build(string name, string script, HMIProject project)
         {
             string dir = Path.Combine(tempRoot, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
