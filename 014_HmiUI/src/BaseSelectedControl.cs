@@ -43,7 +43,7 @@ namespace Hmi.UI
     /// 基本用到的控件多会继承此类
     /// </summary>
     [Serializable]
-    public abstract partial class BaseSelectedControl : ProjectBaseControl, CtrIdHelper.ICtrlID, ControlInterface.IGetAllDatavarIdRefs
+    public abstract partial class BaseSelectedControl : ProjectBaseControl, CtrIdHelper.ICtrlID, Hmi.Project.ControlInterface.IGetAllDatavarIdRefs
     {
         [NonSerialized]
         private HdcRenderHelper renderHlp_;

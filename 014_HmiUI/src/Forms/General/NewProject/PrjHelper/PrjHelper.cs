@@ -2,7 +2,7 @@ using FileModule;
 using Hmi.BaseTool;
 using Hmi.BaseTool.Services.Config;
 using Hmi.Core;
-using Hmi.Frame.AppEvents;
+using static Hmi.Frame.AppEvents;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Control;
@@ -844,7 +844,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         else
                             varIdRef.VarInfo.Count = varIdRef.VarInfo.Count * 2 / 3;
                     }
-                    if (varIdRef.VarInfo.DataType == (ushort)VarDataTypes.INT && varIdRef.VarInfo.Count == 2)
+                    if (varIdRef.VarInfo.DataType == (ushort)VarDataTypes.Word && varIdRef.VarInfo.Count == 2)
                     {
                         varIdRef.VarInfo.Count = 1;
                         varIdRef.VarInfo.CodesysCount = 1;
