@@ -85,7 +85,7 @@ namespace Hmi.UI
 
         public void CreatContrlPtrCache()
         {
-            RenderHlp.CtrPtr = HmiRenderHelper.ControlModelInit((uint)CtrlType, System.Text.Encoding.UTF8.GetBytes((ToJson() + '\0')));
+            RenderHlp.CtrPtr = HmiRenderHelper.ControlModelInit(CtrlType, System.Text.Encoding.UTF8.GetBytes((ToJson() + '\0')));
         }
 
         public void UpdateRender()
@@ -1176,7 +1176,7 @@ namespace Hmi.UI
                 dataVarLabel = label;
             }
 
-            if (varInfo.CtrlName.IsCtrlType("X") && dataVarLabel?.DataVar != null && varInfo.Count == 0)
+            if (StringHelper.IsCtrlType(varInfo.CtrlName, "X") && dataVarLabel?.DataVar != null && varInfo.Count == 0)
             {
                 dataVarLabel.DataVar.Count = 0;
             }
@@ -1267,7 +1267,7 @@ namespace Hmi.UI
                             if (varInfo.Addr < regInfo.MinAddr)
                                 varInfo.Addr = regInfo.MinAddr;
                             else if (varInfo.Addr + cnt - 1 > regInfo.GetAddrMax())
-                                varInfo.Addr = regInfo.GetAddrMax() - cnt + 1;
+                                varInfo.Addr = (int)(regInfo.GetAddrMax() - cnt + 1);
                         }
                     }
                 }
@@ -1381,7 +1381,7 @@ namespace Hmi.UI
             if (varInfo.Addr < regInfo.MinAddr)
                 varInfo.Addr = regInfo.MinAddr;
             else if (varInfo.Addr + cnt - 1 > regInfo.GetAddrMax())
-                varInfo.Addr = regInfo.GetAddrMax() - cnt + 1;
+                varInfo.Addr = (int)(regInfo.GetAddrMax() - cnt + 1);
             return varInfo;
         }
         /// <summary>
