@@ -567,7 +567,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             if (dataVarIdRef.VarInfo.UsedLabelType != LabelUsedType.None)//标签
             {
                 DataVarLabel dataVarLabel;
-                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.Custom)
+                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
@@ -614,22 +614,22 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                     case VarDataTypes.Float:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.BlockString:
+                    case VarDataTypes.DDWord:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.BlockBCD:
+                    case VarDataTypes.String:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockWord:
+                    case VarDataTypes.Words:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockFloat:
+                    case VarDataTypes.DWords:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockRdWt:
+                    case VarDataTypes.DDWords:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
-                    case VarDataTypes.BlockParameter:
+                    case VarDataTypes.Bytes:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
                 }
@@ -1746,7 +1746,6 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.ClientSize = new System.Drawing.Size(244, 411);
             this.Controls.Add(this.tlpProject);
             this.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Float | WeifenLuo.WinFormsUI.Docking.DockAreas.DockLeft | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight | WeifenLuo.WinFormsUI.Docking.DockAreas.DockTop | WeifenLuo.WinFormsUI.Docking.DockAreas.DockBottom;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ProjectWindowFrm";
             this.cmsWindowNew.ResumeLayout(false);
             this.cmsWindowOpt.ResumeLayout(false);
@@ -1825,7 +1824,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             {
                 // No category node is created for the macro page types, so their winNodes entries
                 // stay null. Later code checks for that.
-                if (i == (int)PageType.UserMacro || i == (int)PageType.SysMacro)
+                if (i == (int)PageType.ScreenTemplate || i == (int)PageType.WindowTemplate)
                 {
                     continue;
                 }
@@ -1910,15 +1909,15 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         /// 把已有的对象不创建窗口添加到目录中
         /// </summary>
         /// <param name="hmiWin"></param>
-        public void AddExsitWorkbetchSubNode(HMIWindow hmiWin, TreeView PrjTree, ContextMenuStrip menuStrip, int pageType = (int)PageType.Integrated)
+        public void AddExsitWorkbetchSubNode(HMIWindow hmiWin, TreeView PrjTree, ContextMenuStrip menuStrip, int pageType = (int)PageType.PageTypeCount)
         {
             // Integrated means the category was not given, so it is worked out from the window
             // number.
-            if (pageType == (int)PageType.Integrated)
+            if (pageType == (int)PageType.PageTypeCount)
             {
                 pageType = PrjPageSvc.GetPageTypeIdx(hmiWin.WinId);
             }
-            if (pageType == (int)PageType.Integrated || winNodes[pageType] == null)
+            if (pageType == (int)PageType.PageTypeCount || winNodes[pageType] == null)
                 return;
 
             //创建子节点
@@ -1953,7 +1952,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             // This matches by window name inside the category. Integrated or unknown numbers
             // return null.
             int idx = PrjPageSvc.GetPageTypeIdx(no);
-            if (idx == -1 || idx == (int)PageType.Integrated)
+            if (idx == -1 || idx == (int)PageType.PageTypeCount)
             {
                 return null;
             }

@@ -2,7 +2,7 @@ using FileModule;
 using Hmi.BaseTool;
 using Hmi.BaseTool.Services.Config;
 using Hmi.Core;
-using Hmi.Frame.AppEvents;
+using static Hmi.Frame.AppEvents;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Control;
@@ -225,7 +225,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                             if(string.IsNullOrWhiteSpace(UIHelper.Ins.Project.Info.Path)) UIHelper.Ins.Project.Info.Path = path;
                             if (Path.GetExtension(UIHelper.Ins.Project.Info.Path) == Path.GetExtension(path))
                             {
-                                Hmi.BaseTool.FileLockHelper.Ins.UnLock(UIHelper.Ins.Project.Info.Path);
+                                Hmi.BaseTool.FileLockHelper.Instance.UnLock(UIHelper.Ins.Project.Info.Path);
                                 UIHelper.Ins.Project.Info.Path = path;
                             }
                         }
@@ -831,7 +831,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 {
                     varIdRef.VarInfo.DBId = 88;
                 }
-                if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.CodeSys)
+                if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, (int)varIdRef.VarInfo.DevId);
                     if (varlabel != null && varlabel.IsWString)
@@ -844,7 +844,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         else
                             varIdRef.VarInfo.Count = varIdRef.VarInfo.Count * 2 / 3;
                     }
-                    if (varIdRef.VarInfo.DataType == (ushort)VarDataTypes.INT && varIdRef.VarInfo.Count == 2)
+                    if (varIdRef.VarInfo.DataType == (ushort)VarDataTypes.Word && varIdRef.VarInfo.Count == 2)
                     {
                         varIdRef.VarInfo.Count = 1;
                         varIdRef.VarInfo.CodesysCount = 1;
@@ -986,7 +986,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
         public void VerifyShapeProperty()
         {
             fontSizeCollection.Clear();
-            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == HMIFontUnit.PointUnit)
+            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Pt)
             {
                 for (int i = 4; i < 64; i++)
                 {
@@ -1131,7 +1131,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             BindingList<ConfigInfo> alarms = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().AlarmLogin.AlarmConfigProperty.ConfigInfoLst;
             foreach (var alarm in alarms)
             {
-                if (alarm.ReadAddress.VarInfo.UsedLabelType == LabelUsedType.User)
+                if (alarm.ReadAddress.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(alarm.ReadAddress.VarInfo.UsedLabelName);
                     if (label != null)
@@ -1264,7 +1264,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         varIdRef.VarInfo.OffsetDataVar.StaNo = dev.StaNo;
                     }
                 }
-                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.Alarm)
+                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varIdRef.VarInfo.UsedLabelName);
                     if (label != null && label.DataVar != null)
@@ -1465,7 +1465,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 if (varIdRef.IsEmpty)
                     continue;
 
-                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.System)
+                if (varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedSystemLabel)
                 {
                     string labelName = Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(varIdRef.VarInfo.UsedLabelName);
                     if (sysLblNames.ContainsKey(labelName))
@@ -1479,7 +1479,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                     }
                     if (label == null)
                     {
-                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.NoneAsgn;
+                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.None;
                         varIdRef.VarInfo.UsedLabelName = string.Empty;
                     }
                     else
@@ -1489,7 +1489,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         varIdRef.VarInfo = label.DataVar;
                         varIdRef.VarInfo.CtrlName = ctrlName;
                         varIdRef.VarInfo.WinNo = WinNo;
-                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.System;
+                        varIdRef.VarInfo.UsedLabelType = LabelUsedType.UsedSystemLabel;
                         varIdRef.VarInfo.UsedLabelName = labelName;
                     }
                 }
