@@ -1,62 +1,68 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.UI.Forms.MainWin.Informatization;
-using Hmi.UI.Widget.IpInput;
 using VncSharp;
 
 namespace Hmi.UI.UI.UserControls.VNC
 {
     /// <summary>
-    /// The VNC tab of the informatization settings: the panel's address, VNC display number and
-    /// password; Connect opens the panel's screen in a RemoteDesktopDisplayer.
+    /// The VNC tab of the informatization settings: the panel's address, display number and
+    /// password, and a button that shows the panel's screen in a RemoteDesktopDisplayer.
     /// </summary>
     public class VNCConfigPanel : UserControl
     {
-        private readonly IPInput ipInput = new IPInput { Location = new Point(110, 15), Size = new Size(170, 24), BorderStyle = BorderStyle.FixedSingle };
-        private readonly NumericUpDown nudDisplay = new NumericUpDown { Location = new Point(110, 48), Width = 80, Maximum = 99 };
-        private readonly TextBox txtPwd = new TextBox { Location = new Point(110, 80), Width = 170, UseSystemPasswordChar = true };
+        private readonly TextBox txtIP;
+        private readonly NumericUpDown nudDisplay;
+        private readonly TextBox txtPassword;
 
         public VNCConfigPanel()
         {
-            var btnConnect = new Button { Text = LanguageHelper.Ins.GetValueFromText("连接"), Location = new Point(110, 115) };
+            var tlp = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, RowCount = 4, Height = 130 };
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 90F));
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200F));
+            txtIP = new TextBox { Dock = DockStyle.Fill };
+            nudDisplay = new NumericUpDown { Dock = DockStyle.Fill, Minimum = 0, Maximum = 99 };
+            txtPassword = new TextBox { Dock = DockStyle.Fill, UseSystemPasswordChar = true };
+            var btnConnect = new Button { Text = "连接", AutoSize = true };
+            tlp.Controls.Add(new Label { Text = "IP地址", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 0);
+            tlp.Controls.Add(txtIP, 1, 0);
+            tlp.Controls.Add(new Label { Text = "显示编号", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 1);
+            tlp.Controls.Add(nudDisplay, 1, 1);
+            tlp.Controls.Add(new Label { Text = "密码", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 2);
+            tlp.Controls.Add(txtPassword, 1, 2);
+            tlp.Controls.Add(btnConnect, 1, 3);
+            Controls.Add(tlp);
+            Size = new Size(644, 277);
+            LanguageHelper.Ins.SetControlLaunguage(this);
             btnConnect.Click += BtnConnect_Click;
-            Controls.AddRange(new Control[]
-            {
-                new Label { Text = LanguageHelper.Ins.GetValueFromText("IP地址"), Location = new Point(10, 18), AutoSize = true }, ipInput,
-                new Label { Text = LanguageHelper.Ins.GetValueFromText("显示编号"), Location = new Point(10, 50), AutoSize = true }, nudDisplay,
-                new Label { Text = LanguageHelper.Ins.GetValueFromText("密码"), Location = new Point(10, 83), AutoSize = true }, txtPwd,
-                btnConnect
-            });
         }
 
-        /// <summary>The panel's address as dotted text.</summary>
+        /// <summary>The panel's network address.</summary>
         public string IPAddr
         {
-            get { return string.Join(".", ipInput.GetIPV()); }
-            set { ipInput.SetIpValue((value ?? "0.0.0.0").Split('.').Select(p => short.TryParse(p, out short v) ? v : (short)0).ToArray()); }
-        }
-
-        public int Display
-        {
-            get { return (int)nudDisplay.Value; }
-            set { nudDisplay.Value = value; }
+            get { return txtIP.Text.Trim(); }
+            set { txtIP.Text = value; }
         }
 
         private void BtnConnect_Click(object sender, EventArgs e)
         {
-            var desktop = new RemoteDesktop { GetPassword = () => txtPwd.Text };
+            if (!System.Net.IPAddress.TryParse(IPAddr, out _))
+            {
+                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("IP地址格式不正确"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            var desktop = new RemoteDesktop { GetPassword = () => txtPassword.Text };
             var displayer = new RemoteDesktopDisplayer(desktop);
             try
             {
-                desktop.Connect(IPAddr, Display);
+                desktop.Connect(IPAddr, (int)nudDisplay.Value);
             }
             catch (Exception ex)
             {
                 displayer.Dispose();
-                MessageBox.Show(this, LanguageHelper.Ins.GetValueFromText("连接失败") + ": " + ex.Message, LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("连接失败") + ": " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             displayer.Show(FindForm());
