@@ -1,10 +1,5 @@
 using Hmi.Project.Control;
-using Hmi.Project.EnumDefine;
-using Hmi.Project.Units.Group;
 using Hmi.Project.Units.Resource;
-using Hmi.Project.Units.Window.View;
-using Hmi.Resource;
-using Hmi.Units.CommUI.SettingForms.ResourceForm;
 using Svg;
 using System;
 using System.Collections.Generic;

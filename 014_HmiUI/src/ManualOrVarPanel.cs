@@ -1,6 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.Project;
-using Hmi.Project.Common;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Units.Basic;

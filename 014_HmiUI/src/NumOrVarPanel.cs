@@ -1,11 +1,8 @@
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.Enums.Language;
-using Hmi.Project.Enums.SysDefine;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Var;
-using Hmi.HmiApp;
 using Hmi.BaseTool;
 using Hmi.Units.CommUI.SettingForms.SetAddress;
 using System;

@@ -5,7 +5,6 @@ using Hmi.Project.Enums;
 using Hmi.Project.Format;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Var;
-using Hmi.Units.CommUI.ApplyForm;
 using Hmi.Units.CommUI.SettingForms.SetAddress;
 using System;
 using System.ComponentModel;

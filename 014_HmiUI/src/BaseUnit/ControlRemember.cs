@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Hmi.Core;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.SpecialProperty;
 using Hmi.OBVITEC.Core.Tool;
 
 namespace Hmi.UI.BaseUnit

@@ -1,7 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
 using Hmi.Project.Units.Comm;
-using Hmi.OBVITEC.Core.BaseData;
 using Hmi.OBVITEC.Core.Shape;
 using System;
 using System.Collections.Generic;

@@ -4,9 +4,6 @@ using Hmi.Project.Units.AdvanceFunction;
 using Hmi.Project.Var;
 using System;
 using System.Windows.Forms;
-using Hmi.Project.Var.Address;
-using Hmi.Project.Comm;
-using Hmi.Project.Utils;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 

@@ -1,7 +1,5 @@
 using Hmi.Project.Modules.FormDisplayUnit;
-using Hmi.Project.Utils;
 using Hmi.UI.UI.UserControls;
-using Hmi.UI.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -168,7 +168,7 @@ namespace Hmi.UI.UI.UserControls
                 }
                 else if (this.regType == 1)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Bit));
                 }
                 this.cmbReg.DataSource = devReg;
                 this.cmbReg.DisplayMember = "RegName";
@@ -287,7 +287,7 @@ namespace Hmi.UI.UI.UserControls
                 }
                 else if (this.regType == 1)
                 {
-                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.BOOL));
+                    devReg = devReg.FindAll(t => ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Word) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.DDWord) || ((Enums.VarDataTypes)t.SupportedTypes).HasFlag(Enums.VarDataTypes.Bit));
                 }
                 this.cmbReg.DataSource = devReg;
                 this.cmbReg.DisplayMember = "RegName";

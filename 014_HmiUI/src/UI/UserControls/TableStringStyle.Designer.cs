@@ -37,7 +37,7 @@ namespace Hmi.UI.UI.UserControls
             this.cmbLanguage = new System.Windows.Forms.ComboBox();
             this.lblLanguage = new System.Windows.Forms.Label();
             this.lblRowHeight = new System.Windows.Forms.Label();
-            this.stringPanel = new Hmi.UI.UI.UserControls.StringStylePanel();
+            this.stringPanel = new Hmi.UI.StringStylePanel();
             this.tlpFont.SuspendLayout();
             this.pnlRowHeight.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudRowHeight)).BeginInit();

@@ -10,7 +10,7 @@ using Hmi.Core;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.ControlInterface;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.AdvanceFunction;
 using Hmi.Project.Units.Resource;

@@ -6,7 +6,6 @@ using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Modules.Var;
 using Hmi.Project.Var;
-using Hmi.OBVITEC.Controller;
 using Hmi.OBVITEC.Core.Tool;
 using OfficeOpenXml;
 using System;

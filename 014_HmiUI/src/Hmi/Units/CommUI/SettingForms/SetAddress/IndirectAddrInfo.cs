@@ -12,7 +12,7 @@ using Hmi.BaseTool;
 
 namespace Hmi.Units.CommUI.SettingForms.SetAddress
 {
-    public class IndirectAddrInfo : HMIBaseForm
+    public partial class IndirectAddrInfo : HMIBaseForm
     {
         #region 属性
 
