@@ -33,7 +33,7 @@ namespace Hmi.UI
         private dynamic maxValue = ushort.MaxValue;
 
         [Browsable(false)]
-        public object MaxValue
+        public dynamic MaxValue
         {
             get { return maxValue; }
         }
@@ -41,7 +41,7 @@ namespace Hmi.UI
         private dynamic minValue = ushort.MinValue;
 
         [Browsable(false)]
-        public object MinValue
+        public dynamic MinValue
         {
             get { return minValue; }
         }

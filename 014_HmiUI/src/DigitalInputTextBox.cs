@@ -33,14 +33,14 @@ namespace Hmi.UI
 
         private dynamic maxValue = (UInt16)UInt16.MaxValue;
         [Browsable(false)]
-        public object MaxValue
+        public dynamic MaxValue
         {
             get { return maxValue; }
         }
 
         private dynamic minValue = (UInt16)UInt16.MinValue;
         [Browsable(false)]
-        public object MinValue
+        public dynamic MinValue
         {
             get { return minValue; }
         }

@@ -260,7 +260,7 @@ namespace Hmi.UI
         public string GetRegDataType()
         {
             var info = GetAddrInfo(false);
-            return ProjectControl.Instance.ProjectDeviceControl.GetRegDataType(info.DevId, info.RegType);
+            return ((VarDataTypes)ProjectControl.Instance.ProjectDeviceControl.GetRegDataType(info.DevId, info.RegType)).ToString();
         }
 
         /// <summary>

@@ -105,22 +105,22 @@ namespace Hmi.UI
                         varInfo.DataFmt = (short)res;
                     if (strs[1] == "8Bit")
                     {
-                        varInfo.DataType = (short)VarType.Byte;
+                        varInfo.DataType = (short)VarDataTypes.Byte;
                         varInfo.Count = 1;
                     }
                     else if (strs[1] == "16Bit")
                     {
-                        varInfo.DataType = (short)VarType.Word;
+                        varInfo.DataType = (short)VarDataTypes.Word;
                         varInfo.Count = 2;
                     }
                     else if (strs[1] == "32Bit")
                     {
-                        varInfo.DataType = (short)VarType.DWord;
+                        varInfo.DataType = (short)VarDataTypes.DWord;
                         varInfo.Count = 4;
                     }
                     else if (strs[1] == "64Bit")
                     {
-                        varInfo.DataType = (short)VarType.LWord;
+                        varInfo.DataType = (short)VarDataTypes.DDWord;
                         varInfo.Count = 8;
                     }
                 }
@@ -204,22 +204,22 @@ namespace Hmi.UI
             if (varInfo == null) return;
             if (strs[1] == "8Bit")
             {
-                varInfo.DataType = (short)VarType.Byte;
+                varInfo.DataType = (short)VarDataTypes.Byte;
                 varInfo.Count = 1;
             }
             else if (strs[1] == "16Bit")
             {
-                varInfo.DataType = (short)VarType.Word;
+                varInfo.DataType = (short)VarDataTypes.Word;
                 varInfo.Count = 2;
             }
             else if (strs[1] == "32Bit")
             {
-                varInfo.DataType = (short)VarType.DWord;
+                varInfo.DataType = (short)VarDataTypes.DWord;
                 varInfo.Count = 4;
             }
             else if (strs[1] == "64Bit")
             {
-                varInfo.DataType = (short)VarType.LWord;
+                varInfo.DataType = (short)VarDataTypes.DDWord;
                 varInfo.Count = 8;
             }
 

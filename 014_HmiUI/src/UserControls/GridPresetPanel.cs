@@ -33,15 +33,15 @@ namespace Hmi.UI.UserControls
             {
                 // Inner lines win over the single-direction flags, and Horizontal and Vertical
                 // never combine here. The click rules light Inner whenever both are lit, so that
-                // case reports InnerAll. For example, Outer plus Horizontal gives Frame |
+                // case reports Inner. For example, Outer plus Horizontal gives Outer |
                 // Horizontal.
                 GridStyleEnum style = 0;
                 //外边框
                 if (btnBorderOuter.BackColor == SystemColors.Highlight)
-                    style |= GridStyleEnum.Frame;
+                    style |= GridStyleEnum.Outer;
                 //内边框
                 if (btnBorderInner.BackColor == SystemColors.Highlight)
-                    style |= GridStyleEnum.InnerAll;
+                    style |= GridStyleEnum.Inner;
                 else if (btnBorderHorizontal.BackColor == SystemColors.Highlight)
                     style |= GridStyleEnum.Horizontal;
                 else if (btnBorderVertical.BackColor == SystemColors.Highlight)
@@ -87,14 +87,14 @@ namespace Hmi.UI.UserControls
                     switch (deStyle)
                     {
                         // This case only matches when the enum has a single member whose value is
-                        // exactly InnerAll | Frame, so that its name appears in the text.
-                        case GridStyleEnum.InnerAll | GridStyleEnum.Frame:
+                        // exactly Inner | Outer (All), so that its name appears in the text.
+                        case GridStyleEnum.Inner | GridStyleEnum.Outer:
                             BtnBorder_Click(btnBorderAll, EventArgs.Empty);
                             break;
-                        case GridStyleEnum.Frame:
+                        case GridStyleEnum.Outer:
                             BtnBorder_Click(btnBorderOuter, EventArgs.Empty);
                             break;
-                        case GridStyleEnum.InnerAll:
+                        case GridStyleEnum.Inner:
                             BtnBorder_Click(btnBorderInner, EventArgs.Empty);
                             break;
                         case GridStyleEnum.Horizontal:
