@@ -47,7 +47,7 @@ namespace Hmi.UI.Forms.General.NewProject
         /// </summary>
         Dictionary<string, OriginalFile> resource = new Dictionary<string, OriginalFile>();
 
-        private MainWin.IWinProject winProject = HMICore.Ins.Frame.IMainForm.GetWin<MainWin.IWinProject>();
+        private Hmi.UI.MainWin.IWinProject winProject = HMICore.Ins.Frame.IMainForm.GetWin<Hmi.UI.MainWin.IWinProject>();
 
         public UpdateTemplateForm(HMIProject project)
         {

@@ -80,7 +80,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                         worksheet.Cells[i + 2, 5].Value = ((VarDataTypes)triggerInfo.DataType).ToString();
                         StringBuilder typeStr = new StringBuilder();
 
-                        string regNameTrigger = ProjectControl.Instance.ProjectDeviceControl.GetRegName(node.DataVarRef);
+                        string regNameTrigger = ProjectControl.Instance.ProjectDeviceControl.GetRegName(node.DataVarRef.VarInfo);
                         var dev1 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(triggerInfo.DevId);
                         worksheet.Cells[i + 2, 6].Value = dev1.DevName;
                         // Col 21 always gets two parts joined by '|', for example "无标签|null" when
@@ -312,8 +312,8 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                                     }
                                     //片区节点Id是非重复
                                     groupNode.NodeId = GetDevId(usedIds, true);
-                                    string key = groupNode.IsGroup.ToString().ToLower() + "_" + groupNode.EachNodeName.Length.ToString() + "_" + groupNode.NodeFullPath;
-                                    nodes.Add(key, groupNode);
+                                    string groupKey = groupNode.IsGroup.ToString().ToLower() + "_" + groupNode.EachNodeName.Length.ToString() + "_" + groupNode.NodeFullPath;
+                                    nodes.Add(groupKey, groupNode);
 
                                     if (nodes.Count > ConstConfig.OSMaxNodeCount)
                                     {
@@ -1013,7 +1013,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                 }
                 // This relies on the numeric order of VarDataTypes, with Bit, Byte and Word below
                 // DWord.
-                if (digitalDmts == DigitalFmts._浮点型_BigEndian && dataVarInfo.DataType < (short)VarDataTypes.DWord)
+                if (digitalDmts == DigitalFmts.Float && dataVarInfo.DataType < (short)VarDataTypes.DWord)
                 {
                     return GetFailResult(row, resultMsg, LanguageHelper.Ins.GetValueFromText("数据格式为Float，数据规格不能为Bit/Byte/Word"));
                 }
