@@ -10,7 +10,7 @@ using Hmi.Core;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.ControlInterface;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.AdvanceFunction;
 using Hmi.Project.Units.Resource;
@@ -47,7 +47,7 @@ namespace Hmi.UI.Forms.General.NewProject
         /// </summary>
         Dictionary<string, OriginalFile> resource = new Dictionary<string, OriginalFile>();
 
-        private MainWin.IWinProject winProject = HMICore.Ins.Frame.IMainForm.GetWin<MainWin.IWinProject>();
+        private Hmi.UI.MainWin.IWinProject winProject = HMICore.Ins.Frame.IMainForm.GetWin<Hmi.UI.MainWin.IWinProject>();
 
         public UpdateTemplateForm(HMIProject project)
         {
