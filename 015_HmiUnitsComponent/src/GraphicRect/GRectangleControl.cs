@@ -5,18 +5,12 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 #region 必须引用的组件
-using Hmi.Project.Project;
-using Hmi.Project.Project.Context;
 using Hmi.Project.Units.Comm;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Extend;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.HmiCore;
-using Hmi.OBVITEC.HmiCore.DockForms;
-using Hmi.OBVITEC.HmiCore.DockForms.Comm;
 using Hmi.Units.ControlStyle;
-using System.Windows;
 #endregion
 
 namespace Hmi.Units.Component.GraphicRect
