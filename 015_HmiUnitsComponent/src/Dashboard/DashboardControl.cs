@@ -22,7 +22,6 @@ using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
-using PropertyGridEx;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Hmi.Frame.MyObject;

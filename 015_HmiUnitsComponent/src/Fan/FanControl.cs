@@ -22,7 +22,6 @@ namespace Hmi.Units.Component.Fan
     using Hmi.Project.Units.Resource;
     using Hmi.Project.Units.Style;
     using Hmi.Units.ControlStyle;
-    using Multilanguage;
 
     /// <summary>
     /// Fan element. The ControlDefConfig attribute ties it to a UnitDefCtrlConfig that supplies the

@@ -4,7 +4,6 @@ using Hmi.Project.Units.Comm;
 using System.Drawing;
 using Hmi.Project.Units.Graphic;
 using Hmi.OBVITEC.Core.Comm;
-using SubscribeProperty;
 
 namespace Hmi.Units.Component.GraphicArc
 {

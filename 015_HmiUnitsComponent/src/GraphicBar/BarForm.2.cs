@@ -76,7 +76,7 @@ namespace Hmi.Units.Component.GraphicBar
             //step 1:
             gBar.Shape = rbBar.Checked ? (int)BaseBar.BarType.BarStyle_Linear : (int)BaseBar.BarType.BarStyle_Ring;
             //step 2:权限设置
-            securityPanel1.GetSecureProperty(((DisplayUnit)gBar).Perm, gBar.CtrlName);
+            securityPanel1.GetSecureProperty(((MoveableDisplayUnit)gBar).Perm, gBar.CtrlName);
 
             //step 3:位置设置
             locationPanel1.GetControlSize(((MoveableDisplayUnit)gBar));

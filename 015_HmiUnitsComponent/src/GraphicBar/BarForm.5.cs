@@ -11,6 +11,7 @@ using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.Comm;
 using Hmi.UI.Units;
+using Hmi.Units.ControlStyle;
 using Hmi.Units.Component.ImageUtilities;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.BaseTool;

@@ -9,7 +9,6 @@ namespace Hmi.Units.Component.GraphicScale
     using Hmi.Project.Units.Style;
     using Hmi.Project.Var;
     using Hmi.OBVITEC.Core.Comm;
-    using Multilanguage;
 
     /// <summary>
     /// Serializable settings of a graphic scale. The defaults give an arc from 0 to 180 with 10
