@@ -15,7 +15,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
 using Hmi.UI;
-using Hmi.UI.Controls;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Units.ControlStyle;
 using System;

@@ -6,7 +6,6 @@ using Hmi.UI;
 using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Viewer;
 using Hmi.OBVITEC.Core.Tool;
 
 namespace Hmi.Units.Component.BarCode

@@ -1,4 +1,3 @@
-using DotNet.Utilities.Extend;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Comm;
@@ -6,7 +5,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Units.ControlStyle;
 using Hmi.UI;
-using Hmi.UI.Comm;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;

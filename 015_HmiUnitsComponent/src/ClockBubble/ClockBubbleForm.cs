@@ -1,11 +1,8 @@
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Project.Tool;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Variable;
 using Hmi.UI;
-using Hmi.UI.Comm;
 using Hmi.UI.Forms;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;

@@ -4,28 +4,21 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.Core;
-using Hmi.Core.Varieties;
 using Hmi.Frame.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
-using Hmi.Project.VarConfig;
 using Hmi.UI;
 using Hmi.UI.Forms.MainWin;
-using Hmi.UI.Skins;
 using Hmi.Units.ControlStyle;
-using Hmi.Units.Controls;
-using Hmi.Units.Controls.LineGraph;
 using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Hmi.Frame.MyObject;
-using Hmi.UI.CommForm;
 
 namespace Hmi.Units.Component.Dashboard
 {

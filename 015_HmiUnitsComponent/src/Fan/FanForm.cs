@@ -7,7 +7,6 @@ using Hmi.Project.Var;
 using Hmi.Project.Var.Trig;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.Operation.Undo;
 using Hmi.UI.UI.UserControls;
 using Hmi.UI.UserControls;
 using Hmi.OBVITEC;

@@ -9,17 +9,12 @@ using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Core;
 using Hmi.Frame.Comm;
-using Hmi.Project.Boot;
 using Hmi.Project.Control;
-using Hmi.Project.Comm.Config;
-using Hmi.Project.Hardware.KV.Model.Address;
 using Hmi.UI;
 using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Events;
 using Hmi.OBVITEC.Core.Extend;
-using Hmi.OBVITEC.Core.Manager;
-using Hmi.OBVITEC.Core.Procedure;
 using Hmi.OBVITEC.Core.Shape;
 using Newtonsoft.Json;
 
@@ -27,12 +22,7 @@ using Hmi.Project.Units.Comm;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Graphic;
 using Hmi.Units.ControlStyle;
-using Hmi.Units.ControlStyle.PropertyEdit;
-using Hmi.Project.Procedure;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.Core.Event;
-using Hmi.UserEvent;
-using Hmi.UI.Document.Inspect;
 
 namespace Hmi.Units.Component.Fluid
 {

@@ -7,7 +7,6 @@ using Hmi.Project;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Graphic;
 using Hmi.UI;
-using Hmi.UI.Comm;
 using Hmi.UI.Forms;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;

@@ -11,7 +11,6 @@ using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Events;
 using Hmi.OBVITEC.Core.Extend;
-using Hmi.OBVITEC.Core.Paint;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
 using DotNet.Utilities;

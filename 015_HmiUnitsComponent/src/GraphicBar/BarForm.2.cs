@@ -1,10 +1,7 @@
-using Hmi.Project.Config;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Graphic;
 using Hmi.Project.Units.Resource;
 using Hmi.Core;
-using Hmi.Core.Base;
-using DotNet.Hmi.Core.Serializer;
 using DotNet.Hmi.Core.Tool.ColorParse;
 
 using System;
@@ -15,14 +12,10 @@ using Svg;
 
 using Hmi.Project.Control;
 using Hmi.BaseTool;
-using Hmi.Project.ExceptionControl;
 using Hmi.Project.Units;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.BaseTool.Language.Serializer;
-using Hmi.Project.Units.Logic;
 using GradLinearGradientBrush = System.Drawing.Drawing2D.LinearGradientBrush;
 using GradColorBlend = System.Drawing.Drawing2D.ColorBlend;
-using Hmi.Core.Comm.Base;
 using Newtonsoft.Json.Linq;
 using Hmi.UI;
 using Hmi.UI.Forms;

@@ -7,20 +7,12 @@ using System.Windows.Forms;
 using Hmi.UI.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Units;
-using Hmi.Project.Variables;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Enums;
 using Svg;
-using Hmi.BaseTool.HMIService;
 using Hmi.UI;
-using Hmi.Project.Units.Units;
-using Hmi.Project.Units.MCGS_Library.History;
-using Hmi.Project.DBHelper;
 using System.Drawing.Imaging;
-using Hmi.Project.Units.MCGS_Library.AlarmVideoMedia;
 using Hmi.Informationize;
-using Hmi.Project.Units.MCGS_Library.Base;
-using Hmi.Project.TimeZoneInf;
 
 namespace Hmi.Units.Component.GraphicBar
 {

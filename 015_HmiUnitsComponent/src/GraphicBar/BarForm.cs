@@ -6,14 +6,12 @@ using DotNet.Hmi.Core.Tool.ColorParse;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.GraphMeta.OBVITEC;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.UI.CustomControls;
 using Hmi.UI.UserControls;
-using Hmi.UI.Utilities;
 using Hmi.OBVITEC.Core.Tool;
 
 namespace Hmi.Units.Component.GraphicBar

@@ -9,11 +9,8 @@ using DotNet.Hmi.Core.Tool.ColorParse;
 
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Var;
-using Hmi.Project.Project.Path;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Main.Sys;
-using Hmi.Project.Copy;
 
 namespace Hmi.Units.Component.GraphicBar
 {

@@ -1,5 +1,3 @@
-using Hmi.Project.Base;
-using Hmi.Project.Base.Value;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Graphic;
 

@@ -9,8 +9,6 @@ using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Graphic;
 using Hmi.UI;
 using Hmi.Units.ControlStyle;
-using Hmi.Utility;
-using Hmi.UI.App;
 using Hmi.OBVITEC.Core;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Events;

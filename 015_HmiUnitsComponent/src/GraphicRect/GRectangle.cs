@@ -1,5 +1,3 @@
-using Hmi.Project.Graph;
-using Hmi.Project.Units.BaseType;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Graphic;
 using Hmi.OBVITEC.Core.Comm;

@@ -3,7 +3,6 @@ using Hmi.UI;
 using Hmi.UI.Forms.MainWin;
 using System;
 using Hmi.Core;
-using Hmi.OBVITEC.Module;
 
 namespace Hmi.Units.Component.GraphicScale
 {

@@ -5,7 +5,6 @@ namespace Hmi.Units.Component.GraphicScale
     using Hmi.Frame;
     using Hmi.Project;
     using Hmi.Project.Units.Comm;
-    using Hmi.Project.Units.Project;
     using Hmi.Project.Units.Style;
     using Hmi.Project.Var;
     using Hmi.OBVITEC.Core.Comm;

@@ -1,16 +1,12 @@
 using Hmi.BaseTool;
 using Hmi.Core;
 using Hmi.Core.Tool;
-using Hmi.Core.OBVITEC;
 using Hmi.Informationize;
 using Hmi.Project;
 using Hmi.Project.Units.Comm;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.GUIDraw;
-using Hmi.UI.PropertyForm;
 using Hmi.Units.Component;
-using Hmi.Units.Component.Comm;
 using Hmi.OBVITEC.Core.Tool;
 using System;
 using System.Collections.Generic;

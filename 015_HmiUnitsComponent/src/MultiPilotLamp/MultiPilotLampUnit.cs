@@ -1,6 +1,5 @@
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
-using Hmi.Project.SelectedHandles;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Var;
 using Hmi.BaseTool;

@@ -1,7 +1,6 @@
 using System;
 using Hmi.Core;
 using Hmi.Frame.Comm;
-using HMIResource;
 using Hmi.UI;
 using Hmi.UI.Forms.MainWin;
 using Hmi.OBVITEC.Core.Comm;

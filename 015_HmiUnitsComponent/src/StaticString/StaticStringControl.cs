@@ -1,9 +1,7 @@
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Units.Window;
 using Hmi.UI;
 using Hmi.UI.Forms.LabelStringForms;
-using Hmi.Units.Component.Button55;
 using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;

@@ -15,7 +15,6 @@ using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.HmiProperty;
 
 
 using Newtonsoft.Json;

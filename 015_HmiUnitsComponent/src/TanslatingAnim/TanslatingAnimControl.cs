@@ -15,7 +15,6 @@ using System.Drawing.Imaging;
 using Hmi.UI;
 using Hmi.UI.Menu;
 using Hmi.OBVITEC.Core.Events;
-using Hmi.UI.Tools;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.OBVITEC.Core;
 using System.ComponentModel;
@@ -27,7 +26,6 @@ using Newtonsoft.Json;
 
 using Hmi.Project.Units.Graphic;
 using Hmi.Project.Units.Comm;
-using Hmi.Units.ControlStyle.Animation;
 using Hmi.Units.ControlStyle;
 
 namespace Hmi.Units.Component.TanslatingAnim

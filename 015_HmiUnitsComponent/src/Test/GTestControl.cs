@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Resource;
-using Hmi.Project.Var.Data;
-using Hmi.Util;
 namespace Hmi.Units.Component.Test
 {
     [Serializable]

@@ -1,4 +1,3 @@
-using Hmi.Frame.ExpressionEval;
 using Newtonsoft.Json;
 using System;
 using System.Drawing;
@@ -8,7 +7,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.Project.Units;
 using Hmi.UI.Forms;
-using Hmi.Util;
 namespace Hmi.Units.Component.Valve
 {
     [Serializable]

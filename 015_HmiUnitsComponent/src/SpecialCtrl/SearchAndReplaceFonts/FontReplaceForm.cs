@@ -11,7 +11,6 @@ using Hmi.Core.Tool;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Control;
-using Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Style;
 using Hmi.UI;

@@ -2,10 +2,7 @@ using Hmi.Core;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Style;
-using Hmi.Units.Component.PartUnit;
 using Hmi.UI;
-using Hmi.UI.CtrlExtend;
-using Hmi.OBVITEC.Core.Language;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
 using System;
@@ -16,7 +13,6 @@ using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Windows.Forms.VisualStyles;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using Hmi.Project.ProjectBase;
 using Hmi.BaseTool;
 
 namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
