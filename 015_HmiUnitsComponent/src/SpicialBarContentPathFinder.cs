@@ -42,7 +42,12 @@ namespace Hmi.Units.Component
             T element = mask.Descendants().OfType<T>().FirstOrDefault();
             if (element == null)
                 return null;
-            GraphicsPath path = (GraphicsPath)element.Path(null).Clone();
+            GraphicsPath path;
+            // 没有绘制器时 Svg 给出的是求外框用的路径（各点加小圆），这里要元素本身的路径
+            using (ISvgRenderer renderer = SvgRenderer.FromNull())
+            {
+                path = (GraphicsPath)element.Path(renderer).Clone();
+            }
             if (element.Transforms != null && element.Transforms.Count > 0)
                 path.Transform(element.Transforms.GetMatrix());
             return path;
