@@ -15,6 +15,21 @@ namespace Hmi.Tests
     /// </summary>
     public class Units1Tests
     {
+        [ControlDefConfig("RegisteredKind", typeof(RegisteredKind), typeof(BaseDefCtrlConfig))]
+        public class RegisteredKind
+        {
+            public static BaseDefCtrlConfig Config;
+        }
+
+        [Fact]
+        public void KindsAreRegisteredWithTheirStaticConfig()
+        {
+            var registered = new System.Collections.Generic.Dictionary<string, BaseDefCtrlConfig>();
+            ControlDefConfigAttribute.RegisterAll(typeof(Units1Tests).Assembly, registered.Add);
+            Assert.Same(RegisteredKind.Config, registered["RegisteredKind"]);
+            Assert.NotNull(RegisteredKind.Config);
+        }
+
         [Fact]
         public void DefaultNodeGivesPrefixSizeAndMaximum()
         {
