@@ -1272,9 +1272,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtMinValue.Name = "numTxtMinValue";
             this.numTxtMinValue.Number = 0D;
             this.numTxtMinValue.Size = new System.Drawing.Size(78, 21);
-            this.numTxtMinValue.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtMinValue.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtMinValue.TabIndex = 1;
             this.numTxtMinValue.Text = "0";
             this.numTxtMinValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -1284,9 +1282,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtMaxValue.Name = "numTxtMaxValue";
             this.numTxtMaxValue.Number = 0D;
             this.numTxtMaxValue.Size = new System.Drawing.Size(78, 21);
-            this.numTxtMaxValue.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtMaxValue.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtMaxValue.TabIndex = 0;
             this.numTxtMaxValue.Text = "0";
             this.numTxtMaxValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -1404,9 +1400,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtDstRange.Name = "numTxtDstRange";
             this.numTxtDstRange.Number = 0D;
             this.numTxtDstRange.Size = new System.Drawing.Size(78, 21);
-            this.numTxtDstRange.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtDstRange.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtDstRange.TabIndex = 21;
             this.numTxtDstRange.Text = "0";
             this.numTxtDstRange.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -1434,9 +1428,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtDstValue.Name = "numTxtDstValue";
             this.numTxtDstValue.Number = 0D;
             this.numTxtDstValue.Size = new System.Drawing.Size(78, 21);
-            this.numTxtDstValue.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtDstValue.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtDstValue.TabIndex = 18;
             this.numTxtDstValue.Text = "0";
             this.numTxtDstValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -1510,9 +1502,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtUpperWarn.Name = "numTxtUpperWarn";
             this.numTxtUpperWarn.Number = 0D;
             this.numTxtUpperWarn.Size = new System.Drawing.Size(79, 21);
-            this.numTxtUpperWarn.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtUpperWarn.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtUpperWarn.TabIndex = 6;
             this.numTxtUpperWarn.Text = "0";
             this.numTxtUpperWarn.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
@@ -1540,9 +1530,7 @@ namespace Hmi.Units.Component.GraphicBar
             this.numTxtLowerWarn.Name = "numTxtLowerWarn";
             this.numTxtLowerWarn.Number = 0D;
             this.numTxtLowerWarn.Size = new System.Drawing.Size(79, 21);
-            this.numTxtLowerWarn.SupportType = ((Hmi.Project.Enums.DigitalTypes)((((Hmi.Project.Enums.DigitalTypes.R4 | Hmi.Project.Enums.DigitalTypes.R8)
-            | Hmi.Project.Enums.DigitalTypes.RN)
-            | Hmi.Project.Enums.DigitalTypes.UI4)));
+            this.numTxtLowerWarn.SupportType = Hmi.Project.Enums.DigitalTypes.Float_32Bit;
             this.numTxtLowerWarn.TabIndex = 11;
             this.numTxtLowerWarn.Text = "0";
             this.numTxtLowerWarn.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
