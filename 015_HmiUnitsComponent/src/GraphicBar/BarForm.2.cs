@@ -67,7 +67,7 @@ namespace Hmi.Units.Component.GraphicBar
             gBar.LowerWarnFillinColor = ColorParseHelper.RGB2Int(cmbxFillinColorLowerWarn.Color);
             gBar.LowerWarnFrontColor = ColorParseHelper.RGB2Int(cmbxFontColorLowerWarn.Color);
             //step 1:
-            gBar.Shape = rbBar.Checked ? (int)BaseBar.BarType.BarStyle_Linear : (int)BaseBar.BarType.BarStyle_Ring;
+            gBar.Shape = rbBar.Checked ? (int)BarShapeType.Bar : (int)BarShapeType.Arc;
             //step 2:权限设置
             securityPanel1.GetSecureProperty(((MoveableDisplayUnit)gBar).Perm, gBar.CtrlName);
 
@@ -81,7 +81,7 @@ namespace Hmi.Units.Component.GraphicBar
                 gBar.Width = gBar.MinSize.Width;
             if (gBar.Height < gBar.MinSize.Height)
                 gBar.Height = gBar.MinSize.Height;
-            if ((gBar.Shape == (int)BaseBar.BarType.BarStyle_Ring) && (gBar.Width != gBar.Height))
+            if ((gBar.Shape == (int)BarShapeType.Arc) && (gBar.Width != gBar.Height))
             {
                 int min = gBar.Width < gBar.Height ? gBar.Width : gBar.Height;
                 gBar.Width = min;
@@ -92,11 +92,11 @@ namespace Hmi.Units.Component.GraphicBar
             SaveImageRes();
             // Matches step 3: a ring is stored as square-only, so later resizing cannot undo the
             // squaring done above.
-            if(gBar.Shape == (int)BaseBar.BarType.BarStyle_Linear)
+            if(gBar.Shape == (int)BarShapeType.Bar)
             {
                 gBar.IsOnlySquare = (int)BaseProperty.OnlySquare.UnLimit;
             }
-            else if(gBar.Shape == (int)BaseBar.BarType.BarStyle_Ring)
+            else if(gBar.Shape == (int)BarShapeType.Arc)
             {
                 gBar.IsOnlySquare = (int)BaseProperty.OnlySquare.Square;
             }
@@ -105,7 +105,7 @@ namespace Hmi.Units.Component.GraphicBar
             gBar.ArcInnerCirclePercent = (int)numTxtInnerCcPct.DigitValue;
             gBar.ArcStartAngle = (int)numTxtStartAngle.DigitValue;
             gBar.ArcSweepAngle = (int)numTxtSweepAngle.DigitValue;
-            gBar.ArcDirection = rbClockwise.Checked ? (int)BaseBar.BarType.ArcDir_Clockwise : (int)BaseBar.BarType.ArcDir_AntiClockwise;
+            gBar.ArcDirection = rbClockwise.Checked ? (int)BarArcDirection.Clockwise : (int)BarArcDirection.AntiClockwise;
             gBar.ShowFrame = ckbxShowFrame.Checked;
             gBar.ColorShowFrame = ColorParseHelper.RGB2Int(cmbxFrameColor.Color);
             gBar.ShowBackground = ckbxShowBackColor.Checked;
@@ -123,7 +123,7 @@ namespace Hmi.Units.Component.GraphicBar
             gBar.ShowGraduate = xjGroupBoxShowGraduate.Checked;
             // The first seat option means left or top for a linear bar and outer for a ring, as
             // its caption says.
-            gBar.RelatedGraduateSeat = rdGradSet0.Checked ? (int)BaseGradBar.GraduateSeat.LeftTopOf : (int)BaseGradBar.GraduateSeat.RightBelowOf;
+            gBar.RelatedGraduateSeat = rdGradSet0.Checked ? (int)RelatedGraduateSeatType.SeatSet0 : (int)RelatedGraduateSeatType.SeatSet1;
             gBar.MainGraduateCount = (int)numTxtMainGraduateCount.DigitValue;
             gBar.SecondaryGraduateCount = (int)numTxtSecondaryGraduateCount.DigitValue;
 
@@ -187,16 +187,16 @@ namespace Hmi.Units.Component.GraphicBar
                 {
                     switch (barDir)
                     {
-                        case (int)BaseBar.BarType.BarDir_Up:
+                        case (int)BarDirection.BarDirUp:
                             bar.MinSize = new Size(3 + extendLen, 6);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Down:
+                        case (int)BarDirection.BarDirDown:
                             bar.MinSize = new Size(3 + extendLen, 6);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Left:
+                        case (int)BarDirection.BarDirLeft:
                             bar.MinSize = new Size(6, 3 + extendLen);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Right:
+                        case (int)BarDirection.BarDirRight:
                             bar.MinSize = new Size(6, 3 + extendLen);
                             break;
                     }
@@ -205,16 +205,16 @@ namespace Hmi.Units.Component.GraphicBar
                 {
                     switch (barDir)
                     {
-                        case (int)BaseBar.BarType.BarDir_Up:
+                        case (int)BarDirection.BarDirUp:
                             bar.MinSize = new Size(50 + extendLen, 100);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Down:
+                        case (int)BarDirection.BarDirDown:
                             bar.MinSize = new Size(50 + extendLen, 100);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Left:
+                        case (int)BarDirection.BarDirLeft:
                             bar.MinSize = new Size(100, 50 + extendLen);
                             break;
-                        case (int)BaseBar.BarType.BarDir_Right:
+                        case (int)BarDirection.BarDirRight:
                             bar.MinSize = new Size(100, 50 + extendLen);
                             break;
                     }
@@ -240,10 +240,10 @@ namespace Hmi.Units.Component.GraphicBar
         {
             // When none of the first three direction buttons is checked, the bar is treated as
             // pointing right.
-            if (rbBarDirUp.Checked) return (int)BaseBar.BarType.BarDir_Up;
-            else if (rbBarDirDown.Checked) return (int)BaseBar.BarType.BarDir_Down;
-            else if (rbBarDirLeft.Checked) return (int)BaseBar.BarType.BarDir_Left;
-            else return (int)BaseBar.BarType.BarDir_Right;
+            if (rbBarDirUp.Checked) return (int)BarDirection.BarDirUp;
+            else if (rbBarDirDown.Checked) return (int)BarDirection.BarDirDown;
+            else if (rbBarDirLeft.Checked) return (int)BarDirection.BarDirLeft;
+            else return (int)BarDirection.BarDirRight;
         }
         private void SaveImageRes()
         {
@@ -294,13 +294,13 @@ namespace Hmi.Units.Component.GraphicBar
                 {
                     // Up is the unrotated orientation of the style images. The other directions
                     // are rotations of it, with -90 for left and 90 for right.
-                    case (int)BaseBar.BarType.BarDir_Down:
+                    case (int)BarDirection.BarDirDown:
                         rotateAngle = 180;
                         break;
-                    case (int)BaseBar.BarType.BarDir_Left:
+                    case (int)BarDirection.BarDirLeft:
                         rotateAngle = -90;
                         break;
-                    case (int)BaseBar.BarType.BarDir_Right:
+                    case (int)BarDirection.BarDirRight:
                         rotateAngle = 90;
                         break;
                     default:
@@ -554,7 +554,7 @@ namespace Hmi.Units.Component.GraphicBar
             // The seat is read before the captions change and set back afterwards, so the choice
             // of the first or second option survives while its wording changes. Vertical bars
             // label the options left/right, horizontal bars top/bottom, and rings outer/inner.
-            int gradstyle = rdGradSet0.Checked ? (int)BaseGradBar.GraduateSeat.LeftTopOf : (int)BaseGradBar.GraduateSeat.RightBelowOf;
+            int gradstyle = rdGradSet0.Checked ? (int)RelatedGraduateSeatType.SeatSet0 : (int)RelatedGraduateSeatType.SeatSet1;
             if (rbBarDirUp.Checked || rbBarDirDown.Checked)
             {
                 rdGradSet0.Text = LanguageHelper.Ins.GetValueFromText("左");
@@ -567,10 +567,10 @@ namespace Hmi.Units.Component.GraphicBar
             }
             switch (gradstyle)
             {
-                case (int)BaseGradBar.GraduateSeat.LeftTopOf:
+                case (int)RelatedGraduateSeatType.SeatSet0:
                     rdGradSet0.Checked = true;
                     break;
-                case (int)BaseGradBar.GraduateSeat.RightBelowOf:
+                case (int)RelatedGraduateSeatType.SeatSet1:
                     rdGradSet1.Checked = true;
                     break;
             }
@@ -585,15 +585,15 @@ namespace Hmi.Units.Component.GraphicBar
         {
             tblpBarDir.Visible = !rbArc.Checked;
             tbPanelArcSet.Visible = rbArc.Checked;
-            int gradstyle = rdGradSet0.Checked ? (int)BaseGradBar.GraduateSeat.LeftTopOf : (int)BaseGradBar.GraduateSeat.RightBelowOf;
+            int gradstyle = rdGradSet0.Checked ? (int)RelatedGraduateSeatType.SeatSet0 : (int)RelatedGraduateSeatType.SeatSet1;
             rdGradSet0.Text = LanguageHelper.Ins.GetValueFromText("外");
             rdGradSet1.Text = LanguageHelper.Ins.GetValueFromText("内");
             switch (gradstyle)
             {
-                case (int)BaseGradBar.GraduateSeat.LeftTopOf:
+                case (int)RelatedGraduateSeatType.SeatSet0:
                     rdGradSet0.Checked = true;
                     break;
-                case (int)BaseGradBar.GraduateSeat.RightBelowOf:
+                case (int)RelatedGraduateSeatType.SeatSet1:
                     rdGradSet1.Checked = true;
                     break;
             }
@@ -606,7 +606,7 @@ namespace Hmi.Units.Component.GraphicBar
         /// </summary>
         private void cmbxChooseBarDirection_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int gradstyle = rdGradSet0.Checked ? (int)BaseGradBar.GraduateSeat.LeftTopOf : (int)BaseGradBar.GraduateSeat.RightBelowOf;
+            int gradstyle = rdGradSet0.Checked ? (int)RelatedGraduateSeatType.SeatSet0 : (int)RelatedGraduateSeatType.SeatSet1;
             if (rbBarDirUp.Checked || rbBarDirDown.Checked)
             {
                 rdGradSet0.Text = LanguageHelper.Ins.GetValueFromText("左");
@@ -619,10 +619,10 @@ namespace Hmi.Units.Component.GraphicBar
             }
             switch (gradstyle)
             {
-                case (int)BaseGradBar.GraduateSeat.LeftTopOf:
+                case (int)RelatedGraduateSeatType.SeatSet0:
                     rdGradSet0.Checked = true;
                     break;
-                case (int)BaseGradBar.GraduateSeat.RightBelowOf:
+                case (int)RelatedGraduateSeatType.SeatSet1:
                     rdGradSet1.Checked = true;
                     break;
             }

@@ -307,11 +307,11 @@ namespace Hmi.Units.Component.GraphicBar
                     Bitmap bitmap = null;
                     if (rotateAngle == 0)
                     {
-                        bitmap = Reses.Draw(svgDoc, width, height);
+                        bitmap = HMIService.Reses.Draw(svgDoc, width, height);
                     }
                     else
                     {
-                        bitmap = Reses.Draw(svgDoc, width, height, rotateAngle);
+                        bitmap = HMIService.Reses.Draw(svgDoc, width, height, rotateAngle);
                     }
                     fs.Close();
                     return bitmap;

@@ -26,7 +26,7 @@ namespace Hmi.Units.Component.GraphicBar
 
         #region 成员属性
         private GBar gBar;
-        DigitalTypes _selectedType = DigitalTypes.Unsigned_Integer;
+        DigitalTypes _selectedType = DigitalTypes.Unsigned_16Bit;
         #endregion
 
         #region 界面控件
