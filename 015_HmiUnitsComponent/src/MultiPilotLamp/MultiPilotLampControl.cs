@@ -1,3 +1,4 @@
+using Hmi.BaseTool;
 using Hmi.Frame.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Comm;

@@ -16,7 +16,7 @@ namespace Hmi.Units.Component.PilotLamp
         {
             PilotLampControl ctrl = new PilotLampControl(new System.Drawing.Size(60, 60));
             HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(ctrl, OBVITECInterfaceMethod.NONE);
-            var toolbox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>(WINFlag.TOOLBOX);
+            var toolbox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>();
             toolbox.AddRecently(sender, e);
         }
     }
