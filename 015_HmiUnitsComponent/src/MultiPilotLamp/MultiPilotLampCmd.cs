@@ -23,7 +23,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             MultiPilotLampControl multiPilotLampControl = new MultiPilotLampControl(new System.Drawing.Size(60, 60));
             HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(multiPilotLampControl, OBVITECInterfaceMethod.NONE);
 
-            var toolbox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>(WINFlag.TOOLBOX);
+            var toolbox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>();
             toolbox.AddRecently(sender, e);
         }
     }
