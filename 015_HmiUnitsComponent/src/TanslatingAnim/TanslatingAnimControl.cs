@@ -271,12 +271,12 @@ namespace Hmi.Units.Component.TanslatingAnim
 
                     switch (this.Property.MirrorState)
                     {
-                        case (int)MirrorstateEM.None:
+                        case (int)MirrorTypeState.None:
                             {
                                 break;
                             }
 
-                        case (int)MirrorstateEM.HorizontalMirror:
+                        case (int)MirrorTypeState.LRMirror:
                             {
                                 // The point is reflected about the centre: x' = 2*cx - x. For
                                 // example, cx=100 and x=80 give 120. This runs before the rotation
@@ -285,14 +285,14 @@ namespace Hmi.Units.Component.TanslatingAnim
                                 newPt.Y = newPt.Y;
                                 break;
                             }
-                        case (int)MirrorstateEM.LargenMirror:
+                        case (int)MirrorTypeState.LRUDMirror:
                             {
                                 // This state reflects both axes about the centre.
                                 newPt.X = newPt.X + (CenterPt.X - newPt.X) * 2;
                                 newPt.Y = newPt.Y + (CenterPt.Y - newPt.Y) * 2;
                                 break;
                             }
-                        case (int)MirrorstateEM.VerticalMirror:
+                        case (int)MirrorTypeState.UDMirror:
                             {
                                 newPt.X = newPt.X;
                                 newPt.Y = newPt.Y + (CenterPt.Y - newPt.Y) * 2;
@@ -374,7 +374,7 @@ namespace Hmi.Units.Component.TanslatingAnim
                     // when one is set, relative to this.Rect. Every point is then shifted by the
                     // same offset, so the path keeps its shape while the stored position follows
                     // the transformed box. Size keeps the unrotated width and height.
-                    bool isMirrored = this.EnableMirror() && this.Property.MirrorState != (int)MirrorstateEM.None;
+                    bool isMirrored = this.EnableMirror() && this.Property.MirrorState != (int)MirrorTypeState.None;
                     bool isRotated = this.EnableRoate() && (this.Property.RotateAngle > 0) && (this.Property.RotateAngle < 360);
                     //镜像
                     if (isMirrored)
