@@ -650,7 +650,7 @@ namespace Hmi.Units.Component
                     // The second address is set to -1 while the first goes to 0, marking the
                     // variable as having no device binding.
                     dataVarInfo.Addr2 = -1;
-                    dataVarInfo.DataFmt = (short)DevDataFormat.SignedDec;
+                    dataVarInfo.DataFmt = (short)DigitalFmts.Signed;
                     dataVarInfo.UsedLabelName = string.Empty;
                     dataVarInfo.UsedLabelType = LabelUsedType.Tag;
                 }

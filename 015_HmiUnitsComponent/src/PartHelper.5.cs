@@ -607,7 +607,7 @@ namespace Hmi.Units.Component
                         dataVarInfoMin.DataFmt = dataVarInfoMax.DataFmt;
                         // A hex format forces the other variable to at least DWord. This relies on
                         // the VarDataTypes values being ordered by width.
-                        if (dataVarInfoMax.DataFmt == NumericDataFmt.Hex && dataVarInfoMin.DataType < (int)VarDataTypes.DWord)
+                        if (dataVarInfoMax.DataFmt == (short)DigitalFmts.Hex && dataVarInfoMin.DataType < (int)VarDataTypes.DWord)
                         {
                             dataVarInfoMin.DataType = (int)VarDataTypes.DWord;
                         }
@@ -619,7 +619,7 @@ namespace Hmi.Units.Component
                     if (dataVarInfoMax != null&& varIdRefMax != null)
                     {
                         dataVarInfoMax.DataFmt = dataVarInfoMin.DataFmt;
-                        if (dataVarInfoMin.DataFmt == NumericDataFmt.Hex && dataVarInfoMax.DataType < (int)VarDataTypes.DWord)
+                        if (dataVarInfoMin.DataFmt == (short)DigitalFmts.Hex && dataVarInfoMax.DataType < (int)VarDataTypes.DWord)
                         {
                             dataVarInfoMax.DataType = (int)VarDataTypes.DWord;
                         }

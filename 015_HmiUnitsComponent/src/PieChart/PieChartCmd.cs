@@ -18,7 +18,7 @@ namespace Hmi.Units.Component.PieChart
             PieChartControl control = new PieChartControl(size);
             control.Size = size;
             HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(control, OBVITECInterfaceMethod.NewShape);
-            IWinToolBox toolBox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>(WindowsType.ToolBox);
+            IWinToolBox toolBox = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>();
             // Adds the toolbox item to the recently used list after the control is placed.
             toolBox.AddRecently(sender, e);
         }
