@@ -5,7 +5,8 @@ using System.Drawing;
 namespace Hmi.OBVITEC.Core.Comm
 {
     /// <summary>
-    /// 图元基本属性：位置、大小、旋转、镜像、附着点
+    /// 图元基本属性：位置、大小、旋转、镜像、附着点。控件的配置(BaseDisplayUnit)由它派生，
+    /// BaseShape.Property即控件的配置
     /// </summary>
     [Serializable]
     public class BaseProperty
