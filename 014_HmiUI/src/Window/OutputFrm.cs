@@ -39,17 +39,17 @@ namespace Hmi.UI.Window
 
         public void AddDescLog(string msg)
         {
-            Invoke(() => lstLog.TopIndex = lstLog.Items.Add(DateTime.Now.ToString("HH:mm:ss ") + msg));
+            RunOnUi(() => lstLog.TopIndex = lstLog.Items.Add(DateTime.Now.ToString("HH:mm:ss ") + msg));
         }
 
         public void Clear()
         {
-            Invoke(() => lstLog.Items.Clear());
+            RunOnUi(() => lstLog.Items.Clear());
         }
 
         public void DisplayCompileResults(List<CompileResultMessage> messages)
         {
-            Invoke(() =>
+            RunOnUi(() =>
             {
                 foreach (var m in messages)
                     lstLog.Items.Add(m);
@@ -57,7 +57,7 @@ namespace Hmi.UI.Window
             });
         }
 
-        private void Invoke(Action action)
+        private void RunOnUi(Action action)
         {
             if (IsHandleCreated && InvokeRequired) BeginInvoke(action);
             else action();
