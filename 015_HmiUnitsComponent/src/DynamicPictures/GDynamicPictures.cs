@@ -135,7 +135,7 @@ namespace Hmi.Units.Component.DynamicPictures
         /// <summary>
         /// 启动触发条件
         /// </summary>
-        private BitTrigConditions startTrigCondition = BitTrigConditions.RisingEdge;
+        private BitTrigConditions startTrigCondition = BitTrigConditions.上升沿;
         /// <summary>
         /// Defaults to RisingEdge through the field initializer.
         /// </summary>
@@ -162,7 +162,7 @@ namespace Hmi.Units.Component.DynamicPictures
         /// <summary>
         /// 关闭触发条件
         /// </summary>
-        private BitTrigConditions endTrigCondition = BitTrigConditions.RisingEdge;
+        private BitTrigConditions endTrigCondition = BitTrigConditions.上升沿;
         /// <summary>
         /// Defaults to RisingEdge, the same as the start trigger.
         /// </summary>

@@ -21,7 +21,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
         /// Four read-variable references are allocated up front, whatever the state count.
         /// </summary>
         private DataVarIdRef[] readVarRefs = DataVarIdRef.NewRefs(4);
-        private DigitalTypes wordType = DigitalTypes.Int;
+        private DigitalTypes wordType = DigitalTypes.Signed_16Bit;
         private int statusCnt = 3;
         private StateCondition[] stateConds;
         private StateCondition errState;

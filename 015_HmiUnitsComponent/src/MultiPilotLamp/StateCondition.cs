@@ -142,9 +142,9 @@ namespace Hmi.Units.Component.MultiPilotLamp
         }
         private int id = 0;
         private int type = 0;
-        private Conditions conditionA = Conditions.neq;
-        private Conditions conditionB = Conditions.neq;
-        private Logic logicCondition = Logic.and;
+        private Conditions conditionA = Conditions.NE;
+        private Conditions conditionB = Conditions.NE;
+        private Logic logicCondition = Logic.And;
         private ManualOrVar movA=null;
         private ManualOrVar movB = null;
         private int offset = 0;
