@@ -1,7 +1,6 @@
 using Hmi.Core.Comm;
 using Hmi.Project.Units;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Shape.List;
 
 namespace Hmi.Builder.Compile
 {

@@ -1,12 +1,7 @@
 using Hmi.Builder.Compile.CheckerModel;
-using Hmi.Builder.Compile.CompileCheckHandlers.Base;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.CommLib;
-using Hmi.Project.Functions.Comm;
-using Hmi.Project.Message;
-using Hmi.UI.DataVar;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ using Hmi.Project;
 using Hmi.UI;
 using System.Collections.Concurrent;
 using Hmi.Builder.Compile.Util;
-using Hmi.Core.Util.Text;
-using Hmi.Project.Screen;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

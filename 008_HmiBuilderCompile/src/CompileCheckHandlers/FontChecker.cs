@@ -1,11 +1,9 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.UI.Set;
 using System.Collections.Concurrent;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Modules.HmiSystemInfo;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

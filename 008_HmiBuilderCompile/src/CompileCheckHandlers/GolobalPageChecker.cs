@@ -1,11 +1,9 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Screen;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Hmi.Builder.Compile.Util;
-using Hmi.Project.Modules.HmiSystemInfo;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -7,7 +7,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
     /// <summary>
     /// 责任链模式,接口
     /// </summary>
-    public interface Ihandler
+    public partial interface Ihandler
     {
         /// <summary>
         /// 编译检查处理方法

@@ -4,10 +4,7 @@ using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm;
 using Hmi.Core.Comm.BuildContent;
 using Hmi.Project;
-using Hmi.Project.Modules.Units.Graph;
-using Hmi.Project.Modules.Units.Sample;
 using Hmi.Project.Var;
-using Orientation = Hmi.Project.Var.Orientation;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -6,7 +6,9 @@ namespace Hmi.Core.Comm
     {
         Error,
         Alarm,
-        Message
+        Message,
+        Info,
+        Warning
     }
 
     public enum ResultMessageContentType
@@ -49,6 +51,16 @@ namespace Hmi.Core.Comm
             get { return content; }
             set { content = value; }
         }
+
+        public string Context { get => MessageContext; set => MessageContext = value; }
+        public string Message { get => MessageContext; set => MessageContext = value; }
+        public string ErrorMessage { get => MessageContext; set => MessageContext = value; }
+        public ResultMessageType ErrorType { get => ResultMessageType; set => ResultMessageType = value; }
+        public string FileName { get; set; }
+        public string Path { get; set; }
+        public string UnitIdRef { get; set; }
+
+        public CompileResultMessage() { }
 
         public CompileResultMessage(ResultMessageType resultMessageType, string context) {
             ResultMessageType = resultMessageType;
