@@ -153,10 +153,10 @@ namespace Hmi.UI.Forms.Macros
                 // 根节点存在，才允许继续操作
                 LabelVarType tempLabeType = (LabelVarType)this.regType;
                 // String nodes also carry the string-label flag when searching the tree.
-                if ((tempLabeType & LabelVarType.CODESYS_STRING) == LabelVarType.CODESYS_STRING) // 字符串节点，只支持读操作
+                if ((tempLabeType & LabelVarType.String) == LabelVarType.String) // 字符串节点，只支持读操作
                 {
                     // 增加字符串标记
-                    tempLabeType |= LabelVarType.CODESYS_STRING_LABEL;
+                    tempLabeType |= LabelVarType.WString;
                 }
                 // codesysDic remembers the last label chosen per device, so switching back to a
                 // device restores its label.
@@ -176,7 +176,7 @@ namespace Hmi.UI.Forms.Macros
                         // A remembered label is kept only if it suits the register type: bit needs
                         // REG_BOOL, word needs REG_BYTE through REG_INT64. With regType 4 neither
                         // matches, so the first matching node is taken again.
-                        if ((this.regType == 1 && node.VarInfo.Datatype == VarDataTypes.REG_BOOL) || (this.regType == 2 && (node.VarInfo.Datatype >= VarDataTypes.REG_BYTE && node.VarInfo.Datatype <= VarDataTypes.REG_INT64)))
+                        if ((this.regType == 1 && node.VarInfo.Datatype == VarDataTypes.Bit) || (this.regType == 2 && (node.VarInfo.Datatype >= VarDataTypes.Byte && node.VarInfo.Datatype <= VarDataTypes.DDWord)))
                         {
                             this.BindingCodeSysLabel(dev.ID, this.codesysDic[dev.ID]);
                         }
@@ -218,13 +218,13 @@ namespace Hmi.UI.Forms.Macros
                 }
             }
             string initstrName = this.cmbCodeSysLabels.SelectedItem.ToString();
-            OpcuaStringType stringType = OpcuaStringType.WSTRING;
+            OpcuaStringType stringType = OpcuaStringType.OnlyWString;
             LabelVarType tempLabeType = (LabelVarType)this.regType;
-            if ((tempLabeType & LabelVarType.CODESYS_STRING) == LabelVarType.CODESYS_STRING) // 字符串节点，只支持读操作
+            if ((tempLabeType & LabelVarType.String) == LabelVarType.String) // 字符串节点，只支持读操作
             {
                 // 增加字符串标记
-                tempLabeType |= LabelVarType.CODESYS_STRING_LABEL;
-                stringType = OpcuaStringType.STRING;
+                tempLabeType |= LabelVarType.WString;
+                stringType = OpcuaStringType.OnlyString;
             }
             using (OPCUASelectPanel frm = new OPCUASelectPanel(this.rootLabelCheck, tempLabeType, initstrName, stringType))
             {
