@@ -1,0 +1,30 @@
+using Hmi.Core.Comm;
+using System.Collections.Concurrent;
+
+namespace Hmi.Builder.Compile.CompileCheckHandlers
+{
+    /// <summary>
+    /// Builds the compile check chain: every checker shares one message bag, and each one is
+    /// linked to the next with SetNext.
+    /// </summary>
+    public class ZalvanoHandlerBuilder
+    {
+        public Ihandler Creat()
+        {
+            var messages = new ConcurrentBag<CompileResultMessage>();
+            AbstractHandler[] handlers =
+            {
+                new ControlNameChecker(messages),
+                new FontChecker(messages),
+                new ResourceChecker(messages),
+                new GolobalPageChecker(messages),
+                new SampleChecker(messages),
+                new CommLibChacker(messages),
+                new SundryChecker(messages),
+            };
+            for (int i = 0; i < handlers.Length - 1; i++)
+                handlers[i].SetNext(handlers[i + 1]);
+            return handlers[0];
+        }
+    }
+}
