@@ -52,7 +52,7 @@ namespace Hmi.Builder.Compile
             //1.通知PFW开始编译项目
             Pub.PFWShellObject.EndProgram();
             //pwf中保存当前 工程下所有 实时趋势的数据，每个pfw工程中的实时趋势坐标点数据都不一样。
-            Pub.PFWShellObject.ComplieProject();
+            Pub.CompileMsg = Pub.PFWShellObject.ComplieProject();
 
             int repeatCount = 0;
             while (Pub.CompileMsg.Contains("NoFile")) //编译没成功
