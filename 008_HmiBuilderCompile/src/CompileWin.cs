@@ -5,6 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Hmi.Project;
 using DotNet.Utilities;
+using Hmi.Core.Log.Helpers;
+using Hmi.Core.Log;
 
 namespace Hmi.Builder.Compile
 {

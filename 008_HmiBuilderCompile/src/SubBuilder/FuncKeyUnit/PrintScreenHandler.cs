@@ -1,5 +1,6 @@
 namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
 {
+    using Hmi.Builder.Compile.Core;
     using Hmi.Core;
     using Hmi.Project;
     using Hmi.Units.Component.FunctionKey;
