@@ -15,6 +15,7 @@ namespace Hmi.Builder.Compile.Interface
         /// Holds the compile result message handed to subscribers.
         /// </summary>
         public CompileResultMessage Result { get => result; set => result = value; }
+        public CompileResultMessage CompileMessage { get => result; set => result = value; }
         public CompileResultLog(CompileResultMessage result)
         {
             this.Result = result;

@@ -1,0 +1,10 @@
+namespace Hmi.Builder.Compile.Interface
+{
+    /// <summary>
+    /// Kind of a BuildEventLog
+    /// </summary>
+    public enum BuildEventType
+    {
+        Message
+    }
+}
