@@ -50,6 +50,16 @@ namespace Hmi.Builder.Compile
             get => this.fileType;
             set => this.fileType = value;
         }
+
+        /// <summary>
+        /// Which builder made the files
+        /// </summary>
+        public SubBuilderTypeEnum SubBuilderType { get; set; }
+
+        /// <summary>
+        /// The errors and warnings of the builder
+        /// </summary>
+        public SubBuildMessages Data { get; set; } = new SubBuildMessages();
     }
 
 

@@ -233,5 +233,13 @@ namespace Hmi.Builder.Compile.SubBuilder
             subSize.Size = filesSize;
             return subSize;
         }
+
+        public string BuilderName => nameof(BaseFileBuilder);
+
+        public SubFileSizeMessage DoIt(PathSearchHandling pathHandling)
+        {
+            Build(pathHandling);
+            return GetSubSize();
+        }
     }
 }

@@ -10,5 +10,15 @@ namespace Hmi.Builder.Compile.SubBuilder
         bool Build(PathSearchHandling pathHandling);
 
         SubFileSizeMessage GetSubSize();
+
+        /// <summary>
+        /// The name BuildHelper finds the builder by (BuilderManager's names)
+        /// </summary>
+        string BuilderName { get; }
+
+        /// <summary>
+        /// Build, then report the size and the messages of what was built
+        /// </summary>
+        SubFileSizeMessage DoIt(PathSearchHandling pathHandling);
     }
 }
