@@ -116,7 +116,7 @@ namespace Hmi.Project.Secure
                 ini.IniType = IniType.StaticPurchase;
                 ini.Section("HirePurchaseType").Set("Type", "0", null);
                 ini.Section("AdminSet").Set("IsEnable", UsedAdminPassword.ToString(), null);
-                ini.Section("AdminSet").Set("AdminPassword", Tools.GetMD5(AdminPassword), null);
+                ini.Section("AdminSet").Set("AdminPassword", DotNet.Utilities.Tools.GetMD5(AdminPassword), null);
 
                 for (int i = 0; i < StaticHirePurchaseSet.Count; i++)
                 {
@@ -127,7 +127,7 @@ namespace Hmi.Project.Secure
                     long endTimeTick = BaseTool.ConvertHelper.GetTimeStamp(StaticHirePurchaseSet[i].EndDateTime);
                     ini.Section(sectionName).Set("EndTime", endTimeTick.ToString(), null);
             
-                    ini.Section(sectionName).Set("PassWordMd5", Tools.Get16MD5(StaticHirePurchaseSet[i].Password), null);      
+                    ini.Section(sectionName).Set("PassWordMd5", DotNet.Utilities.Tools.Get16MD5(StaticHirePurchaseSet[i].Password), null);      
                 }
             }
             else if (UsedDynamicPurchase)
