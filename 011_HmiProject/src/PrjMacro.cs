@@ -17,8 +17,8 @@ namespace Hmi.Project
         public bool IsEncrypt;
         public string Password = string.Empty;
         /// <summary>
-        /// 使用此宏的控件（控件名, 画面号）
+        /// 使用此宏的控件：画面号 → 控件名列表 (as the project tree reads it, like the other UsedCtrls)
         /// </summary>
-        public List<KeyValuePair<string, int>> UsedCtrls = new List<KeyValuePair<string, int>>();
+        public Dictionary<int, List<string>> UsedCtrls = new Dictionary<int, List<string>>();
     }
 }

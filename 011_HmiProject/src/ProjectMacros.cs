@@ -29,19 +29,24 @@ namespace Hmi.Project
         {
             PrjMacro macro;
             if (macroName == null || !macros.TryGetValue(macroName, out macro)) return;
-            var ctrl = new KeyValuePair<string, int>(ctrlName, winNo);
-            if (!macro.UsedCtrls.Contains(ctrl))
+            if (!macro.UsedCtrls.TryGetValue(winNo, out var names))
             {
-                macro.UsedCtrls.Add(ctrl);
+                macro.UsedCtrls.Add(winNo, names = new List<string>());
+            }
+            if (!names.Contains(ctrlName))
+            {
+                names.Add(ctrlName);
             }
         }
 
         public void RemoveUsedCtrls(string ctrlName, int winNo)
         {
-            var ctrl = new KeyValuePair<string, int>(ctrlName, winNo);
             foreach (var macro in macros.Values)
             {
-                macro.UsedCtrls.Remove(ctrl);
+                if (macro.UsedCtrls.TryGetValue(winNo, out var names) && names.Remove(ctrlName) && names.Count == 0)
+                {
+                    macro.UsedCtrls.Remove(winNo);
+                }
             }
         }
 
@@ -50,13 +55,18 @@ namespace Hmi.Project
         /// </summary>
         public void CopyUsedCtrls(string newName, int newWinNo, string oldName, int oldWinNo)
         {
-            var oldCtrl = new KeyValuePair<string, int>(oldName, oldWinNo);
-            var newCtrl = new KeyValuePair<string, int>(newName, newWinNo);
             foreach (var macro in macros.Values)
             {
-                if (macro.UsedCtrls.Contains(oldCtrl) && !macro.UsedCtrls.Contains(newCtrl))
+                if (macro.UsedCtrls.TryGetValue(oldWinNo, out var oldNames) && oldNames.Contains(oldName))
                 {
-                    macro.UsedCtrls.Add(newCtrl);
+                    if (!macro.UsedCtrls.TryGetValue(newWinNo, out var newNames))
+                    {
+                        macro.UsedCtrls.Add(newWinNo, newNames = new List<string>());
+                    }
+                    if (!newNames.Contains(newName))
+                    {
+                        newNames.Add(newName);
+                    }
                 }
             }
         }

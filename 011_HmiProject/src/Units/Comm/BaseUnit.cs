@@ -7,7 +7,7 @@ namespace Hmi.Project.Units.Comm
     /// 控件配置的基类
     /// </summary>
     [Serializable]
-    public class BaseUnit
+    public class BaseUnit : Hmi.OBVITEC.Core.Comm.BaseProperty
     {
         /// <summary>
         /// 编辑中的文本资源引用

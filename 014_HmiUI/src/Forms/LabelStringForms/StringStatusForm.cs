@@ -29,6 +29,11 @@ namespace Hmi.UI.Forms.LabelStringForms
 
         public string CurrentStatus { get; private set; } = string.Empty;
 
+        /// <summary>Edits the string tables from the first (the project tree's label library).</summary>
+        public StringStatusForm() : this(-1, -1)
+        {
+        }
+
         /// <summary>Edits the string tables, starting at the given table and row.</summary>
         public StringStatusForm(int table, int row) : this(false)
         {
