@@ -207,7 +207,7 @@ namespace Hmi.UI
         /// 将信息转换成json格式的字符串
         /// </summary>
         /// <returns>按json格式的字符串</returns>
-        public override string ToJson()
+        public virtual string ToJson()
         {
             var unit = CtrlUnit;
             unit.Width = Size.Width;
@@ -1795,6 +1795,15 @@ namespace Hmi.UI
                 }
             }
         }
+        /// <summary>
+        /// Gives the control's resources back to the project, which drops a picture file once no
+        /// control uses it any more (ProjectResourceControl.Remove counts the users).
+        /// </summary>
+        private void DelUnUsedRes(ResGroupInfo resGroup)
+        {
+            ProjectControl.Instance.ProjectResourceControl.Remove(resGroup.Reses);
+        }
+
         public void RemoveResCache()
         {
             foreach (var item in ResGroupInfo.Reses)
