@@ -1347,7 +1347,7 @@ namespace Hmi.UI
             }
             if (varInfo.DataType == (int)VarDataTypes.Bit)
             {
-                varInfo.DataFmt = (short)DataVarFmt.BitFmt;
+                varInfo.DataFmt = (short)DigitalFmts.Hex;
                 int bcnt = regInfo.DataType == "Byte" ? 7 : regInfo.DataType == "Word" ? 15 : regInfo.DataType == "DWord" ? 31 : 63;
                 if (regInfo.DataType != "Bit")
                 {
@@ -1363,16 +1363,16 @@ namespace Hmi.UI
             else if (varInfo.DataType > (int)VarDataTypes.Bit && varInfo.DataType < (int)VarDataTypes.String)
             {
                 if ((varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Word)
-                    && varInfo.DataFmt == (short)DataVarFmt.BDHex)
+                    && varInfo.DataFmt == (short)DigitalFmts.BCD)
                 {
-                    varInfo.DataFmt = (short)DataVarFmt.DecFmt;
+                    varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 }
                 varInfo.Addr2 = -1;
                 varInfo.Count = varInfo.DataType / 2;
             }
             else if (varInfo.DataType > (int)VarDataTypes.String)
             {
-                varInfo.DataFmt = (short)DataVarFmt.DecFmt;
+                varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 varInfo.Addr2 = -1;
                 int curCount = varInfo.DataType / 32 / 2;
                 varInfo.Count = curCount * arrayAddrCount;
