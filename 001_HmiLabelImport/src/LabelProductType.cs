@@ -19,6 +19,7 @@ namespace Hmi.LabelImport
         Peltaro_XD_RTU_POU,
         Peltaro_XD_TCP_POU,
         Peltaro_XD,
-        Peltaro_XD_ModbusTCP
+        Peltaro_XD_ModbusTCP,
+        CodesysEipCip
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using CsvHelper;
 
@@ -13,7 +14,7 @@ namespace Hmi.LabelImport.Analyzing
         {
             // The stream stays open for the reader's lifetime; it is closed in Dispose.
             streamReader = new StreamReader(path);
-            CsvReader = new CsvReader(streamReader);
+            CsvReader = new CsvReader(streamReader, CultureInfo.InvariantCulture);
         }
 
 
