@@ -1,10 +1,5 @@
 using Hmi.Project.Enums;
-using Hmi.Project.Logger;
 using Hmi.Project.Modules;
-using Hmi.Project.Protocols;
-using Hmi.Project.Tool;
-using Hmi.Project.Tool.Model;
-using Hmi.Project.Tools.TagList;
 using Hmi.Project.Var;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Project.Devices;
 using Hmi.Project.Var;
 using System;
 using System.Collections.Generic;
@@ -11,11 +10,8 @@ using System.IO;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using Hmi.Project.User;
 using Hmi.LabelImport.LabelImpl;
 using Hmi.Project.Modules;
-using Hmi.LabelImport.Test;
-using Hmi.Project.DevEx;
 
 namespace Hmi.LabelImport.CodeSys
 {
@@ -189,7 +185,7 @@ namespace Hmi.LabelImport.CodeSys
                   item.TypeList = (from x in tyeps select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
                   // Min and Max are looked up with no namespace, so they must be unqualified child
                   // elements of Range.
-                  item.Ranges = (from x in type.Descendants(XName.Get("Range", nmsp.LookupNamespace("ns"))) select new RangeDef { Minrange = Convert.ToInt32(x.Element("Min").Value), Maxrange = Convert.ToInt32(x.Element("Max").Value) }).ToList();
+                  item.Ranges = (from x in type.Descendants(XName.Get("Range", nmsp.LookupNamespace("ns"))) select new RangeDef { MinRange = Convert.ToInt32(x.Element("Min").Value), MaxRange = Convert.ToInt32(x.Element("Max").Value) }).ToList();
                 }
 
                 this.Arrays.Add(item);
@@ -201,8 +197,8 @@ namespace Hmi.LabelImport.CodeSys
           }
         }
 
-        // The tree is built from treeVar.iecNode downwards, after all types have been collected.
-        GetDataVarLabel(treeVar.iecNode, prjDev, ref treeVar);
+        // The tree is built from treeVar.BaseType downwards, after all types have been collected.
+        GetDataVarLabel(treeVar.BaseType, prjDev, ref treeVar);
       }
     }
 
@@ -221,15 +217,16 @@ namespace Hmi.LabelImport.CodeSys
     {
       if (item == null)
       {
-        treeVar.dataVar = null;
+        treeVar.VarInfo = null;
         return;
       }
       // The lowercase base type must be a key of BaseType2IecTypeMapping or this throws.
       var iecType = MetaData.BaseType2IecTypeMapping[item.BaseType.ToLower()];
       var typeClass = item.TypeClass;
-      // The created dataVar is not stored in treeVar.
+      // The created dataVar becomes the node's label, its IEC type the label type.
       var dataVar = GetNewDataVar(typeClass, prjDev);
-      dataVar.IecType = iecType;
+      treeVar.TypeClass = typeClass;
+      treeVar.VarInfo = new DataVarLabel(treeVar.NodeName, dataVar) { LabelType = iecType };
       //提供迭代曾能够访问树的分支上的任意节点
       var tuple = this.FindEntity(item.BaseType);
       // Descends only when the base type names an array alias; otherwise treeVar.dataVar is
@@ -241,13 +238,13 @@ namespace Hmi.LabelImport.CodeSys
     {
       if (item == null)
       {
-        treeVar.dataVar = null;
+        treeVar.VarInfo = null;
         return;
       }
       var iecType = MetaData.BaseType2IecTypeMapping[item.BaseType.ToLower()];
       // User-defined types are always created with class "DDT" whatever their TypeClass is.
       var dataVar = GetNewDataVar("DDT", prjDev);
-      dataVar.IecType = iecType;
+      treeVar.VarInfo = new DataVarLabel(treeVar.NodeName, dataVar) { LabelType = iecType };
       //提供迭代曾能够访问树的分支上的任意节点
       var tuple = this.FindEntity(item.BaseType);
       GenerateList(tuple?.Item2 as CodeSysTypeArray, item.BaseType, prjDev, ref treeVar);
@@ -261,12 +258,12 @@ namespace Hmi.LabelImport.CodeSys
     {
       if (item == null)
       {
-        treeVar.dataVar = null;
+        treeVar.VarInfo = null;
         return;
       }
-      if (treeVar.nodes == null)
+      if (treeVar.SubLabels == null)
       {
-        treeVar.nodes = new List<CodeSysVarLabel>();
+        treeVar.SubLabels = new CodeSysVarLabelCollection();
       }
       var parentVar = treeVar;
       // The lookup throws when nodeName has no mapping, even for names that are neither Enum nor
@@ -276,8 +273,8 @@ namespace Hmi.LabelImport.CodeSys
       {
         item.TypeList.ForEach(x =>
         {
-          var treeVarList = new CodeSysVarLabel { name = x.NodeName, iecNode = x.Type, dataVar = null };
-          parentVar.nodes.Add(treeVarList);
+          var treeVarList = new CodeSysVarLabel { NodeName = x.NodeName, BaseType = x.Type, VarInfo = null };
+          parentVar.SubLabels.Add(treeVarList);
           GetDataVarLabel(x.Type, prjDev, ref treeVarList);
         });
       }
@@ -285,15 +282,15 @@ namespace Hmi.LabelImport.CodeSys
       {
         item.TypeList.ForEach(x =>
         {
-          var treeVarList = new CodeSysVarLabel{ name = x.NodeName, iecNode = x.Type, dataVar = null };
-          parentVar.nodes.Add(treeVarList);
+          var treeVarList = new CodeSysVarLabel{ NodeName = x.NodeName, BaseType = x.Type, VarInfo = null };
+          parentVar.SubLabels.Add(treeVarList);
           GetDataVarLabel(x.Type, prjDev, ref treeVarList);
         });
         // Each range is stored as a child node with Min in name and Max in iecNode; for example
         // Min 0 and Max 9 give name "0" and iecNode "9".
         item.Ranges.ForEach(x => {
-          var treeVarList = new CodeSysVarLabel { name = x.Minrange.ToString(), iecNode = x.Maxrange.ToString(), dataVar = null };
-          parentVar.nodes.Add(treeVarList);
+          var treeVarList = new CodeSysVarLabel { NodeName = x.MinRange.ToString(), BaseType = x.MaxRange.ToString(), VarInfo = null };
+          parentVar.SubLabels.Add(treeVarList);
         });
       }
     }
@@ -302,34 +299,8 @@ namespace Hmi.LabelImport.CodeSys
     {
       var dataVar = new DataVarInfo()
       {
-        IecType = "",
-
-        DescribeL = "",
-
-        DevId = prjDev.Id,
-
-        Permission = 1,
-
-        State = 0,
-
-        NoInitData = default(uint),
-
-        NoStoreData = default(uint),
-
-        FileID = default(uint),
-
-        //字节序，不可以设置
-        InversionMode = default(sbyte),
-
-        SaveTimer = default(uint),
-
-        Custom = "",
-
-        IsLink = 0,
-
-        Item = new DataVarItem(),
-
-        RDA = new ManualDataVarRda()
+        DevId = (short)prjDev.ID,
+        DBId = (short)prjDev.DbID
       };
 
       return dataVar;

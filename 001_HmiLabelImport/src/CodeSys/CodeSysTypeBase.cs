@@ -27,5 +27,9 @@ namespace Hmi.LabelImport.CodeSys
         /// 注释
         /// </summary>
         public string Comment { get; set; }
+
+        public string NodeName { get; set; }
+
+        public string Type { get; set; }
     }
 }

@@ -13,6 +13,8 @@ namespace Hmi.LabelImport.CodeSys
         /// </summary>
         public int SwapSize { get; set; }
 
+        public int NativeSize { get; set; }
+
         /// <summary>
         /// 类型
         /// </summary>

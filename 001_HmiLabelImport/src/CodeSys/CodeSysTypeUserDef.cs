@@ -18,6 +18,10 @@ namespace Hmi.LabelImport.CodeSys
         /// </summary>
         public int SwapSize { get; set; }
 
+        public short FBlockType { get; set; }
+
+        public short FBlockCode { get; set; }
+
 
         /// <summary>
         ///类型

@@ -1,5 +1,4 @@
 using Hmi.LabelImport.Interface;
-using Hmi.Project.Consts;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using System.Collections.Generic;

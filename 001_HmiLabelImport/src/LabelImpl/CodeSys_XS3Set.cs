@@ -1,7 +1,4 @@
 using Hmi.Core;
-using Hmi.Project.Camera;
-using Hmi.Project.Devices;
-using Hmi.Project.Enumerate;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using static Hmi.LabelImport.LabelOra;
@@ -19,7 +16,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "释放数据文件(*.csv)|*.csv|";
+        return "释放数据文件(*.xml)|*.xml";
       }
     }
 

@@ -2,10 +2,9 @@ using Hmi.Core;
 using CsvHelper;
 using CsvHelper.Configuration;
 using static Hmi.LabelImport.LabelOra;
-using Hmi.Project.Devices;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi;
 using Hmi.Project.Var;
 using Hmi.Project.Modules;
-using Hmi.Project.Enumerate;
 
 namespace Hmi.LabelImport.LabelImpl
 {

@@ -7,9 +7,9 @@ using Hmi.Core;
 using CsvHelper;
 using CsvHelper.Configuration;
 using static Hmi.LabelImport.LabelOra;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi;
 using Hmi.Project.Var;
 using Hmi.Project.Modules;
-using Hmi.Project.Enumerate;
 
 namespace Hmi.LabelImport.LabelImpl
 {
@@ -19,7 +19,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "CSV文件(*.csv)|*.csv|";
+        return "CSV文件(*.csv)|*.csv";
       }
     }
 
@@ -37,20 +37,20 @@ namespace Hmi.LabelImport.LabelImpl
           MissingFieldFound = null,
         };
 
-        // The maps are looked up by ProtocolName and then by the template key; a missing entry
+        // The maps are looked up by the protocol name and then by the template key; a missing entry
         // throws KeyNotFoundException before any row is read.
-        var nameMaps = MetaData.ImportAddressMap[ProtocolName]["亚控导入模板"];
+        var nameMaps = MetaData.ImportAddressMap[GetInportConfigData().ProtocolName]["亚控导入模板"];
+        var csv = new CsvReader(sr, config);
         foreach (var nameMap in nameMaps)
         {
-          // Every map is registered before the reader is created, so the record type is mapped
+          // Every map is registered before the first row is read, so the record type is mapped
           // through them.
-          config.RegisterClassMap(nameMap.Value);
+          csv.Context.RegisterClassMap(nameMap.Value);
         }
 
-        var csv = new CsvReader(sr, config);
         // ToList reads the whole file while the stream is still open; the records cannot be
         // enumerated lazily after the using block.
-        var records = csv.GetRecords<MitsubishiFx3Record>().ToList();
+        var records = csv.GetRecords<MitsubishiGX2LabelModel>().ToList();
         var inPortConfigData = GetInportConfigData();
         var dictionary = inPortConfigData.NativeConfigInfo;
 

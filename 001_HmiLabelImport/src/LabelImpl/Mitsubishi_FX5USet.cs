@@ -7,9 +7,9 @@ using Hmi.Core;
 using CsvHelper;
 using CsvHelper.Configuration;
 using static Hmi.LabelImport.LabelOra;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
-using Hmi.Project.Enumerate;
 
 namespace Hmi.LabelImport.LabelImpl
 {
@@ -19,7 +19,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "CSV文件(*.csv)|*.csv|";
+        return "CSV文件(*.csv)|*.csv";
       }
     }
 
@@ -37,15 +37,15 @@ namespace Hmi.LabelImport.LabelImpl
         };
 
         // Both the protocol key and the template key must exist in ImportAddressMap.
-        var nameMaps = MetaData.ImportAddressMap[ProtocolName]["亚控导入模板"];
+        var nameMaps = MetaData.ImportAddressMap[GetInportConfigData().ProtocolName]["亚控导入模板"];
+        var csv = new CsvReader(sr, config);
         foreach (var nameMap in nameMaps)
         {
-          config.RegisterClassMap(nameMap.Value);
+          csv.Context.RegisterClassMap(nameMap.Value);
         }
 
-        var csv = new CsvReader(sr, config);
         // The rows are materialised before the reader is disposed.
-        var records = csv.GetRecords<MitsubishiFx5Record>().ToList();
+        var records = csv.GetRecords<MitsubishiGX3LabelModel>().ToList();
         var inPortConfigData = GetInportConfigData();
         var dictionary = inPortConfigData.NativeConfigInfo;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using Hmi.Project.Modules;
 using System.IO;
 using Hmi.Project.Var;
-using Hmi.Project.Consts;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi;
 using Hmi.LabelImport.Interface;
 
 namespace Hmi.LabelImport.LabelImpl
@@ -33,7 +33,7 @@ namespace Hmi.LabelImport.LabelImpl
 
             //解析CSV的标头，用于设置序列化类
             using (var textReaderHeader = File.OpenText(path))
-            using (var csvReaderHeader = new CsvHelper.CsvReader(textReaderHeader))
+            using (var csvReaderHeader = new CsvHelper.CsvReader(textReaderHeader, new CsvHelper.Configuration.CsvConfiguration(System.Globalization.CultureInfo.InvariantCulture) { Delimiter = inportConfigData.Delimiter }))
             {
                 // The first Read is needed before ReadHeader can take the header row.
                 if (!csvReaderHeader.Read())//将数据读入缓冲区。如果已读入数据并且尚未提前，则返回 false。
@@ -46,13 +46,13 @@ namespace Hmi.LabelImport.LabelImpl
                     return null;
                 }
 
-                var headers = csvReaderHeader.Context.Record;
+                var headers = csvReaderHeader.HeaderRecord;
 
                 var cleanHeaders = (from h in headers
                                     where !string.IsNullOrWhiteSpace(h)
                                     select h).ToList();
-                // The reader's own delimiter is compared here, not the tab set in
-                // inportConfigData, so the expected column count follows the reader's setting.
+                // The reader is made with the delimiter of inportConfigData, so a tab-separated
+                // export is expected to have five columns.
                 var colcount = csvReaderHeader.Configuration.Delimiter == "\t" ? 5 : 4;
                 if (headers.Length != colcount || cleanHeaders.Count != colcount)
                 {

@@ -1,9 +1,6 @@
 using CsvHelper;
 using CsvHelper.Configuration;
 using Hmi.Core;
-using Hmi.Project.Camera;
-using Hmi.Project.Devices;
-using Hmi.Project.Enumerate;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using System.Collections.Generic;
@@ -21,7 +18,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "释放数据文件(*.csv)|*.csv|";
+        return "释放数据文件(*.csv)|*.csv";
       }
     }
 

@@ -1,5 +1,4 @@
 using Hmi.Core;
-using Hmi.Project.Enumerate;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using System.Collections.Generic;
@@ -17,7 +16,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "释放数据文件(*.logic)|*.logic|";
+        return "释放数据文件(*.logic)|*.logic";
       }
     }
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Hmi.Core;
-using Hmi.Project.Devices;
-using Hmi.Project.Enumerate;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using static Hmi.LabelImport.LabelOra;
@@ -17,7 +15,7 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "释放数据文件(*.logic)|*.logic|";
+        return "释放数据文件(*.logic)|*.logic";
       }
     }
 

@@ -4,11 +4,13 @@ using CsvHelper.Configuration;
 using static Hmi.LabelImport.LabelOra;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
+using System.Collections.Generic;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens;
 
 namespace Hmi.LabelImport.LabelImpl
 {
   /// <summary>
-  /// Supplies only the file filter and protocol name; loading comes from BaseImpl.
+  /// Supplies the file filter and protocol name; the labels come from SiemensImportHelper.
   /// </summary>
   internal class Siemens_S71200Set : BaseImpl
   {
@@ -16,8 +18,29 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "CSV格式文件(*.csv)|*.csv|";
+        return "XML格式文件(*.xml)|*.xml";
       }
+    }
+
+    /// <summary>
+    /// Reads a TIA Portal DB export through SiemensImportHelper, keyed by the device's protocol.
+    /// </summary>
+    internal override ImportReturn LoadLabels(string path, PrjDev prjDev, ref List<DataVarLabel> vars)
+    {
+      var models = SiemensImportHelper.Deserialize(prjDev.ProtocolId, path);
+      if (models == null)
+      {
+        return ImportReturn.AnalyzeError;
+      }
+      foreach (var model in models)
+      {
+        var labels = SiemensImportHelper.GetLabel(model, prjDev.ProtocolId, prjDev);
+        if (labels != null)
+        {
+          vars.AddRange(labels);
+        }
+      }
+      return vars.Count > 0 ? ImportReturn.Success : ImportReturn.dataVarCountIsZero;
     }
 
     protected virtual string ProtocolName

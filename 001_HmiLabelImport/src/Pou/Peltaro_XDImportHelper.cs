@@ -1,4 +1,3 @@
-using ImportModuleInfo;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Hmi.Project.Var;

@@ -193,10 +193,16 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
             set { node = value; }
         }
     }
-    struct InportConfigData
+    class InportConfigData
     {
         string cSVModelName;
         string protocolName;
+
+        public Hmi.LabelImport.NativeConfigInfo NativeConfigInfo { get; } = new Hmi.LabelImport.NativeConfigInfo();
+
+        public string DriverKey { get; set; }
+
+        public string Delimiter { get; set; }
 
         public string CSVModelName
         {
