@@ -1049,7 +1049,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             //重新定义Id
             GetAllVarRefFromOpcuaServer(opcuaServerTreeNodeBase, ref id);
 
-            if (!FileHelper.ExistFile(ConstConfig.HmiOpcuaServerTemplePath))
+            if (!File.Exists(ConstConfig.HmiOpcuaServerTemplePath))
             {
                 result.Success = false;
                 result.Msg = LanguageHelper.Ins.GetValueFromText("缺少OPC UA Server导出xml模版文件");
@@ -1071,9 +1071,9 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             AppendNodes(opcuaServerTreeNodeBase, opcuaServerTreeNodeBase.NodeId, parent, xmlDocument);
 
 
-            if (FileHelper.ExistFile(path))
+            if (File.Exists(path))
             {
-                FileHelper.DeleteFile(path, true);
+                File.Delete(path);
             }
             xmlDocument.Save(path);
 

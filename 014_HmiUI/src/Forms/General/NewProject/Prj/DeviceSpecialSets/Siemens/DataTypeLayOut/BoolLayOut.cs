@@ -12,7 +12,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             OccupiedByteCount = 0;
             IsBit = true;
             MatchedVarDatatype = Project.Enums.VarDataTypes.Bit;
-            MatchedDigitalFmts = Project.Enums.DigitalFmts.Default;
+            MatchedDigitalFmts = Project.Enums.DigitalFmts.Unsigned;
         }
     }
 }
