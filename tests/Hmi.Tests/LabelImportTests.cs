@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Microsoft.Data.Sqlite;
 using Hmi.LabelImport;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
@@ -17,6 +19,95 @@ namespace Hmi.Tests
             var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
             File.WriteAllText(path, text, Encoding.UTF8);
             return path;
+        }
+
+        /// <summary>
+        /// Puts a device with its registers (name, min, max) into the device database beside the
+        /// program, the table the GX and Siemens importers look registers up in.
+        /// </summary>
+        private static void DeviceRegisters(int id, string protocolId, params (string Name, int Min, int Max)[] regs)
+        {
+            // The path is made as ProjectDataBase makes it (the test host's base directory may lack
+            // its trailing separator).
+            var file = AppDomain.CurrentDomain.BaseDirectory + "HMI/hmi.db";
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (var db = new SqliteConnection("Data Source=" + file))
+            {
+                db.Open();
+                var cmd = db.CreateCommand();
+                cmd.CommandText = "CREATE TABLE IF NOT EXISTS dev_factory_device(id INTEGER PRIMARY KEY, fid INTEGER, name TEXT, name_en TEXT, ProtocolId TEXT, portbits INTEGER, linktype INTEGER, isslave INTEGER, descript TEXT, devtype INTEGER, isused INTEGER);"
+                                + "CREATE TABLE IF NOT EXISTS dev_regs(did INTEGER, rid INTEGER, reg_name TEXT, datatype TEXT, supportedtypes INTEGER, formate TEXT, min_addr INTEGER, max_addr INTEGER, BaseAddress INTEGER, BaseAddress1 INTEGER);"
+                                + "DELETE FROM dev_factory_device WHERE id = $id; DELETE FROM dev_regs WHERE did = $id;"
+                                + "INSERT INTO dev_factory_device(id, fid, name, ProtocolId, devtype, isused) VALUES ($id, 1, $p, $p, 0, 1);";
+                cmd.Parameters.AddWithValue("$id", id);
+                cmd.Parameters.AddWithValue("$p", protocolId);
+                cmd.ExecuteNonQuery();
+                for (int i = 0; i < regs.Length; i++)
+                {
+                    var reg = db.CreateCommand();
+                    reg.CommandText = "INSERT INTO dev_regs VALUES ($id, $rid, $name, 'Word', 188, '', $min, $max, 0, 0)";
+                    reg.Parameters.AddWithValue("$id", id);
+                    reg.Parameters.AddWithValue("$rid", i);
+                    reg.Parameters.AddWithValue("$name", regs[i].Name);
+                    reg.Parameters.AddWithValue("$min", regs[i].Min);
+                    reg.Parameters.AddWithValue("$max", regs[i].Max);
+                    reg.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static string GbkExport(string text)
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+            File.WriteAllText(path, text, Encoding.GetEncoding("GBK"));
+            return path;
+        }
+
+        [Fact]
+        public void GxWorks2ExportGivesLabelsOnTheDeviceRegistersAndSkipsBadRows()
+        {
+            DeviceRegisters(901, "Mitsubishi_FX3U_Test", ("M", 0, 7679), ("D", 0, 7999));
+            var path = GbkExport("类,标签名,数据类型,常量,软元件,地址,注释,备注,系统标签的关联,系统标签名,属性\n"
+                               + "VAR_GLOBAL,启动,BOOL,,M10,,启动按钮,,,,\n"
+                               + "VAR_GLOBAL,Speed,INT,,D100,,速度,,,,\n"
+                               + "VAR_GLOBAL,Far,INT,,D9000,,,,,,\n"
+                               + "VAR_GLOBAL,Ptr,POINTER,,P1,,,,,,\n");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 2, DbID = 901, ProtocolId = "Mitsubishi_FX3U_Test" };
+
+            var result = LabelImportController.GetImport(LabelProductType.Mitsubishi_FX3U).LoadLabelList(path, dev, ref labels);
+
+            Assert.True(result == ImportReturn.Success);
+            Assert.Equal(2, labels.Count);
+            Assert.Equal("启动", labels[0].LabelName);
+            Assert.Equal(10, labels[0].DataVar.Addr);
+            Assert.Equal((short)VarDataTypes.Word, labels[1].DataVar.DataType);
+            Assert.Equal((short)DigitalFmts.Signed, labels[1].DataVar.DataFmt);
+            Assert.Equal(100, labels[1].DataVar.Addr);
+            Assert.Equal(1, labels[1].DataVar.RegType);
+            Assert.Equal(2, labels[1].DataVar.DevId);
+        }
+
+        [Fact]
+        public void GxWorks3ExportTakesTimerValuesFromTheTimerRegisterAndFailsWithoutRows()
+        {
+            DeviceRegisters(902, "Mitsubishi_FX5U_Test", ("TS", 0, 511), ("TN", 0, 511), ("D", 0, 7999));
+            var header = "类,标签名,数据类型,常数,初始值,分配(软元件/标签),地址,注释,注释2,注释3,注释4,注释5,备注,系统标签的关联,系统标签名,属性\n";
+            var path = GbkExport(header
+                               + "VAR_GLOBAL,T1,WORD,,,T5,,,,,,,,,,\n"
+                               + "VAR_GLOBAL,Count,DINT,,,D20,,计数,,,,,,,,\n");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 4, DbID = 902, ProtocolId = "Mitsubishi_FX5U_Test" };
+            var import = LabelImportController.GetImport(LabelProductType.Mitsubishi_FX5U);
+
+            Assert.True(import.LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
+            Assert.Equal(1, labels[0].DataVar.RegType);
+            Assert.Equal(5, labels[0].DataVar.Addr);
+            Assert.Equal((short)VarDataTypes.DWord, labels[1].DataVar.DataType);
+            Assert.Equal("计数", labels[1].Description);
+
+            var none = new List<DataVarLabel>();
+            Assert.True(import.LoadLabelList(GbkExport(header), dev, ref none) != ImportReturn.Success);
         }
 
         [Fact]
