@@ -142,13 +142,56 @@ namespace Hmi.Tests
             Assert.Empty(labels);
         }
 
+        private const string Logic = "<HMI_Label><Header><Version>1.0</Version><ProjectName>P</ProjectName></Header>"
+            + "<Table plc=\"XD3\" name=\"Main\">"
+            + "<Variable name=\"Run\" type=\"BOOL\" keep=\"false\" mapAddress=\"M10\" comment=\"run\" />"
+            + "<Variable name=\"Arr\" type=\"INT\" keep=\"true\" mapAddress=\"\">"
+            + "<Element name=\"Arr[0]\" type=\"INT\" keep=\"true\" mapAddress=\"D200\" /><Element name=\"Arr[1]\" type=\"INT\" keep=\"true\" mapAddress=\"D201\" />"
+            + "</Variable>"
+            + "<Variable name=\"Txt\" type=\"STRING\" keep=\"false\" mapAddress=\"D300\" />"
+            + "</Table><CRC16>0</CRC16></HMI_Label>";
+
+        [Fact]
+        public void XdLogicFileGivesAPouTreeOnTheDeviceRegisters()
+        {
+            DeviceRegisters(903, "Peltaro_XD_Test", ("M", 0, 7999), ("D", 0, 7999));
+            var dev = new PrjDev { ID = 5, DbID = 903, ProtocolId = "Peltaro_XD_Test" };
+            var pous = new List<PouLabel>();
+
+            var result = LabelImportController.GetImport(LabelProductType.Peltaro_XD_TCP_POU).LoadLabelList(Export(Logic), dev, ref pous);
+
+            Assert.True(result == ImportReturn.Success);
+            Assert.Equal(3, pous.Count);
+            Assert.Equal((short)VarDataTypes.Bit, pous[0].DataVarInfo.DataType);
+            Assert.Equal(10, pous[0].DataVarInfo.Addr);
+            Assert.True(pous[1].IsArray);
+            Assert.Equal(201, pous[1].SubLabels[1].DataVarInfo.Addr);
+            Assert.Equal("Arr.Arr[1]", pous[1].SubLabels[1].NodePath);
+            Assert.Null(pous[2].DataVarInfo);
+        }
+
+        [Fact]
+        public void XdLogicFileGivesALabelForEachLeafVariableAndABadFileThrows()
+        {
+            DeviceRegisters(903, "Peltaro_XD_Test", ("M", 0, 7999), ("D", 0, 7999));
+            var dev = new PrjDev { ID = 5, DbID = 903, ProtocolId = "Peltaro_XD_Test" };
+            var labels = new List<DataVarLabel>();
+            var import = LabelImportController.GetImport(LabelProductType.Peltaro_XD_ModbusTCP);
+
+            Assert.True(import.LoadLabelList(Export(Logic), dev, ref labels) == ImportReturn.Success);
+            Assert.Equal(new[] { "Run", "Arr.Arr[0]", "Arr.Arr[1]" }, labels.ConvertAll(l => l.LabelName));
+            Assert.Equal(1, labels[2].DataVar.RegType);
+
+            var bad = new List<DataVarLabel>();
+            Assert.ThrowsAny<InvalidOperationException>(() => import.LoadLabelList(Export(Logic.Replace("keep=\"false\"", "keep=\"no\"")), dev, ref bad));
+        }
+
         [Fact]
         public void ImporterWithoutResultOrWithFailureIsNotSuccess()
         {
-            var labels = new List<PouLabel>();
-            var result = LabelImportController.GetImport(LabelProductType.Peltaro_XD_TCP_POU).LoadLabelList("none.logic", new PrjDev(), ref labels);
+            var labels = new List<DataVarLabel>();
 
-            Assert.True(result != ImportReturn.Success);
+            Assert.True(LabelImportController.GetImport(LabelProductType.Peltaro_XD).LoadLabelList("none.csv", new PrjDev(), ref labels) != ImportReturn.Success);
             Assert.True(LabelImportController.GetImport(LabelProductType.NULL).LoadLabelList("none.csv", new PrjDev(), ref labels) != ImportReturn.Success);
         }
     }

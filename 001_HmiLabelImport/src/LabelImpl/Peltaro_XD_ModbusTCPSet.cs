@@ -21,18 +21,11 @@ namespace Hmi.LabelImport.LabelImpl
     }
 
     /// <summary>
-    /// The file at path is never opened, so vars is returned unchanged.
+    /// Reads the variables of a .logic file into labels, one a leaf variable.
     /// </summary>
     internal override ImportReturn LoadLabels(string path, PrjDev prjDev, ref List<DataVarLabel> vars)
     {
-      var unknownError = new ImportReturn
-      {
-        success = false,
-        Rows = -1,
-        Message = "未知原因导致导入失败"
-      };
-
-      return unknownError;
+      return Pou.Peltaro_XDImportHelper.Ins.Deserialize(ProtocolName, path, prjDev, ref vars);
     }
 
     protected virtual string ProtocolName

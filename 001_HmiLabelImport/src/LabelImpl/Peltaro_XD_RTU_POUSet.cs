@@ -20,18 +20,11 @@ namespace Hmi.LabelImport.LabelImpl
     }
 
     /// <summary>
-    /// Every call yields success = false and Rows = -1 without reading path.
+    /// Reads the variables of a .logic file into a POU label tree.
     /// </summary>
     internal override ImportReturn LoadLabels(string path, PrjDev prjDev, ref List<PouLabel> vars)
     {
-      var unknownError = new ImportReturn
-      {
-        success = false,
-        Rows = -1,
-        Message = "未知原因导致导入失败"
-      };
-
-      return unknownError;
+      return Pou.PouImportHelper.Ins.Deserialize(ProtocolName, path, prjDev, ref vars);
     }
 
     protected virtual string ProtocolName

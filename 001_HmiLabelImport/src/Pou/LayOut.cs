@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
+using Hmi.Project;
+using Hmi.Project.Enums;
 using Hmi.Project.Var;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
@@ -115,17 +119,116 @@ namespace Hmi.LabelImport.Pou
 
         public ImportReturn Deserialize(string protocolName, string path, PrjDev prjDev, ref List<PouLabel> labels)
         {
-            return null;
+            foreach (var variable in ReadVariables(path))
+            {
+                labels.Add(GetPouLabel(string.Empty, variable, prjDev));
+            }
+            return new ImportReturn { success = labels.Count > 0, Rows = labels.Count };
         }
 
+        /// <summary>
+        /// The variables of all tables of a .logic file; a file that is not of this layout throws.
+        /// </summary>
+        internal static List<HMIMonVariable> ReadVariables(string path)
+        {
+            HMIMonVarTableFileData fileData;
+            using (var reader = new StreamReader(path))
+            {
+                fileData = (HMIMonVarTableFileData)new XmlSerializer(typeof(HMIMonVarTableFileData)).Deserialize(reader);
+            }
+            return (fileData.Tbl ?? new List<HMIMonVarTable>()).Where(t => t.VariableList != null).SelectMany(t => t.VariableList).ToList();
+        }
+
+        /// <summary>
+        /// A variable with elements becomes a node of their labels; one without gets its variable
+        /// on the device register its map address names (none when the type or register is unknown).
+        /// </summary>
         public PouLabel GetPouLabel(string parentPath, HMIMonVariable hMIMonVariable, PrjDev prjDev)
         {
-            return null;
+            var label = new PouLabel
+            {
+                ParentPath = parentPath,
+                NodeName = hMIMonVariable.Name,
+                TypeClass = hMIMonVariable.Type,
+                Desc = hMIMonVariable.Comment,
+                MapAddress = hMIMonVariable.MapAddress
+            };
+            if (hMIMonVariable.ChildVariable != null && hMIMonVariable.ChildVariable.Count > 0)
+            {
+                foreach (var child in hMIMonVariable.ChildVariable)
+                {
+                    var subLabel = GetPouLabel(label.NodePath + ".", child, prjDev);
+                    subLabel.ParentNode = label;
+                    label.SubLabels.Add(subLabel);
+                }
+            }
+            else
+            {
+                label.DataVarInfo = GetNewDataVar(hMIMonVariable.Type, prjDev, hMIMonVariable.MapAddress);
+            }
+            return label;
         }
 
-        private DataVarInfo GetNewDataVar(string typeClass, PrjDev prjDev, string mapAddr)
+        /// <summary>
+        /// A map address such as "D100" is register D, address 100, of the device's register
+        /// table; BOOL, INT, WORD, DINT, DWORD and REAL are held.
+        /// </summary>
+        internal DataVarInfo GetNewDataVar(string typeClass, PrjDev prjDev, string mapAddr)
         {
-            return null;
+            if (string.IsNullOrWhiteSpace(mapAddr))
+            {
+                return null;
+            }
+            var regName = string.Concat(mapAddr.Trim().TakeWhile(c => !char.IsDigit(c)));
+            int addr;
+            if (!int.TryParse(mapAddr.Trim().Substring(regName.Length), out addr))
+            {
+                return null;
+            }
+            if (devices == null)
+            {
+                devices = new Dictionary<string, OuterDeviceRegInfo>();
+            }
+            OuterDeviceRegInfo reg;
+            var key = prjDev.DbID + ":" + regName;
+            if (!devices.TryGetValue(key, out reg))
+            {
+                reg = new ProjectDataBase().GetOuterDeviceRegInfo((short)prjDev.DbID, regName);
+                devices[key] = reg;
+            }
+            if (reg == null || addr < reg.MinAddr || addr > reg.MaxAddr)
+            {
+                return null;
+            }
+            DataVarInfo dataVar;
+            switch ((typeClass ?? string.Empty).ToUpper())
+            {
+                case "BOOL":
+                    dataVar = DataVarInfo.BitVar();
+                    break;
+                case "INT":
+                    dataVar = DataVarInfo.WordVar(0, (short)VarDataTypes.Word, (short)DigitalFmts.Signed);
+                    break;
+                case "WORD":
+                    dataVar = DataVarInfo.WordVar(0, (short)VarDataTypes.Word, (short)DigitalFmts.Unsigned);
+                    break;
+                case "DINT":
+                    dataVar = DataVarInfo.WordVar(0, (short)VarDataTypes.DWord, (short)DigitalFmts.Signed);
+                    break;
+                case "DWORD":
+                    dataVar = DataVarInfo.WordVar(0, (short)VarDataTypes.DWord, (short)DigitalFmts.Unsigned);
+                    break;
+                case "REAL":
+                    dataVar = DataVarInfo.WordVar(0, (short)VarDataTypes.DWord, (short)DigitalFmts.Float);
+                    break;
+                default:
+                    return null;
+            }
+            dataVar.DevId = (short)prjDev.ID;
+            dataVar.DBId = (short)prjDev.DbID;
+            dataVar.RegType = (short)reg.Rid;
+            dataVar.Addr = addr;
+            return dataVar;
         }
     }
 }

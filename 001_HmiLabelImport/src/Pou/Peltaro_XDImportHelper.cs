@@ -19,7 +19,11 @@ namespace Hmi.LabelImport.Pou
 
         public ImportReturn Deserialize(string protocolName, string path, PrjDev prjDev, ref List<DataVarLabel> labels)
         {
-            return null;
+            foreach (var variable in PouImportHelper.ReadVariables(path))
+            {
+                GetDataVarLabels(string.Empty, variable, prjDev, ref labels);
+            }
+            return new ImportReturn { success = labels.Count > 0, Rows = labels.Count };
         }
 
         /// <summary>
@@ -27,11 +31,28 @@ namespace Hmi.LabelImport.Pou
         /// </summary>
         private void GetDataVarLabels(string parentPath, HMIMonVariable hMIMonVariable, PrjDev prjDev, ref List<DataVarLabel> labelList)
         {
+            var name = parentPath + hMIMonVariable.Name;
+            if (hMIMonVariable.ChildVariable != null && hMIMonVariable.ChildVariable.Count > 0)
+            {
+                foreach (var child in hMIMonVariable.ChildVariable)
+                {
+                    GetDataVarLabels(name + ".", child, prjDev, ref labelList);
+                }
+                return;
+            }
+            var dataVar = GetNewDataVar(name, hMIMonVariable.Type, prjDev, hMIMonVariable.MapAddress);
+            if (dataVar != null)
+            {
+                labelList.Add(new DataVarLabel(name, dataVar) { Description = hMIMonVariable.Comment });
+            }
         }
 
+        /// <summary>
+        /// The variable on the device register of the map address, as PouImportHelper makes it.
+        /// </summary>
         private DataVarInfo GetNewDataVar(string name, string typeClass, PrjDev prjDev, string mapAddr)
         {
-            return null;
+            return PouImportHelper.Ins.GetNewDataVar(typeClass, prjDev, mapAddr);
         }
     }
 }
