@@ -3,19 +3,13 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.UI.Forms.Communication;
 using Hmi.UI.Forms.General;
-using Hmi.UI.Forms.Security;
-using Hmi.UI.Forms.Signal;
-using Hmi.UI.Forms.System;
 using Hmi.UI.Locators;
 using Hmi.UI.MainWin;
 using System.Collections.Generic;
 using Hmi.Project.Units;
 using Hmi.UI.Forms.Macros;
-using Hmi.UI.Forms.Data;
 using Hmi.UI.Window;
-using Hmi.UI.SysSetting.UI;
 
 namespace Hmi.UI
 {
@@ -59,7 +53,7 @@ namespace Hmi.UI
                 }
                 UIHelper.Ins.Frame.IMainForm.SelCurDoc(frm);
                 //加载过则自动注册批量复制事件
-                BatchCopyForm.BotchCopyManager.Ins.RegisterBatchCopyEvent(frm.OBVITEC);
+                Forms.General.BatchCopyForm.BotchCopyManager.Ins.RegisterBatchCopyEvent(frm.OBVITEC);
                 UIHelper.Ins.Frame.IMainForm.SetAppTitle(UIHelper.Ins.Project.Info.PrjName + " - " + win.WinName);
 
                 List<BaseShape> shs = win.shapes;

@@ -1,6 +1,5 @@
 using Hmi.BaseTool;
 using Hmi.Project;
-using Hmi.Project.Common;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Units.Basic;
@@ -24,7 +23,7 @@ namespace Hmi.UI
         public event ValueHandler ValueChanged;
         private DataVarInfo varInfo;
         private int varType = 0;
-        private DigitalTypes inputType = DigitalTypes.Dec_32Bit;
+        private DigitalTypes inputType = DigitalTypes.Signed_32Bit;
 
         #region 构造函数和属性
         public ManualOrVarPanel()
@@ -78,7 +77,7 @@ namespace Hmi.UI
         /// </summary>
         /// <param name="mov"></param>
         /// <param name="isBit"></param>
-        public void InitPanel(ManualOrVar mov, bool isBit = false, int inputType = (int)DigitalTypes.Dec_32Bit)
+        public void InitPanel(ManualOrVar mov, bool isBit = false, int inputType = (int)DigitalTypes.Signed_32Bit)
         {
             if (mov == null) return;
             // 0 for a word variable, 1 for a bit; passed on to the address dialog.
@@ -106,22 +105,22 @@ namespace Hmi.UI
                         varInfo.DataFmt = (short)res;
                     if (strs[1] == "8Bit")
                     {
-                        varInfo.DataType = (short)VarType.Byte;
+                        varInfo.DataType = (short)VarDataTypes.Byte;
                         varInfo.Count = 1;
                     }
                     else if (strs[1] == "16Bit")
                     {
-                        varInfo.DataType = (short)VarType.Word;
+                        varInfo.DataType = (short)VarDataTypes.Word;
                         varInfo.Count = 2;
                     }
                     else if (strs[1] == "32Bit")
                     {
-                        varInfo.DataType = (short)VarType.DWord;
+                        varInfo.DataType = (short)VarDataTypes.DWord;
                         varInfo.Count = 4;
                     }
                     else if (strs[1] == "64Bit")
                     {
-                        varInfo.DataType = (short)VarType.LWord;
+                        varInfo.DataType = (short)VarDataTypes.DDWord;
                         varInfo.Count = 8;
                     }
                 }
@@ -205,22 +204,22 @@ namespace Hmi.UI
             if (varInfo == null) return;
             if (strs[1] == "8Bit")
             {
-                varInfo.DataType = (short)VarType.Byte;
+                varInfo.DataType = (short)VarDataTypes.Byte;
                 varInfo.Count = 1;
             }
             else if (strs[1] == "16Bit")
             {
-                varInfo.DataType = (short)VarType.Word;
+                varInfo.DataType = (short)VarDataTypes.Word;
                 varInfo.Count = 2;
             }
             else if (strs[1] == "32Bit")
             {
-                varInfo.DataType = (short)VarType.DWord;
+                varInfo.DataType = (short)VarDataTypes.DWord;
                 varInfo.Count = 4;
             }
             else if (strs[1] == "64Bit")
             {
-                varInfo.DataType = (short)VarType.LWord;
+                varInfo.DataType = (short)VarDataTypes.DDWord;
                 varInfo.Count = 8;
             }
 

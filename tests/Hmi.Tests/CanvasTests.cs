@@ -165,6 +165,19 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void PropertyChangeIsUndoable()
+        {
+            var shape = Place(100, 100);
+            var changed = shape.Property.DeepClone<TestProperty>();
+            changed.Size = new Size(80, 60);
+
+            kernel.UpdateProperty(shape, changed);
+            Assert.Equal(new Size(80, 60), shape.Size);
+            kernel.Key_CtrZ();
+            Assert.Equal(new Size(40, 30), shape.Size);
+        }
+
+        [Fact]
         public void LockedShapeCannotBeDragged()
         {
             var shape = Place(100, 100);
@@ -318,6 +331,17 @@ namespace Hmi.Tests
             }
             Assert.Equal(ObvitecConfig.DefaultMaxHistoryCount, steps);
             Assert.Equal(105, shape.Position.X);
+        }
+
+        [Fact]
+        public void GridToggleReachesTheConfigOfTheLoadedPage()
+        {
+            var page = new CanvasConfig { CtxWidth = 1024, CtxHeight = 768, HasGrid = true };
+            kernel.SetConfig(page);
+
+            kernel.CanvasConfig.HasGrid = !kernel.CanvasConfig.HasGrid;
+            Assert.False(kernel.GetSelection().Layer.Cnf.HasGrid);
+            Assert.Equal(page.Width, canvas.Width);
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using DotNet.Utilities.Extend;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Comm;
@@ -6,7 +5,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Units.ControlStyle;
 using Hmi.UI;
-using Hmi.UI.Comm;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
@@ -80,7 +78,7 @@ namespace Hmi.Units.Component.ClockBubble
             }
            unitConfig.Width = Size.Width;
             unitConfig.Height = Size.Height;
-            if (Config.SupportTypes != ShapeResType.None)
+            if (Config.SupportTypes != SupportResTypes.None)
             {
                 SupportResType = Config.SupportTypes;
             }

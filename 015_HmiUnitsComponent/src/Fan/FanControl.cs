@@ -6,23 +6,16 @@ namespace Hmi.Units.Component.Fan
     using System.Xml.Serialization;
     using Hmi.Core;
     using Hmi.UI;
-    using Hmi.UI.Units;
-    using Hmi.UI.Units.Drawer;
-    using Hmi.Units.Component.Fan.win;
     using Hmi.OBVITEC.Core.Comm;
     using Hmi.OBVITEC.Core.Tool;
     using Hmi.Frame.Comm;
     using Hmi.UI.Forms;
-    using Hmi.UI.Forms.Config;
     using Hmi.Project.Var;
-    using Hmi.Project.Script.Command;
     using Hmi.Project.Control;
     using Hmi.Project.Units.Comm;
-    using Hmi.Project.Units.Geometry;
     using Hmi.Project.Units.Resource;
     using Hmi.Project.Units.Style;
     using Hmi.Units.ControlStyle;
-    using Multilanguage;
 
     /// <summary>
     /// Fan element. The ControlDefConfig attribute ties it to a UnitDefCtrlConfig that supplies the

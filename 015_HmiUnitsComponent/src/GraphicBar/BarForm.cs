@@ -6,14 +6,12 @@ using DotNet.Hmi.Core.Tool.ColorParse;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.GraphMeta.OBVITEC;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.UI.CustomControls;
 using Hmi.UI.UserControls;
-using Hmi.UI.Utilities;
 using Hmi.OBVITEC.Core.Tool;
 
 namespace Hmi.Units.Component.GraphicBar
@@ -28,7 +26,7 @@ namespace Hmi.Units.Component.GraphicBar
 
         #region 成员属性
         private GBar gBar;
-        DigitalTypes _selectedType = DigitalTypes.Unsigned_Integer;
+        DigitalTypes _selectedType = DigitalTypes.Unsigned_16Bit;
         #endregion
 
         #region 界面控件

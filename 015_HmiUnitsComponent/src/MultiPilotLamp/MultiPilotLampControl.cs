@@ -1,8 +1,8 @@
+using Hmi.BaseTool;
 using Hmi.Frame.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Units.Table;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms.LabelStringForms;
@@ -10,8 +10,6 @@ using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.Core.Units.Enums;
-using Hmi.OBVITEC.Core.Units.Inter;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

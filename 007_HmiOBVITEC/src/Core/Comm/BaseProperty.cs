@@ -5,7 +5,8 @@ using System.Drawing;
 namespace Hmi.OBVITEC.Core.Comm
 {
     /// <summary>
-    /// 图元基本属性：位置、大小、旋转、镜像、附着点
+    /// 图元基本属性：位置、大小、旋转、镜像、附着点。控件的配置(BaseDisplayUnit)由它派生，
+    /// BaseShape.Property即控件的配置
     /// </summary>
     [Serializable]
     public class BaseProperty
@@ -32,7 +33,7 @@ namespace Hmi.OBVITEC.Core.Comm
         /// </summary>
         public float RotateAngle;
 
-        public SPoint RotateCenter;
+        public SPoint RotateCenter = new SPoint();
 
         /// <summary>
         /// 镜像状态，取值见MirrorStateEM
@@ -40,6 +41,11 @@ namespace Hmi.OBVITEC.Core.Comm
         public int MirrorState;
 
         public int IsOnlySquare;
+
+        /// <summary>
+        /// 记录标志，属性更新、复制后清除
+        /// </summary>
+        public bool IsRecord;
 
         public OPMethodEM SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
 
