@@ -34,18 +34,22 @@ namespace Hmi.Tests
         public void DefaultNodeGivesPrefixSizeAndMaximum()
         {
             var doc = new XmlDocument();
-            doc.LoadXml("<Default name='GLineControl' alias='Line' cnname='直线' prefix='L' width='80' height='30' maximum='4'/>");
-            var cfg = new BaseDefCtrlConfig();
+            doc.LoadXml("<Default name='ValveControl' alias='Valve' cnname='阀门' prefix='V' width='80' height='30' maximum='4' supporttypes='Image'>" +
+                "<Pic path='Resource\\Pic\\Valve\\off.svg'/><Pic path='Resource\\Pic\\Valve\\on.svg'/></Default>");
+            var cfg = new UnitDefCtrlConfig();
             cfg.Parse(doc.DocumentElement);
-            Assert.Equal("L", cfg.Prefix);
+            Assert.Equal("V", cfg.Prefix);
             Assert.Equal(new Size(80, 30), cfg.Size);
             Assert.Equal(4, cfg.GetMaximum());
+            Assert.Equal(Hmi.OBVITEC.Core.Comm.SupportResTypes.Image, cfg.SupportTypes);
+            Assert.Equal(2, cfg.PicPaths.Count);
 
             // A node without a maximum means no limit; parsing again starts from nothing.
             doc.LoadXml("<Default name='GLineControl' alias='Line' cnname='直线' prefix='L2'/>");
             cfg.Parse(doc.DocumentElement);
             Assert.Equal(-1, cfg.GetMaximum());
             Assert.Equal(Size.Empty, cfg.Size);
+            Assert.Empty(cfg.PicPaths);
         }
 
         [Fact]
