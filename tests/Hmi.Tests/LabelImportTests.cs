@@ -7,6 +7,7 @@ using Hmi.LabelImport;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
+using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets;
 using Xunit;
 
 namespace Hmi.Tests
@@ -193,6 +194,15 @@ namespace Hmi.Tests
 
             Assert.True(LabelImportController.GetImport(LabelProductType.Peltaro_XD).LoadLabelList("none.csv", new PrjDev(), ref labels) != ImportReturn.Success);
             Assert.True(LabelImportController.GetImport(LabelProductType.NULL).LoadLabelList("none.csv", new PrjDev(), ref labels) != ImportReturn.Success);
+        }
+
+        [Fact]
+        public void DeviceOfAnImportableProtocolGetsTheImportPanel()
+        {
+            Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "Mitsubishi_FX3U" }, null));
+            Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "CODESYS_V3_PLCHandler" }, null));
+            Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "Peltaro_XD_TCP_POU" }, null));
+            Assert.Null(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "ModbusRtu" }, null));
         }
     }
 }
