@@ -204,5 +204,27 @@ namespace Hmi.Tests
             Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "Peltaro_XD_TCP_POU" }, null));
             Assert.Null(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "ModbusRtu" }, null));
         }
+
+        [Fact]
+        public void TiaPortalDbExportGivesLabelsInTheDbOfTheDevice()
+        {
+            DeviceRegisters(904, "Siemens_S71200", ("M", 0, 65535), ("DB5", 0, 65535));
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path, "<Document><SW.Blocks.GlobalDB><AttributeList><Interface><Sections><Section Name=\"Static\">"
+                                  + "<Member Name=\"Run\" Datatype=\"Bool\" /><Member Name=\"Speed\" Datatype=\"Int\" /><Member Name=\"Total\" Datatype=\"DInt\" />"
+                                  + "</Section></Sections></Interface><Number>5</Number></AttributeList></SW.Blocks.GlobalDB></Document>");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 6, DbID = 904, ProtocolId = "Siemens_S71200" };
+
+            var result = LabelImportController.GetImport(LabelProductType.Siemens_S71200).LoadLabelList(path, dev, ref labels);
+
+            Assert.True(result == ImportReturn.Success);
+            Assert.Equal(new[] { "Run", "Speed", "Total" }, labels.ConvertAll(l => l.LabelName));
+            Assert.All(labels, l => Assert.Equal(1, l.DataVar.RegType));
+            Assert.Equal((short)VarDataTypes.Bit, labels[0].DataVar.DataType);
+            Assert.Equal(2, labels[1].DataVar.Addr);
+            Assert.Equal((short)VarDataTypes.DWord, labels[2].DataVar.DataType);
+            Assert.Equal(4, labels[2].DataVar.Addr);
+        }
     }
 }
