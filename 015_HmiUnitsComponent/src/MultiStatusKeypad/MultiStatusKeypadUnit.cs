@@ -8,7 +8,6 @@ using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Units.Component.FunctionDomain;
-using Hmi.Units.Component.SpecialVarPage;
 using Newtonsoft.Json;
 
 namespace Hmi.Units.Component.MultiStatusKeypad

@@ -5,17 +5,9 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-using Hmi.Project.Units.Disp;
-using Hmi.Project.SymbolClipping;
-using Hmi.Project.SymbolClipping.Geometry;
-using Hmi.Project.Disp.Symbol;
-using Hmi.Project.Disp;
-using Hmi.Project.UITags;
-using Hmi.Informationize.RuninfoMgt.Disp;
 using Hmi.BaseTool;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.Event;
 using Hmi.Project.Units.Resource;
 
 namespace Hmi.Units.Component.VideoPlayer
