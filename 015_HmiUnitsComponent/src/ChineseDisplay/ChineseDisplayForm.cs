@@ -130,7 +130,7 @@ namespace Hmi.Units.Component.ChineseDisplay
             this.chineseDisplayUnit.Text = this.fmtStr;
             // Byte swap is stored only for Utf16. A checked box is ignored under any other rule,
             // even while it is hidden.
-            this.chineseDisplayUnit.ByteConversion = this.chineseDisplayUnit.Rule == CodeRuleCN.Utf16 && this.chkReverse.Checked ? 1 : 0;
+            this.chineseDisplayUnit.ByteConversion = this.chineseDisplayUnit.Rule == CodeRuleCN.Unicode && this.chkReverse.Checked ? 1 : 0;
             // If the address panel rejects the entry, the previous ReadVar is kept.
             if (this.dvRead.OnOK(this.chineseDisplayUnit.CtrlName))
             {
@@ -140,7 +140,7 @@ namespace Hmi.Units.Component.ChineseDisplay
 
         private void CmbRule_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.chkReverse.Visible = this.cmbRule.Text == CodeRuleCN.Utf16.ToString();
+            this.chkReverse.Visible = this.cmbRule.Text == CodeRuleCN.Unicode.ToString();
             this.imgPanel.SetString(this.SetFmtStr());
         }
 

@@ -137,7 +137,7 @@ namespace Hmi.Units.Component.ChineseInput
             chineseInputUnit.Text = fmtStr;
             // Byte swapping is saved only under UNICODE. If the box was ticked and the rule then
             // changed, the box is hidden but still checked, and this stores 0.
-            chineseInputUnit.ByteConversion = chineseInputUnit.Rule == CodeRuleCN.UNICODE && chkReverse.Checked ? 1 : 0;
+            chineseInputUnit.ByteConversion = chineseInputUnit.Rule == CodeRuleCN.Unicode && chkReverse.Checked ? 1 : 0;
             // The address fields change only when the panel accepts its input; otherwise the
             // previous ReadVar and WriteVar stay.
             if (dvRead.OnOK(chineseInputUnit.CtrlName, -10))
@@ -151,7 +151,7 @@ namespace Hmi.Units.Component.ChineseInput
         private void CmbRule_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The byte swap option applies only to UNICODE.
-            chkReverse.Visible = cmbRule.Text == CodeRuleCN.UNICODE.ToString();
+            chkReverse.Visible = cmbRule.Text == CodeRuleCN.Unicode.ToString();
             imgPanel.SetString(SetFmtstr(), null);
         }
 
