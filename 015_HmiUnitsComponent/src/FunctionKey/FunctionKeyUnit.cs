@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Hmi.Project.Res;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Units.Bind;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Graph.Shapes;
 using Newtonsoft.Json;

@@ -1,17 +1,13 @@
 using System;
-using Hmi.Project.Attr;
-using Hmi.Project.Meta.Descriptor;
 using Hmi.Project.Res;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Units.Value.Comm;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Modules.Enums;
-using Hmi.Project.Units.Value;
 using Hmi.UI;
 using Hmi.Project.Control;
 

@@ -1,0 +1,13 @@
+using System;
+
+namespace Hmi.Units.Component.FunctionKey
+{
+    /// <summary>
+    /// 上传配方按键
+    /// </summary>
+    [Serializable]
+    public class UpLoadRecipeKeyFunc : Hmi.Units.Component.FunctionDomain.UpLoadRecipeFunc
+    {
+        public UpLoadRecipeKeyFunc(int func) : base(func) { }
+    }
+}
