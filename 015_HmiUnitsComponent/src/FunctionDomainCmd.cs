@@ -1,26 +1,16 @@
 using Hmi.Frame.Comm;
-using Hmi.Frame.Core.Comm;
-using Hmi.Frame.Core.Comm.Controls.Attributes;
-using Hmi.Frame.Core.Comm.Controls.Base;
-using Hmi.Frame.Core.Comm.Controls.Enums;
-using Hmi.Frame.Core.Comm.Controls.Obvitec;
-using Hmi.Project.App;
-using Hmi.Project.Iec61131.Base;
 using Hmi.Project.Var;
-using Hmi.Project.Windows;
 using Hmi.Units.Component.FunctionDomain;
 using Hmi.Units.Component.FunctionKey;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Shape.Enums;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project;
 using Hmi.Project.Units.Basic;
-using Hmi.Project.Var.Others;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 

@@ -1,9 +1,7 @@
 using Hmi.Units.ControlStyle;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.DisplayUnit;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
-using Hmi.Project.Window.Comm;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Comm;
 using System;

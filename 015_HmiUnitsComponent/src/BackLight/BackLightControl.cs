@@ -1,6 +1,5 @@
 using Hmi.Core;
 using Hmi.Project.Var;
-using Hmi.Project.Var.View;
 using Hmi.UI;
 using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;

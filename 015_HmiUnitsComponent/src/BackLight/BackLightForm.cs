@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.Project.Var;
-using Hmi.Project.Var.View;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Core;

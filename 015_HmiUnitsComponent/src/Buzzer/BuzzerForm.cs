@@ -8,7 +8,6 @@ using Hmi.UI.Forms;
 using Hmi.Project.Var.Trig;
 using Hmi.Project.Var;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.UI.Forms.Admin.FormUnits;
 using Hmi.Core.Tool;
 using Hmi.BaseTool;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Hmi.UI;
-using Hmi.UI.Controls;
 using Hmi.UI.Forms;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.Project;
-using Hmi.Project.Labels;
 using System.Linq;
 using Hmi.BaseTool;
 

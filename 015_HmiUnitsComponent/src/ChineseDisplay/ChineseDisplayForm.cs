@@ -3,7 +3,6 @@ using Hmi.Core;
 using Hmi.Core.Tool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.Manager;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;

@@ -1,9 +1,7 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
-using Hmi.Informationize.Info;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.GraphExpression;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;

@@ -12,12 +12,9 @@ using Hmi.Project.Enums;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Project.Var;
-using Hmi.Project.Units.Object;
 using Hmi.Project.Units.Style;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.Var;
-using Hmi.Project.Comm;
 
 namespace Hmi.Units.Component.DigitalDisplay {
   /// <summary>

@@ -7,14 +7,12 @@ using Hmi.Core;
 using Hmi.Core.Tool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.Parameters;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.UI.UserControls;
-using Hmi.Units.Component.Styles;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Var;
 

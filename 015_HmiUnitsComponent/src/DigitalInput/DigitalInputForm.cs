@@ -1,9 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
-using Hmi.Project.Def;
 using Hmi.Project.Enums;
-using Hmi.Project.Ext;
-using Hmi.Project.Style;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Var;

@@ -4,7 +4,6 @@ using Hmi.BaseTool;
 using Hmi.Units.Component.FunctionKey;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Var;
-using Hmi.Project.VarId;
 using Newtonsoft.Json;
 
 namespace Hmi.Units.Component.FunctionDomain

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Hmi.BaseTool;
 using Hmi.Units.Component.FunctionKey;
-using Hmi.Project.VarId;
 using Hmi.Project.Control;
 using Hmi.UI;
 using Hmi.Project.Units;

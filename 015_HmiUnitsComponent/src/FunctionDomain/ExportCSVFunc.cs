@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Hmi.BaseTool;
-using Hmi.Project.VarId;
 using Hmi.Project.Var;
 using Hmi.Units.Component.FunctionKey;
 

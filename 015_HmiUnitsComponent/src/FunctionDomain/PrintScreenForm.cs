@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Hmi.UI.Tables;
 
 namespace Hmi.Units.Component.FunctionDomain
 {

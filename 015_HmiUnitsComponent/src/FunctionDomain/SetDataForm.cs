@@ -1,7 +1,5 @@
 using System;
-using Hmi.Units.Component.CustomControl;
 using System.Windows.Forms;
-using Hmi.UI.Tables;
 
 namespace Hmi.Units.Component.FunctionDomain
 {

@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.Project.Core.Base;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Var;
 using Hmi.Units.Component.FunctionKey;

@@ -1,7 +1,6 @@
 using System;
 using Hmi.BaseTool;
 using Hmi.Units.Component.FunctionKey;
-using Hmi.Project.VarId;
 using Hmi.Project.Var;
 using Newtonsoft.Json;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Hmi.Core;
-using Hmi.Core.Func;
 using Hmi.Project;
 using Hmi.Project.Enums;
-using Hmi.Project.Extensions;
 
 namespace Hmi.Units.Component.FunctionKey
 {

@@ -6,7 +6,6 @@ using Hmi.Project.Res;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Graph.Shapes;
 using Newtonsoft.Json;
 using Hmi.BaseTool.Json;
 using Hmi.Project.Units.Resource;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Hmi.Core;
-using Hmi.Core.Func;
 using Hmi.Project;
 using Hmi.Project.Enums;
 

@@ -11,8 +11,6 @@ using Hmi.Units.ControlStyle;
 using Hmi.UI;
 using Hmi.UI.Forms.LabelStringForms;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.Comm.Helper;
-using Hmi.OBVITEC.Core.Font;
 using Hmi.OBVITEC.Core.Shape;
 using DispUnit = Hmi.Project.Units.Comm.BaseDisplayUnit;
 using System.Linq;

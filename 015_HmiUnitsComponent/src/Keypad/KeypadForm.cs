@@ -1,14 +1,10 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
-using Hmi.Informationize.Managers;
-using Hmi.Project.Controls;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.Event;
 using Hmi.Project.Units.Style;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.UI.UserControls;
-using Hmi.Units.Component.BaseCtrl.BaseMap;
 using Hmi.Units.Component.BaseCtrl.FunctionDomain;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;

@@ -2,7 +2,6 @@ using Hmi.BaseTool;
 using Hmi.Core;
 using Hmi.Core.Tool;
 using Hmi.Project.Enums;
-using Hmi.Project.Resources;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;

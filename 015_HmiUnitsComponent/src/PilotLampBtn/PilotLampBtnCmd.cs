@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.Core.Frame.Impl;
 using Hmi.OBVITEC.Core.Comm;
 using System.Drawing;
 using Hmi.Frame.Comm;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Core.Comm;
-using Hmi.Core.Graph;
-using Hmi.Core.Graph.Shapes;
 using Hmi.Core.Tool;
 using Hmi.Project;
 using Hmi.Project.Units.Comm;

@@ -1,15 +1,11 @@
 using Hmi.Project.Control;
-using Hmi.Project.Modules.Unit;
-using Hmi.Project.Modules.Units.SwipeInput;
 using Hmi.Project.Modules.Units.TrendChart;
-using Hmi.Project.Resources;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Core.Enum;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;
 using OfficePickers;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.Display;
-using Hmi.Project.Units.Input;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Control;

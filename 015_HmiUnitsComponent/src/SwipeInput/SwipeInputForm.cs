@@ -9,8 +9,6 @@ using Hmi.UI.UI.UserControls;
 using Hmi.UI.Forms;
 using Hmi.UI.UserControls;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.ToolCls;
-using Hmi.OBVITEC.UnitRuler;
 using OfficePickers.ColorPicker;
 using System;
 using System.Collections.Generic;

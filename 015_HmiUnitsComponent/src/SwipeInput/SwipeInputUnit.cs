@@ -7,7 +7,6 @@ using Hmi.BaseTool;
 using Hmi.Project.Units.Graphic;
 using Hmi.Project.Units.Resource;
 using Newtonsoft.Json;
-using Hmi.Project.Modules.Units.SwipeInput;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,6 @@
 using Hmi.Core;
 using Hmi.Frame.Comm;
 using Hmi.UI;
-using Hmi.UI.Forms.ComponentPopUp.DialogForm;
 using Hmi.UI.Forms.MainWin;
 using Hmi.OBVITEC.Core.Comm;
 using System;

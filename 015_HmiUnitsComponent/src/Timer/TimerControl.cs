@@ -4,7 +4,6 @@ using Hmi.Project.Var;
 using Hmi.Units.ControlStyle;
 using Hmi.BaseTool;
 using Hmi.UI;
-using Hmi.UI.Forms.ComponPopUpComp;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.Tool;

@@ -1,14 +1,10 @@
 using System;
 using Hmi.Frame.Comm;
-using Hmi.Project.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.Modules.Enums;
 using Hmi.UI;
 using Hmi.UI.Forms.MainWin;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Components.Improve.QuikGuide.QuikValuesAndKeys;
-using Hmi.OBVITEC.Components.Improve.QuikGuide.ValueAndKey;
-using Hmi.OBVITEC.Core.Shape.Structs;
 using Hmi.BaseTool;
 using Hmi.UI.MainWin;
 using System.Windows.Forms;

@@ -7,8 +7,6 @@ using Hmi.Project.Units.Comm;
 using Hmi.Project.Var;
 using Hmi.Units.ControlStyle;
 using Hmi.UI;
-using Hmi.UI.Enums;
-using Hmi.UI.UIRes.HmiSvgs;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;
 using System;
