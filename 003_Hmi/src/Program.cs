@@ -1,8 +1,13 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Hmi.BaseTool;
+using Hmi.Core;
+using Hmi.Core.Manager;
+using Hmi.Core.UI.Menu;
 using Hmi.UI;
 using Hmi.Update;
 using Newtonsoft.Json;
@@ -17,6 +22,8 @@ namespace Hmi
         //已经退出
         //构建项目时使用
         private static bool applicationExit = false;
+        // A fault of the start's set-up, raised again once the splash has closed
+        private static Exception startError;
 
         [STAThread]
         [MethodImpl(MethodImplOptions.NoInlining)]//避免方法内联
@@ -82,7 +89,7 @@ namespace Hmi
         [MethodImpl(MethodImplOptions.NoInlining)]//避免方法内联
         static void RunMain(string[] args)
         {
-            SplashForm splash = null;
+            SplashForm splash = new SplashForm();
 
             using (BackgroundWorker worker = new BackgroundWorker())
             {
@@ -96,7 +103,12 @@ namespace Hmi
                 // ShowDialog blocks here until the splash closes, while the worker runs in the
                 // background.
                 splash?.ShowDialog();
-                
+                if (startError != null)
+                {
+                    ExceptionDispatchInfo.Capture(startError).Throw();
+                }
+                Application.Run(HMICore.Ins.Frame.IMainForm.MForm);
+
                 // Set only after the splash dialog has returned.
                 applicationExit = true;
             }
@@ -105,11 +117,27 @@ namespace Hmi
         [MethodImpl(MethodImplOptions.NoInlining)]//避免方法内联
         private static void DoWork(object sender, DoWorkEventArgs e)
         {
+            HMIBaseTool.Ins.Env.Init();
+            HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            HMIService.Resource.Init();
+            HMICore.Ins.Config.Init();
+            MenuParser.Ins.Init();
+
+            var events = HMICore.Ins.Frame.Events;
+            events.OnDocAdd += PrjMgr.Ins.PrjHdl.AddDocHandler;
+            events.OnDocChange += PrjMgr.Ins.PrjHdl.DocChangeHandler;
+            events.OnProjectOpen += PrjMgr.Ins.PrjHdl.ProjectOpenHandler;
+            events.OnProjectClose += PrjMgr.Ins.PrjHdl.ProjectCloseHandler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]//避免方法内联
         private static void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            startError = e.Error;
+            foreach (var splash in Application.OpenForms.OfType<SplashForm>().ToList())
+            {
+                splash.Close();
+            }
         }
         /// <summary>
         /// 系统异常

@@ -77,7 +77,12 @@ namespace Hmi.Frame
             {
                 AddToolBar(strip);
             }
-            AddToolBar(MenuParser.Ins.ParseStateAndLangsStrip());
+            // The state and language strip runs 014's StateChangedCmd and LangsChangedCmd; it
+            // comes once they are in the build.
+            if (Hmi.Core.Tool.ReflectHelper.GetType("Hmi.UI", "Hmi.UI.Menu.Edit.StateChangedCmd") != null)
+            {
+                AddToolBar(MenuParser.Ins.ParseStateAndLangsStrip());
+            }
             base.OnLoad(e);
         }
 
