@@ -50,7 +50,7 @@ namespace Hmi.Units.Component.DigitalDisplay
         /// <summary>
         /// Used as the read type when the address panel's type string does not parse.
         /// </summary>
-        private DigitalTypes selectedType = DigitalTypes.UInt_8;
+        private DigitalTypes selectedType = DigitalTypes.Unsigned_8Bit;
         /// <summary>
         /// Total digit length of selectedType. It stays 0 until SetDisplayModule or a type change
         /// sets it.
@@ -234,14 +234,14 @@ namespace Hmi.Units.Component.DigitalDisplay
             if (Enum.TryParse(curString, out DigitalTypes result))
             {
                 this.selectedType = result;
-                bool flagDecimal = this.selectedType == DigitalTypes.Hex_8
-                                   || this.selectedType == DigitalTypes.Hex_16
-                                   || this.selectedType == DigitalTypes.Hex_32
-                                   || this.selectedType == DigitalTypes.Hex_64
-                                   || this.selectedType == DigitalTypes.BCD_8
-                                   || this.selectedType == DigitalTypes.BCD_16
-                                   || this.selectedType == DigitalTypes.BCD_32
-                                   || this.selectedType == DigitalTypes.BCD_64;
+                bool flagDecimal = this.selectedType == DigitalTypes.Hex_8Bit
+                                   || this.selectedType == DigitalTypes.Hex_16Bit
+                                   || this.selectedType == DigitalTypes.Hex_32Bit
+                                   || this.selectedType == DigitalTypes.Hex_64Bit
+                                   || this.selectedType == DigitalTypes.BCD_8Bit
+                                   || this.selectedType == DigitalTypes.BCD_16Bit
+                                   || this.selectedType == DigitalTypes.BCD_32Bit
+                                   || this.selectedType == DigitalTypes.BCD_64Bit;
                 this.lblDecimal.Visible = !flagDecimal;
                 this.nudDecimal.Visible = !flagDecimal;
             }

@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.DigitalInput
         /// at load is Byte_Hex, that method skips its work, so SetInputModule recomputes the digit
         /// limits from selectedType itself.
         /// </summary>
-        private Hmi.Project.Enums.DigitalTypes selectedType = Hmi.Project.Enums.DigitalTypes.Byte_Hex;
+        private Hmi.Project.Enums.DigitalTypes selectedType = Hmi.Project.Enums.DigitalTypes.Hex_8Bit;
 
         /// <summary>
         /// 数值整数部分

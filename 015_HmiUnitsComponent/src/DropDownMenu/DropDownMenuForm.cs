@@ -35,7 +35,7 @@ namespace Hmi.Units.Component.DropDownMenu
         private ResIdRef picKeyQ;
         private ResIdRef picKeyQDefault;
         private List<ResImageConfig> resImgCfgs = new List<ResImageConfig>();
-        private DigitalTypes digitalType = DigitalTypes.Float;
+        private DigitalTypes digitalType = DigitalTypes.Float_32Bit;
         private int increaseValue = 1;
         private bool isOnValidating = false;
         bool alreadyLimit = false;
@@ -229,7 +229,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private void SetObject()
         {
-            digitalType = DigitalTypes.Float;
+            digitalType = DigitalTypes.Float_32Bit;
             ctrlDescPanel.SetCtrlIdAndDesc(dropDownMenu);
             cmbMenuMode.SelectedIndex = dropDownMenu.MenuMode;
             if (cmbMenuMode.SelectedIndex == 1)

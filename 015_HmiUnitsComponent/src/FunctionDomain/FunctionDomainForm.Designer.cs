@@ -457,7 +457,7 @@ namespace Hmi.Units.Component.FunctionDomain
             this.txtNumericLogicValue.Name = "txtNumericLogicValue";
             this.txtNumericLogicValue.Number = 0D;
             this.txtNumericLogicValue.Size = new System.Drawing.Size(75, 23);
-            this.txtNumericLogicValue.SupportType = Hmi.Project.Enums.DigitalTypes.Int32;
+            this.txtNumericLogicValue.SupportType = Hmi.Project.Enums.DigitalTypes.Signed_32Bit;
             this.txtNumericLogicValue.TabIndex = 26;
             this.txtNumericLogicValue.Text = "0";
             // 
@@ -482,7 +482,7 @@ namespace Hmi.Units.Component.FunctionDomain
             this.txtTime.Name = "txtTime";
             this.txtTime.Number = 0D;
             this.txtTime.Size = new System.Drawing.Size(77, 23);
-            this.txtTime.SupportType = Hmi.Project.Enums.DigitalTypes.UInt32;
+            this.txtTime.SupportType = Hmi.Project.Enums.DigitalTypes.Unsigned_32Bit;
             this.txtTime.TabIndex = 25;
             this.txtTime.Text = "0";
             // 

@@ -514,7 +514,7 @@ namespace Hmi.Units.Component.FunctionDomain
                 txtNumericLogicValue.SetSupportType(frm.DigitalType, -1, -1);
                 // Both Float and Double show the decimal-digit setting. Its maximum is taken again
                 // from the newly chosen variable's type.
-                if (frm.DigitalType == DigitalTypes.Float || frm.DigitalType == DigitalTypes.Double)
+                if (frm.DigitalType == DigitalTypes.Float_32Bit || frm.DigitalType == DigitalTypes.Float_64Bit)
                 {
                     nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", ((VarDataTypes)numericLogicConditionVarInfo.DataType).ToString());
                     lblDecimal.Visible = true;

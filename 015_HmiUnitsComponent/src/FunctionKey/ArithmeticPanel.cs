@@ -53,7 +53,7 @@ namespace Hmi.Units.Component.FunctionKey
         /// <summary>
         /// 当前数据类型
         /// </summary>
-        private DigitalTypes currentType = DigitalTypes.DWord;
+        private DigitalTypes currentType = DigitalTypes.Unsigned_32Bit;
         /// <summary>
         /// 初始化界面
         /// </summary>

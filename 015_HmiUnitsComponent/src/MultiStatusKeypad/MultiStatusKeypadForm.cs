@@ -27,7 +27,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
 {
     public partial class MultiStatusKeypadForm : HMIBaseForm
     {
-        private DigitalTypes selectedType = DigitalTypes.Unsigned_16;
+        private DigitalTypes selectedType = DigitalTypes.Unsigned_16Bit;
         private StringStyle defaultStyle = new StringStyle();
         private MultiStatusKeypadUnit multiStatusKeypadUnit;
         private BindingList<StateAction> bActions;
@@ -332,7 +332,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             }
             securityPanel.GetSecureProperty(multiStatusKeypadUnit.Perm, multiStatusKeypadUnit.CtrlName);
             // This is -1 unless word mode is on and the type is Float or Double.
-            multiStatusKeypadUnit.DecimalNum = rdoWord.Checked && (selectedType == DigitalTypes.Float || selectedType == DigitalTypes.Double) ? (int)nudDecimal.Value : -1;
+            multiStatusKeypadUnit.DecimalNum = rdoWord.Checked && (selectedType == DigitalTypes.Float_32Bit || selectedType == DigitalTypes.Float_64Bit) ? (int)nudDecimal.Value : -1;
         }
 
         protected override void OnApply()
@@ -723,42 +723,42 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             {
                 switch (type)
                 {
-                    case DigitalTypes.BCD_8:
+                    case DigitalTypes.BCD_8Bit:
                         val = VerifyHelper.GetBCDValue(val, 8);
                         break;
-                    case DigitalTypes.BCD_16:
+                    case DigitalTypes.BCD_16Bit:
                         val = VerifyHelper.GetBCDValue(val, 16);
                         break;
-                    case DigitalTypes.BCD_32:
+                    case DigitalTypes.BCD_32Bit:
                         val = VerifyHelper.GetBCDValue(val, 32);
                         break;
-                    case DigitalTypes.BCD_64:
+                    case DigitalTypes.BCD_64Bit:
                         ulong max64 = Convert.ToUInt64("19999999999999", 16);
                         val = VerifyHelper.GetBCDValue(val, 64, true, max64);
                         break;
-                    case DigitalTypes.Hex_8:
+                    case DigitalTypes.Hex_8Bit:
                         val = VerifyHelper.GetHexValue(val, 8);
                         break;
-                    case DigitalTypes.Hex_16:
+                    case DigitalTypes.Hex_16Bit:
                         val = VerifyHelper.GetHexValue(val, 16);
                         break;
-                    case DigitalTypes.Hex_32:
+                    case DigitalTypes.Hex_32Bit:
                         val = VerifyHelper.GetHexValue(val, 32);
                         break;
-                    case DigitalTypes.Hex_64:
+                    case DigitalTypes.Hex_64Bit:
                         ulong max = Convert.ToUInt64("1FFFFFFFFFFFFF", 16);
                         val = VerifyHelper.GetHexValue(val, 64, true, max);
                         break;
-                    case DigitalTypes.Signed_8:
+                    case DigitalTypes.Signed_8Bit:
                         val = VerifyHelper.GetValue<sbyte>(val).ToString();
                         break;
-                    case DigitalTypes.Signed_16:
+                    case DigitalTypes.Signed_16Bit:
                         val = VerifyHelper.GetValue<Int16>(val).ToString();
                         break;
-                    case DigitalTypes.Signed_32:
+                    case DigitalTypes.Signed_32Bit:
                         val = VerifyHelper.GetValue<Int32>(val).ToString();
                         break;
-                    case DigitalTypes.Signed_64:
+                    case DigitalTypes.Signed_64Bit:
                         long max32_64 = VerifyHelper.GetValue<long>(val, ConstValueBase.SignedMaxValue, ConstValueBase.SignedMinValue);
                         if (max32_64 < ConstValueBase.SignedMinValue || max32_64 > ConstValueBase.SignedMaxValue)
                         {
@@ -770,16 +770,16 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                         }
                         val = max32_64.ToString();
                         break;
-                    case DigitalTypes.Unsigned_8:
+                    case DigitalTypes.Unsigned_8Bit:
                         val = VerifyHelper.GetValue<byte>(val).ToString();
                         break;
-                    case DigitalTypes.Unsigned_16:
+                    case DigitalTypes.Unsigned_16Bit:
                         val = VerifyHelper.GetValue<ushort>(val).ToString();
                         break;
-                    case DigitalTypes.Unsigned_32:
+                    case DigitalTypes.Unsigned_32Bit:
                         val = VerifyHelper.GetValue<uint>(val).ToString();
                         break;
-                    case DigitalTypes.Unsigned_64:
+                    case DigitalTypes.Unsigned_64Bit:
                         ulong max32 = VerifyHelper.GetValue<ulong>(val, ConstValueBase.UnsignedMaxValue, (ulong)0);
                         if (max32 < 0 || max32 > ConstValueBase.UnsignedMaxValue)
                         {
@@ -790,10 +790,10 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                         }
                         val = max32.ToString();
                         break;
-                    case DigitalTypes.Float:
+                    case DigitalTypes.Float_32Bit:
                         val = VerifyHelper.GetValue<Single>(val).ToString();
                         break;
-                    case DigitalTypes.Double:
+                    case DigitalTypes.Float_64Bit:
                         val = VerifyHelper.GetValue<double>(val).ToString();
                         break;
                     default:
@@ -815,42 +815,42 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             double id = 0;
             switch (type)
             {
-                case DigitalTypes.BCD_8:
-                case DigitalTypes.Hex_8:
-                case DigitalTypes.BCD_16:
-                case DigitalTypes.Hex_16:
-                case DigitalTypes.BCD_32:
-                case DigitalTypes.Hex_32:
-                case DigitalTypes.BCD_64:
-                case DigitalTypes.Hex_64:
+                case DigitalTypes.BCD_8Bit:
+                case DigitalTypes.Hex_8Bit:
+                case DigitalTypes.BCD_16Bit:
+                case DigitalTypes.Hex_16Bit:
+                case DigitalTypes.BCD_32Bit:
+                case DigitalTypes.Hex_32Bit:
+                case DigitalTypes.BCD_64Bit:
+                case DigitalTypes.Hex_64Bit:
                     ulong outVal6;
                     if (ulong.TryParse(value, System.Globalization.NumberStyles.HexNumber, null, out outVal6))
                     {
                         id = outVal6;
                     }
                     break;
-                case DigitalTypes.Signed_8:
-                case DigitalTypes.Signed_16:
-                case DigitalTypes.Signed_32:
-                case DigitalTypes.Signed_64:
+                case DigitalTypes.Signed_8Bit:
+                case DigitalTypes.Signed_16Bit:
+                case DigitalTypes.Signed_32Bit:
+                case DigitalTypes.Signed_64Bit:
                     long outVal;
                     if (long.TryParse(value, out outVal))
                     {
                         id = outVal;
                     }
                     break;
-                case DigitalTypes.Unsigned_8:
-                case DigitalTypes.Unsigned_16:
-                case DigitalTypes.Unsigned_32:
-                case DigitalTypes.Unsigned_64:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Unsigned_64Bit:
                     ulong outVal2;
                     if (ulong.TryParse(value, out outVal2))
                     {
                         id = outVal2;
                     }
                     break;
-                case DigitalTypes.Float:
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_32Bit:
+                case DigitalTypes.Float_64Bit:
                     double outVal4;
                     if (double.TryParse(value, out outVal4))
                     {
@@ -871,82 +871,82 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             string val = string.Empty;
             switch (type)
             {
-                case DigitalTypes.BCD_8:
+                case DigitalTypes.BCD_8Bit:
                     if (srcId < 0) val = "0";
                     else if (srcId > (SByte)Int32.Parse("99", System.Globalization.NumberStyles.HexNumber)) val = "99";
                     else val = ((int)srcId).ToString("X");
                     break;
-                case DigitalTypes.BCD_16:
+                case DigitalTypes.BCD_16Bit:
                     if (srcId < 0) val = "0";
                     else if (srcId > (UInt16)Int32.Parse("9999", System.Globalization.NumberStyles.HexNumber)) val = "9999";
                     else val = ((int)srcId).ToString("X");
                     break;
-                case DigitalTypes.BCD_32:
+                case DigitalTypes.BCD_32Bit:
                     if (srcId < 0) val = "0";
                     else if (srcId > (UInt32)Int32.Parse("99999999", System.Globalization.NumberStyles.HexNumber)) val = "99999999";
                     else val = ((int)srcId).ToString("X");
                     break;
-                case DigitalTypes.BCD_64:
+                case DigitalTypes.BCD_64Bit:
                     ulong max64 = Convert.ToUInt64("19999999999999", 16);
                     if (srcId < 0) val = "0";
                     else if (srcId > max64) val = "19999999999999";
                     else val = ((int)srcId).ToString("X");
                     break;
-                case DigitalTypes.Hex_8:
-                case DigitalTypes.Unsigned_8:
+                case DigitalTypes.Hex_8Bit:
+                case DigitalTypes.Unsigned_8Bit:
                     if (srcId < 0) srcId = 0;
                     else if (srcId > Byte.MaxValue) srcId = Byte.MaxValue;
-                    val = type == DigitalTypes.Hex_8 ? ((int)srcId).ToString("X") : srcId.ToString();
+                    val = type == DigitalTypes.Hex_8Bit ? ((int)srcId).ToString("X") : srcId.ToString();
                     break;
-                case DigitalTypes.Hex_16: 
-                case DigitalTypes.Unsigned_16: 
+                case DigitalTypes.Hex_16Bit: 
+                case DigitalTypes.Unsigned_16Bit: 
                     if (srcId < 0) srcId = 0; 
                     else if (srcId > UInt16.MaxValue) srcId = UInt16.MaxValue;
-                    val = type == DigitalTypes.Hex_16 ? ((int)srcId).ToString("X") : srcId.ToString();
+                    val = type == DigitalTypes.Hex_16Bit ? ((int)srcId).ToString("X") : srcId.ToString();
                     break;
-                case DigitalTypes.Hex_32:
-                case DigitalTypes.Unsigned_32:
+                case DigitalTypes.Hex_32Bit:
+                case DigitalTypes.Unsigned_32Bit:
                     if (srcId < 0) srcId = 0; 
                     else if (srcId > 0xFFFFFFFF) srcId = 0xFFFFFFFF;
-                    val = type == DigitalTypes.Hex_32 ? ((int)srcId).ToString("X") : srcId.ToString();
+                    val = type == DigitalTypes.Hex_32Bit ? ((int)srcId).ToString("X") : srcId.ToString();
                     break;
-                case DigitalTypes.Hex_64:
+                case DigitalTypes.Hex_64Bit:
                     ulong max = Convert.ToUInt64("1FFFFFFFFFFFFF", 16);
                     if (srcId < 0) srcId = 0;
                     else if (srcId > max) srcId = max;
                     val = ((int)srcId).ToString("X");
                     break;
-                case DigitalTypes.Unsigned_64:
+                case DigitalTypes.Unsigned_64Bit:
                     if (srcId < 0) srcId = 0;
                     else if (srcId > 0x001FFFFFFFFFFFFF) srcId = 0x001FFFFFFFFFFFFF;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Signed_8:
+                case DigitalTypes.Signed_8Bit:
                     if (srcId < SByte.MinValue) srcId = SByte.MinValue;
                     else if (srcId > SByte.MaxValue) srcId = SByte.MaxValue;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Signed_16:
+                case DigitalTypes.Signed_16Bit:
                     if (srcId < Int16.MinValue) srcId = Int16.MinValue;
                     else if (srcId > Int16.MaxValue) srcId = Int16.MaxValue;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Signed_32:
+                case DigitalTypes.Signed_32Bit:
                     if (srcId < Int32.MinValue) srcId = Int32.MinValue;
                     else if (srcId > Int32.MaxValue) srcId = Int32.MaxValue;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Signed_64:
+                case DigitalTypes.Signed_64Bit:
                     if (srcId < -0x001FFFFFFFFFFFFF) srcId = -0x001FFFFFFFFFFFFF;
                     else if (srcId > 0x001FFFFFFFFFFFFF) srcId = 0x001FFFFFFFFFFFFF;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Float:
+                case DigitalTypes.Float_32Bit:
                     if (srcId < Single.MinValue) srcId = Single.MinValue;
                     else if (srcId > Single.MaxValue) srcId = Single.MaxValue;
                     val = srcId.ToString();
                     break;
-                case DigitalTypes.Double:
+                case DigitalTypes.Float_64Bit:
                     if (srcId < Double.MinValue) srcId = Double.MinValue;
                     else if (srcId > Double.MaxValue) srcId = Double.MaxValue;
                     val = srcId.ToString();

@@ -89,7 +89,7 @@ namespace Hmi.Units.Component.SwipeInput
         private NoticePanel npAft;
         private Hmi.UI.PictureBoxSwipInputPreview SwipInputPreview;
 
-        private DigitalTypes digitalType = DigitalTypes.SIGNED_INT_16;
+        private DigitalTypes digitalType = DigitalTypes.Signed_16Bit;
 
         private NumericUpDown nudSlideRailWidth;
         private int dir23SlideRailMinW = 50;

@@ -342,7 +342,7 @@ namespace Hmi.Units.Component.Timer
                 }
                 else
                 {
-                    dtbStartConditions1.SetSupportType(DigitalTypes._16BitDecimalism);
+                    dtbStartConditions1.SetSupportType(DigitalTypes.Signed_16Bit);
                 }
             }
             dtbStartConditions1.Number = timerUnit.StartConditionsNum;
@@ -765,7 +765,7 @@ namespace Hmi.Units.Component.Timer
                 }
                 else
                 {
-                    dtbStartConditions1.SetSupportType(DigitalTypes._16BitDecimalism);
+                    dtbStartConditions1.SetSupportType(DigitalTypes.Signed_16Bit);
                 }
             }
         }
@@ -792,7 +792,7 @@ namespace Hmi.Units.Component.Timer
             if (Enum.IsDefined(typeof(DigitalTypes), strDataWidth))
                 return (DigitalTypes)Enum.Parse(typeof(DigitalTypes), strDataWidth);
             else
-                return DigitalTypes._16BitDecimalism;
+                return DigitalTypes.Signed_16Bit;
         }
 
         #region 安全设置
@@ -1163,7 +1163,7 @@ namespace Hmi.Units.Component.Timer
             this.dtbStartConditions1.Name = "dtbStartConditions1";
             this.dtbStartConditions1.Number = ((double)(0));
             this.dtbStartConditions1.Size = new System.Drawing.Size(75, 23);
-            this.dtbStartConditions1.SupportType = Hmi.Project.Enums.DigitalTypes._16BitDecimalism;
+            this.dtbStartConditions1.SupportType = Hmi.Project.Enums.DigitalTypes.Signed_16Bit;
             this.dtbStartConditions1.TabIndex = 21;
             this.dtbStartConditions1.Text = "0";
             // 

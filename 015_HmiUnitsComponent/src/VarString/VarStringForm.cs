@@ -26,7 +26,7 @@ namespace Hmi.Units.Component.VarString
         private StringStyle defStringStyle = new StringStyle();//默认字体格式
         private BorderStyles defBorderStyle = new BorderStyles();//默认边框格式
 
-        private DigitalTypes digitalType = DigitalTypes.LDD_INT32;
+        private DigitalTypes digitalType = DigitalTypes.Signed_32Bit;
         // 包含字符串元素的 Grid 视图处理类
         VarStringGridViewHandler _gridViewHandler;
         
@@ -177,7 +177,7 @@ namespace Hmi.Units.Component.VarString
             if (digitalType == type) return;
             digitalType = type;
             _gridViewHandler.DataTypeChanged(type);
-            if (digitalType == DigitalTypes.LDD_FLOAT || digitalType == DigitalTypes.LDD_DOUBLE)
+            if (digitalType == DigitalTypes.Float_32Bit || digitalType == DigitalTypes.Float_64Bit)
             {
                 nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", dataType.Split('_')[1]);
                 lblDecimal.Visible = true;
