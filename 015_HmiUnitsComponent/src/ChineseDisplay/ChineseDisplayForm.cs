@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.ChineseDisplay
             // the CodeRuleCN values.
             this.chineseDisplayUnit.Rule = (CodeRuleCN)Enum.Parse(typeof(CodeRuleCN), this.cmbRule.Text);
             this.chineseDisplayUnit.Text = this.fmtStr;
-            // Byte swap is stored only for Utf16. A checked box is ignored under any other rule,
+            // Byte swap is stored only for Unicode. A checked box is ignored under any other rule,
             // even while it is hidden.
             this.chineseDisplayUnit.ByteConversion = this.chineseDisplayUnit.Rule == CodeRuleCN.Unicode && this.chkReverse.Checked ? 1 : 0;
             // If the address panel rejects the entry, the previous ReadVar is kept.
