@@ -63,6 +63,15 @@ namespace Hmi.Units.Component
         private byte[] unicodeBytes = null;
         private List<int> needSaveWinIds = new List<int>();
         private System.ComponentModel.IContainer components = null;
+        private SystemSetUnit systemSetUnit;
+        private ProjectSetting prjSet;
+        private List<HMIDesc> screenModels;
+        private DeviceSelectPage deviceSelPage;
+        private PrinterConfig config;
+        private ScannerConfig scannerconfig;
+        private string preScannerInterval;
+        private string preScannerStartCode;
+        private string preScannerEndCode;
 
 
         /// <summary>
