@@ -883,5 +883,70 @@ namespace Hmi.Units.Component.Recipe
         }
 
         #endregion
+
+        private System.Windows.Forms.TabControl tabRecipe;
+        private System.Windows.Forms.TabPage tpRecipeGroup;
+        private System.Windows.Forms.TableLayoutPanel tlpRecipeGrp;
+        private System.Windows.Forms.Button btnDelRecipe;
+        private System.Windows.Forms.Label lblRecipeId;
+        private System.Windows.Forms.Label lblRecipeTag;
+        private System.Windows.Forms.TextBox txtRecipeTag;
+        private System.Windows.Forms.Label lblRecipeLen;
+        private System.Windows.Forms.ListBox lstRecipes;
+        private System.Windows.Forms.ComboBox cmbRecipeId;
+        private System.Windows.Forms.TextBox txtRecipeLen;
+        private System.Windows.Forms.ToolStrip tsElementOpt;
+        private System.Windows.Forms.ToolStripTextBox tsTxtSearch;
+        private System.Windows.Forms.ToolStripButton tsBtnSearch;
+        private System.Windows.Forms.ToolStripButton tsBtnAdd;
+        private System.Windows.Forms.ToolStripButton tsBtnInsert;
+        private System.Windows.Forms.ToolStripButton tsBtnDel;
+        private System.Windows.Forms.ToolStripButton tsBtnDelAll;
+        private System.Windows.Forms.ToolStripSeparator tsSeparatorSecond;
+        private System.Windows.Forms.ToolStripButton tsBtnCopy;
+        private System.Windows.Forms.ToolStripButton tsBtnPaste;
+        private System.Windows.Forms.ToolStripSeparator tsSeparatorThird;
+        private System.Windows.Forms.ToolStripButton tsBtnImport;
+        private System.Windows.Forms.ToolStripButton tsBtnExport;
+        private System.Windows.Forms.DataGridView dgvElement;
+        private System.Windows.Forms.DataGridViewTextBoxColumn id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn tag;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataType;
+        private System.Windows.Forms.DataGridViewComboBoxColumn dataFormat;
+        private System.Windows.Forms.DataGridViewTextBoxColumn usedNum;
+        private System.Windows.Forms.DataGridViewTextBoxColumn integerNum;
+        private System.Windows.Forms.DataGridViewTextBoxColumn decimalNum;
+        private System.Windows.Forms.Label lblRecipeGrpNum;
+        private System.Windows.Forms.NumericUpDown nudRecipeGrpNum;
+        private System.Windows.Forms.Label lblRecipes;
+        private System.Windows.Forms.Button btnAddRecipe;
+        private System.Windows.Forms.TabPage tpRecipeData;
+        private System.Windows.Forms.TableLayoutPanel tlpRecipes;
+        private System.Windows.Forms.ListBox lstGroups;
+        private System.Windows.Forms.ToolStrip tsRecipeOpt;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripTextBox tsTxtSearchData;
+        private System.Windows.Forms.ToolStripButton tsBtnSearchData;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton tsBtnRecipeAdd;
+        private System.Windows.Forms.ToolStripButton tsBtnRecipeInsert;
+        private System.Windows.Forms.ToolStripButton tsBtnRecipeDel;
+        private System.Windows.Forms.ToolStripButton tsBtnRecipeDelAll;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.DataGridView dgvData;
+        private System.Windows.Forms.Label lblAllRecipes;
+        private System.Windows.Forms.Panel pnlOuterAddr;
+        private System.Windows.Forms.CheckBox chkOutAddr;
+        private System.Windows.Forms.RadioButton rdoNum;
+        private System.Windows.Forms.Button btnNumVar;
+        private System.Windows.Forms.RadioButton rdoName;
+        private System.Windows.Forms.Button btnNameVar;
+        private System.Windows.Forms.OpenFileDialog openFileDlgImport;
+        private System.Windows.Forms.SaveFileDialog saveFileDlgExport;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
     }
 }

@@ -7,30 +7,6 @@ namespace Hmi.Units.Component.Recipe
     public partial class RecipeTableForm : Hmi.UI.Forms.HMIBaseForm
     {
         /// <summary>
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        private System.Windows.Forms.TableLayoutPanel tlpDisplay;
-        private System.Windows.Forms.TableLayoutPanel tlpCustom;
-        private System.Windows.Forms.RadioButton rdoByVarInfo;
-        private System.Windows.Forms.RadioButton rdoByGroupNo;
-        private System.Windows.Forms.RadioButton rdoByKeyword;
-        private System.Windows.Forms.GroupBox grpSetting;
-        private System.Windows.Forms.Label lblKeyword;
-        private System.Windows.Forms.Label lblGroupNo;
-        private System.Windows.Forms.GroupBox grpFocus;
-        private System.Windows.Forms.Button btnSearchCtrl;
-        private System.Windows.Forms.Label lblSearchVar;
-        private System.Windows.Forms.Button btnSearchVar;
-        private System.Windows.Forms.Button btnMethodVar;
-        private System.Windows.Forms.TextBox txtKeyWord;
-        private UI.VarUsedPanel vupKeyWord;
-        private UI.ManualOrVarPanel movPanelGroupNo;
-        private Project.Var.DataVarInfo searchCtrlVarInfo;
-        private Project.Var.DataVarInfo searchVarInfo;
-
-        /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>

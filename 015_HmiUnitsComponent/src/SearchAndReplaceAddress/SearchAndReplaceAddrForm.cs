@@ -1,10 +1,8 @@
 using Hmi.BaseTool;
 using Hmi.Core;
-using Hmi.Core.Data;
 using Hmi.Core.Tool;
 using Hmi.Frame.Comm;
 using Hmi.Project;
-using Hmi.Project.ConstDefine;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
@@ -14,17 +12,11 @@ using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets;
-using Hmi.UI.Forms.Pou;
 using Hmi.UI.MainWin;
-using Hmi.UI.Tool.AddrChange;
 using Hmi.UI.UI.CustomControls;
-using Hmi.UI.Win;
 using Hmi.OBVITEC;
 using Hmi.OBVITEC.Core;
-using Hmi.OBVITEC.Core.SelectedCmpt;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Main;
-using Hmi.OBVITEC.Model;
 using Hmi.OBVITEC.Tool;
 using System;
 using System.Collections;
@@ -772,7 +764,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                         // through the label searches.
                         if (datavarinfoBuff != null
                             //非DataBlock寄存器
-                            && datavarinfoBuff.UsedLabelType == LabelUsedType.Normal
+                            && datavarinfoBuff.UsedLabelType == LabelUsedType.NoUsedLabel
                             && datavarinfoBuff.DevId == devId && datavarinfoBuff.DBId == devDbId
                             && datavarinfoBuff.RegType == selectedRegType
                             && datavarinfoBuff.Addr >= searchAddrMin
@@ -789,7 +781,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                         DataVarInfo datavarinfoBuff = this.datavarinfoBuff[index];
                         if (datavarinfoBuff != null
                             //非DataBlock寄存器
-                            && datavarinfoBuff.UsedLabelType == LabelUsedType.Normal
+                            && datavarinfoBuff.UsedLabelType == LabelUsedType.NoUsedLabel
                              && datavarinfoBuff.DBId == devDbId
                              && datavarinfoBuff.DevId == devId
                              && datavarinfoBuff.RegType == selectedRegType
@@ -1344,18 +1336,18 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             }
 
             List<DataVarInfo> dataVarInfos = new List<DataVarInfo>();
-            LabelUsedType replaceLabelType = LabelUsedType.SystemLabel;
+            LabelUsedType replaceLabelType = LabelUsedType.UsedSystemLabel;
             // The label kind decides how the command binds the variables. DataBlock, POU and Omron
             // come from DataVar.UsedLabelType; anything else is a system or user label depending
             // on IsSystemLabel. The initial value is always overwritten.
-            if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.DataBlock)
-                replaceLabelType = LabelUsedType.DataBlock;
-            else if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.Pou)
-                replaceLabelType = LabelUsedType.Pou;
-            else if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.Omron)
-                replaceLabelType = LabelUsedType.Omron;
+            if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
+                replaceLabelType = LabelUsedType.UsedCodeSysLabel;
+            else if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.UsedPouLabel)
+                replaceLabelType = LabelUsedType.UsedPouLabel;
+            else if (updateDataLabel.DataVar.UsedLabelType == LabelUsedType.OmronEIPLabel)
+                replaceLabelType = LabelUsedType.OmronEIPLabel;
             else
-                replaceLabelType = updateDataLabel.IsSystemLabel ? LabelUsedType.SystemLabel : LabelUsedType.UserLabel;
+                replaceLabelType = updateDataLabel.IsSystemLabel ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
             string labelName = updateDataLabel.LabelName;
             foreach (DataGridViewRow viewRow in this.dgv.SelectedRows)
             {
@@ -1398,15 +1390,15 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             }
             List<DataVarInfo> dataVarInfos = new List<DataVarInfo>();
 
-            LabelUsedType replaceLabelType = LabelUsedType.Normal;
-            if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.DataBlock)
-                replaceLabelType = LabelUsedType.DataBlock;
-            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.Pou)
-                replaceLabelType = LabelUsedType.Pou;
-            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.Omron)
-                replaceLabelType = LabelUsedType.Omron;
+            LabelUsedType replaceLabelType = LabelUsedType.NoUsedLabel;
+            if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
+                replaceLabelType = LabelUsedType.UsedCodeSysLabel;
+            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.UsedPouLabel)
+                replaceLabelType = LabelUsedType.UsedPouLabel;
+            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.OmronEIPLabel)
+                replaceLabelType = LabelUsedType.OmronEIPLabel;
             else
-                replaceLabelType = currentValiableLabel.IsSystemLabel ? LabelUsedType.SystemLabel : LabelUsedType.UserLabel;
+                replaceLabelType = currentValiableLabel.IsSystemLabel ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
 
             string labelName = currentValiableLabel.LabelName;
             foreach (DataGridViewRow viewRow in this.dgv.SelectedRows)
