@@ -36,7 +36,7 @@ namespace Hmi.UI.Menu.Edit
             {
                 HMICore.Ins.Frame.Events.OnProjectClose?.Invoke(this, new Frame.AppEvents.ProjectEventArgs(HMICore.Ins.Project, ((HMIProject_V3)UIHelper.Ins.Project).Setting.IsEncrypt));
             }
-            GCHelper.GCManual();
+            Hmi.BaseTool.GCHelper.GCManual();
         }
     }
 }
