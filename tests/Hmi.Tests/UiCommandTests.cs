@@ -1,5 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.BaseTool.Services.Config;
+using Hmi.Core;
+using Hmi.Core.Config;
+using Hmi.Core.UI.Menu;
 using Hmi.Core.Comm.BuildContent;
 using Hmi.Project.Permission;
 using Hmi.UI.Locators;
@@ -84,6 +92,39 @@ namespace Hmi.Tests
                     .SelectMany(g => g.Controls.OfType<System.Windows.Forms.FlowLayoutPanel>().SelectMany(f => f.Controls.OfType<ImageButton>())).ToList();
                 Assert.All(buttons.Where(b => b.PicDesc == "摄像头播放"), b => Assert.False(b.Visible));
                 Assert.All(buttons.Where(b => b.PicDesc == "视频播放"), b => Assert.True(b.Visible));
+            }
+        }
+
+        [Fact]
+        public void GridFromTheEditMenuTogglesTheGridAndKeepsItAsTheUsersPreference()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "hmi-grid-" + Guid.NewGuid().ToString("N"));
+            string before = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            try
+            {
+                // The Edit menu as the start (Init) and the main window build it from UnitsConvert.xml.
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+                MenuParser.Ins.Init();
+                var edit = MenuParser.Ins.ParseNavGroup()["编辑"];
+                var grid = edit.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Name == "Grid");
+                var canvas = Hmi.UI.UIHelper.Ins.CurObvitec.ObvitecCore.CanvasConfig;
+                bool had = canvas.HasGrid;
+
+                // The item's Click, as a click on the open menu raises it.
+                typeof(ToolStripItem).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { EventArgs.Empty });
+
+                Assert.Equal(!had, canvas.HasGrid);
+                Assert.Equal(!had, HMICore.Ins.Config.PreferCfg.documentConfig.Isgrid);
+                var read = new HmiSysConfig();
+                SerializableHelper.BinaryDeserialize(ref read, new XConfigImple().GetUser<string>("hmiConfig", ""));
+                Assert.Equal(!had, read.documentConfig.Isgrid);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", before);
+                if (Directory.Exists(home)) Directory.Delete(home, true);
             }
         }
 
