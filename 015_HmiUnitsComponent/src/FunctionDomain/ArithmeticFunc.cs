@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Hmi.BaseTool;
 using Hmi.Units.Component.FunctionKey;
+using Hmi.Project.Enums;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Var;
 using Newtonsoft.Json;
@@ -60,7 +61,7 @@ namespace Hmi.Units.Component.FunctionDomain
                     rightVal = new Operand();
                     // This only applies on first access; changing Opt to division afterwards
                     // leaves an already created right operand untouched.
-                    if(opt == (int)eSYMMOD.DIVISION)
+                    if(opt == 3) // 3 is division, as ArithmeticPanel codes it
                         rightVal.Value = new ManualOrVar(1);
                 }
                 return rightVal;
@@ -144,9 +145,9 @@ namespace Hmi.Units.Component.FunctionDomain
             base.SetTitle();
             StringBuilder sb = new StringBuilder(LanguageHelper.Ins.GetValueFromText("四则运算"));
             sb.AppendFormat(" \r\n{0} = {1} {2} {3}", PartHelper.GetVarInfoName(varInfo),
-                this.LeftVal.Value.ManualUsed == (int)eMANUALVAR.MANUAL ? this.LeftVal.TxtVal : PartHelper.GetVarInfoName(this.LeftVal.Value.VarInfo),
+                this.LeftVal.Value.ManualUsed == 0 ? this.LeftVal.TxtVal : PartHelper.GetVarInfoName(this.LeftVal.Value.VarInfo),
                 opts[opt],
-                this.RightVal.Value.ManualUsed == (int)eMANUALVAR.MANUAL ? this.RightVal.TxtVal : PartHelper.GetVarInfoName(this.RightVal.Value.VarInfo)
+                this.RightVal.Value.ManualUsed == 0 ? this.RightVal.TxtVal : PartHelper.GetVarInfoName(this.RightVal.Value.VarInfo)
                 );
             title = sb.ToString();
         }
@@ -210,7 +211,7 @@ namespace Hmi.Units.Component.FunctionDomain
             Update(writeVarRef, varInfo, ctrlName);
             // A constant operand must not keep a stale variable link, so its reference is cleared
             // rather than updated.
-            if (this.leftVal.Value.ManualUsed != (int)eMANUALVAR.MANUAL)
+            if (this.leftVal.Value.ManualUsed != 0)
             {
                 this.leftVal.Value.VarInfo.IsAllowCompile = false;
                 Update(this.leftVal.Value.VarIdRef, this.leftVal.Value.VarInfo, ctrlName);
@@ -218,7 +219,7 @@ namespace Hmi.Units.Component.FunctionDomain
             else
                 this.leftVal.Value.VarIdRef.Clear();
 
-            if(this.RightVal.Value.ManualUsed != (int)eMANUALVAR.MANUAL)
+            if(this.RightVal.Value.ManualUsed != 0)
             {
                 this.RightVal.Value.VarInfo.IsAllowCompile = false;
                 Update(this.RightVal.Value.VarIdRef, this.RightVal.Value.VarInfo, ctrlName);
@@ -228,7 +229,7 @@ namespace Hmi.Units.Component.FunctionDomain
 
             // A limit is registered only when it is both enabled and variable-based; otherwise any
             // reference it holds is dropped.
-            if(this.upperUsed && this.upperLmt.ManualUsed != (int)eMANUALVAR.MANUAL)
+            if(this.upperUsed && this.upperLmt.ManualUsed != 0)
             {
                 upperLmt.VarInfo.IsAllowCompile = false;
                 Update(this.upperLmt.VarIdRef, this.upperLmt.VarInfo, ctrlName);
@@ -236,7 +237,7 @@ namespace Hmi.Units.Component.FunctionDomain
             else
                 upperLmt.VarIdRef.Clear();
 
-            if(this.lowerUsed && this.LowerLmt.ManualUsed != (int)eMANUALVAR.MANUAL)
+            if(this.lowerUsed && this.LowerLmt.ManualUsed != 0)
             {
                 this.LowerLmt.VarInfo.IsAllowCompile = false;
                 Update(this.lowerLmt.VarIdRef, this.LowerLmt.VarInfo, ctrlName);
@@ -274,7 +275,10 @@ namespace Hmi.Units.Component.FunctionDomain
     [Serializable]
     public class Operand
     {
-        private int type = (int)eVARTYPE.UNDEFINED;
+        /// <summary>
+        /// The operand's DigitalTypes value, as ArithmeticPanel sets it; -1 until it is set.
+        /// </summary>
+        private int type = -1;
 
         public int Type
         {
@@ -297,10 +301,10 @@ namespace Hmi.Units.Component.FunctionDomain
         {
             get
             {
-                if (type == (int)eVARTYPE.BIT
-                    || type == (int)eVARTYPE.WORD
-                    || type == (int)eVARTYPE.BYTE
-                    || type == (int)eVARTYPE.BCD)
+                if (type == (int)DigitalTypes.BCD_8Bit
+                    || type == (int)DigitalTypes.BCD_16Bit
+                    || type == (int)DigitalTypes.BCD_32Bit
+                    || type == (int)DigitalTypes.BCD_64Bit)
                 {
                     // These types show the constant in hex; if any hex digit is a letter, the
                     // whole text is masked with one '*' per digit, so 255 ("FF") shows as "**"
@@ -313,10 +317,10 @@ namespace Hmi.Units.Component.FunctionDomain
                     else
                         return str;
                 }
-                else if (type == (int)eVARTYPE.UWORD
-                        || type == (int)eVARTYPE.UBYTE
-                        || type == (int)eVARTYPE.VBCD
-                        || type == (int)eVARTYPE.UBCD)
+                else if (type == (int)DigitalTypes.Hex_8Bit
+                        || type == (int)DigitalTypes.Hex_16Bit
+                        || type == (int)DigitalTypes.Hex_32Bit
+                        || type == (int)DigitalTypes.Hex_64Bit)
                     return ((UInt64)mov.Num).ToString("X");
                 else
                     return mov.Num.ToString();

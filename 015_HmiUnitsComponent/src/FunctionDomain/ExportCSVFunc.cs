@@ -131,11 +131,11 @@ namespace Hmi.Units.Component.FunctionDomain
         public override void InitVarInfos()
         {
             base.InitVarInfos();
-            if (fileAddr.Pos == (int)eDEHISPOS.By_User && fileAddr.PosVar.IsEmpty)
+            if (fileAddr.Pos == 3 && fileAddr.PosVar.IsEmpty)
             {
                 fileAddr.PosVar.VarInfo = DataVarInfo.WordVar();
             }
-            if (nameType.Style == (int)eNAMETYPE.BYVAR && nameType.NameVar.IsEmpty)
+            if (nameType.Style == 2 && nameType.NameVar.IsEmpty)
             {
                 nameType.NameVar.VarInfo = DataVarInfo.WordVar();
             }
@@ -154,12 +154,12 @@ namespace Hmi.Units.Component.FunctionDomain
         /// </summary>
         public override void UpdateVarIdRef(string ctrlName)
         {
-            if (fileAddr.Pos == (int)eDEHISPOS.By_User)
+            if (fileAddr.Pos == 3)
                 Update(fileAddr.PosVar, ctrlName);
             else
                 fileAddr.PosVar.Clear();
 
-            if (nameType.Style == (int)eNAMETYPE.BYVAR)
+            if (nameType.Style == 2)
                 Update(nameType.NameVar, ctrlName);
             else
                 nameType.NameVar.Clear();

@@ -32,9 +32,9 @@ namespace Hmi.Units.Component.FunctionDomain
         int timing = 0;
         DataVarIdRef numericLogicCondVarIdRef = new DataVarIdRef();
         /// <summary>
-        /// The comparison defaults to GreaterAnd against a value of 0.
+        /// The comparison defaults to greater-or-equal (GE) against a value of 0.
         /// </summary>
-        Conditions numericCondition = Conditions.GreaterAnd;
+        Conditions numericCondition = Conditions.GE;
         double numericLogicValue = 0;
         /// <summary>
         /// A value of -1 is the default when no decimal count has been set.

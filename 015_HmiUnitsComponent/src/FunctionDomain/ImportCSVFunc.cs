@@ -191,7 +191,7 @@ namespace Hmi.Units.Component.FunctionDomain
         {
             Id = id;
             Title ="Title" + id;
-            DataType= VarDataTypes.lcBINARY_REAL;
+            DataType= VarDataTypes.Float;
             DataFmt= DigitalFmts.Float;
             Number = 1;
             IntegerNum = 4;
