@@ -63,7 +63,7 @@ namespace Hmi.Units.Component.VarString
         // 选中项改变
         void _gridViewHandler_SelectedItemChanged(object sender, StringEventArgs e)
         {
-            viewPanel.SetText(e.Info);
+            viewPanel.SetText(e.Value);
         }
 
         // 项目集合改变
@@ -80,11 +80,11 @@ namespace Hmi.Units.Component.VarString
             ctrlDescPanel.SetCtrlIdAndDesc(varStringUnit);
             if (dvRead.InitialAddrPanel())
                 dvRead.SetAddr(varStringUnit.SrcIdRef, GeneralAddrPanelInitData.CreatNew(isOpenFirst, varStringUnit.GetType(), "SrcIdRef"));
-            if (!varStringUnit.SrcIdRef.IsEmpty && varStringUnit.SrcIdRef.VarInfo.DataFmt == DigitalFormatTypes.LDT_FLOAT)
+            if (!varStringUnit.SrcIdRef.IsEmpty && varStringUnit.SrcIdRef.VarInfo.DataFmt == (int)DigitalFmts.Float)
             {
-                if (varStringUnit.SrcIdRef.VarInfo.DataType == DataTypes.LDT_DWORD)
+                if (varStringUnit.SrcIdRef.VarInfo.DataType == (int)VarDataTypes.DWord)
                     nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DWord");
-                else if (varStringUnit.SrcIdRef.VarInfo.DataType == DataTypes.LDT_DDWORD)
+                else if (varStringUnit.SrcIdRef.VarInfo.DataType == (int)VarDataTypes.DDWord)
                     nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DDWord");
                 if (varStringUnit.DecimalNum < nudDecimal.Minimum)
                     nudDecimal.Value = nudDecimal.Minimum;
@@ -121,7 +121,7 @@ namespace Hmi.Units.Component.VarString
             if (dvRead.OnOK(varStringUnit.CtrlName, -10))
                 varStringUnit.SrcIdRef = dvRead.GetAddr();
             //只有浮点数可以设置小数位
-            if (!varStringUnit.SrcIdRef.IsEmpty && varStringUnit.SrcIdRef.VarInfo.DataFmt == DigitalFormatTypes.LDT_FLOAT)
+            if (!varStringUnit.SrcIdRef.IsEmpty && varStringUnit.SrcIdRef.VarInfo.DataFmt == (int)DigitalFmts.Float)
                 varStringUnit.DecimalNum = (int)nudDecimal.Value;
             else
                 varStringUnit.DecimalNum = -1;
