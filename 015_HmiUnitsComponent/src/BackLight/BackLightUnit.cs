@@ -51,7 +51,7 @@ namespace Hmi.Units.Component.BackLight
         }
         public BackLightUnit()
         {
-            this.SupportOPMethod = OPMethodEM.Both;
+            this.SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
 
     }

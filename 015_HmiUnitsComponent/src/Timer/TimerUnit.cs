@@ -9,8 +9,6 @@ using Hmi.BaseTool;
 using Hmi.Project.Control;
 using System;
 using Svg;
-using PdfSharp.Fonts;
-using Hmi.OBVITEC.Core.Canvas;
 using Hmi.UI;
 namespace Hmi.Units.Component.Timer
 {
@@ -277,14 +275,14 @@ namespace Hmi.Units.Component.Timer
         private DataVarIdRef resetVar = new DataVarIdRef();
         private int resetCondition = 0;
         /// <summary>
-        /// Sets SupportOPMethod to OM_None after the base constructor runs, so this overrides
+        /// Sets SupportOPMethod to None after the base constructor runs, so this overrides
         /// whatever the base assigned.
         /// </summary>
         public TimerUnit()
             : base()
         {
 
-            this.SupportOPMethod = OPMethodEM.OM_None;
+            this.SupportOPMethod = OPMethodEM.None;
         }
     }
 

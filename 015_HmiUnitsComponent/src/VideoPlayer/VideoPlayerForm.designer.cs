@@ -602,6 +602,7 @@ namespace Hmi.Units.Component.VideoPlayer
 
         #endregion
 
+        private AxWMPLib.AxWindowsMediaPlayer mediaPlayer;
         private System.Windows.Forms.TabControl tabStatic;
         private System.Windows.Forms.TabPage tpCommon;
         private System.Windows.Forms.TableLayoutPanel tlpCommon;
