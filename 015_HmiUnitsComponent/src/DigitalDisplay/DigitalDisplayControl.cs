@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
+using System.ComponentModel;
 using System.Xml.Serialization;
 
 using Hmi.BaseTool;
@@ -15,6 +16,7 @@ using Hmi.Project.Var;
 using Hmi.Project.Units.Style;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Units.Comm;
+using Hmi.Units.ControlStyle;
 
 namespace Hmi.Units.Component.DigitalDisplay {
   /// <summary>

@@ -209,11 +209,10 @@ namespace Hmi.Units.Component.DigitalInput {
             if (uintConfig.Accuracy.Bct > 0) {
                 uintConfig.FmtStr = uintConfig.FmtStr + string.Format(".{0}", new string('0', uintConfig.Accuracy.Bct));
             }
-            // For FLOAT or DOUBLE with decimals, and only when FmtVer is above 10104, the limits
+            // For a float format with decimals, and only when FmtVer is above 10104, the limits
             // are scaled by 10^Bct if every one of them is a whole number. For example, 12 with
             // Bct 2 becomes 1200. One fractional value skips all the scaling.
-            if (uintConfig.Accuracy.Bct > 0 && (uintConfig.WriteVar.VarInfo.DataFmt == (short)DigitalFmts.FLOAT || uintConfig.WriteVar.VarInfo.DataFmt ==
-              (short)DigitalFmts.DOUBLE)) {
+            if (uintConfig.Accuracy.Bct > 0 && uintConfig.WriteVar.VarInfo.DataFmt == (short)DigitalFmts.Float) {
                 if (HMIApp.Ins.Project.Info.FmtVer > 10104) {
                     if (uintConfig.WarnUpper.Num == (Int64)uintConfig.WarnUpper.Num && uintConfig.WarnLower.Num ==
                         (Int64)uintConfig.WarnLower.Num &&
