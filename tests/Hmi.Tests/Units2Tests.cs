@@ -5,9 +5,12 @@ using Hmi.Json;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.Project.Enums;
 using Hmi.Project.Units.Comm;
+using Hmi.Units.Component.BackLight;
+using Hmi.Units.Component.Buzzer;
 using Hmi.Units.Component.ChineseDisplay;
 using Hmi.Units.Component.FunctionKey;
 using Hmi.Units.Component.Macro;
+using Hmi.Units.Component.Timer;
 using Xunit;
 
 namespace Hmi.Tests
@@ -58,6 +61,15 @@ namespace Hmi.Tests
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void CanvasResizesOnlyTheKindsThatAllowIt()
+        {
+            // The canvas asks the unit (its BaseProperty) whether a shape may be stretched.
+            Assert.False(new TimerUnit().EnableResizeX());
+            Assert.False(new BuzzerUnit().EnableResizeY());
+            Assert.True(new BackLightUnit().EnableResizeX() && new BackLightUnit().EnableResizeY());
         }
     }
 }
