@@ -108,7 +108,7 @@ namespace Hmi.Units.Component.ChineseDisplay
             this.cmbRule.DataSource = Enum.GetValues(typeof(CodeRuleCN));
             this.cmbRule.Text = this.chineseDisplayUnit.Rule.ToString();
             this.chkReverse.Checked = (this.chineseDisplayUnit.ByteConversion == 1);
-            this.dvRead.OPCUAWStringType = OpcuaStringType.WString;
+            this.dvRead.OPCUAWStringType = OpcuaStringType.OnlyWString;
             if (this.dvRead.InitialAddrPanel())
             {
                 // The address is loaded only when the panel initialised successfully.
@@ -187,7 +187,7 @@ namespace Hmi.Units.Component.ChineseDisplay
                 {
                     // With auto size on, the minimum size is measured at 4 px (or its pt
                     // equivalent), so the element may shrink to that.
-                    fontSize = ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == FontUnit.Px ?
+                    fontSize = ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Px ?
                         4 : fontSize = ConvertHelper.PxToPt(4);
                 }
                 this.chineseDisplayUnit.MinSize =

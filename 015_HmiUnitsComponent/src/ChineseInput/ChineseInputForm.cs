@@ -112,7 +112,7 @@ namespace Hmi.Units.Component.ChineseInput
             cmbRule.DataSource = Enum.GetValues(typeof(CodeRuleCN));
             cmbRule.Text = chineseInputUnit.Rule.ToString();
             chkReverse.Checked = chineseInputUnit.ByteConversion == 1;
-            dvRead.OPCUAWStringType = OpcuaStringType.WString;
+            dvRead.OPCUAWStringType = OpcuaStringType.OnlyWString;
             if (dvRead.InitialAddrPanel())
             {
                 dvRead.SetAddr(chineseInputUnit.ReadVar, GeneralAddrPanelInitData.CreatNew(isOpenFirst, chineseInputUnit.GetType()));

@@ -1257,7 +1257,7 @@ namespace Hmi.Units.Component.DigitalInput
                 {
                     // With an auto-sized font, the minimum size is measured at 4 in the project's
                     // font unit: 4 pt directly, or 4 px converted with PxToPt.
-                    fontSize = Hmi.Project.Control.ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == Project.Enums.FontUnit.Point ? 4f : ConvertHelper.PxToPt(4f);
+                    fontSize = Hmi.Project.Control.ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)Hmi.UI.HMIProjectFontUnitEnum.Pt ? 4f : ConvertHelper.PxToPt(4f);
                 }
                 this.digitalInputUnit.MinSize = PartHelper.GetTextSize(g, this.digitalInputUnit.FmtStr, digitalInputUnit.TextStyle.Fonts.Name, fontSize);
                 // The control only grows to fit the formatted text and never shrinks here. For
