@@ -12,6 +12,60 @@ namespace Hmi.Tests
 {
     public class StartTests
     {
+        // What the start sets up behind the splash before the main window is built.
+        private static void Start()
+        {
+            if (!(HMIService.ServiceProvider is HMIServiceProvider))
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            HMIService.Resource.Init();
+            MenuParser.Ins.Init();
+        }
+
+        [Fact]
+        public void MenuUnitsAreFoundByTheirIdAndGetTheirShortcut()
+        {
+            Start();
+            var nav = MenuParser.Ins.ParseNavGroup();
+
+            // "#Help" names the unit "Help"; its shortkey "F1" is one key name.
+            var help = (ToolStripMenuItem)nav["帮助"].DropDownItems[0];
+            Assert.Equal("Help", help.Name);
+            Assert.Equal(LanguageHelper.Ins.GetValueFromText("帮助"), help.Text);
+            Assert.Equal(Keys.F1, help.ShortcutKeys);
+            Assert.Equal(Keys.None, ((ToolStripMenuItem)nav["帮助"].DropDownItems[1]).ShortcutKeys);
+            // "#Separator" is a separator, not a unit.
+            Assert.IsType<ToolStripSeparator>(nav["文件"].DropDownItems[1]);
+        }
+
+        [Fact]
+        public void MenuItemRunsItsCommandWhenClicked()
+        {
+            Start();
+            var frame = new FrameWork();
+            var form = (MainForm)frame.IMainForm;
+            var dialogs = new List<string>();
+            frame.Events.OnMainFormStarted += (s, e) =>
+            {
+                // HelpCmd finds no manual here and says so in a message box, which the timer closes.
+                var timer = new Timer { Interval = 500 };
+                timer.Tick += (o, a) =>
+                {
+                    timer.Stop();
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        dialogs.Add(dialog.Text);
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                ((ToolStripMenuItem)form.MenuStrip.Items["帮助"]).DropDownItems["Help"].PerformClick();
+                form.Close();
+            };
+            Application.Run(form);
+
+            Assert.Contains(LanguageHelper.Ins.GetValueFromText("提示"), dialogs);
+        }
+
         [Fact]
         public void MainWindowComesUpWithMenusAndToolStripsFromUnitsConvertXml()
         {
@@ -21,7 +75,7 @@ namespace Hmi.Tests
             int strips = doc.SelectNodes("/Root/Parts/Relation/MainMenuToolUnitsGroup/Group").Count;
 
             // As the start sets up its services before the main window is built.
-            HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            Start();
             var frame = new FrameWork();
             var form = (MainForm)frame.IMainForm;
             List<string> shown = null;
