@@ -9,8 +9,6 @@ using Hmi.UI.UI.UserControls;
 using Hmi.UI.Forms;
 using Hmi.UI.UserControls;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.ToolCls;
-using Hmi.OBVITEC.UnitRuler;
 using OfficePickers.ColorPicker;
 using System;
 using System.Collections.Generic;
@@ -91,7 +89,7 @@ namespace Hmi.Units.Component.SwipeInput
         private NoticePanel npAft;
         private Hmi.UI.PictureBoxSwipInputPreview SwipInputPreview;
 
-        private DigitalTypes digitalType = DigitalTypes.SIGNED_INT_16;
+        private DigitalTypes digitalType = DigitalTypes.Signed_16Bit;
 
         private NumericUpDown nudSlideRailWidth;
         private int dir23SlideRailMinW = 50;
