@@ -107,6 +107,7 @@ namespace Hmi.Project.DAO
             }
             // WinId is set before insertion so the window and its key agree.
             win.WinId = no;
+            win.WinType = (ProjectPages.PageType)i;
             this.ProjectPages.Screens[i].Add(no, win);
             return true;
         }

@@ -1,3 +1,7 @@
+using Hmi.Project.Control;
+using Hmi.Project.Units;
+using System.Collections.Generic;
+
 namespace Hmi.Project.Service
 {
     /// <summary>
@@ -24,6 +28,24 @@ namespace Hmi.Project.Service
         public ProjectPages.PageType GetPageTypeEnum(int no)
         {
             return (ProjectPages.PageType)GetPageTypeIdx(no);
+        }
+
+        /// <summary>
+        /// 当前工程中该类型的第一个空闲编号
+        /// </summary>
+        public int GetNextNo(ProjectPages.PageType type)
+        {
+            return ProjectControl.Instance.ProjectPagesControl.GetNextNo(type);
+        }
+
+        public IList<HMIWindow> GetWindow(ProjectPages.PageType type)
+        {
+            return ProjectControl.Instance.ProjectPagesControl.GetWindow(type);
+        }
+
+        public bool AddWindow(HMIWindow win, int no)
+        {
+            return ProjectControl.Instance.ProjectPagesControl.AddWindow(win, no);
         }
     }
 }

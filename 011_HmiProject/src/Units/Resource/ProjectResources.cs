@@ -10,6 +10,10 @@ namespace Hmi.Project.Units.Resource
     [Serializable]
     public class ProjectResources
     {
+        /// <summary>
+        /// 各资源带 $type，读回时还原为位图、SVG、声音等各自的类型
+        /// </summary>
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public Dictionary<string, ProjectResourceItem> Reses = new Dictionary<string, ProjectResourceItem>();
 
         [JsonIgnore]

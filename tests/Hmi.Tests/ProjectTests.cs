@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using Hmi.BaseTool;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.DAO;
+using Hmi.Project.Modules;
+using Hmi.Project.Service;
+using Hmi.Project.Units;
+using Hmi.Project.Units.Resource;
+using Hmi.Project.Var;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// The project model (011) through ProjectManager and ProjectControl, as the editor's commands
+    /// call them. The project code writes paths with '\', so these run with MONO_IOMAP=all.
+    /// </summary>
+    public class ProjectTests
+    {
+        /// <summary>
+        /// The project code finds its data at BaseDirectory + "HMI\\...", which under the test host
+        /// lacks the trailing '/', so the data is copied where those paths then point.
+        /// </summary>
+        static ProjectTests()
+        {
+            var b = AppDomain.CurrentDomain.BaseDirectory;
+            if (b.EndsWith("/")) return;
+            foreach (var file in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
+            {
+                var target = b + "HMI" + file.Substring(Path.Combine(b, "HMI").Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+        }
+
+        private static string TempDir()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "hmi-prj-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            return root;
+        }
+
+        private static string NewRoot()
+        {
+            // Without the mapping the project's "dir\\file" paths miss, and the loader's error box
+            // would wait for a click.
+            Assert.True(Type.GetType("Mono.Runtime") == null || Environment.GetEnvironmentVariable("MONO_IOMAP") == "all",
+                "run the tests with MONO_IOMAP=all");
+            var root = TempDir();
+            ProjectManager.Ins.InitFileModule(new List<string> { root }, 2);
+            return root;
+        }
+
+        private static HMIProject Reopen(string file)
+        {
+            var pm = ProjectManager.Ins;
+            pm.FModule.Open(file);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.WorkPlacePath;
+            return pm.Load(pm.FModule.WorkPlacePath);
+        }
+
+        [Fact]
+        public void NewProjectSavedClosedAndOpenedKeepsPageVariableDeviceAndImage()
+        {
+            var root = NewRoot();
+            var pm = ProjectManager.Ins;
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.NewWorkPlace();
+            var prj = pm.NewProject();
+            ProjectControl.SetInstance(prj);
+            var ctl = ProjectControl.Instance;
+
+            int no = ctl.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
+            Assert.True(ctl.ProjectPagesControl.AddWindow(new HMIWindow { WinName = "Main" }, no));
+            prj.projectDevice.Devs[1] = new PrjDev { ID = 1, DbID = 10, DevName = "PLC1", ProtocolId = "ModbusRtu" };
+            var info = DataVarInfo.WordVar(100);
+            info.DevId = 1;
+            info.CtrlName = "Num1";
+            info.WinNo = (ushort)no;
+            var vid = ctl.ProjectPortVarControl.AddDataVar(info);
+            var png = Path.Combine(root, "a.png");
+            using (var bmp = new Bitmap(4, 4)) bmp.Save(png);
+            var res = ctl.ProjectResourceControl.AddImageRes(png, new ResImageConfig());
+
+            var file = Path.Combine(root, "p.xjp");
+            Assert.True(pm.Save(prj, file));
+            pm.FModule.Close();
+
+            var back = Reopen(file);
+            Assert.NotNull(back);
+            Assert.Equal("Main", back.Pages.Screens[0][no].WinName);
+            Assert.Equal("PLC1", back.projectDevice.Devs[1].DevName);
+            Assert.Equal(100, back.PortVarsInfo.DataVars[vid.VID].Addr);
+            Assert.True(back.Resources.Reses[res.KeyVal] is BmpProjectResourceItem);
+        }
+
+        [Fact]
+        public void VersionTwoFolderMadeByHandLoadsAsTheCurrentModel()
+        {
+            var root = NewRoot();
+            var dir = ProjectManager.Ins.FModule.NewWorkPlace();
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = dir;
+            Directory.CreateDirectory(Path.Combine(dir, "ContextGroup"));
+            Directory.CreateDirectory(Path.Combine(dir, "PagesGroup"));
+            Directory.CreateDirectory(Path.Combine(dir, "PageScreens"));
+            File.WriteAllText(Path.Combine(dir, "ContextGroup", "Context"),
+                "{\"Ver\":2,\"Info\":{\"PrjName\":\"Old\"},\"DataTables\":{},\"Macros\":{},\"Setting\":{\"ScreenWidth\":640,\"ScreenHeight\":480}," +
+                "\"PortVarsInfo\":{},\"projectDevice\":{},\"SystemSet\":{},\"Resources\":{}}");
+            File.WriteAllText(Path.Combine(dir, "PagesGroup", "Pages"), "{\"Ver\":2,\"Pages\":{\"Screens\":null}}");
+            File.WriteAllText(Path.Combine(dir, "PageScreens", "5001"), "{\"WinId\":5001,\"WinName\":\"Old window\",\"WinType\":1}");
+
+            Assert.Equal(2, ProjectManager.Ins.ReadVersionFromFile(Path.Combine(dir, "ContextGroup", "Context")));
+            var prj = ProjectManager.Ins.Load(dir);
+
+            Assert.IsType<HMIProject>(prj);
+            Assert.Equal("Old", prj.Info.PrjName);
+            Assert.Equal(640, prj.Setting.ScreenWidth);
+            Assert.Equal("Old window", prj.Pages.Screens[(int)ProjectPages.PageType.UserWindow][5001].WinName);
+        }
+
+        [Fact]
+        public void VersionIsReadFromTheContextAndIsOneWithoutIt()
+        {
+            var dir = TempDir();
+            Directory.CreateDirectory(Path.Combine(dir, "ContextGroup"));
+            var context = Path.Combine(dir, "ContextGroup", "Context");
+            File.WriteAllText(context, "{\"Info\":{}}");
+            Assert.Equal(1, ProjectManager.Ins.ReadVersionFromFile(context));
+            File.WriteAllText(context, "{\"Ver\":3}");
+            Assert.Equal(3, ProjectManager.Ins.ReadVersionFromFile(context));
+            File.WriteAllText(context, "not json");
+            Assert.Throws<Exception>(() => ProjectManager.Ins.ReadVersionFromFile(context));
+        }
+
+        [Fact]
+        public void PageNumbersFallInTheirTypeRanges()
+        {
+            Assert.Equal(ProjectPages.PageType.UserScreen, PrjService.PageSvc.GetPageTypeEnum(1));
+            Assert.Equal(ProjectPages.PageType.UserScreen, PrjService.PageSvc.GetPageTypeEnum(5000));
+            Assert.Equal(ProjectPages.PageType.UserWindow, PrjService.PageSvc.GetPageTypeEnum(5001));
+            Assert.Equal(ProjectPages.PageType.SysWindow, PrjService.PageSvc.GetPageTypeEnum(25900));
+            Assert.Equal(ProjectPages.PageType.PageTypeCount, PrjService.PageSvc.GetPageTypeEnum(0));
+            Assert.Equal(ProjectPages.PageType.PageTypeCount, PrjService.PageSvc.GetPageTypeEnum(125001));
+
+            var pages = new ProjectPagesControl(HMIProject.New(""));
+            Assert.Equal(5001, pages.GetNextNo(ProjectPages.PageType.UserWindow));
+            Assert.True(pages.AddWindow(new HMIWindow(), 5001));
+            Assert.Equal(5002, pages.GetNextNo(ProjectPages.PageType.UserWindow));
+            Assert.Equal(ProjectPages.PageType.UserWindow, pages.GetWindow(5001).WinType);
+        }
+
+        [Fact]
+        public void ChangedPagesAreTrackedUntilSavedButNotWhileAProjectLoads()
+        {
+            var pm = ProjectManager.Ins;
+            pm.UnRegisterChangedPage(7);
+            pm.RegisterChangedPage(7);
+            pm.RegisterChangedPage(7);
+            Assert.True(pm.CheckChangedPage(7));
+            Assert.Equal(1, System.Linq.Enumerable.Count(pm.GetChangedPages(), t => t == 7));
+            pm.UnRegisterChangedPage(7);
+            Assert.False(pm.CheckChangedPage(7));
+
+            HMIBaseTool.Ins.IsLoadingPrj = true;
+            try
+            {
+                pm.RegisterChangedPage(8);
+                Assert.False(pm.CheckChangedPage(8));
+            }
+            finally
+            {
+                HMIBaseTool.Ins.IsLoadingPrj = false;
+            }
+        }
+
+        [Fact]
+        public void SameFileIsStoredOnceAndGoesWithItsLastReference()
+        {
+            var root = TempDir();
+            var png = Path.Combine(root, "b.png");
+            using (var bmp = new Bitmap(3, 3)) bmp.Save(png);
+            var dao = new ProjectResourceDAO(new ProjectResources());
+
+            var a = dao.AddResourceItem(png);
+            var b = dao.AddResourceItem(png);
+            Assert.NotEqual(a.Key, b.Key);
+            Assert.Equal(a.FileHash, b.FileHash);
+            Assert.Equal(2, dao.GetOriginalFile(a.FileHash).RefCount);
+
+            dao.RemoveResourceItem(a.Key);
+            Assert.Null(dao.GetResourceItem(a.Key));
+            Assert.Equal(1, dao.GetOriginalFile(b.FileHash).RefCount);
+            dao.RemoveResourceItem(b.Key);
+            Assert.Null(dao.GetOriginalFile(b.FileHash));
+            Assert.Null(dao.AddResourceItem(Path.Combine(root, "missing.png")));
+        }
+    }
+}
