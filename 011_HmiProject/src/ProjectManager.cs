@@ -105,8 +105,15 @@ namespace Hmi.Project
         }
 
 
+        /// <summary>
+        /// 新工程，工作目录为一个新的空目录
+        /// </summary>
         public HMIProject NewProject()
         {
+            if (FModule != null)
+            {
+                HMIBaseTool.Ins.Env.TemporaryPrjPath = FModule.NewWorkPlace();
+            }
             return HMIProject.New("");
         }
 

@@ -81,6 +81,8 @@ namespace Hmi.Core
             Config = HMIConfig.Ins;
             Frame = new FrameWork() ;
             ProjectManager = Hmi.Project.ProjectManager.Ins;
+            // Open and saved projects are unpacked into work folders under the temp folder.
+            ProjectManager.InitFileModule(new System.Collections.Generic.List<string> { System.IO.Path.GetTempPath() }, Config.PreferCfg.documentConfig.MaxBackUpCount);
         }
 
         /// <summary>
