@@ -207,7 +207,7 @@ namespace Hmi.UI
         /// 将信息转换成json格式的字符串
         /// </summary>
         /// <returns>按json格式的字符串</returns>
-        public override string ToJson()
+        public virtual string ToJson()
         {
             var unit = CtrlUnit;
             unit.Width = Size.Width;
@@ -1347,7 +1347,7 @@ namespace Hmi.UI
             }
             if (varInfo.DataType == (int)VarDataTypes.Bit)
             {
-                varInfo.DataFmt = (short)DataVarFmt.BitFmt;
+                varInfo.DataFmt = (short)DigitalFmts.Hex;
                 int bcnt = regInfo.DataType == "Byte" ? 7 : regInfo.DataType == "Word" ? 15 : regInfo.DataType == "DWord" ? 31 : 63;
                 if (regInfo.DataType != "Bit")
                 {
@@ -1363,16 +1363,16 @@ namespace Hmi.UI
             else if (varInfo.DataType > (int)VarDataTypes.Bit && varInfo.DataType < (int)VarDataTypes.String)
             {
                 if ((varInfo.DataType == (int)VarDataTypes.Byte || varInfo.DataType == (int)VarDataTypes.Word)
-                    && varInfo.DataFmt == (short)DataVarFmt.BDHex)
+                    && varInfo.DataFmt == (short)DigitalFmts.BCD)
                 {
-                    varInfo.DataFmt = (short)DataVarFmt.DecFmt;
+                    varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 }
                 varInfo.Addr2 = -1;
                 varInfo.Count = varInfo.DataType / 2;
             }
             else if (varInfo.DataType > (int)VarDataTypes.String)
             {
-                varInfo.DataFmt = (short)DataVarFmt.DecFmt;
+                varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 varInfo.Addr2 = -1;
                 int curCount = varInfo.DataType / 32 / 2;
                 varInfo.Count = curCount * arrayAddrCount;
@@ -1795,6 +1795,15 @@ namespace Hmi.UI
                 }
             }
         }
+        /// <summary>
+        /// Gives the control's resources back to the project, which drops a picture file once no
+        /// control uses it any more (ProjectResourceControl.Remove counts the users).
+        /// </summary>
+        private void DelUnUsedRes(ResGroupInfo resGroup)
+        {
+            ProjectControl.Instance.ProjectResourceControl.Remove(resGroup.Reses);
+        }
+
         public void RemoveResCache()
         {
             foreach (var item in ResGroupInfo.Reses)

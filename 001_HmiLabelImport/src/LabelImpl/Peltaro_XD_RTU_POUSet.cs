@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Hmi.Core;
-using Hmi.Project.Devices;
-using Hmi.Project.Enumerate;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
 using static Hmi.LabelImport.LabelOra;
@@ -17,23 +15,16 @@ namespace Hmi.LabelImport.LabelImpl
     {
       get
       {
-        return "释放数据文件(*.logic)|*.logic|";
+        return "释放数据文件(*.logic)|*.logic";
       }
     }
 
     /// <summary>
-    /// Every call yields success = false and Rows = -1 without reading path.
+    /// Reads the variables of a .logic file into a POU label tree.
     /// </summary>
     internal override ImportReturn LoadLabels(string path, PrjDev prjDev, ref List<PouLabel> vars)
     {
-      var unknownError = new ImportReturn
-      {
-        success = false,
-        Rows = -1,
-        Message = "未知原因导致导入失败"
-      };
-
-      return unknownError;
+      return Pou.PouImportHelper.Ins.Deserialize(ProtocolName, path, prjDev, ref vars);
     }
 
     protected virtual string ProtocolName
