@@ -11,6 +11,10 @@ namespace Hmi.Project.Units
     public class StringItem
     {
         public int Id { get; set; }
+        /// <summary>
+        /// 所属的数据源编号
+        /// </summary>
+        public int SrcId { get; set; }
         public double SrcVal { get; set; }
         public StringRes Txt { get; set; } = new StringRes();
         public StringStyle Css { get; set; } = new StringStyle();

@@ -10,6 +10,11 @@ namespace Hmi.Project.Units.Data
     public class SimpleChannel
     {
         public int Channel { get; set; }
+        /// <summary>
+        /// 所属采样组的组名编号与组号
+        /// </summary>
+        public int SimpleGroupName { get; set; } = -1;
+        public int SimpleGroupNo { get; set; }
         public string ChannelName { get; set; } = string.Empty;
         public DataVarIdRef ChannelVarId { get; set; } = new DataVarIdRef();
         public DataVarInfo VarInfo { get; set; }
