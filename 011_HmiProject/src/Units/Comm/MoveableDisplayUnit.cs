@@ -1,3 +1,4 @@
+using Hmi.OBVITEC.Core.Comm;
 using Hmi.Project.Secure;
 using System;
 
