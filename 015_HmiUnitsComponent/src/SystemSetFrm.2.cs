@@ -6,7 +6,7 @@ using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.Enums;
 using Hmi.Project.Modules.Units.NewPrjModel;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Var;
 using Hmi.UI;
@@ -708,7 +708,7 @@ namespace Hmi.Units.Component
                 win.Size.W = changWidth;
                 // Only common windows set the project screen size. Other page types are resized
                 // without changing it.
-                if (type == PageType.COMMON_WINDOW)
+                if (type == PageType.UserScreen)
                 {
                     ((HMIProject_V3)UIHelper.Ins.Project).Setting.ScreenWidth = changWidth;
                     ((HMIProject_V3)UIHelper.Ins.Project).Setting.ScreenHeight = changHeight;

@@ -3,7 +3,7 @@ using Hmi.Core;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Modules.Units.NewPrjModel;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Var;
 using Hmi.Units.Component.CharacterInput;
@@ -29,7 +29,7 @@ namespace Hmi.Units.Component
         {
             // Only keyboard pages marked UsedAsKeypad can be chosen as replacements. A list from
             // ToList is never null, so the check below always passes.
-            var winList = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Keyboard).Where(win=>win.UsedAsKeypad).ToList();
+            var winList = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserWindow).Where(win=>win.UsedAsKeypad).ToList();
             if (winList != null)
             {
                 // Both Chinese and character input controls hold a keypad index, and each is
@@ -126,11 +126,11 @@ namespace Hmi.Units.Component
             prjSetting.SelSeries.Height = newHeight;
 
             {
-                var wins = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Screen).ToList();
-                wins.AddRange(Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Template));
+                var wins = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen).ToList();
+                wins.AddRange(Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.ScreenTemplate));
                 foreach (HMIWindow win in wins)
                 {
-                    if (win.WinType == PageType.Screen)
+                    if (win.WinType == PageType.UserScreen)
                     {
                         LoggingService.Debug(String.Format("{0}({1}, {2}) => ({3}, {4})", win.WinName, win.pageConfig.cfg.CtxWidth, win.pageConfig.cfg.CtxHeight, newWidth, newHeight));
                         // Screens take the exact new resolution. Only templates are scaled and
@@ -139,7 +139,7 @@ namespace Hmi.Units.Component
                         win.pageConfig.cfg.CtxWidth = newWidth;
                         win.pageConfig.cfg.CtxHeight = newHeight;
                     }
-                    else if (win.WinType == PageType.Template)
+                    else if (win.WinType == PageType.ScreenTemplate)
                     {
                         //模板需要计算尺寸和起始位置
                         int width = (int)Math.Round(win.Size.W * widthProp, 0);

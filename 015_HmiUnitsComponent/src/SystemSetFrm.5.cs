@@ -16,7 +16,7 @@ using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Modules.Units.NewPrjModel;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
@@ -142,7 +142,7 @@ namespace Hmi.Units.Component
         /// </summary>
         private void BindStartPageAndSrnProtectPageSource()
         {
-            List<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.NormalPage).ToList<HMIWindow>();
+            List<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen).ToList<HMIWindow>();
 
             startWin.AddRange(windows);
             cmbStartPage.InitControl(startWin.Select(pageName => ((HMIWindow_V2)pageName).WinName).ToList());

@@ -1,5 +1,10 @@
 using Hmi.Frame.Comm;
 using Hmi.Informationize.Connection;
+using Hmi.Project.Units;
+using Hmi.Units.Component;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using System;
 using System.IO;
 using System.Xml;
@@ -31,6 +36,46 @@ namespace Hmi.Tests
             Assert.True(form.Visible);
             Assert.False(form.IsFromDisconnected);
             form.Dispose();
+        }
+
+        private static void ClickOkClosingAnyMessage(Form form)
+        {
+            // A refusal shows a modal message box: a timer closes it so the click returns.
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    open.Close();
+                }
+            };
+            closer.Start();
+            form.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+            closer.Stop();
+        }
+
+        [Fact]
+        public void UserPermissionKeepsNamesUniqueAndSetsTheLevelBits()
+        {
+            UserPermit perm = new UserPermit { Id = 1, UserName = "op" };
+            using (UserPermissionSetFrm form = new UserPermissionSetFrm(perm, new List<string> { "admin", "op" }))
+            {
+                form.Show();
+                form.Controls.OfType<TextBox>().First().Text = "admin";
+                CheckedListBox levels = form.Controls.OfType<CheckedListBox>().Single();
+                levels.SetItemChecked(0, true);
+                levels.SetItemChecked(2, true);
+                ClickOkClosingAnyMessage(form);
+                Assert.Equal("op", perm.UserName);
+                Assert.Equal(0, perm.Region);
+
+                form.Controls.OfType<TextBox>().First().Text = "op2";
+                ClickOkClosingAnyMessage(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("op2", perm.UserName);
+                Assert.Equal((1 << 1) | (1 << 3), perm.Region);
+                Assert.Equal(new[] { 0, 2 }, perm.PerimitDescribe.Keys.ToArray());
+            }
         }
     }
 }
