@@ -8,7 +8,6 @@ using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Modules;
 using Hmi.Project.Units;
-using Hmi.UI.Control;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General;
 
@@ -27,7 +26,7 @@ namespace Hmi.Units.Component
             cmbScannerConnectType.SelectedIndex = (int)scannerconfig.Type;
             // Serial fields are filled only when ports exist and the type is serial. Otherwise the
             // combos keep their current values.
-            if(ports.Count > 0 && scannerconfig.Type == SCANNER_TYPE.串口通讯)
+            if(ports.Count > 0 && scannerconfig.Type == SCANNER_TYPE.COM_SCANNER)
             {
                 // If the saved COM port is no longer present, the first listed port is picked.
                 cmbScannerPort.SelectedIndex = ports.IndexOf(scannerconfig.UsedCom) == -1 ? 0 : ports.IndexOf(scannerconfig.UsedCom);
@@ -188,7 +187,7 @@ namespace Hmi.Units.Component
                 // project only receives it at the end.
                 scannerconfig.ScannerUsed = chkScannerUsed.Checked;
                 scannerconfig.Type = (SCANNER_TYPE)cmbScannerConnectType.SelectedIndex;
-                if (scannerconfig.Type == SCANNER_TYPE.串口通讯)
+                if (scannerconfig.Type == SCANNER_TYPE.COM_SCANNER)
                 {
                     scannerconfig.UsedCom = cmbScannerPort.SelectedValue.ToString();
                     // The baud, data bits and stop bits must be numeric text. int.Parse throws on

@@ -22,7 +22,6 @@ using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.NewProject.Prj;
-using Hmi.UI.Forms.WindowSetting;
 using Hmi.OBVITEC.Core.Shape;
 
 namespace Hmi.Units.Component

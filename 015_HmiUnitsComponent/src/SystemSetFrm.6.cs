@@ -13,13 +13,9 @@ using Hmi.Project;
 using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.Project.Control;
 using Hmi.Project.Units;
-using Hmi.Project.Env;
 using Hmi.OBVITEC;
-using Hmi.Project.Modules.Units.PreLang;
 using Hmi.BaseTool;
 using Hmi.Project.Service;
-using Hmi.Project.Schema;
-using Hmi.Project.Modules.Interface;
 
 namespace Hmi.Units.Component
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.Units.Life.Unit;
-using Hmi.OBVITEC.Core.UI;
 using Hmi.Project.Units;
 using Hmi.Project.Control;
 using Hmi.BaseTool;
 using Hmi.Project.Var;
 using Hmi.UI.Forms;
-using Hmi.Project.Backup;
 using Hmi.Project.DataTables;
 
 namespace Hmi.Units.Component

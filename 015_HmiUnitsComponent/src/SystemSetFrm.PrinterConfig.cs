@@ -11,7 +11,6 @@ using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.Project.Units;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.NewProject.Prj;
-using Hmi.UI.Forms.WindowSetting;
 
 namespace Hmi.Units.Component
 {
