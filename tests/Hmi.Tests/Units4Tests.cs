@@ -1,6 +1,10 @@
 using Hmi.Frame.Comm;
 using Hmi.Informationize.Connection;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.DataTables;
 using Hmi.Project.Units;
+using Hmi.Units.Component.Recipe;
 using Hmi.Units.Component;
 using System.Collections.Generic;
 using System.Linq;
@@ -76,6 +80,28 @@ namespace Hmi.Tests
                 Assert.Equal((1 << 1) | (1 << 3), perm.Region);
                 Assert.Equal(new[] { 0, 2 }, perm.PerimitDescribe.Keys.ToArray());
             }
+        }
+
+        [Fact]
+        public void RecipeTableItemFlagsFollowTheRecipeAndTheShownColumns()
+        {
+            ProjectControl.SetInstance(new HMIProject());
+            RecipeTable recipe = new RecipeTable { RecipeTag = "Oven" };
+            recipe.Add(new RecipeItem(0, "Temp") { Editable = true });
+            recipe.Add(new RecipeItem(1, "Time"));
+            recipe.Add(new RecipeItem(2, "Speed"));
+            ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.AddTable(recipe);
+            RecipeTableUnit unit = new RecipeTableUnit
+            {
+                RecipeId = "Oven",
+                RecipeColAttrs = new List<RecipeColAttr> { new RecipeColAttr("Temp"), new RecipeColAttr("Time") }
+            };
+
+            Dictionary<string, int> flags = unit.SaveItems();
+            Assert.Equal(3, flags["Temp"]);
+            Assert.Equal(1, flags["Time"]);
+            Assert.Equal(0, flags["Speed"]);
+            Assert.Empty(new RecipeTableUnit { RecipeId = "Missing" }.SaveItems());
         }
     }
 }

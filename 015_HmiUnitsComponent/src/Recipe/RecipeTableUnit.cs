@@ -1,16 +1,11 @@
 using Hmi.BaseTool;
 using Hmi.Project;
 using Hmi.Project.Control;
-using Hmi.Project.Control.Tag;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
-using Hmi.Project.Ini;
 using Hmi.Project.Res;
 using Hmi.Project.Units.Basic;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.Component.Param;
-using Hmi.Project.Units.Function;
-using Hmi.Project.Units.Param;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;

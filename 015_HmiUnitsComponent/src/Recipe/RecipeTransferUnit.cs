@@ -7,12 +7,8 @@ using Hmi.OBVITEC;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Units.Resource;
-using Hmi.Project.Units.Items;
 using Hmi.Project.Res;
 using Hmi.Project.Var;
-using Hmi.Project.Data;
-using Hmi.Project.Forms;
-using Hmi.Project.Functions;
 
 using Hmi.Informationize;
 
