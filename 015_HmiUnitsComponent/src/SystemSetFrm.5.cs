@@ -16,13 +16,12 @@ using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Modules.Units.NewPrjModel;
-using Hmi.Project.ProjectPages;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.NewProject.Prj;
-using Hmi.UI.Forms.WindowSetting;
 using Hmi.OBVITEC.Core.Shape;
 
 namespace Hmi.Units.Component
@@ -142,7 +141,7 @@ namespace Hmi.Units.Component
         /// </summary>
         private void BindStartPageAndSrnProtectPageSource()
         {
-            List<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.NormalPage).ToList<HMIWindow>();
+            List<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen).ToList<HMIWindow>();
 
             startWin.AddRange(windows);
             cmbStartPage.InitControl(startWin.Select(pageName => ((HMIWindow_V2)pageName).WinName).ToList());
