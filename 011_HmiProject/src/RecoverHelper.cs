@@ -35,7 +35,7 @@ namespace Hmi.Project
                 var dirinfo = new DirectoryInfo(pathseg);
                 if (dirinfo.Exists)
                 {
-                    if (FileHelper.UserHasDirectoryAccessRights(pathseg, FileSystemRights.FullControl))
+                    if (Hmi.BaseTool.FileHelper.UserHasDirectoryAccessRights(pathseg, FileSystemRights.FullControl))
                     {
                         foreach (var finfo in dirinfo.EnumerateFiles())
                         {

@@ -7,6 +7,7 @@ namespace Hmi.Project.Enums
         Signed,
         Unsigned,
         Float,
+        Default,
     }
 
     /// <summary>
@@ -37,5 +38,7 @@ namespace Hmi.Project.Enums
 
         Float_32Bit,
         Float_64Bit,
+        Default,
+        ALL,
     }
 }

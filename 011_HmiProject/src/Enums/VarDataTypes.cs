@@ -19,5 +19,7 @@ namespace Hmi.Project.Enums
         DWords = 256,
         DDWords = 512,
         Float = 1024,
+        BCD = 2048,
+        DF = 4096,
     }
 }

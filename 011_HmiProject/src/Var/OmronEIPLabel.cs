@@ -24,5 +24,9 @@ namespace Hmi.Project.Var
         /// A new instance is marked as this label kind unless set otherwise.
         /// </summary>
         public LabelUsedType UsedLabelType { get; set; } = LabelUsedType.OmronEIPLabel;
+        /// <summary>
+        /// 父节点在列表中的行号，-1 为根节点
+        /// </summary>
+        public int ParentIndex { get; set; } = -1;
     }
 }

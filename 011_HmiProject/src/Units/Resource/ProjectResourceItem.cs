@@ -50,6 +50,28 @@ namespace Hmi.Project.Units.Resource
         {
             Type = ResType.ResPic_BMP;
         }
+
+        [NonSerialized, JsonIgnore]
+        public short Width, Height, Dep;
+
+        /// <summary>
+        /// 图片的像素（32 位 ARGB，逐行），并取得宽高与位深；无原始文件时为 null
+        /// </summary>
+        public byte[] GetData(string lang)
+        {
+            var file = Control.ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(FileHash);
+            if (file?.FileData == null) return null;
+            using (var ms = new System.IO.MemoryStream(file.FileData))
+            using (var bmp = new System.Drawing.Bitmap(ms))
+            {
+                Width = (short)bmp.Width; Height = (short)bmp.Height; Dep = 32;
+                var data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                var bytes = new byte[data.Stride * data.Height];
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bytes, 0, bytes.Length);
+                bmp.UnlockBits(data);
+                return bytes;
+            }
+        }
     }
 
     /// <summary>

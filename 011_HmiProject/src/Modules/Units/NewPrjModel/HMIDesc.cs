@@ -23,5 +23,9 @@ namespace Hmi.Project.Modules.Units.NewPrjModel
         public HmiPortDescribe HmiPortDesc = new HmiPortDescribe();
         public bool IsSupportCodeSys;
         public bool IsSupportOpcuaServer;
+        /// <summary>
+        /// 该屏型的工程模板文件（空为无模板）
+        /// </summary>
+        public string TemplateName = string.Empty;
     }
 }
