@@ -92,5 +92,43 @@ namespace Hmi.BaseTool
         {
             return pt * 96f / 72f;
         }
-    }
+    
+        /// <summary>
+        /// A version text such as "2.1.3" as one comparable number, two decimal digits a part
+        /// (20103); parts that are not numbers count 0.
+        /// </summary>
+        public static int GetAppVersion(string version)
+        {
+            int result = 0;
+            foreach (var part in (version ?? string.Empty).TrimStart('V', 'v').Split('.'))
+                result = result * 100 + (int.TryParse(part, out int n) ? n % 100 : 0);
+            return result;
+        }
+
+        /// <summary>
+        /// Most decimals a value of the format and type can show: none in Hex, the float's
+        /// precision (7 digits in DWord, 15 in DDWord) for Float when usePrecisionForFloat is set,
+        /// else all the digits of NumericLen.
+        /// </summary>
+        public static int DecimalLen(string dataFmt, string dataType, bool usePrecisionForFloat = false)
+        {
+            if (dataFmt == "Hex") return 0;
+            if (dataFmt == "Float" && usePrecisionForFloat) return dataType == "DDWord" ? 15 : 7;
+            return NumericLen(dataFmt, dataType);
+        }
+
+        /// <summary>
+        /// Writes the text as UTF-8 with a closing zero byte to the buffer (GetBytesLen bytes long).
+        /// </summary>
+        public static void BytesToIntPtr(string text, IntPtr buffer)
+        {
+            var bytes = System.Text.Encoding.UTF8.GetBytes((text ?? string.Empty) + "\0");
+            System.Runtime.InteropServices.Marshal.Copy(bytes, 0, buffer, bytes.Length);
+        }
+
+        public static int GetBytesLen(string text)
+        {
+            return System.Text.Encoding.UTF8.GetByteCount(text ?? string.Empty) + 1;
+        }
+}
 }

@@ -73,5 +73,95 @@ namespace Hmi.BaseTool
                 return false;
             }
         }
-    }
+    
+        public static bool IsFileOccupied(string path)
+        {
+            return IsFileOccupied(path, false);
+        }
+
+        /// <summary>
+        /// The folder, made first when create is set; null when it is missing or cannot be made.
+        /// </summary>
+        public static DirectoryInfo GetDirectoryInfo(string path, bool create)
+        {
+            try
+            {
+                if (create) Directory.CreateDirectory(path);
+                return Directory.Exists(path) ? new DirectoryInfo(path) : null;
+            }
+            catch (System.Exception ex)
+            {
+                HandleException(ex, path);
+                return null;
+            }
+        }
+
+        public static void CreateDir(string path)
+        {
+            Directory.CreateDirectory(path);
+        }
+
+        public static bool ExistDirectory(string path)
+        {
+            return Directory.Exists(path);
+        }
+
+        /// <summary>
+        /// The path reaches Windows' 248-character limit for folders.
+        /// </summary>
+        public static bool IsPathLengthLong(string path)
+        {
+            return path.Length >= 248;
+        }
+
+        public static void HandleException(System.Exception ex, string path)
+        {
+            LoggingService.Error(path, ex);
+        }
+
+        /// <summary>
+        /// Copies the folder's files with one of the extensions (all when none are given), with
+        /// its subfolders, into target.
+        /// </summary>
+        public static void CopyDirectory(string source, string target, params string[] extensions)
+        {
+            Directory.CreateDirectory(target);
+            foreach (var file in Directory.GetFiles(source))
+                if (extensions == null || extensions.Length == 0 || System.Array.IndexOf(extensions, Path.GetExtension(file).ToLowerInvariant()) >= 0)
+                    File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            foreach (var dir in Directory.GetDirectories(source))
+                CopyDirectory(dir, Path.Combine(target, Path.GetFileName(dir)), extensions);
+        }
+
+        public static void CopyFile(string source, string target, bool overwrite)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(target)));
+            File.Copy(source, target, overwrite);
+        }
+
+        /// <summary>
+        /// The file has a picture extension of ConstValueBase.PicExtension.
+        /// </summary>
+        public static bool IsSupportImageFormat(string path)
+        {
+            return System.Array.IndexOf(ConstValueBase.PicExtension, Path.GetExtension(path).ToLowerInvariant()) >= 0;
+        }
+
+        public static bool CanAsFileName(string name)
+        {
+            return !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0;
+        }
+
+        /// <summary>
+        /// The file, or a file in the folder, is held by another process.
+        /// </summary>
+        public static bool IsDirectoryOccupied(string path)
+        {
+            if (File.Exists(path)) return IsFileOccupied(path, true);
+            if (!Directory.Exists(path)) return false;
+            foreach (var file in Directory.GetFiles(path, "*", SearchOption.AllDirectories))
+                if (IsFileOccupied(file, true)) return true;
+            return false;
+        }
+}
 }

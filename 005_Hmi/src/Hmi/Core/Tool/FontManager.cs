@@ -74,5 +74,14 @@ namespace Hmi.Core.Tool
                 maxWidth = fonts.Keys.Select(k => TextRenderer.MeasureText(k, font).Width).DefaultIfEmpty(100).Max() + 20;
             sysFonts = fonts;
         }
-    }
+    
+        /// <summary>
+        /// Whether a font that goes to the panel is cut down to the characters the project uses
+        /// (else it is copied whole); every font is.
+        /// </summary>
+        public static bool IsCropped(string fontName)
+        {
+            return true;
+        }
+}
 }

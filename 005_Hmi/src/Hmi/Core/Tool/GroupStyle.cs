@@ -7,6 +7,7 @@ namespace Hmi.Core.Tool
     {
         Border,
         Solid,
-        None
+        None,
+        Title
     }
 }
