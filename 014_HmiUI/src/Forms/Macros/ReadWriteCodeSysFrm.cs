@@ -226,7 +226,7 @@ namespace Hmi.UI.Forms.Macros
                 tempLabeType |= LabelVarType.WString;
                 stringType = OpcuaStringType.OnlyString;
             }
-            using (OPCUASelectPanel frm = new OPCUASelectPanel(this.rootLabelCheck, tempLabeType, initstrName, stringType))
+            using (OPCUANEW frm = new OPCUANEW(this.rootLabelCheck, (int)tempLabeType, initstrName))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {

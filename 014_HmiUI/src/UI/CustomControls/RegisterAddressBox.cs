@@ -275,7 +275,7 @@ namespace Hmi.UI.UI.CustomControls
             string formatted = string.Empty;
             // Digits are produced from the right, each format letter giving its place's radix;
             // formatting stops once the value is used up, so no leading zeros are added.
-            var ary = addrFormat.ToCharArray().Reverse();
+            var ary = Enumerable.Reverse(addrFormat.ToCharArray());
             if (addressBase > 0)
             {
                 // An address base of 1 means octal, any other positive value hexadecimal; output
@@ -392,7 +392,7 @@ namespace Hmi.UI.UI.CustomControls
             {
                 if(addressBase == 0)
                 {
-                    var sepraters = addrFormat.ToCharArray().Reverse();
+                    var sepraters = Enumerable.Reverse(addrFormat.ToCharArray());
                     if (Text.Length > sepraters.Count())
                     {
                         System.Windows.Forms.MessageBox.Show(

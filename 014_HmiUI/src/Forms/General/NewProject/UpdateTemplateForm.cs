@@ -171,7 +171,7 @@ namespace Hmi.UI.Forms.General.NewProject
         {
             PageType type = ProjectControl.Instance.ProjectPagesControl.GetPageType(winId);
 
-            return winId != 25900 && (type == PageType.ModalWin || type == PageType.Keypad);
+            return winId != 25900 && (type == PageType.SysScreen || type == PageType.SysWindow);
         }
 
         /// <summary>
@@ -217,8 +217,8 @@ namespace Hmi.UI.Forms.General.NewProject
         /// <param name="project"></param>
         public bool CompareToTemplate(HMIProject project)
         {
-            List<HMIWindow> windows = project.Pages.Screens[(int)PageType.ModalWin].Values.ToList();
-            windows.AddRange(project.Pages.Screens[(int)PageType.Keypad].Values);
+            List<HMIWindow> windows = project.Pages.Screens[(int)PageType.SysScreen].Values.ToList();
+            windows.AddRange(project.Pages.Screens[(int)PageType.SysWindow].Values);
             windows.RemoveAll(t => t.WinId == 25900);
 
             foreach (HMIWindow win in windows)
@@ -380,7 +380,7 @@ namespace Hmi.UI.Forms.General.NewProject
 
 
                 //设置窗口宽高
-                if (pageType == PageType.Popup)
+                if (pageType == PageType.SysScreen)
                 {
                     win.Size.W = ProjectControl.Instance.ProjectSettingControl.GetScreenWidth();
                     win.Size.H = ProjectControl.Instance.ProjectSettingControl.GetScreenHeight();
@@ -470,8 +470,8 @@ namespace Hmi.UI.Forms.General.NewProject
 
             // 新界面插入
             var addWins = templateWins.Select(t => t.WinId).ToList(); // 模板界面ID列表
-            var exitingWins = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.ModalWin).Select(t => t.WinId).ToList(); // 当前界面ID列表
-            exitingWins.AddRange(ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Keypad).Select(t => t.WinId).ToList());
+            var exitingWins = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.SysScreen).Select(t => t.WinId).ToList(); // 当前界面ID列表
+            exitingWins.AddRange(ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.SysWindow).Select(t => t.WinId).ToList());
 
             foreach (var winId in addWins.Except(exitingWins))
             {
