@@ -128,6 +128,10 @@ namespace Hmi
             events.OnDocChange += PrjMgr.Ins.PrjHdl.DocChangeHandler;
             events.OnProjectOpen += PrjMgr.Ins.PrjHdl.ProjectOpenHandler;
             events.OnProjectClose += PrjMgr.Ins.PrjHdl.ProjectCloseHandler;
+            // Once the main window shows, the six tool windows dock, then UIKit's start work runs.
+            events.OnMainFormStarted += (sender, e) => UIKit.Ins.LoadDockFrms();
+            events.OnMainFormStarted += UIKit.Ins.MainFormStartedHandler;
+            events.OnMainFormClosed += UIKit.Ins.MainFormClosedHandler;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]//避免方法内联

@@ -2254,7 +2254,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 if (shape != null && !shapes.Contains(shape))
                 { shapes.Add(shape); }
             }
-            IWinAddress win = HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("地址");
+            IWinAddress win = HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("地址预览");
             win.UpdateDataVars(shapes);
         }
         #endregion

@@ -1,6 +1,6 @@
+using System;
 using System.IO;
 using System.Security.Cryptography;
-using System.Text;
 
 namespace DotNet.Utilities
 {
@@ -14,12 +14,7 @@ namespace DotNet.Utilities
             using (var md5 = MD5.Create())
             using (var stream = File.OpenRead(path))
             {
-                var sb = new StringBuilder();
-                foreach (var b in md5.ComputeHash(stream))
-                {
-                    sb.Append(b.ToString("X2"));
-                }
-                return sb.ToString();
+                return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "");
             }
         }
     }

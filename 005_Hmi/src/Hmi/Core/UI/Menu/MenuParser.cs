@@ -54,7 +54,7 @@ namespace Hmi.Core.UI.Menu
         /// Titles of menus that start checked. Fill this before ParseNavGroup, because
         /// SetToolStripMenuItem reads it while building items.
         /// </summary>
-        public List<string> DockFrms = new List<string>(); 
+        public List<string> DockFrms = new List<string> { "工程树", "控件窗口", "地址预览", "大纲", "属性", "输出窗口" }.ConvertAll(LanguageHelper.Ins.GetValueFromText);
 
         /// <summary>
         /// Items whose title was found in DockFrms, keyed by title. Dictionary.Add throws if the
