@@ -57,8 +57,8 @@ namespace Hmi.Core.UI.Menu
         public List<string> DockFrms = new List<string> { "工程树", "控件窗口", "地址预览", "大纲", "属性", "输出窗口" }.ConvertAll(LanguageHelper.Ins.GetValueFromText);
 
         /// <summary>
-        /// Items whose title was found in DockFrms, keyed by title. Dictionary.Add throws if the
-        /// same title is added twice.
+        /// Items whose title was found in DockFrms, keyed by title; a menu built again replaces
+        /// them.
         /// </summary>
         public Dictionary<string, ToolStripMenuItem> ViewMenu = new Dictionary<string, ToolStripMenuItem>();
         public MenuParser()
@@ -155,7 +155,7 @@ namespace Hmi.Core.UI.Menu
                     // The match is on the displayed title, not the name.
                     if (DockFrms.Contains(item.Text))
                     {
-                        ViewMenu.Add(item.Text, item);
+                        ViewMenu[item.Text] = item;
                         item.Checked = true;
                     }
                     item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
