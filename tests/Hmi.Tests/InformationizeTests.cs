@@ -56,7 +56,7 @@ namespace Hmi.Tests
             main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
             ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
             Assert.Equal(5911, panel.Vnc.ListenPort);
-            main.Hide();
+            main.Dispose();
         }
 
         [Fact]

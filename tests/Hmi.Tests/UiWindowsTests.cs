@@ -11,6 +11,12 @@ using Xunit;
 
 namespace Hmi.Tests
 {
+    // The main window runs its own message loop: alone, so that no other test's clipboard or
+    // window is touched meanwhile.
+    [CollectionDefinition("main window", DisableParallelization = true)]
+    public class MainWindowCollection { }
+
+    [Collection("main window")]
     public class UiWindowsTests
     {
         [Fact]
