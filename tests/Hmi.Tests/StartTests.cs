@@ -21,6 +21,22 @@ namespace Hmi.Tests
             MenuParser.Ins.Init();
         }
 
+        // The main window runs its own message loop on a thread of its own, as the program's
+        // main thread does, so the test runner's threads keep no window state.
+        private static void RunWindow(Form form)
+        {
+            Exception fault = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try { Application.Run(form); }
+                catch (Exception ex) { fault = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (fault != null) throw fault;
+        }
+
         [Fact]
         public void MenuUnitsAreFoundByTheirIdAndGetTheirShortcut()
         {
@@ -61,7 +77,7 @@ namespace Hmi.Tests
                 ((ToolStripMenuItem)form.MenuStrip.Items["帮助"]).DropDownItems["Help"].PerformClick();
                 form.Close();
             };
-            Application.Run(form);
+            RunWindow(form);
 
             Assert.Contains(LanguageHelper.Ins.GetValueFromText("提示"), dialogs);
         }
@@ -88,7 +104,7 @@ namespace Hmi.Tests
                 shownStrips = form.ToolStrip.Count;
                 form.Close();
             };
-            Application.Run(frame.IMainForm.MForm);
+            RunWindow(frame.IMainForm.MForm);
 
             Assert.Equal(menus, shown);
             Assert.Equal(LanguageHelper.Ins.GetValueFromText(menus[0]), firstText);
