@@ -749,7 +749,8 @@ namespace Hmi.Informationize.VPNFunction
         /// <param name="pageName">标识</param>
         /// <param name="data">数据</param>
         // The informationize window's calls (IFunctionPage): set up, tab shown, tab left.
-        public void TableHistory_Init() => RefreshView();
+        // Called from a thread-pool thread (InformationizeMainForm.InitAllPages): the page marshals to its own thread.
+        public void TableHistory_Init() { if (IsHandleCreated) BeginInvoke(new Action(RefreshView)); else RefreshView(); }
 
         public void TableHistory_Shown() => OnShown();
 
