@@ -37,5 +37,7 @@ namespace Hmi.Project.Enums
 
         Float_32Bit,
         Float_64Bit,
+
+        String,
     }
 }

@@ -19,5 +19,6 @@ namespace Hmi.Project.Enums
         DWords = 256,
         DDWords = 512,
         Float = 1024,
+        DWordOrder = 8192,
     }
 }

@@ -32,6 +32,15 @@ namespace Hmi.Project.Units.AdvanceFunction
         CloseWindow,
         调用宏,
         调用系统指令,
+        COM,
+        UDisk,
+        SDCard,
+        SysParam,
+        DataTransfer,
+        callWindow = CallWindow,
+        closeWindow = CloseWindow,
+        CallMacro = 调用宏,
+        CallSysCmd = 调用系统指令,
     }
 
     /// <summary>
