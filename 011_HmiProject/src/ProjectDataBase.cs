@@ -47,6 +47,7 @@ namespace Hmi.Project
                     Id = Convert.ToInt16(dr["id"]),
                     FDevId = Convert.ToInt16(dr["fid"]),
                     Name = Convert.ToString(dr["name"]),
+                    ProtocolId = Convert.ToString(dr["ProtocolId"]),
                     Portbits = Convert.ToInt32(dr["portbits"]),
                     Descript = Convert.ToString(dr["descript"]),
                     IsSlave = Convert.ToBoolean(dr["isslave"]),
@@ -76,6 +77,7 @@ namespace Hmi.Project
                 device.Id = Convert.ToInt16(dr["id"]);
                 device.FDevId = Convert.ToInt16(dr["fid"]);
                 device.Name = Convert.ToString(dr["name"]);
+                device.ProtocolId = Convert.ToString(dr["ProtocolId"]);
                 device.Portbits = Convert.ToInt32(dr["portbits"]);
                 device.Descript = Convert.ToString(dr["descript"]);
                 device.IsSlave = Convert.ToBoolean(dr["isslave"]);

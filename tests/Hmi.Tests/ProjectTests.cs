@@ -197,5 +197,14 @@ namespace Hmi.Tests
             Assert.Null(dao.GetOriginalFile(b.FileHash));
             Assert.Null(dao.AddResourceItem(Path.Combine(root, "missing.png")));
         }
+
+        [Fact]
+        public void DeviceTypesFromTheCatalogueCarryTheirProtocol()
+        {
+            // DeviceSelectPage gives a new device the protocol of the chosen type; the driver folder is Device\<ProtocolId>.
+            var db = new ProjectDataBase();
+            Assert.Equal("ModbusRtu", db.QueryOuterDeviceList().Find(d => d.Id == 10).ProtocolId);
+            Assert.Equal("ModbusRtu", db.QueryOuterDevice(10).ProtocolId);
+        }
     }
 }

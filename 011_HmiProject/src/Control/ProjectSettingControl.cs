@@ -95,7 +95,7 @@ namespace Hmi.Project.Control
         /// <summary>
         /// 标注当前工程为编辑模式
         /// </summary>
-        public void MarkEditPrj(bool flag)
+        public void MarkEditPrj(bool flag = true)
         {
             projectSettingDAO.MarkEditPrj(flag);
         }

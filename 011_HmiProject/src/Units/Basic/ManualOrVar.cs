@@ -1,4 +1,5 @@
 using Hmi.Project.Var;
+using Newtonsoft.Json;
 using System;
 
 namespace Hmi.Project.Units.Basic
@@ -37,6 +38,12 @@ namespace Hmi.Project.Units.Basic
             Txt = string.Empty;
             VarIdRef.Clear();
             VarInfo = null;
+        }
+
+        public static ManualOrVar Clone(ManualOrVar mov)
+        {
+            if (mov == null) return null;
+            return JsonConvert.DeserializeObject<ManualOrVar>(JsonConvert.SerializeObject(mov));
         }
     }
 }

@@ -71,6 +71,8 @@ namespace Hmi.Project.Units.Resource
         {
             Type = ResType.ResPic_GIF;
         }
+
+        public GifConfig GifConfig;
     }
 
     [Serializable]

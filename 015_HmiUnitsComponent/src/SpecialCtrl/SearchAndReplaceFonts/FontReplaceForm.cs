@@ -11,6 +11,7 @@ using Hmi.Core.Tool;
 using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Control;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Style;
 using Hmi.UI;
