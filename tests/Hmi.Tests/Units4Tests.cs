@@ -4,21 +4,21 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.DataTables;
 using Hmi.Project.Units;
-using Hmi.Units.Component.Recipe;
 using Hmi.Units.Component;
+using Hmi.Units.Component.Recipe;
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System;
-using System.IO;
 using System.Xml;
 using Xunit;
 
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 10: recipes, system settings, search and replace, the instalment lock and the
-    /// informationize command, each through its menu entry in UnitsConvert.xml.
+    /// 015, issue 10: the informationize command through its menu entry in UnitsConvert.xml, and
+    /// the rules the system settings and recipe dialogs rest on.
     /// </summary>
     public class Units4Tests
     {
