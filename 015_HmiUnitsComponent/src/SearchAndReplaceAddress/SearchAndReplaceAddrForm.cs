@@ -299,10 +299,9 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 // Word mode accepts only these data type names; registers of any other type are
                 // left out.
                 var infos = from info in regInfos
-                            where info.DataType == VarDataTypes.Short.ToString()
-                               || info.DataType == VarDataTypes.Int.ToString()
-                               || info.DataType == VarDataTypes.Int64.ToString()
-                               || info.DataType == VarDataTypes.UInt64.ToString()
+                            where info.DataType == VarDataTypes.Word.ToString()
+                               || info.DataType == VarDataTypes.DWord.ToString()
+                               || info.DataType == VarDataTypes.DDWord.ToString()
                                || info.DataType == VarDataTypes.Float.ToString()
                             select info;
                 if (infos == null || infos.Count() == 0)
