@@ -12,6 +12,7 @@ using Hmi.Frame.Comm;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Units;
+using static Hmi.Project.ProjectPages;
 using Hmi.Project.Units.Style;
 using Hmi.UI;
 using Hmi.UI.Forms;
@@ -134,12 +135,12 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
 
             windows.Add(new HMIWindow { WinId = -1, WinName = LanguageHelper.Ins.GetValueFromText("全部") });
 
-            IList<HMIWindow> ws = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Normal);
+            IList<HMIWindow> ws = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen);
             if (ws != null && ws.Count > 0)
             {
                 windows.AddRange(ws);
             }
-            IList<HMIWindow> dws = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.DynWin);
+            IList<HMIWindow> dws = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserWindow);
             if (dws != null && dws.Count > 0)
             {
                 windows.AddRange(dws);
@@ -315,12 +316,12 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
 
             if (chkSysWindows.Checked) //需要查找系统画面
             {
-                IList<HMIWindow> menus = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.MenuWin);
+                IList<HMIWindow> menus = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.SysScreen);
                 if (menus != null && menus.Count > 0)
                 {
                     windows.AddRange(menus);
                 }
-                IList<HMIWindow> dialogs = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.DialogWin);
+                IList<HMIWindow> dialogs = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.SysWindow);
                 if (dialogs != null && dialogs.Count > 0)
                 {
                     windows.AddRange(dialogs);
@@ -651,7 +652,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                 if (SyncUpdatePublicShapes(sc))
                 {
                     //修改画面的ID
-                    IList<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Normal);
+                    IList<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen);
                     replacedWndIds.AddRange(windows.Select(t => t.WinId));
                 }
 
@@ -734,7 +735,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
         {
             // Only controls on normal pages take part in shared-shape syncing.
             PageType type = ProjectControl.Instance.ProjectPagesControl.GetPageType(ctrl.WinNo);
-            if (type != PageType.Normal) return false;
+            if (type != PageType.UserScreen) return false;
 
             List<BaseShape> shapes = ProjectControl.Instance.ProjectPagesControl.GetAllWindowBaseShape(ctrl.WinNo);
 
@@ -855,7 +856,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                 if (SyncUpdatePublicShapes(sc))
                 {
                     //修改画面的ID
-                    IList<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.Normal);
+                    IList<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen);
                     replacedWndIds.AddRange(windows.Select(t => t.WinId));
                 }
 
