@@ -2,7 +2,6 @@ using Hmi.BaseTool;
 using Hmi.Project;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
-using Hmi.Project.Recipe;
 using Hmi.Project.Var;
 using Hmi.UI.Forms;
 using System;
@@ -13,7 +12,6 @@ using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Hmi.Project.Comparer;
 
 namespace Hmi.Units.Component.Recipe {
 	public partial class RecipeManagerForm : HMIBaseForm

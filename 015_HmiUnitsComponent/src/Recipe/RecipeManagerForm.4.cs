@@ -5,10 +5,7 @@ using Hmi.Informationize;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
 using Hmi.UI;
-using Hmi.UI.Common.Controls;
-using Hmi.UI.Controls;
 using Hmi.UI.Forms;
-using Hmi.UI.Tool;
 using Svg;
 using Svg.Transforms;
 using System;
@@ -17,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Hmi.Units.ALGBaseControlLib3;
 
 namespace Hmi.Units.Component.Recipe {
     public partial class RecipeManagerForm : HMIBaseForm {

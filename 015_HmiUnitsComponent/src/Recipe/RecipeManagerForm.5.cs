@@ -1,6 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.Project.PartUnits;
-using Hmi.UI.Extensions;
 using Hmi.UI.Forms;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;

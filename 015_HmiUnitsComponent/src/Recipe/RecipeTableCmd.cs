@@ -2,13 +2,9 @@ using System;
 using Hmi.Frame.Comm;
 using System.Windows.Forms;
 using Hmi.Project.Control;
-using Hmi.Project.Units.WPF;
 using Hmi.Core;
-using Hmi.UI.APPDefCtrlConfig;
 using Hmi.UI.Forms.MainWin;
 using Hmi.UI;
-using OfficePickers.General;
-using OfficePickers.Pickers;
 
 namespace Hmi.Units.Component.Recipe
 {

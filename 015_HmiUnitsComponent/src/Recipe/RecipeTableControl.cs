@@ -5,7 +5,6 @@ using System.Text;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Comm;
 using System.Drawing;
-using Hmi.Project.Commpub;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.ControlInterface;
@@ -14,8 +13,6 @@ using Hmi.Units.ControlStyle;
 using Hmi.UI.Forms.MainWin;
 using Hmi.UI.MainWin;
 using Hmi.Core;
-using OfficePickers.Pickers;
-using Hmi.UI.DrawShapes.Base;
 
 namespace Hmi.Units.Component.Recipe
 {

@@ -16,7 +16,6 @@ using Hmi.UI.Forms.General;
 using Hmi.UI.Forms.General.ResourceForm;
 using Hmi.BaseTool;
 using Hmi.Project.Res;
-using Hmi.Project.Bussines;
 using Hmi.Project.DataTables;
 
 namespace Hmi.Units.Component.Recipe {
