@@ -40,9 +40,6 @@ namespace Hmi.Units.Component.Recipe
                 flag = false;
                 return flag;
             }
-            // EPPlus requires the license context to be set before an ExcelPackage is constructed,
-            // otherwise the constructor throws.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (ExcelPackage excelPackage = new ExcelPackage())
             {
                 // The first sheet is named after the table, so callers control the sheet name

@@ -1,6 +1,7 @@
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.DataTables;
+using Hmi.Project.Enums;
 using Hmi.UI.Forms;
 using Hmi.OBVITEC.Core.Tool;
 using OfficeOpenXml;
@@ -18,6 +19,135 @@ namespace Hmi.Units.Component.Recipe
 {
     public partial class RecipeManagerForm : HMIBaseForm
     {
+        private BindingList<RecipeTable> recipeTbs;
+        /// <summary>
+        /// 选中配方表的元素名称（Id -> 名称），配方表控件据此更新列标题
+        /// </summary>
+        public Dictionary<int, string> tmpTitle = new Dictionary<int, string>();
+        private List<RecipeItem> copyedRecipeItems;
+        private bool verifyFinishFlag = true;
+        private readonly int maxElementCount = 1308;
+        private bool recipeCovered;
+
+        /// <summary>
+        /// 选中的配方表名
+        /// </summary>
+        public string RecipeName { get; set; }
+
+        /// <summary>
+        /// 配方管理：编辑工程配方表的副本，确定后写回工程
+        /// </summary>
+        /// <param name="ctrlName">打开本窗口的控件名（菜单打开时为空）</param>
+        /// <param name="winNo">该控件所在的画面号（菜单打开时为 -1）</param>
+        public RecipeManagerForm(string ctrlName, int winNo)
+        {
+            InitializeComponent();
+            LanguageHelper.Ins.SetControlLaunguage(this);
+            recipeTbs = new BindingList<RecipeTable>(ObjectClone.DeepClone(ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.GetAllTable()));
+            dgvElement.AutoGenerateColumns = false;
+            dataType.DataPropertyName = "DataTypeStr";
+            dataType.DataSource = new List<string> { "Bit", "Byte", "Word", "DWord", "DDWord", "Float", "Byte_String", "Word_String", "DWord_String", "DDWord_String" };
+            dataFormat.DataPropertyName = "DataFmtStr";
+            dataFormat.DataSource = Enum.GetNames(typeof(DigitalFmts));
+            BindEvents();
+            // The three lists share one list, so one selection (and one CurrencyManager) drives them.
+            lstRecipes.DataSource = recipeTbs;
+            lstGroups.DataSource = recipeTbs;
+            cmbRecipeId.DataSource = recipeTbs;
+            // RecipeName is given after construction, so the table is selected on Load.
+            Load += (sender, e) =>
+            {
+                int index = recipeTbs.ToList().FindIndex(t => t.RecipeTag == RecipeName);
+                if (index >= 0)
+                    cmbRecipeId.SelectedIndex = index;
+                CmbRecipeId_SelectedIndexChanged(cmbRecipeId, EventArgs.Empty);
+            };
+        }
+
+        private void BindEvents()
+        {
+            btnAddRecipe.Click += BtnAddRecipe_Click;
+            btnDelRecipe.Click += BtnDelRecipe_Click;
+            txtRecipeTag.Leave += (sender, e) => IsRecipeNameUsed();
+            cmbRecipeId.SelectedIndexChanged += CmbRecipeId_SelectedIndexChanged;
+            cmbRecipeId.DrawItem += CmbRecipeId_DrawItem;
+            lstRecipes.DrawItem += LstRecipes_DrawItem;
+            lstRecipes.MeasureItem += LstRecipes_MeasureItem;
+            lstGroups.DrawItem += LstAllRecipes_DrawItem;
+            lstGroups.MeasureItem += LstGroups_MeasureItem;
+            lstGroups.MouseClick += LstAllRecipes_MouseClick;
+            tabRecipe.SelectedIndexChanged += (sender, e) => CreateRecipeDataTable(Math.Max(0, lstGroups.SelectedIndex));
+            tsBtnAdd.Click += TsBtnAdd_Click;
+            tsBtnInsert.Click += TsBtnInsertRecipe_Click;
+            tsBtnDel.Click += TsBtnDel_Click;
+            tsBtnDelAll.Click += TsBtnDelAll_Click;
+            tsBtnCopy.Click += TsBtnCopy_Click;
+            tsBtnPaste.Click += TsBtnPaste_Click;
+            tsBtnImport.Click += TsBtnImport_Click;
+            tsBtnExport.Click += TsBtnExport_Click;
+            tsBtnRecipeAdd.Click += TsBtnRecipeAdd_Click;
+            tsBtnRecipeInsert.Click += TsBtnRecipeIns_Click;
+            tsBtnRecipeDel.Click += TsBtnRecipeDel_Click;
+            tsBtnRecipeDelAll.Click += TsBtnRecipeDelAll_Click;
+            tsBtnSearchData.Click += TsBtnSearchData_Click;
+            tsTxtSearchData.KeyUp += TsTxtSearchData_KeyUp;
+            tsTxtSearchData.TextChanged += TsTxtSearchData_TextChanged;
+            dgvElement.CellFormatting += DgvElement_CellFormatting;
+            dgvElement.EditingControlShowing += DgvElement_EditingControlShowing;
+            dgvElement.CellValidating += DgvElement_CellValidating;
+            dgvElement.CellMouseLeave += DgvElement_CellMouseLeave;
+            dgvElement.DataError += DgvElement_DataError;
+            dgvElement.DataSourceChanged += DgvElement_DataSourceChanged;
+            dgvElement.CellBeginEdit += DgvElement_CellBeginEdit;
+            dgvElement.SelectionChanged += (sender, e) => SetBtnStatus();
+            nudRecipeGrpNum.ValueChanged += NudRecipeGrpNum_ValueChanged;
+            chkOutAddr.CheckedChanged += ChkOutAddr_CheckedChanged;
+            rdoNum.CheckedChanged += RdoVar_CheckedChanged;
+            rdoName.CheckedChanged += RdoVar_CheckedChanged;
+            btnNumVar.Click += BtnNumVar_Click;
+            btnNameVar.Click += BtnNameVar_Click;
+        }
+
+        /// <summary>
+        /// 选中配方表：显示其名称、长度、数据条数、外部地址与元素
+        /// </summary>
+        private void CmbRecipeId_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var tb = cmbRecipeId.SelectedItem as RecipeTable;
+            tmpTitle.Clear();
+            if (tb == null)
+            {
+                dgvElement.DataSource = null;
+                SetBtnStatus();
+                return;
+            }
+            txtRecipeTag.Text = tb.RecipeTag;
+            txtRecipeTag.ClearUndo();
+            txtRecipeLen.Text = tb.RecipeLen.ToString();
+            nudRecipeGrpNum.Value = Math.Max(nudRecipeGrpNum.Minimum, Math.Min(nudRecipeGrpNum.Maximum, tb.RecipeDataNum));
+            chkOutAddr.Checked = tb.ExternalAddrUsed;
+            rdoNum.Checked = tb.SearchType == 0;
+            rdoName.Checked = tb.SearchType == 1;
+            ChkOutAddr_CheckedChanged(chkOutAddr, EventArgs.Empty);
+            var numVar = tb.VarIdRef.VarInfo;
+            PartHelper.InitControlByVar(tb.VarIdRef, ref numVar, 0, btnNumVar);
+            var nameVar = tb.NameVarIdRef.VarInfo;
+            PartHelper.InitControlByVar(tb.NameVarIdRef, ref nameVar, 2, btnNameVar);
+            foreach (var item in tb.recipeTb)
+                tmpTitle[item.Id] = item.Tag;
+            dgvElement.DataSource = new BindingList<RecipeItem>(tb.recipeTb);
+            SetBtnStatus();
+        }
+
+        protected override void OnOk()
+        {
+            var control = ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl;
+            control.Clear();
+            control.AddRange(recipeTbs.ToList());
+            RecipeName = (cmbRecipeId.SelectedItem as RecipeTable)?.RecipeTag;
+            ProjectControl.Instance.ProjectSettingControl.MarkEditPrj(true);
+        }
+
         /// <summary>
         /// verifyFinishFlag is cleared before any dialog or Undo so that a validation event raised
         /// again meanwhile returns at once. Every exit path sets it back to true.
@@ -588,7 +718,6 @@ namespace Hmi.Units.Component.Recipe
         {
             if (string.IsNullOrEmpty(path) && File.Exists(path))
                 return false;
-            ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
             try
             {
                 FileInfo workbookFile = new FileInfo(path);
