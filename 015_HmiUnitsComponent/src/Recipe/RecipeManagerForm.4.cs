@@ -73,7 +73,7 @@ namespace Hmi.Units.Component.Recipe {
                         if (value[0] == '.') value = value.Insert(0, "0");
                     }
                     switch (type) {
-                        case DigitalTypes.BCD8: {
+                        case DigitalTypes.BCD_8Bit: {
                                 byte maxvalue = (byte)ConstValueBase.BCD8MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     // The run of 9s is parsed as hex because a BCD limit is stored
@@ -85,7 +85,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetBCDValue(value, 8, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.BCD16: {
+                        case DigitalTypes.BCD_16Bit: {
                                 ushort maxvalue = (ushort)ConstValueBase.BCD16MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     ushort.TryParse(new string('9', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -93,7 +93,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetBCDValue(value, 16, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.BCD32: {
+                        case DigitalTypes.BCD_32Bit: {
                                 uint maxvalue = (uint)ConstValueBase.BCD32MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     uint.TryParse(new string('9', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -101,7 +101,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetBCDValue(value, 32, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.BCD64: {
+                        case DigitalTypes.BCD_64Bit: {
                                 ulong maxvalue = ConstValueBase.BCDMaxValue;
                                 if (numericlen < item.NumericLen) {
                                     ulong.TryParse(new string('9', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -109,7 +109,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetBCDValue(value, 64, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.HEX8: {
+                        case DigitalTypes.Hex_8Bit: {
                                 byte maxvalue = byte.MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     // For hex, the limit is a run of F digits. Two digits give
@@ -119,7 +119,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetHexValue(value, 8, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.HEX16: {
+                        case DigitalTypes.Hex_16Bit: {
                                 ushort maxvalue = ushort.MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     ushort.TryParse(new string('F', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetHexValue(value, 16, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.HEX32: {
+                        case DigitalTypes.Hex_32Bit: {
                                 uint maxvalue = uint.MaxValue;
                                 if (numericlen < item.NumericLen) {
                                     uint.TryParse(new string('F', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -135,7 +135,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetHexValue(value, 32, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.HEX64: {
+                        case DigitalTypes.Hex_64Bit: {
                                 ulong maxvalue = ConstValueBase.HEXMaxValue;
                                 if (numericlen < item.NumericLen) {
                                     ulong.TryParse(new string('F', numericlen), System.Globalization.NumberStyles.HexNumber, null, out maxvalue);
@@ -143,7 +143,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = VerifyHelper.GetHexValue(value, 64, true, maxvalue);
                             }
                             break;
-                        case DigitalTypes.Int8: {
+                        case DigitalTypes.Signed_8Bit: {
                                 sbyte minvalue = -128;
                                 sbyte maxvalue = 127;
                                 if (numericlen < item.NumericLen) {
@@ -168,7 +168,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Int16: {
+                        case DigitalTypes.Signed_16Bit: {
                                 short minvalue = -32768;
                                 short maxvalue = 32767;
                                 if (numericlen < item.NumericLen) {
@@ -183,7 +183,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Int32: {
+                        case DigitalTypes.Signed_32Bit: {
                                 int minvalue = int.MinValue;
                                 int maxvalue = int.MaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -200,7 +200,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Int64: {
+                        case DigitalTypes.Signed_64Bit: {
                                 long minvalue = ConstValueBase.SignedMinValue;
                                 long maxvalue = ConstValueBase.SignedMaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -217,7 +217,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = ConvertHelper.StringFormat<long>(integer32value, item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Uint8: {
+                        case DigitalTypes.Unsigned_8Bit: {
                                 byte minvalue = 0;
                                 byte maxvalue = byte.MaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -234,7 +234,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Uint16: {
+                        case DigitalTypes.Unsigned_16Bit: {
                                 ushort minvalue = 0;
                                 ushort maxvalue = ushort.MaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -248,7 +248,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Uint32: {
+                        case DigitalTypes.Unsigned_32Bit: {
                                 uint minvalue = 0;
                                 uint maxvalue = uint.MaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -262,7 +262,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = MathHelper.ToDoubleString(integer32value / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Uint64: {
+                        case DigitalTypes.Unsigned_64Bit: {
                                 ulong minvalue = 0;
                                 ulong maxvalue = ConstValueBase.UnsignedMaxValue;
                                 if (numericlen < item.NumericLen) {
@@ -278,7 +278,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = ConvertHelper.StringFormat<ulong>(integer32value, item.DecimalNum);
                             }
                             break;
-                        case DigitalTypes.Float32: {
+                        case DigitalTypes.Float_32Bit: {
                                 // The float limit is IntegerNum nines followed by DecimalNum nines
                                 // after the point. For example, 3 and 2 give 999.99, so the range
                                 // is ±999.99. If both counts are zero the string is empty, the
@@ -306,7 +306,7 @@ namespace Hmi.Units.Component.Recipe {
                                 value = float32value.ToString(string.Format("F{0}", item.DecimalNum));
                             }
                             break;
-                        case DigitalTypes.Float64: {
+                        case DigitalTypes.Float_64Bit: {
                                 string maxValueStr = new string('9', item.IntegerNum);
                                 if (item.DecimalNum > 0) {
                                     maxValueStr += string.Format(".{0}", new string('9', item.DecimalNum));
@@ -351,14 +351,14 @@ namespace Hmi.Units.Component.Recipe {
             DigitalTypes type;
             if (Enum.TryParse<DigitalTypes>(sb.ToString(), out type)) {
                 switch (type) {
-                    case DigitalTypes.BCD8:
-                    case DigitalTypes.BCD16:
-                    case DigitalTypes.BCD32:
-                    case DigitalTypes.BCD64:
-                    case DigitalTypes.HEX8:
-                    case DigitalTypes.HEX16:
-                    case DigitalTypes.HEX32:
-                    case DigitalTypes.HEX64: {
+                    case DigitalTypes.BCD_8Bit:
+                    case DigitalTypes.BCD_16Bit:
+                    case DigitalTypes.BCD_32Bit:
+                    case DigitalTypes.BCD_64Bit:
+                    case DigitalTypes.Hex_8Bit:
+                    case DigitalTypes.Hex_16Bit:
+                    case DigitalTypes.Hex_32Bit:
+                    case DigitalTypes.Hex_64Bit: {
                             ulong id;
                             // BCD and hex text is read as hex, which returns the raw encoded
                             // value. BCD "1234" yields 0x1234 = 4660, not 1234.
@@ -368,10 +368,10 @@ namespace Hmi.Units.Component.Recipe {
                         }
                         break;
 
-                    case DigitalTypes.Int8:
-                    case DigitalTypes.Int16:
-                    case DigitalTypes.Int32:
-                    case DigitalTypes.Int64: {
+                    case DigitalTypes.Signed_8Bit:
+                    case DigitalTypes.Signed_16Bit:
+                    case DigitalTypes.Signed_32Bit:
+                    case DigitalTypes.Signed_64Bit: {
 
                             // Removes the decimal point so that the result is the scaled integer:
                             // "12.34" gives 1234. Only the first point is removed, and a second
@@ -389,10 +389,10 @@ namespace Hmi.Units.Component.Recipe {
                         }
                         break;
 
-                    case DigitalTypes.Uint8:
-                    case DigitalTypes.Uint16:
-                    case DigitalTypes.Uint32:
-                    case DigitalTypes.Uint64: {
+                    case DigitalTypes.Unsigned_8Bit:
+                    case DigitalTypes.Unsigned_16Bit:
+                    case DigitalTypes.Unsigned_32Bit:
+                    case DigitalTypes.Unsigned_64Bit: {
                             int ad = value.IndexOf('.');
                             if (ad >= 0 && ad < value.Length)
                                 value = value.Remove(ad, 1);
@@ -406,8 +406,8 @@ namespace Hmi.Units.Component.Recipe {
                         }
                         break;
 
-                    case DigitalTypes.Float32:
-                    case DigitalTypes.Float64: {
+                    case DigitalTypes.Float_32Bit:
+                    case DigitalTypes.Float_64Bit: {
                             double.TryParse(value, out retValue);
                         }
                         break;

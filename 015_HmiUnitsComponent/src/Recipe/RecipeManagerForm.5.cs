@@ -119,7 +119,7 @@ namespace Hmi.Units.Component.Recipe
                             return t.ToString("x");
                         }
 
-                    case DigitalTypes.HEX_8Bit:
+                    case DigitalTypes.Hex_8Bit:
                         // 16进制 0~0xff
                         {
                             byte minValue = 0;
@@ -138,7 +138,7 @@ namespace Hmi.Units.Component.Recipe
 
                             return t.ToString("x");
                         }
-                    case DigitalTypes.HEX_16Bit:
+                    case DigitalTypes.Hex_16Bit:
                         // 16进制 0~0xff 
                         {
                             ushort minValue = 0;
@@ -155,7 +155,7 @@ namespace Hmi.Units.Component.Recipe
 
                             return t.ToString("x");
                         }
-                    case DigitalTypes.HEX_32Bit:
+                    case DigitalTypes.Hex_32Bit:
                         // 16进制 0~0x ff ff ff ff
                         {
                             uint minValue = 0;
@@ -172,7 +172,7 @@ namespace Hmi.Units.Component.Recipe
 
                             return t.ToString("x");
                         }
-                    case DigitalTypes.HEX_64Bit:
+                    case DigitalTypes.Hex_64Bit:
                         // 16进制 0~0x ff ff ff ff  ff ff ff ff
                         {
                             ulong minValue = 0;
@@ -190,7 +190,7 @@ namespace Hmi.Units.Component.Recipe
                             return t.ToString("x");
                         }
 
-                    case DigitalTypes.Int8NS_8Bit:
+                    case DigitalTypes.Signed_8Bit:
                         // 有符号 xx.xxx
                         {
                             sbyte min_Int8Value = -128;
@@ -215,7 +215,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.Int16NS_16Bit:
+                    case DigitalTypes.Signed_16Bit:
                         // 有符号 xx.xxxxx
                         {
                             short min_Int16Value = -32768;
@@ -234,7 +234,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.Int32NS_32Bit:
+                    case DigitalTypes.Signed_32Bit:
                         // 有符号 xx.xxxxxxxx
                         {
                             int min_Int32Value = int.MinValue;
@@ -253,7 +253,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.Int64NS_64Bit:
+                    case DigitalTypes.Signed_64Bit:
                         // 有符号 xx.xxxxxxxxxx
                         {
                             long min_Int64Value = ConstValueBase.SignedMinValue;
@@ -275,7 +275,7 @@ namespace Hmi.Units.Component.Recipe
                             return ConvertHelper.StringFormat(r, item.DecimalNum);
                         }
 
-                    case DigitalTypes.UInt8_8Bit:
+                    case DigitalTypes.Unsigned_8Bit:
                         // 0~xx.xxx
                         {
                             byte minValue = 0;
@@ -295,7 +295,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.UInt16_16Bit:
+                    case DigitalTypes.Unsigned_16Bit:
                         // 0~xx.xxxxx
                         {
                             ushort minValue = 0;
@@ -313,7 +313,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.UInt32_32Bit:
+                    case DigitalTypes.Unsigned_32Bit:
                         // 0~xx.xxxxxxxx
                         {
                             uint minValue = 0;
@@ -331,7 +331,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r / Math.Pow(10, item.DecimalNum), item.DecimalNum);
                         }
 
-                    case DigitalTypes.UInt64_64Bit:
+                    case DigitalTypes.Unsigned_64Bit:
                         // 0~xx.xxxxxxxxxx
                         {
                             ulong minValue = 0;
@@ -372,7 +372,7 @@ namespace Hmi.Units.Component.Recipe
                             return MathHelper.ToDoubleString(r, item.DecimalNum);
                         }
 
-                    case DigitalTypes.Double_64Bit:
+                    case DigitalTypes.Float_64Bit:
                         // 有符号浮点
                         {
                             // Double values are always limited by digit count, whatever NumericLen
