@@ -10,9 +10,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Hmi.Builder.Compile;
 using Hmi.BaseTool;
-using Hmi.Simulator.NoticeForm;
 using System;
 using Hmi.Builder.Compile.CfgFile;
+using Hmi.Tool.Service;
 
 namespace Hmi.Simulator
 {

@@ -8,6 +8,37 @@ namespace Hmi.BaseTool
     /// </summary>
     public static class FileHelper
     {
+        /// <summary>
+        /// Copies a file over any file of that name, making the target folder; false when the
+        /// copy fails.
+        /// </summary>
+        public static bool FileCopy(string src, string dst)
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(dst));
+                File.Copy(src, dst, true);
+                return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The names (without folder) of the files in dir that end with extension.
+        /// </summary>
+        public static string[] GetFilesNames(string extension, string dir)
+        {
+            if (!Directory.Exists(dir))
+                return new string[0];
+            string[] files = Directory.GetFiles(dir, "*" + extension);
+            for (int i = 0; i < files.Length; i++)
+                files[i] = Path.GetFileName(files[i]);
+            return files;
+        }
+
         public static string GetAbsolutePath(string relativePath)
         {
             return Path.GetFullPath(Path.Combine(HMIEnv.Ins.AppRootDir, relativePath));
