@@ -1,0 +1,144 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Hmi.Builder.Compile;
+using Hmi.Builder.Compile.CfgFile;
+using Hmi.Simulator;
+using Hmi.Tool.Service;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 009's SimulateManager: the files it copies for the simulator and the simulator programs it
+    /// starts and stops (the stand-in of stubs/Simulator, made a program under each name).
+    /// </summary>
+    public class SimulatorTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "hmi-sim-" + Guid.NewGuid().ToString("N"));
+        private readonly string src, run, prj;
+
+        public SimulatorTests()
+        {
+            src = Path.Combine(root, "Output");
+            run = Path.Combine(root, "Run");
+            prj = Path.Combine(root, "Project");
+            Directory.CreateDirectory(src);
+            Directory.CreateDirectory(run);
+            PathService.SimulateSourcePath = src;
+            PathService.SimulateRunPath = run;
+            PathService.PrjPath = prj;
+        }
+
+        public void Dispose()
+        {
+            SimulateManager.GetInstance().KillProcess();
+            PathService.SimulateSourcePath = PathService.SimulateRunPath = PathService.PrjPath = null;
+            Directory.Delete(root, true);
+        }
+
+        [Theory]
+        [InlineData(false, false, "alarm history operation other sample")]
+        [InlineData(true, false, "alarm history operation other pfw sample")]
+        [InlineData(true, true, "other")]
+        public void CopyToRunSkipsTheRecipeAndTheInstalmentDatabases(bool coverRecipe, bool hirepurchase, string copied)
+        {
+            foreach (string name in "alarm history pfw operation sample other".Split(' '))
+                File.WriteAllText(Path.Combine(src, name + ".sqlite"), name);
+            File.WriteAllText(Path.Combine(src, "notes.txt"), "");
+
+            SimulateManager.GetInstance().CopyToRun(coverRecipe, hirepurchase);
+
+            var names = Directory.GetFiles(Path.Combine(run, "SQLite")).Select(Path.GetFileNameWithoutExtension).OrderBy(n => n);
+            Assert.Equal(copied, string.Join(" ", names));
+        }
+
+        [Fact]
+        public void OfflineSimulationCopiesTheCompiledFilesAndASecondStartStopsTheFirst()
+        {
+            WriteCompiledFiles();
+            MakeStandIn("Hmi.Addons.SPlatform.exe");
+            string cwd = Environment.CurrentDirectory;
+            // Mono looks for a program started by its bare name in the current folder.
+            Environment.CurrentDirectory = run;
+            try
+            {
+                SimulateCmd.Simulate("2");
+                Process first = WaitForLog("start " + PathService.PrjPath);
+                Assert.Contains("file history.sqlite", File.ReadAllText(Path.Combine(run, "Hmi.Addons.SPlatform.log")));
+                Assert.True(File.Exists(Path.Combine(prj, ".temp", DevicesCfgFile.DevicesFilename)));
+                Assert.True(File.Exists(Path.Combine(prj, "Simulator", GroupsCfgFile.Filename)));
+                Assert.True(File.Exists(Path.Combine(prj, "Simulator", "Rom1_pkg.cfg")));
+                Assert.False(File.Exists(Path.Combine(prj, ".temp", "Ram1_pkg.cfg")));
+
+                File.Delete(Path.Combine(run, "Hmi.Addons.SPlatform.log"));
+                SimulateCmd.Simulate("2");
+                Assert.True(first.HasExited);
+                WaitForLog("start ");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
+        public void NothingStartsWhenACompiledFileIsMissing()
+        {
+            WriteCompiledFiles();
+            File.Delete(Path.Combine(src, PagesCfgFile.Filename));
+
+            Assert.False(SimulateManager.GetInstance().MoveFileToTargetPath());
+            SimulateManager.GetInstance().StartOffLineSimulator(PathService.PrjPath);
+            Assert.Empty(Process.GetProcessesByName("Hmi.Addons.SPlatform"));
+        }
+
+        private void WriteCompiledFiles()
+        {
+            string[] names =
+            {
+                DevicesCfgFile.DevicesFilename, CommonDefine.Hmi_Pages_Conf_File_Name, CommonDefine.Hmi_Main_Config_File_Name,
+                CommonDefine.Hmi_Platform_Config_File_Name, CommonDefine.Hmi_Macro_Config_File_Name, VariablesCfgFile.Filename,
+                CommonDefine.Hmi_Macro_Bin_File_Name, ConfigCfgFile.DriverSetFilename, CommonDefine.Udl_File_Name,
+                CommonDefine.Udl_async_File_Name, PagesCfgFile.Filename, PageCtrlsCfgFile.Filename, AlarmsCfgFile.Filename,
+                AlarmParamsCfgFile.Filename, AlarmChangeCfgFile.Filename, DefaultStatesCfgFile.Filename,
+                "Rom1_pkg.cfg", "Ram1_pkg.cfg", "history.sqlite",
+            };
+            foreach (string name in names)
+                File.WriteAllText(Path.Combine(src, name), name);
+            File.WriteAllText(Path.Combine(src, GroupsCfgFile.Filename), "Rom1\nRam1\n");
+        }
+
+        private void MakeStandIn(string name)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "Simulator", "SimulatorStandIn.cs")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            string exe = Path.Combine(root, "standin.exe");
+            Run("mcs", "-define:SIMULATOR_STANDIN -r:System.Windows.Forms -out:" + exe + " " + Path.Combine(dir, "stubs", "Simulator", "SimulatorStandIn.cs"));
+            Run("mkbundle", "--simple --machine-config /etc/mono/4.5/machine.config --config /etc/mono/config -o " + Path.Combine(run, name) + " " + exe);
+        }
+
+        private static void Run(string program, string arguments)
+        {
+            var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(info))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+        }
+
+        private Process WaitForLog(string start)
+        {
+            string log = Path.Combine(run, "Hmi.Addons.SPlatform.log");
+            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains(start)); i++)
+                Thread.Sleep(100);
+            Assert.Contains(start, File.ReadAllText(log));
+            return Process.GetProcessesByName("Hmi.Addons.SPlatform").Single();
+        }
+    }
+}
