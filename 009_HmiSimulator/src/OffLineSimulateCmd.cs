@@ -5,7 +5,6 @@ using Hmi.Project.Configuration;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using DllInvoke = Hmi.Tool.Service.Util.DllInvoke;
 
 namespace Hmi.Simulator
 {

@@ -5,8 +5,8 @@
 // named as the simulator looks for it: `mkbundle --simple -o <run folder>/Hmi.Main.exe standin.exe`
 // (with --machine-config /etc/mono/4.5/machine.config --config /etc/mono/config), and likewise
 // Hmi.Addons.SPlatform.exe. Started in the simulator's run folder, it shows a window (titled
-// "HmiMain" as Hmi.Main), writes into <name>.log there its argument and the files it finds in
-// SQLite/, and ends when its window is closed or it is killed.
+// "HmiMain" as Hmi.Main), writes into <name>.log there its argument, the message of the WCF
+// stand-in (wcf.msg) and the files it finds in SQLite/, and ends when its window is closed or it is killed.
 #if SIMULATOR_STANDIN
 using System;
 using System.Diagnostics;
@@ -23,6 +23,9 @@ static class SimulatorStandIn
         using (StreamWriter log = new StreamWriter(Path.Combine(dir, name + ".log")))
         {
             log.WriteLine("start " + string.Join(" ", args));
+            string message = Path.Combine(dir, "wcf.msg");
+            if (File.Exists(message))
+                log.WriteLine("message " + File.ReadAllText(message));
             string sqlite = Path.Combine(dir, "SQLite");
             if (Directory.Exists(sqlite))
                 foreach (string file in Directory.GetFiles(sqlite))
