@@ -37,31 +37,34 @@ namespace Hmi.Tests
             if (fault != null) throw fault;
         }
 
+        // MenuParser is one per program and builds the menus once, so one main window a test run.
         [Fact]
-        public void MenuUnitsAreFoundByTheirIdAndGetTheirShortcut()
+        public void MainWindowComesUpWithMenusFromUnitsConvertXmlThatRunTheirCommands()
         {
-            Start();
-            var nav = MenuParser.Ins.ParseNavGroup();
+            var doc = new XmlDocument();
+            doc.Load(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var menus = doc.SelectNodes("/Root/Parts/Relation/NavGroup/Group").Cast<XmlNode>().Select(n => n.Attributes["name"].Value).ToList();
+            int strips = doc.SelectNodes("/Root/Parts/Relation/MainMenuToolUnitsGroup/Group").Count;
 
-            // "#Help" names the unit "Help"; its shortkey "F1" is one key name.
-            var help = (ToolStripMenuItem)nav["帮助"].DropDownItems[0];
-            Assert.Equal("Help", help.Name);
-            Assert.Equal(LanguageHelper.Ins.GetValueFromText("帮助"), help.Text);
-            Assert.Equal(Keys.F1, help.ShortcutKeys);
-            Assert.Equal(Keys.None, ((ToolStripMenuItem)nav["帮助"].DropDownItems[1]).ShortcutKeys);
-            // "#Separator" is a separator, not a unit.
-            Assert.IsType<ToolStripSeparator>(nav["文件"].DropDownItems[1]);
-        }
-
-        [Fact]
-        public void MenuItemRunsItsCommandWhenClicked()
-        {
             Start();
             var frame = new FrameWork();
             var form = (MainForm)frame.IMainForm;
+            List<string> shown = null;
+            string firstText = null;
+            int shownStrips = 0;
+            ToolStripMenuItem help = null, checkVersion = null;
+            ToolStripItem fileSecond = null;
             var dialogs = new List<string>();
             frame.Events.OnMainFormStarted += (s, e) =>
             {
+                shown = form.MenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Name).ToList();
+                firstText = form.MenuStrip.Items[0].Text;
+                shownStrips = form.ToolStrip.Count;
+                var helpMenu = (ToolStripMenuItem)form.MenuStrip.Items["帮助"];
+                help = (ToolStripMenuItem)helpMenu.DropDownItems[0];
+                checkVersion = (ToolStripMenuItem)helpMenu.DropDownItems[1];
+                fileSecond = ((ToolStripMenuItem)form.MenuStrip.Items["文件"]).DropDownItems[1];
+
                 // HelpCmd finds no manual here and says so in a message box, which the timer closes.
                 var timer = new Timer { Interval = 500 };
                 timer.Tick += (o, a) =>
@@ -74,34 +77,7 @@ namespace Hmi.Tests
                     }
                 };
                 timer.Start();
-                ((ToolStripMenuItem)form.MenuStrip.Items["帮助"]).DropDownItems["Help"].PerformClick();
-                form.Close();
-            };
-            RunWindow(form);
-
-            Assert.Contains(LanguageHelper.Ins.GetValueFromText("提示"), dialogs);
-        }
-
-        [Fact]
-        public void MainWindowComesUpWithMenusAndToolStripsFromUnitsConvertXml()
-        {
-            var doc = new XmlDocument();
-            doc.Load(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
-            var menus = doc.SelectNodes("/Root/Parts/Relation/NavGroup/Group").Cast<XmlNode>().Select(n => n.Attributes["name"].Value).ToList();
-            int strips = doc.SelectNodes("/Root/Parts/Relation/MainMenuToolUnitsGroup/Group").Count;
-
-            // As the start sets up its services before the main window is built.
-            Start();
-            var frame = new FrameWork();
-            var form = (MainForm)frame.IMainForm;
-            List<string> shown = null;
-            string firstText = null;
-            int shownStrips = 0;
-            frame.Events.OnMainFormStarted += (s, e) =>
-            {
-                shown = form.MenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Name).ToList();
-                firstText = form.MenuStrip.Items[0].Text;
-                shownStrips = form.ToolStrip.Count;
+                help.PerformClick();
                 form.Close();
             };
             RunWindow(frame.IMainForm.MForm);
@@ -109,6 +85,14 @@ namespace Hmi.Tests
             Assert.Equal(menus, shown);
             Assert.Equal(LanguageHelper.Ins.GetValueFromText(menus[0]), firstText);
             Assert.True(shownStrips >= strips);
+            // "#Help" names the unit "Help"; its shortkey "F1" is one key name.
+            Assert.Equal("Help", help.Name);
+            Assert.Equal(LanguageHelper.Ins.GetValueFromText("帮助"), help.Text);
+            Assert.Equal(Keys.F1, help.ShortcutKeys);
+            Assert.Equal(Keys.None, checkVersion.ShortcutKeys);
+            // "#Separator" is a separator, not a unit.
+            Assert.IsType<ToolStripSeparator>(fileSecond);
+            Assert.Contains(LanguageHelper.Ins.GetValueFromText("提示"), dialogs);
         }
 
         [Fact]
