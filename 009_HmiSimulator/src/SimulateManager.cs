@@ -105,18 +105,16 @@ namespace Hmi.Simulator
             return true;
         }
         /// <summary>
-        /// Matches ProcessName exactly, which carries no ".exe" suffix, and returns only the first
-        /// match; other processes of the same name stay running.
+        /// Matches ProcessName, which carries no ".exe" suffix, and returns only the first
+        /// match; other processes of the same name stay running. (GetProcessesByName passes over
+        /// a process that ends while the list is read, which under Mono would throw.)
         /// </summary>
         private Process FindProcess(string processName)
         {
-            Process[] processes = Process.GetProcesses();
+            Process[] processes = Process.GetProcessesByName(processName);
             foreach (Process process in processes)
             {
-                if (process.ProcessName == processName)
-                {
-                    return process;
-                }
+                return process;
             }
 
             return null;

@@ -135,10 +135,11 @@ namespace Hmi.Tests
         private Process WaitForLog(string start)
         {
             string log = Path.Combine(run, "Hmi.Addons.SPlatform.log");
-            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains(start)); i++)
+            Process[] running = null;
+            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains(start) && (running = Process.GetProcessesByName("Hmi.Addons.SPlatform")).Length > 0); i++)
                 Thread.Sleep(100);
             Assert.Contains(start, File.ReadAllText(log));
-            return Process.GetProcessesByName("Hmi.Addons.SPlatform").Single();
+            return running.Single();
         }
     }
 }
