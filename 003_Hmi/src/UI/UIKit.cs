@@ -149,7 +149,7 @@ namespace Hmi.UI
             var dockForm = (DockFormAttribute)Attribute.GetCustomAttribute(fm.GetType(), typeof(DockFormAttribute));
             fm.Name = name;
             fm.Text = LanguageHelper.Ins.GetValueFromText(name);
-            AddFrm(fm, dockForm?.DockState ?? dockState);
+            AddFrm(fm, dockForm?.DockStateMode ?? dockState);
         }
 
         /// <summary>
