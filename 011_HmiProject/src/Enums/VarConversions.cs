@@ -40,5 +40,7 @@ namespace Hmi.Project.Enums
         Float_64Bit,
         Default,
         ALL,
+
+        String,
     }
 }

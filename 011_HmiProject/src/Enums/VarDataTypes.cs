@@ -21,5 +21,6 @@ namespace Hmi.Project.Enums
         Float = 1024,
         BCD = 2048,
         DF = 4096,
+        DWordOrder = 8192,
     }
 }

@@ -3,13 +3,8 @@ using Hmi.Project.Control;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
-using Hmi.Project.Platform;
 using Hmi.Project.Var;
-using Hmi.UI.Common;
 using Hmi.UI.Forms;
-using Hmi.UI.Utils;
-using Hmi.Units.Component.IE;
-using Hmi.Units.Component.IE.SignalRecord;
 using Microsoft.Win32;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
@@ -45,9 +40,6 @@ namespace Hmi.Units.Component.Recipe
                 flag = false;
                 return flag;
             }
-            // EPPlus requires the license context to be set before an ExcelPackage is constructed,
-            // otherwise the constructor throws.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (ExcelPackage excelPackage = new ExcelPackage())
             {
                 // The first sheet is named after the table, so callers control the sheet name

@@ -93,6 +93,8 @@ namespace Hmi.Project.Units.Resource
         {
             Type = ResType.ResPic_GIF;
         }
+
+        public GifConfig GifConfig;
     }
 
     [Serializable]
