@@ -45,6 +45,8 @@ namespace Hmi.Tests
             doc.Load(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             var menus = doc.SelectNodes("/Root/Parts/Relation/NavGroup/Group").Cast<XmlNode>().Select(n => n.Attributes["name"].Value).ToList();
             int strips = doc.SelectNodes("/Root/Parts/Relation/MainMenuToolUnitsGroup/Group").Count;
+            int fileSeparator = doc.SelectNodes("/Root/Parts/Relation/NavGroup/Group[@name='文件']/Unit").Cast<XmlNode>()
+                .ToList().FindIndex(n => n.Attributes["id"].Value == "#Separator");
 
             Start();
             var frame = new FrameWork();
@@ -63,7 +65,7 @@ namespace Hmi.Tests
                 var helpMenu = (ToolStripMenuItem)form.MenuStrip.Items["帮助"];
                 help = (ToolStripMenuItem)helpMenu.DropDownItems[0];
                 checkVersion = (ToolStripMenuItem)helpMenu.DropDownItems[1];
-                fileSecond = ((ToolStripMenuItem)form.MenuStrip.Items["文件"]).DropDownItems[1];
+                fileSecond = ((ToolStripMenuItem)form.MenuStrip.Items["文件"]).DropDownItems[fileSeparator];
 
                 // HelpCmd finds no manual here and says so in a message box, which the timer closes.
                 var timer = new Timer { Interval = 500 };
