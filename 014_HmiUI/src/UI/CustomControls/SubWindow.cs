@@ -99,7 +99,7 @@ namespace Hmi.UI.UI.CustomControls
                 bool exceeded = false;
             using (System.Drawing.Graphics g = new Control().CreateGraphics())
             {
-                int width = Hmi.BaseTool.HmiRenderHelper.GetWidth(g, text, Owner.Font.Name, Owner.Font.Size);
+                int width = HmiRenderHelper.GetWidth(g, text, Owner.Font.Name, Owner.Font.Size);
                 // The tooltip only appears when the measured text is wider than the combo box, so
                 // short entries never show one.
                 if (width > Owner.Width)
