@@ -77,12 +77,6 @@ namespace Hmi.Frame
             {
                 AddToolBar(strip);
             }
-            // The state and language strip runs 014's StateChangedCmd and LangsChangedCmd; it
-            // comes once they are in the build.
-            if (Hmi.Core.Tool.ReflectHelper.GetType("Hmi.UI", "Hmi.UI.Menu.Edit.StateChangedCmd") != null)
-            {
-                AddToolBar(MenuParser.Ins.ParseStateAndLangsStrip());
-            }
             base.OnLoad(e);
         }
 
