@@ -22,12 +22,13 @@ namespace Hmi.UI
 
         /// <summary>
         /// The open project; setting it also sets HMICore's project, which the frame and the
-        /// project events read.
+        /// project events read, and gives this opening its own id (copied shapes carry it, so a
+        /// paste tells a copy from this opening from one of another).
         /// </summary>
         public HMIProject Project
         {
             get { return HMICore.Ins.Project as HMIProject; }
-            set { HMICore.Ins.Project = value; }
+            set { HMICore.Ins.Project = value; OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID = UUIDHelper.GetUUIDStr(); }
         }
 
         public IFrame Frame
