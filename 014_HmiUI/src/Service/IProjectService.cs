@@ -22,9 +22,11 @@ namespace Hmi.UI.Service
     }
 
     /// <summary>
-    /// Reads and writes the panel's user permission table.
+    /// Reads and writes the panel's user permission table; the permission window asks
+    /// HMIService for it.
     /// </summary>
     [ProjectService(DefaultImplementation = typeof(UserPerm.UserServiceImpl))]
+    [Hmi.BaseTool.HMIService("UserService", DefaultImplementation = typeof(UserPerm.UserServiceImpl))]
     public interface IUserService
     {
         System.Collections.Generic.List<Hmi.Project.Permission.PermissionUser> GetHMIUserList();

@@ -111,6 +111,9 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             {
                 HMICore.Ins.ProjectManager.FModule.SaveProject += FModule_SaveProject;
             }
+            // Encrypt and Dencrypt announce the change; the project's flag then picks the save
+            // dialog (*.xep or *.xjp) and is saved with it.
+            GlobalAction.Ins.OnPrjEncryptChangedHandler += isEncrypt => UIHelper.Ins.Project.Setting.IsEncrypt = isEncrypt;
         }
 
         private void FModule_SaveProject(object sender, EventArgs e)
