@@ -65,7 +65,10 @@ namespace Hmi.BaseTool
             if (!File.Exists(filePath)) return false;
             // Opens with a share-deny-none mode; a failed open is read as the file being in use,
             // and the fileAccess argument is never consulted.
-            IntPtr vHandle = _lopen(filePath, OF_SHARE_DENY_NONE);
+            IntPtr vHandle;
+            // Without kernel32 (Mono on Linux) Lock holds no file either, so none is occupied.
+            try { vHandle = _lopen(filePath, OF_SHARE_DENY_NONE); }
+            catch (EntryPointNotFoundException) { return false; }
             if (vHandle == HFILE_ERROR) return true;
             // The probe handle is closed at once so the check does not itself leave the file held
             // open.

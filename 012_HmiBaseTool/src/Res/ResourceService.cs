@@ -28,7 +28,8 @@ namespace Hmi.BaseTool.Res
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap GetIcon(string iconPath, int width, int height)
         {
-            return null;
+            // The program's picture store loads it, or gives a blank of that size.
+            return HMIService.Resource.GetIcon(iconPath, width, height);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -2196,6 +2196,10 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             }
             newHmiWin.WinId = newNo;
             newHmiWin.WinName = SetNewWorkbetchName(newNo);
+            // A new page takes the project's screen size, for itself and for its canvas.
+            var winSize = GetWinSize();
+            newHmiWin.Size.W = newHmiWin.pageConfig.cfg.CtxWidth = winSize.Width;
+            newHmiWin.Size.H = newHmiWin.pageConfig.cfg.CtxHeight = winSize.Height;
             // The window is added to the project only when the dialog returns OK. The dialog may
             // also change its number.
             if (!OpenProperty(newHmiWin, pageType))

@@ -58,6 +58,12 @@ namespace Hmi.Frame
             Shown += (sender, e) => this.events.OnMainFormStarted?.Invoke(sender, e);
             FormClosing += (sender, e) => this.events.OnMainFormClosing?.Invoke(sender, e);
             FormClosed += (sender, e) => this.events.OnMainFormClosed?.Invoke(sender, e);
+            // The state and language combos of the Font strip follow the project being open.
+            Hmi.OBVITEC.Tool.GlobalAction.Ins.EnableStateBarBtnState += enable =>
+            {
+                foreach (var name in new[] { "State", "Langs" })
+                    if (FindToolItem(name) is ToolStripItem item) item.Enabled = enable;
+            };
         }
 
         /// <summary>

@@ -114,6 +114,8 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             // Encrypt and Dencrypt announce the change; the project's flag then picks the save
             // dialog (*.xep or *.xjp) and is saved with it.
             GlobalAction.Ins.OnPrjEncryptChangedHandler += isEncrypt => UIHelper.Ins.Project.Setting.IsEncrypt = isEncrypt;
+            // An edit on a page marks the project changed, so that Save writes it.
+            GlobalAction.Ins.OnPrjEditHandler += edited => ProjectControl.Instance.ProjectSettingControl.MarkEditPrj(edited);
         }
 
         private void FModule_SaveProject(object sender, EventArgs e)
