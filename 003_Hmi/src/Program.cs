@@ -121,6 +121,7 @@ namespace Hmi
             HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
             HMIService.Resource.Init();
             HMICore.Ins.Config.Init();
+            new Hmi.UI.Service.Sqlite.ScreenSeriesHelper(); // points the panel-model readers at HMI\hmi.db
             MenuParser.Ins.Init();
 
             var events = HMICore.Ins.Frame.Events;

@@ -7,8 +7,8 @@ namespace Hmi.BaseTool
 {
     public class ConstValueBase
     {
-        public static readonly string ExtensionName = ".htpl";
-        public static readonly string EncryptExtensionName = ".shtpl";
+        public static readonly string ExtensionName = ".xjp"; // what the project save and open dialogs name
+        public static readonly string EncryptExtensionName = ".xep";
         public static string TemplateFile = AppDomain.CurrentDomain.BaseDirectory + @"\template\HmiModule.hmtpl";
 
         public static string TemplateDir = AppDomain.CurrentDomain.BaseDirectory + @"template";

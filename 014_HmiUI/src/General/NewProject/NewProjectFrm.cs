@@ -1,3 +1,4 @@
+using Hmi.Project.Control;
 using System;
 using System.Drawing;
 using System.IO;
@@ -45,7 +46,8 @@ namespace Hmi.UI.General.NewProject
             AcceptButton = btnOk;
             CancelButton = btnCancel;
             txtDir.Text = HMIEnv.Ins.TemporaryPrjPath;
-            cmbModel.DisplayMember = nameof(HMIDesc.ScreenModel);
+            cmbModel.FormattingEnabled = true;
+            cmbModel.Format += (s, e) => e.Value = ((HMIDesc)e.ListItem).ScreenModel; // ScreenModel is a field, which DisplayMember can't show
             foreach (var desc in ScreenSeriesHelper.GetHmiDescs())
                 cmbModel.Items.Add(desc);
             if (cmbModel.Items.Count > 0) cmbModel.SelectedIndex = 0;
@@ -87,7 +89,7 @@ namespace Hmi.UI.General.NewProject
                 return;
             }
             Directory.CreateDirectory(txtDir.Text);
-            var path = Path.Combine(txtDir.Text, name + ".xjp");
+            var path = Path.Combine(txtDir.Text, name + ConstValueBase.ExtensionName);
             if (File.Exists(path) && MessageBox.Show(this, LanguageHelper.Ins.GetValueFromText("工程已存在，是否覆盖？"),
                     LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
@@ -96,6 +98,7 @@ namespace Hmi.UI.General.NewProject
             prj.Info.PrjName = name;
             prj.Info.Path = path;
             prj.Setting.SelSeries = model;
+            ProjectControl.SetInstance(prj); // saving reads the project's resources through ProjectControl
             if (!HMICore.Ins.ProjectManager.Save(prj, path))
             {
                 MessageBox.Show(this, LanguageHelper.Ins.GetValueFromText("保存失败"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Error);
