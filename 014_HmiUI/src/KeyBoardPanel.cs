@@ -149,9 +149,9 @@ namespace Hmi.UI
             {
                 hmiWindows = new List<HMIWindow>();
 
-                // Keyboard windows come first and Keyboard_Input windows after them. This order is
+                // User windows come first and system windows after them. This order is
                 // the combo order and decides which window the "first UL" fallbacks pick.
-                var win2s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.Keyboard);
+                var win2s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.UserWindow);
                 foreach (var win in win2s)
                 {
                     if (!CanUsedAsKeypad(win))
@@ -161,7 +161,7 @@ namespace Hmi.UI
                     hmiWindows.Add(win);
                 }
 
-                var win5s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.Keyboard_Input);
+                var win5s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.SysWindow);
                 foreach (var win in win5s)
                 {
                     if (!CanUsedAsKeypad(win))

@@ -4,6 +4,7 @@ using Hmi.Project.Units.Data;
 using Hmi.Project.Units.Style;
 using Hmi.BaseTool;
 using Hmi.Project.Units;
+using Hmi.Project.Format;
 using System.Collections.Generic;
 using System;
 using System.Drawing.Drawing2D;

@@ -1,15 +1,34 @@
 // Stand-in for the WPF font classes of PresentationCore (System.Windows.Media: Fonts,
 // FontFamily, Typeface, GlyphTypeface), which Mono does not have, with the members FontHelper
 // calls: the characters a font file maps, read from its cmap table (formats 4 and 12; a
-// TrueType collection gives one family per font).
+// TrueType collection gives one family per font), and the families of this machine's font folders
+// with their names by language (name table), for StringStylePanel. XmlLanguage stands in for
+// System.Windows.Markup's.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Markup;
 
 namespace System.Windows.Media
 {
     public static class Fonts
     {
+        /// <summary>The families of the font files in this machine's font folders.</summary>
+        public static ICollection<FontFamily> SystemFontFamilies
+        {
+            get
+            {
+                var dirs = new[] { Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "/usr/share/fonts", "/usr/local/share/fonts" };
+                return dirs.Where(d => !string.IsNullOrEmpty(d) && Directory.Exists(d))
+                    .SelectMany(d => Directory.GetFiles(d, "*.*", SearchOption.AllDirectories))
+                    .Where(f => new[] { ".ttf", ".ttc", ".otf" }.Contains(Path.GetExtension(f).ToLowerInvariant()))
+                    .SelectMany(GetFontFamilies).ToList();
+            }
+        }
+
         public static ICollection<FontFamily> GetFontFamilies(string location)
         {
             var families = new List<FontFamily>();
@@ -39,6 +58,30 @@ namespace System.Windows.Media
         {
             this.data = data;
             this.offset = offset;
+        }
+
+        /// <summary>The font's family names (name ID 1, Windows platform) by language.</summary>
+        public IDictionary<XmlLanguage, string> FamilyNames
+        {
+            get
+            {
+                var names = new Dictionary<XmlLanguage, string>();
+                int table = GlyphTypeface.FindTable(data, offset, "name");
+                if (table < 0) return names;
+                int strings = table + GlyphTypeface.U16(data, table + 4);
+                for (int i = 0, n = GlyphTypeface.U16(data, table + 2); i < n; i++)
+                {
+                    int rec = table + 6 + i * 12;
+                    if (GlyphTypeface.U16(data, rec) != 3 || GlyphTypeface.U16(data, rec + 6) != 1) continue;
+                    try
+                    {
+                        var language = XmlLanguage.GetLanguage(new CultureInfo(GlyphTypeface.U16(data, rec + 4)).Name);
+                        names[language] = Encoding.BigEndianUnicode.GetString(data, strings + GlyphTypeface.U16(data, rec + 10), GlyphTypeface.U16(data, rec + 8));
+                    }
+                    catch (CultureNotFoundException) { }
+                }
+                return names;
+            }
         }
 
         public ICollection<Typeface> GetTypefaces()
@@ -87,16 +130,22 @@ namespace System.Windows.Media
         public IDictionary<int, ushort> CharacterToGlyphMap { get; }
 
         internal static uint U32(byte[] d, int i) => (uint)(d[i] << 24 | d[i + 1] << 16 | d[i + 2] << 8 | d[i + 3]);
-        private static int U16(byte[] d, int i) => d[i] << 8 | d[i + 1];
+        internal static int U16(byte[] d, int i) => d[i] << 8 | d[i + 1];
+
+        /// <summary>The offset of the table named tag in the font at font, or -1.</summary>
+        internal static int FindTable(byte[] d, int font, string tag)
+        {
+            for (int i = 0, numTables = U16(d, font + 4); i < numTables; i++)
+            {
+                int rec = font + 12 + i * 16;
+                if (Encoding.ASCII.GetString(d, rec, 4) == tag) return (int)U32(d, rec + 8);
+            }
+            return -1;
+        }
 
         internal static IDictionary<int, ushort> ReadCmap(byte[] d, int font)
         {
-            int numTables = U16(d, font + 4), cmap = -1;
-            for (int i = 0; i < numTables; i++)
-            {
-                int rec = font + 12 + i * 16;
-                if (d[rec] == 'c' && d[rec + 1] == 'm' && d[rec + 2] == 'a' && d[rec + 3] == 'p') cmap = (int)U32(d, rec + 8);
-            }
+            int cmap = FindTable(d, font, "cmap");
             if (cmap < 0) return null;
             int best = -1, bestRank = 0;
             for (int i = 0, n = U16(d, cmap + 2); i < n; i++)
@@ -135,5 +184,23 @@ namespace System.Windows.Media
             }
             return map;
         }
+    }
+}
+
+namespace System.Windows.Markup
+{
+    public class XmlLanguage
+    {
+        private XmlLanguage(string tag) { IetfLanguageTag = tag; }
+
+        public string IetfLanguageTag { get; }
+
+        public static XmlLanguage GetLanguage(string tag) => new XmlLanguage(tag);
+
+        public CultureInfo GetSpecificCulture() => CultureInfo.CreateSpecificCulture(IetfLanguageTag);
+
+        public override bool Equals(object obj) => obj is XmlLanguage other && other.IetfLanguageTag == IetfLanguageTag;
+
+        public override int GetHashCode() => IetfLanguageTag.GetHashCode();
     }
 }

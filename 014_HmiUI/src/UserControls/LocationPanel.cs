@@ -218,9 +218,9 @@ namespace Hmi.UI.UserControls
                 grpsize.Enabled = grpPic.Enabled = this.grpPos.Enabled = !this.chkLocked.Checked;
             };
 
-            this.grpPos.Paint += (sender, e) => { GrpHelper.Paint(this.grpPos, GroupStyle.fill); };
-            this.grpsize.Paint += (sender, e) => { GrpHelper.Paint(this.grpsize, GroupStyle.fill); };
-            this.grpPic.Paint += (sender, e) => { GrpHelper.Paint(this.grpPic, GroupStyle.fill); };
+            this.grpPos.Paint += (sender, e) => { GrpHelper.Paint(this.grpPos, GroupStyle.Solid); };
+            this.grpsize.Paint += (sender, e) => { GrpHelper.Paint(this.grpsize, GroupStyle.Solid); };
+            this.grpPic.Paint += (sender, e) => { GrpHelper.Paint(this.grpPic, GroupStyle.Solid); };
         }
 
         private void SetNumericUpDown(NumericUpDown nud)

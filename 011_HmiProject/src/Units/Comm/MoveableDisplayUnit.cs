@@ -1,5 +1,6 @@
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.Project.Secure;
+using Hmi.Project.Var;
 using System;
 
 namespace Hmi.Project.Units.Comm
@@ -10,8 +11,8 @@ namespace Hmi.Project.Units.Comm
     [Serializable]
     public class MoveableDisplayUnit : BaseDisplayUnit
     {
-        public int OffX;
-        public int OffY;
+        public DataVarIdRef OffX = new DataVarIdRef();
+        public DataVarIdRef OffY = new DataVarIdRef();
         public SPoint RotateCenter = new SPoint();
         /// <summary>
         /// 旋转角度，0 到 360

@@ -52,7 +52,7 @@ namespace Hmi.UI.UI.UserControls
             chkKey.CheckedChanged += ChkKey_CheckedChanged;
             chkCombineUsed.CheckedChanged += ChkCombineUsed_CheckedChanged;
             grpKey.Paint += (sender, e) =>
-                GrpHelper.Paint(grpKey, this.chkKey, GroupStyle.CheckBox);
+                GrpHelper.Paint(grpKey);
         }
 
         public void SetKeyBindingPanel(BindKeyRes res)

@@ -77,7 +77,7 @@ namespace Hmi.UI.UI.UserControls
             // O gives 8, anything else 10.
             if (reg.AddrBaseNum == 0)//无地址
             {
-                var formatChars = reg.Format.ToCharArray().Reverse().ToList();//逆序输出
+                var formatChars = reg.Format.Reverse().ToList();//逆序输出
                 if (formatChars[0] == 'H')//最后一位表示单地址方位
                     columnCnt = 16;
                 else if (formatChars[0] == 'O')
@@ -315,7 +315,7 @@ namespace Hmi.UI.UI.UserControls
             if (string.IsNullOrEmpty(addrFormat)) return string.Empty;
 
             string result = string.Empty;
-            var revChars = addrFormat.ToCharArray().Reverse();
+            var revChars = addrFormat.Reverse();
             if (addressBase > 0)
             {
                 result = Convert.ToString(address, addressBase == 1 ? 8 : 16);

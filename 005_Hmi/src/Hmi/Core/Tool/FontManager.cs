@@ -76,6 +76,14 @@ namespace Hmi.Core.Tool
         }
     
         /// <summary>
+        /// The family of this machine whose display name is name; name itself where none is.
+        /// </summary>
+        public static string GetFontName(string name)
+        {
+            return SysFonts.FirstOrDefault(f => f.Value[2] == name).Key ?? name;
+        }
+
+        /// <summary>
         /// Whether a font that goes to the panel is cut down to the characters the project uses
         /// (else it is copied whole); every font is.
         /// </summary>
