@@ -85,7 +85,7 @@ namespace Hmi.UI
         /// <summary>
         /// 加载新建的键盘显示页面
         /// </summary>
-        public void LoadKeyBoardPanel(InputMethod method, int x, int y, int width, int height, int type)
+        public void LoadKeyBoardPanel(InputMethod method, int x, int y, int width, int height, int type = 0)
         {
             // KeypadSrc is stored inverted: 0 means the pop-up keypad is used and any non-zero
             // value means it is not. GetKeyBoardProperty writes it back the same way.

@@ -35,7 +35,9 @@ namespace Hmi.UI.UI.UserControls
         private readonly Button btnCancel;
         private bool isShowImg = true;
 
-        public event EventHandler SelectedStateChanged;
+        public delegate void StateHandler(object sender, EventArgs e);
+
+        public event StateHandler SelectedStateChanged;
 
         public ImageSetPanel()
         {
@@ -111,7 +113,7 @@ namespace Hmi.UI.UI.UserControls
         }
 
         /// <summary>The text shown on the selected status's preview.</summary>
-        public void SetString(string text, StringStyle style)
+        public void SetString(string text, StringStyle style = null)
         {
             int i = Math.Max(Status, 0);
             if (i >= statuses.Count) return;
@@ -120,8 +122,14 @@ namespace Hmi.UI.UI.UserControls
             picPreview.Invalidate();
         }
 
+        /// <summary>The text shown on the selected status's preview, in its style.</summary>
+        public void SetCurrentText(string text)
+        {
+            SetString(text, null);
+        }
+
         /// <summary>The texts of the statuses, in order; styles may be null to keep them.</summary>
-        public void SetStrings(string[] texts, StringStyle[] styles)
+        public void SetStrings(string[] texts, StringStyle[] styles = null)
         {
             for (int i = 0; i < statuses.Count; i++)
             {
@@ -136,7 +144,7 @@ namespace Hmi.UI.UI.UserControls
             SetFontStyle(style, Math.Max(Status, 0), true);
         }
 
-        public void SetFontStyle(StringStyle style, int index, bool refresh)
+        public void SetFontStyle(StringStyle style, int index, bool refresh = true)
         {
             if (index < 0 || index >= statuses.Count) return;
             statuses[index].Style = style;
