@@ -51,7 +51,7 @@ namespace Hmi.BaseTool
 
         /// <summary>
         /// Number of characters that the largest value of a data type (VarDataTypes name: Bit,
-        /// Byte, Word, DWord, DDWord) takes in a format (DigitalFmts name: BCD, Hex, Signed,
+        /// Byte, Word, DWord, DDWord, or the DigitalTypes size 8Bit to 64Bit) takes in a format (DigitalFmts name: BCD, Hex, Signed,
         /// Unsigned, Float; anything else counts one character per byte).
         /// </summary>
         public static int NumericLen(string dataFmt, string dataType)
@@ -59,10 +59,10 @@ namespace Hmi.BaseTool
             int bytes;
             switch (dataType)
             {
-                case "Bit": case "Byte": bytes = 1; break;
-                case "Word": bytes = 2; break;
-                case "DWord": bytes = 4; break;
-                case "DDWord": bytes = 8; break;
+                case "Bit": case "Byte": case "8Bit": bytes = 1; break;
+                case "Word": case "16Bit": bytes = 2; break;
+                case "DWord": case "32Bit": bytes = 4; break;
+                case "DDWord": case "64Bit": bytes = 8; break;
                 default: bytes = 2; break;
             }
             switch (dataFmt)
