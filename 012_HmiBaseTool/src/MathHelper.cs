@@ -22,5 +22,13 @@ namespace Hmi.BaseTool
         {
             return double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
         }
+
+        /// <summary>
+        /// Rounds to the given decimals, held within the 0..15 that Math.Round takes.
+        /// </summary>
+        public static double RoundSafe(double value, int decimals)
+        {
+            return Math.Round(value, Math.Max(0, Math.Min(15, decimals)));
+        }
     }
 }

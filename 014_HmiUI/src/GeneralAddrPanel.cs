@@ -46,6 +46,7 @@ namespace Hmi.UI
         public event EventHandler TypeFormatValueChanged;
         public event EventHandler AddrValueChanged;
         public event EventHandler SelectedDeviceChanged;
+        public event EventHandler SelectedOffsetChanged;
         public event EventHandler<DataTypeAndFormatChangeEventArgs> DatatypeAndTypeFormatChange;
 
         public GeneralAddrPanel()
@@ -110,6 +111,7 @@ namespace Hmi.UI
             {
                 offsetVarInfo = value;
                 if (varInfo != null) varInfo.OffsetDataVar = value;
+                SelectedOffsetChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -347,7 +347,7 @@ namespace Hmi.Units.Component
                         // Every Chinese character is cached under the single key '中', so all of
                         // them are assumed to share the width measured for the first one at each
                         // size.
-                        if (cha.HasChinese())
+                        if (LanguageHelper.Ins.HasChinese(cha))
                         {
                             if (arg.ContainsKey('中'))
                             {
@@ -645,14 +645,14 @@ namespace Hmi.Units.Component
                     dataVarInfo.DBId = 0;
                     // Bit variables get register type 0 and others the automatic 16-bit register
                     // type, while the data type itself is kept.
-                    dataVarInfo.RegType = (short)(((VarDataTypes)dataVarInfo.DataType).ToString() == "Bit" ? 0 : (short)DevInt16RegType.Auto);
+                    dataVarInfo.RegType = (short)(((VarDataTypes)dataVarInfo.DataType).ToString() == "Bit" ? 0 : (short)RegTypes.VarOffset);
                     dataVarInfo.Addr = 0;
                     // The second address is set to -1 while the first goes to 0, marking the
                     // variable as having no device binding.
                     dataVarInfo.Addr2 = -1;
                     dataVarInfo.DataFmt = (short)DigitalFmts.Signed;
                     dataVarInfo.UsedLabelName = string.Empty;
-                    dataVarInfo.UsedLabelType = LabelUsedType.Tag;
+                    dataVarInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                 }
             }
 

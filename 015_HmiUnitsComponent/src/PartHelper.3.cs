@@ -311,7 +311,7 @@ namespace Hmi.Units.Component
 
                     int intLenth;
                     var addrH = ContAddrChanel[i - 1].VarInfo.DataType;
-                    if (addrH == (short)VarDataTypes.DI_non)
+                    if (addrH == (short)VarDataTypes.DWord)
                     {
                         // For DI_non the step comes from the word count and is rounded up. For
                         // example, WordNum 3 on a register type of 8 gives ceil(12 / 8) = 2.
@@ -366,7 +366,7 @@ namespace Hmi.Units.Component
 
                     int intLenth;
                     var addrH = ContAddrChanel[i - 1].VarInfo.DataType;
-                    if (addrH == (short)VarDataTypes.DI_non)
+                    if (addrH == (short)VarDataTypes.DWord)
                     {
                         intLenth = (int)(Math.Ceiling(ContAddrChanel[i - 1].WordNum * 4f * 1d / (short)(int)varType));
                     }
@@ -409,19 +409,19 @@ namespace Hmi.Units.Component
             if(dataVarIdRef.VarInfo.UsedLabelType!=LabelUsedType.None)
             {
                 DataVarLabel dataVarLabel = null;
-                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.User)
+                if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.CodeSys)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(dataVarIdRef.VarInfo.UsedLabelName, dataVarIdRef.VarInfo.DevId)?.VarInfo;
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.FINS)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(dataVarIdRef.VarInfo.UsedLabelName);
                 }
-                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.Omron)
+                else if (dataVarIdRef.VarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
                 {
                     dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(dataVarIdRef.VarInfo.UsedLabelName, dataVarIdRef.VarInfo.DevId);
                 }
@@ -460,34 +460,13 @@ namespace Hmi.Units.Component
                 int addrDef = dataVarIdRef.VarInfo.Addr;
                 switch (dTypes)
                 {
-                    case VarDataTypes.Boolean:
+                    case VarDataTypes.Bit:
                         dataVarIdRef.VarInfo = DataVarInfo.BitVar(0, 0, -1, true);
                         break;
-                    case VarDataTypes.W_non:
+                    case VarDataTypes.Word:
                         dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
                         break;
-                    case VarDataTypes.Short:
-                        dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
-                        break;
-                    case VarDataTypes.UShort:
-                        dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
-                        break;
-                    case VarDataTypes.BCDShort:
-                        dataVarIdRef.VarInfo = DataVarInfo.WordVar(0);
-                        break;
-                    case VarDataTypes.DI_non:
-                        dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
-                        break;
-                    case VarDataTypes.Int:
-                        dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
-                        break;
-                    case VarDataTypes.UInt:
-                        dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
-                        break;
-                    case VarDataTypes.BCDInt:
-                        dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
-                        break;
-                    case VarDataTypes.F_non:
+                    case VarDataTypes.DWord:
                         dataVarIdRef.VarInfo = DataVarInfo.StringVar(0);
                         break;
                 }
@@ -519,34 +498,13 @@ namespace Hmi.Units.Component
             string ctrlName = "DataSimpleUnit";
             switch (dataTypes)
             {
-                case VarDataTypes.Boolean:
+                case VarDataTypes.Bit:
                     varInfo = DataVarInfo.BitVar(0, 0, -1, true);
                     break;
-                case VarDataTypes.W_non:
+                case VarDataTypes.Word:
                     varInfo = DataVarInfo.WordVar(0);
                     break;
-                case VarDataTypes.Short:
-                    varInfo = DataVarInfo.WordVar(0);
-                    break;
-                case VarDataTypes.UShort:
-                    varInfo = DataVarInfo.WordVar(0);
-                    break;
-                case VarDataTypes.BCDShort:
-                    varInfo = DataVarInfo.WordVar(0);
-                    break;
-                case VarDataTypes.DI_non:
-                    varInfo = DataVarInfo.StringVar(0);
-                    break;
-                case VarDataTypes.Int:
-                    varInfo = DataVarInfo.StringVar(0);
-                    break;
-                case VarDataTypes.UInt:
-                    varInfo = DataVarInfo.StringVar(0);
-                    break;
-                case VarDataTypes.BCDInt:
-                    varInfo = DataVarInfo.StringVar(0);
-                    break;
-                case VarDataTypes.F_non:
+                case VarDataTypes.DWord:
                     varInfo = DataVarInfo.StringVar(0);
                     break;
             }

@@ -255,7 +255,7 @@ namespace Hmi.Units.Component {
                 return 0;
             }
             int num = 0;
-            if ((varIdRef.VarInfo.UsedLabelType == LabelUsedType.CommonLabel)) {
+            if ((varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)) {
                 foreach (RecipeItem item in table.Get()) {
                     // DataType's numeric value is treated as a size: values above 32 are divided
                     // by 32 first, then halved to get words per element; anything under 2 still
@@ -296,7 +296,7 @@ namespace Hmi.Units.Component {
             if (((table == null) || table.Converted)) {
                 return;
             }
-            if ((varIdRef.VarInfo.UsedLabelType != LabelUsedType.CommonLabel)) { return; }
+            if ((varIdRef.VarInfo.UsedLabelType != LabelUsedType.UsedCodeSysLabel)) { return; }
             CodeSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, ((int)(varIdRef.VarInfo.DevId)));
             if (((label == null) || !label.IsWString)) {
                 return;
@@ -360,8 +360,8 @@ namespace Hmi.Units.Component {
         /// </summary>
         public static void DealCSVFunc(List<DataContent> contents) {
             foreach (DataContent content in contents) {
-                if ((content.DataType == VarDataTypes.SINPLE_STRING)) {
-                    content.DataType = VarDataTypes.LCSTRING;
+                if ((content.DataType == VarDataTypes.String)) {
+                    content.DataType = VarDataTypes.String;
                 }
                 else if ((((int)content.DataType) < 32) && (content.Number != 1)) {
                     content.Number = 1;

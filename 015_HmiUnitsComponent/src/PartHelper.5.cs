@@ -180,7 +180,7 @@ namespace Hmi.Units.Component
         {
             short cnt = -1;
             long regMaxCnt = 0;
-            if (varInfo.UsedLabelType == LabelUsedType.OmronEIP)
+            if (varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 var data = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
                 if (data != null)
@@ -224,7 +224,6 @@ namespace Hmi.Units.Component
                     cnt = (short)Math.Min(ConstValueBase.MaxByteCount, regMaxCnt);
                     break;
                 case VarDataTypes.Word:
-                case VarDataTypes.WordOrder:
                     // The divisor is the item's size in bytes, so Word takes 2, DWord 4 and DDWord
                     // 8 out of the same byte budget.
                     cnt = (short)Math.Min(ConstValueBase.MaxByteCount / 2, regMaxCnt);
@@ -234,7 +233,6 @@ namespace Hmi.Units.Component
                     cnt = (short)Math.Min(ConstValueBase.MaxByteCount / 4, regMaxCnt);
                     break;
                 case VarDataTypes.DDWord:
-                case VarDataTypes.DDWordOrder:
                     cnt = (short)Math.Min(ConstValueBase.MaxByteCount / 8, regMaxCnt);
                     break;
                 default:

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project;
@@ -261,7 +262,7 @@ namespace Hmi.Units.Component
 					regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg(0, (int)varInfo.RegType);
 					// Long is not kept on the fallback register; it is turned into a two-register
 					// Float.
-					if (varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.Long)
+					if (varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.DDWord)
 					{
 						varInfo.DataType = (short)Hmi.Project.Enums.VarDataTypes.Float;
 						varInfo.Count = 2;
@@ -325,8 +326,7 @@ namespace Hmi.Units.Component
 				}
 				break;
 			}
-			case Hmi.Project.Var.LabelUsedType.UserLabel:
-			case Hmi.Project.Var.LabelUsedType.SimpleUserLabel:
+			case Hmi.Project.Var.LabelUsedType.UsedUserLabel:
 			{
 				// The label is stripped and the address is expanded as a plain Port address. Only
 				// the first entry gets the label back, because the rest stand for raw consecutive
@@ -344,7 +344,7 @@ namespace Hmi.Units.Component
 				{
 					return null;
 				}
-				Hmi.Project.Var.PortUserVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(labelname);
+				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(labelname);
 				if (label != null)
 				{
 					infos[0].UsedLabelName = labelname;
@@ -377,7 +377,7 @@ namespace Hmi.Units.Component
 				{
 					return null;
 				}
-				Hmi.Project.Var.PortSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(labelname);
+				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(labelname);
 				if (label != null)
 				{
 					infos[0].UsedLabelName = labelname;
@@ -390,7 +390,7 @@ namespace Hmi.Units.Component
 				}
 				break;
 			}
-			case Hmi.Project.Var.LabelUsedType.CodesysLabel:
+			case Hmi.Project.Var.LabelUsedType.UsedCodeSysLabel:
 			{
 				Hmi.Project.Var.CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
 				// A CodeSys label with no parent node is changed into a local address and expanded
@@ -420,7 +420,7 @@ namespace Hmi.Units.Component
 				// Only array element names step through the parent's elements. Each entry i is
 				// taken from the parent's element i past the current one and keeps varInfo's
 				// Addr2. Entries for which GetNextLabel returns null stay null.
-				if (codeSys.NodeName.IsMatchMutiArrayNode())
+				if (StringHelper.IsMatchMutiArrayNode(codeSys.NodeName))
 				{
 					if (!codeSys.ParentNode.IsArrayOrString || codeSys.ParentNode.Ranges.Count == 0)
 					{
@@ -452,7 +452,7 @@ namespace Hmi.Units.Component
 				}
 				break;
 			}
-			case Hmi.Project.Var.LabelUsedType.OmronLabel:
+			case Hmi.Project.Var.LabelUsedType.OmronEIPLabel:
 			{
 				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(varInfo.UsedLabelName, (int)varInfo.DevId);
 				// An unknown Omron label drops to a plain Port address and is expanded that way.
@@ -465,7 +465,7 @@ namespace Hmi.Units.Component
 				Hmi.Project.Var.OmronEIPLabel eipLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
 				// Only an indexed name such as "Node[3]" is expanded. Each entry is a clone of the
 				// label's variable, and the element index is clamped to 0..MaxRange.
-				if (varInfo.UsedLabelName.IsMatch("\\[\\d{1,}\\]"))
+				if (StringHelper.IsMatch(varInfo.UsedLabelName, "\\[\\d{1,}\\]"))
 				{
 					int addr = label.DataVar.Addr;
 					infos[0] = label.DataVar.DeepClone<DataVarInfo>();
@@ -735,7 +735,7 @@ namespace Hmi.Units.Component
 			{
 				varInfo = (datatype == 0) ? Hmi.Project.Var.DataVarInfo.WordVar(0) : Hmi.Project.Var.DataVarInfo.BitVar(0, 0, -1, true);
 			}
-			Hmi.Units.CommUI.SettingForms.SetAddress.SetAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.SetAddrInfo(varInfo, logic, datatype)
+			Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo ia = new Hmi.Units.CommUI.SettingForms.SetAddress.IndirectAddrInfo(varInfo, datatype)
 			{
 				Text = LanguageHelper.Ins.GetValueFromText("寄存器指定")
 			};
@@ -743,7 +743,6 @@ namespace Hmi.Units.Component
 			{
 				varInfo = ia.IndirectVarInfo;
 				ctrl.Text = GetVarInfoName(varInfo);
-				logic = ia.Logic;
 			}
 			varIdRef.VarInfo = varInfo;
 			return logic;
@@ -784,6 +783,14 @@ namespace Hmi.Units.Component
 					dgv.CellValueChanged += (sender, e) => modify();
 				AddModifyEvent(ctrl.Controls, modify);
 			}
+		}
+
+		/// <summary>
+		/// 字符串的显示长度：非 ASCII 字符（如汉字）算 2
+		/// </summary>
+		public static int GetLength(this string str)
+		{
+			return str.Sum(c => c > 127 ? 2 : 1);
 		}
 
 		/// <summary>
@@ -850,7 +857,6 @@ namespace Hmi.Units.Component
 					bits = 32;
 					break;
 				case VarDataTypes.DDWord:
-				case VarDataTypes.DDWordOrder:
 					bits = 64;
 					break;
 				default:

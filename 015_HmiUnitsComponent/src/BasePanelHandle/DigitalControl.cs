@@ -38,7 +38,7 @@ namespace Hmi.Units.Component.BasePanelHandle
         /// <summary>
         /// 选定的类型
         /// </summary>
-        private DigitalTypes _selectedType = DigitalTypes.Dec_FF;
+        private DigitalTypes _selectedType = DigitalTypes.Signed_16Bit;
 
 
         /// <summary>
@@ -134,13 +134,13 @@ namespace Hmi.Units.Component.BasePanelHandle
         public void AddrInfo_TypeAndFormatChange(object sender, DataTypeAndFormatChangeEventArgs e)
         {
             StringBuilder strType = new StringBuilder(e.Format.ToString());
-            if (e.SelectedDataType == Project.Enums.VarDataTypes.SByte)
+            if (e.SelectedDataType == Project.Enums.VarDataTypes.Byte)
                 strType.Append("_8Bit");
-            else if (e.SelectedDataType == Project.Enums.VarDataTypes.Int16)
+            else if (e.SelectedDataType == Project.Enums.VarDataTypes.Word)
                 strType.Append("_16Bit");
-            else if (e.SelectedDataType == Project.Enums.VarDataTypes.Int32)
+            else if (e.SelectedDataType == Project.Enums.VarDataTypes.DWord)
                 strType.Append("_32Bit");
-            else if (e.SelectedDataType == Project.Enums.VarDataTypes.Int64)
+            else if (e.SelectedDataType == Project.Enums.VarDataTypes.DDWord)
                 strType.Append("_64Bit");
             SetNumic(strType.ToString());
         }

@@ -76,7 +76,7 @@ namespace Hmi.Units.Component.BasePanelHandle
         /// <param name="e">事件参数</param>
         private void LanguageValueUpdated(object sender, EventArgs e)
         {
-            _imgPanel?.SetCurrentText(_languagePanel.GetString());
+            _imgPanel?.SetString(_languagePanel.GetString(), null);
         }
 
 

@@ -108,7 +108,7 @@ namespace Hmi.Units.Component.VideoPlayer
                     DoUpdateProperty(dlg.VedioPlayerObject);
                     // The accepted settings are also written to a JSON file in the working
                     // directory, overwriting any earlier one.
-                    SerializeHelper.SaveByJson(dlg.VedioPlayerObject, "VedioPlayerUnit.json");
+                    Hmi.Project.VerConvert.ProjectLoader.Project_Loader_V2.SaveByJson(dlg.VedioPlayerObject, "VedioPlayerUnit.json");
                 }
                 else
                 {
@@ -219,31 +219,6 @@ namespace Hmi.Units.Component.VideoPlayer
             {
                 uintConfig.Height = uintConfig.MaxSize.Height;
             }
-
-
-            //当绑定标签为磁盘空间和可用磁盘时，重置标签为未绑定
-            for (int i = 0; i < uintConfig.VedioControl.VarIdRef.Length; i++)
-            {
-                // VarInfo is read with ?. but written without it, so a non-empty reference with a
-                // null VarInfo is skipped by the comparisons and never reaches the assignments.
-                if (!uintConfig.VedioControl.VarIdRef[i].IsEmpty &&
-                    (uintConfig.VedioControl.VarIdRef[i].VarInfo?.UsedLabelType == LabelUsedType.DiskRemain ||
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo?.UsedLabelType == LabelUsedType.DiskEmpty))
-                {
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.UsedLabelType = LabelUsedType.None;
-
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.Addr = 0;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.Addr2 = -1;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.Count = 2;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.DataFmt = (short)DataFmtType.FLOAT_ABCD;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.DataType = (short)DataType.Real;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.RegType = (short)RegType.Short_Long;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.DBId = 0;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.DevId = 0;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.UsedLabelName = String.Empty;
-                    uintConfig.VedioControl.VarIdRef[i].VarInfo.StaNo = 0;
-                }
-            }
         }
 
 
@@ -262,8 +237,8 @@ namespace Hmi.Units.Component.VideoPlayer
                 return true;
             }
             HMIWindow openWin = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo);
-            if ((openWin.WinType == Project.ProjectPages.PageType.DialogWnd ||
-                openWin.WinType == Project.ProjectPages.PageType.NewDialog) &&
+            if ((openWin.WinType == Project.ProjectPages.PageType.UserWindow ||
+                openWin.WinType == Project.ProjectPages.PageType.SysWindow) &&
                 openWin.UsedCtrls.Count > 0)
             {
                 return true;

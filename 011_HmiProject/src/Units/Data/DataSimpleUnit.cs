@@ -33,6 +33,20 @@ namespace Hmi.Project.Units.Data
         public int FileNameMode { get; set; }
         public DataVarIdRef DynaticFileNameReg { get; set; } = new DataVarIdRef();
         public List<SimpleChannel> ChannelSetLst { get; set; } = new List<SimpleChannel>();
+        /// <summary>
+        /// 连续地址采样：是则从 ReadAddrVarId 起连续读取各通道
+        /// </summary>
+        public bool IsContinueAddr { get; set; }
+        public DataVarIdRef ReadAddrVarId { get; set; } = new DataVarIdRef();
+
+        /// <summary>
+        /// 除组与编号外的采样设置是否相同（相同的采样归入同一组）
+        /// </summary>
+        public bool CmpWithOutGroupAndNo(DataSimpleUnit other)
+        {
+            return other != null && IsSave == other.IsSave && StoreLocation == other.StoreLocation && FileNameMode == other.FileNameMode
+                && IsContinueAddr == other.IsContinueAddr;
+        }
     }
 
     /// <summary>

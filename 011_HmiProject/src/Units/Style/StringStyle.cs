@@ -24,6 +24,11 @@ namespace Hmi.Project.Units.Style
         public int Align;
         public string Desc = string.Empty;
         /// <summary>
+        /// 下划线、删除线的条数
+        /// </summary>
+        public int UnderLineLines;
+        public int StrikeoutLines;
+        /// <summary>
         /// 是否按语言使用 MutiStyles
         /// </summary>
         public bool MultiStyleUsed;
