@@ -122,6 +122,7 @@ namespace Hmi
             HMIService.Resource.Init();
             HMICore.Ins.Config.Init();
             MenuParser.Ins.Init();
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
 
             var events = HMICore.Ins.Frame.Events;
             events.OnDocAdd += PrjMgr.Ins.PrjHdl.AddDocHandler;

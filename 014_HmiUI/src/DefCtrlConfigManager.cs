@@ -40,7 +40,8 @@ namespace Hmi.UI
         public void InitConfig(string xmlPath)
         {
             // The xmlPath argument is not used; the file always comes from the environment's units
-            // path.
+            // path. Each control kind's [ControlDefConfig] registers its default config first.
+            ControlDefConfigAttribute.RegisterAll(typeof(DefCtrlConfigManager).Assembly, AddConfig);
             LoadXml(UIHelper.Ins.Env.AppUnitsXMLPath);
         }
 
