@@ -71,7 +71,7 @@ namespace Hmi.Units.Component.ClockBubble
             rb12h.Checked = this._data.HourType == 0;
             rb24h.Checked = this._data.HourType == 1;
             imageSetPanel1.CtrlName = this._data.CtrlName;
-            imageSetPanel1.WinNo = this._data.WinNo;
+            imageSetPanel1.WinNo = (ushort)this._data.WinNo;
             imageSetPanel1.Init(this._data.BackUpImg, !this._data.BackUpImg.IsEmpty);
             securityPanel1.SetSecureProperty(_data.Perm);
             locationPanel1.SetControlSize(_data);
@@ -343,7 +343,7 @@ namespace Hmi.Units.Component.ClockBubble
             imageSetPanel1.Location = new Point(3, 3);
             imageSetPanel1.Name = "imageSetPanel1";
             imageSetPanel1.Size = new Size(476, 332);
-            imageSetPanel1.Status = Project.Tool.Security.Dictionaries.FileStatus.Non;
+            imageSetPanel1.Status = -1;
             imageSetPanel1.TabIndex = 23;
             // 
             // groupBox2

@@ -95,7 +95,7 @@ namespace Hmi.Units.Component.Fan
                 // first.
                 if (fm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    DoUpdateProperty(fm.Fan, (int)DoUpdatePropertyType.Normal);
+                    DoUpdateProperty(fm.Fan);
                 }
                 else
                 {

@@ -76,9 +76,9 @@ namespace Hmi.Units.Component.Fan
                 PartHelper.UpdateEvent(this);
             }
 
-            groupBox3.Paint += (sender, e) => GrpHelper.Paint(groupBox3, GroupStyle.LeftTopRight);
-            groupBox2.Paint += (sender, e) => GrpHelper.Paint(groupBox2, GroupStyle.LeftTopRight);
-            groupBox1.Paint += (sender, e) => GrpHelper.Paint(groupBox1, GroupStyle.LeftTopRight);
+            groupBox3.Paint += (sender, e) => GrpHelper.Paint(groupBox3, GroupStyle.Border);
+            groupBox2.Paint += (sender, e) => GrpHelper.Paint(groupBox2, GroupStyle.Border);
+            groupBox1.Paint += (sender, e) => GrpHelper.Paint(groupBox1, GroupStyle.Border);
 
         }
 

@@ -21,7 +21,7 @@ namespace Hmi.Units.Component.GraphicPolyline
             if (HMIApp.Ins.CurObvitec != null)
                 HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(spolyline, global::Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.DrawMouseInput);
 
-            IWinToolBox win = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>(HMIApp.Ins.Name);
+            IWinToolBox win = HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>("");
             win.AddRecently(sender, e);
         }
     }

@@ -40,7 +40,7 @@ namespace Hmi.Units.Component.GraphicRect
             Line.Color = DotNet.Hmi.Core.Tool.ColorParse.ColorParseHelper.RGB2Int(Color.Black);
             Line.Weight = 1;
             Line.Type = 0;
-            this.SupportOPMethod = OPMethodEM.LRC | OPMethodEM.ALLING | OPMethodEM.DIVISION;
+            this.SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
     }
 }

@@ -57,7 +57,7 @@ namespace Hmi.Units.Component.RoundelCurve
         /// </summary>
         public RoundelCurveUnit()
         {
-            this.IsOnlySquare = true;
+            this.IsOnlySquare = (int)OnlySquare.Square;
         }
 
         public int StartSit

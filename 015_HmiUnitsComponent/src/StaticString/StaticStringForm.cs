@@ -53,10 +53,10 @@ namespace Hmi.Units.Component.StaticString
             this.staticStringUnit = staticStringUnit;
             Load += StaticStringForm_Load;
             grpFont.Paint += delegate {
-                GrpHelper.Paint(grpFont, GroupStyle.MainTopLeft);
+                GrpHelper.Paint(grpFont, GroupStyle.Border);
             };
             grpBorder.Paint += delegate {
-                GrpHelper.Paint(grpBorder, GroupStyle.MainTopLeft);
+                GrpHelper.Paint(grpBorder, GroupStyle.Border);
             };
         }
         private void StaticStringForm_Load(object sender, EventArgs e)
@@ -294,7 +294,7 @@ namespace Hmi.Units.Component.StaticString
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(6, 72);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.Business;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StringDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 160);
             this.multiLangsPanel.TabIndex = 6;

@@ -123,13 +123,13 @@ namespace Hmi.Units.Component.Stirrer
         public override void Draw(Graphics g)
         {
             // The stirrer is rendered first, so whatever the base draws lies on top of it.
-            g.Render(this);
+            HmiRenderHelper.Render(g, this);
             base.Draw(g);
         }
 
         public override void Draw(IntPtr hdc)
         {
-            hdc.Render(this);
+            HmiRenderHelper.Render(hdc, this);
             base.Draw(hdc);
         }
 

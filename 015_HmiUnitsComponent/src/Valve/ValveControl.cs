@@ -129,7 +129,7 @@ namespace Hmi.Units.Component.Valve
                 // makes LastIndexOf return -1 and Substring throw.
                 var targetPath = path + "_DrawRect.svg";    //用Draw的宽高的比较
                 if (string.IsNullOrEmpty(targetPath) || !File.Exists(targetPath)) return;
-                var svgdoc = Svg.SvgDocument.Open(PathHelper.GetAbsPath(targetPath));
+                var svgdoc = Svg.SvgDocument.Open(Path.GetFullPath(targetPath));
                 // The vector image is drawn at the second image's size so the inner area lines up
                 // with it.
                 svgdoc.Width=(resImg.Size.Width);

@@ -56,6 +56,14 @@ namespace Hmi.OBVITEC.Core.Comm
 
         public RelatedPointHelper[] ApCalculatorList;
 
+        /// <summary>
+        /// 外接矩形：位置与大小，控件配置可按其图形改写
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public virtual Rectangle OutRect
+        {
+            get { return new Rectangle(Position, Size); }
+        }
         public bool EnableResizeX()
         {
             return (SupportOPMethod & OPMethodEM.ResizeX) != 0;

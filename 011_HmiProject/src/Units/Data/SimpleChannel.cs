@@ -32,5 +32,6 @@ namespace Hmi.Project.Units.Data
         /// 连续地址的通道
         /// </summary>
         public bool IsContinue { get; set; }
+        public string Describe { get; set; } = string.Empty;
     }
 }
