@@ -221,6 +221,17 @@ namespace Hmi.BaseTool
         }
         #endregion
 
+        #region 验证是否为合法的Code39条码
+
+        /// <summary>
+        /// Code39 的内容：a-z、A-Z、0-9、. * + % - 与空格，长度 1-80
+        /// </summary>
+        public static bool IsCode39(string str)
+        {
+            return Regex.IsMatch(str ?? string.Empty, @"^[a-zA-Z0-9.*+%\- ]{1,80}$");
+        }
+        #endregion
+
         #region 验证是否为合法的Code128条码
 
         public static bool IsCode128(string str)

@@ -314,7 +314,7 @@ namespace Hmi.Units.Component.BarCode
             if (rdbRegisterValue.Checked)
             {
                 // dvRead.OnOK has to run before GetAddr so the read address reflects the panel.
-                dvRead.OnOK(BarCode.CtrlName, DevComponentType.BarcodeComponent);
+                dvRead.OnOK(BarCode.CtrlName);
                 BarCode.ReadVar = dvRead.GetAddr();
             }
             else
@@ -797,7 +797,7 @@ namespace Hmi.Units.Component.BarCode
             this.dvRead.FormatEnabled = true;
             this.dvRead.IsAllowIndirect = true;
             this.dvRead.IsAllowUseLabel = true;
-            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.Numb;
+            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvRead.Location = new System.Drawing.Point(0, 0);
             this.dvRead.Name = "dvRead";
             this.dvRead.OffsetVarInfo = null;

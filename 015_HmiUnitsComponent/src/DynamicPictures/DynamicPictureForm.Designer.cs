@@ -309,7 +309,7 @@ namespace Hmi.Units.Component.DynamicPictures
             this.generalAddrInfoStop.IsAllowIndirect = true;
             this.generalAddrInfoStop.IsAllowUseLabel = true;
             this.generalAddrInfoStop.IsShowCodeSysDevice = true;
-            this.generalAddrInfoStop.LabelUsed = Hmi.Project.Var.LabelUsedType.NotUsed;
+            this.generalAddrInfoStop.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.generalAddrInfoStop.Location = new System.Drawing.Point(8, 18);
             this.generalAddrInfoStop.Name = "generalAddrInfoStop";
             this.generalAddrInfoStop.OffsetVarInfo = null;
@@ -363,7 +363,7 @@ namespace Hmi.Units.Component.DynamicPictures
             this.generalAddrInfoStart.IsAllowIndirect = true;
             this.generalAddrInfoStart.IsAllowUseLabel = true;
             this.generalAddrInfoStart.IsShowCodeSysDevice = true;
-            this.generalAddrInfoStart.LabelUsed = Hmi.Project.Var.LabelUsedType.NotUsed;
+            this.generalAddrInfoStart.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.generalAddrInfoStart.Location = new System.Drawing.Point(8, 18);
             this.generalAddrInfoStart.Name = "generalAddrInfoStart";
             this.generalAddrInfoStart.OffsetVarInfo = null;

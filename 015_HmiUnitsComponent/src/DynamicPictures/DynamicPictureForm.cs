@@ -327,7 +327,7 @@ namespace Hmi.Units.Component.DynamicPictures
                     // rotation or mirroring goes on top, under the same condition used in
                     // DrawBitmap.
                     Bitmap bitmap = pictureVarySettingPanel1.TransFormBitmap(OriginalBitmaps[i], gDnSettings.ImageFmtList[i], gDnSettings.Width, gDnSettings.Height);
-                    if (gDnSettings.EnableRoate() && gDnSettings.RotateAngle >= 0 && gDnSettings.RotateAngle <= 360 || (gDnSettings.EnableMirror() && gDnSettings.MirrorState != MirrorState.None))
+                    if (gDnSettings.EnableRoate() && gDnSettings.RotateAngle >= 0 && gDnSettings.RotateAngle <= 360 || (gDnSettings.EnableMirror() && gDnSettings.MirrorState != MirrorStateEM.None))
                     {
                         bitmap = PartHelper.RoateBitmap(bitmap, gDnSettings.RotateAngle, gDnSettings.Width, gDnSettings.Height, gDnSettings.MirrorState);
                     }
@@ -340,7 +340,7 @@ namespace Hmi.Units.Component.DynamicPictures
                     ImageFormat imageFormat = new ImageFormat();
                     CopyFormateData(imageFormat, SoloveBitmapFormats[i]);
                     Bitmap bitmap = pictureVarySettingPanel1.TransFormBitmap(OriginalBitmaps[i], imageFormat, gDnSettings.Width, gDnSettings.Height);
-                    if (gDnSettings.EnableRoate() && gDnSettings.RotateAngle >= 0 && gDnSettings.RotateAngle <= 360 || (gDnSettings.EnableMirror() && gDnSettings.MirrorState != MirrorState.None))
+                    if (gDnSettings.EnableRoate() && gDnSettings.RotateAngle >= 0 && gDnSettings.RotateAngle <= 360 || (gDnSettings.EnableMirror() && gDnSettings.MirrorState != MirrorStateEM.None))
                     {
                         bitmap = PartHelper.RoateBitmap(bitmap, gDnSettings.RotateAngle, gDnSettings.Width, gDnSettings.Height, gDnSettings.MirrorState);
                     }
@@ -843,7 +843,7 @@ namespace Hmi.Units.Component.DynamicPictures
             // && binds tighter than ||, so this runs when rotation is enabled with an angle from 0
             // to 360, or when mirroring is enabled with a state other than None. It applies to the
             // already scaled and faded frame.
-            if (unit.EnableRoate() && unit.RotateAngle >= 0 && unit.RotateAngle <= 360 || (unit.EnableMirror() && unit.MirrorState != MirrorState.None))
+            if (unit.EnableRoate() && unit.RotateAngle >= 0 && unit.RotateAngle <= 360 || (unit.EnableMirror() && unit.MirrorState != MirrorStateEM.None))
             {
                 tmpDiscBitmap = PartHelper.RoateBitmap(tmpDiscBitmap, unit.RotateAngle, newsize.Width, newsize.Height, unit.MirrorState);
 

@@ -37,8 +37,8 @@ namespace Hmi.Units.Component.DynamicPictures
         public GDynamicPictures()
         {
 
-            // Keypad and Write are the operation methods this unit reports as supported.
-            SupportOPMethod = OPMethodEM.Keypad | OPMethodEM.Write;
+            // The pictures are stretched both ways.
+            SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
         /// <summary>
         /// Defaults to 1000. Nothing here bounds it, so zero or negative values are stored as

@@ -205,8 +205,8 @@ namespace Hmi.Units.Component.Fluid
 
         public FluidData()
         {
-            // Marks the pipe as display-only for the panel's operation handling.
-            SupportOPMethod = OPMethodEM.显示动作;
+            // The pipe is stretched both ways.
+            SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
             ShowCatheterFrame = true;
             ShowCatheterBack = true;
             // Speed starts at 1 rather than 0.

@@ -473,7 +473,7 @@ namespace Hmi.Units.Component.GraphicTable
       this.outerBorderStylePanel.Location = new System.Drawing.Point(11, 15);
       this.outerBorderStylePanel.Name = "outerBorderStylePanel";
       this.outerBorderStylePanel.Size = new System.Drawing.Size(205, 73);
-      this.outerBorderStylePanel.Style = Hmi.UI.TableBorderStyle.Type.outer;
+      this.outerBorderStylePanel.Style = Hmi.UI.TableBorderStyle.Type.TopBottom;
       this.outerBorderStylePanel.TabIndex = 0;
       this.outerBorderStylePanel.BorderValueUpdatedEvent += new Hmi.UI.TableBorderStyle.ValueChangedDelegate(this.outerBorderStylePanel_BorderValueUpdatedEvent);
       // 
@@ -652,7 +652,7 @@ namespace Hmi.Units.Component.GraphicTable
       this.innerBorderStylePanelCol.Location = new System.Drawing.Point(8, 102);
       this.innerBorderStylePanelCol.Name = "innerBorderStylePanelCol";
       this.innerBorderStylePanelCol.Size = new System.Drawing.Size(421, 36);
-      this.innerBorderStylePanelCol.Style = Hmi.UI.TableBorderStyle.Type.col;
+      this.innerBorderStylePanelCol.Style = Hmi.UI.TableBorderStyle.Type.LeftRight;
       this.innerBorderStylePanelCol.TabIndex = 5;
       this.innerBorderStylePanelCol.BorderValueUpdatedEvent += new Hmi.UI.TableBorderStyle.ValueChangedDelegate(this.innerBorderStylePanelCol_BorderValueUpdatedEvent);
       // 
@@ -661,7 +661,7 @@ namespace Hmi.Units.Component.GraphicTable
       this.innerBorderStylePanelRow.Location = new System.Drawing.Point(8, 36);
       this.innerBorderStylePanelRow.Name = "innerBorderStylePanelRow";
       this.innerBorderStylePanelRow.Size = new System.Drawing.Size(421, 43);
-      this.innerBorderStylePanelRow.Style = Hmi.UI.TableBorderStyle.Type.col;
+      this.innerBorderStylePanelRow.Style = Hmi.UI.TableBorderStyle.Type.LeftRight;
       this.innerBorderStylePanelRow.TabIndex = 0;
       this.innerBorderStylePanelRow.BorderValueUpdatedEvent += new Hmi.UI.TableBorderStyle.ValueChangedDelegate(this.innerBorderStylePanelRow_BorderValueUpdatedEvent);
       // 

@@ -33,7 +33,7 @@ namespace Hmi.Units.Component.PieChart
                 {
                     if (item.IsEmpty == false)
                     {
-                        if (item.VarInfo.UsedLabelType == Project.Var.LabelUsedType.Public)
+                        if (item.VarInfo.UsedLabelType == Project.Var.LabelUsedType.UsedUserLabel)
                         {
                             DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(item.VarInfo.UsedLabelName);
                             if (label != null && label.DataVar != null)
@@ -192,7 +192,7 @@ namespace Hmi.Units.Component.PieChart
         public override void OnCopyed(BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
         {
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            if (uintConfig.ReadVar.Any(t => t.VarInfo?.UsedLabelType == Project.Var.LabelUsedType.Public))
+            if (uintConfig.ReadVar.Any(t => t.VarInfo?.UsedLabelType == Project.Var.LabelUsedType.UsedUserLabel))
             {
                 var label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
                              this.uintConfig.ReadVar[0].VarInfo.UsedLabelName);
@@ -234,7 +234,7 @@ namespace Hmi.Units.Component.PieChart
 
                 }
             }
-            else if (this.uintConfig.ReadVar.Any(t => t.VarInfo?.UsedLabelType == Project.Var.LabelUsedType.System))
+            else if (this.uintConfig.ReadVar.Any(t => t.VarInfo?.UsedLabelType == Project.Var.LabelUsedType.UsedSystemLabel))
             {
                 for (int i = 0; i < this.uintConfig.ReadVar.Length; i++)
                 {

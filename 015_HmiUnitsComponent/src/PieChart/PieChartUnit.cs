@@ -1,4 +1,5 @@
 using Hmi.Project.Var;
+using Hmi.Project.Format;
 using Hmi.BaseTool;
 using Newtonsoft.Json;
 using Hmi.Project.Units.Data;

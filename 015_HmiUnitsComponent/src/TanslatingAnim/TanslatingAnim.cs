@@ -26,9 +26,9 @@ namespace Hmi.Units.Component.TanslatingAnim
         /// </summary>
         public TanslatingAnim()
         {
-            // The flags are OR-combined so the element accepts both mouse and touch input.
-            this.SupportOPMethod = Hmi.OBVITEC.Core.Comm.OPMethodEM.Mouse |
-                        Hmi.OBVITEC.Core.Comm.OPMethodEM.MSTouch;
+            // The flags are OR-combined so the element is stretched both ways.
+            this.SupportOPMethod = Hmi.OBVITEC.Core.Comm.OPMethodEM.ResizeX |
+                        Hmi.OBVITEC.Core.Comm.OPMethodEM.ResizeY;
         }
         #endregion
 

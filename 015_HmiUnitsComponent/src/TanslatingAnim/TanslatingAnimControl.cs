@@ -534,11 +534,11 @@ namespace Hmi.Units.Component.TanslatingAnim
             }
             else if (IsXEqual(configs))
             {
-                configs.SupportOPMethod = OPMethodEM.Width;
+                configs.SupportOPMethod = OPMethodEM.ResizeX;
             }
             else if (IsYEqual(configs))
             {
-                configs.SupportOPMethod = OPMethodEM.Height;
+                configs.SupportOPMethod = OPMethodEM.ResizeY;
             }
             else
             {

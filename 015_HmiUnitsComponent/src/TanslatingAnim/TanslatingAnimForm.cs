@@ -151,11 +151,11 @@ namespace Hmi.Units.Component.TanslatingAnim
             }
             else if (IsXEqual(configs))
             {
-                configs.SupportOPMethod = OBVITEC.Core.Comm.OPMethodEM.HOnly;
+                configs.SupportOPMethod = OBVITEC.Core.Comm.OPMethodEM.ResizeX;
             }
             else if (IsYEqual(configs))
             {
-                configs.SupportOPMethod = OBVITEC.Core.Comm.OPMethodEM.VOnly;
+                configs.SupportOPMethod = OBVITEC.Core.Comm.OPMethodEM.ResizeY;
             }
             else
             {
