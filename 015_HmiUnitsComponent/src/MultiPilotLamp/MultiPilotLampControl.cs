@@ -83,7 +83,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
                 }
                 else
                 {
-                    this.SupportResType = Hmi.OBVITEC.Core.Comm.SupportResTypes.Staitc;
+                    this.SupportResType = Hmi.OBVITEC.Core.Comm.SupportResTypes.Image;
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
             // If any reference uses a tag variable, the label is looked up by the name in the
             // first reference.
-            if (multiPilotLampUnit.ReadVarRefs.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.TagVar))
+            if (multiPilotLampUnit.ReadVarRefs.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.UsedUserLabel))
             {
                 var label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(multiPilotLampUnit.ReadVarRefs[0].VarInfo.UsedLabelName);
                 // When the label's Addr2 is non-negative, the addresses are not shifted. RawAddr
@@ -340,7 +340,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
                     }
                 }
             }
-            else if (multiPilotLampUnit.ReadVarRefs.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.PortVar))
+            else if (multiPilotLampUnit.ReadVarRefs.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.NoUsedLabel))
             {
                 for (int i = 0; i < multiPilotLampUnit.ReadVarRefs.Length; i++)
                 {

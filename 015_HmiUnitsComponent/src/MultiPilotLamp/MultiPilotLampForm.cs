@@ -46,9 +46,9 @@ namespace Hmi.Units.Component.MultiPilotLamp
             btnSync.MouseClick += new MouseEventHandler(BtnSync_MouseClick);
             chkTextVisible.CheckedChanged += ChkTextVisible_CheckedChanged;
 
-            grpRead.Paint += (sender, e) => { GrpHelper.Paint(grpRead, GroupStyle.Title_Line); };
-            grpProperty.Paint += (sender, e) => { GrpHelper.Paint(grpProperty, GroupStyle.Title_Line); };
-            grpFont.Paint += (sender, e) => { GrpHelper.Paint(grpFont, GroupStyle.Title_Line); };
+            grpRead.Paint += (sender, e) => { GrpHelper.Paint(grpRead, GroupStyle.Title); };
+            grpProperty.Paint += (sender, e) => { GrpHelper.Paint(grpProperty, GroupStyle.Title); };
+            grpFont.Paint += (sender, e) => { GrpHelper.Paint(grpFont, GroupStyle.Title); };
             dgvConds.AutoGenerateColumns = false;
             tlpObject.RowStyles[2].Height = 106;
             tlpObject.RowStyles[5].Height = 122;
@@ -185,7 +185,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             // the flag passed to imgPanel.Init.
             int imgIndex = resosIdRefs.FindIndex(t => !t.IsEmpty);
             imgPanel.CtrlName = multiPilotLampUnit.CtrlName;
-            imgPanel.WinNo = multiPilotLampUnit.WinNo;
+            imgPanel.WinNo = (ushort)multiPilotLampUnit.WinNo;
             imgPanel.Init(resosIdRefs.ToArray(), imgIndex != -1);
 
             //多语言和字体
@@ -1732,7 +1732,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             this.dvWord.FormatEnabled = true;
             this.dvWord.IsAllowIndirect = true;
             this.dvWord.IsAllowUseLabel = true;
-            this.dvWord.LabelUsed = Hmi.Project.Var.LabelUsedType.PreSuffix;
+            this.dvWord.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvWord.Location = new System.Drawing.Point(3, 0);
             this.dvWord.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.dvWord.Name = "dvWord";
@@ -1800,7 +1800,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             this.dvBit.FormatEnabled = true;
             this.dvBit.IsAllowIndirect = true;
             this.dvBit.IsAllowUseLabel = true;
-            this.dvBit.LabelUsed = Hmi.Project.Var.LabelUsedType.PreSuffix;
+            this.dvBit.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvBit.Location = new System.Drawing.Point(0, 0);
             this.dvBit.Name = "dvBit";
             this.dvBit.OffsetVarInfo = null;
@@ -1977,7 +1977,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(5, 380);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.VarColumn;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(485, 160);
             this.multiLangsPanel.TabIndex = 7;

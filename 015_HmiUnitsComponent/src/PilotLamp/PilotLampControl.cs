@@ -44,7 +44,7 @@ namespace Hmi.Units.Component.PilotLamp
                 {
                     if (pilotLampUnit.StatusKeys[i].IsEmpty) pilotLampUnit.StatusKeys[i] = Config.GetDefaultRes(i);
                 }
-                SupportResType = Config.SupportTypes != SupportResTypes.None ? Config.SupportTypes : SupportResTypes.Staitc;
+                SupportResType = Config.SupportTypes != SupportResTypes.None ? Config.SupportTypes : SupportResTypes.Image;
             }
         }
 

@@ -164,7 +164,7 @@ namespace Hmi.Units.Component.PilotLamp
             this.dvStatus.FormatEnabled = true;
             this.dvStatus.IsAllowIndirect = true;
             this.dvStatus.IsAllowUseLabel = true;
-            this.dvStatus.LabelUsed = Hmi.Project.Var.LabelUsedType.Startup;
+            this.dvStatus.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvStatus.Location = new System.Drawing.Point(10, 17);
             this.dvStatus.Name = "dvStatus";
             this.dvStatus.OffsetVarInfo = null;
@@ -391,7 +391,7 @@ namespace Hmi.Units.Component.PilotLamp
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(6, 372);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.TextRes;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 160);
             this.multiLangsPanel.TabIndex = 7;

@@ -46,7 +46,7 @@ namespace Hmi.Units.Component.PilotLamp
 
             grpRead.Paint += (sender, e) => { GrpHelper.Paint(grpRead); };
             grpLogic.Paint += (sender, e) => { GrpHelper.Paint(grpLogic); };
-            grpFlash.Paint += (sender, e) => { GrpHelper.Paint(grpFlash, chkFlash); };
+            grpFlash.Paint += (sender, e) => { Hmi.UI.CustomControls.XJGroupBox.Paint(e.Graphics, grpFlash, chkFlash); };
             tlpFlash.CellPaint += TlpFlash_CellPaint;
             grpFont.Paint += (sender, e) => { GrpHelper.Paint(grpFont); };
         }
@@ -73,7 +73,7 @@ namespace Hmi.Units.Component.PilotLamp
             if (pilotLampUnit.Speed != -1)
                 cmbSpeed.Value = pilotLampUnit.Speed;
             imgPanel.CtrlName = pilotLampUnit.CtrlName;
-            imgPanel.WinNo = pilotLampUnit.WinNo;
+            imgPanel.WinNo = (ushort)pilotLampUnit.WinNo;
             imgPanel.Init(pilotLampUnit.StatusKeys,
                 !pilotLampUnit.StatusKeys[0].IsEmpty && !pilotLampUnit.StatusKeys[1].IsEmpty);
             _mutiFont = new MutiFontControl(multiLangsPanel, stringPanel, imgPanel);
@@ -235,7 +235,7 @@ namespace Hmi.Units.Component.PilotLamp
             if (chkTextVisible.Checked)
             {
                 imgPanel.IsShowImg = true;
-                imgPanel.SetStrings(multiLangsPanel.GetStrings());
+                imgPanel.SetStrings(multiLangsPanel.GetStrings(), null);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace Hmi.Units.Component.PilotLamp
                     nullTexts[i] = string.Empty;
                 }
 
-                imgPanel.SetStrings(nullTexts);
+                imgPanel.SetStrings(nullTexts, null);
             }
         }
     }
