@@ -5,11 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Hmi.Builder.Compile.Interface;
 using Hmi.Builder.Compile.SubBuilder;
-using Hmi.Builder.Compile.Help;
 using Hmi.Core.Comm;
-using Hmi.Project.Handling;
 using Hmi.Project.Modules;
-using Hmi.Wpf.PictureEditor.MessageCode;
 
 namespace Hmi.Builder.Compile
 {

@@ -5,20 +5,16 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Hmi.Builder.Compile;
 using Hmi.Core.Comm;
-using Hmi.Core.Comm.Maps;
 using Hmi.Project;
 using Hmi.Project.Modules;
 using Hmi.Project.Res;
 using Hmi.Project.Units;
 using Hmi.Project.Var;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Shape.List;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using Hmi.Project.Modules.Macros;
-using Hmi.Project.Modules.PageFormat;
 
 namespace Hmi.Builder.Compile
 {

@@ -3,7 +3,6 @@ using Hmi.Builder.Compile.Interface;
 using Hmi.Core;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.HMIProjcetInfoes;
 using Hmi.Project.Modules;
 using System;
 using System.Collections.Concurrent;
@@ -12,12 +11,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Hmi.Unitity;
-using Hmi.Builder.Compile.SubBuilder.FileSubBuilder;
-using Hmi.Core.Multilingual;
-using Hmi.Project.Handling;
-using Hmi.Builder.Compile.Help;
-using Hmi.UI.MessageBox;
 
 namespace Hmi.Builder.Compile
 {

@@ -2,11 +2,8 @@ using Hmi.Builder.Compile.Enums;
 using Hmi.Builder.Compile.Interface;
 using Hmi.Core;
 using Hmi.Frame.Comm;
-using Hmi.Project.HMIProjcetInfoes;
 using Hmi.Project.Modules;
 using System;
-using Hmi.Core.Multilingual;
-using Hmi.Unitity;
 
 namespace Hmi.Builder.Compile
 {

@@ -13,23 +13,16 @@ using Hmi.Builder.Compile.Compiler;
 using Hmi.Builder.Compile.CompileCheckHandlers;
 using Hmi.Project.Modules;
 using Hmi.Core.Log;
-using Hmi.Builder.Compile.Lib;
 using Hmi.Builder.Compile.Interface;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Builder.Compile.Enums;
 using Hmi.UI;
 using Hmi.Project.Units;
-using Hmi.Project.Units.Vocabulary;
 using Hmi.Project.Var;
 using Hmi.Project.Modules.Var;
-using Hmi.Project.Units.CommunicationActivation;
 using Hmi.Project.Units.OperationRecord;
-using Hmi.Project.Var.ProtocolData;
 using Hmi.Project.ControlInterface;
-using Hmi.Project.Units.AppInfomation;
 using System.Linq;
-using Hmi.Project.Units.Dat;
-using Hmi.Project.Units.Var;
 
 namespace Hmi.Builder.Compile
 {

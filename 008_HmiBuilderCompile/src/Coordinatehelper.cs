@@ -1,12 +1,6 @@
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Shape;
-using Hmi.OBVITEC.Core.Shape.List;
-using Hmi.OBVITEC.Core.Shape.List.Chart;
-using Hmi.OBVITEC.Core.Shape.List.DrawingItem;
-using Hmi.OBVITEC.Core.Shape.List.HMIControl;
-using Hmi.OBVITEC.Core.Shape.List.InputItem;
-using Hmi.OBVITEC.Core.Shape.List.Multi;
 using System.Drawing;
 using System.Reflection;
 

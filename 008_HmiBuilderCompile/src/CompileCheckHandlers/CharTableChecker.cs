@@ -7,11 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Modules.Defination.ByteCharTable;
 using Hmi.Builder.Compile.Util;
-using Hmi.Project.Units.String;
-using Hmi.Project.Mmi;
-using Hmi.Project.Modules.Units.DayInWeek;
 using Hmi.Project.Units.Resource;
 using StringRes = Hmi.UI.Set.StringRes;
 

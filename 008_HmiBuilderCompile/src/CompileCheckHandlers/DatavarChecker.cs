@@ -5,8 +5,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Modules.Plc;
-using Hmi.Project.Units.Plc;
 using Hmi.Project.Var;
 using Hmi.UI;
 

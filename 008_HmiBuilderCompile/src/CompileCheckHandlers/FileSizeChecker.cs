@@ -1,15 +1,11 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.Mmi;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Hmi.Builder.Compile.Util;
-using Hmi.Project.Modules.Sys;
-using Hmi.Project.Mmi.BasicControl.BaseClass;
-using Hmi.Project.Modules.EcmaScripts;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -1,16 +1,11 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.Modules.Units.TimeMacroMap;
-using Hmi.Project.Units.TimedMacroMap;
 using System.Collections.Generic;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Modules.EcmaScripts;
 using Hmi.UI;
-using Hmi.UI.EcmaScript;
 using Hmi.OBVITEC.Core;
-using Hmi.Project.Units.Winio;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

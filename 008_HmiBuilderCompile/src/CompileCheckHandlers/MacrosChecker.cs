@@ -1,15 +1,9 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.Modules.Defination.Float;
 using System.Collections.Concurrent;
-using Hmi.Builder.Compile.Extends;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Project.Modules.EcmaScripts;
-using Hmi.Project.Modules.FloatLib;
-using Hmi.Project.Units.EcmaScripts;
-using Hmi.Project.Units.Winio;
 using ScriptUnit = Hmi.UI.ScriptUnit;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers

@@ -1,19 +1,10 @@
 using Hmi.Builder.Compile.CheckerModel;
-using Hmi.UI.Set;
-using Hmi.UI.Tool;
 using Hmi.OBVITEC.Core;
-using Hmi.OBVITEC.Core.Selection;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Core.Util.Text;
 using Hmi.Project;
-using Hmi.Project.Modules.Defination.Float;
-using Hmi.Project.Modules.OnlineClient;
-using Hmi.Project.Modules.Units.Recipe;
-using Hmi.Project.Units.Recipe;
-using Hmi.UI.Set.BaseClass;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -1,18 +1,11 @@
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.Modules.Device;
-using Hmi.Project.Modules.Plc;
 using Hmi.UI;
-using Hmi.UI.DataVar;
 using Hmi.OBVITEC.Core;
-using Hmi.OBVITEC.Core.Selection;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using Hmi.Core.Util.Text;
-using Hmi.Project.Modules.Units.VideoPlayer;
-using Hmi.Project.Units.VideoPlayer;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -5,16 +5,9 @@ using Hmi.Builder.Compile.Interface;
 using Hmi.Project;
 using DotNet.Utilities;
 using Hmi.Core.Comm;
-using Hmi.Core.Encryption;
-using Hmi.Project.CommunicationDevice;
 using Hmi.Project.Modules;
-using Hmi.Project.Modules.Log;
 using Hmi.Project.Modules.Var;
-using Hmi.Project.Screen;
 using Hmi.Project.Var;
-using Hmi.Project.Var.Struct;
-using Hmi.Project.Database;
-using Hmi.Project.Units.AppInfomation;
 using System.Linq;
 using Hmi.Core.Log;
 

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using Hmi.Project.Modules;
 using Hmi.Core;
 using FileModule;
-using Hmi.Project.Modules.Variables;
 using Hmi.BaseTool;
 
 namespace Hmi.Simulator.NoticeForm

@@ -2,9 +2,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
 {
     using Hmi.Builder.Compile.Core;
     using Hmi.Core;
-    using Hmi.Core.Utils;
     using Hmi.Project;
-    using Hmi.Project.Modules.Module.Control;
     using Hmi.Project.Var;
     using Hmi.Units.Component.FunctionKey;
     using Hmi.OBVITEC.Core.Shape;

@@ -3,9 +3,6 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
     using Hmi.Builder.Compile.Core;
     using Hmi.Core;
     using Hmi.Project;
-    using Hmi.Project.Modules.Module.Control;
-    using Hmi.Project.Modules.Module.Data;
-    using Hmi.Project.Tags;
     using Hmi.Project.Var;
     using Hmi.Units.Component.FunctionKey;
     using Hmi.OBVITEC.Core.Shape;
