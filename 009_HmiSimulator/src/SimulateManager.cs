@@ -29,8 +29,7 @@ namespace Hmi.Simulator
         private bool isHirepurchaseUsed;
 
 
-        [DllImport("user32.dll", EntryPoint = "FindWindow")]
-        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        private static IntPtr FindWindow(string lpClassName, string lpWindowName) => User32.Windows.FindWindow(lpClassName, lpWindowName);
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hwnd, uint wMsg, int wParam, int lParam);
 

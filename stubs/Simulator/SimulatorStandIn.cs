@@ -18,7 +18,7 @@ static class SimulatorStandIn
     [STAThread]
     static void Main(string[] args)
     {
-        string name = Process.GetCurrentProcess().ProcessName;
+        string name = Path.GetFileName(Process.GetCurrentProcess().ProcessName); // a bundled program gets its full path
         string dir = Environment.CurrentDirectory;
         using (StreamWriter log = new StreamWriter(Path.Combine(dir, name + ".log")))
         {

@@ -85,6 +85,28 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void OnlineSimulationStartsBothProgramsAndHidesTheSimulatorWindow()
+        {
+            WriteCompiledFiles();
+            MakeStandIn("Hmi.Main.exe");
+            MakeStandIn("Hmi.Addons.SPlatform.exe");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = run;
+            try
+            {
+                EasyDevice.PumaHMI.EasyHMIServiceImpl.Visible = true;
+                SimulateCmd.Simulate("0");
+                WaitForLog("start " + PathService.PrjPath);
+                Assert.Single(Process.GetProcessesByName("Hmi.Main"));
+                Assert.False(EasyDevice.PumaHMI.EasyHMIServiceImpl.Visible);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
         public void NothingStartsWhenACompiledFileIsMissing()
         {
             WriteCompiledFiles();
