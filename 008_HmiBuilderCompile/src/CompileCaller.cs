@@ -100,7 +100,7 @@ namespace Hmi.Builder.Compile
                     OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
                         BuildMessageType.ERROR_MESSAGE, msg, " ", null, true));
 
-                    return CompileResultCode.Fail;
+                    return CompileResultCode.FAIL;
                 }
             }
             else
@@ -128,7 +128,7 @@ namespace Hmi.Builder.Compile
 #if Multilingual
                         Hmi.Core.Multilingual.Sync.Do();
 #endif
-            return CompileResultCode.Success;
+            return CompileResultCode.OK;
         }
 
 
@@ -187,7 +187,7 @@ namespace Hmi.Builder.Compile
                 string spre = strs.Find("CompileEventError");
                 spre = string.Format(spre, errnum);
                 ErrorBox.Show("", spre+Environment.NewLine+logstr);
-                return CompileResultCode.Fail;
+                return CompileResultCode.FAIL;
             }
             else
             {
@@ -235,7 +235,7 @@ namespace Hmi.Builder.Compile
 #if Multilingual
                         Hmi.Core.Multilingual.Sync.Do();
 #endif
-            return CompileResultCode.Success;
+            return CompileResultCode.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

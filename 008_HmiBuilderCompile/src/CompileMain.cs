@@ -89,9 +89,9 @@ namespace Hmi.Builder.Compile
 
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplie(prj);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -99,7 +99,7 @@ namespace Hmi.Builder.Compile
             // before the failure, such as shape files and deleted folders, stays on disk.
             if (this.FillProject(prj)==false)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             var builder = new SubBuilderMgr();
 
@@ -200,7 +200,7 @@ namespace Hmi.Builder.Compile
                 }
                 else
                 {
-                    return succeed ? CompileResultCode.Success : CompileResultCode.Failed;
+                    return succeed ? CompileResultCode.OK : CompileResultCode.FAIL;
                 }
             }
         }
@@ -1780,9 +1780,9 @@ namespace Hmi.Builder.Compile
             resourceCompiler.CompileResultEvent += this.CompileResultEvent;
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplieSub(path);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1799,14 +1799,14 @@ namespace Hmi.Builder.Compile
                     if (!resourceCompiler.ProcessResourceStore(path.hmiProject))
                     {
                         LogNet.Error("图片资源处理失败！");
-                        return CompileResultCode.Failed;
+                        return CompileResultCode.FAIL;
                     }
                 }
             }
             catch (Exception ex)
             {
                 LogNet.Error("图片资源处理时发生异常：" + ex.ToString());
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1825,7 +1825,7 @@ namespace Hmi.Builder.Compile
             }
             else
             {
-                return result ? CompileResultCode.Success : CompileResultCode.Failed;
+                return result ? CompileResultCode.OK : CompileResultCode.FAIL;
             }
         }
     }

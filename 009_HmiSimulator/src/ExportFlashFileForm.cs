@@ -1,13 +1,8 @@
 using Hmi.Builder.Compile;
-using Hmi.Builder.Compile.Base;
 using Hmi.Builder.Compile.Enums;
-using Hmi.Builder.Compile.File;
 using Hmi.Project.Configuration;
 using Hmi.Project.Modules;
 using Hmi.Tool.Service;
-using Hmi.Tool.Service.Enums;
-using Hmi.Tool.Service.FileOperate;
-using Hmi.Tool.Service.Util;
 using System;
 using System.ComponentModel;
 using System.Drawing;

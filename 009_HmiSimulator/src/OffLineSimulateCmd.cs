@@ -29,7 +29,7 @@ namespace Hmi.Simulator
                 // ConfigureAwait(false) lets the rest of this method, including the message box,
                 // run off the UI thread.
                 var res = await new ProjectCompile().Main().ConfigureAwait(false);
-                if (res == CompileResultCode.Error) //编译失败
+                if (res == CompileResultCode.FAIL) //编译失败
                 {
                     MessageBox.Show("编译失败！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;

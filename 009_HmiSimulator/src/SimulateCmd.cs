@@ -38,7 +38,7 @@ namespace Hmi.Simulator
             // Compiles only when no output exists; on any result except Error the simulation still
             // starts.
             CompileResultCode compileResultCode = await compileSource.Main().ConfigureAwait(false);
-            if (compileResultCode == CompileResultCode.Error) //编译失败
+            if (compileResultCode == CompileResultCode.FAIL) //编译失败
             {
                 MessageBox.Show("编译失败！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;

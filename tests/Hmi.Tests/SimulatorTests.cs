@@ -107,6 +107,38 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void ExportFlashFileWritesTheCompiledFilesAndTheOptions()
+        {
+            WriteCompiledFiles();
+            string file = Path.Combine(root, "flash.bin");
+            bool clicked = false;
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    if (!(open is ExportFlashFileForm))
+                        open.Close();
+                    else if (!clicked)
+                    {
+                        clicked = true;
+                        open.Controls.Find("txtPath", true)[0].Text = file;
+                        ((System.Windows.Forms.Button)open.Controls.Find("btnExport", true)[0]).PerformClick();
+                    }
+                }
+            };
+            closer.Start();
+            new ExportFlashFileCmd().MenuClick(null, EventArgs.Empty);
+            closer.Stop();
+
+            // A zip: its entry names stand in plain text.
+            string bundle = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file));
+            Assert.StartsWith("PK", bundle);
+            Assert.Contains(PagesCfgFile.Filename, bundle);
+            Assert.Contains("publish.json", bundle);
+        }
+
+        [Fact]
         public void NothingStartsWhenACompiledFileIsMissing()
         {
             WriteCompiledFiles();

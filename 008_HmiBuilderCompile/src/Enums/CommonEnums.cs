@@ -47,10 +47,6 @@ namespace Hmi.Builder.Compile.Enums
         // 摘要:
         //     失败
         FAIL = 1,
-        Success = OK,
-        Fail = FAIL,
-        Failed = FAIL,
-        Error = FAIL,
         /// <summary>
         /// The output was written, but a step that does not stop the compile failed.
         /// </summary>

@@ -1,0 +1,69 @@
+using Hmi.Builder.Compile;
+using Hmi.Builder.Compile.Enums;
+using System;
+using System.Windows.Forms;
+
+namespace Hmi.Simulator
+{
+    /// <summary>
+    /// The flash (download) file export: the compiled project and the chosen download options
+    /// published into the file at the chosen path, as ExportScadaWin does for the PC runtime.
+    /// </summary>
+    public partial class ExportFlashFileForm
+    {
+        public ExportFlashFileForm()
+        {
+            InitializeComponent();
+        }
+
+        private void ExportFlashFileForm_Load(object sender, EventArgs e)
+        {
+            if (prjSet != null)
+                cmbHardVersion.SelectedIndex = cmbHardVersion.Items.Add(prjSet.SelSeries.ScreenModel);
+            btnExport.Enabled = txtPath.Text.Trim() != "";
+        }
+
+        private void BtnChoosePath_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                txtPath.Text = saveFileDialog.FileName;
+        }
+
+        private void TxtPath_TextChanged(object sender, EventArgs e)
+        {
+            btnExport.Enabled = txtPath.Text.Trim() != "";
+        }
+
+        private void ChkHirepurchase_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkHirepurchase.Checked)
+                MessageBox.Show("由于配置租赁期是要用到寄存器地址 W55419 不建议使用该功能", "提示");
+        }
+
+        private async void BtnExport_Click(object sender, EventArgs e)
+        {
+            btnExport.Enabled = false;
+            ProPublish ps = new ProPublish { WithPl = true, WithScada = true, ScreenOptimize = CompileOptimize.MultiThread };
+            PublishInfo pi = new PublishInfo
+            {
+                ChooseRecipe = chkCoverRecipe.Checked, ChooseAlarm = chkClearAlarm.Checked, AccuChoose = chkClearSample.Checked,
+                ClearOperationData = chkClearOpt.Checked, PFWUploadChecked = chkClearPFW.Checked, LeaseTime = chkHirepurchase.Checked,
+                SDFontDownload = chkDownloadFont.Checked, MenuControlAvailable = chkHideMenu.Checked, SyncTime = chkSyncTime.Checked,
+                HardVersion = cmbHardVersion.Text,
+            };
+            Ipublish publish = new SimulatorPublish(ps, pi);
+            string path = txtPath.Text.Trim();
+            publish.Solve(path);
+            CompileResultCode res = await publish.ToFile(path);
+            btnExport.Enabled = true;
+            if (res != CompileResultCode.OK)
+            {
+                MessageBox.Show("导出失败！请先编译工程。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            MessageBox.Show("导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}
