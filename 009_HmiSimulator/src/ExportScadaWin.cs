@@ -4,7 +4,6 @@ using Hmi.Builder.Compile.Base;
 using Hmi.Builder.Compile.Enums;
 using Hmi.Project.Configuration;
 using Hmi.Project.Modules;
-using Hmi.Project.Types;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -179,7 +178,7 @@ MessageBoxButtons.YesNo);
         private bool CopyRunDirectory()
         {
             // Relative path, resolved against the current working directory.
-            string text = "..\\Assemblies\\Publish\\Simulator\\" + "Run.exe";
+            string text = Path.Combine("..", "Assemblies", "Publish", "Simulator", "Run.exe");
             string text2 = this.txtFolder.Text;
             try
             {
@@ -210,8 +209,8 @@ MessageBoxButtons.YesNo);
         /// </summary>
         private void AddSystem()
         {
-            string sourcePath = Directory.GetParent(ProjectSetting.ProjectPath).FullName + "\\" + Configs.INTERNALPATH + "\\System";
-            string destinationPath = Path.GetDirectoryName(this.txtFolder.Text) + "\\System";
+            string sourcePath = Path.Combine(Directory.GetParent(ProjectSetting.ProjectPath).FullName, Configs.INTERNALPATH, "System");
+            string destinationPath = Path.Combine(Path.GetDirectoryName(this.txtFolder.Text), "System");
             UtilFunction.DirectoryCopy(sourcePath, destinationPath);
         }
 
@@ -228,8 +227,8 @@ MessageBoxButtons.YesNo);
                                              select com;
             foreach (PrjDev prjDev in enumerable)
             {
-                UtilFunction.DirectoryCopy(rootPath + "\\" + Configs.DRIVERFOLDER + "\\" + prjDev.driverDllname.Replace(".dll", ".PLC"), objPath + "\\" + prjDev.driverDllname.Replace(".dll", ".PLC"));
-                this.ChangeCurrentAdrToInput(objPath + "\\" + prjDev.driverDllname.Replace(".dll", ".PLC"));
+                UtilFunction.DirectoryCopy(Path.Combine(rootPath, Configs.DRIVERFOLDER, prjDev.driverDllname.Replace(".dll", ".PLC")), Path.Combine(objPath, prjDev.driverDllname.Replace(".dll", ".PLC")));
+                this.ChangeCurrentAdrToInput(Path.Combine(objPath, prjDev.driverDllname.Replace(".dll", ".PLC")));
             }
         }
 

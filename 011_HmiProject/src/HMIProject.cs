@@ -12,6 +12,12 @@ namespace Hmi.Project
         public ProjectLanguager LanguagerInfo = new ProjectLanguager();
 
         /// <summary>
+        /// The project's devices (the PC runtime export reads them)
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Collections.Generic.IEnumerable<PrjDev> Devices => projectDevice.Devs.Values;
+
+        /// <summary>
         /// 新建一个空工程，各部分均已创建
         /// </summary>
         public static HMIProject New(string name)

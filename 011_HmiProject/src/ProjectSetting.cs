@@ -36,6 +36,18 @@ namespace Hmi.Project
         public bool LoadedEncrypt;
 
         /// <summary>
+        /// The folder a file dialog of the PC runtime export starts in; the export keeps it across its dialog
+        /// </summary>
+        [NonSerialized, Newtonsoft.Json.JsonIgnore]
+        public string workPath;
+
+        /// <summary>
+        /// The open project's devices
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public IEnumerable<Modules.PrjDev> devices => Configuration.ProjectSetting.RenewInstance().GetCurrentPrj().Devices;
+
+        /// <summary>
         /// 打开后工程是否被修改过
         /// </summary>
         [NonSerialized, Newtonsoft.Json.JsonIgnore]

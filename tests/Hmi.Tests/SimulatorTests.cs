@@ -111,31 +111,76 @@ namespace Hmi.Tests
         {
             WriteCompiledFiles();
             string file = Path.Combine(root, "flash.bin");
-            bool clicked = false;
-            var closer = new System.Windows.Forms.Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
+            using (CloseDialogsAfter<ExportFlashFileForm>(form =>
             {
-                foreach (var open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
-                {
-                    if (!(open is ExportFlashFileForm))
-                        open.Close();
-                    else if (!clicked)
-                    {
-                        clicked = true;
-                        open.Controls.Find("txtPath", true)[0].Text = file;
-                        ((System.Windows.Forms.Button)open.Controls.Find("btnExport", true)[0]).PerformClick();
-                    }
-                }
-            };
-            closer.Start();
-            new ExportFlashFileCmd().MenuClick(null, EventArgs.Empty);
-            closer.Stop();
+                form.Controls.Find("txtPath", true)[0].Text = file;
+                ((System.Windows.Forms.Button)form.Controls.Find("btnExport", true)[0]).PerformClick();
+            }))
+                new ExportFlashFileCmd().MenuClick(null, EventArgs.Empty);
 
             // A zip: its entry names stand in plain text.
             string bundle = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file));
             Assert.StartsWith("PK", bundle);
             Assert.Contains(PagesCfgFile.Filename, bundle);
             Assert.Contains("publish.json", bundle);
+        }
+
+        [Fact]
+        public void ExportPcRuntimeWritesTheRuntimeItsSystemFilesAndTheScreenBundle()
+        {
+            WriteCompiledFiles();
+            var project = Hmi.Project.HMIProject.New("p");
+            project.Info.Path = Path.Combine(prj, "p.xjp");
+            Hmi.Core.HMICore.Ins.Project = project;
+            Directory.CreateDirectory(Path.Combine(root, "Assemblies", "Publish", "Simulator"));
+            File.WriteAllText(Path.Combine(root, "Assemblies", "Publish", "Simulator", "Run.exe"), "run");
+            Directory.CreateDirectory(Path.Combine(root, "Internal", "System"));
+            File.WriteAllText(Path.Combine(root, "Internal", "System", "sys.cfg"), "");
+            Directory.CreateDirectory(Path.Combine(root, "Work"));
+            string runs = Path.Combine(root, "Out", "Run"), cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.Combine(root, "Work");
+            try
+            {
+                using (CloseDialogsAfter<ExportScadaWin>(form =>
+                {
+                    form.Controls.Find("txtFolder", true)[0].Text = Path.Combine(runs, "Run");
+                    ((System.Windows.Forms.Button)form.Controls.Find("btnExport", true)[0]).PerformClick();
+                }))
+                    new ExportScadaCmd().MenuClick(null, EventArgs.Empty);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Hmi.Core.HMICore.Ins.Project = null;
+            }
+            Assert.True(File.Exists(Path.Combine(runs, "Run.exe")));
+            Assert.True(File.Exists(Path.Combine(runs, "System", "sys.cfg")));
+            Assert.True(File.Exists(Path.Combine(runs, "screenbundle.bin")));
+        }
+
+        /// <summary>
+        /// Until the dialog closes: fills and clicks the dialog of type T once, closes any other
+        /// window (the message boxes).
+        /// </summary>
+        private static System.Windows.Forms.Timer CloseDialogsAfter<T>(Action<T> fill) where T : System.Windows.Forms.Form
+        {
+            bool filled = false;
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    if (!(open is T))
+                        open.Close();
+                    else if (!filled)
+                    {
+                        filled = true;
+                        fill((T)open);
+                    }
+                }
+            };
+            closer.Start();
+            return closer;
         }
 
         [Fact]

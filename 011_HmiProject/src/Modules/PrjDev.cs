@@ -120,6 +120,14 @@ namespace Hmi.Project.Modules
         public bool IsSlave { get; set; }
 
         /// <summary>
+        /// The PC runtime's driver of the device (its folder is the name with .PLC for .dll), its
+        /// communication type (1: the runtime talks to it) and its place in the runtime's list
+        /// </summary>
+        public string driverDllname { get; set; }
+        public int communicationType { get; set; }
+        public int controlNo { get; set; }
+
+        /// <summary>
         /// 是否CodeSys设备
         /// </summary>
         [JsonIgnore()]
