@@ -9,7 +9,6 @@ using System.Text;
 using Hmi.Core.Comm.BuildContent;
 using Hmi.Builder.Compile.Util;
 using Hmi.Project.Units.Resource;
-using StringRes = Hmi.UI.Set.StringRes;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {

@@ -4,7 +4,6 @@ using Hmi.Project;
 using System.Collections.Concurrent;
 using Hmi.Builder.Compile.Util;
 using Hmi.Core.Comm.BuildContent;
-using ScriptUnit = Hmi.UI.ScriptUnit;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {
