@@ -4,7 +4,8 @@
 // then made a program of its own under each name with mkbundle (Mono), so that its process is
 // named as the simulator looks for it: `mkbundle --simple -o <run folder>/Hmi.Main.exe standin.exe`
 // (with --machine-config /etc/mono/4.5/machine.config --config /etc/mono/config), and likewise
-// Hmi.Addons.SPlatform.exe. Started in the simulator's run folder, it shows a window (titled
+// Hmi.Addons.SPlatform.exe, and Run.exe (the PC runtime that the PC runtime export copies from
+// ../Assemblies/Publish/Simulator/ beside the working folder). Started in the simulator's run folder, it shows a window (titled
 // "HmiMain" as Hmi.Main), writes into <name>.log there its argument, the message of the WCF
 // stand-in (wcf.msg) and the files it finds in SQLite/, and ends when its window is closed or it is killed.
 #if SIMULATOR_STANDIN
