@@ -25,9 +25,9 @@ namespace Hmi.Project.Configuration
         public static string ProjectFullPath => Path.Combine(ProjectPath, Path.GetFileNameWithoutExtension(ProjectFile));
 
         /// <summary>
-        /// The folder of the project's file
+        /// The folder of the project's file; empty while no project is open
         /// </summary>
-        public static string ProjectPath => Path.GetDirectoryName(Path.GetFullPath(ProjectFile == "" ? "." : ProjectFile));
+        public static string ProjectPath => ProjectFile == "" ? "" : Path.GetDirectoryName(Path.GetFullPath(ProjectFile));
 
         public static ProjectSetting RenewInstance()
         {
