@@ -3,7 +3,6 @@ using Hmi.Builder.Compile.Interface;
 using Hmi.Core;
 using Hmi.Core.Comm;
 using Hmi.Project;
-using Hmi.Project.HMIProjcetInfoes;
 using Hmi.Project.Modules;
 using System;
 using System.Collections.Concurrent;
@@ -12,12 +11,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Hmi.Unitity;
-using Hmi.Builder.Compile.SubBuilder.FileSubBuilder;
-using Hmi.Core.Multilingual;
-using Hmi.Project.Handling;
-using Hmi.Builder.Compile.Help;
-using Hmi.UI.MessageBox;
 
 namespace Hmi.Builder.Compile
 {
@@ -107,7 +100,7 @@ namespace Hmi.Builder.Compile
                     OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
                         BuildMessageType.ERROR_MESSAGE, msg, " ", null, true));
 
-                    return CompileResultCode.Fail;
+                    return CompileResultCode.FAIL;
                 }
             }
             else
@@ -135,7 +128,7 @@ namespace Hmi.Builder.Compile
 #if Multilingual
                         Hmi.Core.Multilingual.Sync.Do();
 #endif
-            return CompileResultCode.Success;
+            return CompileResultCode.OK;
         }
 
 
@@ -194,7 +187,7 @@ namespace Hmi.Builder.Compile
                 string spre = strs.Find("CompileEventError");
                 spre = string.Format(spre, errnum);
                 ErrorBox.Show("", spre+Environment.NewLine+logstr);
-                return CompileResultCode.Fail;
+                return CompileResultCode.FAIL;
             }
             else
             {
@@ -242,7 +235,7 @@ namespace Hmi.Builder.Compile
 #if Multilingual
                         Hmi.Core.Multilingual.Sync.Do();
 #endif
-            return CompileResultCode.Success;
+            return CompileResultCode.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
