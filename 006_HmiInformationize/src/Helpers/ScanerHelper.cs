@@ -75,8 +75,9 @@ namespace Hmi.Informationize.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ScanUdpServerNew()
         {
-            // Requires udpServiceManagerNew to be non-null; remove-then-add subscribes the handler
+            // Creates udpServiceManagerNew where there is none; remove-then-add subscribes the handler
             // exactly once.
+            this.udpServiceManagerNew = this.udpServiceManagerNew ?? new UdpServiceManager(Hmi.BaseTool.ConstValueBase.UDPServerPort);
             this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
             this.udpServiceManagerNew.ViewUsedIPAddr += this.ViewUsedIPAddr;
         }
@@ -102,8 +103,9 @@ namespace Hmi.Informationize.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ScanUdpServerOld()
         {
-            // Requires udpServiceManagerOld to be non-null; remove-then-add subscribes the handler
+            // Creates udpServiceManagerOld where there is none; remove-then-add subscribes the handler
             // exactly once.
+            this.udpServiceManagerOld = this.udpServiceManagerOld ?? new UdpServiceManager(Hmi.BaseTool.ConstValueBase.UDPServerPortOld);
             this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
             this.udpServiceManagerOld.ViewUsedIPAddr += this.ViewUsedIPAddr;
         }

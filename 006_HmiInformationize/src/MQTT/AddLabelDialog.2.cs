@@ -145,7 +145,7 @@ namespace Hmi.Informationize.MQTT
                 // hidden.
                 this.rdbString.Checked = true;
             }
-            else if (dv.DataType == (int)VarDataTypes.ByteArray)
+            else if (dv.DataType == (int)VarDataTypes.Bytes)
             {
                 this.rdbString.Checked = true;
             }
@@ -191,7 +191,9 @@ namespace Hmi.Informationize.MQTT
                 // DialogResult.None keeps the dialog open so the name can be entered. An empty
                 // name is refused; a name of only spaces passes.
                 this.DialogResult = DialogResult.None;
+                return;
             }
+            SaveDataVarLabel();
         }
         //保存标签
         private void SaveDataVarLabel()
@@ -223,12 +225,12 @@ namespace Hmi.Informationize.MQTT
                 {
                     // The third argument is 0 here for the name and 1 below for the description;
                     // both calls find the label by CurrentLabel.LabelName.
-                    ProjectControl.Instance.ProjectPortVarControl.ChangeLabelAttribute(CurrentLabel.LabelName, this.txtLabelName.Text, 0);
+                    ProjectControl.Instance.ProjectPortVarControl.ChangeLabelAttribute(CurrentLabel.LabelName, this.txtLabelName.Text, out _, 0);
                 }
                 //修改描述符
                 if (this.txtDescription.Text != this.CurrentLabel.Description)
                 {
-                    ProjectControl.Instance.ProjectPortVarControl.ChangeLabelAttribute(CurrentLabel.LabelName, this.txtDescription.Text, 1);
+                    ProjectControl.Instance.ProjectPortVarControl.ChangeLabelAttribute(CurrentLabel.LabelName, this.txtDescription.Text, out _, 1);
                 }
                 // The address is always written back in edit mode, even when it is unchanged.
                 ProjectControl.Instance.ProjectPortVarControl.ChangeLabelAttribute(CurrentLabel.LabelName, this.generalAddrPanel.GetAddrInfo(false));

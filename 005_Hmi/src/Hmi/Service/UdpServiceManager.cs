@@ -37,6 +37,8 @@ namespace Hmi.Service
         /// reply bytes.
         /// </summary>
         public static EventHandler<BoardRecMessage> GetBoardRec { get; set; } //获取回应的报文
+        /// <summary>Raised, like GetBoardRec, with each reply to this manager's broadcasts (006 ScanerHelper).</summary>
+        public event EventHandler<BoardRecMessage> ViewUsedIPAddr;
         /// <summary>
         /// 是否已经有Udp即可
         /// </summary>
@@ -295,6 +297,23 @@ namespace Hmi.Service
         }
 
         /// <summary>
+        /// Starts listening where not yet and broadcasts the hello of this manager's port: the old one on the old port.
+        /// </summary>
+        public void BroadcastMessageSendHandle()
+        {
+            if (!ListenForReply)
+            {
+                Start();
+            }
+            SendMessageByBroadcast(localPort == ConstValueBase.UDPServerPortOld ? ConstValueBase.UdpBroadcastMessageOld : ConstValueBase.UdpBroadcastMessage);
+        }
+
+        public void Dispose()
+        {
+            CloseUdpCliend();
+        }
+
+        /// <summary>
         /// 关闭监听
         /// </summary>
         public void CloseUdpCliend()
@@ -442,6 +461,7 @@ namespace Hmi.Service
                         LoggingService.Info(nameof(UdpServiceManager) + "->" + nameof(ReceiveMessage) + "->" + " GetBoardRec == null" );
                     }
 
+                    ViewUsedIPAddr?.Invoke(this, new BoardRecMessage(res.Buffer, point));
                     if (recvMessageEvent != null)
                     {
                         recvMessageEvent(str);
