@@ -129,16 +129,16 @@ namespace Hmi.Informationize
         }
 
         /// <summary>
-        /// Double-checked lock on a volatile field creates one form per process. The helper passed
-        /// on later calls is ignored.
+        /// Double-checked lock on a volatile field creates one form at a time (a new one once the last
+        /// is closed). The helper passed while one is open is ignored.
         /// </summary>
         public static InformationizeMainForm InformationizeMainFormInstance(InformationizeHelper informationizeHelper)
         {
-            if (informationizeMainForm == null)
+            if (informationizeMainForm == null || informationizeMainForm.IsDisposed)
             {
                 lock (locker)
                 {
-                    if (informationizeMainForm == null)
+                    if (informationizeMainForm == null || informationizeMainForm.IsDisposed)
                     {
                         informationizeMainForm = new InformationizeMainForm(informationizeHelper);
                     }
@@ -163,6 +163,7 @@ namespace Hmi.Informationize
         {
             BindingEvent();
             AddPages();
+            AddTabPages();
             InitAllPages();
             PageIniting = false;
             if (CloseAfterIniting)
@@ -179,8 +180,19 @@ namespace Hmi.Informationize
             FormClosing += InformationizeMainForm_FormClosing;
         }
 
+        /// <summary>
+        /// The settings pages of the panel (transmission, network access), each on a tab of its own.
+        /// </summary>
         private void AddTabPages()
         {
+            foreach (UserControl page in new UserControl[] { new VPNFunction.TransmissionPage(dt), new NetConnectSetting.NetConnectSettingPanel(dt) })
+            {
+                TabPage tab = new TabPage { Text = page.Name };
+                page.Dock = DockStyle.Fill;
+                tab.Controls.Add(page);
+                tabControl1.Controls.Add(tab);
+                functionPages.Add((IFunctionPage)page);
+            }
         }
 
         private void AddPages()

@@ -51,12 +51,39 @@ namespace Hmi.Tests
             Assert.NotNull(main);
             Assert.True(InformationizeMainForm.IsInformationizeMainFormExist());
             TabControl tabs = (TabControl)main.Controls.Find("tabControl1", true).Single();
-            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel" }, main.AllPages.Select(p => p.Name));
 
             main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
             ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
             Assert.Equal(5911, panel.Vnc.ListenPort);
             main.Dispose();
+        }
+
+        [Fact]
+        public void NetworkPageScanFindsThePanel()
+        {
+            using (PanelStandIn scanned = new PanelStandIn(0, scanPort: Hmi.BaseTool.ConstValueBase.UDPServerPort))
+            {
+                ConnectionForm connect = ConnectionFormFor("1234");
+                connect.Show();
+                InformationizeMainForm main = connect.ConnectAndOpen();
+                main.Show();
+                Control page = main.Controls.Find("NetConnectSettingPanel", true).Single();
+                ((TabControl)main.Controls.Find("tabControl1", true).Single()).SelectedTab = (TabPage)page.Parent;
+                Application.DoEvents();
+                ((ComboBox)page.Controls.Find("CboFirstNetAccess", true).Single()).SelectedIndex = 3;
+                ((Button)page.Controls.Find("btnScan", true).Single()).PerformClick();
+                ListBox found = (ListBox)page.Controls.Find("lstUsedIp", true).Single();
+                for (int i = 0; i < 50 && found.Items.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Hmi.Informationize.Helpers.ScanerHelper.Instance.DisposeUdpScan();
+                main.Dispose();
+                Assert.Contains(found.Items.Cast<string>(), ip => ip.StartsWith("127.0.0.1:"));
+            }
         }
 
         [Fact]

@@ -479,8 +479,8 @@ namespace Hmi.Informationize.NetConnectSetting
         }
 
         // The informationize window's calls (IFunctionPage): set up, tab shown, tab left.
-        // Called from a thread-pool thread (InformationizeMainForm.InitAllPages): the page marshals to its own thread.
-        public void TableHistory_Init() { if (IsHandleCreated) BeginInvoke(new Action(RefreshView)); else RefreshView(); }
+        // Called from a thread-pool thread (InformationizeMainForm.InitAllPages): the page marshals to its own thread, or refreshes once loaded (its choices are bound on Load).
+        public void TableHistory_Init() { if (IsHandleCreated) BeginInvoke(new Action(RefreshView)); else Load += (s, e) => RefreshView(); }
 
         public void TableHistory_Shown() => OnShown();
 
