@@ -95,6 +95,42 @@ namespace Hmi.Tests
             connect.Dispose();
         }
 
+        private static void LabelDialogOk(AddLabelDialog dialog, string name, string description)
+        {
+            dialog.Show();
+            dialog.Controls.Find("txtLabelName", true).Single().Text = name;
+            dialog.Controls.Find("txtDescription", true).Single().Text = description;
+            ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+        }
+
+        [Fact]
+        public void LabelDialogAddsEditsAndCopiesUserLabelsOfTheProject()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProjectTests).TypeHandle);
+            Hmi.Project.ProjectManager pm = Hmi.Project.ProjectManager.Ins;
+            pm.InitFileModule(new System.Collections.Generic.List<string> { System.IO.Path.GetTempPath() }, 2);
+            Hmi.BaseTool.HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.NewWorkPlace();
+            Hmi.Project.Control.ProjectControl.SetInstance(pm.NewProject());
+            Hmi.Project.Control.ProjectPortVarControl labels = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl;
+
+            using (AddLabelDialog add = new AddLabelDialog())
+            {
+                LabelDialogOk(add, "Temp", "oven");
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            Hmi.Project.Var.DataVarLabel label = labels.GetAllUserLabel().Single();
+            Assert.Equal(new[] { "Temp", "oven" }, new[] { label.LabelName, label.Description });
+            using (AddLabelDialog edit = new AddLabelDialog(label, false))
+            {
+                LabelDialogOk(edit, "Temp2", "kiln");
+            }
+            using (AddLabelDialog copy = new AddLabelDialog(labels.GetAllUserLabel().Single(), true))
+            {
+                LabelDialogOk(copy, "Temp3", "copy");
+            }
+            Assert.Equal(new[] { "Temp2:kiln", "Temp3:copy" }, labels.GetAllUserLabel().Select(l => l.LabelName + ":" + l.Description));
+        }
+
         [Fact]
         public void ThingModelJsonIsImportedWithStructMembers()
         {
