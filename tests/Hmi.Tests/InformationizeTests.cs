@@ -51,12 +51,39 @@ namespace Hmi.Tests
             Assert.NotNull(main);
             Assert.True(InformationizeMainForm.IsInformationizeMainFormExist());
             TabControl tabs = (TabControl)main.Controls.Find("tabControl1", true).Single();
-            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel" }, main.AllPages.Select(p => p.Name));
 
             main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
             ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
             Assert.Equal(5911, panel.Vnc.ListenPort);
             main.Dispose();
+        }
+
+        [Fact]
+        public void NetworkPageScanFindsThePanel()
+        {
+            using (PanelStandIn scanned = new PanelStandIn(0, scanPort: Hmi.BaseTool.ConstValueBase.UDPServerPort))
+            {
+                ConnectionForm connect = ConnectionFormFor("1234");
+                connect.Show();
+                InformationizeMainForm main = connect.ConnectAndOpen();
+                main.Show();
+                Control page = main.Controls.Find("NetConnectSettingPanel", true).Single();
+                ((TabControl)main.Controls.Find("tabControl1", true).Single()).SelectedTab = (TabPage)page.Parent;
+                Application.DoEvents();
+                ((ComboBox)page.Controls.Find("CboFirstNetAccess", true).Single()).SelectedIndex = 3;
+                ((Button)page.Controls.Find("btnScan", true).Single()).PerformClick();
+                ListBox found = (ListBox)page.Controls.Find("lstUsedIp", true).Single();
+                for (int i = 0; i < 50 && found.Items.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Hmi.Informationize.Helpers.ScanerHelper.Instance.DisposeUdpScan();
+                main.Dispose();
+                Assert.Contains(found.Items.Cast<string>(), ip => ip.StartsWith("127.0.0.1:"));
+            }
         }
 
         [Fact]
@@ -66,6 +93,42 @@ namespace Hmi.Tests
             Assert.Null(connect.ConnectAndOpen());
             Assert.Contains("refused", connect.Controls["lblStatus"].Text);
             connect.Dispose();
+        }
+
+        private static void LabelDialogOk(AddLabelDialog dialog, string name, string description)
+        {
+            dialog.Show();
+            dialog.Controls.Find("txtLabelName", true).Single().Text = name;
+            dialog.Controls.Find("txtDescription", true).Single().Text = description;
+            ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+        }
+
+        [Fact]
+        public void LabelDialogAddsEditsAndCopiesUserLabelsOfTheProject()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProjectTests).TypeHandle);
+            Hmi.Project.ProjectManager pm = Hmi.Project.ProjectManager.Ins;
+            pm.InitFileModule(new System.Collections.Generic.List<string> { System.IO.Path.GetTempPath() }, 2);
+            Hmi.BaseTool.HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.NewWorkPlace();
+            Hmi.Project.Control.ProjectControl.SetInstance(pm.NewProject());
+            Hmi.Project.Control.ProjectPortVarControl labels = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl;
+
+            using (AddLabelDialog add = new AddLabelDialog())
+            {
+                LabelDialogOk(add, "Temp", "oven");
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            Hmi.Project.Var.DataVarLabel label = labels.GetAllUserLabel().Single();
+            Assert.Equal(new[] { "Temp", "oven" }, new[] { label.LabelName, label.Description });
+            using (AddLabelDialog edit = new AddLabelDialog(label, false))
+            {
+                LabelDialogOk(edit, "Temp2", "kiln");
+            }
+            using (AddLabelDialog copy = new AddLabelDialog(labels.GetAllUserLabel().Single(), true))
+            {
+                LabelDialogOk(copy, "Temp3", "copy");
+            }
+            Assert.Equal(new[] { "Temp2:kiln", "Temp3:copy" }, labels.GetAllUserLabel().Select(l => l.LabelName + ":" + l.Description));
         }
 
         [Fact]
