@@ -173,9 +173,9 @@ namespace Hmi.Units.Component
                         ChineseDisplayUnit unit = shape.Property as ChineseDisplayUnit;
                         if (unit != null)
                         {
-                            // GB18030 text is counted at 3 per character here and other encodings
-                            // at 2. For example, Count 9 under GB18030 gives 3 characters.
-                            int num = unit.ReadVar.VarInfo.Count / (unit.Rule == CodeRuleCN.GB18030 ? 3 : 2);
+                            // GB2312 text is counted at 3 per character here and other encodings
+                            // at 2. For example, Count 9 under GB2312 gives 3 characters.
+                            int num = unit.ReadVar.VarInfo.Count / (unit.Rule == CodeRuleCN.GB2312 ? 3 : 2);
                             if (num == 0)
                             {
                                 unit.Text = string.Empty;
@@ -194,7 +194,7 @@ namespace Hmi.Units.Component
                             if (characterUnit != null)
                             {
                                 // Unicode text takes 2 per character and other rules take 1.
-                                int num = characterUnit.ReadVar.VarInfo.Count / (characterUnit.Rule == CodeRule.UnicodeText ? 2 : 1);
+                                int num = characterUnit.ReadVar.VarInfo.Count / (characterUnit.Rule == CodeRule.Unicode ? 2 : 1);
                                 if (num == 0)
                                 {
                                     characterUnit.FmtStr = string.Empty;

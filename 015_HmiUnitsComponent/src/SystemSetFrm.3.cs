@@ -547,7 +547,7 @@ namespace Hmi.Units.Component
 
         void GetComdesc<T>(T subvalue)
         {
-            Dictionary<string, PortPara> comtemp = subvalue as Dictionary<string, PortPara>;
+            Dictionary<string, PortDescribe> comtemp = subvalue as Dictionary<string, PortDescribe>;
             foreach (string key in comtemp.Keys)
             {
                 Type comtype = comtemp[key].GetType();
@@ -572,9 +572,9 @@ namespace Hmi.Units.Component
 
         void GetNetDesc<T>(T subvalue)
         {
-            Dictionary<string, PortPara> comtemp = subvalue as Dictionary<string, PortPara>;
-            // Only ports with a non-null PortType are counted as network ports.
-            int count = comtemp.Values.ToList().FindAll(p => p.PortType != null).Count;
+            Dictionary<string, PortDescribe> comtemp = subvalue as Dictionary<string, PortDescribe>;
+            // Only ports with a description are counted as network ports.
+            int count = comtemp.Values.ToList().FindAll(p => !p.IsEmpty).Count;
             if(count == 0)
                 AddDesc(LanguageHelper.Ins.GetValueFromText("网   口 : 无"));
             else

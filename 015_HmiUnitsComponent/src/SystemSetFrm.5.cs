@@ -182,13 +182,11 @@ namespace Hmi.Units.Component
                         // message, and any text already loaded is kept.
                         if (File.Exists(openFileDialog.FileName) && !FileHelper.IsFileOccupied(openFileDialog.FileName, true))
                         {
-                            var encoding = FileHelper.GetEncoding(openFileDialog.FileName);
-                            using (var sr = new StreamReader(openFileDialog.FileName, encoding))
+                            using (var sr = new StreamReader(openFileDialog.FileName, true))
                             {
-                                // Reads with the detected encoding and then converts to UTF-8, so
-                                // the stored bytes are always UTF-8 whatever the source file used.
-                                var fileBytes = encoding.GetBytes(sr.ReadToEnd());
-                                unicodeBytes = System.Text.Encoding.Convert(encoding, System.Text.Encoding.UTF8, fileBytes);
+                                // Reads with the encoding its byte order mark names (UTF-8 without
+                                // one), so the stored bytes are always UTF-8 whatever the source.
+                                unicodeBytes = System.Text.Encoding.UTF8.GetBytes(sr.ReadToEnd());
                             }
                             lblReview.Visible = true;
                         }
@@ -361,8 +359,9 @@ namespace Hmi.Units.Component
             }
             else if (systemSetUnit.UnicodeFontUsed && unicodeBytes != null)
             {
-                string hash = HashHelper.ComputeSHA1(unicodeBytes);
-                // The SHA-1 of the UTF-8 bytes is the resource key; if the text is unchanged
+                var original = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(unicodeBytes, null);
+                string hash = original.Hash;
+                // The hash of the UTF-8 bytes is the resource key; if the text is unchanged
                 // nothing is written, and the old file is removed before the new one is added.
                 if (hash != systemSetUnit.UnicodeTextHash)
                 {
@@ -372,8 +371,7 @@ namespace Hmi.Units.Component
                         systemSetUnit.UnicodeTextHash = string.Empty;
                     }
 
-                    var original = new OriginalFile(unicodeBytes, unicodeBytes.LongLength, hash);
-                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.AddOriginalFile(original))
+                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.AddOriginalFile(original) != null)
                     {
                         systemSetUnit.UnicodeTextHash = hash;
                     }

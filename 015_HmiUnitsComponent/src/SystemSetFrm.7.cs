@@ -26,7 +26,7 @@ namespace Hmi.Units.Component
         /// </summary>
         private void GetUserPermits()
         {
-            var userPermits = (ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow() as HmiGlobalWindow_V2).GSysSet.UserPermits;
+            var userPermits = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
             userPermits.Clear();
             userDT.Users.Clear();
             var bindingSource = dgvPermission.DataSource as BindingSource;
@@ -76,7 +76,7 @@ namespace Hmi.Units.Component
             dgvPermission.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             dgvPermission.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dgvPermission.AutoGenerateColumns = false;
-            var userPermits = (ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow() as HmiGlobalWindow_V2).GSysSet.UserPermits;
+            var userPermits = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
             // The grid edits a deep copy, so cancelling the dialog leaves the project's list
             // untouched until GetUserPermits writes it back.
             userPermits = ObjectClone.DeepClone(userPermits);

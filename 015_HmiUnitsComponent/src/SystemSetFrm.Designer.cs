@@ -1388,7 +1388,7 @@ namespace Hmi.Units.Component
             this.ReportCurPageNoAddr.IsShowCodeSysDevice = true;
             this.ReportCurPageNoAddr.IsSupportByte = false;
             this.ReportCurPageNoAddr.IsSupportChar = false;
-            this.ReportCurPageNoAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.Prj;
+            this.ReportCurPageNoAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.ReportCurPageNoAddr.Location = new System.Drawing.Point(9, 25);
             this.ReportCurPageNoAddr.Name = "ReportCurPageNoAddr";
             this.ReportCurPageNoAddr.OffsetVarInfo = null;
@@ -1433,7 +1433,7 @@ namespace Hmi.Units.Component
             this.CtrlPageExchangeAddr.IsShowCodeSysDevice = true;
             this.CtrlPageExchangeAddr.IsSupportByte = false;
             this.CtrlPageExchangeAddr.IsSupportChar = false;
-            this.CtrlPageExchangeAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.Prj;
+            this.CtrlPageExchangeAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.CtrlPageExchangeAddr.Location = new System.Drawing.Point(9, 25);
             this.CtrlPageExchangeAddr.Name = "CtrlPageExchangeAddr";
             this.CtrlPageExchangeAddr.OffsetVarInfo = null;

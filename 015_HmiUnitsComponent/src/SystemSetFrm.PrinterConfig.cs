@@ -23,7 +23,7 @@ namespace Hmi.Units.Component
         {
             // Keeps a reference to the global window's printer object, so GetPrinterConfig writes
             // straight into the project's printer settings.
-            config = ((HmiGlobalWindow_V2)(Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow())).Printer;
+            config = Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().Printer;
             HMIDesc desc = Project.Control.ProjectControl.Instance.ProjectSettingControl.GetDesc();
             List<string> ports = new List<string>();
             // Lists only the serial ports whose description is not empty, so a saved PortType is

@@ -26,7 +26,7 @@ namespace Hmi.Units.Component
 
         private void ClockPageInit()
         {
-            gSysSet = ((HmiGlobalWindow_V2)Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow()).GSysSet;
+            gSysSet = Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet;
             devices = new BindingList<WriteInPlcDevice>();
             cmbWriteStyle.DataSource = LanguageHelper.Ins.GetValuesFromStringArray(Enum.GetValues(typeof(GeneralEnum.WriteType)));
             cmbTriggerMode.DataSource = LanguageHelper.Ins.GetValuesFromStringArray(Enum.GetValues(typeof(GeneralEnum.TriCondition)));

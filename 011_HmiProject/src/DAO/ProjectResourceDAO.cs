@@ -74,7 +74,7 @@ namespace Hmi.Project.DAO
         /// <summary>
         /// 工程中已有同样内容的文件时引用数加一，否则加入
         /// </summary>
-        private OriginalFile AddOriginalFile(OriginalFile file)
+        public OriginalFile AddOriginalFile(OriginalFile file)
         {
             var existing = GetOriginalFile(file.Hash);
             if (existing == null)
@@ -84,6 +84,11 @@ namespace Hmi.Project.DAO
             }
             existing.RefCount += 1;
             return existing;
+        }
+
+        public void RemoveOriginalFile(string hash)
+        {
+            SelectedProjectResources.OriginalFiles.Remove(hash);
         }
 
         private static ProjectResourceItem NewItem(string path)

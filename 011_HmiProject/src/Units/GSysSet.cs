@@ -34,5 +34,6 @@ namespace Hmi.Project.Units
         public bool IsReportCurPageNo { get; set; }
         public DataVarIdRef ReportCurPageNoVarId { get; set; } = new DataVarIdRef();
         public List<UserPermit> UserPermits { get; set; } = new List<UserPermit>();
+        public IList<WriteInPlcDevice> WriteInPlcDevices { get; set; } = new List<WriteInPlcDevice>();
     }
 }

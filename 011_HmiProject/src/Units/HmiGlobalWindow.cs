@@ -21,5 +21,6 @@ namespace Hmi.Project.Units
         public OperationRecordSetUnit OperationRecordSetUnit { get; set; } = new OperationRecordSetUnit();
         public OperationRecordSetPrint OperationRecordSetPrint { get; set; } = new OperationRecordSetPrint();
         public PrintSetUnit PrintSetUnit { get; set; } = new PrintSetUnit();
+        public PrinterConfig Printer { get; set; } = new PrinterConfig();
     }
 }

@@ -23,6 +23,7 @@ namespace Hmi.Project.Modules.Units.NewPrjModel
         public HmiPortDescribe HmiPortDesc = new HmiPortDescribe();
         public bool IsSupportCodeSys;
         public bool IsSupportOpcuaServer;
+        public bool IsPC;
         /// <summary>
         /// 该屏型的工程模板文件（空为无模板）
         /// </summary>
