@@ -884,7 +884,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         {
             // This type and method are found by name at run time, so renaming them breaks this
             // menu item without any compile error.
-            Core.Tool.ReflectHelper.RunRfectMethod("Hmi.Units.Component", "Hmi.Units.Component.SysSetCmd", "MenuClick", tvwProject.SelectedNode);
+            Core.Tool.ReflectHelper.RunRfectMethod("Hmi.Units.Component", "Hmi.Units.Component.SysSetCmd", "MenuClick", tvwProject.SelectedNode, EventArgs.Empty);
         }
 
         /// <summary>
