@@ -13,23 +13,16 @@ using Hmi.Builder.Compile.Compiler;
 using Hmi.Builder.Compile.CompileCheckHandlers;
 using Hmi.Project.Modules;
 using Hmi.Core.Log;
-using Hmi.Builder.Compile.Lib;
 using Hmi.Builder.Compile.Interface;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Builder.Compile.Enums;
 using Hmi.UI;
 using Hmi.Project.Units;
-using Hmi.Project.Units.Vocabulary;
 using Hmi.Project.Var;
 using Hmi.Project.Modules.Var;
-using Hmi.Project.Units.CommunicationActivation;
 using Hmi.Project.Units.OperationRecord;
-using Hmi.Project.Var.ProtocolData;
 using Hmi.Project.ControlInterface;
-using Hmi.Project.Units.AppInfomation;
 using System.Linq;
-using Hmi.Project.Units.Dat;
-using Hmi.Project.Units.Var;
 
 namespace Hmi.Builder.Compile
 {
@@ -96,9 +89,9 @@ namespace Hmi.Builder.Compile
 
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplie(prj);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -106,7 +99,7 @@ namespace Hmi.Builder.Compile
             // before the failure, such as shape files and deleted folders, stays on disk.
             if (this.FillProject(prj)==false)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             var builder = new SubBuilderMgr();
 
@@ -207,7 +200,7 @@ namespace Hmi.Builder.Compile
                 }
                 else
                 {
-                    return succeed ? CompileResultCode.Success : CompileResultCode.Failed;
+                    return succeed ? CompileResultCode.OK : CompileResultCode.FAIL;
                 }
             }
         }
@@ -1787,9 +1780,9 @@ namespace Hmi.Builder.Compile
             resourceCompiler.CompileResultEvent += this.CompileResultEvent;
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplieSub(path);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1806,14 +1799,14 @@ namespace Hmi.Builder.Compile
                     if (!resourceCompiler.ProcessResourceStore(path.hmiProject))
                     {
                         LogNet.Error("图片资源处理失败！");
-                        return CompileResultCode.Failed;
+                        return CompileResultCode.FAIL;
                     }
                 }
             }
             catch (Exception ex)
             {
                 LogNet.Error("图片资源处理时发生异常：" + ex.ToString());
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1832,7 +1825,7 @@ namespace Hmi.Builder.Compile
             }
             else
             {
-                return result ? CompileResultCode.Success : CompileResultCode.Failed;
+                return result ? CompileResultCode.OK : CompileResultCode.FAIL;
             }
         }
     }

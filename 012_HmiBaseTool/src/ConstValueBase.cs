@@ -7,7 +7,7 @@ namespace Hmi.BaseTool
 {
     public class ConstValueBase
     {
-        public static readonly string ExtensionName = ".xjp";
+        public static readonly string ExtensionName = ".xjp"; // what the project save and open dialogs name
         public static readonly string EncryptExtensionName = ".xep";
         public static string TemplateFile = AppDomain.CurrentDomain.BaseDirectory + @"\template\HmiModule.hmtpl";
 

@@ -85,7 +85,7 @@ namespace Hmi.UI
         /// <summary>
         /// 加载新建的键盘显示页面
         /// </summary>
-        public void LoadKeyBoardPanel(InputMethod method, int x, int y, int width, int height, int type)
+        public void LoadKeyBoardPanel(InputMethod method, int x, int y, int width, int height, int type = 0)
         {
             // KeypadSrc is stored inverted: 0 means the pop-up keypad is used and any non-zero
             // value means it is not. GetKeyBoardProperty writes it back the same way.
@@ -149,9 +149,9 @@ namespace Hmi.UI
             {
                 hmiWindows = new List<HMIWindow>();
 
-                // Keyboard windows come first and Keyboard_Input windows after them. This order is
+                // User windows come first and system windows after them. This order is
                 // the combo order and decides which window the "first UL" fallbacks pick.
-                var win2s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.Keyboard);
+                var win2s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.UserWindow);
                 foreach (var win in win2s)
                 {
                     if (!CanUsedAsKeypad(win))
@@ -161,7 +161,7 @@ namespace Hmi.UI
                     hmiWindows.Add(win);
                 }
 
-                var win5s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.Keyboard_Input);
+                var win5s = ProjectControl.Instance.ProjectPagesControl.GetWindow(ProjectPages.PageType.SysWindow);
                 foreach (var win in win5s)
                 {
                     if (!CanUsedAsKeypad(win))
