@@ -63,7 +63,16 @@ namespace Hmi.UI
             get { return FileLockHelper.Instance; }
         }
 
-        public WaittingFormCaller WaittingFormCaller { get; } = new WaittingFormCaller();
+        private WaittingFormCaller waittingFormCaller;
+
+        /// <summary>
+        /// Made on first use, by a command on the window thread: its busy form belongs to the
+        /// thread that makes it (the start's worker touches UIHelper too, and ends).
+        /// </summary>
+        public WaittingFormCaller WaittingFormCaller
+        {
+            get { return waittingFormCaller ?? (waittingFormCaller = new WaittingFormCaller()); }
+        }
 
         /// <summary>
         /// Signalled while no save runs: a save resets it and sets it again when done, and a

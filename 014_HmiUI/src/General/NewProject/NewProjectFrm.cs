@@ -98,6 +98,7 @@ namespace Hmi.UI.General.NewProject
             prj.Info.PrjName = name;
             prj.Info.Path = path;
             prj.Setting.SelSeries = model;
+            prj.Info.FmtVer = ConvertHelper.GetAppVersion(ConstValue.AppVersion); // as each opening sets it; opening refuses a newer one
             ProjectControl.SetInstance(prj); // saving reads the project's resources through ProjectControl
             if (!HMICore.Ins.ProjectManager.Save(prj, path))
             {
