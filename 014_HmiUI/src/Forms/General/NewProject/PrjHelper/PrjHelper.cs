@@ -116,6 +116,11 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             GlobalAction.Ins.OnPrjEncryptChangedHandler += isEncrypt => UIHelper.Ins.Project.Setting.IsEncrypt = isEncrypt;
             // An edit on a page marks the project changed, so that Save writes it.
             GlobalAction.Ins.OnPrjEditHandler += edited => ProjectControl.Instance.ProjectSettingControl.MarkEditPrj(edited);
+            // So does a page added or changed in the project tree (ProjectManager.RegisterChangedPage).
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Register<Hmi.Tool.Tool.Messenger.PageChangeMsg>(this, "SetPageChangeFlag", msg =>
+            {
+                if (msg.ChangeFlag) ProjectControl.Instance.ProjectSettingControl.MarkEditPrj(true);
+            });
         }
 
         private void FModule_SaveProject(object sender, EventArgs e)
@@ -227,6 +232,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                     {
                         if (UIHelper.Ins.Project != null)
                         {
+                            UIHelper.Ins.Project.Setting.IsPrjEdited = false; // saved: closing asks no more
                             if(string.IsNullOrWhiteSpace(UIHelper.Ins.Project.Info.Path)) UIHelper.Ins.Project.Info.Path = path;
                             if (Path.GetExtension(UIHelper.Ins.Project.Info.Path) == Path.GetExtension(path))
                             {
@@ -316,7 +322,8 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
 
         private void SaveRecentlyOpen(string path)
         {
-            HisPrj hisPrj = (HisPrj)HMICore.Ins.RecentOpenPrj;
+            // Nothing loads the list at the start: the first save reads the one it stored before.
+            HisPrj hisPrj = (HisPrj)(HMICore.Ins.RecentOpenPrj ?? (HMICore.Ins.RecentOpenPrj = new XConfigImple().GetUser("HisPrj", new HisPrj())));
 
             //精确查找 path  
             var isContained = hisPrj.HisPrjPaths.Find(t => t == path);
@@ -366,8 +373,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
 
         public void ClearMacroMapList()
         {
-            var assembly = Assembly.Load("Hmi.Units.Component");
-            var type = assembly?.GetType("Hmi.Units.Component.Macro.MacroMapHelper");
+            var type = ReflectHelper.GetType("Hmi.Units.Component", "Hmi.Units.Component.Macro.MacroMapHelper");
             if (type != null)
             {
                 var method = type.GetMethod("Clear", BindingFlags.Public | BindingFlags.Static);
