@@ -55,13 +55,17 @@ namespace Hmi.Tests
                 HMICore.Ins.Frame = saved;
             }
         }
+    }
 
+    /// <summary>The start's main window driven through its menus, as a user would.</summary>
+    internal static class UiMain
+    {
         /// <summary>
         /// The start's own setup and main window. One timer answers the modal dialog that is open
         /// (not the busy form); the other, with none open, takes the next step; the window closes
         /// after the last one. A step's fault is thrown here.
         /// </summary>
-        private static void RunMain(Action<Form> answer, params Action<MainForm>[] steps)
+        internal static void RunMain(Action<Form> answer, params Action<MainForm>[] steps)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProjectTests).TypeHandle);
             var saved = HMICore.Ins.Frame;
@@ -99,52 +103,82 @@ namespace Hmi.Tests
             if (fault != null) throw new Exception("step failed", fault);
         }
 
-        private static void Click(MainForm main, string menu, string item)
+        internal static void Click(MainForm main, string menu, string item)
         {
             ((ToolStripMenuItem)main.MenuStrip.Items[menu]).DropDownItems[item].PerformClick();
         }
 
-        private static TreeView Tree(MainForm main)
+        internal static TreeView Tree(MainForm main)
         {
             return main.FindToolWin("工程树").Controls.Cast<Control>()
                 .SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<TreeView>().First();
         }
 
         /// <summary>The project tree's user screens (the first page category).</summary>
-        private static List<string> Pages(MainForm main)
+        internal static List<string> Pages(MainForm main)
         {
             var tree = Tree(main);
             return tree.Nodes.Count == 0 ? new List<string>() : tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
         }
 
+        /// <summary>
+        /// What the user types into the dialogs: a new project "demo" in Dir, the page name, the
+        /// password (twice), the file named in a file dialog; message boxes get their default
+        /// button, any other dialog is closed. Seen lists the dialogs' types.
+        /// </summary>
+        internal class User
+        {
+            public string Dir = Path.Combine(Path.GetTempPath(), "hmi-ui-" + Guid.NewGuid().ToString("N"));
+            public string PageName, Pwd, File;
+            public List<string> Seen = new List<string>();
+
+            public void Answer(Form dialog)
+            {
+                Seen.Add(dialog.GetType().Name);
+                var boxes = dialog.Controls.OfType<TextBox>().ToList();
+                var fileButton = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                if (dialog is NewProjectFrm) { boxes[0].Text = "demo"; boxes[1].Text = Dir; }
+                else if (dialog is PageProperty && PageName != null) boxes[0].Text = PageName;
+                else if (dialog is Hmi.UI.Forms.PwdFrm) boxes.ForEach(b => b.Text = Pwd);
+                else if (fileButton != null)
+                {
+                    dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = Path.Combine(Dir, File);
+                    fileButton.PerformClick();
+                    return;
+                }
+                else if (!(dialog is PageProperty) && dialog.GetType().Name != "MessageBoxForm") { dialog.Close(); return; }
+                ((Button)dialog.AcceptButton).PerformClick();
+            }
+        }
+    }
+
+    /// <summary>New, Save, Close and Open from the File and Edit menus. Each class here runs one main window in a test host of its own: MenuParser builds the menus of one main window a program.</summary>
+    [Collection("main window")]
+    public class UiProjectFileTests
+    {
         [Fact]
         public void NewProjectShowsItsPagesAndSavedClosedAndOpenedFromTheMenusKeepsThem()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "hmi-ui-" + Guid.NewGuid().ToString("N"));
-            string pageName = "[00001]Start";
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
             List<string> created = null, closed = null, reopened = null;
-            string doc = null, reopenedDoc = null;
-            RunMain(dialog =>
-            {
-                var boxes = dialog.Controls.OfType<TextBox>().ToList();
-                if (dialog is NewProjectFrm) { boxes[0].Text = "demo"; boxes[1].Text = dir; }
-                else if (dialog is PageProperty) boxes[0].Text = pageName.Substring(7);
-                else if (dialog.Controls.OfType<Button>().Any(b => b.Text == "Open"))
-                {
-                    dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = Path.Combine(dir, "demo.xjp");
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    return;
-                }
-                ((Button)dialog.AcceptButton).PerformClick();
-            },
-            main => Click(main, "文件", "NewProject"),
-            main => { created = Pages(main); doc = main.CurActiveDoc?.Text; pageName = "[00002]Second";
-                var tree = Tree(main); tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            List<string> docs = null;
+            string doc = null, reopenedDoc = null, uuid = null;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => { created = UiMain.Pages(main); doc = main.CurActiveDoc?.Text; user.PageName = "Second";
+                uuid = Hmi.OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID;
+                var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 tree.SelectedNode.ContextMenuStrip.Items["添加ToolStripMenuItem"].PerformClick(); },
-            main => Click(main, "文件", "SaveProject"),
-            main => { Click(main, "编辑", "Close"); closed = Pages(main); },
-            main => Click(main, "文件", "OpenProject"),
-            main => { reopened = Pages(main); reopenedDoc = main.CurActiveDoc?.Text; });
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => { UiMain.Click(main, "编辑", "Close"); closed = UiMain.Pages(main); },
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { reopened = UiMain.Pages(main); reopenedDoc = main.CurActiveDoc?.Text;
+                // A click on a page's node opens its document.
+                main.FindToolWin("工程树").Activate();
+                var tree = UiMain.Tree(main); var node = tree.Nodes[0].Nodes[0].Nodes[1];
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5, 0) });
+                docs = main.DockPanel.Documents.Cast<Form>().Select(d => d.Text).ToList(); });
 
             // A new project has no page: the tree asks for the first and opens it.
             Assert.Equal(new[] { "[00001]Start" }, created);
@@ -152,6 +186,87 @@ namespace Hmi.Tests
             Assert.Empty(closed);
             Assert.Equal(new[] { "[00001]Start", "[00002]Second" }, reopened);
             Assert.Equal("[00001]Start", reopenedDoc);
+            Assert.Equal(new[] { "[00001]Start", "[00002]Second" }, docs);
+            // Each opening has an id of its own, which copied shapes carry.
+            Assert.NotNull(uuid);
+            Assert.NotEqual(uuid, Hmi.OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID);
+        }
+    }
+
+    /// <summary>Encrypt and Decrypt from the File menu.</summary>
+    [Collection("main window")]
+    public class UiEncryptTests
+    {
+        [Fact]
+        public void EncryptedProjectOpensWithoutItsTreeAndDecryptsOnlyWithItsPassword()
+        {
+            var user = new UiMain.User { Pwd = "123", File = "demo.xep" };
+            List<string> encrypted = null, decrypted = null;
+            int seenBeforeWrongPwd = 0, seenAfterWrongPwd = 0;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Click(main, "文件", "EncryptPrj"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { encrypted = UiMain.Pages(main); user.Pwd = "124"; user.File = "plain.xjp"; seenBeforeWrongPwd = user.Seen.Count;
+                UiMain.Click(main, "文件", "DecryptPrj"); },
+            main => { seenAfterWrongPwd = user.Seen.Count; user.Pwd = "123"; UiMain.Click(main, "文件", "DecryptPrj"); },
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => decrypted = UiMain.Pages(main));
+
+            Assert.True(File.Exists(Path.Combine(user.Dir, "demo.xep")));
+            Assert.Empty(encrypted);
+            // The wrong password: its dialog, then the message, and nothing saved.
+            Assert.Equal(new[] { "PwdFrm", "MessageBoxForm" }, user.Seen.Skip(seenBeforeWrongPwd).Take(seenAfterWrongPwd - seenBeforeWrongPwd));
+            Assert.Equal(new[] { "[00001]页面1" }, decrypted);
+        }
+    }
+
+    /// <summary>The Font strip's state and language combos.</summary>
+    [Collection("main window")]
+    public class UiStateLangTests
+    {
+        [Fact]
+        public void StateAndLanguageCombosSetTheProjectsStateAndLanguage()
+        {
+            var user = new UiMain.User();
+            int state = -1, lang = -1;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main =>
+            {
+                // The combos run their command when their list closes.
+                var raise = typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance);
+                var font = main.ToolStrip.First(t => t.Name == "Font");
+                ((ToolStripComboBox)font.Items["State"]).SelectedItem = 3;
+                raise.Invoke(font.Items["State"], new object[] { EventArgs.Empty });
+                ((ToolStripComboBox)font.Items["Langs"]).SelectedItem = 2;
+                raise.Invoke(font.Items["Langs"], new object[] { EventArgs.Empty });
+                var info = ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).Info;
+                state = info.CurrentStateNo;
+                lang = info.CurrentLangNo;
+            });
+
+            Assert.Equal(3, state);
+            Assert.Equal(2, lang);
+        }
+    }
+
+    /// <summary>About, Preferences and user permissions from their menus.</summary>
+    [Collection("main window")]
+    public class UiMenuDialogTests
+    {
+        [Fact]
+        public void AboutPreferencesAndUserPermissionsOpenFromTheirMenus()
+        {
+            var user = new UiMain.User();
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "帮助", "About"),
+            main => UiMain.Click(main, "文件", "Preference"),
+            main => UiMain.Click(main, "工具", "usrpms"));
+
+            Assert.Equal(new[] { "AboutWin", "PerferenceSetFrm", "UserPermissionFrm" }, user.Seen.Distinct());
         }
     }
 }
