@@ -157,11 +157,10 @@ namespace Hmi.Tests
     public class UiProjectFileTests
     {
         [Fact]
-        public void NewProjectShowsItsPagesAndSavedClosedAndOpenedFromTheMenusKeepsThem()
+        public void NewProjectShowsItsPagesAndSavedOrSavedAsClosedAndOpenedFromTheMenusKeepsThem()
         {
             var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
-            List<string> created = null, closed = null, reopened = null;
-            List<string> docs = null;
+            List<string> created = null, closed = null, reopened = null, savedAs = null, docs = null;
             string doc = null, reopenedDoc = null, uuid = null;
             UiMain.RunMain(user.Answer,
             main => UiMain.Click(main, "文件", "NewProject"),
@@ -170,15 +169,19 @@ namespace Hmi.Tests
                 var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 tree.SelectedNode.ContextMenuStrip.Items["添加ToolStripMenuItem"].PerformClick(); },
             main => UiMain.Click(main, "文件", "SaveProject"),
+            main => { user.File = "other.xjp"; UiMain.Click(main, "文件", "SaveProjectAs"); },
             main => { UiMain.Click(main, "编辑", "Close"); closed = UiMain.Pages(main); },
-            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { user.File = "demo.xjp"; UiMain.Click(main, "文件", "OpenProject"); },
             main => { reopened = UiMain.Pages(main); reopenedDoc = main.CurActiveDoc?.Text;
                 // A click on a page's node opens its document.
                 main.FindToolWin("工程树").Activate();
                 var tree = UiMain.Tree(main); var node = tree.Nodes[0].Nodes[0].Nodes[1];
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5, 0) });
-                docs = main.DockPanel.Documents.Cast<Form>().Select(d => d.Text).ToList(); });
+                docs = main.DockPanel.Documents.Cast<Form>().Select(d => d.Text).ToList();
+                UiMain.Click(main, "编辑", "Close");
+                user.File = "other.xjp"; UiMain.Click(main, "文件", "OpenProject"); },
+            main => savedAs = UiMain.Pages(main));
 
             // A new project has no page: the tree asks for the first and opens it.
             Assert.Equal(new[] { "[00001]Start" }, created);
@@ -187,6 +190,7 @@ namespace Hmi.Tests
             Assert.Equal(new[] { "[00001]Start", "[00002]Second" }, reopened);
             Assert.Equal("[00001]Start", reopenedDoc);
             Assert.Equal(new[] { "[00001]Start", "[00002]Second" }, docs);
+            Assert.Equal(reopened, savedAs);
             // Each opening has an id of its own, which copied shapes carry.
             Assert.NotNull(uuid);
             Assert.NotEqual(uuid, Hmi.OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID);
