@@ -228,12 +228,9 @@ namespace Hmi.BaseTool
 
         public Array GetValuesFromStringArray(Array texts)
         {
-            var result = (Array)texts.Clone();
+            var result = new string[texts.Length];
             for (int i = 0; i < result.Length; i++)
-            {
-                if (result.GetValue(i) is string text)
-                    result.SetValue(GetValueFromText(text), i);
-            }
+                result[i] = GetValueFromText(texts.GetValue(i).ToString());
             return result;
         }
 

@@ -8,6 +8,7 @@ using Hmi.Frame;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
+using Hmi.Project.Secure;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms.General.ResourceForm;
@@ -31,6 +32,26 @@ namespace Hmi.Tests
             Assert.Equal(99999.99, (double)box.MaxValue, 6);
             box.SetSupportType(DigitalTypes.Hex_8Bit, 2, 0);
             Assert.Equal(255, (int)box.MaxValue);
+        }
+
+        [Fact]
+        public void SecurityPageKeepsOneOfConfirmAndKeyDelay()
+        {
+            // Each control dialog loads its security settings into the panel and takes them back
+            // on OK; confirm-before-operating and key delay exclude each other, the later wins.
+            var prj = ProjectManager.Ins.NewProject();
+            ProjectControl.SetInstance(prj);
+            UIHelper.Ins.Project = prj;
+            var panel = new SecurityPanel();
+            panel.SetSecureProperty(new SecureUnit { IsOperatecfm = true, WaitTime = 7, IsKeydelay = true, DelayTime = 3 });
+
+            var back = new SecureUnit();
+            panel.GetSecureProperty(back, "Lamp0");
+
+            Assert.False(back.IsOperatecfm);
+            Assert.True(back.IsKeydelay);
+            Assert.Equal(3, back.DelayTime);
+            Assert.Equal(1, back.WaitTime);
         }
 
         [Fact]
