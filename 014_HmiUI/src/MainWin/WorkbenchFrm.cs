@@ -30,6 +30,8 @@ namespace Hmi.UI.MainWin
             ObvitecView = new ObvitecView { Dock = DockStyle.Fill, ObvitecId = winId };
             Controls.Add(ObvitecView);
             ObvitecView.Load += (sender, e) => ObvitecView.ObvitecCore.ObvitecEvent.MenuEnableEvent = MenuEnable;
+            // 组态视图的工具栏(对齐、大小、层次、镜像、排列)跟随显示中的页面
+            VisibleChanged += (sender, e) => { if (Visible) Controls.AddRange(MenuParser.Ins.WorkBetchtoolStrip.ToArray()); };
         }
 
         /// <summary>
