@@ -279,7 +279,7 @@ namespace Hmi.Tests
         public void ClickDrawnLineTakesTheTwoClickedPoints()
         {
             var line = new TestLine();
-            kernel.DrawShape(line, OBVITECInterfaceMethod.LoadCtlToObvitec);
+            kernel.DrawShape(line, OBVITECInterfaceMethod.ClickDrawSingleLineControl);
 
             canvas.Click(60, 400);
             canvas.Click(160, 450);
@@ -294,7 +294,7 @@ namespace Hmi.Tests
             var shapes = new[] { Place(500, 300), Place(400, 350), Place(450, 320) };
             kernel.Key_CtrA();
 
-            kernel.DrawShape(new AutoArrangeShape(AutoArrangeMethod.Line), OBVITECInterfaceMethod.UIButton);
+            kernel.DrawShape(new AutoArrangeShape(AutoArrangeMethod.Line), OBVITECInterfaceMethod.DrawAutoArrangeControl);
             canvas.Drag(100, 200, 300, 200);
             Assert.Equal(new[] { 100, 200, 300 }, shapes.Select(t => t.Position.X).OrderBy(x => x));
             Assert.All(shapes, t => Assert.Equal(200, t.Position.Y));

@@ -54,7 +54,6 @@ namespace Hmi.OBVITEC.Core.Comm
         UserDraw = DrawControl,
         CONTINUEPEN = DrawControl,
         /// <summary>自动排列</summary>
-        UIButton = DrawAutoArrangeControl,
         /// <summary>折线</summary>
         DrawMouseInput = ClickDrawControl,
         /// <summary>直线</summary>

@@ -10,10 +10,10 @@ namespace Hmi.UI.Menu.ToolBar.AutoArrange
     {
         public void MenuClick(object sender, EventArgs e)
         {
-            // A new shape is created on every click, using the RectLine method, and is passed as a
-            // UI-button call.
+            // A new shape is created on every click, using the RectLine method, and is drawn by dragging
+            // the line or area to arrange along.
             if (HMIApp.Ins.CurObvitec != null)
-                HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(new AutoArrangeShape(AutoArrangeMethod.RectLine), OBVITECInterfaceMethod.UIButton);
+                HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(new AutoArrangeShape(AutoArrangeMethod.RectLine), OBVITECInterfaceMethod.DrawAutoArrangeControl);
         }
     }
 }
