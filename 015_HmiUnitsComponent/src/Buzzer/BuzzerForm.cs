@@ -56,7 +56,7 @@ namespace Hmi.Units.Component.Buzzer
             //绑定Paint事件
             groupBox1.Paint += (object sender, PaintEventArgs e) =>
             {
-                GrpHelper.Paint(groupBox1, GroupStyle.落在右上角);
+                GrpHelper.Paint(groupBox1, GroupStyle.Border);
             };
         }
 

@@ -165,7 +165,7 @@ namespace Hmi.Units.Component.ChineseDisplay
             this.dvRead.IsAllowIndirect = true;
             this.dvRead.IsAllowUseLabel = true;
             this.dvRead.IsShowCodeSysDevice = true;
-            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.Reference;
+            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvRead.Location = new System.Drawing.Point(10, 17);
             this.dvRead.Name = "dvRead";
             this.dvRead.OffsetVarInfo = null;

@@ -35,8 +35,8 @@ namespace Hmi.Units.Component.ChineseDisplay
             this.Load += ChineseDisplayForm_Load;
             this.cmbRule.SelectedIndexChanged += CmbRule_SelectedIndexChanged;
             this.stringPanel.FontValueChanged += FontValue_ValueUpdated;
-            grpRead.Paint += (_, __) => { GrpHelper.Paint(grpRead, Group.A); };
-            grpFont.Paint += (_, __) => { GrpHelper.Paint(grpFont, Group.A); };
+            grpRead.Paint += (_, __) => { GrpHelper.Paint(grpRead, Group.Border); };
+            grpFont.Paint += (_, __) => { GrpHelper.Paint(grpFont, Group.Border); };
         }
 
         private void AvoidTlpFlash(TableLayoutPanel panel)

@@ -185,7 +185,7 @@ namespace Hmi.Units.Component.ChineseInput
             this.dvRead.IsAllowIndirect = true;
             this.dvRead.IsAllowUseLabel = true;
             this.dvRead.IsShowCodeSysDevice = true;
-            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.Used;
+            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvRead.Location = new System.Drawing.Point(10, 17);
             this.dvRead.Name = "dvRead";
             this.dvRead.OffsetVarInfo = null;

@@ -42,17 +42,17 @@ namespace Hmi.Units.Component.ChineseInput
             stringPanel.FontValueChanged += FontValue_ValueUpdated;
 
             grpRead.Paint += (sender, e) => 
-            { GrpHelper.Paint(grpRead, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpRead, GroupStyle.Border); };
             grpMode.Paint += (sender, e) => 
-            { GrpHelper.Paint(grpMode, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpMode, GroupStyle.Border); };
             grpSequence.Paint += (sender, e) =>
-            { GrpHelper.Paint(grpSequence, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpSequence, GroupStyle.Border); };
             grpKeyBoard.Paint += (sender, e) =>
-            { GrpHelper.Paint(grpKeyBoard, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpKeyBoard, GroupStyle.Border); };
             grpBoardView.Paint += (sender, e) =>
-            { GrpHelper.Paint(grpBoardView, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpBoardView, GroupStyle.Border); };
             grpFont.Paint += (sender, e) =>
-            { GrpHelper.Paint(grpFont, GroupStyle.TOP); };
+            { GrpHelper.Paint(grpFont, GroupStyle.Border); };
         }
 
         private void ChineseInputForm_Load(object sender, EventArgs e)
@@ -272,7 +272,7 @@ namespace Hmi.Units.Component.ChineseInput
         private void SetAppearModule()
         {
             imgPanel.CtrlName = chineseInputUnit.CtrlName;
-            imgPanel.WinNo = chineseInputUnit.WinNo;
+            imgPanel.WinNo = (ushort)chineseInputUnit.WinNo;
             imgPanel.Init(chineseInputUnit.Key, !chineseInputUnit.Key.IsEmpty);
             imgPanel.SetString(SetFmtstr(), chineseInputUnit.TextStyle);
 

@@ -126,12 +126,12 @@ namespace Hmi.Units.Component.DigitalDisplay
             nudDecimal.LostFocus += this.NudNumeric_LostFocus;
             stringPanel.FontValueChanged += this.FontValue_ValueUpdated;      //添加事件
             tlpDisplay.CellPaint += this.TlpDisplay_CellPaint;
-            this.grpRead.Paint += delegate { GrpHelper.Paint(this.grpRead, GroupStyle.Legend); };
-            this.grpBitNum.Paint += delegate { GrpHelper.Paint(this.grpBitNum, GroupStyle.Legend); };
-            this.grpLmt.Paint += delegate { GrpHelper.Paint(this.grpLmt, GroupStyle.Legend); };
-            this.grpConvert.Paint += delegate { GrpHelper.Paint(grpConvert, this.chkConvert, GroupStyle.Legend); };
-            this.grpReview.Paint += delegate { GrpHelper.Paint(this.grpReview, GroupStyle.Legend); };
-            this.grpFont.Paint += delegate { GrpHelper.Paint(this.grpFont, GroupStyle.Legend); };
+            this.grpRead.Paint += delegate { GrpHelper.Paint(this.grpRead, GroupStyle.Border); };
+            this.grpBitNum.Paint += delegate { GrpHelper.Paint(this.grpBitNum, GroupStyle.Border); };
+            this.grpLmt.Paint += delegate { GrpHelper.Paint(this.grpLmt, GroupStyle.Border); };
+            this.grpConvert.Paint += delegate { GrpHelper.Paint(grpConvert, this.chkConvert, GroupStyle.Border); };
+            this.grpReview.Paint += delegate { GrpHelper.Paint(this.grpReview, GroupStyle.Border); };
+            this.grpFont.Paint += delegate { GrpHelper.Paint(this.grpFont, GroupStyle.Border); };
         }
 
         //跳转到帮助页面所做的工作

@@ -320,7 +320,7 @@ namespace Hmi.Units.Component.FunctionKey
             dvWrite.IsAllowIndirect = true;
             dvWrite.IsAllowUseLabel = true;
             dvWrite.IsShowCodeSysDevice = true;
-            dvWrite.LabelUsed = Hmi.Project.Var.LabelUsedType.Out;
+            dvWrite.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             dvWrite.Location = new System.Drawing.Point(10, 17);
             dvWrite.Name = "dvWrite";
             dvWrite.OffsetVarInfo = null;

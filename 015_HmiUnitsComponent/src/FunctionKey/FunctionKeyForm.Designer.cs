@@ -371,7 +371,7 @@ namespace Hmi.Units.Component.FunctionKey
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(6, 372);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.XJ;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 160);
             this.multiLangsPanel.TabIndex = 7;

@@ -112,7 +112,7 @@ namespace Hmi.Units.Component.FunctionKey
             soundSetPanel.InitSoundPanel(functionKeyUnit.SoundRes);
 
             imgPanel.CtrlName = functionKeyUnit.CtrlName;
-            imgPanel.WinNo = functionKeyUnit.WinNo;
+            imgPanel.WinNo = (ushort)functionKeyUnit.WinNo;
             // The second argument is true only when both the Up and Down images are set.
             imgPanel.Init(functionKeyUnit.Keys, functionKeyUnit.Keys[(int)ButtonState.Up].IsEmpty == false && functionKeyUnit.Keys[(int)ButtonState.Down].IsEmpty == false);
             imgPanel.SetStrings(functionKeyUnit.Txt.DefaultText, functionKeyUnit.Csses);

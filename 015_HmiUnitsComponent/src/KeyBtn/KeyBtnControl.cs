@@ -85,7 +85,7 @@ namespace Hmi.Units.Component.KeyBtn
 				}
 				else
 				{
-					this.SupportResType = SupportResTypes.ONLY_STATIC;
+					this.SupportResType = SupportResTypes.Image;
 				}
 			}
 		}
@@ -132,7 +132,7 @@ namespace Hmi.Units.Component.KeyBtn
 		protected override bool ShowPropertyDialog(bool isOnCreat = false)
 		{
 			// The dialog edits a deep clone, so Cancel leaves the live unit untouched.
-			KeyBtnUnit copyKeyBtnUnit = keyBtnUnit.DeepClone() as KeyBtnUnit;
+			KeyBtnUnit copyKeyBtnUnit = keyBtnUnit.DeepClone<KeyBtnUnit>();
 
 			// 更新属性功能
 			UpdatePropertyDel handUpdataer = new UpdatePropertyDel(DoUpdateProperty);

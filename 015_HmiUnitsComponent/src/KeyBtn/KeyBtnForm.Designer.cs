@@ -267,7 +267,7 @@ namespace Hmi.Units.Component.KeyBtn
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(5, 372);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.静态资源;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(485, 160);
             this.multiLangsPanel.TabIndex = 7;

@@ -82,7 +82,7 @@ namespace Hmi.Units.Component.KeyBtn
 
             this.soundSetPanel.InitSoundPanel(keyBtnUnit.SoundRes);
             imgPanel.CtrlName = keyBtnUnit.CtrlName;
-            imgPanel.WinNo = keyBtnUnit.WinNo;
+            imgPanel.WinNo = (ushort)keyBtnUnit.WinNo;
             this.imgPanel.Init(this.keyBtnUnit.Keys,
                 !this.keyBtnUnit.Keys[0].IsEmpty && !this.keyBtnUnit.Keys[1].IsEmpty);
             this.imgPanel.SetStrings(this.keyBtnUnit.Txt.DefaultText, keyBtnUnit.Csses);
@@ -349,7 +349,7 @@ namespace Hmi.Units.Component.KeyBtn
             if (chkTextVisible.Checked)
             {
                 imgPanel.IsShowImg = true;
-                imgPanel.SetStrings(multiLangsPanel.GetStrings());
+                imgPanel.SetStrings(multiLangsPanel.GetStrings(), null);
             }
             else
             {
@@ -362,7 +362,7 @@ namespace Hmi.Units.Component.KeyBtn
                     strs[i] = string.Empty;
                 }
 
-                imgPanel.SetStrings(strs);
+                imgPanel.SetStrings(strs, null);
             }
         }
     }

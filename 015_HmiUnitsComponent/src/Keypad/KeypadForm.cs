@@ -13,7 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Hmi.Units.Component.BasePanelHandle;
+using Hmi.Units.Component.BasePanelHandle;
 
 namespace Hmi.Units.Component.Keypad
 {
@@ -63,7 +63,7 @@ namespace Hmi.Units.Component.Keypad
             this.soundSetPanel.InitSoundPanel(this.keypadUnit.SoundRes);
 
             this.imgPanel.CtrlName = keypadUnit.CtrlName;
-            this.imgPanel.WinNo = keypadUnit.WinNo;
+            this.imgPanel.WinNo = (ushort)keypadUnit.WinNo;
             // Both images count as set only when the first two keys are non-empty, so Keys needs
             // at least two entries.
             this.imgPanel.Init(keypadUnit.Keys, !keypadUnit.Keys[0].IsEmpty && !keypadUnit.Keys[1].IsEmpty);
@@ -228,7 +228,7 @@ namespace Hmi.Units.Component.Keypad
             if (this.chkTextVisible.Checked)
             {
                 imgPanel.IsShowImg = true;
-                this.imgPanel.SetStrings(this.multiLangsPanel.GetStrings());
+                this.imgPanel.SetStrings(this.multiLangsPanel.GetStrings(), null);
             }
             else
             {
@@ -239,7 +239,7 @@ namespace Hmi.Units.Component.Keypad
                 {
                     strs[i] = string.Empty;
                 }
-                this.imgPanel.SetStrings(strs);
+                this.imgPanel.SetStrings(strs, null);
             }
         }
     }

@@ -256,7 +256,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             this.dvWord.IsShowCodeSysDevice = true;
             this.dvWord.IsSupportByte = false;
             this.dvWord.IsSupportChar = false;
-            this.dvWord.LabelUsed = Hmi.Project.Var.LabelUsedType.IncludeTag;
+            this.dvWord.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvWord.Location = new System.Drawing.Point(3, 80);
             this.dvWord.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.dvWord.Name = "dvWord";
@@ -324,7 +324,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             this.dvBit.IsShowCodeSysDevice = true;
             this.dvBit.IsSupportByte = false;
             this.dvBit.IsSupportChar = false;
-            this.dvBit.LabelUsed = Hmi.Project.Var.LabelUsedType.IncludeTag;
+            this.dvBit.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvBit.Location = new System.Drawing.Point(0, 0);
             this.dvBit.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.dvBit.Name = "dvBit";
@@ -587,7 +587,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(6, 380);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.String;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 160);
             this.multiLangsPanel.SupportMutiSet = false;

@@ -68,8 +68,8 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             cmbValue.LostFocus += (sender, e) => { VerifyValue(); };
             btnSync.MouseClick += BtnSync_MouseClick;
             this.chkTextVisible.CheckedChanged += ChkTextVisible_CheckedChanged;
-            grpRead.Paint += (sender, e) => { GrpHelper.Paint(grpRead, GroupStyle.Sharp); };
-            grpFont.Paint += (sender, e) => { GrpHelper.Paint(grpFont, GroupStyle.Sharp); };
+            grpRead.Paint += (sender, e) => { GrpHelper.Paint(grpRead, GroupStyle.Border); };
+            grpFont.Paint += (sender, e) => { GrpHelper.Paint(grpFont, GroupStyle.Border); };
             dgvAction.CellMouseMove += (sender, e) =>
             {
                 // Column 2 is the Action column. Its full text is shown as a tooltip because the
@@ -178,7 +178,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             int index = resIds.FindIndex(t => !t.IsEmpty);
 
             imgPanel.CtrlName = multiStatusKeypadUnit.CtrlName;
-            imgPanel.WinNo = multiStatusKeypadUnit.WinNo;
+            imgPanel.WinNo = (ushort)multiStatusKeypadUnit.WinNo;
             imgPanel.Init(resIds.ToArray(), (index != -1 && index != bActions.Count - 1));
             imgPanel.SetStrings(multiStatusKeypadUnit.Txt.DefaultText, (from n in bActions select n.Css).ToArray());
             imgPanel.SelectedStateChanged += ImgPanel_SelectedStateChanged;
@@ -605,7 +605,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                     SetAction(newAction);
                     multiLangsPanel.InsertAt(bActions.Count - 1, LanguageHelper.Ins.GetValueFromText("状态") + (bActions.Count - 1).ToString());
                     imgPanel.InsertStatus(originVal);
-                    imgPanel.SetStrings(multiLangsPanel.GetStrings());
+                    imgPanel.SetStrings(multiLangsPanel.GetStrings(), null);
                 }
             }
             else if (diff < 0)
@@ -1005,7 +1005,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             if (chkTextVisible.Checked)
             {
                 imgPanel.IsShowImg = true;
-                imgPanel.SetStrings(multiLangsPanel.GetStrings());
+                imgPanel.SetStrings(multiLangsPanel.GetStrings(), null);
             }
             else
             {
@@ -1017,7 +1017,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 {
                     vals[i] = string.Empty;
                 }
-                imgPanel.SetStrings(vals);
+                imgPanel.SetStrings(vals, null);
             }
         }
     }

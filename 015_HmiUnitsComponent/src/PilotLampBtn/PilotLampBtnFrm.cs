@@ -55,11 +55,11 @@ namespace Hmi.Units.Component.PilotLampBtn
             tlpObject.CellPaint += TlpObject_CellPaint;
             tlpFlash.CellPaint += TlpFlash_CellPaint;
 
-            grpRead.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.HeadLine);
-            grpWrite.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.HeadLine);
-            grpOpt.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.HeadLine);
-            grpLogic.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.HeadLine);
-            grpFlash.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, chkFlash, GroupStyle.HeadLine);
+            grpRead.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.Border);
+            grpWrite.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.Border);
+            grpOpt.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.Border);
+            grpLogic.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, GroupStyle.Border);
+            grpFlash.Paint += (sender, e) => GrpHelper.Paint((GroupBox)sender, chkFlash, GroupStyle.Border);
         }
 
         void PilotLampBtnForm_Load(object sender, EventArgs e)
@@ -112,7 +112,7 @@ namespace Hmi.Units.Component.PilotLampBtn
             soundSetPanel.InitSoundPanel(pilotLampBtnUnit.SoundRes);
 
             imgPanel.CtrlName = pilotLampBtnUnit.CtrlName;
-            imgPanel.WinNo = pilotLampBtnUnit.WinNo;
+            imgPanel.WinNo = (ushort)pilotLampBtnUnit.WinNo;
             // StatusKeys needs at least two entries. The flag is true only when both of the first
             // two keys are set.
             imgPanel.Init(pilotLampBtnUnit.StatusKeys, !pilotLampBtnUnit.StatusKeys[0].IsEmpty && !pilotLampBtnUnit.StatusKeys[1].IsEmpty);

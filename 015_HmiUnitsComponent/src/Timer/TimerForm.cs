@@ -141,10 +141,10 @@ namespace Hmi.Units.Component.Timer
             {
                 SetNudValue(nudPrecondition0);
             };
-            groupBox1.Paint += delegate { GrpHelper.Paint(groupBox1, Hmi.Core.Tool.GroupStyle.Normal); };
-            groupBox2.Paint += delegate { GrpHelper.Paint(groupBox2,Hmi.Core.Tool.GroupStyle.Normal); };
-            groupBox3.Paint += delegate { GrpHelper.Paint(groupBox3,Hmi.Core.Tool.GroupStyle.Normal); };
-            groupBox4.Paint += delegate { GrpHelper.Paint(groupBox4,Hmi.Core.Tool.GroupStyle.Normal); };
+            groupBox1.Paint += delegate { GrpHelper.Paint(groupBox1, Hmi.Core.Tool.GroupStyle.Border); };
+            groupBox2.Paint += delegate { GrpHelper.Paint(groupBox2,Hmi.Core.Tool.GroupStyle.Border); };
+            groupBox3.Paint += delegate { GrpHelper.Paint(groupBox3,Hmi.Core.Tool.GroupStyle.Border); };
+            groupBox4.Paint += delegate { GrpHelper.Paint(groupBox4,Hmi.Core.Tool.GroupStyle.Border); };
         }
 
         private void ResetUIByLanguager()

@@ -24,7 +24,7 @@ namespace Hmi.Units.Component.VarString
     [ControlDefConfig("VarStringControl", typeof(VarStringControl), typeof(UnitDefCtrlConfig))]
     public class VarStringControl : BaseSelectedControl,IStringResHandler,IVerifyControlProperty
     {
-        public static BaseDefCtrlConfig Config;
+        public static UnitDefCtrlConfig Config;
 
         private VarStringUnit varStringUnit = new VarStringUnit();
         public override BaseProperty Property
@@ -182,7 +182,7 @@ namespace Hmi.Units.Component.VarString
                     var index = item.Css.MutiStyles.IndexOf(style);
                     if (index >= 0 && index < item.Css.MutiStyles.Count)
                     {
-                        var txt = item.Txt.FindStringByIndex(index)[0];
+                        var txt = item.Txt.FindStringByIndex(index);
                         // Returns on the first item using this style; later items are not checked.
                         return FontHelper.VerifyFont(txt, style.Fonts.Name);
                     }

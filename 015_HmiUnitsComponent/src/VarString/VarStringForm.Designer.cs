@@ -190,7 +190,7 @@ namespace Hmi.Units.Component.VarString
             this.dvRead.IsLabelArray = false;
             this.dvRead.IsShowCodeSysDevice = true;
             this.dvRead.IsSupportChar = false;
-            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.Basic;
+            this.dvRead.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvRead.Location = new System.Drawing.Point(10, 17);
             this.dvRead.Name = "dvRead";
             this.dvRead.OffsetVarInfo = null;
@@ -324,7 +324,7 @@ namespace Hmi.Units.Component.VarString
             this.borderPanel.Maximum = 10;
             this.borderPanel.Minimum = 0;
             this.borderPanel.Name = "borderPanel";
-            this.borderPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.OnOffInside;
+            this.borderPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Default;
             this.borderPanel.ShownSize = true;
             this.borderPanel.Size = new System.Drawing.Size(470, 55);
             this.borderPanel.TabIndex = 0;
