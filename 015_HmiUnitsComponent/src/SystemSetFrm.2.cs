@@ -42,6 +42,9 @@ namespace Hmi.Units.Component
             DevicePage.Controls.Add(deviceSelPage);
             deviceSelPage.Show();
             deviceSelPage.Parent = DevicePage;
+            // Mono's modal loop disables the window of every other open Form, this embedded page
+            // too; switching it off and on once the dialog shows lets it take input again.
+            Shown += (s, e) => { deviceSelPage.Enabled = false; deviceSelPage.Enabled = true; };
         }
 
         private void DeviceRelate()

@@ -35,13 +35,16 @@ namespace Hmi.Project.Units
         /// 0 免密码登录，1 需密码登录
         /// </summary>
         public int PwdLogin { get; set; } = 1;
-        public string VNCPwd { get; set; } = string.Empty;
+        /// <summary>
+        /// VNC 与通信设备密码：系统设置隐藏远程页，确定时仍按 6–12 位校验，故新工程须带合格的初值
+        /// </summary>
+        public string VNCPwd { get; set; } = "123456";
         public bool IsRemoteCommFlag { get; set; }
         public int RemoteCommPort { get; set; }
         public string SafePattern { get; set; } = string.Empty;
         public string Serverdomain { get; set; } = string.Empty;
         public int[] ServerIp { get; set; } = new int[4];
-        public string DevicePwd { get; set; } = string.Empty;
+        public string DevicePwd { get; set; } = "123456";
         public bool RefreshBeforeComm { get; set; }
         public bool UnicodeFontUsed { get; set; }
         /// <summary>
