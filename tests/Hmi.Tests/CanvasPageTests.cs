@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -8,7 +9,9 @@ using Hmi.Core;
 using Hmi.Core.UI.Menu;
 using Hmi.Frame;
 using Hmi.OBVITEC.Core.Comm;
+using Hmi.OBVITEC.Core.Shape;
 using Hmi.OBVITEC.Core.UndoRedo;
+using Hmi.OBVITEC.View;
 using Hmi.Project.Units;
 using Hmi.UI.MainWin;
 using Xunit;
@@ -64,6 +67,26 @@ namespace Hmi.Tests
                 {
                     HMICore.Ins.Frame = saved;
                 }
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOnAShapeOpensItsDialog()
+        {
+            UndoRedoMgr.RefreshOutLineEvent = () => { };
+            using (var host = new Form { Size = new Size(1000, 700) })
+            {
+                var view = new ObvitecView { Dock = DockStyle.Fill };
+                host.Controls.Add(view);
+                host.Show();
+                var shape = new CanvasTests.TestShape { Position = new Point(100, 100) };
+                view.ObvitecCore.SetAllShapes(new XList<BaseShape> { shape });
+                view.ObvitecCore.SelectCtrl(new List<BaseShape> { shape });
+
+                // The double click as the canvas raises it.
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view.ObvitecCore.ViewContainer, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 110, 110, 0) });
+                Assert.Equal(1, shape.DialogsOpened);
             }
         }
     }

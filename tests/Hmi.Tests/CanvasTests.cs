@@ -32,6 +32,8 @@ namespace Hmi.Tests
 
             public bool PastedFromCut;
 
+            public int DialogsOpened;
+
             public TestShape()
             {
                 Property = new TestProperty { Size = new Size(40, 30) };
@@ -43,6 +45,11 @@ namespace Hmi.Tests
             public override bool OnCreated()
             {
                 return Accept;
+            }
+
+            public override void OnDoubleClick()
+            {
+                DialogsOpened++;
             }
 
             public override void OnPasteFromCut(ShapeCopyClass shapeCopyClass)
