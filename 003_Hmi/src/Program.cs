@@ -123,6 +123,7 @@ namespace Hmi
             HMICore.Ins.Config.Init();
             new Hmi.UI.Service.Sqlite.ScreenSeriesHelper(); // points the panel-model readers at HMI\hmi.db
             MenuParser.Ins.Init();
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
 
             var events = HMICore.Ins.Frame.Events;
             events.OnDocAdd += PrjMgr.Ins.PrjHdl.AddDocHandler;
