@@ -4,9 +4,11 @@ using System.IO;
 using System.Text;
 using Microsoft.Data.Sqlite;
 using Hmi.LabelImport;
+using Hmi.Project;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
+using Hmi.UI.Forms.General.NewProject.Prj;
 using Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets;
 using Xunit;
 
@@ -39,7 +41,7 @@ namespace Hmi.Tests
                 cmd.CommandText = "CREATE TABLE IF NOT EXISTS dev_factory_device(id INTEGER PRIMARY KEY, fid INTEGER, name TEXT, name_en TEXT, ProtocolId TEXT, portbits INTEGER, linktype INTEGER, isslave INTEGER, descript TEXT, devtype INTEGER, isused INTEGER);"
                                 + "CREATE TABLE IF NOT EXISTS dev_regs(did INTEGER, rid INTEGER, reg_name TEXT, datatype TEXT, supportedtypes INTEGER, formate TEXT, min_addr INTEGER, max_addr INTEGER, BaseAddress INTEGER, BaseAddress1 INTEGER);"
                                 + "DELETE FROM dev_factory_device WHERE id = $id; DELETE FROM dev_regs WHERE did = $id;"
-                                + "INSERT INTO dev_factory_device(id, fid, name, ProtocolId, devtype, isused) VALUES ($id, 1, $p, $p, 0, 1);";
+                                + "INSERT INTO dev_factory_device(id, fid, name, ProtocolId, portbits, isslave, devtype, isused) VALUES ($id, 1, $p, $p, 1, 0, 0, 1);";
                 cmd.Parameters.AddWithValue("$id", id);
                 cmd.Parameters.AddWithValue("$p", protocolId);
                 cmd.ExecuteNonQuery();
@@ -203,6 +205,25 @@ namespace Hmi.Tests
             Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "CODESYS_V3_PLCHandler" }, null));
             Assert.IsType<LanelImportPanel>(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "Peltaro_XD_TCP_POU" }, null));
             Assert.Null(DevSpecialSetFactory.GetDevSpecialSet(new PrjDev { ProtocolId = "ModbusRtu" }, null));
+        }
+
+        [Fact]
+        public void LabelsImportedOnTheDevicesPageJoinTheProjectVariablesOnOk()
+        {
+            DeviceRegisters(905, "Mitsubishi_FX3U", ("M", 0, 7679), ("D", 0, 7999));
+            var prj = HMIProject.New("");
+            var dev = new PrjDev { ID = 1, DbID = 905, ProtocolId = "Mitsubishi_FX3U", CommName = "COM1" };
+            prj.projectDevice.Devs[1] = dev;
+            var page = new DeviceSelectPage(prj);
+            var labels = new List<DataVarLabel>();
+            LabelImportController.GetImport(LabelProductType.Mitsubishi_FX3U).LoadLabelList(GbkExport("类,标签名,数据类型,常量,软元件,地址,注释,备注,系统标签的关联,系统标签名,属性\n"
+                + "VAR_GLOBAL,启动,BOOL,,M10,,,,,,\nVAR_GLOBAL,Speed,INT,,D100,,,,,,\n"), dev, ref labels);
+
+            Assert.Equal(2, page.AddLabelsTemp(labels, dev));
+            Assert.Empty(prj.PortVarsInfo.UserDefineDatavarLabels);
+            page.OnOK();
+            Assert.Equal((short)VarDataTypes.Bit, prj.PortVarsInfo.UserDefineDatavarLabels["启动"].DataVar.DataType);
+            Assert.Equal(1, prj.PortVarsInfo.UserDefineDatavarLabels["Speed"].DataVar.DevId);
         }
 
         [Fact]
