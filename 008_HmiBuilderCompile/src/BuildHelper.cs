@@ -16,7 +16,7 @@ namespace Hmi.Builder.Compile
     /// </summary>
     public class BuildHelper
     {
-        private List<ISubBuilder> SubBuilders = new List<ISubBuilder>();
+        private List<ISubBuilder> SubBuilders = BuilderManager.CreateSubBuilders();
         /// <summary>
         /// A concurrent bag is used because several tasks add to it at once. The order of its
         /// entries is not the order the builders finished in.

@@ -119,7 +119,7 @@ namespace Hmi.Builder.Compile
                 // handler is attached. The constructor's own subscription normally prevents that.
                 this.CompileResultEvent(this, new CompileResultLog(new CompileResultMessage
                 {
-                    ErrorType = CompileResultErrorType.Error,
+                    ErrorType = ResultMessageType.Error,
                     FileName = "公用",
                     Path = "系统设置 | 语言管理",
                     UnitIdRef = "",
@@ -161,7 +161,7 @@ namespace Hmi.Builder.Compile
             {
                 LogNet.Error("MD5摘要文件创建失败！");
                 // Throws if OutPutEvent has no subscribers.
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, ErrorMessage = "编译失败，无法创建MD5信息文件" });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, ErrorMessage = "编译失败，无法创建MD5信息文件" });
                 result = false;
                 return GetExitCode(result);
             }
@@ -657,7 +657,7 @@ namespace Hmi.Builder.Compile
                 TaskScheduler.Schedule(() => {
                     BinaryDataWorker.AddShapeFile(ProjectPath.Instance.GetObjPath(prj, shape), this.FileFormatter, shape.PageCode, variableSave, () => null);
                 });
-                if (shape is ContainerShape cshape)
+                if (shape is UnionShape cshape)
                 {
                     foreach (var s in cshape.ShapeList)
                     {
@@ -765,7 +765,7 @@ namespace Hmi.Builder.Compile
                 variableSave = null;
             }
             taskList.Add(TaskScheduler.Schedule(() => BinaryDataWorker.AddShapeFile(ProjectPath.Instance.GetObjPath(ModulesManager.Prj, shape), this.FileFormatter, shape.PageCode, variableSave, () => null)));
-            if (shape is ContainerShape cshape)
+            if (shape is UnionShape cshape)
             {
                 foreach (var s in cshape.ShapeList)
                 {
@@ -1342,7 +1342,7 @@ namespace Hmi.Builder.Compile
                 // before any device is changed.
                 if (!codesyslistlen.BitsInBytes(it.LinearAddress, out _, out _, inflist, ref outflist))
                 {
-                    prj.CompileResultLog(CompileResultErrorType.Error, it, "编译失败：Codesys数据地址越界，请注意，Codesys数据地址需要在0~2^30之间。");
+                    prj.CompileResultLog(ResultMessageType.Error, it, "编译失败：Codesys数据地址越界，请注意，Codesys数据地址需要在0~2^30之间。");
                     return false;
                 }
             }
@@ -1386,7 +1386,7 @@ namespace Hmi.Builder.Compile
             // 超过元素个数限制
             if (codesysCountDic.Any(t => t.Value > 8192))
             {
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
                 return false;
             }
 
@@ -1594,7 +1594,7 @@ namespace Hmi.Builder.Compile
                 Int32 arrayindex = this.CalcOmronCount(prj.GetVarInfo(varIdRef));
                 if (varIdRef.OmronEIPLabel == null)
                 {
-                    prj.CompileResultLog(CompileResultErrorType.Error, varIdRef, string.Format(Language.Instance["L_BuildProgressBar_OmronEIPProtocolCannotBeData"], prj.GetVarInfo(varIdRef)?.VarRefPath()));
+                    prj.CompileResultLog(ResultMessageType.Error, varIdRef, string.Format(Language.Instance["L_BuildProgressBar_OmronEIPProtocolCannotBeData"], prj.GetVarInfo(varIdRef)?.VarRefPath()));
                     return false;
                 }
 
@@ -1676,7 +1676,7 @@ namespace Hmi.Builder.Compile
             if (omronCountDic.Any(t => t.Value > 1024))
             {
                 // Uses the same message key as the Codesys limit.
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
                 return false;
             }
             return true;

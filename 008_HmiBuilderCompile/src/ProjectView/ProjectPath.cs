@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Hmi.Project;
+using Hmi.Project.Var;
+using Hmi.Project.Modules;
+
+namespace Hmi.Builder.Compile
+{
+    /// <summary>
+    /// Where a compile writes its files: the Compile folder beside the open project's file.
+    /// </summary>
+    public class ProjectPath
+    {
+        public static ProjectPath Instance { get; } = new ProjectPath();
+        string Root => Path.Combine(Hmi.Project.Configuration.ProjectSetting.ProjectPath, "Compile");
+        public string GeneratedFolder => Path.Combine(Root, "Generated");
+        public string DownloadFolder => Directory.CreateDirectory(Path.Combine(Root, "Download")).FullName;
+        public ChildPaths ChildPaths { get; } = new ChildPaths();
+        public string GetGeneratedPath(string name) => Path.Combine(Directory.CreateDirectory(GeneratedFolder).FullName, name);
+        public string GetGeneratedPath(string child, CompileScreen screen) => Directory.CreateDirectory(Path.Combine(GeneratedFolder, child, screen.Index.ToString())).FullName + Path.DirectorySeparatorChar;
+        public string GetGeneratedScreenPath(CompileScreen screen) => GetGeneratedPath("Screen", screen);
+        public string GetScreenPath(CompileScreen screen) => Path.Combine("Screen", screen.Index.ToString());
+        public string GetObjPath(HMIProject prj, Hmi.OBVITEC.Core.Shape.BaseShape shape) => GetGeneratedPath("Obj_" + shape.GetHashCode());
+        public string GetGenerateScreenFlagDirectoryName(string name, bool common = false) => Path.Combine(GeneratedFolder, (common ? "CommonFlag_" : "ScreenFlag_") + name);
+        public string GetGeneratedScreenBottomFlag() => Path.Combine(GeneratedFolder, "ScreenBottomFlag");
+        public string GetGenerateSavePath(PPTShape ppt) => GetGeneratedPath("Save_" + ppt.GetHashCode());
+        public List<string> GetScreenInit0() => Directory.Exists(GeneratedFolder) ? Directory.GetFiles(GeneratedFolder, "*_Init0*", SearchOption.AllDirectories).ToList() : new List<string>();
+        public string SaveCheckPath => GetGeneratedPath("SaveCheck.bin");
+        public string KeepActionBasePath => "KeepActionBase.bin";
+        public string HeaderFile => GetGeneratedPath("HmiHeader.bin");
+        public string P2pDataAddrMappingFile => GetGeneratedPath("P2PDataAddrMapping.json");
+        public string P2pConfig => GetGeneratedPath("P2PConfig.json");
+        public string P2pConfigDownLoadFile => Path.Combine(DownloadFolder, "P2PConfig.json");
+        public string FntPath => "Font.fnt";
+        public string FontSizePath => "FontSize.bin";
+        public string ReportMaxNumberFile => GetGeneratedPath("ReportMaxNumber.txt");
+        public string ChTaskJsonFile => GetGeneratedPath("ChannelTasks.json");
+        public string RandTriggerJsonFile => GetGeneratedPath("RandTrigger.json");
+        public void SaveProject(HMIProject prj) => Hmi.Project.ProjectManager.Ins.Save(prj, prj.Info.Path);
+        public void MakeBottomShapeStyle() { }
+        public bool CreationMD5InfoFiles(PathSearchHandling? path)
+        {
+            foreach (var file in new DirectoryInfo(DownloadFolder).GetFiles().Where(f => f.Name != "MD5_Project.md5"))
+                MD5Manager.GeneraterMd5Info(DownloadFolder, "MD5_Project.md5", file);
+            return true;
+        }
+    }
+}
