@@ -1,6 +1,6 @@
 // Stand-in for the PFW shell program, the outside runtime that CompileCaller.CallCompile asks to
 // stop and to compile the project. The program can't be had here: this plain stand-in lets the
-// compile path run. It answers "NoFile" until ProjectFile names a file that exists, then one
+// compile path run. It answers "NoFile" until ProjectFile (by default the open project's file) names a file that exists, then one
 // "Map<i>=<points>" line per real-time trend map (the points set in TrendPoints), "<Br>" after
 // each, as CallCompile parses them.
 using System.IO;
@@ -13,7 +13,16 @@ namespace Hmi.Builder.Compile
         /// <summary>
         /// The project file the shell compiles
         /// </summary>
-        public string ProjectFile { get; set; }
+        private string projectFile;
+
+        /// <summary>
+        /// The project file to compile: the one open in the designer unless set.
+        /// </summary>
+        public string ProjectFile
+        {
+            get => projectFile ?? (Hmi.Core.HMICore.Ins.Project as Hmi.Project.HMIProject)?.Info.Path;
+            set => projectFile = value;
+        }
 
         /// <summary>
         /// Coordinate points of each real-time trend map
