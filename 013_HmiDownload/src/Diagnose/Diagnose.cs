@@ -21,12 +21,8 @@ namespace Hmi.Download.Diagnose
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MenuClick(object sender, EventArgs e)
         {
-            // Puts the panel into diagnose mode over the chosen way of downloading (remote if none yet).
-            if (UpDownLoadManager.Ins.Loader == null)
-            {
-                UpDownLoadManager.Ins.Create(DownLoadType.Remote);
-            }
-            ((BaseUpDownLoad)UpDownLoadManager.Ins.Loader).SendCommand(CmdEnum.DiagnoseMode);
+            // Puts the panel into diagnose mode over the way of downloading and the address asked.
+            Hmi.Download.Menu.UpDownLoadForm.Ask(false)?.SendCommand(CmdEnum.DiagnoseMode);
         }
     }
 }
