@@ -62,6 +62,13 @@ namespace Hmi.Tests
                     Assert.Equal(100, b.Position.X);
                     Click(MenuParser.Ins.ParseNavGroup()["编辑"].DropDownItems["Undo"]);
                     Assert.Equal(300, b.Position.X);
+
+                    // What the canvas adds is on the page that is saved.
+                    doc.OBVITEC.ObvitecCore.SelectCtrl(new List<BaseShape> { a });
+                    doc.OBVITEC.ObvitecCore.ObvitecEvent.SyncSelShapeEvent = delegate { }; // the outline window sets it in the program
+                    doc.OBVITEC.ObvitecCore.Key_CtrC();
+                    doc.OBVITEC.ObvitecCore.Key_CtrV();
+                    Assert.Equal(3, win.shapes.Count);
                 }
                 finally
                 {

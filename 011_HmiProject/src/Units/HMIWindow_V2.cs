@@ -43,8 +43,20 @@ namespace Hmi.Project.Units
         [JsonIgnore]
         public XList<BaseShape> XShapes
         {
-            get { return new XList<BaseShape>(shapes); }
+            get
+            {
+                // The canvas edits the list it is given, so the XList and shapes share one inner list.
+                if (xShapes == null || xShapes.ToList() != shapes)
+                {
+                    xShapes = new XList<BaseShape>(shapes);
+                    shapes = xShapes.ToList();
+                }
+                return xShapes;
+            }
         }
+
+        [NonSerialized, JsonIgnore]
+        private XList<BaseShape> xShapes;
 
         /// <summary>
         /// 除图元外的设置是否都相同

@@ -53,8 +53,15 @@ namespace Hmi.Frame
             Controls.Add(toolStripPanel);
             Controls.Add(statusStrip);
 
-            dockPanel.ActiveDocumentChanged += (sender, e) => this.events.OnDocChange?.Invoke(sender, e);
+            dockPanel.ActiveDocumentChanged += (sender, e) => RaiseDocChange(e);
             dockPanel.ContentAdded += (sender, e) => this.events.OnDocAdd?.Invoke(sender, e);
+            // Under Mono the panel's ActiveDocument follows focus hooks that don't run there: a page
+            // brought to the front shows (VisibleChanged), which raises the change as well.
+            dockPanel.ContentAdded += (sender, e) =>
+            {
+                var form = e.Content.DockHandler.Form;
+                form.VisibleChanged += (s, a) => { if (form.Visible && e.Content.DockHandler.DockState == WeifenLuo.WinFormsUI.Docking.DockState.Document) RaiseDocChange(a); };
+            };
             Shown += (sender, e) => this.events.OnMainFormStarted?.Invoke(sender, e);
             FormClosing += (sender, e) => this.events.OnMainFormClosing?.Invoke(sender, e);
             FormClosed += (sender, e) => this.events.OnMainFormClosed?.Invoke(sender, e);
@@ -121,7 +128,19 @@ namespace Hmi.Frame
 
         public BDockContent CurActiveDoc
         {
-            get { return dockPanel.ActiveDocument as BDockContent; }
+            // The page shown in the documents' pane; the panel's ActiveDocument stays on the first page under Mono.
+            get { return (dockPanel.ActiveDocumentPane?.ActiveContent ?? dockPanel.ActiveDocument) as BDockContent; }
+        }
+
+        private BDockContent changedDoc;
+
+        /// <summary>Raises OnDocChange once for each page that comes to the front.</summary>
+        private void RaiseDocChange(EventArgs e)
+        {
+            var doc = CurActiveDoc;
+            if (doc != null && doc == changedDoc) return;
+            changedDoc = doc;
+            this.events.OnDocChange?.Invoke(dockPanel, e);
         }
 
         public void AddWindow(BDockContent wind)

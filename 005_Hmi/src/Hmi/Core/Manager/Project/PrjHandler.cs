@@ -60,7 +60,7 @@ namespace Hmi.Core.Manager.Project {
             // Also reached when the workbench is not a BDockContent.
             DockPanel panel = sender as DockPanel;
             if (panel != null) {
-                var content = panel.ActiveDocument as BDockContent;
+                var content = HMICore.Ins.Frame.IMainForm.CurActiveDoc; // the panel's ActiveDocument stays on the first page under Mono
                 if (content != null) {
                     GlobalAction.Ins.SelectedWindowChanged(content.CompareText);
                 }
