@@ -32,6 +32,8 @@ namespace Hmi.UI.MainWin
             ObvitecView.Load += (sender, e) => ObvitecView.ObvitecCore.ObvitecEvent.MenuEnableEvent = MenuEnable;
             // 组态视图的工具栏(对齐、大小、层次、镜像、排列)跟随显示中的页面
             VisibleChanged += (sender, e) => { if (Visible) Controls.AddRange(MenuParser.Ins.WorkBetchtoolStrip.ToArray()); };
+            // A closed page gives the shared tool strips back, so that its disposal leaves them whole.
+            FormClosed += (sender, e) => MenuParser.Ins.WorkBetchtoolStrip.ForEach(Controls.Remove);
         }
 
         /// <summary>
