@@ -6,6 +6,7 @@ using Hmi.BaseTool.Extend;
 using Hmi.Download.Implement.FileHandleImpl;
 using Hmi.Download.Implement.UpDownLoaderImpl;
 using Hmi.Download.Manage;
+using Hmi.Download.Menu;
 using Hmi.Download.Unit;
 using Hmi.Link.Interface;
 using Hmi.Link.ProtoBufUnits;
@@ -110,11 +111,11 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void ScanFindsThePanel()
+        public void ScanMenuEntryFindsThePanel()
         {
             BaseUpDownLoad loader = LanLoader("1234");
             loader.ScanPort = panel.ScanPort;
-            loader.ScanUdpServer();
+            ClickMenu("Scan");
             for (int i = 0; i < 50 && loader.ModelCollections.Count == 0; i++)
             {
                 System.Threading.Thread.Sleep(100);
@@ -151,17 +152,48 @@ namespace Hmi.Tests
             Assert.Equal(new byte[] { DownloadFunctionCodes.RebootCode }, panel.Commands);
         }
 
+        /// <summary>
+        /// Clicks the entry as the main menu does, answering the panel dialog with what it shows.
+        /// </summary>
+        private static void ClickMenu(string name)
+        {
+            System.Xml.XmlDocument units = new System.Xml.XmlDocument();
+            units.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UnitsConvert.xml"));
+            System.Xml.XmlElement unit = (System.Xml.XmlElement)units.SelectSingleNode("//Menus//Unit[@name='" + name + "']");
+            Assert.NotNull(units.SelectSingleNode("//NavGroup/Group/Unit[@id='#" + name + "']"));
+            Type command = Type.GetType(unit.GetAttribute("cmd") + ", " + unit.GetAttribute("namespace"), true);
+            System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 100 };
+            ok.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<UpDownLoadForm>().FirstOrDefault()?.AcceptButton.PerformClick();
+            ok.Start();
+            ((Hmi.Frame.Comm.IMenuCommand)Activator.CreateInstance(command)).MenuClick(null, EventArgs.Empty);
+            ok.Stop();
+        }
+
         [Fact]
         public void DiagnoseMenuEntryPutsThePanelInDiagnoseMode()
         {
             RemoteLoader("1234");
-            System.Xml.XmlDocument units = new System.Xml.XmlDocument();
-            units.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UnitsConvert.xml"));
-            System.Xml.XmlElement unit = (System.Xml.XmlElement)units.SelectSingleNode("//Menus//Unit[@name='Diagnose']");
-            Assert.NotNull(units.SelectSingleNode("//NavGroup/Group/Unit[@id='#Diagnose']"));
-            Type command = Type.GetType(unit.GetAttribute("cmd") + ", " + unit.GetAttribute("namespace"), true);
-            ((Hmi.Frame.Comm.IMenuCommand)Activator.CreateInstance(command)).MenuClick(null, EventArgs.Empty);
+            ClickMenu("Diagnose");
             Assert.Equal(new byte[] { CmdDefine.WD_DIAGNOSE_HMI }, panel.Commands);
+        }
+
+        [Fact]
+        public void DownloadMenuEntrySendsTheCompiledOutputBundled()
+        {
+            string output = project + ".out";
+            Directory.CreateDirectory(output);
+            File.WriteAllBytes(Path.Combine(output, "project.bin"), projectBytes);
+            Hmi.Tool.Service.PathService.SimulateSourcePath = output;
+            RemoteLoader("1234");
+            ClickMenu("DownLoad");
+            Hmi.Tool.Service.PathService.SimulateSourcePath = null;
+            Directory.Delete(output, true);
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(new MemoryStream(panel.Downloaded)))
+            using (MemoryStream entry = new MemoryStream())
+            {
+                zip.GetEntry("project.bin").Open().CopyTo(entry);
+                Assert.Equal(projectBytes, entry.ToArray());
+            }
         }
 
         [Fact]
