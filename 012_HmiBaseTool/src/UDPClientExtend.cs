@@ -11,7 +11,9 @@ namespace Hmi.BaseTool
         public static Task<UdpReceiveResult> ReceiveAsyncThread(this UdpClient udpClient, int maxSize = 1024)
         {
             byte[] buf = new byte[maxSize];
-            EndPoint remoteEPRec = udpClient.Client.RemoteEndPoint ?? new IPEndPoint(IPAddress.Any, 0);
+            // From any sender: under Mono a socket that has broadcast counts as connected, and its
+            // RemoteEndPoint then throws.
+            EndPoint remoteEPRec = new IPEndPoint(IPAddress.Any, 0);
             return Task<UdpReceiveResult>.Factory.FromAsync(
                 (callback, state) => udpClient.Client.BeginReceiveFrom(buf, 0, maxSize, SocketFlags.None, ref remoteEPRec, callback, state),
                 ar =>
