@@ -46,7 +46,8 @@ namespace Hmi.Download.Menu
             Controls.Add(table);
             if (UpDownLoadManager.Ins.Loader is BaseUpDownLoad loader)
             {
-                rdoLan.Checked = loader.Protocol != ProtocolVersionsFlag.RemoteV1;
+                rdoRemote.Checked = loader.Protocol == ProtocolVersionsFlag.RemoteV1;
+                rdoLan.Checked = !rdoRemote.Checked;
                 cmbIP.Items.AddRange(loader.ModelCollections.Select(m => m.IP).Distinct().ToArray<object>());
                 cmbIP.Text = loader.Config.IPAttr;
                 txtPwd.Text = loader.Config.DownLoadPassword;
