@@ -3,7 +3,6 @@ using Hmi.OBVITEC;
 using System;
 using System.Windows.Forms;
 using Hmi.Frame.Comm;
-using Hmi.Units.Component.PFWSetup;
 
 namespace Hmi.Units.Component
 {

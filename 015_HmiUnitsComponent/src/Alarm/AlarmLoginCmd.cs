@@ -2,7 +2,6 @@ using Hmi.Frame.Comm;
 using Hmi.Project.Control;
 using Hmi.Project.Modules.Units.Alarm;
 using Hmi.Project.Var;
-using Hmi.UI.Basic;
 using Hmi.Core;
 using System;
 using System.Collections.Generic;

@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Hmi.Controls;
-using Hmi.Project.HmiEnum;
 using Hmi.Project.Modules.Units.Alarm;
-using Hmi.Project.ProjectConfig;
-using Hmi.Project.Utils;
 using Hmi.UI.Forms;
-using Hmi.UI.ValueConver;
-using Hmi.Project.Modules.Units.Alarm.Interface;
-using Hmi.Project.ProjectData.Data;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace Hmi.Units.Component.Alarm

@@ -1,6 +1,4 @@
 using Hmi.Project.Units;
-using Hmi.Core.Utils;
-using Hmi.Core.VS.UI.Forms;
 using Hmi.Core;
 using System;
 using System.ComponentModel;

@@ -9,8 +9,6 @@ using Hmi.Project.Var;
 using Hmi.UI.Forms;
 using System;
 using System.Collections.Generic;
-using Hmi.BaseTool.Component;
-using Hmi.Project.Service.IService;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -1,8 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
-using Hmi.Project.Interface;
-using Hmi.Project.MainCore;
 using Hmi.Project.Modules;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;

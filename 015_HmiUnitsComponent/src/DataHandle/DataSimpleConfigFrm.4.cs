@@ -1,4 +1,3 @@
-using Commentfrm;
 
 using System;
 using System.Collections.Generic;
@@ -6,17 +5,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.BaseTool;
-using Hmi.BaseTool.LicenseLib;
-using Hmi.CommunicationControl;
 using Hmi.Project;
 using Hmi.Project.Enums;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
-using Hmi.Project.WorkEnvironment;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.Units.Component.Commom.TagSelect;
 using Newtonsoft.Json;
 
 namespace Hmi.Units.Component.DataHandle {

@@ -1,16 +1,12 @@
 using Hmi.BaseTool;
 using Hmi.Project.Control;
-using Hmi.Project.DataModel;
 using Hmi.Project.Enums;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.Libs;
-using Hmi.UI.Utils;
 using Hmi.OBVITEC;
-using Hmi.Informationize.Data.Windows;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

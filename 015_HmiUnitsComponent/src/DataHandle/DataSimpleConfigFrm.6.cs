@@ -1,15 +1,11 @@
 using Hmi.BaseTool;
-using Hmi.Comm.Mb;
-using Hmi.Informationize.Base.Enums;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
-using Hmi.Project.Units.Alarm;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
-using Hmi.Units.CommUI.SettingForms;
 using Hmi.Units.CommUI.SettingForms.SetAddress;
 using Hmi.UI;
 using Hmi.UI.Forms;

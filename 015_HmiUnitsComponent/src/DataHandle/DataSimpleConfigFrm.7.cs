@@ -9,7 +9,6 @@ using Hmi.Project.Enums;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
-using Hmi.UI.Cells;
 using Hmi.UI.Forms;
 
 namespace Hmi.Units.Component.DataHandle

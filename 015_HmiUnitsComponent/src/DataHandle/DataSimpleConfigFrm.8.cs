@@ -1,15 +1,10 @@
-using Hmi.Informationize.CommSes;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Data;
-using Hmi.UI.Comm;
 using Hmi.UI.Forms;
 using Hmi.UI.Model;
-using Hmi.OBVITEC.CutMaterial;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Hmi.Informationize.CommSes.Exceptions;
 using Hmi.BaseTool.Log;
-using Hmi.Project.Units.Signal;
 using Hmi.OBVITEC;
 
 namespace Hmi.Units.Component.DataHandle

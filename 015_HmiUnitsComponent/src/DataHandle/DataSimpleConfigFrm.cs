@@ -7,16 +7,10 @@ using System.Windows.Forms;
 using Hmi.UI.Forms;
 using Hmi.Project;
 using Hmi.Project.Var;
-using Hmi.Project.Units.Mes;
 using Hmi.Project.Enums;
 using Hmi.BaseTool;
-using Hmi.Project.Obvitec.Data;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Units.Data;
-using Hmi.Project.Commands;
-using Hmi.Project.Units.Alarm;
-using Hmi.Project.Var.Group;
-using Hmi.Project.Var.StaNo;
 using Hmi.Project.Control;
 using Hmi.UI;
 

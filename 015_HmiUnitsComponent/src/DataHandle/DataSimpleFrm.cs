@@ -7,20 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Hmi.Project.Units.Data;
 using Hmi.UI.Forms;
-using Hmi.Project.Basis;
 using Hmi.Core;
-using Hmi.Project.Command;
 using DotNet.Utilities;
 using Hmi.BaseTool;
 using Hmi.Units.Component.TrendChart;
 using Hmi.Units.Component.ReportForm;
 using Hmi.Units.Component.RoundelCurve;
-using Hmi.Project.Units.Data.Print;
-using Hmi.Project.Units.Print;
 using System.Linq.Expressions;
-using Hmi.UI.HmiList;
-using Hmi.UI.Tables;
-using Hmi.UI.Grids;
 
 namespace Hmi.Units.Component.DataHandle
 {

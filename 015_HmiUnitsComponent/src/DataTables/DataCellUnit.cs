@@ -1,21 +1,10 @@
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
-using Hmi.Project.Bind;
 using Hmi.Project.Var;
-using Hmi.Project.Recpie;
 using Hmi.BaseTool;
 using System;
 using System.Linq;
 using System.Text;
-using Hmi.BaseTool.String;
-using Hmi.Project.BaseObject;
-using Hmi.Project.Comm;
-using Hmi.Project.BaseObject.Data;
-using Hmi.Project.Bind.TupleXValue;
-using Hmi.Project.Display;
-using Hmi.Project.Pic;
-using Hmi.Project.Act;
-using Hmi.Project.Exp;
 using Newtonsoft.Json;
 
 namespace Hmi.Units.Component.DataTables

@@ -3,10 +3,6 @@ using Hmi.Frame.Comm;
 using Hmi.UI;
 using Hmi.UI.Forms.MainWin;
 using Hmi.OBVITEC.Core.Comm;
-using Hmi.OBVITEC.Ctls;
-using Hmi.OBVITEC.Ctls.DataTables;
-using Hmi.OBVITEC.Ctls.Header;
-using HmiToolBox;
 using System;
 using System.Drawing;
 

@@ -14,7 +14,6 @@ using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
 using Hmi.UI;
-using Hmi.UI.Drawing;
 using Hmi.UI.Forms;
 using Hmi.BaseTool;
 using Hmi.OBVITEC.Core.Tool;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Hmi.OBVITEC;
-using Hmi.UI.Controls;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.LabelStringForms;
 using Hmi.Project;

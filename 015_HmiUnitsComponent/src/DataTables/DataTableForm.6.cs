@@ -9,12 +9,8 @@ using Hmi.Project;
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
 using Hmi.Project.Var;
-using Hmi.Project.View;
 using Hmi.UI;
-using Hmi.UI.Base;
 using Hmi.UI.Forms;
-using Hmi.UI.Helper;
-using Hmi.Units.Component.DataTables.Properties;
 
 namespace Hmi.Units.Component.DataTables
 {

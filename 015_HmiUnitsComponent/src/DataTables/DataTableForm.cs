@@ -1,11 +1,8 @@
 using Hmi.BaseTool;
 using Hmi.Core.Tool;
-using Hmi.Informationize.QM.IO.Excel;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
-using Hmi.Project.Tools;
-using Hmi.Project.Units.Dict;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.UI;

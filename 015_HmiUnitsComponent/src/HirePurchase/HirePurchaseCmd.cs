@@ -1,14 +1,8 @@
 using Hmi.Frame.Comm;
-using Hmi.Informationize.IE;
-using Hmi.Informationize.IE.Excel;
 using System;
 using System.ComponentModel;
-using Hmi.Informationize.IE.Model;
 using System.Windows.Forms;
-using Hmi.Informationize.WWParty.Widget;
-using Hmi.Informationize.WWParty.Model;
 using System.Media;
-using Hmi.Informationize.IE.Pdf;
 
 namespace Hmi.Units.Component.HirePurchase
 {

@@ -5,10 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Hmi.Project;
 using Hmi.Project.Secure;
-using Hmi.Project.Security;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.InnerControls.PropertyGridControl;
 
 namespace Hmi.Units.Component.HirePurchase
 {

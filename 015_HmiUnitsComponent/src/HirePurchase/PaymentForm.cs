@@ -1,16 +1,6 @@
 using Hmi.Core;
-using Hmi.Project.Annotation;
-using Hmi.Project.PrimitiveObject;
-using Hmi.Project.SettingForm;
-using Hmi.Project.VariableSystem;
-using Hmi.Project.VariableSystem.Constants;
 using Hmi.UI;
-using Hmi.UI.Constants;
-using Hmi.UI.Extensions;
 using Hmi.UI.Forms;
-using Hmi.UI.PrimitiveObject;
-using Hmi.Units.Component.CustomUnits;
-using Hmi.Units.Component.HirePurchase.Field;
 using Hmi.OBVITEC;
 using System;
 using System.ComponentModel;

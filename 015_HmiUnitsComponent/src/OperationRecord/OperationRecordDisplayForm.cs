@@ -1,7 +1,6 @@
 using Hmi.BaseTool;
 using Hmi.BaseTool.EventArg;
 using Hmi.Core.Tool;
-using Hmi.Informationize.Meta;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;

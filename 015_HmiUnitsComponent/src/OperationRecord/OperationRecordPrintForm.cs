@@ -1,5 +1,4 @@
 using Hmi.Project.Control;
-using Hmi.Project.Control.Design;
 using Hmi.Project.Enums;
 using Hmi.Project.Units.OperationRecord;
 using Hmi.Project.Var;
@@ -14,10 +13,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Hmi.UI.ImageConvert;
-using Hmi.Projcet.IO;
-using Hmi.Project.Var.Base;
-using Hmi.Project.Upload;
 
 namespace Hmi.Units.Component.OperationRecord
 {

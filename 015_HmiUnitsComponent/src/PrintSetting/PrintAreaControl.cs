@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.Project.Const;
 using Hmi.UI;
 using Hmi.Units.ControlStyle;
 using Hmi.OBVITEC.Core;

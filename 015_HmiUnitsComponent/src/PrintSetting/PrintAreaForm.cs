@@ -4,7 +4,6 @@ using Hmi.Core.Tool;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.UI_Utility;
 using Hmi.UI.UserControls;
 using Hmi.Project.Enums;
 using Hmi.OBVITEC.Core;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Hmi.Core;
 using Hmi.Project;
 using Hmi.UI;
-using Hmi.UI.Drawing.Shapes;
 using Hmi.UI.Forms;
 
 namespace Hmi.Units.Component.Recipe

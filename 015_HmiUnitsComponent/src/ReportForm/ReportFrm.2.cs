@@ -9,7 +9,6 @@ using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.LabelStringForms;
-using OfficePickers.FontPicker;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,22 +6,12 @@ using System.Linq;
 using Hmi.Core;
 using Hmi.UI;
 using Hmi.UI.Forms;
-using Hmi.UI.Design;
-using Hmi.UI.Design.ChoosingEditor;
-using Hmi.OBVITEC.BaseTool;
-using Hmi.OBVITEC.ViewCommunication;
 using Hmi.Project;
 using Hmi.Project.Var;
-using Hmi.Project.Project;
-using Hmi.Project.Alarm;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Units.Style;
-using Hmi.Project.Units.StyleView;
 using Hmi.Project.Res;
-using Hmi.Project.SecurityNew;
-using Hmi.Project.Language;
 using Hmi.BaseTool;
-using Hmi.Project.Units.Data.Channel;
 
 namespace Hmi.Units.Component.ReportForm
 {

@@ -1,26 +1,16 @@
 using Hmi.BaseTool;
-using Hmi.Info.Unit;
 using Hmi.Project.Control;
-using Hmi.Project.Pictures;
 using Hmi.Project.Units.Comm;
-using Hmi.Project.Units.MultiOrSwitch;
 using Hmi.Project.Var;
 using Hmi.UI;
-using Hmi.UI.Data;
 using Hmi.UI.Forms;
-using Hmi.Units.Component.ExportSchedule;
-using Hmi.OBVITEC.ProFrm.IgnoreLogin.Part.PartUseScreenKeyboard;
 using System;
 using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Hmi.Informationize.Part.Beijing;
-using Hmi.Project.SaveAs.OfflineFile;
-using Hmi.BaseTool.Data;
 using Hmi.Project.Units.Data;
 using Compare = Hmi.Project.Units.Data.Compare;
-using Hmi.Project.Units.Basics;
 
 namespace Hmi.Units.Component.TrendChart
 {

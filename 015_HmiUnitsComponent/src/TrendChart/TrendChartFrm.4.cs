@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Hmi.Project.Config;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Units.Data;

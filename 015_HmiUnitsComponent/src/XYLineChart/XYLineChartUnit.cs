@@ -1,10 +1,8 @@
 using System;
-using Hmi.Project.Vars;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using Hmi.BaseTool;
 using System.Drawing.Design;
-using Hmi.Project.Units.Visual;
 using Hmi.Project.Modules.Units.XYLineChart;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Comm;

@@ -5,7 +5,6 @@ using Hmi.OBVITEC.Core.Comm;
 using Hmi.Frame.Comm;
 using Hmi.UI.Forms.MainWin;
 using Hmi.Core;
-using Hmi.UI.Controls;
 
 namespace Hmi.Units.Component.XYTrendChart
 {

@@ -4,16 +4,12 @@ using Hmi.Project.Control;
 using Hmi.Project.Modules.Units;
 using Hmi.Project.Modules.Units.TrendChart;
 using Hmi.Project.Modules.Units.XYLineChart;
-using Hmi.Project.Sys;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
-using Hmi.Project.XYTrendChartUnit.XYTrendConfig;
 using Hmi.UI;
-using Hmi.UI.PanelTypeDefine;
 using Hmi.Units.Component.XYTrendChart;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;
-using Hmi.OBVITEC.UI.Resources;
 using System.Collections.Generic;
 using System.Drawing;
 

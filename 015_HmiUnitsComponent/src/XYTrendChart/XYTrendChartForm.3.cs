@@ -1,13 +1,8 @@
-using Hmi.Core.Serialization;
-using Hmi.Graph.DrawTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Var;
-using Hmi.Units.Component.DataHand.XYTrendChart;
 using Hmi.UI;
-using Hmi.UI.Component;
-using Hmi.UI.Control;
 using Hmi.UI.Forms;
 using Hmi.OBVITEC.Core.Tool;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using Hmi.Project.Enums;
-using Hmi.Project.ExternalKey;
 using Hmi.Project.Units.Style;
 using System.ComponentModel;
 using Hmi.Project.Units.Comm;

@@ -3,7 +3,6 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
-using Hmi.Units.Component.Alarm.AlarmDefine;
 using Hmi.Units.Component.Alarm.AlarmDisPlay;
 using System;
 using System.Collections.Generic;

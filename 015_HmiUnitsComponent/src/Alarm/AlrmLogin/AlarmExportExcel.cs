@@ -1,5 +1,4 @@
 using Hmi.BaseTool;
-using Hmi.Core.Module;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;

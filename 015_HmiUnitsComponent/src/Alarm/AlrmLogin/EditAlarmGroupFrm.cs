@@ -1,17 +1,12 @@
-using Hmi.UI.Controls;
 using Hmi.UI.Forms;
-using Hmi.UI.Utils;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Hmi.Core;
-using Hmi.Project.Modules.Alarm;
 using Hmi.Project.Modules.Units.Alarm;
 using Hmi.Project.Units;
-using Hmi.Core.VS.UI.Forms;
-using Hmi.Units.Alarm;
 
 namespace Hmi.Units.Component.Alarm.AlrmLogin
 {

@@ -1,11 +1,6 @@
-using Hmi.Core.UI.Forms;
-using Hmi.Core.Utils;
-using Hmi.Core.VS.UI.Forms;
 using Hmi.Project.Enums;
-using Hmi.Project.Modules.Alarm;
 using Hmi.Project.Modules.Units.Alarm;
 using Hmi.UI;
-using Hmi.UI.Controls;
 using Hmi.UI.Forms;
 using System;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using Hmi.Project;
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
 using Hmi.Project.Var;
-using Hmi.UI.Helper;
 
 namespace Hmi.Units.Component.DataHand.DataSimple
 {
