@@ -83,5 +83,13 @@ namespace Hmi.Core.Tool
         {
             return true;
         }
+
+        /// <summary>
+        /// The name a font is shown under: the display name of an installed family, else the name as given.
+        /// </summary>
+        public static string Replace(string fontName)
+        {
+            return fontName != null && SysFonts.TryGetValue(fontName, out var entry) ? entry[2] : fontName;
+        }
 }
 }
