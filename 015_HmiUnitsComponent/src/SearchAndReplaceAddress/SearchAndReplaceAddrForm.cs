@@ -377,16 +377,16 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             regcomboBox.DisplayMember = string.Empty;
             regcomboBox.ValueMember = string.Empty;
             regcomboBox.DataSource = null;
-            LabelVarType varType = datatype == 0 ? LabelVarType.Bool : LabelVarType.Real;
+            LabelVarType varType = datatype == 0 ? LabelVarType.Bit : LabelVarType.DWordFloat;
             // Only the first tag of a fitting type is listed, as a placeholder. The full tag tree
-            // is chosen in the picker opened on DropDown. Bit mode looks for Bool, word mode for
-            // Real.
+            // is chosen in the picker opened on DropDown. Bit mode looks for a bit tag, word mode
+            // for a float tag.
             DataVarLabel varLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysRoot(devid)?.First(varType);
             if (varLabel == null && datatype != 0)
             {
-                // Word mode falls back to UInt32 when the device has no Real tag; bit mode has no
+                // Word mode falls back to any word tag when the device has no float tag; bit mode has no
                 // fallback.
-                varType = LabelVarType.UInt32;
+                varType = LabelVarType.Byte;
                 varLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysRoot(devid)?.First(varType);
             }
             if (varLabel != null)
@@ -414,9 +414,9 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             regcomboBox.DisplayMember = string.Empty;
             regcomboBox.ValueMember = string.Empty;
             regcomboBox.DataSource = null;
-            LabelVarType varType = datatype == 0 ? LabelVarType.Bool : LabelVarType.Real;
+            LabelVarType varType = datatype == 0 ? LabelVarType.Bit : LabelVarType.DWordFloat;
             // Takes the first fitting tag across the device's POUs in list order, with the same
-            // Real then UInt32 fallback for word mode.
+            // float-tag-then-word-tag fallback for word mode.
             List<PouLabel> varLabel = ProjectControl.Instance.ProjectPortVarControl.GetALLPouLabels(devid);
             PouLabel pouLabel = null;
             foreach (var item in varLabel)
@@ -429,7 +429,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             }
             if (pouLabel == null && datatype != 0)
             {
-                varType = LabelVarType.UInt32;
+                varType = LabelVarType.Byte;
                 foreach (var item in varLabel)
                 {
                     pouLabel = item.First(varType);
@@ -470,9 +470,9 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
 
             if (prjDev.IsCodeSysDevice)
             {
-                // The current item is preselected in the picker. Word mode filters on Word here,
-                // while binding looked for Real or UInt32.
-                OPCUASelectPanel opcua = new OPCUASelectPanel(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.CodeSysDic[prjDev.ID], CurrentDataType == 0 ? LabelVarType.Bool : LabelVarType.Word, (sender as CustomComboBox).SelectedItem.ToString(), OpcuaStringType.Name);
+                // The current item is preselected in the picker. Word mode filters on word tags here,
+                // while binding looked for a float tag first.
+                OPCUANEW opcua = new OPCUANEW(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.CodeSysDic[prjDev.ID], (int)(CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte), (sender as CustomComboBox).SelectedItem.ToString());
                 if (opcua.ShowDialog() == DialogResult.OK)
                 {
                     if (opcua.SelectedValue == null || opcua.SelectedValue.VarInfo == null)
@@ -483,7 +483,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             }
             else if (prjDev.IsXDPOU)
             {
-                PouSelectPanel pou = new PouSelectPanel(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.PouLabels[prjDev.ID], CurrentDataType == 0 ? LabelVarType.Bool : LabelVarType.Word, (sender as CustomComboBox).SelectedItem.ToString(), OpcuaStringType.Name);
+                PouSelectPanel pou = new PouSelectPanel(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.PouLabels[prjDev.ID], CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte, (sender as CustomComboBox).SelectedItem.ToString());
                 if (pou.ShowDialog() == DialogResult.OK)
                 {
                     if (pou.SelectedValue == null || pou.SelectedValue.DataVarInfo == null)
