@@ -41,7 +41,7 @@ namespace Hmi.Units.Component.PrintSetting
             LanguageHelper.Ins.SetControlLaunguage(this);
             this.printAreaUnit = printAreaUnit;
             this.Load += new EventHandler(PrintAreaForm_Load);
-            this.grpVar.Paint += delegate (object sender, PaintEventArgs e) { GrpHelper.Paint(this.grpVar, GroupStyle.UpDownLine); };
+            this.grpVar.Paint += delegate (object sender, PaintEventArgs e) { GrpHelper.Paint(this.grpVar, GroupStyle.Border); };
         }
 
         private void PrintAreaForm_Load(object sender, EventArgs e)
@@ -211,7 +211,7 @@ namespace Hmi.Units.Component.PrintSetting
             this.dvRead.IsLabelArray = false;
             this.dvRead.IsShowCodeSysDevice = true;
             this.dvRead.IsSupportChar = false;
-            this.dvRead.LabelUsed = Project.Var.LabelUsedType.NoLimit;
+            this.dvRead.LabelUsed = Project.Var.LabelUsedType.None;
             this.dvRead.Location = new System.Drawing.Point(10, 17);
             this.dvRead.Name = "dvRead";
             this.dvRead.OffsetVarInfo = null;

@@ -92,10 +92,10 @@ namespace Hmi.Units.Component.Recipe
                 VarDataTypes.Word.ToString(),
                 VarDataTypes.DWord.ToString(),
                 VarDataTypes.DDWord.ToString(),
-                 $"{VarDataTypes.Byte}_{DigitalFmts.String}",
-                $"{VarDataTypes.Word}_{DigitalFmts.String}",
-                $"{VarDataTypes.DWord}_{DigitalFmts.String}",
-                $"{VarDataTypes.DDWord}_{DigitalFmts.String}"
+                 $"{VarDataTypes.Byte}_String",
+                $"{VarDataTypes.Word}_String",
+                $"{VarDataTypes.DWord}_String",
+                $"{VarDataTypes.DDWord}_String"
             };
 
             // The list is built from the enum names, so the selected text always parses back with
@@ -190,39 +190,35 @@ namespace Hmi.Units.Component.Recipe
             txtName.Text = item.Tag;
 
             // If the item's type string is not in the list, the item takes whatever the combo
-            // shows. Byte and Word cannot stay in String format, so they fall back to Unsigned.
+            // shows.
             var typeIndex = this.cmbType.Items.IndexOf(item.DataTypeStr);
             if (typeIndex != -1)
                 this.cmbType.SelectedIndex = typeIndex;
             else
             {
                 item.DataTypeStr = this.cmbType.Text;
-                if ((item.DataType == VarDataTypes.Byte || item.DataType == VarDataTypes.Word) && item.DataFmt == DigitalFmts.String)
-                {
-                    item.DataFmt = DigitalFmts.Unsigned;
-                }
             }
 
-            if (item.DataType == VarDataTypes.Byte_Array)
+            if (item.DataType == VarDataTypes.Bytes)
                 this.nudNum.Maximum = ConstValueBase.MaxByteCount;
-            else if (item.DataType == VarDataTypes.Word_Array)
+            else if (item.DataType == VarDataTypes.Words)
                 this.nudNum.Maximum = ConstValueBase.MaxByteCount / 2;
-            else if (item.DataType == VarDataTypes.DWord_Array)
+            else if (item.DataType == VarDataTypes.DWords)
                 this.nudNum.Maximum = ConstValueBase.MaxByteCount / 4;
-            else if (item.DataType == VarDataTypes.DDWord_Array)
+            else if (item.DataType == VarDataTypes.DDWords)
                 this.nudNum.Maximum = ConstValueBase.MaxByteCount / 8;
             else
                 this.nudNum.Maximum = 1;
-            // Types ordered below Bit_Array in the enum get format and digit settings. Types above
-            // it get an editable word count.
-            this.cmbFmt.Enabled = item.DataType < VarDataTypes.Bit_Array;
-            this.nudNum.Enabled = item.DataType > VarDataTypes.Bit_Array;
-            this.lblInteger.Visible = item.DataType < VarDataTypes.Bit_Array;
-            this.nudInteger.Visible = item.DataType < VarDataTypes.Bit_Array;
-            this.lblDecimal.Visible = item.DataType < VarDataTypes.Bit_Array;
-            this.nudDecimal.Visible = item.DataType < VarDataTypes.Bit_Array;
-            this.lblDecimal.Enabled = item.DataFmt != DigitalFmts.Binary && item.DataFmt != DigitalFmts.Hex;
-            this.nudDecimal.Enabled = item.DataFmt != DigitalFmts.Binary && item.DataFmt != DigitalFmts.Hex;
+            // Single values (below Bytes in the enum) get format and digit settings. The "_String"
+            // array types (above String) get an editable word count.
+            this.cmbFmt.Enabled = item.DataType < VarDataTypes.Bytes;
+            this.nudNum.Enabled = item.DataType > VarDataTypes.String;
+            this.lblInteger.Visible = item.DataType < VarDataTypes.Bytes;
+            this.nudInteger.Visible = item.DataType < VarDataTypes.Bytes;
+            this.lblDecimal.Visible = item.DataType < VarDataTypes.Bytes;
+            this.nudDecimal.Visible = item.DataType < VarDataTypes.Bytes;
+            this.lblDecimal.Enabled = item.DataFmt != DigitalFmts.Hex;
+            this.nudDecimal.Enabled = item.DataFmt != DigitalFmts.Hex;
 
             var fmtIndex = this.cmbFmt.Items.IndexOf(item.DataFmtStr);
             if (fmtIndex != -1)
@@ -380,13 +376,13 @@ namespace Hmi.Units.Component.Recipe
                 }
                 recipeItem.DataType = type;
 
-                if (recipeItem.DataType == VarDataTypes.Byte_Array)
+                if (recipeItem.DataType == VarDataTypes.Bytes)
                     this.nudNum.Maximum = ConstValueBase.MaxByteCount;
-                else if (recipeItem.DataType == VarDataTypes.Word_Array)
+                else if (recipeItem.DataType == VarDataTypes.Words)
                     this.nudNum.Maximum = ConstValueBase.MaxByteCount / 2;
-                else if (recipeItem.DataType == VarDataTypes.DWord_Array)
+                else if (recipeItem.DataType == VarDataTypes.DWords)
                     this.nudNum.Maximum = ConstValueBase.MaxByteCount / 4;
-                else if (recipeItem.DataType == VarDataTypes.DDWord_Array)
+                else if (recipeItem.DataType == VarDataTypes.DDWords)
                     this.nudNum.Maximum = ConstValueBase.MaxByteCount / 8;
                 else
                     this.nudNum.Maximum = 1;
@@ -394,7 +390,7 @@ namespace Hmi.Units.Component.Recipe
                 /* 修改控件时触发联动事件处理相同代码*/
                 var dataFmtStr = recipeItem.DataFmtStr;
                 this.cmbFmt.SelectedIndexChanged -= CmbFmt_SelectedIndexChanged;
-                // Byte and Word cannot hold Float, so they drop to Unsigned. Types above Bit_Array
+                // Byte and Word cannot hold Float, so they drop to Unsigned. Array types
                 // are forced to Unsigned whatever format they had.
                 if (type == VarDataTypes.Byte || type == VarDataTypes.Word)
                 {
@@ -402,12 +398,12 @@ namespace Hmi.Units.Component.Recipe
                 }
                 else
                 {
-                    recipeItem.DataFmtStr = type > VarDataTypes.Bit_Array ? DigitalFmts.Unsigned.ToString() : dataFmtStr;
+                    recipeItem.DataFmtStr = type > VarDataTypes.String ? DigitalFmts.Unsigned.ToString() : dataFmtStr;
                 }
                 this.cmbFmt.SelectedIndexChanged += CmbFmt_SelectedIndexChanged;
                 /* 数据格式修改触发控件联动结束 */
 
-                if (recipeItem.DataType < VarDataTypes.Bit_Array)
+                if (recipeItem.DataType < VarDataTypes.Bytes)
                 {
                     var len = ConvertHelper.NumericLen(recipeItem.DataFmtStr, type.ToString());
                     // Digits are clipped to the new length. Example with len 5: integer 6 becomes
@@ -427,10 +423,10 @@ namespace Hmi.Units.Component.Recipe
                     recipeItem.UsedNum = 1;
                 }
 
-                cmbFmt.Enabled = type < VarDataTypes.Bit_Array;
-                nudNum.Enabled = type > VarDataTypes.Bit_Array;
-                nudInteger.Enabled = type < VarDataTypes.Bit_Array;
-                nudDecimal.Enabled = type < VarDataTypes.Bit_Array && recipeItem.DataFmt != DigitalFmts.Binary && recipeItem.DataFmt != DigitalFmts.Hex;
+                cmbFmt.Enabled = type < VarDataTypes.Bytes;
+                nudNum.Enabled = type > VarDataTypes.String;
+                nudInteger.Enabled = type < VarDataTypes.Bytes;
+                nudDecimal.Enabled = type < VarDataTypes.Bytes && recipeItem.DataFmt != DigitalFmts.Hex;
                 LoadRecipeItem(recipeItem);
             }
         }
@@ -451,20 +447,8 @@ namespace Hmi.Units.Component.Recipe
                 var dataTypeStr = item.DataTypeStr;
 
                 cmbType.SelectedIndexChanged -= CmbType_SelectedIndexChanged;
-                // String format cannot be held by Byte or Word, so those types are widened to
-                // DWord and the word count resets to 1. Other formats keep the current type.
-                if (fmt == DigitalFmts.String)
-                {
-                    if (dataTypeStr == VarDataTypes.Byte.ToString() || dataTypeStr == VarDataTypes.Word.ToString())
-                    {
-                        item.DataTypeStr = VarDataTypes.DWord.ToString();
-                        item.UsedNum = 1;
-                    }
-                }
-                else
-                {
-                    item.DataTypeStr = dataTypeStr;
-                }
+                // The format keeps the current type.
+                item.DataTypeStr = dataTypeStr;
 
                 var len = ConvertHelper.NumericLen(fmt.ToString(), item.DataTypeStr);
                 if (item.IntegerNum > len)
@@ -480,7 +464,7 @@ namespace Hmi.Units.Component.Recipe
                 item.DecimalNum = Math.Min(item.DecimalNum, decimalLen);
                 cmbType.SelectedIndexChanged += CmbType_SelectedIndexChanged;
 
-                nudDecimal.Enabled = item.DataType < VarDataTypes.Bit_Array && fmt != DigitalFmts.Binary && fmt != DigitalFmts.Hex;
+                nudDecimal.Enabled = item.DataType < VarDataTypes.Bytes && fmt != DigitalFmts.Hex;
                 LoadRecipeItem(item);
             }
         }

@@ -586,7 +586,7 @@ namespace Hmi.Units.Component.Recipe
             if (dgvElement.SelectedRows.Count == 0) return;
             int r = dgvElement.SelectedRows[0].Index;
 
-            VarDataTypes newType = VarDataTypes.U32;
+            VarDataTypes newType = VarDataTypes.Word;
             string tmpNewDataType = dgvElement[2, r].EditedFormattedValue.ToString();
             // A type name with a suffix after "_" maps to its base enum value times 32, so such
             // types compare at or above 32 below.
@@ -605,7 +605,7 @@ namespace Hmi.Units.Component.Recipe
             List<string> sources = Enum.GetNames(typeof(DigitalFmts)).ToList();
             // U16 and U32 cannot use the Float format; a Float format is replaced by Unsigned
             // after a warning.
-            if (newType == VarDataTypes.U16 || newType == VarDataTypes.U32)
+            if (newType == VarDataTypes.Byte || newType == VarDataTypes.Word)
             {
                 sources.Remove(DigitalFmts.Float.ToString());
 
@@ -635,27 +635,27 @@ namespace Hmi.Units.Component.Recipe
             #region 类型变更 需修改长度
             switch (newType)
             {
-                case VarDataTypes.U16:
-                case VarDataTypes.U32:
-                case VarDataTypes.U64:
-                case VarDataTypes.U128:
+                case VarDataTypes.Byte:
+                case VarDataTypes.Word:
+                case VarDataTypes.DWord:
+                case VarDataTypes.DDWord:
                     dgvElement[4, r].Value = 1;//元素占用字数
                     break;
-                case VarDataTypes.ASWORD:
+                case VarDataTypes.Bytes:
                     // Each array type is limited by MaxByteCount divided by its word width, and
                     // never grows past the old length.
                     dgvElement[4, r].Value = Math.Min(oldLength,
                         Hmi.BaseTool.ConstValueBase.MaxByteCount);
                     break;
-                case VarDataTypes.ASDoubleWORD:
+                case VarDataTypes.Words:
                     dgvElement[4, r].Value = Math.Min(oldLength,
                         Hmi.BaseTool.ConstValueBase.MaxByteCount / 2);
                     break;
-                case VarDataTypes.ASQuadWORD:
+                case VarDataTypes.DWords:
                     dgvElement[4, r].Value = Math.Min(oldLength,
                         Hmi.BaseTool.ConstValueBase.MaxByteCount / 4);
                     break;
-                case VarDataTypes.ASSTRING:
+                case VarDataTypes.DDWords:
                     dgvElement[4, r].Value = Math.Min(oldLength,
                         Hmi.BaseTool.ConstValueBase.MaxByteCount / 8);
                     break;

@@ -19,7 +19,7 @@ namespace Hmi.Units.Component.Recipe {
 		private void CmbFmt_SelectedValueChanged(object sender, EventArgs e)
 		{
 			var index = dgvElement.SelectedRows[0].Index;
-			var fmt = DigitalFmts.BIN;
+			var fmt = DigitalFmts.Default;
 			// EditedFormattedValue is read because the combo edit has not been committed to the
 			// cell yet.
 			string fmtStr = dgvElement[3, index].EditedFormattedValue.ToString();

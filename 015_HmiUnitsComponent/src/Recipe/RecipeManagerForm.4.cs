@@ -58,7 +58,7 @@ namespace Hmi.Units.Component.Recipe {
                 StringBuilder sb = new StringBuilder();
                 // Builds a name such as "BCD_16Bit" to look up in DigitalTypes. For any DataType
                 // other than L1, L2, L4 or L8 the suffix is empty, so the lookup fails.
-                sb.AppendFormat("{0}_{1}", item.DataFmt.ToString(), item.DataType == VarDataTypes.L1 ? "8Bit" : item.DataType == VarDataTypes.L2 ? "16Bit" : item.DataType == VarDataTypes.L4 ? "32Bit" : item.DataType == VarDataTypes.L8 ? "64Bit" : "");
+                sb.AppendFormat("{0}_{1}", item.DataFmt.ToString(), item.DataType == VarDataTypes.Byte ? "8Bit" : item.DataType == VarDataTypes.Word ? "16Bit" : item.DataType == VarDataTypes.DWord ? "32Bit" : item.DataType == VarDataTypes.DDWord ? "64Bit" : "");
                 int numericlen = item.IntegerNum + item.DecimalNum;
                 // The digit count is capped at NumericLen. Only a count strictly below NumericLen
                 // narrows the range. At or above it, the full range of the type applies.
@@ -347,7 +347,7 @@ namespace Hmi.Units.Component.Recipe {
             double retValue = 0.0;
             //DataFmt
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0}_{1}", srcFmt.ToString(), srcType == VarDataTypes.L1 ? "8Bit" : srcType == VarDataTypes.L2 ? "16Bit" : srcType == VarDataTypes.L4 ? "32Bit" : srcType == VarDataTypes.L8 ? "64Bit" : "");
+            sb.AppendFormat("{0}_{1}", srcFmt.ToString(), srcType == VarDataTypes.Byte ? "8Bit" : srcType == VarDataTypes.Word ? "16Bit" : srcType == VarDataTypes.DWord ? "32Bit" : srcType == VarDataTypes.DDWord ? "64Bit" : "");
             DigitalTypes type;
             if (Enum.TryParse<DigitalTypes>(sb.ToString(), out type)) {
                 switch (type) {

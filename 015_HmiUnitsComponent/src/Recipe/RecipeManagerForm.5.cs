@@ -33,10 +33,10 @@ namespace Hmi.Units.Component.Recipe
             // combination with no matching DigitalTypes member, or a DataType not listed here,
             // falls through to value.ToString() at the end.
             sbType.AppendFormat("{0}_{1}", item.DataFmt.ToString(), 
-                item.DataType == VarDataTypes.Bit8? "8Bit" :
-                item.DataType == VarDataTypes.Bit16? "16Bit" :
-                item.DataType == VarDataTypes.Bit32? "32Bit" : 
-                item.DataType == VarDataTypes.Bit64? "64Bit" :"");
+                item.DataType == VarDataTypes.Byte? "8Bit" :
+                item.DataType == VarDataTypes.Word? "16Bit" :
+                item.DataType == VarDataTypes.DWord? "32Bit" : 
+                item.DataType == VarDataTypes.DDWord? "64Bit" :"");
             int numLen = item.IntegerNum + item.DecimalNum;
             if (Enum.TryParse(sbType.ToString(), out DigitalTypes dt))
             {
@@ -652,9 +652,9 @@ namespace Hmi.Units.Component.Recipe
                 // type.
                 if (item.DataType < VarDataTypes.String)
                 {
-                    // For non-string items, column 4 is always locked. Column 6 is locked when
-                    // DataFmt comes before Bit in the DataFormats order.
-                    if (e.ColumnIndex == 4 || (e.ColumnIndex == 6 && item.DataFmt < Hmi.Project.Enums.DataFormats.Bit))
+                    // For non-string items, column 4 is always locked. Column 6 (decimals) is
+                    // locked for Hex, which has none, as in RecipeElementForm.
+                    if (e.ColumnIndex == 4 || (e.ColumnIndex == 6 && item.DataFmt == DigitalFmts.Hex))
                     {     //非字符串 -> 默认值不可编辑
                         e.Cancel = true;
                     }

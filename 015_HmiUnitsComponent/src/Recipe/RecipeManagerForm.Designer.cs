@@ -5,6 +5,7 @@ namespace Hmi.Units.Component.Recipe
 {
     partial class RecipeManagerForm
     {
+        private System.ComponentModel.IContainer components = null;
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
