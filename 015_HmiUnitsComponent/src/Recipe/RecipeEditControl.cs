@@ -60,7 +60,7 @@ namespace Hmi.Units.Component.Recipe
                 if (Config.SupportTypes != 0)
                     this.SupportResType = Config.SupportTypes;
                 else
-                    this.SupportResType = SupportResTypes.Config;
+                    this.SupportResType = SupportResTypes.All;
             }
         }
 

@@ -263,7 +263,7 @@ namespace Hmi.Units.Component.Recipe
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(5, 372);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.KeyImgTable;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(485, 160);
             this.multiLangsPanel.TabIndex = 7;
@@ -346,7 +346,7 @@ namespace Hmi.Units.Component.Recipe
             this.imgPanel.Size = new System.Drawing.Size(489, 332);
             this.imgPanel.Status = -1;
             this.imgPanel.TabIndex = 8;
-            this.imgPanel.WinNo = 0U;
+            this.imgPanel.WinNo = 0;
             // 
             // tpSecurity
             // 

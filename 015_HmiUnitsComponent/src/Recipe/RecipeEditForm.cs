@@ -46,7 +46,7 @@ namespace Hmi.Units.Component.Recipe
 
             // 图片设置面板
             imgPanel.CtrlName = recipeEditUnit.CtrlName;
-            imgPanel.WinNo = recipeEditUnit.WinNo;
+            imgPanel.WinNo = (ushort)recipeEditUnit.WinNo;
             // Keys needs at least two entries. The flag is true only when both state images are
             // set.
             imgPanel.Init(recipeEditUnit.Keys, !recipeEditUnit.Keys[0].IsEmpty && !recipeEditUnit.Keys[1].IsEmpty);
