@@ -275,13 +275,14 @@ namespace Hmi.Units.Component.Recipe
         public void VerifyControlProperty(Graphics g)
         {
             #region 检查标签类型
-            // A general label bound as an XJRecipe variable becomes a status label with framing
-            // disallowed, and its page is marked as changed.
+            // A general label (LabelType 0) bound as a user label becomes a status label
+            // (LabelType 1, as RecipeTransferForm sets it) with framing disallowed, and its page is
+            // marked as changed.
             if (recipeTransferUnit.PlcVarIdRef?.VarInfo != null)
             {
-                if (recipeTransferUnit.PlcVarIdRef.VarInfo.LabelType == (Int16)DataLabelType.General && recipeTransferUnit.PlcVarIdRef.VarInfo.UsedLabelType == LabelUsedType.XJRecipe)
+                if (recipeTransferUnit.PlcVarIdRef.VarInfo.LabelType == 0 && recipeTransferUnit.PlcVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
-                    recipeTransferUnit.PlcVarIdRef.VarInfo.LabelType = (Int16)DataLabelType.Status;
+                    recipeTransferUnit.PlcVarIdRef.VarInfo.LabelType = 1;
                     recipeTransferUnit.PlcVarIdRef.VarInfo.IsAllowFraming = false;
                     ProjectManager.Ins.RegisterChangedPage(recipeTransferUnit.PlcVarIdRef.VarInfo.WinNo, false);
                 }

@@ -193,7 +193,7 @@ namespace Hmi.Units.Component.Recipe
             this.dvPlc.IsShowCodeSysDevice = true;
             this.dvPlc.IsSupportByte = false;
             this.dvPlc.IsSupportChar = false;
-            this.dvPlc.LabelUsed = Hmi.Project.Var.LabelUsedType.NoneLabel;
+            this.dvPlc.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvPlc.Location = new System.Drawing.Point(10, 17);
             this.dvPlc.Name = "dvPlc";
             this.dvPlc.OffsetVarInfo = null;
@@ -546,7 +546,7 @@ namespace Hmi.Units.Component.Recipe
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(5, 371);
             this.multiLangsPanel.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.ImageSelector;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StatusDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(485, 160);
             this.multiLangsPanel.SupportMutiSet = false;

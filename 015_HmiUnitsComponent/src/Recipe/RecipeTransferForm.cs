@@ -53,7 +53,7 @@ namespace Hmi.Units.Component.Recipe
             this.recipeTransferUnit = recipeTransferUnit;
             this.updateHandler = updateHandler;
             // The project must be an HMIProject_V3, or this cast throws.
-            this.recipeDt = ((HMIProject_V3)HMI.UI.UIHelper.Ins.Project).DataTables.XJRecipeDT;
+            this.recipeDt = ((HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.XJRecipeDT;
 
             // Slot 0 holds the download trigger variable and slot 1 the upload trigger, matching
             // TransmitVarIdRefs and TriggerFunc.
@@ -149,12 +149,12 @@ namespace Hmi.Units.Component.Recipe
             PartHelper.InitControlByVar(this.recipeTransferUnit.CompleteVarIdRef, ref completeVarInfo, 1, this.btnCompleteVar);
 
             this.imgPanel.CtrlName = recipeTransferUnit.CtrlName;
-            this.imgPanel.WinNo = recipeTransferUnit.WinNo;
+            this.imgPanel.WinNo = (ushort)recipeTransferUnit.WinNo;
             // Keys needs at least two entries. The flag is true only when both of the first two
             // are set.
             this.imgPanel.Init(recipeTransferUnit.Keys, recipeTransferUnit.Keys[0].IsEmpty == false && recipeTransferUnit.Keys[1].IsEmpty == false);
             this.imgPanel.SetStrings(recipeTransferUnit.Txt.DefaultText, recipeTransferUnit.Css);
-            this.imgPanel.SelectedStateChanged += new ImageSetPanel.StateHandler(ImgPanel_SelectedStateChanged);
+            this.imgPanel.SelectedStateChanged += new EventHandler(ImgPanel_SelectedStateChanged);
 
             // 界面状态初始化
             this.cmbStatus.DataSource = Enumerable.Range(0, recipeTransferUnit.Css.Length).ToList();
@@ -261,7 +261,7 @@ namespace Hmi.Units.Component.Recipe
             //更新关联配方个数
             recipeTransferUnit.RecipeCount = PartHelper.GetRecipeCount(recipeTransferUnit.RecipeId, recipeTransferUnit.PlcVarIdRef);
             recipeTransferUnit.PlcVarIdRef.VarInfo.Count = recipeTransferUnit.RecipeCount;
-            if (recipeTransferUnit.PlcVarIdRef.VarInfo.UsedLabelType == LabelUsedType.VarLabel)
+            if (recipeTransferUnit.PlcVarIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
             {
                 recipeTransferUnit.PlcVarIdRef.VarInfo.LabelType = 1;
             }
