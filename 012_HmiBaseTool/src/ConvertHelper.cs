@@ -31,7 +31,7 @@ namespace Hmi.BaseTool
         /// <summary>
         /// A colour as the integer that projects store (ARGB).
         /// </summary>
-        public static int ColorToInt(Color color)
+        public static int ColorToInt(this Color color)
         {
             return color.ToArgb();
         }

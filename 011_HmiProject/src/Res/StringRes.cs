@@ -83,13 +83,13 @@ namespace Hmi.Project.Res
         }
 
         /// <summary>
-        /// 第 index 种语言的默认文本；index 为负或超出时取第一种
+        /// 第 index 种语言的默认文本（callers show its first string）；index 为负或超出时取第一种
         /// </summary>
-        public string FindStringByIndex(int index)
+        public string[] FindStringByIndex(int index)
         {
-            if (DefaultText == null || DefaultText.Length == 0) return string.Empty;
+            if (DefaultText == null || DefaultText.Length == 0) return new[] { string.Empty };
             if (index < 0 || index >= DefaultText.Length) index = 0;
-            return DefaultText[index] ?? string.Empty;
+            return new[] { DefaultText[index] ?? string.Empty };
         }
 
         /// <summary>

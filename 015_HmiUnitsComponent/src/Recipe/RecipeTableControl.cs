@@ -53,7 +53,7 @@ namespace Hmi.Units.Component.Recipe
                 }
                 else
                 {
-                    SupportResType = SupportResTypes.DefaultGraph;
+                    SupportResType = SupportResTypes.Font;
                 }
                 SetFontFixed();
             }

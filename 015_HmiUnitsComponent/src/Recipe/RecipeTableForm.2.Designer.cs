@@ -51,7 +51,7 @@ namespace Hmi.Units.Component.Recipe
         /// </summary>
         private void BtnSearchCtrl_Click(object sender, EventArgs e)
         {
-            PartHelper.SetControlByVar(ref searchCtrlVarInfo, DataType.Bit, btnSearchCtrl, false);
+            PartHelper.SetControlByVar(ref searchCtrlVarInfo, 1, btnSearchCtrl, false);
         }
         /// <summary>
         /// 使用变量是否可点击
@@ -65,7 +65,7 @@ namespace Hmi.Units.Component.Recipe
         /// </summary>
         private void BtnSearchVar_Click(object sender, EventArgs e)
         {
-            PartHelper.SetControlByVar(ref searchVarInfo, DataType.Short, btnSearchVar, false);
+            PartHelper.SetControlByVar(ref searchVarInfo, 0, btnSearchVar, false);
         }
         /// <summary>
         /// 输入参数 | 从表单获取数据 区域边框

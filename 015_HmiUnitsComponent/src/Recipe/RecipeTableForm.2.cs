@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Linq;
-using System.Windows;
 using System.Windows.Forms;
 using Hmi.Project;
 using Hmi.Project.Units.Comm;

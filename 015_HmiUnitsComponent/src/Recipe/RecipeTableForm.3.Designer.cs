@@ -856,7 +856,7 @@ namespace Hmi.Units.Component.Recipe
             this.multiLangsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(0, 20);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.Desc;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StringDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 140);
             this.multiLangsPanel.SupportMutiSet = false;
@@ -1144,7 +1144,7 @@ namespace Hmi.Units.Component.Recipe
             this.gridPanel.Maximum = 10;
             this.gridPanel.Minimum = 1;
             this.gridPanel.Name = "gridPanel";
-            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.PanelEnum2;
+            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Vertical;
             this.gridPanel.ShownSize = true;
             this.gridPanel.Size = new System.Drawing.Size(208, 80);
             this.gridPanel.TabIndex = 1;
@@ -1319,7 +1319,7 @@ namespace Hmi.Units.Component.Recipe
             this.borderPanel.Maximum = 10;
             this.borderPanel.Minimum = 1;
             this.borderPanel.Name = "borderPanel";
-            this.borderPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.PanelEnum2;
+            this.borderPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Vertical;
             this.borderPanel.ShownSize = true;
             this.borderPanel.Size = new System.Drawing.Size(208, 80);
             this.borderPanel.TabIndex = 0;

@@ -94,18 +94,18 @@ namespace Hmi.Units.Component.Recipe
             btnSearchCtrl.Click += BtnSearchCtrl_Click;
             vupKeyWord.ValueChanged += VupKeyWord_ValueChanged;
             btnSearchVar.Click += BtnSearchVar_Click;
-            grpDataSrc.Paint += (sender, e) => { GrpHelper.Paint(grpDataSrc, Hmi.Core.Tool.GroupStyle.A); };
-            grpCapacity.Paint += (sender, e) => { GrpHelper.Paint(grpCapacity, Hmi.Core.Tool.GroupStyle.B); };
-            grpTitle.Paint += (sender, e) => { GrpHelper.Paint(grpTitle, chkTitleUsed, Hmi.Core.Tool.GroupStyle.C); };
-            grpTable.Paint += (sender, e) => { GrpHelper.Paint(grpTable, Hmi.Core.Tool.GroupStyle.A); };
-            grpSerialStyle.Paint += (sender, e) => { GrpHelper.Paint(grpSerialStyle, Hmi.Core.Tool.GroupStyle.A); };
-            grpSource.Paint += (sender, e) => { GrpHelper.Paint(grpSource, rdoSource, Hmi.Core.Tool.GroupStyle.B); };
-            grpCustom.Paint += (sender, e) => { GrpHelper.Paint(grpCustom, rdoCustom, Hmi.Core.Tool.GroupStyle.B); };
+            grpDataSrc.Paint += (sender, e) => { GrpHelper.Paint(grpDataSrc, Hmi.Core.Tool.GroupStyle.Border); };
+            grpCapacity.Paint += (sender, e) => { GrpHelper.Paint(grpCapacity, Hmi.Core.Tool.GroupStyle.Border); };
+            grpTitle.Paint += (sender, e) => { GrpHelper.Paint(grpTitle, chkTitleUsed, Hmi.Core.Tool.GroupStyle.Border); };
+            grpTable.Paint += (sender, e) => { GrpHelper.Paint(grpTable, Hmi.Core.Tool.GroupStyle.Border); };
+            grpSerialStyle.Paint += (sender, e) => { GrpHelper.Paint(grpSerialStyle, Hmi.Core.Tool.GroupStyle.Border); };
+            grpSource.Paint += (sender, e) => { GrpHelper.Paint(grpSource, rdoSource, Hmi.Core.Tool.GroupStyle.Border); };
+            grpCustom.Paint += (sender, e) => { GrpHelper.Paint(grpCustom, rdoCustom, Hmi.Core.Tool.GroupStyle.Border); };
             tlpDisplay.CellPaint += TlpDisplay_CellPaint;
             tlpCustom.CellPaint += TlpCustom_CellPaint;
-            grpBorder.Paint += (sender, e) => { GrpHelper.Paint(grpBorder, Hmi.Core.Tool.GroupStyle.B); };
-            grpGrid.Paint += (sender, e) => { GrpHelper.Paint(grpGrid, Hmi.Core.Tool.GroupStyle.B); };
-            grpFocus.Paint += (sender, e) => { GrpHelper.Paint(grpFocus, Hmi.Core.Tool.GroupStyle.B); };
+            grpBorder.Paint += (sender, e) => { GrpHelper.Paint(grpBorder, Hmi.Core.Tool.GroupStyle.Border); };
+            grpGrid.Paint += (sender, e) => { GrpHelper.Paint(grpGrid, Hmi.Core.Tool.GroupStyle.Border); };
+            grpFocus.Paint += (sender, e) => { GrpHelper.Paint(grpFocus, Hmi.Core.Tool.GroupStyle.Border); };
             dgvRecipe.AutoGenerateColumns = false;
             dgvTable.AutoGenerateColumns = false;
         }
@@ -336,8 +336,8 @@ namespace Hmi.Units.Component.Recipe
             borderPanel.SetBorderProperty(recipeTableUnit.Border);
             gridPanel.SetBorderProperty(recipeTableUnit.GridStyle);
             presetPanel.LoadGridPreset(recipeTableUnit.PresetBorder);
-            grpBorder.Visible = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.BracketLine);
-            grpGrid.Visible = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.FullGridLine) || recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.HorGridLine);
+            grpBorder.Visible = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Outer);
+            grpGrid.Visible = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Inner) || recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Horizontal);
             cmbForeColorFocus.Color = ConvertHelper.IntToColor(recipeTableUnit.FocusFontColor);
             cmbRowColorFocus.Color = ConvertHelper.IntToColor(recipeTableUnit.FocusRowColor);
             cmbCellColorFocus.Color = ConvertHelper.IntToColor(recipeTableUnit.FocusCellColor);
@@ -348,13 +348,13 @@ namespace Hmi.Units.Component.Recipe
             searchMethodVarInfo = recipeTableUnit.SearchMethodVarIdref.VarInfo;
             if (searchMethodVarInfo == null)
             {
-                searchMethodVarInfo = DataVarInfo.WordVar(DataVarType.NONE);
+                searchMethodVarInfo = DataVarInfo.WordVar(0);
             }
             btnMethodVar.Text = PartHelper.GetVarInfoName(searchMethodVarInfo);
             PartHelper.InitControlByVar(recipeTableUnit.SearchCtrlVarIdRef, ref searchCtrlVarInfo, 1, btnSearchCtrl);
             txtKeyWord.Text = recipeTableUnit.KeyWord;
             vupKeyWord.InitVarByRef(recipeTableUnit.MovKeyword, 2);
-            DigitalTypes dt = DigitalTypes.INT;
+            DigitalTypes dt = DigitalTypes.Signed_16Bit;
             if (!recipeTableUnit.MovGroupNo.VarIdRef.IsEmpty)
             {
                 string nType = recipeTableUnit.MovGroupNo.VarInfo.DataType.ToString();

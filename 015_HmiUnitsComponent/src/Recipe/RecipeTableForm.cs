@@ -151,10 +151,10 @@ namespace Hmi.Units.Component.Recipe {
                 recipeTableUnit.EvenBackColor = recipeTableUnit.OddBackColor;
 
             recipeTableUnit.PresetBorder = this.presetPanel.GridStyle;
-            // The custom border is kept only with the Custom flag, and grid lines only with a
-            // vertical or horizontal arrangement. Otherwise defaults are stored.
-            recipeTableUnit.Border = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Custom) ? borderPanel.GetBorderProperty() : new BorderStyles();
-            recipeTableUnit.GridStyle = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.ArrangementV) || recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.ArrangementH) ? gridPanel.GetBorderProperty() : new BorderStyles();
+            // The border is kept only with an outer frame, and grid lines only with inner or
+            // horizontal lines, as their panels show. Otherwise defaults are stored.
+            recipeTableUnit.Border = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Outer) ? borderPanel.GetBorderProperty() : new BorderStyles();
+            recipeTableUnit.GridStyle = recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Inner) || recipeTableUnit.PresetBorder.HasFlag(GridStyleEnum.Horizontal) ? gridPanel.GetBorderProperty() : new BorderStyles();
 
             recipeTableUnit.FocusFontColor = this.cmbForeColorFocus.Color.ColorToInt();
             recipeTableUnit.FocusRowColor = this.cmbRowColorFocus.Color.ColorToInt();
@@ -326,7 +326,7 @@ namespace Hmi.Units.Component.Recipe {
             this.updatePropertyDel?.Invoke(recipeTableUnit, 0);
             // The unit handed to the delegate is left as is; the form goes on editing its own deep
             // copy.
-            this.recipeTableUnit = this.recipeTableUnit.DeepClone();
+            this.recipeTableUnit = this.recipeTableUnit.DeepClone<RecipeTableUnit>();
             rec = new Rectangle(recipeTableUnit.X, recipeTableUnit.Y, recipeTableUnit.Width, recipeTableUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rec);
 

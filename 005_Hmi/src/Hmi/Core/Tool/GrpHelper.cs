@@ -12,6 +12,14 @@ namespace Hmi.Core.Tool
         /// Border: the frame round the box, broken by the title; Title: only the line after the
         /// title; Solid: the frame on a filled title bar; None: nothing but the title.
         /// </summary>
+        /// <summary>
+        /// A group whose title is a control (a check box that switches it): that control covers the title.
+        /// </summary>
+        public static void Paint(GroupBox grp, Control title, GroupStyle style)
+        {
+            Paint(grp, style);
+        }
+
         public static void Paint(GroupBox grp, GroupStyle style = GroupStyle.Border)
         {
             using (Graphics g = grp.CreateGraphics())
