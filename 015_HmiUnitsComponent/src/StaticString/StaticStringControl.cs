@@ -208,8 +208,8 @@ namespace Hmi.Units.Component.StaticString
                 int index = staticStringUnit.Css.MutiStyles.IndexOf(style);
                 Debug.Assert(index >= 0 && index < staticStringUnit.Css.MutiStyles.Count);
                 var strs = staticStringUnit.Txt.FindStringByIndex(index);
-                // The segment's string is checked against the font.
-                return FontHelper.VerifyFont(strs, style.Fonts.Name);
+                // Only the first string of the segment is checked against the font.
+                return FontHelper.VerifyFont(strs[0], style.Fonts.Name);
             }
             else
             {
