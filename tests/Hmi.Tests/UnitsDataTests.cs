@@ -1,0 +1,115 @@
+using Hmi.BaseTool;
+using Hmi.Frame.Comm;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.DataTables;
+using Hmi.Project.Enums;
+using Hmi.Project.Var;
+using Hmi.UI;
+using Hmi.Units.Component.PrintSetting;
+using Hmi.Units.Component.Recipe;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issues 9 and 10: the data kinds (print area, recipe edit and transfer) as the tool box
+    /// joins them, and the rules the recipe and print setting dialogs rest on.
+    /// </summary>
+    public class UnitsDataTests
+    {
+        [Fact]
+        public void DataToolBoxGroupRunsCommandsAndItsKindsTakeTheirDefaults()
+        {
+            var doc = new XmlDocument();
+            doc.Load(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var ids = doc.SelectNodes("/Root/Parts/Relation/ToolBoxGroup/Group[@name='数据']/Unit").Cast<XmlElement>()
+                .Select(u => u.GetAttribute("id").TrimStart('#')).ToList();
+            Assert.Equal(new[] { "PrintArea", "RecipeEdit", "RecipeTransfer" }, ids);
+            foreach (var id in ids)
+            {
+                var unit = (XmlElement)doc.SelectSingleNode("//Menus//Unit[@name='" + id + "']");
+                Assert.True(typeof(IMenuCommand).IsAssignableFrom(Type.GetType(unit.GetAttribute("cmd") + ", " + unit.GetAttribute("namespace"), true)));
+            }
+
+            DefCtrlConfigManager.Ins.InitConfig(null);
+            Assert.Equal("RecipeTransfer", RecipeTransferControl.Config.Prefix);
+            Assert.Equal("PrintArea", PrintAreaControl.Config.Prefix);
+            // A kind placed with no size takes the configured one and the resources the Default names.
+            var transfer = new RecipeTransferControl(Size.Empty);
+            Assert.Equal(new Size(80, 42), transfer.Size);
+            Assert.Equal(SupportResTypes.All, transfer.SupportResType);
+            Assert.Equal(new Size(80, 42), new RecipeEditControl(Size.Empty).Size);
+        }
+
+        [Fact]
+        public void RecipeStringTypesAreTheArrayTypesOfTheirElement()
+        {
+            // RecipeElementForm lists "Word_String"…; the model keeps them as Words…, above String,
+            // and the single values below Bytes, as the element and manager dialogs test.
+            var item = new RecipeItem(1, "t") { DataTypeStr = "Word_String" };
+            Assert.Equal(VarDataTypes.Words, item.DataType);
+            Assert.True(item.DataType > VarDataTypes.String);
+            Assert.Equal("Word_String", item.DataTypeStr);
+            item.DataTypeStr = "DDWord";
+            Assert.Equal(VarDataTypes.DDWord, item.DataType);
+            Assert.True(item.DataType < VarDataTypes.Bytes);
+            // An unknown name keeps the type.
+            item.DataTypeStr = "U32";
+            Assert.Equal(VarDataTypes.DDWord, item.DataType);
+        }
+
+        [Fact]
+        public void PrintSettingsWrittenByNameStayAfterSaveAndReopen()
+        {
+            var b = AppDomain.CurrentDomain.BaseDirectory;
+            if (!b.EndsWith("/"))
+            {
+                // The project code reads BaseDirectory + "HMI\\…" (see ProjectTests).
+                foreach (var data in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
+                {
+                    var target = b + "HMI" + data.Substring(Path.Combine(b, "HMI").Length);
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(data, target, true);
+                }
+            }
+            var root = Path.Combine(Path.GetTempPath(), "hmi-print-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            var pm = ProjectManager.Ins;
+            pm.InitFileModule(new List<string> { root }, 2);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.NewWorkPlace();
+            var prj = pm.NewProject();
+            ProjectControl.SetInstance(prj);
+            var pages = ProjectControl.Instance.ProjectPagesControl;
+
+            // PrintSettingForm writes each setting by its property name.
+            pages.SetPrintSettingAttribute("PrintEnable", true);
+            pages.SetPrintSettingAttribute("PaperSize", (PaperSize)1);
+            pages.SetPrintSettingAttribute("ComBaudreate", 19200);
+            pages.SetPrintSettingAttribute("IpAddress", new[] { 127, 0, 0, 1 });
+            pages.SetPrintSettingAttribute("PrintZoom", 0.75);
+            pages.SetPrintSettingAttribute("PrintTrigVar", new DataVarIdRef(DataVarInfo.BitVar(5, 0, -1, true)));
+            Assert.Equal(-1, pages.GetPrintSetUnit().PrintSourceWinNo);
+
+            var file = Path.Combine(root, "p.xjp");
+            Assert.True(pm.Save(prj, file));
+            pm.FModule.Close();
+            pm.FModule.Open(file);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.WorkPlacePath;
+            var back = pm.Load(pm.FModule.WorkPlacePath).Pages.GlobalWindow.PrintSetUnit;
+            Assert.True(back.PrintEnable);
+            Assert.Equal((PaperSize)1, back.PaperSize);
+            Assert.Equal(19200, back.ComBaudreate);
+            Assert.Equal(new[] { 127, 0, 0, 1 }, back.IpAddress);
+            Assert.Equal(0.75, back.PrintZoom);
+            Assert.False(back.PrintTrigVar.IsEmpty);
+        }
+    }
+}
