@@ -154,7 +154,7 @@ namespace Hmi.Units.Component.Recipe
             // are set.
             this.imgPanel.Init(recipeTransferUnit.Keys, recipeTransferUnit.Keys[0].IsEmpty == false && recipeTransferUnit.Keys[1].IsEmpty == false);
             this.imgPanel.SetStrings(recipeTransferUnit.Txt.DefaultText, recipeTransferUnit.Css);
-            this.imgPanel.SelectedStateChanged += new EventHandler(ImgPanel_SelectedStateChanged);
+            this.imgPanel.SelectedStateChanged += new ImageSetPanel.StateHandler(ImgPanel_SelectedStateChanged);
 
             // 界面状态初始化
             this.cmbStatus.DataSource = Enumerable.Range(0, recipeTransferUnit.Css.Length).ToList();
