@@ -14,6 +14,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using Xunit;
 
@@ -66,13 +68,12 @@ namespace Hmi.Tests
             Assert.Equal(VarDataTypes.DDWord, item.DataType);
         }
 
-        [Fact]
-        public void PrintSettingsWrittenByNameStayAfterSaveAndReopen()
+        // A new project as File → New makes it; the project code reads BaseDirectory + "HMI\\…" (see ProjectTests).
+        private static HMIProject NewProject(out string root)
         {
             var b = AppDomain.CurrentDomain.BaseDirectory;
             if (!b.EndsWith("/"))
             {
-                // The project code reads BaseDirectory + "HMI\\…" (see ProjectTests).
                 foreach (var data in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
                 {
                     var target = b + "HMI" + data.Substring(Path.Combine(b, "HMI").Length);
@@ -80,13 +81,41 @@ namespace Hmi.Tests
                     File.Copy(data, target, true);
                 }
             }
-            var root = Path.Combine(Path.GetTempPath(), "hmi-print-" + Guid.NewGuid().ToString("N"));
+            root = Path.Combine(Path.GetTempPath(), "hmi-data-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
-            var pm = ProjectManager.Ins;
-            pm.InitFileModule(new List<string> { root }, 2);
-            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.NewWorkPlace();
-            var prj = pm.NewProject();
+            ProjectManager.Ins.InitFileModule(new List<string> { root }, 2);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
+            var prj = ProjectManager.Ins.NewProject();
             ProjectControl.SetInstance(prj);
+            return prj;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void RecipeManagerAddsAGroupAndADataRowThatOkWritesToTheProject()
+        {
+            NewProject(out _);
+            using (var form = new RecipeManagerForm("", -1))
+            {
+                form.Show();
+                Field<Button>(form, "btnAddRecipe").PerformClick();
+                Field<TabControl>(form, "tabRecipe").SelectedIndex = 1;
+                Field<ToolStripButton>(form, "tsBtnRecipeAdd").PerformClick();
+                Field<Button>(form, "btnOk").PerformClick();
+            }
+            var table = ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.GetAllTable().Single();
+            Assert.Single(table.Get(0).RecipeData);
+        }
+
+        [Fact]
+        public void PrintSettingsWrittenByNameStayAfterSaveAndReopen()
+        {
+            var prj = NewProject(out var root);
+            var pm = ProjectManager.Ins;
             var pages = ProjectControl.Instance.ProjectPagesControl;
 
             // PrintSettingForm writes each setting by its property name.

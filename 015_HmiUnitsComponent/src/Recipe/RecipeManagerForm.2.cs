@@ -317,7 +317,7 @@ namespace Hmi.Units.Component.Recipe
             // must be applied again after it.
             dgvData.DataSource = null;
             dgvData.DataSource = rdtbl;
-            dgvData.Columns["序号"].ReadOnly = true;
+            dgvData.Columns["id"].ReadOnly = true;
             for (int i = 0; i < dgvData.RowCount; i++)
             {
                 dgvData.Rows[i].Selected = (i == dgvData.RowCount - 1);
@@ -402,7 +402,7 @@ namespace Hmi.Units.Component.Recipe
             rdtbl.Rows.InsertAt(r, maxSelectedRowIndex);
             dgvData.DataSource = null;
             dgvData.DataSource = rdtbl;
-            dgvData.Columns["序号"].ReadOnly = true;
+            dgvData.Columns["id"].ReadOnly = true;
             for (int i = 0; i < dgvData.RowCount; i++)
             {
                 // Rows after the inserted one are renumbered so that 序号 again equals the row
@@ -461,7 +461,7 @@ namespace Hmi.Units.Component.Recipe
             }
             dgvData.DataSource = null;
             dgvData.DataSource = rdtbl;
-            dgvData.Columns["序号"].ReadOnly = true;
+            dgvData.Columns["id"].ReadOnly = true;
             foreach (DataGridViewColumn column in dgvData.Columns)
             {
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
