@@ -93,7 +93,7 @@ namespace Hmi.BaseTool
 
 		private void SetBase()
 		{
-			this.m_dropDownCtrl = new Panel
+			this.DropDownControl = this.m_dropDownCtrl = new Panel
 			{
 				BorderStyle = BorderStyle.None,
 				BackColor = Color.Red,

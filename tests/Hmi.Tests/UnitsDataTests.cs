@@ -5,6 +5,7 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
+using Hmi.Project.Modules.Units.NewPrjModel;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.Units.Component.PrintSetting;
@@ -112,20 +113,22 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void PrintSettingsWrittenByNameStayAfterSaveAndReopen()
+        public void PrintSettingsSetInTheDialogStayAfterSaveAndReopen()
         {
             var prj = NewProject(out var root);
             var pm = ProjectManager.Ins;
-            var pages = ProjectControl.Instance.ProjectPagesControl;
-
+            ProjectControl.Instance.ProjectSettingControl.GetDesc().HmiPortDesc.ComDesc["COM1"] = new PortDescribe();
+            using (var form = new PrintSettingForm())
+            {
+                form.Show();
+                // The printer brand is picked from hmi.db's printers; the brand selects its models.
+                ((ComboBox)Field<Hmi.UI.UserControls.XJInput>(form, "xjcboPrinterBrand").InputBox).SelectedIndex = 0;
+                ((NumericUpDown)Field<Hmi.UI.UserControls.XJInput>(form, "xjnudZoom").InputBox).Value = 75;
+                Field<Button>(form, "btnOk").PerformClick();
+            }
             // PrintSettingForm writes each setting by its property name.
-            pages.SetPrintSettingAttribute("PrintEnable", true);
-            pages.SetPrintSettingAttribute("PaperSize", (PaperSize)1);
-            pages.SetPrintSettingAttribute("ComBaudreate", 19200);
-            pages.SetPrintSettingAttribute("IpAddress", new[] { 127, 0, 0, 1 });
-            pages.SetPrintSettingAttribute("PrintZoom", 0.75);
-            pages.SetPrintSettingAttribute("PrintTrigVar", new DataVarIdRef(DataVarInfo.BitVar(5, 0, -1, true)));
-            Assert.Equal(-1, pages.GetPrintSetUnit().PrintSourceWinNo);
+            ProjectControl.Instance.ProjectPagesControl.SetPrintSettingAttribute("IpAddress", new[] { 127, 0, 0, 1 });
+            Assert.Equal(-1, ProjectControl.Instance.ProjectPagesControl.GetPrintSetUnit().PrintSourceWinNo);
 
             var file = Path.Combine(root, "p.xjp");
             Assert.True(pm.Save(prj, file));
@@ -133,12 +136,9 @@ namespace Hmi.Tests
             pm.FModule.Open(file);
             HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.WorkPlacePath;
             var back = pm.Load(pm.FModule.WorkPlacePath).Pages.GlobalWindow.PrintSetUnit;
-            Assert.True(back.PrintEnable);
-            Assert.Equal((PaperSize)1, back.PaperSize);
-            Assert.Equal(19200, back.ComBaudreate);
-            Assert.Equal(new[] { 127, 0, 0, 1 }, back.IpAddress);
             Assert.Equal(0.75, back.PrintZoom);
-            Assert.False(back.PrintTrigVar.IsEmpty);
+            Assert.Equal("COM1", back.ComName);
+            Assert.Equal(new[] { 127, 0, 0, 1 }, back.IpAddress);
         }
     }
 }

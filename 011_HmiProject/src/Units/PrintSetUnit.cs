@@ -14,12 +14,13 @@ namespace Hmi.Project.Units
         public int PrinterType { get; set; }
         public string PrinterBrand { get; set; } = string.Empty;
         public string PrinterModule { get; set; } = string.Empty;
-        public string ComName { get; set; } = string.Empty;
-        public string ComType { get; set; } = string.Empty;
-        public int ComBaudreate { get; set; }
+        public string ComName { get; set; } = "COM1";
+        public string ComType { get; set; } = "RS232";
+        public int ComBaudreate { get; set; } = 9600;
         public int ComParity { get; set; }
-        public int ComDataBit { get; set; }
-        public int ComStopBit { get; set; }
+        public int ComDataBit { get; set; } = 8;
+        /// <summary>A StopBits value: 1 is One.</summary>
+        public int ComStopBit { get; set; } = 1;
         public CutPaperStyle CutPaperConfig { get; set; }
         public PaperSize PaperSize { get; set; }
         public int[] IpAddress { get; set; } = new int[4];
