@@ -61,7 +61,7 @@ namespace Hmi.BaseTool
 
 		public CustomComboBox()
 		{
-			this.panel = new DropsPanel();
+			this.panel = new DropsPanel { OwnerItems = base.Items };
 			this.m_popupCtrl = new PopupControl();
 			base.VisibleChanged += new EventHandler(this.CustomComboBox_VisibleChanged);
 			this.panel.SelectedChanged += new EventHandler(this.Panel_SelectedChanged);

@@ -38,8 +38,17 @@ namespace Hmi.BaseTool
                 internalList = value;
                 Items.Clear();
                 if (value != null) Items.AddRange(value.Cast<object>().ToArray());
+                if (OwnerItems == null) return;
+                OwnerItems.Clear();
+                if (value != null) OwnerItems.AddRange(value.Cast<object>().ToArray());
             }
         }
+
+        /// <summary>
+        /// The owner combo's native items, kept equal to the texts listed: its SelectedIndex and
+        /// SelectedItem read them.
+        /// </summary>
+        public ComboBox.ObjectCollection OwnerItems { get; set; }
 
         /// <summary>
         /// The selected text; setting it selects the item with that text.

@@ -6,10 +6,13 @@ using Hmi.Project.Control;
 using Hmi.Project.DataTables;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules.Units.NewPrjModel;
+using Hmi.Project.Units;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.Units.Component.PrintSetting;
 using Hmi.Units.Component.Recipe;
+using Hmi.Units.Component.SearchAndReplaceAddress;
+using Hmi.UI.UI.CustomControls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -110,6 +113,52 @@ namespace Hmi.Tests
             }
             var table = ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.GetAllTable().Single();
             Assert.Single(table.Get(0).RecipeData);
+        }
+
+        [Fact]
+        public void AddressSearchFindsTheControlsUsingARegisterAndRefusesAnUpsideDownRange()
+        {
+            NewProject(out _);
+            var pages = ProjectControl.Instance.ProjectPagesControl;
+            int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
+            pages.AddWindow(new HMIWindow { WinName = "Main" }, no);
+            // A control on the page using LB5 of the panel itself (the local device, register type 0).
+            DefCtrlConfigManager.Ins.InitConfig(null);
+            var lb5 = DataVarInfo.BitVar(0, 5, -1, true);
+            lb5.CtrlName = "PA_1";
+            lb5.WinNo = (ushort)no;
+            var area = new PrintAreaControl(Size.Empty);
+            area.ResGroupInfo.Vars.Add(new DataVarIdRef(lb5));
+            pages.GetWindowByNo(no).shapes.Add(area);
+
+            var shown = new List<string>();
+            using (var form = new SearchAndReplaceAddrForm(0))
+            {
+                form.Show();
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                    {
+                        shown.Add(open.Text);
+                        open.Close();
+                    }
+                };
+                closer.Start();
+                Field<RegisterAddressBox>(form, "txtRegAddrMin").Address = 5;
+                Field<Button>(form, "btnSearch").PerformClick();
+                var rows = Field<DataGridView>(form, "dgv");
+                Assert.Equal(1, rows.RowCount);
+                Assert.Equal("PA_1", rows.Rows[0].Cells["名称"].Value);
+
+                // A range whose upper end is below its lower one is refused with a message, and finds nothing.
+                Field<CheckBox>(form, "chkRange").Checked = true;
+                Field<RegisterAddressBox>(form, "txtRegAddrMax").Address = 1;
+                Field<Button>(form, "btnSearch").PerformClick();
+                closer.Stop();
+                Assert.NotEmpty(shown);
+                Assert.Equal(0, Field<DataGridView>(form, "dgv").RowCount);
+            }
         }
 
         [Fact]
