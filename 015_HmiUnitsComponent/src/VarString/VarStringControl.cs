@@ -182,7 +182,7 @@ namespace Hmi.Units.Component.VarString
                     var index = item.Css.MutiStyles.IndexOf(style);
                     if (index >= 0 && index < item.Css.MutiStyles.Count)
                     {
-                        var txt = item.Txt.FindStringByIndex(index);
+                        var txt = item.Txt.FindStringByIndex(index)[0];
                         // Returns on the first item using this style; later items are not checked.
                         return FontHelper.VerifyFont(txt, style.Fonts.Name);
                     }
