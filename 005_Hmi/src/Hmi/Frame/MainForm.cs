@@ -56,11 +56,16 @@ namespace Hmi.Frame
             dockPanel.ActiveDocumentChanged += (sender, e) => RaiseDocChange(e);
             dockPanel.ContentAdded += (sender, e) => this.events.OnDocAdd?.Invoke(sender, e);
             // Under Mono the panel's ActiveDocument follows focus hooks that don't run there: a page
-            // brought to the front shows (VisibleChanged), which raises the change as well.
+            // brought to the front shows (VisibleChanged), which raises the change as well, once the
+            // pane has finished switching (the change's handlers show and hide the page themselves).
             dockPanel.ContentAdded += (sender, e) =>
             {
                 var form = e.Content.DockHandler.Form;
-                form.VisibleChanged += (s, a) => { if (form.Visible && e.Content.DockHandler.DockState == WeifenLuo.WinFormsUI.Docking.DockState.Document) RaiseDocChange(a); };
+                form.VisibleChanged += (s, a) =>
+                {
+                    if (form.Visible && e.Content.DockHandler.DockState == WeifenLuo.WinFormsUI.Docking.DockState.Document && IsHandleCreated)
+                        BeginInvoke((Action)(() => RaiseDocChange(a)));
+                };
             };
             Shown += (sender, e) => this.events.OnMainFormStarted?.Invoke(sender, e);
             FormClosing += (sender, e) => this.events.OnMainFormClosing?.Invoke(sender, e);
