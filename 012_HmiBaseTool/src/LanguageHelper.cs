@@ -226,14 +226,14 @@ namespace Hmi.BaseTool
             return isSuccess ? value : text;
         }
 
+        /// <summary>
+        /// The texts (or an enum's values, by name) in the current language, as strings.
+        /// </summary>
         public Array GetValuesFromStringArray(Array texts)
         {
-            var result = (Array)texts.Clone();
+            var result = new string[texts.Length];
             for (int i = 0; i < result.Length; i++)
-            {
-                if (result.GetValue(i) is string text)
-                    result.SetValue(GetValueFromText(text), i);
-            }
+                result[i] = GetValueFromText(Convert.ToString(texts.GetValue(i)));
             return result;
         }
 

@@ -2382,10 +2382,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (FileStream fs = new FileStream(tempPath, FileMode.Create))
                 using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
                 {
-                    // Pages written here use a default JsonSerializer with indented output.
+                    // Pages are written with the $type names (TypeNameHandling.Auto) that
+                    // JsonHelper.LoadDir reads them back with, so each shape keeps its kind.
                     // SaveSingle writes the same kind of file through VersionJsonConvertrer
                     // instead.
-                    JsonSerializer serializer = new JsonSerializer();
+                    JsonSerializer serializer = new JsonSerializer { TypeNameHandling = TypeNameHandling.Auto };
                     serializer.Formatting = Formatting.Indented;
                     serializer.Serialize(sw, obj);
                 }
