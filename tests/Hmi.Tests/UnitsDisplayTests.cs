@@ -63,7 +63,7 @@ namespace Hmi.Tests
         /// view the commands draw on (here the page winNo), and hands it to the canvas, which places
         /// it on the next click.
         /// </summary>
-        internal static BaseSelectedControl Place(int winNo, Func<BaseSelectedControl> make)
+        internal static BaseSelectedControl Place(int winNo, Func<BaseSelectedControl> make, Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod? method = null)
         {
             // What the outline window hands the canvas when the main window is up.
             Hmi.OBVITEC.Core.UndoRedo.UndoRedoMgr.RefreshOutLineEvent = () => { };
@@ -71,7 +71,10 @@ namespace Hmi.Tests
             HMIApp.Ins.CurObvitec.ObvitecId = winNo;
             SerialNumManager.Ins.Init(ProjectControl.Instance.Project.Pages);
             var ctrl = make();
-            HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(ctrl);
+            if (method == null)
+                HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(ctrl);
+            else
+                HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(ctrl, method.Value);
             return ctrl;
         }
 
@@ -98,6 +101,7 @@ namespace Hmi.Tests
             HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
             var prj = ProjectManager.Ins.NewProject();
             ProjectControl.SetInstance(prj);
+            UIHelper.Ins.Project = prj; // the open project, as File → New leaves it
             winNo = ProjectControl.Instance.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
             Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(new HMIWindow { WinName = "Main" }, winNo));
             return prj;
