@@ -5,11 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Hmi.Builder.Compile.Interface;
 using Hmi.Builder.Compile.SubBuilder;
-using Hmi.Builder.Compile.Help;
 using Hmi.Core.Comm;
-using Hmi.Project.Handling;
 using Hmi.Project.Modules;
-using Hmi.Wpf.PictureEditor.MessageCode;
 
 namespace Hmi.Builder.Compile
 {
@@ -19,7 +16,7 @@ namespace Hmi.Builder.Compile
     /// </summary>
     public class BuildHelper
     {
-        private List<ISubBuilder> SubBuilders = new List<ISubBuilder>();
+        private List<ISubBuilder> SubBuilders = BuilderManager.CreateSubBuilders();
         /// <summary>
         /// A concurrent bag is used because several tasks add to it at once. The order of its
         /// entries is not the order the builders finished in.

@@ -13,23 +13,16 @@ using Hmi.Builder.Compile.Compiler;
 using Hmi.Builder.Compile.CompileCheckHandlers;
 using Hmi.Project.Modules;
 using Hmi.Core.Log;
-using Hmi.Builder.Compile.Lib;
 using Hmi.Builder.Compile.Interface;
 using Hmi.OBVITEC.Core.Shape;
 using Hmi.Builder.Compile.Enums;
 using Hmi.UI;
 using Hmi.Project.Units;
-using Hmi.Project.Units.Vocabulary;
 using Hmi.Project.Var;
 using Hmi.Project.Modules.Var;
-using Hmi.Project.Units.CommunicationActivation;
 using Hmi.Project.Units.OperationRecord;
-using Hmi.Project.Var.ProtocolData;
 using Hmi.Project.ControlInterface;
-using Hmi.Project.Units.AppInfomation;
 using System.Linq;
-using Hmi.Project.Units.Dat;
-using Hmi.Project.Units.Var;
 
 namespace Hmi.Builder.Compile
 {
@@ -96,9 +89,9 @@ namespace Hmi.Builder.Compile
 
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplie(prj);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -106,7 +99,7 @@ namespace Hmi.Builder.Compile
             // before the failure, such as shape files and deleted folders, stays on disk.
             if (this.FillProject(prj)==false)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             var builder = new SubBuilderMgr();
 
@@ -126,7 +119,7 @@ namespace Hmi.Builder.Compile
                 // handler is attached. The constructor's own subscription normally prevents that.
                 this.CompileResultEvent(this, new CompileResultLog(new CompileResultMessage
                 {
-                    ErrorType = CompileResultErrorType.Error,
+                    ErrorType = ResultMessageType.Error,
                     FileName = "公用",
                     Path = "系统设置 | 语言管理",
                     UnitIdRef = "",
@@ -168,7 +161,7 @@ namespace Hmi.Builder.Compile
             {
                 LogNet.Error("MD5摘要文件创建失败！");
                 // Throws if OutPutEvent has no subscribers.
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, ErrorMessage = "编译失败，无法创建MD5信息文件" });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, ErrorMessage = "编译失败，无法创建MD5信息文件" });
                 result = false;
                 return GetExitCode(result);
             }
@@ -207,7 +200,7 @@ namespace Hmi.Builder.Compile
                 }
                 else
                 {
-                    return succeed ? CompileResultCode.Success : CompileResultCode.Failed;
+                    return succeed ? CompileResultCode.OK : CompileResultCode.FAIL;
                 }
             }
         }
@@ -664,7 +657,7 @@ namespace Hmi.Builder.Compile
                 TaskScheduler.Schedule(() => {
                     BinaryDataWorker.AddShapeFile(ProjectPath.Instance.GetObjPath(prj, shape), this.FileFormatter, shape.PageCode, variableSave, () => null);
                 });
-                if (shape is ContainerShape cshape)
+                if (shape is UnionShape cshape)
                 {
                     foreach (var s in cshape.ShapeList)
                     {
@@ -772,7 +765,7 @@ namespace Hmi.Builder.Compile
                 variableSave = null;
             }
             taskList.Add(TaskScheduler.Schedule(() => BinaryDataWorker.AddShapeFile(ProjectPath.Instance.GetObjPath(ModulesManager.Prj, shape), this.FileFormatter, shape.PageCode, variableSave, () => null)));
-            if (shape is ContainerShape cshape)
+            if (shape is UnionShape cshape)
             {
                 foreach (var s in cshape.ShapeList)
                 {
@@ -1349,7 +1342,7 @@ namespace Hmi.Builder.Compile
                 // before any device is changed.
                 if (!codesyslistlen.BitsInBytes(it.LinearAddress, out _, out _, inflist, ref outflist))
                 {
-                    prj.CompileResultLog(CompileResultErrorType.Error, it, "编译失败：Codesys数据地址越界，请注意，Codesys数据地址需要在0~2^30之间。");
+                    prj.CompileResultLog(ResultMessageType.Error, it, "编译失败：Codesys数据地址越界，请注意，Codesys数据地址需要在0~2^30之间。");
                     return false;
                 }
             }
@@ -1393,7 +1386,7 @@ namespace Hmi.Builder.Compile
             // 超过元素个数限制
             if (codesysCountDic.Any(t => t.Value > 8192))
             {
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
                 return false;
             }
 
@@ -1601,7 +1594,7 @@ namespace Hmi.Builder.Compile
                 Int32 arrayindex = this.CalcOmronCount(prj.GetVarInfo(varIdRef));
                 if (varIdRef.OmronEIPLabel == null)
                 {
-                    prj.CompileResultLog(CompileResultErrorType.Error, varIdRef, string.Format(Language.Instance["L_BuildProgressBar_OmronEIPProtocolCannotBeData"], prj.GetVarInfo(varIdRef)?.VarRefPath()));
+                    prj.CompileResultLog(ResultMessageType.Error, varIdRef, string.Format(Language.Instance["L_BuildProgressBar_OmronEIPProtocolCannotBeData"], prj.GetVarInfo(varIdRef)?.VarRefPath()));
                     return false;
                 }
 
@@ -1683,7 +1676,7 @@ namespace Hmi.Builder.Compile
             if (omronCountDic.Any(t => t.Value > 1024))
             {
                 // Uses the same message key as the Codesys limit.
-                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = CompileResultErrorType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
+                this.OutPutEvent(this, new BuildEventLog(BuiderType.PrjBuilder) { ErrorType = ResultMessageType.Error, Message = Language.Instance["L_BuildProgressBar_CodesysNumOutLimit"] });
                 return false;
             }
             return true;
@@ -1787,9 +1780,9 @@ namespace Hmi.Builder.Compile
             resourceCompiler.CompileResultEvent += this.CompileResultEvent;
             #region 判断项目是否可编译（横竖屏、工程名非法字符）
             var isCanCompile = resourceCompiler.IsCanComplieSub(path);
-            if (isCanCompile == CompileResultCode.Failed)
+            if (isCanCompile == CompileResultCode.FAIL)
             {
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1806,14 +1799,14 @@ namespace Hmi.Builder.Compile
                     if (!resourceCompiler.ProcessResourceStore(path.hmiProject))
                     {
                         LogNet.Error("图片资源处理失败！");
-                        return CompileResultCode.Failed;
+                        return CompileResultCode.FAIL;
                     }
                 }
             }
             catch (Exception ex)
             {
                 LogNet.Error("图片资源处理时发生异常：" + ex.ToString());
-                return CompileResultCode.Failed;
+                return CompileResultCode.FAIL;
             }
             #endregion
 
@@ -1832,7 +1825,7 @@ namespace Hmi.Builder.Compile
             }
             else
             {
-                return result ? CompileResultCode.Success : CompileResultCode.Failed;
+                return result ? CompileResultCode.OK : CompileResultCode.FAIL;
             }
         }
     }

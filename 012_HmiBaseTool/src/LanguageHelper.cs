@@ -226,14 +226,11 @@ namespace Hmi.BaseTool
             return isSuccess ? value : text;
         }
 
-        /// <summary>
-        /// The texts (or an enum's values, by name) in the current language, as strings.
-        /// </summary>
         public Array GetValuesFromStringArray(Array texts)
         {
             var result = new string[texts.Length];
             for (int i = 0; i < result.Length; i++)
-                result[i] = GetValueFromText(Convert.ToString(texts.GetValue(i)));
+                result[i] = GetValueFromText(texts.GetValue(i).ToString());
             return result;
         }
 

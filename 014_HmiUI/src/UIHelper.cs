@@ -22,12 +22,13 @@ namespace Hmi.UI
 
         /// <summary>
         /// The open project; setting it also sets HMICore's project, which the frame and the
-        /// project events read.
+        /// project events read, and gives this opening its own id (copied shapes carry it, so a
+        /// paste tells a copy from this opening from one of another).
         /// </summary>
         public HMIProject Project
         {
             get { return HMICore.Ins.Project as HMIProject; }
-            set { HMICore.Ins.Project = value; }
+            set { HMICore.Ins.Project = value; OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID = UUIDHelper.GetUUIDStr(); }
         }
 
         public IFrame Frame
@@ -62,7 +63,16 @@ namespace Hmi.UI
             get { return FileLockHelper.Instance; }
         }
 
-        public WaittingFormCaller WaittingFormCaller { get; } = new WaittingFormCaller();
+        private WaittingFormCaller waittingFormCaller;
+
+        /// <summary>
+        /// Made on first use, by a command on the window thread: its busy form belongs to the
+        /// thread that makes it (the start's worker touches UIHelper too, and ends).
+        /// </summary>
+        public WaittingFormCaller WaittingFormCaller
+        {
+            get { return waittingFormCaller ?? (waittingFormCaller = new WaittingFormCaller()); }
+        }
 
         /// <summary>
         /// Signalled while no save runs: a save resets it and sets it again when done, and a
