@@ -47,6 +47,11 @@ namespace Hmi.UI
         public event EventHandler AddrValueChanged;
         public event EventHandler SelectedDeviceChanged;
         public event EventHandler SelectedOffsetChanged;
+        /// <summary>The register count of the address changed with its data type.</summary>
+        public event EventHandler RegCountChanged;
+
+        /// <summary>Which OPC UA string kind a string address takes.</summary>
+        public OpcuaStringType OPCUAWStringType { get; set; }
         public event EventHandler<DataTypeAndFormatChangeEventArgs> DatatypeAndTypeFormatChange;
 
         public GeneralAddrPanel()
@@ -374,6 +379,7 @@ namespace Hmi.UI
             {
                 varInfo.DataType = (short)type;
                 varInfo.Count = (short)type / 2;
+                RegCountChanged?.Invoke(this, EventArgs.Empty);
             }
             if (sender == cmbFormat && Enum.TryParse(cmbFormat.Text, out DigitalFmts fmt))
                 varInfo.DataFmt = (short)fmt;

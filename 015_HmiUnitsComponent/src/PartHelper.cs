@@ -786,6 +786,25 @@ namespace Hmi.Units.Component
 		}
 
 		/// <summary>
+		/// 画面（如键盘窗口）的预览图：其图元按 width×height 缩放画出；没有该画面时为 null
+		/// </summary>
+		public static System.Drawing.Bitmap GetBmpByWinNo(int winNo, int width, int height)
+		{
+			var win = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo);
+			if (win == null || width <= 0 || height <= 0) return null;
+			var bmp = new System.Drawing.Bitmap(width, height);
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+			{
+				g.Clear(win.WinColor.IntToColor());
+				if (win.Size.W > 0 && win.Size.H > 0)
+					g.ScaleTransform(width * 1f / win.Size.W, height * 1f / win.Size.H);
+				foreach (var shape in win.shapes)
+					shape.Draw(g);
+			}
+			return bmp;
+		}
+
+		/// <summary>
 		/// 字符串的显示长度：非 ASCII 字符（如汉字）算 2
 		/// </summary>
 		public static int GetLength(this string str)

@@ -75,7 +75,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
 
         void SetForm()
         {
-            var data = (HmiGlobalWindow_V2)Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow();
+            var data = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow();
             // An empty list is stored back on the window so that later adds land in the project
             // data.
             if (data.AdvanceFunctions == null)

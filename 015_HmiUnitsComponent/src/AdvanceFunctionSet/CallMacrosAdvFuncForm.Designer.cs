@@ -86,7 +86,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
         this.xjInputSystemMacros.XJDataSource = "";
         this.xjInputSystemMacros.XJDecimalPlaces = 0;
         this.xjInputSystemMacros.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-        this.xjInputSystemMacros.XJInputBoxStyle = Hmi.UI.InputBoxStyle.下拉框;
+        this.xjInputSystemMacros.XJInputBoxStyle = Hmi.UI.InputBoxStyle.ComboBox;
         this.xjInputSystemMacros.XJInputValue = "";
         this.xjInputSystemMacros.XJlbDescribe = "系统函数";
         this.xjInputSystemMacros.XJMaxValue = new decimal(new int[] {
@@ -99,7 +99,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
             0,
             0,
             0});
-        this.xjInputSystemMacros.XJVerfityMode = Hmi.UI.Verfity.无验证;
+        this.xjInputSystemMacros.XJVerfityMode = Hmi.UI.Verfity.None;
         this.xjInputSystemMacros.XJVerifyMax = false;
         // 
         // CallMacrosAdvFuncForm

@@ -69,7 +69,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
         this.xjInputSystemMacros.XJDataSource = "";
         this.xjInputSystemMacros.XJDecimalPlaces = 0;
         this.xjInputSystemMacros.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-        this.xjInputSystemMacros.XJInputBoxStyle = Hmi.UI.InputBoxStyle.下拉框;
+        this.xjInputSystemMacros.XJInputBoxStyle = Hmi.UI.InputBoxStyle.ComboBox;
         this.xjInputSystemMacros.XJInputValue = "";
         this.xjInputSystemMacros.XJlbDescribe = "系统命令";
         this.xjInputSystemMacros.XJMaxValue = new decimal(new int[] {
@@ -82,7 +82,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
             0,
             0,
             0});
-        this.xjInputSystemMacros.XJVerfityMode = Hmi.UI.Verfity.无验证;
+        this.xjInputSystemMacros.XJVerfityMode = Hmi.UI.Verfity.None;
         this.xjInputSystemMacros.XJVerifyMax = false;
         // 
         // groupBox1

@@ -25,7 +25,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
             //用户窗口
             windowMessages = Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowsMessages(Project.ProjectPages.PageType.UserWindow);
             //密码窗口
-            windowMessages.AddRange(Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowsMessages(Project.ProjectPages.PageType.PassWordWindow));
+            windowMessages.AddRange(Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowsMessages(Project.ProjectPages.PageType.SysWindow));
 
             (xjInputWindowNumber.InputBox as System.Windows.Forms.ComboBox).DataSource = windowMessages;
             (xjInputWindowNumber.InputBox as System.Windows.Forms.ComboBox).DisplayMember = "DisplayMessage";

@@ -171,7 +171,7 @@ namespace Hmi.Units.Component.ChineseDisplay
         private void SetAppearModule()
         {
             this.imgPanel.CtrlName = this.chineseDisplayUnit.CtrlName;
-            this.imgPanel.WinNo = this.chineseDisplayUnit.WinNo;
+            this.imgPanel.WinNo = (ushort)this.chineseDisplayUnit.WinNo;
             this.imgPanel.Init(this.chineseDisplayUnit.Key, !this.chineseDisplayUnit.Key.IsEmpty);
             this.imgPanel.SetString(this.SetFmtStr(), this.chineseDisplayUnit.TextStyle);
             this.stringPanel.SetFontProperty(chineseDisplayUnit.TextStyle);
