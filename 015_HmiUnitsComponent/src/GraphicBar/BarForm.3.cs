@@ -769,8 +769,8 @@ namespace Hmi.Units.Component.GraphicBar
         private void generalAddrInfoCurValue_DatatypeAndTypeFormatChange(object sender, DataTypeAndFormatChangeEventArgs e)
         {
             // INT hides the decimal digits, and REAL keeps them shown but disabled.
-            bool isInt = e.Format == DigitalFmts.INT;
-            bool isFloat = e.Format == DigitalFmts.REAL;
+            bool isInt = e.Format == DigitalFmts.Signed;
+            bool isFloat = e.Format == DigitalFmts.Float;
             numicDecimalDigit.Visible = !isInt && ckbxShowSign.Checked;
             lineXSW.Visible = !isInt && ckbxShowSign.Checked;
             numicDecimalDigit.Enabled = !isFloat && ckbxShowSign.Checked;
