@@ -53,10 +53,10 @@ namespace Hmi.Units.Component.GraphicArc {
                 PartHelper.UpdateEvent(this);
             }
             groupBox1.Paint += new PaintEventHandler( (sender, e) => {
-                GrpHelper.Paint( groupBox1, GroupStyle.Out );
+                GrpHelper.Paint( groupBox1, GroupStyle.Border );
             } );
             groupBox2.Paint += new PaintEventHandler( (sender, e) => {
-                GrpHelper.Paint( groupBox2, GroupStyle.Out );
+                GrpHelper.Paint( groupBox2, GroupStyle.Border );
             } );
         }
         public GArc Arc {

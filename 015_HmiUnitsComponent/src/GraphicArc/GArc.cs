@@ -67,11 +67,11 @@ namespace Hmi.Units.Component.GraphicArc
         {
             // Alpha 255 makes the default outline fully opaque.
             Line.Alpha = 255;
-            Line.Color = Color.Black.RGB2Int();
+            Line.Color = DotNet.Hmi.Core.Tool.ColorParse.ColorParseHelper.RGB2Int(Color.Black);
             Line.Weight = 1;
-            Line.Type = ELineStyle.EXIST;
-            // Combined with bitwise OR, so any of the three operations can trigger the shape.
-            SupportOPMethod = OPMethodEM.SINGLE_TRIGGER | OPMethodEM.LONG_PRESS | OPMethodEM.PRESS_AND_HOLD;
+            Line.Type = 0;
+            // The arc is stretched both ways.
+            SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
     }
 }

@@ -771,8 +771,7 @@ namespace Hmi.Units.Component.GraphicArc
 
                     uintConfig.X = mirrorRes.X;
                     uintConfig.Y = mirrorRes.Y;
-                    uintConfig.Position.X = mirrorRes.X;
-                    uintConfig.Position.Y = mirrorRes.Y;
+                    uintConfig.Position = new Point(mirrorRes.X, mirrorRes.Y);
                     uintConfig.Size.Width = mirrorRes.Width;
                     uintConfig.Size.Height = mirrorRes.Height;
 
@@ -797,8 +796,7 @@ namespace Hmi.Units.Component.GraphicArc
 
                         uintConfig.X = resRect.X;
                         uintConfig.Y = resRect.Y;
-                        uintConfig.Position.X = resRect.X;
-                        uintConfig.Position.Y = resRect.Y;
+                        uintConfig.Position = new Point(resRect.X, resRect.Y);
                         uintConfig.Size.Width = resRect.Width;
                         uintConfig.Size.Height = resRect.Height;
 
@@ -1073,8 +1071,7 @@ namespace Hmi.Units.Component.GraphicArc
                    new Point((int)uintConfig.PtSE[1].X, (int)uintConfig.PtSE[1].Y)
                    );
 
-            uintConfig.Position.X = newRect.X;
-            uintConfig.Position.Y = newRect.Y;
+            uintConfig.Position = new Point(newRect.X, newRect.Y);
             uintConfig.Width = newRect.Width;
             uintConfig.Height = newRect.Height;
         }

@@ -25,22 +25,27 @@ namespace DotNet.Utilities
 
         private static double CalculateAngleOfPointByCenterPoint(Point point, int centerX, int centerY, double current)
         {
-            int dx = point.X - centerX, dy = point.Y - centerY;
-            if (dx == 0 && dy == 0)
+            if (point.X == centerX && point.Y == centerY)
                 return current;
-            double angle = Math.Atan2(dy, dx);
+            return CalculateAngleOfPointByCenterPoint(point.X, point.Y, centerX, centerY);
+        }
+
+        /// <summary>The angle, in radians from 0 to 2π, of (x, y) seen from (centerX, centerY); the centre itself gives 0.</summary>
+        public static double CalculateAngleOfPointByCenterPoint(double x, double y, double centerX, double centerY)
+        {
+            double angle = Math.Atan2(y - centerY, x - centerX);
             return angle < 0 ? angle + 2 * Math.PI : angle;
         }
 
         /// <summary>X of the point where the ray at angle (radians, or degrees when isRadian is false) from the centre meets the ellipse of half axes a and b.</summary>
-        public static double CalculatePointOfByArcX(int centerX, int centerY, double a, double b, double angle, bool isRadian)
+        public static double CalculatePointOfByArcX(double centerX, double centerY, double a, double b, double angle, bool isRadian)
         {
             double t = isRadian ? angle : angle * Degree;
             return centerX + EllipseRadius(a, b, t) * Math.Cos(t);
         }
 
         /// <summary>Y of the point where the ray at angle (radians, or degrees when isRadian is false) from the centre meets the ellipse of half axes a and b.</summary>
-        public static double CalculatePointOfByArcY(int centerX, int centerY, double a, double b, double angle, bool isRadian)
+        public static double CalculatePointOfByArcY(double centerX, double centerY, double a, double b, double angle, bool isRadian)
         {
             double t = isRadian ? angle : angle * Degree;
             return centerY + EllipseRadius(a, b, t) * Math.Sin(t);
