@@ -82,7 +82,7 @@ namespace Hmi.Units.Component.Keypad
             {
                 if (frm.ShowDialog() != DialogResult.OK)
                     return false;
-                base.UpdateProperty(frm.KeypadObject, OBVITECInterfaceMethod.ShowPropertyDialog);
+                base.UpdateProperty(frm.KeypadObject, (int)OBVITECInterfaceMethod.ShowPropertyDialog);
             }
             return base.ShowPropertyDialog(isOnCreat);
         }

@@ -155,8 +155,9 @@ namespace Hmi.Units.Component.Keypad
                 this.keypadUnit.Keys = imgPanel.GetResIdRefs();
             }
 
-            keypadUnit.PressFuncs = bindFuncPanel.GetCallFunc();
-            keypadUnit.ReleaseFuncs = bindFuncPanel.GetCallFunc(BindingButtonType.RELEASE);
+            // The panel holds the press calls at 0 and the release calls at 1.
+            keypadUnit.PressFuncs = bindFuncPanel.GetCallFunc(0);
+            keypadUnit.ReleaseFuncs = bindFuncPanel.GetCallFunc(1);
 
             FontHelper.VerifyFont(this.keypadUnit.Txt, this.keypadUnit.Css.ToList());
             securityPanel.GetSecureProperty(keypadUnit.Perm, keypadUnit.CtrlName);

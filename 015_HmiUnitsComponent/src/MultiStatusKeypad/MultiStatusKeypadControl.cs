@@ -283,7 +283,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             #region 变量地址偏移及新建
             // The branch is chosen by the label of the first variable only, even though the check
             // looks at all of them.
-            if (multiStatusKeypadUnit.Vars.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.ADDRESS_LABEL))
+            if (multiStatusKeypadUnit.Vars.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.UsedUserLabel))
             {
                 DataVarLabel varLabel =
                     ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
@@ -314,7 +314,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                             offsetNumber, segmentNumber, true);
                 }
             }
-            else if (multiStatusKeypadUnit.Vars.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.PIO_ADDR))
+            else if (multiStatusKeypadUnit.Vars.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.NoUsedLabel))
             {
                 for (int i = 0; i < multiStatusKeypadUnit.Vars.Length; i++)
                 {

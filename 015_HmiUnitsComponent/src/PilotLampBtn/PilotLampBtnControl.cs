@@ -104,9 +104,9 @@ namespace Hmi.Units.Component.PilotLampBtn
             var doupdate = new UpdatePropertyDel(DoUpdateProperty);
             using (PilotLampBtnFrm frm = new PilotLampBtnFrm(dlgObj, doupdate, isOnCreat))
             {
-                if (frm.ShowDialog(this.ContainerForm) == DialogResult.OK)
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    base.UpdateProperty(frm.PilotLampBtnObject, OBVITECInterfaceMethod.ShowPropertyDialog);
+                    base.UpdateProperty(frm.PilotLampBtnObject, (int)OBVITECInterfaceMethod.ShowPropertyDialog);
                 }
                 else
                 {

@@ -223,8 +223,9 @@ namespace Hmi.Units.Component.PilotLampBtn
 
             FontHelper.VerifyFont(pilotLampBtnUnit.Txt, pilotLampBtnUnit.Csses.ToList());
 
-            pilotLampBtnUnit.PressFuncs = bindFuncPanel.GetCallFunc(GraphEvent.MouseDown);
-            pilotLampBtnUnit.ReleaseFuncs = bindFuncPanel.GetCallFunc(GraphEvent.MouseUp);
+            // The panel holds the press calls at 0 and the release calls at 1.
+            pilotLampBtnUnit.PressFuncs = bindFuncPanel.GetCallFunc(0);
+            pilotLampBtnUnit.ReleaseFuncs = bindFuncPanel.GetCallFunc(1);
 
             securityPanel.GetSecureProperty(pilotLampBtnUnit.Perm, pilotLampBtnUnit.CtrlName);
         }
@@ -242,7 +243,7 @@ namespace Hmi.Units.Component.PilotLampBtn
             OnOk();
 
             // Notify with the object just edited, before the field is swapped for a clone below.
-            updatePropertyDel?.Invoke(pilotLampBtnUnit, OpEvent.ManualSync);
+            updatePropertyDel?.Invoke(pilotLampBtnUnit);
 
             //避免引用赋值不更新
             pilotLampBtnUnit = pilotLampBtnUnit.DeepClone();
