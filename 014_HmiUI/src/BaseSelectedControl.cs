@@ -141,6 +141,14 @@ namespace Hmi.UI
             get { return supportResType; }
             set { supportResType = value; }
         }
+        /// <summary>
+        /// Whether the open project's format is at least that version (ProjectInfo.FmtVer, e.g. 11007).
+        /// </summary>
+        public bool VerifyVersion(int fmtVer)
+        {
+            return UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.FmtVer >= fmtVer;
+        }
+
         public virtual BaseDefCtrlConfig GetConfig()
         {
             return new Hmi.Units.ControlStyle.BaseDefCtrlConfig();

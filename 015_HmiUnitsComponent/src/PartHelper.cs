@@ -786,6 +786,21 @@ namespace Hmi.Units.Component
 		}
 
 		/// <summary>
+		/// 弹出键盘窗口（画面 keypadWinNo）的位置：按 align（Alignments：上/下/中 与 左/右/中）放在控件 rect 的一侧，
+		/// 并限制在屏幕内
+		/// </summary>
+		public static System.Drawing.Point GetKeypadPos(System.Drawing.Rectangle rect, int align, int keypadWinNo, int winNo)
+		{
+			var keypad = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(keypadWinNo);
+			int w = keypad?.Size.W ?? 0, h = keypad?.Size.H ?? 0;
+			var setting = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Setting;
+			int vertical = align & 3, horizontal = align & 12;
+			int y = vertical == 1 ? rect.Y - h : vertical == 2 ? rect.Bottom : rect.Y + (rect.Height - h) / 2;
+			int x = horizontal == 4 ? rect.X - w : horizontal == 8 ? rect.Right : rect.X + (rect.Width - w) / 2;
+			return new System.Drawing.Point(Math.Max(0, Math.Min(x, setting.ScreenWidth - w)), Math.Max(0, Math.Min(y, setting.ScreenHeight - h)));
+		}
+
+		/// <summary>
 		/// 画面（如键盘窗口）的预览图：其图元按 width×height 缩放画出；没有该画面时为 null
 		/// </summary>
 		public static System.Drawing.Bitmap GetBmpByWinNo(int winNo, int width, int height)

@@ -49,7 +49,7 @@ namespace Hmi.Units.ControlStyle
         /// <summary>
         /// 把第 index 张默认图片加入工程资源并返回其引用；没有这张图片时返回空引用
         /// </summary>
-        public ResIdRef GetDefaultRes(int index)
+        public ResIdRef GetDefaultRes(int index = 0)
         {
             if (index < 0 || index >= PicPaths.Count)
                 return new ResIdRef();

@@ -71,7 +71,7 @@ namespace Hmi.Units.Component.DigitalDisplay {
         // A zero SupportTypes means not configured and falls back to Interface.
         base.SupportResType = Config.SupportTypes;
       } else {
-        base.SupportResType = SupportResTypes.Interface;
+        base.SupportResType = SupportResTypes.All;
       }
     }
     #endregion

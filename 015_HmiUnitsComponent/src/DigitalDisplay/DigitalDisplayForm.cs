@@ -852,7 +852,7 @@ namespace Hmi.Units.Component.DigitalDisplay
         private void SetApperaModule()
         {
             this.imgPanel.CtrlName = this.digitalDisplayUnit.CtrlName;
-            this.imgPanel.WinNo = this.digitalDisplayUnit.WinNo;
+            this.imgPanel.WinNo = (ushort)this.digitalDisplayUnit.WinNo;
             this.imgPanel.Init(this.digitalDisplayUnit.Key, !this.digitalDisplayUnit.Key.IsEmpty);
             this.imgPanel.SetString(this.SetFmtStr(), this.digitalDisplayUnit.TextStyle);
 

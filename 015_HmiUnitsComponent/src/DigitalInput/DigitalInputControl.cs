@@ -64,7 +64,7 @@ namespace Hmi.Units.Component.DigitalInput {
                 if (Config.SupportTypes != 0) {
                     SupportResType = Config.SupportTypes;
                 } else {
-                    SupportResType = SupportResTypes.PLC;
+                    SupportResType = SupportResTypes.All;
                 }
             }
         }
@@ -213,7 +213,7 @@ namespace Hmi.Units.Component.DigitalInput {
             // are scaled by 10^Bct if every one of them is a whole number. For example, 12 with
             // Bct 2 becomes 1200. One fractional value skips all the scaling.
             if (uintConfig.Accuracy.Bct > 0 && uintConfig.WriteVar.VarInfo.DataFmt == (short)DigitalFmts.Float) {
-                if (HMIApp.Ins.Project.Info.FmtVer > 10104) {
+                if (UIHelper.Ins.Project.Info.FmtVer > 10104) {
                     if (uintConfig.WarnUpper.Num == (Int64)uintConfig.WarnUpper.Num && uintConfig.WarnLower.Num ==
                         (Int64)uintConfig.WarnLower.Num &&
                         (uintConfig.NovUpperSrcInput == null || uintConfig.NovUpperSrcInput.Num == (Int64)uintConfig.NovUpperSrcInput.Num) &&
@@ -248,9 +248,9 @@ namespace Hmi.Units.Component.DigitalInput {
                 if (uintConfig.WarnStyleUpper == null && uintConfig.WarnStyleLower == null)
                     uintConfig.IsWarnStyleUsed = false;
                 else if (uintConfig.WarnStyleUpper == null)
-                    uintConfig.WarnStyleUpper = new DigitalDisplay.WarnStyle() { Color = 255 };
+                    uintConfig.WarnStyleUpper = new Hmi.Project.Units.Style.WarnStyle() { Color = 255 };
                 else if (uintConfig.WarnStyleLower == null)
-                    uintConfig.WarnStyleLower = new DigitalDisplay.WarnStyle() { Color = 65535 };
+                    uintConfig.WarnStyleLower = new Hmi.Project.Units.Style.WarnStyle() { Color = 65535 };
 
 
             }

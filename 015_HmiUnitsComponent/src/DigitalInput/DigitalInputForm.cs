@@ -64,56 +64,56 @@ namespace Hmi.Units.Component.DigitalInput
             tlpInput.CellPaint += new TableLayoutCellPaintEventHandler(this.TlpInput_CellPaint);
             grpRead.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpRead, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpRead, GroupStyle.Border);
             });
             grpWrite.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpWrite, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpWrite, GroupStyle.Border);
             });
             grpBitNum.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpBitNum, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpBitNum, GroupStyle.Border);
             });
             grpLmt.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpLmt, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpLmt, GroupStyle.Border);
             });
             grpMode.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpMode, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpMode, GroupStyle.Border);
             });
             grpSequence.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpSequence, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpSequence, GroupStyle.Border);
             });
             grpKeyBoard.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpKeyBoard, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpKeyBoard, GroupStyle.Border);
             });
 
             grpConvertInput.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
                 // The convert groups have no title text. Their checkbox sits at the title
                 // position, so it is passed in to be painted around.
-                GrpHelper.Paint(grpConvertInput, chkConvertInput, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpConvertInput, chkConvertInput, GroupStyle.Border);
             });
             grpConvertDisplay.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpConvertDisplay, chkConvertDisplay, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpConvertDisplay, chkConvertDisplay, GroupStyle.Border);
             });
             grpReviewInput.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpReviewInput, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpReviewInput, GroupStyle.Border);
             });
             grpReviewDisplay.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpReviewDisplay, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpReviewDisplay, GroupStyle.Border);
             });
 
 
             grpFont.Paint += new PaintEventHandler(delegate (object sender, PaintEventArgs e)
             {
-                GrpHelper.Paint(grpFont, GroupStyle.UpDottedAndDown);
+                GrpHelper.Paint(grpFont, GroupStyle.Border);
             });
             #endregion
             #endregion
@@ -651,13 +651,13 @@ namespace Hmi.Units.Component.DigitalInput
             {
                 if (this.digitalInputUnit.WarnStyleUpper == null)
                 {
-                    this.digitalInputUnit.WarnStyleUpper = new WarnStyle();
+                    this.digitalInputUnit.WarnStyleUpper = new Hmi.Project.Units.Style.WarnStyle();
                 }
                 this.digitalInputUnit.WarnStyleUpper.Color = ConvertHelper.ColorToInt(this.cmbColorUpper.Color);
                 this.digitalInputUnit.WarnStyleUpper.Flash = this.chkFlashUpper.Checked;
                 if (this.digitalInputUnit.WarnStyleLower == null)
                 {
-                    this.digitalInputUnit.WarnStyleLower = new WarnStyle();
+                    this.digitalInputUnit.WarnStyleLower = new Hmi.Project.Units.Style.WarnStyle();
                 }
                 this.digitalInputUnit.WarnStyleLower.Color = ConvertHelper.ColorToInt(this.cmbColorLower.Color);
                 this.digitalInputUnit.WarnStyleLower.Flash = this.chkFlashLower.Checked;
@@ -1232,7 +1232,7 @@ namespace Hmi.Units.Component.DigitalInput
         private void SetAppearModule()
         {
             this.imgPanel.CtrlName = digitalInputUnit.CtrlName;
-            this.imgPanel.WinNo = digitalInputUnit.WinNo;
+            this.imgPanel.WinNo = (ushort)digitalInputUnit.WinNo;
             this.imgPanel.Init(digitalInputUnit.Key, !digitalInputUnit.Key.IsEmpty);
             this.imgPanel.SetString(SetFmtStr(), digitalInputUnit.TextStyle);
 
