@@ -55,7 +55,7 @@ namespace Hmi.Units.Component.FunctionDomain
         /// </summary>
         public FunctionDomainUnit()
         {
-            this.SupportOPMethod = OPMethodEM.Write;
+            this.SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
 
         public int ActionMode
