@@ -12,6 +12,7 @@ using Hmi.UI;
 using Hmi.Units.Component.PrintSetting;
 using Hmi.Units.Component.Recipe;
 using Hmi.Units.Component.SearchAndReplaceAddress;
+using Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts;
 using Hmi.UI.UI.CustomControls;
 using System;
 using System.Collections.Generic;
@@ -158,6 +159,45 @@ namespace Hmi.Tests
                 closer.Stop();
                 Assert.NotEmpty(shown);
                 Assert.Equal(0, Field<DataGridView>(form, "dgv").RowCount);
+            }
+        }
+
+        [Fact]
+        public void FontReplaceFindsAControlsFontAndReplacesItEverywhere()
+        {
+            NewProject(out _);
+            DefCtrlConfigManager.Ins.InitConfig(null);
+            var pages = ProjectControl.Instance.ProjectPagesControl;
+            int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
+            pages.AddWindow(new HMIWindow { WinName = "Main" }, no);
+            var edit = new RecipeEditControl(Size.Empty);
+            pages.GetWindowByNo(no).shapes.Add(edit);
+            var unit = (RecipeEditUnit)edit.GetDisplayPropertyUnit();
+
+            using (var form = new FontReplaceForm())
+            {
+                form.Show();
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                        open.Close();
+                };
+                closer.Start();
+                // The name a style stores: the family with the chosen style's suffix (" italic"…).
+                var from = (string)form.GetType().GetMethod("GetFontName", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { Field<ComboBox>(form, "cmbSearchFont").Text, Field<ComboBox>(form, "cmbSearchStyle").Text });
+                foreach (var css in unit.Csses) css.Fonts.Name = from;
+
+                Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(2, Field<DataGridView>(form, "dgvFonts").RowCount);
+                Field<RadioButton>(form, "rdoReplace").Checked = true;
+                var to = Field<ComboBox>(form, "cmbReplaceFont");
+                to.SelectedIndex = to.SelectedIndex == 0 ? 1 : 0;
+                Field<Button>(form, "btnReplaceAll").PerformClick();
+                closer.Stop();
+                Assert.All(unit.Csses, css => Assert.StartsWith(to.Text, css.Fonts.Name));
+                Assert.NotEqual(from, unit.Csses[0].Fonts.Name);
             }
         }
 
