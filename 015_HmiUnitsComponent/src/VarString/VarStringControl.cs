@@ -24,7 +24,7 @@ namespace Hmi.Units.Component.VarString
     [ControlDefConfig("VarStringControl", typeof(VarStringControl), typeof(UnitDefCtrlConfig))]
     public class VarStringControl : BaseSelectedControl,IStringResHandler,IVerifyControlProperty
     {
-        public static BaseDefCtrlConfig Config;
+        public static UnitDefCtrlConfig Config;
 
         private VarStringUnit varStringUnit = new VarStringUnit();
         public override BaseProperty Property
