@@ -32,6 +32,13 @@ namespace Hmi.Tests
     /// </summary>
     public class UnitsDataTests
     {
+        // The start registers the kinds and reads their Defaults once (a second registration
+        // gives each kind a new, unread Config).
+        static UnitsDataTests()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(null);
+        }
+
         [Fact]
         public void DataToolBoxGroupRunsCommandsAndItsKindsTakeTheirDefaults()
         {
@@ -46,7 +53,6 @@ namespace Hmi.Tests
                 Assert.True(typeof(IMenuCommand).IsAssignableFrom(Type.GetType(unit.GetAttribute("cmd") + ", " + unit.GetAttribute("namespace"), true)));
             }
 
-            DefCtrlConfigManager.Ins.InitConfig(null);
             Assert.Equal("RecipeTransfer", RecipeTransferControl.Config.Prefix);
             Assert.Equal("PrintArea", PrintAreaControl.Config.Prefix);
             // A kind placed with no size takes the configured one and the resources the Default names.
@@ -54,6 +60,46 @@ namespace Hmi.Tests
             Assert.Equal(new Size(80, 42), transfer.Size);
             Assert.Equal(SupportResTypes.All, transfer.SupportResType);
             Assert.Equal(new Size(80, 42), new RecipeEditControl(Size.Empty).Size);
+        }
+
+        [Fact]
+        public void RecipeTransferRefusesOkWithoutARecipeAndKeepsTheOneItsManagerMakes()
+        {
+            UIHelper.Ins.Project = NewProject(out _);
+            var unit = (RecipeTransferUnit)new RecipeTransferControl(Size.Empty).GetDisplayPropertyUnit();
+            using (var form = new RecipeTransferForm(unit, null))
+            {
+                form.Show();
+                var messages = 0;
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                    {
+                        if (open is RecipeManagerForm manager)
+                        {
+                            // "配方配置" opens the recipe manager: a new recipe, then OK.
+                            Field<Button>(manager, "btnAddRecipe").PerformClick();
+                            Field<Button>(manager, "btnOk").PerformClick();
+                        }
+                        else
+                        {
+                            messages++;
+                            open.Close();
+                        }
+                    }
+                };
+                closer.Start();
+                Field<Button>(form, "btnOk").PerformClick();
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(1, messages);
+
+                Field<Button>(form, "btnEditRecipe").PerformClick();
+                Field<Button>(form, "btnOk").PerformClick();
+                closer.Stop();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("Recipe_0", unit.RecipeId);
+            }
         }
 
         [Fact]
@@ -124,7 +170,6 @@ namespace Hmi.Tests
             int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
             pages.AddWindow(new HMIWindow { WinName = "Main" }, no);
             // A control on the page using LB5 of the panel itself (the local device, register type 0).
-            DefCtrlConfigManager.Ins.InitConfig(null);
             var lb5 = DataVarInfo.BitVar(0, 5, -1, true);
             lb5.CtrlName = "PA_1";
             lb5.WinNo = (ushort)no;
@@ -166,7 +211,6 @@ namespace Hmi.Tests
         public void FontReplaceFindsAControlsFontAndReplacesItEverywhere()
         {
             NewProject(out _);
-            DefCtrlConfigManager.Ins.InitConfig(null);
             var pages = ProjectControl.Instance.ProjectPagesControl;
             int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
             pages.AddWindow(new HMIWindow { WinName = "Main" }, no);
