@@ -132,6 +132,8 @@ namespace Hmi
             events.OnProjectClose += PrjMgr.Ins.PrjHdl.ProjectCloseHandler;
             // Once the main window shows, the six tool windows dock, then UIKit's start work runs.
             events.OnMainFormStarted += (sender, e) => UIKit.Ins.LoadDockFrms();
+            // No project is open yet: its menus, tool strips and the tool box start disabled.
+            events.OnMainFormStarted += (sender, e) => MenuMgr.MenuPrjClose();
             events.OnMainFormStarted += UIKit.Ins.MainFormStartedHandler;
             events.OnMainFormClosed += UIKit.Ins.MainFormClosedHandler;
         }

@@ -236,8 +236,14 @@ namespace Hmi.Tests
         {
             var user = new UiMain.User();
             int state = -1, lang = -1;
+            bool enabledBeforeProject = true;
             UiMain.RunMain(user.Answer,
-            main => UiMain.Click(main, "文件", "NewProject"),
+            main =>
+            {
+                // Without a project the combos are off: their commands set the open project.
+                enabledBeforeProject = main.ToolStrip.First(t => t.Name == "Font").Items["State"].Enabled;
+                UiMain.Click(main, "文件", "NewProject");
+            },
             main =>
             {
                 // The combos run their command when their list closes.
@@ -252,6 +258,7 @@ namespace Hmi.Tests
                 lang = info.CurrentLangNo;
             });
 
+            Assert.False(enabledBeforeProject);
             Assert.Equal(3, state);
             Assert.Equal(2, lang);
         }
@@ -268,9 +275,10 @@ namespace Hmi.Tests
             UiMain.RunMain(user.Answer,
             main => UiMain.Click(main, "帮助", "About"),
             main => UiMain.Click(main, "文件", "Preference"),
+            main => UiMain.Click(main, "文件", "NewProject"),
             main => UiMain.Click(main, "工具", "usrpms"));
 
-            Assert.Equal(new[] { "AboutWin", "PerferenceSetFrm", "UserPermissionFrm" }, user.Seen.Distinct());
+            Assert.Equal(new[] { "AboutWin", "PerferenceSetFrm", "NewProjectFrm", "PageProperty", "UserPermissionFrm" }, user.Seen.Distinct());
         }
     }
 }
