@@ -25,9 +25,15 @@ namespace Hmi.BaseTool
 
         };
 
+        /// <summary>
+        /// The version shown for a build: versionMap's entry for it, else the build's own, as
+        /// major.minor.build (e.g. 1.1.7.0 shows as 2.2.0).
+        /// </summary>
         public static string GetShowVersion(Version version)
         {
-            return null;
+            Version key = new Version(version.Major, version.Minor, Math.Max(version.Build, 0), 0);
+            Version shown = versionMap.TryGetValue(key, out Version mapped) ? mapped : key;
+            return string.Format("{0}.{1}.{2}", shown.Major, shown.Minor, shown.Build);
         }
     }
 }
