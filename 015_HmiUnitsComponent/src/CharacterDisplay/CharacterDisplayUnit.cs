@@ -21,6 +21,7 @@ namespace Hmi.Units.Component.CharacterDisplay
         private int byteConversion; //字节转换 0:无需字节转换 1：ASCII-字符-GBK 2：ASCII-16进制 3：GBK-16进制
         private string fmtStr;   //格式化说明字符串
         private StringStyle textStyle;
+        private DataVarIdRef readVar = new DataVarIdRef(); //读变量
         
         
         public CodeRule Rule { get => rule; set => rule = value; }
@@ -29,6 +30,7 @@ namespace Hmi.Units.Component.CharacterDisplay
         public int ByteConversion { get => byteConversion; set => byteConversion = value; }
         public string FmtStr { get => fmtStr; set => fmtStr = value; }
         public StringStyle TextStyle { get => textStyle; set => textStyle = value; }
+        public DataVarIdRef ReadVar { get => readVar; set => readVar = value; }
 
         /// <summary>
         /// Defaults for a new element: ASCII coding, empty strings not shown as spaces, no password
