@@ -127,10 +127,11 @@ namespace Hmi.Simulator
         {
             string dirName = PathService.SimulateRunPath;
             ProcessStartInfo processStartInfo = null;
+            // The program is named by its path in the run folder: only Windows' shell looks it up in the working directory.
             if (para == "")
-                processStartInfo = new ProcessStartInfo(processName);
+                processStartInfo = new ProcessStartInfo(Path.Combine(dirName, processName));
             else
-                processStartInfo = new ProcessStartInfo(processName,para);
+                processStartInfo = new ProcessStartInfo(Path.Combine(dirName, processName),para);
 
             processStartInfo.WorkingDirectory = dirName;
             Process process = Process.Start(processStartInfo);
