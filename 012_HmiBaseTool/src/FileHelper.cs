@@ -27,6 +27,13 @@ namespace Hmi.BaseTool
         }
 
         /// <summary>
+        /// The text of a file; "" where it is missing.
+        /// </summary>
+        public static string FileRead(string path) => File.Exists(path) ? File.ReadAllText(path) : "";
+
+        public static void FileWrite(string path, string text) => File.WriteAllText(path, text);
+
+        /// <summary>
         /// The names (without folder) of the files in dir that end with extension.
         /// </summary>
         public static string[] GetFilesNames(string extension, string dir)

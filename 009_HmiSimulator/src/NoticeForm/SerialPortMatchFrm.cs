@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Hmi.UI.Forms;
 using System.IO.Ports;
 using Hmi.Project.Modules;
+using Hmi.Project.Control;
+using System.Linq;
 using Hmi.Core;
 using Hmi.BaseTool;
 
@@ -74,9 +76,9 @@ namespace Hmi.Simulator.NoticeForm
         private void GetDevsPort()
         {
             this.lsbDevPort.Items.Clear();
-            foreach (PrjDev prjDev in PrjMgr.CurrProj.Com.GetAllSerialPorts())
+            foreach (PrjDev prjDev in ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices(false).Where(d => d.PortID >= 1 && d.PortID <= 4))
             {
-                this.lsbDevPort.Items.Add(prjDev.Get<short>("PortNum") + "  " + Lib_Engine.GetPrjDev(prjDev.DevId).Name);
+                this.lsbDevPort.Items.Add(prjDev.PortID + "  " + prjDev.DevName);
             }
         }
 

@@ -5,8 +5,9 @@ using System.Windows.Forms;
 using Hmi.UI.Forms;
 using System.IO.Ports;
 using Hmi.Project.Modules;
+using Hmi.Project.Control;
+using System.Linq;
 using Hmi.Core;
-using FileModule;
 using Hmi.BaseTool;
 
 namespace Hmi.Simulator.NoticeForm
@@ -101,11 +102,11 @@ namespace Hmi.Simulator.NoticeForm
         private void GetDevsPort()
         {
             this.lsbDevPort.Items.Clear();
-            foreach (PrjDev prjDev in PrjMgr.CurrProj.Com.GetAllSerialPorts())
+            foreach (PrjDev prjDev in ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices(false).Where(d => d.PortID >= 1 && d.PortID <= 4))
             {
                 // The item text is the device port number, two spaces, then the device name. The
                 // number before the first space becomes the device half of an entry.
-                this.lsbDevPort.Items.Add(prjDev.Get<short>("PortNum") + "  " + Lib_Engine.GetPrjDev(prjDev.DevId).Name);
+                this.lsbDevPort.Items.Add(prjDev.PortID + "  " + prjDev.DevName);
             }
         }
 
