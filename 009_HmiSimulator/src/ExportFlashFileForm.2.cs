@@ -14,6 +14,14 @@ namespace Hmi.Simulator
         public ExportFlashFileForm()
         {
             InitializeComponent();
+            cmbHardVersion.DrawItem += CmbHardVersion_DrawItem;
+        }
+
+        private void CmbHardVersion_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, cmbHardVersion.Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter);
         }
 
         private void ExportFlashFileForm_Load(object sender, EventArgs e)

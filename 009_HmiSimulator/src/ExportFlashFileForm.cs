@@ -65,7 +65,7 @@ namespace Hmi.Simulator
             //
             // btnExport
             //
-            this.btnExport.Location = new System.Drawing.Point(595, 150);
+            this.btnExport.Location = new System.Drawing.Point(595, 158);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(75, 23);
             this.btnExport.TabIndex = 8;
@@ -142,7 +142,7 @@ namespace Hmi.Simulator
             this.cmbHardVersion.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cmbHardVersion.FormattingEnabled = true;
             this.cmbHardVersion.Font = new Font("微软雅黑", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.cmbHardVersion.Location = new System.Drawing.Point(106, 87);
+            this.cmbHardVersion.Location = new System.Drawing.Point(106, 158);
             this.cmbHardVersion.Name = "cmbHardVersion";
             this.cmbHardVersion.Size = new System.Drawing.Size(123, 23);
             this.cmbHardVersion.TabIndex = 10;
@@ -168,7 +168,7 @@ namespace Hmi.Simulator
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(654, 58);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(654, 72);
             this.tableLayoutPanel1.TabIndex = 0;
             //
             // chkClearOpt
@@ -279,7 +279,7 @@ namespace Hmi.Simulator
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.ClientSize = new System.Drawing.Size(689, 222);
+            this.ClientSize = new System.Drawing.Size(689, 270);
             this.Controls.Add(this.tlpBase);
             this.Font = new Font("微软雅黑", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
