@@ -369,7 +369,7 @@ MessageBoxButtons.YesNo);
             this.tlpScada.RowCount = 2;
             this.tlpScada.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpScada.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tlpScada.Size = new System.Drawing.Size(654, 36);
+            this.tlpScada.Size = new System.Drawing.Size(654, 50);
             this.tlpScada.TabIndex = 0;
             // 
             // chkCoverRecipe
