@@ -21,6 +21,10 @@ namespace Hmi.Builder.Compile
         static CompileCaller()
         {
             CompileMain = new CompileMain();
+            // Compile raises OutPutEvent with no null check; the checkers' messages come through OutputLog.
+            CompileMain.OutPutEvent += (s, e) => OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
+                e.ErrorType == ResultMessageType.Error ? BuildMessageType.ERROR_MESSAGE : BuildMessageType.ITEM_MESSAGE, e.Message, e.FileName, null, true));
+            Event.OutputLog.CompileResultEvent += (s, e) => CompileMain.CompileMessages?.Add(e.Result);
         }
 
         /// <summary>
@@ -48,6 +52,12 @@ namespace Hmi.Builder.Compile
             //paint green
             OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
                               BuildMessageType.ITEM_COMPILING, msg, "", null, true));
+
+            //0.检查工程并生成输出文件
+            var code = CompileMain.Compile(Hmi.Core.Storage.ProjectManager.Instance.CurrentProject);
+            DisplayCompileMessageCount(CompileMain.CompileMessages);
+            if (code == CompileResultCode.FAIL || CompileMain.CompileMessages.Any(m => m.ResultMessageType == ResultMessageType.Error))
+                return CompileResultCode.FAIL;
 
             //1.通知PFW开始编译项目
             Pub.PFWShellObject.EndProgram();
@@ -241,7 +251,11 @@ namespace Hmi.Builder.Compile
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DisplayCompileMessageCount(ConcurrentBag<Hmi.Core.Comm.CompileResultMessage> compileResultMessages)
         {
-       
+            HMICore.Ins.Frame.Events.DisplayCompileResultsEvent?.Invoke(compileResultMessages.ToList());
+            int errors = compileResultMessages.Count(m => m.ResultMessageType == ResultMessageType.Error);
+            if (errors > 0)
+                OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
+                    BuildMessageType.ERROR_MESSAGE, string.Format(Strings.Instance.Find("CompileEventError"), errors), " ", null, true));
 
         }
 

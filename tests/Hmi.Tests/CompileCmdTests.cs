@@ -28,11 +28,13 @@ namespace Hmi.Tests
             var project = Hmi.Project.HMIProject.New("demo");
             project.Info.Path = file;
             HMICore.Ins.Project = project;
+            Hmi.Project.Control.ProjectControl.SetInstance(project);
         }
 
         public void Dispose()
         {
             HMICore.Ins.Project = null;
+            Hmi.Project.Control.ProjectControl.RemoveInstance();
             HMICore.Ins.Frame = saved;
             Pub.PFWShellObject.TrendPoints = new int[0];
             File.Delete(file);
