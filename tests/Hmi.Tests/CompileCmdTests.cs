@@ -50,6 +50,7 @@ namespace Hmi.Tests
 
             Assert.Contains(output, l => l.Contains("demo") && l.Contains("正在编译"));
             Assert.Contains(output, l => l.StartsWith("编译耗时"));
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "0_Page.bin")));
             Assert.Equal(new[] { 30, 50 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2] });
         }
 
@@ -59,6 +60,21 @@ namespace Hmi.Tests
             Assert.Equal(CompileResultCode.FAIL, CompileCaller.CallCompile());
 
             Assert.Contains("编译失败，1个错误", output);
+        }
+
+        [Fact]
+        public void AProjectTheChecksRejectShowsTheirMessageInTheOutputWindowAndStops()
+        {
+            File.WriteAllText(file, "");
+            ((Hmi.Project.HMIProject)HMICore.Ins.Project).Info.PrjName = "de/mo";
+            var shown = new List<Hmi.Core.Comm.CompileResultMessage>();
+            HMICore.Ins.Frame.Events.DisplayCompileResultsEvent += shown.AddRange;
+
+            new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.Equal("编译失败，工程名为空或含非法字符", Assert.Single(shown).MessageContext);
+            Assert.Contains("编译失败，1个错误", output);
+            Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
         }
 
         [Fact]
