@@ -197,6 +197,40 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void CompileThenDownloadMenuEntriesDeliverTheCompiledOutput()
+        {
+            Hmi.Frame.IFrame saved = Hmi.Core.HMICore.Ins.Frame;
+            Hmi.Core.HMICore.Ins.Frame = new Hmi.Frame.FrameWork();
+            Hmi.Project.HMIProject open = Hmi.Project.HMIProject.New("demo");
+            open.Info.Path = project;
+            Hmi.Core.HMICore.Ins.Project = open;
+            Hmi.Project.Control.ProjectControl.SetInstance(open);
+            string output = project + ".out";
+            Hmi.Tool.Service.PathService.SimulateSourcePath = output;
+            RemoteLoader("1234");
+            ClickMenu("Compile");
+            ClickMenu("DownLoad");
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "HmiDownload.zip")), panel.Downloaded);
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(new MemoryStream(panel.Downloaded)))
+            {
+                Assert.NotEmpty(Directory.GetFiles(output));
+                foreach (string file in Directory.GetFiles(output))
+                {
+                    using (MemoryStream entry = new MemoryStream())
+                    {
+                        zip.GetEntry(Path.GetFileName(file)).Open().CopyTo(entry);
+                        Assert.Equal(File.ReadAllBytes(file), entry.ToArray());
+                    }
+                }
+            }
+            Hmi.Tool.Service.PathService.SimulateSourcePath = null;
+            Hmi.Project.Control.ProjectControl.RemoveInstance();
+            Hmi.Core.HMICore.Ins.Project = null;
+            Hmi.Core.HMICore.Ins.Frame = saved;
+            Directory.Delete(output, true);
+        }
+
+        [Fact]
         public void HeaderFieldsAndLengthInCdabWordOrder()
         {
             HmiLinkMBAP mbap = new HmiLinkMBAP { TransactionId = 0x1234, ProtocolVersion = 1, ProtoMark = 2, CommandNumber = 2, ByteLength = 0x00010002 };
