@@ -16,7 +16,7 @@ namespace Hmi.Tests
         static Bitmap Draw(int fillStyle, int gradient)
         {
             string path = Path.Combine(Path.GetTempPath(), "ResourceTests.svg");
-            File.WriteAllText(path, "<svg xmlns=\"http://www.w3.org/2000/svg\" viewBox=\"0 0 10 10\">" +
+            File.WriteAllText(path, "<svg xmlns=\"http://www.w3.org/2000/svg\" viewBox=\"0 0 10 10\" width=\"10\" height=\"10\">" +
                 "<rect width=\"10\" height=\"10\" fill=\"#FFFFFF\"/><g id=\"填充\"><rect x=\"2\" y=\"2\" width=\"6\" height=\"6\" fill=\"#00FF00\"/></g></svg>");
             ProjectControl.SetInstance(new HMIProject());
             var cfg = new ResImageConfig { FillLayer = new ResImageFillLayer { LayerName = "填充", IsFillUsed = true, FillStyle = fillStyle, Gradient = gradient, BeginColor = Color.Red, EndColor = Color.Blue } };

@@ -153,8 +153,10 @@ namespace Hmi.BaseTool.Res
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap Draw(SvgDocument doc, int width, int height, int angle)
         {
-            // The picture fills width×height, turned by angle degrees (clockwise) about its centre.
+            // The view box fills width×height, turned by angle degrees (clockwise) about its centre.
             if (doc == null) return null;
+            doc.Width = width;
+            doc.Height = height;
             var bitmap = new Bitmap(width, height);
             using (var g = Graphics.FromImage(bitmap))
             {
