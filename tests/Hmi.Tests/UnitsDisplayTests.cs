@@ -168,5 +168,14 @@ namespace Hmi.Tests
             var back = page.shapes.OfType<ScaleControl>().Single();
             Assert.Equal(ScaleType.Vertical, ((ScaleUnit)back.GetDisplayPropertyUnit()).ScaleType);
         }
+
+        [Fact]
+        public void DashboardReadsBackTheSettingItsUnsavedHelperWidthLeavesOut()
+        {
+            // NormalRingWidthHelp is written as null and skipped on reading (DllJsonIgnore).
+            var settings = new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto };
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new Hmi.Units.Component.Dashboard.DashboardData { NormalRingWidth = 7 }, settings);
+            Assert.Equal(7, Newtonsoft.Json.JsonConvert.DeserializeObject<Hmi.Units.Component.Dashboard.DashboardData>(json, settings).NormalRingWidth);
+        }
     }
 }

@@ -34,7 +34,8 @@ namespace Hmi.BaseTool.Json
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             reader.Skip();
-            return null;
+            // The property keeps its value; a value type can't take null.
+            return existingValue ?? (objectType.IsValueType ? Activator.CreateInstance(objectType) : null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

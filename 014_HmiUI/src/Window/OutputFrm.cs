@@ -17,7 +17,7 @@ namespace Hmi.UI.Window
     /// </summary>
     public class OutputFrm : BToolWindow, IWinOutput
     {
-        private readonly ListBox lstLog = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, HorizontalScrollbar = true };
+        private readonly ListBox lstLog = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, HorizontalScrollbar = true, FormattingEnabled = true };
 
         public OutputFrm()
         {
