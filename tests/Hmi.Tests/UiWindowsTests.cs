@@ -197,6 +197,65 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>A device (工程 → 属性, 设备 tab) and a label (地址标签库) defined from the project tree, then saved, closed and opened.</summary>
+    [Collection("main window")]
+    public class UiProjectModelTests
+    {
+        static Control Find(Control c, Func<Control, bool> f) =>
+            f(c) ? c : c.Controls.Cast<Control>().Select(x => Find(x, f)).FirstOrDefault(x => x != null);
+
+        static void Ok(Form f) => ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+
+        [Fact]
+        public void DeviceAndLabelDefinedFromTheProjectTreeComeBackAfterSaveAndOpen()
+        {
+            var user = new UiMain.User { File = "model.xjp" };
+            bool clicked = false, labelAdded = false;
+            List<string> devs = null, labels = null;
+            Action<Form> answer = f =>
+            {
+                if (f is Hmi.Units.Component.SystemSetFrm)
+                {
+                    var page = Find(f, c => c is Hmi.UI.Forms.General.NewProject.Prj.DeviceSelectPage);
+                    ((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
+                    var ports = (TreeView)Find(page, c => c is TreeView);
+                    ports.SelectedNode = ports.Nodes[0];
+                    ((Button)Find(page, c => c is Button && c.Text == "添加设备")).PerformClick();
+                    Ok(f);
+                }
+                else if (f is Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm.VarLabelStore)
+                {
+                    if (labelAdded) { f.Close(); return; }
+                    if (clicked) return;
+                    clicked = true;
+                    Find(f, c => c is TextBox).Text = "Speed";
+                    // Its address dialog opens after this answer returns, so that it is answered too.
+                    f.BeginInvoke((Action)((Button)Find(f, c => c is Button && c.Text == "新增")).PerformClick);
+                }
+                else if (f is Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo) { labelAdded = true; Ok(f); }
+                else user.Answer(f);
+            };
+            UiMain.RunMain(answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0];
+                tree.Nodes[0].ContextMenuStrip.Items["tsProjectProperty"].PerformClick(); },
+            main => { var tree = UiMain.Tree(main);
+                var node = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "地址标签库");
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) }); },
+            main => UiMain.Click(main, "文件", "SaveProjectAs"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { var prj = (Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project;
+                devs = prj.projectDevice.Devs.Values.Select(d => d.CommName + ":" + d.DevName).ToList();
+                labels = prj.PortVarsInfo.UserDefineDatavarLabels.Keys.ToList(); });
+
+            Assert.True(labelAdded);
+            Assert.Contains(devs, d => d.StartsWith("COM1:"));
+            Assert.Equal(new[] { "Speed" }, labels);
+        }
+    }
+
     /// <summary>Encrypt and Decrypt from the File menu.</summary>
     [Collection("main window")]
     public class UiEncryptTests
