@@ -256,6 +256,35 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>A version-2 project, made by hand and packed as the program packs one, opened from the File menu.</summary>
+    [Collection("main window")]
+    public class UiOldVersionTests
+    {
+        [Fact]
+        public void VersionTwoProjectOpensFromTheFileMenu()
+        {
+            var user = new UiMain.User { File = "old.xjp" };
+            var dir = Path.Combine(user.Dir, "v2");
+            foreach (var sub in new[] { "ContextGroup", "PagesGroup", "PageScreens" }) Directory.CreateDirectory(Path.Combine(dir, sub));
+            File.WriteAllText(Path.Combine(dir, "ContextGroup", "Context"),
+                "{\"Ver\":2,\"Info\":{\"PrjName\":\"Old\"},\"DataTables\":{},\"Macros\":{},\"Setting\":{\"ScreenWidth\":800,\"ScreenHeight\":480," +
+                "\"SelSeries\":{\"ID\":1,\"ScreenModel\":\"TS3-700-E\",\"HmiPortDesc\":{\"ComDesc\":{\"COM1\":{\"IsEmpty\":false}},\"NetDesc\":{\"Net1\":{\"IsEmpty\":false}}}}}," +
+                "\"PortVarsInfo\":{},\"projectDevice\":{},\"SystemSet\":{},\"Resources\":{}}");
+            File.WriteAllText(Path.Combine(dir, "PagesGroup", "Pages"), "{\"Ver\":2,\"Pages\":{\"Screens\":null}}");
+            File.WriteAllText(Path.Combine(dir, "PageScreens", "1"), "{\"WinId\":1,\"WinName\":\"Old page\",\"WinType\":0,\"Size\":{\"W\":800,\"H\":480}," +
+                "\"pageConfig\":{\"cfg\":{\"Width\":1100,\"Height\":780,\"CtxLocation\":\"150, 150\",\"CtxWidth\":800,\"CtxHeight\":480}}}");
+            System.IO.Compression.ZipFile.CreateFromDirectory(dir, Path.Combine(user.Dir, user.File));
+            List<string> pages = null;
+            string name = null;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { pages = UiMain.Pages(main); name = ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).Info.PrjName; });
+
+            Assert.Equal(new[] { "Old page" }, pages);
+            Assert.Equal("Old", name);
+        }
+    }
+
     /// <summary>Encrypt and Decrypt from the File menu.</summary>
     [Collection("main window")]
     public class UiEncryptTests
