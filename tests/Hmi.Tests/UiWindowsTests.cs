@@ -197,6 +197,94 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>A device (工程 → 属性, 设备 tab) and a label (地址标签库) defined from the project tree, then saved, closed and opened.</summary>
+    [Collection("main window")]
+    public class UiProjectModelTests
+    {
+        static Control Find(Control c, Func<Control, bool> f) =>
+            f(c) ? c : c.Controls.Cast<Control>().Select(x => Find(x, f)).FirstOrDefault(x => x != null);
+
+        static void Ok(Form f) => ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+
+        [Fact]
+        public void DeviceAndLabelDefinedFromTheProjectTreeComeBackAfterSaveAndOpen()
+        {
+            var user = new UiMain.User { File = "model.xjp" };
+            bool clicked = false, labelAdded = false;
+            List<string> devs = null, labels = null;
+            Action<Form> answer = f =>
+            {
+                if (f is Hmi.Units.Component.SystemSetFrm)
+                {
+                    var page = Find(f, c => c is Hmi.UI.Forms.General.NewProject.Prj.DeviceSelectPage);
+                    ((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
+                    var ports = (TreeView)Find(page, c => c is TreeView);
+                    ports.SelectedNode = ports.Nodes[0];
+                    ((Button)Find(page, c => c is Button && c.Text == "添加设备")).PerformClick();
+                    Ok(f);
+                }
+                else if (f is Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm.VarLabelStore)
+                {
+                    if (labelAdded) { f.Close(); return; }
+                    if (clicked) return;
+                    clicked = true;
+                    Find(f, c => c is TextBox).Text = "Speed";
+                    // Its address dialog opens after this answer returns, so that it is answered too.
+                    f.BeginInvoke((Action)((Button)Find(f, c => c is Button && c.Text == "新增")).PerformClick);
+                }
+                else if (f is Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo) { labelAdded = true; Ok(f); }
+                else user.Answer(f);
+            };
+            UiMain.RunMain(answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0];
+                tree.Nodes[0].ContextMenuStrip.Items["tsProjectProperty"].PerformClick(); },
+            main => { var tree = UiMain.Tree(main);
+                var node = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "地址标签库");
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) }); },
+            main => UiMain.Click(main, "文件", "SaveProjectAs"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { var prj = (Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project;
+                devs = prj.projectDevice.Devs.Values.Select(d => d.CommName + ":" + d.DevName).ToList();
+                labels = prj.PortVarsInfo.UserDefineDatavarLabels.Keys.ToList(); });
+
+            Assert.True(labelAdded);
+            Assert.Contains(devs, d => d.StartsWith("COM1:"));
+            Assert.Equal(new[] { "Speed" }, labels);
+        }
+    }
+
+    /// <summary>A version-2 project, made by hand and packed as the program packs one, opened from the File menu.</summary>
+    [Collection("main window")]
+    public class UiOldVersionTests
+    {
+        [Fact]
+        public void VersionTwoProjectOpensFromTheFileMenu()
+        {
+            var user = new UiMain.User { File = "old.xjp" };
+            var dir = Path.Combine(user.Dir, "v2");
+            foreach (var sub in new[] { "ContextGroup", "PagesGroup", "PageScreens" }) Directory.CreateDirectory(Path.Combine(dir, sub));
+            File.WriteAllText(Path.Combine(dir, "ContextGroup", "Context"),
+                "{\"Ver\":2,\"Info\":{\"PrjName\":\"Old\"},\"DataTables\":{},\"Macros\":{},\"Setting\":{\"ScreenWidth\":800,\"ScreenHeight\":480," +
+                "\"SelSeries\":{\"ID\":1,\"ScreenModel\":\"TS3-700-E\",\"HmiPortDesc\":{\"ComDesc\":{\"COM1\":{\"IsEmpty\":false}},\"NetDesc\":{\"Net1\":{\"IsEmpty\":false}}}}}," +
+                "\"PortVarsInfo\":{},\"projectDevice\":{},\"SystemSet\":{},\"Resources\":{}}");
+            File.WriteAllText(Path.Combine(dir, "PagesGroup", "Pages"), "{\"Ver\":2,\"Pages\":{\"Screens\":null}}");
+            File.WriteAllText(Path.Combine(dir, "PageScreens", "1"), "{\"WinId\":1,\"WinName\":\"Old page\",\"WinType\":0,\"Size\":{\"W\":800,\"H\":480}," +
+                "\"pageConfig\":{\"cfg\":{\"Width\":1100,\"Height\":780,\"CtxLocation\":\"150, 150\",\"CtxWidth\":800,\"CtxHeight\":480}}}");
+            System.IO.Compression.ZipFile.CreateFromDirectory(dir, Path.Combine(user.Dir, user.File));
+            List<string> pages = null;
+            string name = null;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { pages = UiMain.Pages(main); name = ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).Info.PrjName; });
+
+            Assert.Equal(new[] { "Old page" }, pages);
+            Assert.Equal("Old", name);
+        }
+    }
+
     /// <summary>Encrypt and Decrypt from the File menu.</summary>
     [Collection("main window")]
     public class UiEncryptTests
