@@ -8,14 +8,16 @@ using Hmi.BaseTool;
 using Hmi.Core;
 using Hmi.Project;
 using Hmi.Project.Modules.Units.NewPrjModel;
+using Hmi.UI.Forms.General.NewProject.Prj;
 using Hmi.UI.Forms.General.NewProject.PrjHelper;
 using Hmi.UI.Service.Sqlite;
 
 namespace Hmi.UI.General.NewProject
 {
     /// <summary>
-    /// File > New project: the project's name and folder and the panel model. OK makes the
-    /// project through the project manager, saves it as name.xjp in the folder and opens it the
+    /// File > New project: the project's name and folder, the panel model, and the PLC devices on
+    /// the model's ports with their labels (DeviceSelectPage, on a draft project until OK). OK makes
+    /// the project through the project manager, saves it as name.xjp in the folder and opens it the
     /// way File > Open does.
     /// </summary>
     public class NewProjectFrm : Form
@@ -23,6 +25,8 @@ namespace Hmi.UI.General.NewProject
         private readonly TextBox txtName = new TextBox { Location = new Point(110, 15), Width = 260 };
         private readonly TextBox txtDir = new TextBox { Location = new Point(110, 45), Width = 225 };
         private readonly ComboBox cmbModel = new ComboBox { Location = new Point(110, 75), Width = 260, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly HMIProject draft = HMIProject.New("");
+        private readonly DeviceSelectPage devicePage;
 
         public NewProjectFrm()
         {
@@ -30,10 +34,10 @@ namespace Hmi.UI.General.NewProject
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(385, 150);
+            ClientSize = new Size(660, 575);
             var btnDir = new Button { Text = "...", Location = new Point(340, 44), Width = 30 };
-            var btnOk = new Button { Text = LanguageHelper.Ins.GetValueFromText("确定"), Location = new Point(210, 112) };
-            var btnCancel = new Button { Text = LanguageHelper.Ins.GetValueFromText("取消"), Location = new Point(295, 112), DialogResult = DialogResult.Cancel };
+            var btnOk = new Button { Text = LanguageHelper.Ins.GetValueFromText("确定"), Location = new Point(485, 540) };
+            var btnCancel = new Button { Text = LanguageHelper.Ins.GetValueFromText("取消"), Location = new Point(570, 540), DialogResult = DialogResult.Cancel };
             btnDir.Click += BtnDir_Click;
             btnOk.Click += BtnOk_Click;
             Controls.AddRange(new Control[]
@@ -51,6 +55,13 @@ namespace Hmi.UI.General.NewProject
             foreach (var desc in ScreenSeriesHelper.GetHmiDescs())
                 cmbModel.Items.Add(desc);
             if (cmbModel.Items.Count > 0) cmbModel.SelectedIndex = 0;
+            draft.Setting.SelSeries = cmbModel.SelectedItem as HMIDesc;
+            devicePage = new DeviceSelectPage(draft) { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Location = new Point(10, 110) };
+            Controls.Add(devicePage);
+            devicePage.Show();
+            cmbModel.SelectedIndexChanged += (s, e) => devicePage.UpdateProtocols(draft.Setting.SelSeries = cmbModel.SelectedItem as HMIDesc);
+            // Mono's modal loop disables every other open Form, the embedded page too (as in the system settings).
+            Shown += (s, e) => { devicePage.Enabled = false; devicePage.Enabled = true; };
         }
 
         /// <summary>The project file that OK made, or null.</summary>
@@ -98,6 +109,9 @@ namespace Hmi.UI.General.NewProject
             prj.Info.PrjName = name;
             prj.Info.Path = path;
             prj.Setting.SelSeries = model;
+            devicePage.OnOK();
+            prj.projectDevice = draft.projectDevice;
+            prj.PortVarsInfo = draft.PortVarsInfo;
             prj.Info.FmtVer = ConvertHelper.GetAppVersion(ConstValue.AppVersion); // as each opening sets it; opening refuses a newer one
             ProjectControl.SetInstance(prj); // saving reads the project's resources through ProjectControl
             if (!HMICore.Ins.ProjectManager.Save(prj, path))
