@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Frame;
@@ -12,6 +14,13 @@ using Hmi.Project.Secure;
 using Hmi.Project.Units.Resource;
 using Hmi.UI;
 using Hmi.UI.Forms.General.ResourceForm;
+using Hmi.LabelImport;
+using Hmi.Project.Modules;
+using Hmi.Project.Modules.FormDisplayUnit;
+using Hmi.Project.Modules.Var;
+using Hmi.Project.Var;
+using Hmi.UI.Forms.General.NewProject.Prj;
+using Hmi.UI.General.NewProject;
 using Xunit;
 
 namespace Hmi.Tests
@@ -86,6 +95,65 @@ namespace Hmi.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+    }
+
+    /// <summary>File → New with a Mitsubishi FX5U over Ethernet and its labels, and the OPC UA server's variables exported.</summary>
+    [Collection("main window")]
+    public class UiNewProjectDevicesTests
+    {
+        private static List<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToList();
+
+        /// <summary>Adds a device of the type on the panel's Net1 port of the page.</summary>
+        private static PrjDev AddOnNet1(DeviceSelectPage page, string protocolId)
+        {
+            var tree = All(page).OfType<TreeView>().First();
+            tree.SelectedNode = tree.Nodes["Net1"];
+            All(page).OfType<Button>().First(b => b.Text == "添加设备").PerformClick();
+            var types = All(page).OfType<ComboBox>().First();
+            types.SelectedItem = types.Items.Cast<OuterDevice>().First(o => o.ProtocolId == protocolId);
+            return page.GetSelectedDev();
+        }
+
+        [Fact]
+        public void NewProjectWithAnFx5uOnEthernetKeepsItsLabelsAndExportsThemForOpcUa()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "vars.xml" };
+            var csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+            File.WriteAllText(csv, "类,标签名,数据类型,常数,初始值,分配(软元件/标签),地址,注释\nVAR_GLOBAL,Start,BOOL,,,M10,,\nVAR_GLOBAL,Speed,INT,,,D100,,\nVAR_GLOBAL,Far,INT,,,D9000,,\n", Encoding.GetEncoding("GBK"));
+            int imported = 0;
+            PrjDev fx5u = null;
+            string xml = null;
+            UiMain.RunMain(dialog =>
+            {
+                if (!(dialog is NewProjectFrm) || xml != null) { user.Answer(dialog); return; }
+                if (fx5u != null) return;
+                var page = dialog.Controls.OfType<DeviceSelectPage>().Single();
+                fx5u = AddOnNet1(page, "Mitsubishi_FX5U");
+                var server = AddOnNet1(page, "OPCUA_SERVER");
+                var labels = new List<DataVarLabel>();
+                LabelImportController.GetImport(LabelProductType.Mitsubishi_FX5U).LoadLabelList(csv, fx5u, ref labels);
+                imported = page.AddLabelsTemp(labels, fx5u);
+                // The server's variable is the label Speed; the page exports the tree of the selected server device.
+                var draft = (HMIProject)typeof(NewProjectFrm).GetField("draft", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                var root = new OpcuaServerTreeNodeBase(true) { NodeFullPath = Hmi.Project.ConstConfig.OSRootNodeName };
+                root.SubBaseNodes = new List<OpcuaServerTreeNodeBase> { new OpcuaServerTreeNode(false) { NodeName = "Speed", DataVarRef = new DataVarIdRef(labels.First(l => l.LabelName == "Speed").DataVar) } };
+                draft.PortVarsInfo.OpcuaServerTreeNodeBase[server.ID] = root;
+                Directory.CreateDirectory(user.Dir);
+                // From the message loop, so that the timer answers the save dialog.
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    All(page).OfType<Button>().First(b => b.Text == "导出XML").PerformClick();
+                    xml = File.ReadAllText(Path.Combine(user.Dir, user.File));
+                }));
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => fx5u = ((HMIProject)UIHelper.Ins.Project).Devices.Single(d => d.ProtocolId == "Mitsubishi_FX5U" && d.ID == fx5u.ID));
+
+            // The project as it was saved and opened: the FX5U on Net1 with the two labels in its registers.
+            Assert.Equal(2, imported); // D9000 is past the FX5U's D registers: left out
+            Assert.Equal("Net1", fx5u.CommName);
+            Assert.Contains("BrowseName=\"1:Speed\"", xml);
         }
     }
 }

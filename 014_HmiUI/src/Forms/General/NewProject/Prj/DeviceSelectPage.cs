@@ -394,7 +394,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj
                 foreach (var node in nodes.Where(n => n != root))
                 {
                     var parent = nodes.FirstOrDefault(n => n.IsGroup && n.NodeFullPath == node.NodeParentPath) ?? root;
-                    parent.SubBaseNodes.Add(node);
+                    (parent.SubBaseNodes ?? (parent.SubBaseNodes = new List<OpcuaServerTreeNodeBase>())).Add(node); // a node without children has none (null)
                 }
                 project.PortVarsInfo.OpcuaServerTreeNodeBase[dev.ID] = root;
                 MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("导入{0}个节点"), nodes.Count - 1), Text);

@@ -1063,7 +1063,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             xmlDocument.Load(ConstConfig.HmiOpcuaServerTemplePath);
             XmlNamespaceManager nsMgr = OpcuaServerHelper.GetXmlNamespaceManager(xmlDocument);
 
-            XmlNode parent = xmlDocument.SingleNodeWithManager("/UANodeSet", nsMgr, "nsUrl");
+            XmlNode parent = xmlDocument.SingleNodeWithManager(nsMgr == null ? "/UANodeSet" : "/nsUrl:UANodeSet", nsMgr, "nsUrl"); // with a manager, the default namespace has the prefix nsUrl
 
 
             // The root's own id is passed as the parent id, but a root group always gets
