@@ -211,8 +211,8 @@ namespace Hmi.Units.Component.TrendChart
                         if (c.Describe != sampleChannels[i].Describe) return false;
                         if (c.SimpleGroupName != sampleChannels[i].SimpleGroupName) return false;
                         if (c.SimpleGroupNo != sampleChannels[i].SimpleGroupNo) return false;
-                        // Bit labels skip the word-count check.
-                        if (var.UsedLabelType != LabelUsedType.BitLabel)
+                        // Bit variables skip the word-count check.
+                        if (var.DataType != (short)Hmi.Project.Enums.VarDataTypes.Bit)
                         {
                             // Word count is half the variable's Count, never below 1. For example,
                             // a Count of 4 gives 2, and a Count of 1, 2 or 3 gives 1.

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Hmi.Project.Units.Data;
-using Compare = Hmi.Project.Units.Data.Compare;
 
 namespace Hmi.Units.Component.TrendChart
 {

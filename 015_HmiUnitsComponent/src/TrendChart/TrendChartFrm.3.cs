@@ -17,7 +17,6 @@ using Hmi.Units.Component.DataHandle;
 using System.Data.SqlClient;
 using Hmi.Project.Units.Comm;
 using Hmi.UI.Forms;
-using static Hmi.Project.Units.Param.ToleranceParam;
 using Hmi.Project.Units;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
@@ -194,7 +193,7 @@ namespace Hmi.Units.Component.TrendChart
 
                             // EDIC channels are hidden and lose both selection flags. All other
                             // rows are made visible again.
-                            if (trendChartUnit.ChannelViewLst[j].DataType == System.Enum.GetName(typeof(VarDataTypes), VarDataTypes.EDIC))
+                            if (trendChartUnit.ChannelViewLst[j].DataType == "EDIC")
                             {
                                 if (ChannelSelectdgv.Rows[j].Visible)
                                 {
@@ -221,7 +220,7 @@ namespace Hmi.Units.Component.TrendChart
                             }
                         }
                         cm.ResumeBinding();
-                        var analogCh = trendChartUnit.ChannelViewLst.FindAll(t => t.DataType != System.Enum.GetName(typeof(VarDataTypes), VarDataTypes.EDIC));
+                        var analogCh = trendChartUnit.ChannelViewLst.FindAll(t => t.DataType != "EDIC");
                         if (analogCh.Count > 0)
                         {
                             pnlTrendStyle.Visible = analogCh.Count > 0;

@@ -47,7 +47,7 @@ namespace Hmi.Units.Component.TrendChart
             {
                 // ViewPro holds "通道" plus the channel number. A result of -1 is taken as having no
                 // channel number, and the edit is dropped.
-                int selectChannelNo = trendChartUnit.ViewInfoLst[e.RowIndex].ViewPro.GetInteger();
+                int selectChannelNo = trendChartUnit.ViewInfoLst[e.RowIndex].ViewPro.GetIntInString();
                 if (selectChannelNo == -1)
                 {
                     return;
@@ -302,7 +302,7 @@ namespace Hmi.Units.Component.TrendChart
                 // Grid row i lines up with selectInfoLst[i] because the grid was just bound to
                 // this list. Channels of type FT303 are hidden and also have both selection flags
                 // cleared.
-                if (selectInfoLst[i].DataType == Enum.GetName(typeof(VarDataTypes), VarDataTypes.FT303))
+                if (selectInfoLst[i].DataType == "FT303")
                 {
                     if (ChannelSelectdgv.Rows[i].Visible)
                     {

@@ -14,6 +14,7 @@ namespace Hmi.Units.Component.TrendChart
     public partial class TrendChartFrm : HMIBaseForm
     {
         private TrendChartUnit trendChartUnit;
+        private string CtrlName => trendChartUnit.CtrlName;
         public TrendChartControl ctrl;
         private ProjectPortVarsInfo portVarInfos;
         private DataVarInfo scalemaxVarInfo;
@@ -244,7 +245,6 @@ namespace Hmi.Units.Component.TrendChart
         /// Translated format string for sampling group labels. {0} is filled with the group number.
         /// </summary>
         public string CEGroup = LanguageHelper.Ins.GetValueFromText("第{0}组");
-        private bool flagIsChangeMax = false;
         private System.Windows.Forms.ToolTip _tip = new System.Windows.Forms.ToolTip();
         private System.ComponentModel.IContainer components = null;
 
@@ -461,17 +461,17 @@ namespace Hmi.Units.Component.TrendChart
         /// </summary>
         private void DataVarInfoInit()
         {
-            PartHelper.SetVarIdInit(trendChartUnit.SearchDateVarId[0], ref dateVarInfo[0], this.btnSearchDate, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.SearchTimePeriodVarId[0], ref periodVarInfo[0], btnSearchTimePeriod, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.SearchChannelVarId, ref noVarInfo, this.btnSearchNo, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.SearchRegVarId[0], ref searchRegVarInfo[0], btnSearchReg, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.SearchModeVarId, ref searchModeVarInfo, this.btnSearchModeReg, portVarInfos, QualityStamp.Good);
+            PartHelper.SetVarIdInit(trendChartUnit.SearchDateVarId[0], ref dateVarInfo[0], this.btnSearchDate, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.SearchTimePeriodVarId[0], ref periodVarInfo[0], btnSearchTimePeriod, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.SearchChannelVarId, ref noVarInfo, this.btnSearchNo, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.SearchRegVarId[0], ref searchRegVarInfo[0], btnSearchReg, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.SearchModeVarId, ref searchModeVarInfo, this.btnSearchModeReg, portVarInfos);
             // Unlike the other bindings, this call passes no QualityStamp argument.
             PartHelper.SetVarIdInit(trendChartUnit.SearchCtrlVarId, ref searchCtrlVarInfo, this.btnSearchCtrl, portVarInfos);
-            PartHelper.SetVarIdInit(trendChartUnit.YScalemaxVarId, ref scalemaxVarInfo, this.btnScaleRangeMax, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.YScaleminVarId, ref scaleminVarInfo, this.btnScaleRangeMin, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.ZoomVarId, ref zoomVarInfo, this.btnZoom, portVarInfos, QualityStamp.Good);
-            PartHelper.SetVarIdInit(trendChartUnit.PageCtrlVarId, ref pageCtrlInfo, this.btnPageCtrl, portVarInfos, QualityStamp.Good);
+            PartHelper.SetVarIdInit(trendChartUnit.YScalemaxVarId, ref scalemaxVarInfo, this.btnScaleRangeMax, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.YScaleminVarId, ref scaleminVarInfo, this.btnScaleRangeMin, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.ZoomVarId, ref zoomVarInfo, this.btnZoom, portVarInfos);
+            PartHelper.SetVarIdInit(trendChartUnit.PageCtrlVarId, ref pageCtrlInfo, this.btnPageCtrl, portVarInfos);
         }
 
         /// <summary>
