@@ -1,3 +1,4 @@
+using Hmi.Builder.Compile.Util;
 using Hmi.Builder.Compile.CompileCheckHandlers;
 using Hmi.Builder.Compile.Event;
 
@@ -10,10 +11,13 @@ namespace Hmi.Builder.Compile
     {
         /// <summary>
         /// Each handler gets the previous handler's result; the messages the chain collected go out
-        /// through OutputLog.CompileResultEvent. False stops the compile.
+        /// through OutputLog.CompileResultEvent. False stops the compile. The checkers read the
+        /// project's texts through CheckXmlUtil.
         /// </summary>
         public static bool Check(object prj, Ihandler handler)
         {
+            if (prj is Hmi.Project.HMIProject project)
+                CheckXmlUtil.Instance.Load(project);
             bool result = true;
             for (var current = handler; current != null; current = current.GetNext())
                 result = current.Handle(result);

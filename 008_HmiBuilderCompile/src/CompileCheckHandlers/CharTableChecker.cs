@@ -9,6 +9,7 @@ using System.Text;
 using Hmi.Core.Comm.BuildContent;
 using Hmi.Builder.Compile.Util;
 using Hmi.Project.Units.Resource;
+using Hmi.Project.Units.Comm;
 
 namespace Hmi.Builder.Compile.CompileCheckHandlers
 {
@@ -135,10 +136,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         /// <param name="baseSelectedControl"></param>
         private bool CheckShapeStringRes(BaseSelectedControl baseSelectedControl)
         {
-            // The edit text reference is looked up on one of three control kinds. Any other
-            // control passes without a check.
-            if (baseSelectedControl is BaseUnitControl unitControl
-             && unitControl.GetUnitInfo() is BaseUnit baseUnit)
+            // The edit text reference is looked up on the control's display unit.
+            if (baseSelectedControl.GetDisplayPropertyUnit() is BaseUnit baseUnit)
             {
                 ResIdRef resIdRef = baseUnit.EditStringResIdRef;//图形中的编辑扩展文本    
                 if (resIdRef != null)
@@ -149,40 +148,6 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                         List<StringResModel> languageList;
                         // TryGetValue leaves languageList null on a miss, and that null is what
                         // triggers the missing ID error.
-                        CheckXmlUtil.Instance.resIDDic.TryGetValue(resIdRef.ResId, out languageList);
-                        if (languageList == null)
-                        {
-                            string message = new StringBuilder("系统文本").AppendFormat("编辑扩展文本ID").Append(resIdRef.ResId + "不存在").ToString();
-                            AddSingleMessage(ResultMessageType.Error, message);
-                        }
-                    }
-                }
-            }
-            else if (baseSelectedControl is CmbNListLogicSelectCtrl)
-            {
-                ResIdRef resIdRef = ((CmbNListLogicSelectCtrl)(baseSelectedControl)).EditStringResID;//报表图形中的编辑扩展文本   
-                if (resIdRef != null)
-                {
-                    if (resIdRef.ResId.ToString() != "0")
-                    {
-                        List<StringResModel> languageList;
-                        CheckXmlUtil.Instance.resIDDic.TryGetValue(resIdRef.ResId, out languageList);
-                        if (languageList == null)
-                        {
-                            string message = new StringBuilder("系统文本").AppendFormat("编辑扩展文本ID").Append(resIdRef.ResId + "不存在").ToString();
-                            AddSingleMessage(ResultMessageType.Error, message);
-                        }
-                    }
-                }
-            }
-            else if (baseSelectedControl is BarSetCtrlControl)
-            {
-                ResIdRef resIdRef = ((BarSetCtrlControl)(baseSelectedControl)).EditStringResID;//条状画面切换控件中的编辑扩展文本   
-                if (resIdRef != null)
-                {
-                    if (resIdRef.ResId.ToString() != "0")
-                    {
-                        List<StringResModel> languageList;
                         CheckXmlUtil.Instance.resIDDic.TryGetValue(resIdRef.ResId, out languageList);
                         if (languageList == null)
                         {

@@ -20,6 +20,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 new GolobalPageChecker(messages),
                 new SampleChecker(messages),
                 new CommLibChacker(messages),
+                new CharTableChecker(messages),
                 new SundryChecker(messages),
             };
             for (int i = 0; i < handlers.Length - 1; i++)

@@ -147,7 +147,7 @@ namespace Hmi.Builder.Compile
 
         extension(BaseShape shape)
         {
-            public PageCode PageCode => Part<PageCode>(shape);
+            public PageCode PageCode => new PageCode(shape);
             public BaseAnimation BaseAnimation => Part<BaseAnimation>(shape);
         }
 

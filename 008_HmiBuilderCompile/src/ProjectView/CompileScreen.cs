@@ -1,16 +1,30 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Hmi.OBVITEC.Core.Shape;
 using Hmi.Project;
 using Hmi.Project.Modules;
+using Hmi.Project.Units;
 using Hmi.Project.Var;
+using Hmi.UI;
 
 namespace Hmi.Builder.Compile
 {
     /// <summary>
-    /// One screen as the compiler writes it.
+    /// One screen as the compiler writes it: a page of the project, its drawn shapes in ShapeList
+    /// and its controls in BaseChildControlList; the windows are the modal screens.
     /// </summary>
     public class CompileScreen
     {
+        public CompileScreen() { }
+        public CompileScreen(HMIWindow window)
+        {
+            Index = window.WinId;
+            Modal = window.WinType == ProjectPages.PageType.UserWindow || window.WinType == ProjectPages.PageType.SysWindow || window.WinType == ProjectPages.PageType.WindowTemplate;
+            ShapeList.AddRange(window.shapes.Where(s => !(s is BaseSelectedControl)));
+            BaseChildControlList.AddRange(window.shapes.OfType<BaseSelectedControl>());
+            ScreenDataInfo = new ScreenDataInfo(window);
+        }
         public int Index { get; set; }
         public bool Modal { get; set; }
         public bool NeedToCompile { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Hmi.Project;
 using Hmi.Project.Modules;
 using Hmi.Project.Var;
@@ -15,7 +16,7 @@ namespace Hmi.Builder.Compile
         readonly HMIProject prj;
         public CompileState(HMIProject prj) { this.prj = prj; }
         public GSysSet GSysSetUnit => prj.Pages.GlobalWindow.GSysSet;
-        public ScreenUnit ScreenUnit { get; } = new ScreenUnit();
+        public ScreenUnit ScreenUnit => new ScreenUnit(prj.Pages.Screens.SelectMany(s => s.Values));
         public ScreenUnit SubScreenUnit { get; } = new ScreenUnit();
         public ScreenUnit CommonScreenUnit { get; } = new ScreenUnit();
         public ScreenUnit ScreenBottomUnit { get; } = new ScreenUnit();

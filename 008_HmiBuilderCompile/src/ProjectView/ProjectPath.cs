@@ -23,7 +23,7 @@ namespace Hmi.Builder.Compile
         public string GetGeneratedPath(string child, CompileScreen screen) => Directory.CreateDirectory(Path.Combine(GeneratedFolder, child, screen.Index.ToString())).FullName + Path.DirectorySeparatorChar;
         public string GetGeneratedScreenPath(CompileScreen screen) => GetGeneratedPath("Screen", screen);
         public string GetScreenPath(CompileScreen screen) => Path.Combine("Screen", screen.Index.ToString());
-        public string GetObjPath(HMIProject prj, Hmi.OBVITEC.Core.Shape.BaseShape shape) => GetGeneratedPath("Obj_" + shape.GetHashCode());
+        public string GetObjPath(HMIProject prj, Hmi.OBVITEC.Core.Shape.BaseShape shape) => Path.Combine(Directory.CreateDirectory(Path.Combine(GeneratedFolder, ChildPaths.Obj_Screen, shape.WinNo.ToString())).FullName, (shape.CtrlName ?? shape.GetType().Name + "_" + shape.GetHashCode()) + ".obj");
         public string GetGenerateScreenFlagDirectoryName(string name, bool common = false) => Path.Combine(GeneratedFolder, (common ? "CommonFlag_" : "ScreenFlag_") + name);
         public string GetGeneratedScreenBottomFlag() => Path.Combine(GeneratedFolder, "ScreenBottomFlag");
         public string GetGenerateSavePath(PPTShape ppt) => GetGeneratedPath("Save_" + ppt.GetHashCode());

@@ -32,6 +32,30 @@ namespace Hmi.Builder.Compile.Util
         public GolobalPageCon GolobalPageCon = new GolobalPageCon();
 
         /// <summary>
+        /// Takes the project's text tables as the system text table: each row a system text with
+        /// the ID "table.row" and its text in each language, each table a resource of its rows;
+        /// the checks collected from an earlier compile are dropped.
+        /// </summary>
+        public void Load(Hmi.Project.HMIProject prj)
+        {
+            systemTextIDDic.Clear();
+            resIDDic.Clear();
+            checkResult.Clear();
+            foreach (var table in prj.DataTables.StrLabelDT.StrLabelTBs)
+            {
+                var rows = resIDDic[table.TableId] = new List<StringResModel>();
+                foreach (var row in table.Rows)
+                {
+                    var text = new StringResModel { ID = table.TableId + "." + row.RowId, StringClassType = StringClassEnum.SystemString };
+                    for (int i = 0; i < row.Langs.Length; i++)
+                        text.TextLanguageList.Add(new StringResLanguage { TextLanguage = i.ToString(), TextContentUnicode = row.Langs[i] });
+                    systemTextIDDic[text.ID] = text;
+                    rows.Add(text);
+                }
+            }
+        }
+
+        /// <summary>
         /// False when the text holds a character that the panel's XML files cannot carry.
         /// </summary>
         public bool CheckIllegalChar(bool lastResult, string text)
