@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using Hmi.Builder.Compile;
 using Hmi.Builder.Compile.Enums;
 using Hmi.Core;
 using Hmi.Frame;
 using Hmi.Frame.Comm;
+using Hmi.Project;
+using Hmi.Project.DataTables;
+using Hmi.Project.Units;
+using Hmi.Project.Var;
 using Hmi.Simulator;
+using Hmi.Units.Component.PrintSetting;
 using Xunit;
 
 namespace Hmi.Tests
@@ -45,8 +51,31 @@ namespace Hmi.Tests
         {
             File.WriteAllText(file, "");
             Pub.PFWShellObject.TrendPoints = new[] { 30, 50 };
+            // Two pages, each with a control bound to a bit variable (LB5, LB6), as the canvas leaves them.
+            var pages = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl;
+            var nos = new List<int>();
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath); // as at start
+            foreach (var addr in new[] { 5, 6 })
+            {
+                int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
+                Assert.True(pages.AddWindow(new HMIWindow { WinName = "Page" + addr }, no));
+                var area = new PrintAreaControl(Size.Empty) { WinNo = no, CtrlName = "PA_" + addr };
+                area.ResGroupInfo.Vars.Add(new DataVarIdRef(DataVarInfo.BitVar(0, addr, -1, true)));
+                pages.GetWindowByNo(no).shapes.Add(area);
+                nos.Add(no);
+            }
 
             new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            var screens = Path.Combine(Path.GetDirectoryName(file), "Compile", "Generated", "Obj_Screen");
+            for (int i = 0; i < 2; i++)
+            {
+                var page = Path.Combine(screens, nos[i].ToString());
+                Assert.Contains("\"WinName\":\"Page" + (5 + i) + "\"", File.ReadAllText(Path.Combine(page, nos[i] + ".sdi")));
+                var control = File.ReadAllText(Path.Combine(page, "PA_" + (5 + i) + ".obj"));
+                Assert.Contains("\"Type\":\"PrintAreaControl\"", control);
+                Assert.Contains("\"Addr\":" + (5 + i) + ",", control);
+            }
 
             Assert.Contains(output, l => l.Contains("demo") && l.Contains("正在编译"));
             Assert.Contains(output, l => l.StartsWith("编译耗时"));
@@ -74,6 +103,23 @@ namespace Hmi.Tests
 
             Assert.Equal("编译失败，工程名为空或含非法字符", Assert.Single(shown).MessageContext);
             Assert.Contains("编译失败，1个错误", output);
+            Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
+        }
+
+        [Fact]
+        public void AnIllegalCharacterInTheTextTableIsShownInTheOutputWindowAndStopsTheCompile()
+        {
+            File.WriteAllText(file, "");
+            var texts = ((Hmi.Project.HMIProject)HMICore.Ins.Project).DataTables.StrLabelDT;
+            var table = texts.AddTable();
+            texts.AddRow(table.TableId, new StringLabelItem { Langs = new[] { "启动" } });
+            texts.AddRow(table.TableId, new StringLabelItem { Langs = new[] { "停\u0001止" } });
+            var shown = new List<Hmi.Core.Comm.CompileResultMessage>();
+            HMICore.Ins.Frame.Events.DisplayCompileResultsEvent += shown.AddRange;
+
+            new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.Equal("系统文本ID0.1中存在非法字符，请检查后重新生成!", Assert.Single(shown).MessageContext);
             Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
         }
 

@@ -14,7 +14,7 @@ namespace Hmi.Builder.Compile
 {
     /// <summary>
     /// What a shape compiles to: its kind, name and place, its settings as the panel reads them
-    /// (a control's ToJson, a drawn shape's property) and the variables it is bound to.
+    /// (a control's ToJson, a drawn shape's property) and the addresses of the variables it is bound to.
     /// </summary>
     public class PageCode
     {
@@ -25,13 +25,13 @@ namespace Hmi.Builder.Compile
             Name = shape.CtrlName;
             Rect = shape.Rect;
             Json = shape is BaseSelectedControl ctrl ? ctrl.ToJson() : JsonConvert.SerializeObject(shape.Property);
-            Variables = ((shape as IGetAllDatavarIdRefs)?.GetAllDatavarIdRefs() ?? new List<DataVarIdRef>()).Where(v => v != null && !v.IsEmpty).Select(v => v.VarInfo.ToString()).ToList();
+            Variables = ((shape as IGetAllDatavarIdRefs)?.GetAllDatavarIdRefs() ?? new List<DataVarIdRef>()).Where(v => v != null && !v.IsEmpty).Select(v => v.VarInfo).Select(v => (object)new { v.DevId, v.StaNo, v.RegType, v.Addr, v.Addr2, v.DataType, v.Count }).ToList();
         }
         public string Type { get; set; }
         public string Name { get; set; }
         public Rectangle Rect { get; set; }
         public string Json { get; set; }
-        public List<string> Variables { get; set; } = new List<string>();
+        public List<object> Variables { get; set; } = new List<object>();
         public List<DataTypeIdUnit> dataTypeIdUnit { get; } = new List<DataTypeIdUnit>();
     }
 }
