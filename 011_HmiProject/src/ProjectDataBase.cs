@@ -1136,6 +1136,18 @@ namespace Hmi.Project
         }
 
         /// <summary>
+        /// Sets whether the model supports CodeSys devices and an OPC UA server: the features
+        /// CODESYS and OPCUA_SERVER of its series (the text before the first '-') and model.
+        /// </summary>
+        public void SetSupports(HMIDesc desc)
+        {
+            int index = desc.ScreenModel.IndexOf('-');
+            List<string> features = GetFeatures(desc.ScreenModel, index > 0 ? desc.ScreenModel.Substring(0, index) : desc.ScreenModel, "Software") ?? new List<string>();
+            desc.IsSupportCodeSys = features.Contains("CODESYS");
+            desc.IsSupportOpcuaServer = features.Contains("OPCUA_SERVER");
+        }
+
+        /// <summary>
         /// 解析屏幕型号
         /// </summary>
         /// <param name="model"></param>

@@ -135,6 +135,7 @@ namespace Hmi.UI.Service.Sqlite
                     hmiDesc.Storage = storage; //存储(KB)
                 }
                 hmiDesc.HoleSize = dr["HoleSize"].ToString();//开孔尺寸                                  
+                new Hmi.Project.ProjectDataBase().SetSupports(hmiDesc);
                 descList.Add(hmiDesc);
             }
             return descList;

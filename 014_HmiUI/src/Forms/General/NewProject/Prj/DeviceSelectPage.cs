@@ -287,6 +287,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj
             dev.DbID = outer.Id;
             dev.DevType = outer.Name;
             dev.ProtocolId = outer.ProtocolId;
+            dev.DeviceType = outer.DevType;
             ShowDevice();
         }
 
@@ -307,6 +308,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj
                 DevName = outer.Name,
                 DevType = outer.Name,
                 ProtocolId = outer.ProtocolId,
+                DeviceType = outer.DevType,
                 PortID = PortId(port),
                 PointStyle = IsNet(port) ? PointType.NET : PointType.RS485,
                 StaNo = 1,
