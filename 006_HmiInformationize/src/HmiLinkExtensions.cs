@@ -9,27 +9,27 @@ namespace Hmi.Informationize
     public static class HmiLinkExtensions
     {
         /// <summary>
-        /// The adapter the link runs over; a TCP link is its own adapter.
+        /// The adapter the link runs over; a TCP or MQTT link is its own adapter.
         /// </summary>
-        public static object GetHmiLinkAdapter(this LinkGeneralClient link)
+        public static object GetHmiLinkAdapter(this IReadWriteHmiInfo link)
         {
             return link;
         }
 
         /// <summary>
-        /// Reads the panel's network access now in use.
+        /// Reads the panel's network access now in use (over MQTT from the panel's topic head).
         /// </summary>
-        public static bool GetCurrentNetAccess(this LinkGeneralClient link, out NetAccessTypeEnum netAccessType)
+        public static bool GetCurrentNetAccess(this IReadWriteHmiInfo link, out NetAccessTypeEnum netAccessType, string topic = null)
         {
-            netAccessType = link.NetSetRefresh().FirstNetAccessType;
+            netAccessType = link.NetSetRefresh(topic).FirstNetAccessType;
             return true;
         }
 
         /// <summary>
         /// Told whether the way to the panel was changed by the user (true) or by code. A TCP link
-        /// has one connect mode, so it keeps going as it is.
+        /// or MQTT link has one connect mode, so it keeps going as it is.
         /// </summary>
-        public static void UpdateConnectMode2(this LinkGeneralClient link, bool byUser)
+        public static void UpdateConnectMode2(this IReadWriteHmiInfo link, bool byUser)
         {
         }
     }

@@ -1,8 +1,10 @@
+using Google.Protobuf;
+
 namespace Hmi.Informationize
 {
     /// <summary>
     /// A page of the informationize window: found by Name, set up once, told when its tab is shown
-    /// and left.
+    /// and left; before a publish it puts its settings into the message it is given.
     /// </summary>
     public interface IFunctionPage
     {
@@ -13,5 +15,7 @@ namespace Hmi.Informationize
         void TableHistory_Shown();
 
         void TableHistory_Hide();
+
+        bool OnDownloadAllClick(IMessage message);
     }
 }

@@ -13,9 +13,9 @@ namespace Hmi.Informationize
     /// </summary>
     public class InformationizeHelper
     {
-        private readonly LinkGeneralClient hmiLink;
+        private readonly IReadWriteHmiInfo hmiLink;
 
-        public InformationizeHelper(LinkGeneralClient link)
+        public InformationizeHelper(IReadWriteHmiInfo link)
         {
             hmiLink = link;
         }
@@ -23,6 +23,11 @@ namespace Hmi.Informationize
         public string Ip { get; private set; }
 
         public int Port { get; private set; }
+
+        /// <summary>
+        /// The panel's topic head over MQTT (hmi/pd/v0/{device id}/); null over TCP.
+        /// </summary>
+        public string Topic { get; private set; }
 
         /// <summary>
         /// The transfer channel (0 to 3) that the serial panel forwards on.
@@ -35,26 +40,40 @@ namespace Hmi.Informationize
         public LinkProjectWithHMIInfo AllInfo { get; set; }
 
         /// <summary>
-        /// Connects over TCP, checks the password against the panel's device id and reads the
-        /// panel's settings. A refused password closes the link and throws.
+        /// Connects over TCP to the panel at ip:port, or, given the panel's device id, over MQTT
+        /// through the broker at ip:port; checks the password against the panel's device id and
+        /// reads the panel's settings. A refused password closes the link and throws.
         /// </summary>
-        public static InformationizeHelper Connect(string ip, int port, string password)
+        public static InformationizeHelper Connect(string ip, int port, string password, string mqttDeviceId = null)
         {
-            LinkGeneralClient link = new LinkGeneralClient();
-            link.Connect(ClientParam.NewLinkClientParam(ip, port));
-            link.CreatNewTcp();
-            InformationizeHelper helper = new InformationizeHelper(link) { Ip = ip, Port = port };
-            string deviceId = link.GetDeviceInfo().DeviceID;
-            if (!link.DevicePasswordCheck(new PasswordCheckParamter { DeviceID = deviceId, Password = password ?? "" }))
+            bool mqtt = !string.IsNullOrEmpty(mqttDeviceId);
+            IReadWriteHmiInfo link = mqtt ? (IReadWriteHmiInfo)new MqttGeneralClient() : new LinkGeneralClient();
+            if (!((ILinkClient)link).Connect(mqtt ? ClientParam.NewMqttClientParam(ip, port, null, null, null) : ClientParam.NewLinkClientParam(ip, port)))
             {
-                link.DisConnect();
+                throw new InvalidOperationException("the broker refused the connection");
+            }
+            (link as LinkGeneralClient)?.CreatNewTcp();
+            InformationizeHelper helper = new InformationizeHelper(link) { Ip = ip, Port = port, Topic = mqtt ? "hmi/pd/v0/" + mqttDeviceId + "/" : null };
+            string deviceId = mqtt ? mqttDeviceId : link.GetDeviceInfo().DeviceID;
+            if (!link.DevicePasswordCheck(new PasswordCheckParamter { DeviceID = deviceId, Password = password ?? "" }, helper.Topic))
+            {
+                ((ILinkClient)link).DisConnect();
                 throw new UnauthorizedAccessException("password refused by " + deviceId);
             }
-            helper.AllInfo = link.AllInfoRefresh();
+            helper.RefreshAllInfo();
             return helper;
         }
 
-        public LinkGeneralClient GetHmiLink()
+        /// <summary>
+        /// Reads the panel's settings; the network page shows its network settings from NetConfigLocal.
+        /// </summary>
+        public void RefreshAllInfo()
+        {
+            AllInfo = hmiLink.AllInfoRefresh(Topic);
+            NetConfigLocal = NetConfigLocal.ConvertToLocal(AllInfo.Prj.NetCnf ?? new NetConfig());
+        }
+
+        public IReadWriteHmiInfo GetHmiLink()
         {
             return hmiLink;
         }
@@ -121,7 +140,7 @@ namespace Hmi.Informationize
 
         public bool IsConnectToDev()
         {
-            return hmiLink != null && hmiLink.IsConnected;
+            return hmiLink is ILinkClient link && link.IsConnected;
         }
 
         /// <summary>
@@ -205,11 +224,17 @@ namespace Hmi.Informationize
         }
 
         /// <summary>
-        /// Writes the held settings to the panel; a refusal throws.
+        /// Writes the held settings, with the network settings that the network page gives, to the panel;
+        /// a refusal throws.
         /// </summary>
-        public void UploadProject()
+        public void UploadProject(NetConfigLocal net = null)
         {
-            if (!hmiLink.AllInfoDownLoad(AllInfo.Prj))
+            if (net != null)
+            {
+                NetConfigLocal = net;
+                AllInfo.Prj.NetCnf = NetConfigLocal.ConvertToNet(net);
+            }
+            if (!hmiLink.AllInfoDownLoad(AllInfo.Prj, Topic))
             {
                 throw new InvalidOperationException("the panel refused the project");
             }

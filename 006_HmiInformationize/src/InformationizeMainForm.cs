@@ -181,11 +181,12 @@ namespace Hmi.Informationize
         }
 
         /// <summary>
-        /// The settings pages of the panel (transmission, network access), each on a tab of its own.
+        /// The settings pages of the panel (transmission, network access, and the MQTT publish page
+        /// where MQTT is on), each on a tab of its own.
         /// </summary>
         private void AddTabPages()
         {
-            foreach (UserControl page in new UserControl[] { new VPNFunction.TransmissionPage(dt), new NetConnectSetting.NetConnectSettingPanel(dt) })
+            foreach (UserControl page in new UserControl[] { new VPNFunction.TransmissionPage(dt), new NetConnectSetting.NetConnectSettingPanel(dt), IsMqttEnable ? new MQTT.MqttPublishPage() : null }.Where(p => p != null))
             {
                 TabPage tab = new TabPage { Text = page.Name };
                 page.Dock = DockStyle.Fill;
@@ -345,6 +346,16 @@ namespace Hmi.Informationize
              = BtnDownloadAll.Enabled
              = BtnPublish.Enabled
              = BtnDownloadAllWithClose.Enabled = false;
+            // Reads the panel's settings again and shows them on the pages; a failure is shown.
+            try
+            {
+                Helper?.RefreshAllInfo();
+                InitAllPages();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("发生错误:" + ex.Message);
+            }
             BtnRefresh.Enabled
              = BtnDownLoad.Enabled
              = BtnDownloadAll.Enabled
@@ -370,7 +381,10 @@ namespace Hmi.Informationize
             // always re-enabled.
             try
             {
-                Helper.UploadProject();
+                // The pages shown so far give their settings (the network page its NetConfigLocal).
+                NetConfig message = new NetConfig();
+                functionPages.Where(p => ((Control)p).IsHandleCreated).ToList().ForEach(p => p.OnDownloadAllClick(message));
+                Helper.UploadProject(message.Info);
             }
             catch (Exception ex)
             {

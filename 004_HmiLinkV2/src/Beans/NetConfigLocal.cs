@@ -1,3 +1,5 @@
+using pb = global::Google.Protobuf;
+
 namespace Hmi.Link.V2.Beans
 {
    /// <summary>
@@ -25,14 +27,39 @@ namespace Hmi.Link.V2.Beans
         public NetAccessChoice<NetAccessTypeEnum> NetAccessType { get; set; } = new NetAccessChoice<NetAccessTypeEnum> { Normal = NetAccessTypeEnum.Select };
         public NetAccessChoice<int> NetAccessTypeTwoChoose { get; set; } = new NetAccessChoice<int>();
 
+        /// <summary>
+        /// The panel's network settings as the informationize window shows them; a unit is the
+        /// panel's address (Ethernet) or its serial port (the serial ways), as text.
+        /// </summary>
         public static NetConfigLocal ConvertToLocal(NetConfig netConfig)
         {
-            return null;
+            NetConfigLocal local = new NetConfigLocal { FirstNetAccessType = netConfig.FirstNetAccessType, SecondNetAccessType = netConfig.SecondNetAccessType, IsAutoSwitchAccess = netConfig.IsAutoSwitchAccess,
+                FirstUnit = ToUnit(netConfig.FirstNetAccessType, netConfig.FirstUnit), SecondUnit = ToUnit(netConfig.SecondNetAccessType, netConfig.SecondUnit) };
+            local.NetAccessType.Normal = netConfig.FirstNetAccessType;
+            return local;
         }
 
+        /// <summary>
+        /// The settings to write to the panel: the chosen way is its first network access.
+        /// </summary>
         public static NetConfig ConvertToNet(NetConfigLocal netConfigLocal)
         {
-            return null;
+            pb::ByteString first = FromUnit(netConfigLocal.FirstUnit), second = FromUnit(netConfigLocal.SecondUnit);
+            return new NetConfig { FirstNetAccessType = netConfigLocal.NetAccessType.Normal, SecondNetAccessType = netConfigLocal.SecondNetAccessType, IsAutoSwitchAccess = netConfigLocal.IsAutoSwitchAccess,
+                FirstUnit = first, FirstUnitLen = first.Length, SecondUnit = second, SecondUnitLen = second.Length };
+        }
+
+        private static object ToUnit(NetAccessTypeEnum type, pb::ByteString unit)
+        {
+            if (unit.IsEmpty) return null;
+            if (type == NetAccessTypeEnum.Ethernet) return unit.ToStringUtf8();
+            bool serial = type == NetAccessTypeEnum.UsbAndSerialPort || type == NetAccessTypeEnum.SerialPort2AndVpn;
+            return serial ? Newtonsoft.Json.JsonConvert.DeserializeObject<SerialTransConfig>(unit.ToStringUtf8()) : null;
+        }
+
+        private static pb::ByteString FromUnit(object unit)
+        {
+            return unit == null ? pb::ByteString.Empty : pb::ByteString.CopyFromUtf8(unit as string ?? Newtonsoft.Json.JsonConvert.SerializeObject(unit));
         }
 
     }

@@ -5,7 +5,8 @@ using Hmi.BaseTool;
 namespace Hmi.Informationize.Connection
 {
     /// <summary>
-    /// Connects to a panel (address, port, password) and opens the informationize window for it.
+    /// Connects to a panel (address, port, password) and opens the informationize window for it:
+    /// over TCP to the panel, or over MQTT through a broker (address, port) to the panel of a device id.
     /// One form per process; a disconnected window opens it again with its helper.
     /// </summary>
     public class ConnectionForm : Form
@@ -19,6 +20,10 @@ namespace Hmi.Informationize.Connection
         private TextBox txtPort;
 
         private TextBox txtPassword;
+
+        private CheckBox chkMqtt;
+
+        private TextBox txtDeviceId;
 
         private Button btnConnect;
 
@@ -64,7 +69,7 @@ namespace Hmi.Informationize.Connection
             InformationizeHelper helper;
             try
             {
-                helper = InformationizeHelper.Connect(txtIp.Text.Trim(), int.Parse(txtPort.Text.Trim()), txtPassword.Text);
+                helper = InformationizeHelper.Connect(txtIp.Text.Trim(), int.Parse(txtPort.Text.Trim()), txtPassword.Text, chkMqtt.Checked ? txtDeviceId.Text.Trim() : null);
             }
             catch (Exception ex)
             {
@@ -96,15 +101,17 @@ namespace Hmi.Informationize.Connection
             txtIp = new TextBox { Name = "txtIp", Location = new System.Drawing.Point(90, 12), Width = 160 };
             txtPort = new TextBox { Name = "txtPort", Location = new System.Drawing.Point(90, 42), Width = 160 };
             txtPassword = new TextBox { Name = "txtPassword", Location = new System.Drawing.Point(90, 72), Width = 160, UseSystemPasswordChar = true };
-            btnConnect = new Button { Name = "btnConnect", Text = "连接", Location = new System.Drawing.Point(90, 105) };
-            btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new System.Drawing.Point(175, 105) };
-            lblStatus = new Label { Name = "lblStatus", Location = new System.Drawing.Point(12, 140), Size = new System.Drawing.Size(250, 40) };
+            chkMqtt = new CheckBox { Name = "chkMqtt", Text = "MQTT", Location = new System.Drawing.Point(12, 103), AutoSize = true };
+            txtDeviceId = new TextBox { Name = "txtDeviceId", Location = new System.Drawing.Point(90, 102), Width = 160 };
+            btnConnect = new Button { Name = "btnConnect", Text = "连接", Location = new System.Drawing.Point(90, 135) };
+            btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new System.Drawing.Point(175, 135) };
+            lblStatus = new Label { Name = "lblStatus", Location = new System.Drawing.Point(12, 170), Size = new System.Drawing.Size(250, 40) };
             btnConnect.Click += BtnConnect_Click;
             btnCancel.Click += BtnCancel_Click;
-            Controls.AddRange(new Control[] { lblIp, lblPort, lblPassword, txtIp, txtPort, txtPassword, btnConnect, btnCancel, lblStatus });
+            Controls.AddRange(new Control[] { lblIp, lblPort, lblPassword, txtIp, txtPort, txtPassword, chkMqtt, txtDeviceId, btnConnect, btnCancel, lblStatus });
             AcceptButton = btnConnect;
             CancelButton = btnCancel;
-            ClientSize = new System.Drawing.Size(270, 185);
+            ClientSize = new System.Drawing.Size(270, 215);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;

@@ -4,7 +4,7 @@ using Hmi.Link.V2.Beans;
 namespace Hmi.Informationize.NetConnectSetting
 {
     /// <summary>
-    /// Settings of the way to the panel over Ethernet: the panel's address, with a network scan.
+    /// The panel's network way over Ethernet: the panel's address, with a network scan.
     /// </summary>
     public class EthernetControl : Seek, ISelectModel
     {

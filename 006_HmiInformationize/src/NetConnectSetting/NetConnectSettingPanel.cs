@@ -106,9 +106,13 @@ namespace Hmi.Informationize.NetConnectSetting
             CboFirstNetAccess.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Shows the panel's network settings as last read: the way, and its settings control filled.
+        /// </summary>
         private void RefreshView()
         {
             SetNetAccess(infoHelper.NetConfigLocal);
+            (panelFirstParama.Controls.Count > 0 ? panelFirstParama.Controls[0] as ISelectModel : null)?.InitAccessWay(infoHelper.NetConfigLocal);
         }
 
         private void SetNetAccess(NetConfigLocal result)
@@ -187,10 +191,13 @@ namespace Hmi.Informationize.NetConnectSetting
         private NetConfigLocal GetNetConfigLocalUnit()
         {
             NetConfigLocal unit = new NetConfigLocal();
-            // Rebuilds the settings control from the current combo selection first, so the values
-            // read come from a fresh control for that access type; with nothing selected or the
-            // tablet USB entry, the panel stays empty and null is returned.
-            CboFirstNetAccess_SelectedIndexChanged(null, null);
+            // Builds the settings control of the current combo selection where none is shown, so the
+            // values typed into a shown one are kept; with nothing selected or the tablet USB entry,
+            // the panel stays empty and null is returned.
+            if (panelFirstParama.Controls.Count == 0)
+            {
+                CboFirstNetAccess_SelectedIndexChanged(null, null);
+            }
             if (panelFirstParama.Controls.Count == 0)
             {
 
@@ -244,6 +251,7 @@ namespace Hmi.Informationize.NetConnectSetting
             // the items added in BindingControlDatasource must use exactly the same keys as
             // GetNetAccessType.
             NetAccessTypeEnum selecttype = GetNetAccessType(CboFirstNetAccess.SelectedItem.ToString());
+            CurrentLowerNetAccess = selecttype;
 
             bool zsrIsExistComPort = false;
             if (CboFirstNetAccess.SelectedItem.ToString() != infoHelper.GetLangaugerString("TextForFrmMain97") && infoHelper.GetHmiLinkAdapter() is ZSRLinkAdapter)
@@ -387,7 +395,7 @@ namespace Hmi.Informationize.NetConnectSetting
         public void OnClose()
         {
             Hmi.Link.V2.Beans.NetAccessTypeEnum nat;
-            infoHelper.GetHmiLink().GetCurrentNetAccess(out nat);
+            infoHelper.GetHmiLink().GetCurrentNetAccess(out nat, infoHelper.Topic);
             infoHelper.UpdateCurrentNetAccess(nat, true);
         }
 

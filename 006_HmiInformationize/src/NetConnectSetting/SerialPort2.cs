@@ -3,7 +3,7 @@ using Hmi.Link.V2.Beans;
 namespace Hmi.Informationize.NetConnectSetting
 {
     /// <summary>
-    /// Settings of the way to the panel over its second serial port, on which VPN runs.
+    /// The panel's network way over its second serial port, on which VPN runs.
     /// </summary>
     public class SerialPort2 : UsbSerialPort
     {
@@ -12,5 +12,7 @@ namespace Hmi.Informationize.NetConnectSetting
         }
 
         protected override NetAccessTypeEnum AccessType => NetAccessTypeEnum.SerialPort2AndVpn;
+
+        protected override string[] PanelPorts => new[] { "COM2" };
     }
 }

@@ -1,11 +1,10 @@
-using System.IO.Ports;
 using System.Windows.Forms;
 using Hmi.Link.V2.Beans;
 
 namespace Hmi.Informationize.NetConnectSetting
 {
     /// <summary>
-    /// Settings of the way to the panel over its serial port and USB: the port and baud rate.
+    /// The panel's network way over its serial port or USB: which of them, and the baud rate.
     /// </summary>
     public class UsbSerialPort : UserControl, ISelectModel
     {
@@ -18,7 +17,7 @@ namespace Hmi.Informationize.NetConnectSetting
         public UsbSerialPort(InformationizeHelper informationizeHelper)
         {
             infoHelper = informationizeHelper;
-            cboPort.Items.AddRange(SerialPort.GetPortNames());
+            cboPort.Items.AddRange(PanelPorts);
             cboBaudRate.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
             cboBaudRate.Text = "115200";
             Controls.Add(new Label { Text = "串口", Left = 8, Top = 11, AutoSize = true });
@@ -29,6 +28,11 @@ namespace Hmi.Informationize.NetConnectSetting
         }
 
         protected virtual NetAccessTypeEnum AccessType => NetAccessTypeEnum.UsbAndSerialPort;
+
+        /// <summary>
+        /// The panel's ports of this way.
+        /// </summary>
+        protected virtual string[] PanelPorts => new[] { "COM1", "USB" };
 
         /// <summary>
         /// Shows the port of the given settings when they are of this way.
