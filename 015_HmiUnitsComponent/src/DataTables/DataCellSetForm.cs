@@ -52,7 +52,7 @@ namespace Hmi.Units.Component.DataTables
             this.Load += DataCellSetForm_Load;
             nudDecimal.ValueChanged += NudDecimal_ValueChanged;
             grpTypeFmt.Paint += (object sender, PaintEventArgs e) => {
-                GrpHelper.Paint(grpTypeFmt, GroupStyle.Default);
+                GrpHelper.Paint(grpTypeFmt, GroupStyle.Border);
             };
             this.Height = 300;
             grpTypeFmt.Height = 74;
@@ -337,7 +337,7 @@ namespace Hmi.Units.Component.DataTables
             this.dvAddr.IsAllowIndirect = true;
             this.dvAddr.IsAllowUseLabel = true;
             this.dvAddr.IsShowCodeSysDevice = true;
-            this.dvAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.Yes;
+            this.dvAddr.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvAddr.Location = new System.Drawing.Point(16, 59);
             this.dvAddr.Margin = new System.Windows.Forms.Padding(16, 3, 3, 3);
             this.dvAddr.Name = "dvAddr";
@@ -575,7 +575,7 @@ namespace Hmi.Units.Component.DataTables
             this.multiLangPanel.IsManualInput = true;
             this.multiLangPanel.Location = new System.Drawing.Point(6, 253);
             this.multiLangPanel.Margin = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.multiLangPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.Single;
+            this.multiLangPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StringDt;
             this.multiLangPanel.Name = "multiLangPanel";
             this.multiLangPanel.Size = new System.Drawing.Size(472, 152);
             this.multiLangPanel.SupportMutiSet = false;

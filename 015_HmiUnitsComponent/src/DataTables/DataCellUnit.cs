@@ -48,8 +48,8 @@ namespace Hmi.Units.Component.DataTables
         [JsonIgnore]
         public string DataTypeStr { 
             get {
-                if (this.dataType == VarDataTypes.DT_STRING || this.dataType == VarDataTypes.DT_DATA_TIME || this.dataType == VarDataTypes.DT_TIME
-                    || this.dataType == VarDataTypes.DT_DATE)
+                if (this.dataType == VarDataTypes.Bytes || this.dataType == VarDataTypes.Words || this.dataType == VarDataTypes.DWords
+                    || this.dataType == VarDataTypes.DDWords)
                 {
                     // String-like types map to another member by integer division of the enum
                     // value by 32, and are named with a "_String" suffix. The DataTypeStr setter
@@ -157,8 +157,8 @@ namespace Hmi.Units.Component.DataTables
         private int fillType = (int)0;
         private int addrType = (int)0;
         private DataVarIdRef varIdRef = new DataVarIdRef();
-        private VarDataTypes dataType = VarDataTypes.DT_INT;
-        private DigitalFmts dataFmt = DigitalFmts.DFMT_DEC;
+        private VarDataTypes dataType = VarDataTypes.Word;
+        private DigitalFmts dataFmt = DigitalFmts.Signed;
         private bool editable = false;
 
         private int integerNum = 4;

@@ -83,9 +83,9 @@ namespace Hmi.Units.Component.DataTables
                         // Cells are row-major, and each row repeats the content items in order.
                         // With 3 items, cell 7 takes item 1.
                         int index = i % this.contents.Count;
-                        // Data types below DWordBit use offset addressing. The rest use bit
-                        // addressing.
-                        dcUnit.AddrType = this.contents[index].DataType < VarDataTypes.DWordBit ? VarIDRef.AddrTypes.OffsetAddr : VarIDRef.AddrTypes.BitAddress;
+                        // Data types below String use offset addressing (0). The rest use bit
+                        // addressing (1).
+                        dcUnit.AddrType = this.contents[index].DataType < VarDataTypes.String ? 0 : 1;
                         dcUnit.DataTypeStr = this.contents[index].DataTypeStr;
                         dcUnit.DataFmtStr = this.contents[index].DataFmtStr;
                         dcUnit.IntegerNum = this.contents[index].IntegerNum;
@@ -94,7 +94,7 @@ namespace Hmi.Units.Component.DataTables
                         dcUnit.Encoding = this.contents[index].Encoding;
                         dcUnit.RegNum = this.contents[index].RegNum;
                         dcUnit.Editable = this.contents[index].Editable;
-                        if (varInfo.UsedLabelType == LabelUsedType.CodeSys)
+                        if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                         {
                             //更新成所引用变量
                             dcUnit.AddrSpace = 1;
@@ -118,7 +118,7 @@ namespace Hmi.Units.Component.DataTables
                                 }
                             }
                         }
-                        else if(this.dataTableUnit.VarIdRef.VarInfo.UsedLabelType == LabelUsedType.DataSet)
+                        else if(this.dataTableUnit.VarIdRef.VarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
                         {
                             //数据集不更新。
                         }
@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.DataTables
                             // In bit addressing, one cell spans RegNum address units. In offset
                             // addressing it spans one addrSpace.
                             int addrSpace = PartHelper.GetAddrSpace(dcUnit.DataTypeStr, varInfo);
-                            if (dcUnit.AddrType == VarIDRef.AddrTypes.OffsetAddr)
+                            if (dcUnit.AddrType == 0)
                                 dcUnit.AddrSpace = addrSpace;
                             else
                                 dcUnit.AddrSpace = addrSpace * dcUnit.RegNum;
@@ -339,14 +339,14 @@ namespace Hmi.Units.Component.DataTables
                 this.dataTableUnit.RowNames = new List<TableRowName>(this.rowNames);
 
                 // 样式
-                dataTableUnit.TotalStyle = this.tableStringStyle.GetStyle(DataTableStringStyle.BoxTypes.TotalStyle);
+                dataTableUnit.TotalStyle = this.tableStringStyle.GetStyle(0);
                 // A hidden title contributes 0 height, which feeds into the total Height further
                 // down.
-                dataTableUnit.TitleHeight = this.chkTitleUsed.Checked ? this.tableStringStyle.GetHeight(DataTableStringStyle.BoxTypes.TotalStyle) : 0;
-                dataTableUnit.TitleStyle = this.tableStringStyle.GetStyle(DataTableStringStyle.BoxTypes.TitleStyle);
-                this.dataTableUnit.ColTitleHeight = this.chkColTitleUsed.Checked ? this.tableStringStyle.GetHeight(DataTableStringStyle.BoxTypes.TitleStyle) : 0;
-                dataTableUnit.TextStyle = this.tableStringStyle.GetStyle(DataTableStringStyle.BoxTypes.TextStyle);
-                this.dataTableUnit.TextRowHeight = this.tableStringStyle.GetHeight(DataTableStringStyle.BoxTypes.TextStyle);
+                dataTableUnit.TitleHeight = this.chkTitleUsed.Checked ? this.tableStringStyle.GetHeight(0) : 0;
+                dataTableUnit.TitleStyle = this.tableStringStyle.GetStyle(1);
+                this.dataTableUnit.ColTitleHeight = this.chkColTitleUsed.Checked ? this.tableStringStyle.GetHeight(1) : 0;
+                dataTableUnit.TextStyle = this.tableStringStyle.GetStyle(2);
+                this.dataTableUnit.TextRowHeight = this.tableStringStyle.GetHeight(2);
                 PartHelper.SetFontFixed(dataTableUnit.TextStyle);
                 this.dataTableUnit.SameStyleUsed = tableStringStyle.SameStyleUsed;
 
@@ -487,9 +487,9 @@ namespace Hmi.Units.Component.DataTables
             DataGridViewComboBoxColumn column1 = this.dgvContent.Columns[1] as DataGridViewComboBoxColumn;
             // A DBaseBind variable fixes type and format, so both columns become read-only and
             // offer only the bound values.
-            column1.ReadOnly = varInfo.UsedLabelType == LabelUsedType.DBaseBind;
+            column1.ReadOnly = varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel;
             List<string> strTypes = new List<string>();
-            if(varInfo.UsedLabelType == LabelUsedType.DBaseBind)
+            if(varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 strTypes.AddRange(GetSupportTypes((VarDataTypes)varInfo.DataType));
             }
@@ -501,10 +501,10 @@ namespace Hmi.Units.Component.DataTables
             column1.DataSource = null;
             column1.DataSource = strTypes;//各个字符串不能重复
             DataGridViewComboBoxColumn column = this.dgvContent.Columns[2] as DataGridViewComboBoxColumn;
-            column.ReadOnly = varInfo.UsedLabelType == LabelUsedType.DBaseBind;
+            column.ReadOnly = varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel;
             column.DataSource = null;
             List<string> digitalFmts = new List<string>();
-            if (varInfo.UsedLabelType == LabelUsedType.DBaseBind)
+            if (varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 digitalFmts.Add(Enum.GetName(typeof(DigitalFmts), varInfo.DataFmt));
             }
@@ -522,7 +522,7 @@ namespace Hmi.Units.Component.DataTables
                 return;
             for (int i = 0; i < contents.Count; i++)
             {
-                if (varInfo.UsedLabelType == LabelUsedType.DBaseBind)
+                if (varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
                 {
                     contents[i].DataTypeStr = strTypes[0];
                     contents[i].DataFmtStr = digitalFmts[0];
@@ -595,16 +595,16 @@ namespace Hmi.Units.Component.DataTables
                         break;
                     // String lengths scale with register count by 1, 2, 4 or 8. A WString over 5
                     // registers gives 10.
-                    case VarDataTypes.BString:
+                    case VarDataTypes.Bytes:
                         numericNum = regnum;
                         break;
-                    case VarDataTypes.WString:
+                    case VarDataTypes.Words:
                         numericNum = 2 * regnum;
                         break;
-                    case VarDataTypes.DWString:
+                    case VarDataTypes.DWords:
                         numericNum = 4 * regnum;
                         break;
-                    case VarDataTypes.DDWString:
+                    case VarDataTypes.DDWords:
                         numericNum = 8 * regnum;
                         break;
                 }
@@ -623,7 +623,7 @@ namespace Hmi.Units.Component.DataTables
             DataVarInfo varInfo = this.dvAddr.GetAddrInfo(false);
             if (varInfo == null)
                 return;
-            if (varInfo.UsedLabelType == LabelUsedType.CodeSys)
+            if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 CodeSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId);
                 if (label.ParentNode?.IsArrayOrString ?? false)
@@ -679,19 +679,19 @@ namespace Hmi.Units.Component.DataTables
                 strTypes.Add("DDWord");
                 strTypes.Add("DDWord_String");
             }
-            if (supportedTypes.HasFlag(VarDataTypes.BString) && !strTypes.Contains("Byte_String"))
+            if (supportedTypes.HasFlag(VarDataTypes.Bytes) && !strTypes.Contains("Byte_String"))
             {
                 strTypes.Add("Byte_String");
             }
-            if (supportedTypes.HasFlag(VarDataTypes.WString) && !strTypes.Contains("Word_String"))
+            if (supportedTypes.HasFlag(VarDataTypes.Words) && !strTypes.Contains("Word_String"))
             {
                 strTypes.Add("Word_String");
             }
-            if (supportedTypes.HasFlag(VarDataTypes.DWString) && !strTypes.Contains("DWord_String"))
+            if (supportedTypes.HasFlag(VarDataTypes.DWords) && !strTypes.Contains("DWord_String"))
             {
                 strTypes.Add("DWord_String");
             }
-            if (supportedTypes.HasFlag(VarDataTypes.DDWString) && !strTypes.Contains("DDWord_String"))
+            if (supportedTypes.HasFlag(VarDataTypes.DDWords) && !strTypes.Contains("DDWord_String"))
             {
                 strTypes.Add("DDWord_String");
             }

@@ -70,12 +70,12 @@ namespace Hmi.Units.Component.DataTables
                 DataVarInfo dataVar = dvAddr.GetAddrInfo(false);
                 // Continue takes the register's type and format, and Snippets takes the variable's
                 // own type. Otherwise the type is raised to at least the register type.
-                if (dataVar?.UsedLabelType == LabelUsedType.Continue)
+                if (dataVar?.UsedLabelType == LabelUsedType.NoUsedLabel)
                 {
                     newItem.DataType = regDataType;
                     newItem.DateFmt = (DigitalFmts)dataVar.DataFmt;
                 }
-                if (dataVar?.UsedLabelType == LabelUsedType.Snippets)
+                if (dataVar?.UsedLabelType == LabelUsedType.UsedUserLabel)
                 {
                     newItem.DataType = (VarDataTypes)dataVar.DataType;
                     newItem.DateFmt = (DigitalFmts)dataVar.DataFmt;
@@ -106,19 +106,19 @@ namespace Hmi.Units.Component.DataTables
                             regNum = 2;
                             numericNum = 2;
                             break;
-                        case VarDataTypes.LWord:
+                        case VarDataTypes.DDWord:
                             regNum = 4;
                             numericNum = 4;
                             break;
-                        case VarDataTypes.Byte_Xte:
+                        case VarDataTypes.Bytes:
                             regNum = 1;
                             numericNum = regNum;
                             break;
-                        case VarDataTypes.Word_Xte:
+                        case VarDataTypes.Words:
                             regNum = 1;
                             numericNum = 2 * regNum;
                             break;
-                        case VarDataTypes.DWord_Xte:
+                        case VarDataTypes.DWords:
                             regNum = 1;
                             numericNum = 4 * regNum;
                             break;
@@ -363,20 +363,20 @@ namespace Hmi.Units.Component.DataTables
                         regNum = Math.Max(regNum, 1);
                         numericNum = 2;
                         break;
-                    case VarDataTypes.LWord:
+                    case VarDataTypes.DDWord:
                         regNum = (int)dtType / (int)regDataType;
                         regNum = Math.Max(regNum, 1);
                         numericNum = 4;
                         break;
                     // The string-like types keep one register here, and NumericNum scales per
                     // register by 1, 2 or 4.
-                    case VarDataTypes.Byte_Xte:
+                    case VarDataTypes.Bytes:
                         numericNum = regNum;
                         break;
-                    case VarDataTypes.Word_Xte:
+                    case VarDataTypes.Words:
                         numericNum = 2 * regNum;
                         break;
-                    case VarDataTypes.DWord_Xte:
+                    case VarDataTypes.DWords:
                         numericNum = 4 * regNum;
                         break;
                 }
@@ -599,17 +599,17 @@ namespace Hmi.Units.Component.DataTables
                         case VarDataTypes.DWord:
                             num = 2;
                             break;
-                        case VarDataTypes.LWord:
+                        case VarDataTypes.DDWord:
                             num = 4;
                             break;
                         // For example, Word_Xte with 3 registers gives NumericNum 6.
-                        case VarDataTypes.Byte_Xte:
+                        case VarDataTypes.Bytes:
                             num = contents[selected].RegNum;
                             break;
-                        case VarDataTypes.Word_Xte:
+                        case VarDataTypes.Words:
                             num = 2 * contents[selected].RegNum;
                             break;
-                        case VarDataTypes.DWord_Xte:
+                        case VarDataTypes.DWords:
                             num = 4 * contents[selected].RegNum;
                             break;
                     }

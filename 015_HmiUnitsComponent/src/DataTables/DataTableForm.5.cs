@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hmi.Project.Enums;
 using Hmi.UI.Forms;
-using HMIProject = Hmi.Project.Base.Project;
 using Hmi.UI.UI.UserControls;
 using Hmi.UI;
 using Hmi.Project.Var;
@@ -762,7 +761,7 @@ namespace Hmi.Units.Component.DataTables
             this.txtCols.Name = "txtCols";
             this.txtCols.Number = 0;
             this.txtCols.Size = new System.Drawing.Size(110, 23);
-            this.txtCols.SupportType = Hmi.Project.Enums.DigitalTypes.UInt;
+            this.txtCols.SupportType = Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit;
             this.txtCols.TabIndex = 17;
             this.txtCols.Text = "0";
             // 
@@ -787,7 +786,7 @@ namespace Hmi.Units.Component.DataTables
             this.txtLinesPerPage.Name = "txtLinesPerPage";
             this.txtLinesPerPage.Number = 0;
             this.txtLinesPerPage.Size = new System.Drawing.Size(110, 23);
-            this.txtLinesPerPage.SupportType = Hmi.Project.Enums.DigitalTypes.UInt;
+            this.txtLinesPerPage.SupportType = Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit;
             this.txtLinesPerPage.TabIndex = 15;
             this.txtLinesPerPage.Text = "0";
             // 
@@ -800,7 +799,7 @@ namespace Hmi.Units.Component.DataTables
             this.txtRows.Name = "txtRows";
             this.txtRows.Number = 0;
             this.txtRows.Size = new System.Drawing.Size(110, 23);
-            this.txtRows.SupportType = Hmi.Project.Enums.DigitalTypes.UInt;
+            this.txtRows.SupportType = Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit;
             this.txtRows.TabIndex = 19;
             this.txtRows.Text = "0";
             // 
@@ -940,7 +939,7 @@ namespace Hmi.Units.Component.DataTables
             this.txtSerialNoLen.Name = "txtSerialNoLen";
             this.txtSerialNoLen.Number = 0;
             this.txtSerialNoLen.Size = new System.Drawing.Size(80, 22);
-            this.txtSerialNoLen.SupportType = Hmi.Project.Enums.DigitalTypes.UInt;
+            this.txtSerialNoLen.SupportType = Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit;
             this.txtSerialNoLen.TabIndex = 6;
             this.txtSerialNoLen.Text = "0";
             // 
@@ -1082,7 +1081,7 @@ namespace Hmi.Units.Component.DataTables
             this.multiLangsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.multiLangsPanel.IsManualInput = true;
             this.multiLangsPanel.Location = new System.Drawing.Point(0, 20);
-            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.Title;
+            this.multiLangsPanel.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StringDt;
             this.multiLangsPanel.Name = "multiLangsPanel";
             this.multiLangsPanel.Size = new System.Drawing.Size(483, 120);
             this.multiLangsPanel.SupportMutiSet = false;
@@ -1267,7 +1266,7 @@ namespace Hmi.Units.Component.DataTables
             this.gridPanel.Maximum = 10;
             this.gridPanel.Minimum = 1;
             this.gridPanel.Name = "gridPanel";
-            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.None;
+            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Default;
             this.gridPanel.ShownSize = true;
             this.gridPanel.Size = new System.Drawing.Size(205, 74);
             this.gridPanel.TabIndex = 1;
@@ -1397,7 +1396,7 @@ namespace Hmi.Units.Component.DataTables
             this.framePanel.Maximum = 10;
             this.framePanel.Minimum = 1;
             this.framePanel.Name = "framePanel";
-            this.framePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.None;
+            this.framePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Default;
             this.framePanel.ShownSize = true;
             this.framePanel.Size = new System.Drawing.Size(205, 76);
             this.framePanel.TabIndex = 0;

@@ -209,31 +209,31 @@ namespace Hmi.Units.Component.DataTables
             #region 绘图
             this.grpAddr.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpAddr, GroupStyle.UNITS_BASE);
+                GrpHelper.Paint(this.grpAddr, GroupStyle.Border);
             });
             this.grpContent.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpContent, GroupStyle.UNITS_BASE);
+                GrpHelper.Paint(this.grpContent, GroupStyle.Border);
             });
             this.grpDataSet.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpDataSet, GroupStyle.UNITS_BASE);
+                GrpHelper.Paint(this.grpDataSet, GroupStyle.Border);
             });
             this.grpDataSize.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpDataSize, GroupStyle.UNITS_BASE);
+                GrpHelper.Paint(this.grpDataSize, GroupStyle.Border);
             });
             this.grpTitleUsed.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpTitleUsed, chkTitleUsed, GroupStyle.UNITS_CHK);
+                GrpHelper.Paint(this.grpTitleUsed, chkTitleUsed, GroupStyle.Border);
             });
             this.grpFrame.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpFrame, GroupStyle.UNITS_SUB);
+                GrpHelper.Paint(this.grpFrame, GroupStyle.Border);
             });
             this.grpGrid.Paint += new PaintEventHandler((sender, e) =>
             {
-                GrpHelper.Paint(this.grpGrid, GroupStyle.UNITS_SUB);
+                GrpHelper.Paint(this.grpGrid, GroupStyle.Border);
             });
             #endregion
 
@@ -325,16 +325,16 @@ namespace Hmi.Units.Component.DataTables
                     case VarDataTypes.DDWord:
                         val = 2;
                         break;
-                    case VarDataTypes.Real:
+                    case VarDataTypes.Float:
                         val = 4;
                         break;
-                    case VarDataTypes.WordBytes:
+                    case VarDataTypes.Words:
                         val = contents[i].RegNum;
                         break;
-                    case VarDataTypes.DWordBytes:
+                    case VarDataTypes.DWords:
                         val = 2 * contents[i].RegNum;
                         break;
-                    case VarDataTypes.DDWordBytes:
+                    case VarDataTypes.DDWords:
                         val = 4 * contents[i].RegNum;
                         break;
                     default:
@@ -343,7 +343,7 @@ namespace Hmi.Units.Component.DataTables
                 contents[i].NumericNum = val;
                 // Formats ordered below Integer carry no decimal digits, so any saved decimal
                 // count is cleared.
-                if (contents[i].DateFmt < DigitalFmts.Integer && contents[i].DecimalNum > 0) contents[i].DecimalNum = 0;
+                if (contents[i].DateFmt < DigitalFmts.Float && contents[i].DecimalNum > 0) contents[i].DecimalNum = 0;
             }
             dgvContent.DataSource = contents;
             // With no contents there is nothing to edit, delete or translate, so these controls
@@ -542,9 +542,9 @@ namespace Hmi.Units.Component.DataTables
             // Rebuilds the preset flags from the three separate booleans so the preset panel can
             // show the matching combination.
             GridStyleEnum gridStyle = 0;
-            if (dataTableUnit.IsFrameUsed) gridStyle |= GridStyleEnum.Frame;
-            if (dataTableUnit.IsHorizontalGridUsed) gridStyle |= GridStyleEnum.HLine;
-            if (dataTableUnit.IsVerticalGridUsed) gridStyle |= GridStyleEnum.VLine;
+            if (dataTableUnit.IsFrameUsed) gridStyle |= GridStyleEnum.Outer;
+            if (dataTableUnit.IsHorizontalGridUsed) gridStyle |= GridStyleEnum.Horizontal;
+            if (dataTableUnit.IsVerticalGridUsed) gridStyle |= GridStyleEnum.Vertical;
             presetPanel.LoadGridPreset(gridStyle);
 
             framePanel.SetBorderProperty(dataTableUnit.FrameStyle);

@@ -283,7 +283,7 @@ namespace Hmi.Units.Component.DataTables
         {
             get
             {
-                if (this.dataType == VarDataTypes.Date || this.dataType == VarDataTypes.Time || this.dataType == VarDataTypes.DateTime || this.dataType == VarDataTypes.TwoDigitYear)
+                if (this.dataType == VarDataTypes.Bytes || this.dataType == VarDataTypes.Words || this.dataType == VarDataTypes.DWords || this.dataType == VarDataTypes.DDWords)
                 {
                     // The four date and time types are reported under the type whose enum value is
                     // theirs divided by 32 with integer division, followed by a "_String" suffix.
@@ -362,14 +362,14 @@ namespace Hmi.Units.Component.DataTables
         /// no zero padding and no character encoding.
         /// </summary>
         private StringRes title = new StringRes();
-        private VarDataTypes dataType = VarDataTypes.Int32;//数据类型
-        private DigitalFmts dataFmt = DigitalFmts.Dec;//显示格式
+        private VarDataTypes dataType = VarDataTypes.DWord;//数据类型
+        private DigitalFmts dataFmt = DigitalFmts.Signed;//显示格式
         private int numericNum = 1;//数字类型行数
         private bool editable = false;//是否允许编辑
         private int integerNum = 4;//整数位数
         private int decimalNum = 0;//小数位数
         private bool isFillZero = false;//补零
-        private EncodeCode encoding = EncodeCode.NoUse;//字符编码
+        private EncodeCode encoding = EncodeCode.ASCII;//字符编码
         private int regNum = 1;//对应寄存器地址
         /// <summary>
         /// The default width 57 matches the default ColWidth of TableColAttr, so content and column
