@@ -43,6 +43,12 @@ namespace Hmi.Units.Component.FunctionKey
         protected string title = string.Empty;
         protected int func = -1;
         protected string name = string.Empty;
+
+        /// <summary>
+        /// What the function key's sub-dialogs (FunctionKeyForm.3) store: the function list and the listener path.
+        /// </summary>
+        public string FunctionList;
+        public string listenerPath;
         #endregion
 
         #region 属性

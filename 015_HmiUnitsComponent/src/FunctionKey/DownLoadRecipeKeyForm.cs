@@ -9,6 +9,9 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>配方下载功能按键</summary>
     public class DownLoadRecipeKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public DownLoadRecipeKeyFunc Func { get; set; }
+
         public DownLoadRecipeKeyForm(DownLoadRecipeKeyFunc func)
         {
             InitializeComponent();

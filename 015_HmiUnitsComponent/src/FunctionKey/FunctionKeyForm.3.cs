@@ -1,5 +1,4 @@
 using Hmi.Project.Res;
-using Hmi.UI.Core;
 using Hmi.UI.Forms;
 using Hmi.Units.Component.FunctionKey;
 using System;
@@ -18,6 +17,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         /// <summary>
@@ -40,10 +40,10 @@ namespace Hmi.Units.Component.FunctionKey
 		{
             // Any difference in either value writes both back, so the function list and listener
             // path are stored together.
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText)
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)
 			{
 				func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             // Set before Close so a ShowDialog caller sees OK rather than Cancel.
@@ -61,6 +61,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         /// <summary>
@@ -82,10 +83,10 @@ namespace Hmi.Units.Component.FunctionKey
         protected override void OnOk()
         {
             // Both values are written together when either one differs.
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText)
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;
@@ -133,6 +134,8 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
+            TxtDataPath.Text = sourcePath;
         }
 
         private void UpLoadRecipeKeyForm_Load(object sender, EventArgs e)
@@ -150,11 +153,11 @@ namespace Hmi.Units.Component.FunctionKey
         {
             // A change in any of the three inputs writes all three, including the data path from
             // TxtDataPath.
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText || sourcePath != TxtDataPath.InputText)
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text || sourcePath != TxtDataPath.Text)
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
-                func.dataPath = this.TxtDataPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
+                func.dataPath = this.TxtDataPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;
@@ -168,6 +171,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         private void ExportCSVKeyForm_Load(object sender, EventArgs e)
@@ -186,10 +190,10 @@ namespace Hmi.Units.Component.FunctionKey
         {
             // Export, import and function-call keys keep the same pair, written together on any
             // change.
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText )
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text )
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;
@@ -203,6 +207,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         private void FunctionCallKeyForm_Load(object sender, EventArgs e)
@@ -219,10 +224,10 @@ namespace Hmi.Units.Component.FunctionKey
 
         protected override void OnOk()
         {
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText)
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;
@@ -236,6 +241,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         private void ImportCSVKeyForm_Load(object sender, EventArgs e)
@@ -252,10 +258,10 @@ namespace Hmi.Units.Component.FunctionKey
 
         protected override void OnOk()
         {
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText )
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text )
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;
@@ -269,6 +275,7 @@ namespace Hmi.Units.Component.FunctionKey
         {
             InitializeComponent();
             this.func = func;
+            TxtPath.Text = listenerPath;
         }
 
         private void OpenWinKeyForm_Load(object sender, EventArgs e)
@@ -287,10 +294,10 @@ namespace Hmi.Units.Component.FunctionKey
         {
             // Both are written back when either differs; nothing is stored from an unchanged
             // dialog.
-            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.InputText)
+            if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)
             {
                 func.FunctionList = this.ogMacro;
-                func.listenerPath = this.TxtPath.InputText;
+                func.listenerPath = this.TxtPath.Text;
             }
 
             this.DialogResult = DialogResult.OK;

@@ -9,6 +9,9 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>打印屏幕功能按键</summary>
     public class PrintScreenKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public PrintScreenKeyFunc Func { get; set; }
+
         public PrintScreenKeyForm(PrintScreenKeyFunc func)
         {
             InitializeComponent();

@@ -13,6 +13,9 @@ namespace Hmi.Units.Component.FunctionKey
         /// Func is set after subscribing to Load. That order is harmless because Load fires on the
         /// first show, never inside this constructor.
         /// </summary>
+        /// <summary>The function this dialog edits.</summary>
+        public SendDataKeyFunc Func { get; set; }
+
         public SendDataKeyForm(SendDataKeyFunc func)
         {
             InitializeComponent();

@@ -9,6 +9,9 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>线圈操作功能按钮</summary>
     public class SetCoilKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public SetCoilKeyFunc Func { get; set; }
+
         public SetCoilKeyForm(SetCoilKeyFunc func)
         {
             InitializeComponent();

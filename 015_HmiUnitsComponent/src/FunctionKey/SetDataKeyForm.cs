@@ -9,6 +9,10 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>数据设置功能按键</summary>
     public partial class SetDataKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public SetDataKeyFunc Func { get; set; }
+        int action;
+
         public SetDataKeyForm(SetDataKeyFunc func,int action)
         {
             InitializeComponent();

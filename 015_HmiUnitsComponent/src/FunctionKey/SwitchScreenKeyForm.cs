@@ -9,6 +9,9 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>画面切换功能按键</summary>
     public class SwitchScreenKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public SwitchScreenKeyFunc Func { get; set; }
+
         public SwitchScreenKeyForm(SwitchScreenKeyFunc func)
         {
             InitializeComponent();

@@ -9,5 +9,8 @@ namespace Hmi.Units.Component.FunctionKey
     public class UpLoadRecipeKeyFunc : Hmi.Units.Component.FunctionDomain.UpLoadRecipeFunc
     {
         public UpLoadRecipeKeyFunc(int func) : base(func) { }
+
+        /// <summary>The data path its dialog (UpLoadRecipeKeyForm) stores.</summary>
+        public string dataPath;
     }
 }
