@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using PdfSharp.Drawing;
 using Hmi.Project;
 using Hmi.Project.Enums;
 using Hmi.Project.Res;
