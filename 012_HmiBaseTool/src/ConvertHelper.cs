@@ -50,6 +50,44 @@ namespace Hmi.BaseTool
         }
 
         /// <summary>
+        /// The local time of a GetTimeStamp value.
+        /// </summary>
+        public static DateTime GetTime(long timeStamp)
+        {
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(timeStamp).ToLocalTime();
+        }
+
+        /// <summary>
+        /// Milliseconds in one of a time unit (毫秒, 秒, 分钟, 小时; anything else counts as 毫秒).
+        /// </summary>
+        static int UnitMilliSeconds(string unit)
+        {
+            switch (unit)
+            {
+                case "秒": return 1000;
+                case "分钟": return 60000;
+                case "小时": return 3600000;
+                default: return 1;
+            }
+        }
+
+        /// <summary>
+        /// A time given in a unit, in milliseconds.
+        /// </summary>
+        public static int GetMilliSecond(int value, string unit)
+        {
+            return value * UnitMilliSeconds(unit);
+        }
+
+        /// <summary>
+        /// Milliseconds expressed in a unit (the inverse of GetMilliSecond).
+        /// </summary>
+        public static int GetRealTimeValue(int milliSecond, string unit)
+        {
+            return milliSecond / UnitMilliSeconds(unit);
+        }
+
+        /// <summary>
         /// Number of characters that the largest value of a data type (VarDataTypes name: Bit,
         /// Byte, Word, DWord, DDWord, or the DigitalTypes size 8Bit to 64Bit) takes in a format (DigitalFmts name: BCD, Hex, Signed,
         /// Unsigned, Float; anything else counts one character per byte).

@@ -263,6 +263,19 @@ namespace Hmi.UI
             return reg == null ? (VarDataTypes)info.DataType : (VarDataTypes)reg.SupportedTypes;
         }
 
+        /// <summary>The word types (Byte, Word, DWord, DDWord) among the flags of a register's supported types.</summary>
+        public List<string> ParseDataTypes(VarDataTypes types)
+        {
+            return new[] { VarDataTypes.Byte, VarDataTypes.Word, VarDataTypes.DWord, VarDataTypes.DDWord }
+                .Where(t => (types & t) != 0).Select(t => t.ToString()).ToList();
+        }
+
+        /// <summary>The formats that the format list offers.</summary>
+        public List<string> GetFormat()
+        {
+            return cmbFormat.Items.Cast<string>().ToList();
+        }
+
         /// <summary>The data type that the address's register holds, such as Bit or Word.</summary>
         public string GetRegDataType()
         {

@@ -852,7 +852,47 @@ namespace Hmi.Units.Component
 		/// </summary>
 		public static void AddEvent(Control.ControlCollection ctrls)
 		{
-			AddModifyEvent(ctrls, () => (ctrls.Owner.FindForm() as Hmi.UI.Forms.HMIBaseForm)?.SetBtnApplyEnable(true));
+			controlChanged = false;
+			AddModifyEvent(ctrls, () =>
+			{
+				controlChanged = true;
+				(ctrls.Owner.FindForm() as Hmi.UI.Forms.HMIBaseForm)?.SetBtnApplyEnable(true);
+			});
+		}
+
+		static bool controlChanged;
+
+		/// <summary>
+		/// 最近一次 AddEvent 之后，其控件中是否有值改变过
+		/// </summary>
+		public static bool IsChangeControl()
+		{
+			return controlChanged;
+		}
+
+		/// <summary>
+		/// 表格（数据源为 BindingSource）的当前行上移、下移一行
+		/// </summary>
+		public static void btnUpMove_Click(DataGridView dgv)
+		{
+			MoveRow(dgv, -1);
+		}
+
+		public static void btnDownMove_Click(DataGridView dgv)
+		{
+			MoveRow(dgv, 1);
+		}
+
+		static void MoveRow(DataGridView dgv, int step)
+		{
+			BindingSource source = dgv.DataSource as BindingSource;
+			if (source == null || dgv.CurrentRow == null) return;
+			int from = dgv.CurrentRow.Index, to = from + step;
+			if (to < 0 || to >= source.Count) return;
+			object item = source[from];
+			source.RemoveAt(from);
+			source.Insert(to, item);
+			dgv.CurrentCell = dgv.Rows[to].Cells[0];
 		}
 
 		/// <summary>

@@ -41,7 +41,7 @@ namespace Hmi.Units.Component.DataHandle
                 OuterDeviceRegInfo info = null;
                 // User variables also need the register info; only structure bindings skip it. A
                 // missing entry aborts the insert before any channel is changed.
-                if (addrInfo.UsedLabelType != LabelUsedType.CodeSysStruct) //工程变量的情况应该获取变量的类型
+                if (addrInfo.UsedLabelType != LabelUsedType.UsedCodeSysLabel) //工程变量的情况应该获取变量的类型
                 {
                     info = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo(addrInfo.DBId, addrInfo.RegType);
 
@@ -71,7 +71,7 @@ namespace Hmi.Units.Component.DataHandle
                 {
                     int i = index;
                     var AddrCurrentChanel = AddrChanel[i];
-                    if (addrInfo.UsedLabelType == LabelUsedType.CodeSysStruct)
+                    if (addrInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                     {
                         var mlab = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(
                             AddrCurrentChanel.VarInfo.UsedLabelName, (int)AddrCurrentChanel.VarInfo.DevId);
@@ -162,7 +162,7 @@ namespace Hmi.Units.Component.DataHandle
                             AddrChanel[j].Addr = AddrChanel[j].VarInfo.GetVarInfoName();
                         }
                     }
-                    else if (addrInfo.UsedLabelType == LabelUsedType.User_Var)
+                    else if (addrInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                     {
                         var mlab =
                             ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
@@ -462,7 +462,7 @@ namespace Hmi.Units.Component.DataHandle
                     {
                         // The branch follows the lower channel's binding kind, read before that
                         // binding is overwritten below.
-                        if (TempDown.VarInfo.UsedLabelType == LabelUsedType.CodeSysStruct)
+                        if (TempDown.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                         {
                             // The lower channel takes the upper one's binding, then the upper
                             // channel is moved to the structure member that follows it.
@@ -492,7 +492,7 @@ namespace Hmi.Units.Component.DataHandle
                                 TempUP.Addr = TempUP.VarInfo.GetVarInfoName();
                             }
                         }
-                        else if (TempDown.VarInfo.UsedLabelType == LabelUsedType.User_Var)
+                        else if (TempDown.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel)
                         {
                             // After the clone, both channels refer to the same user label, and the
                             // upper channel is re-bound to that label.

@@ -47,7 +47,7 @@ namespace Hmi.Units.Component.DataHandle
 			// swaps the order.
 			if (this.SimpleChanelSetdgv.Rows.Count > 0 && this.chkContinueAddr.Checked)
 			{
-				if (thisChannel.VarInfo.UsedLabelType == LabelUsedType.CodeSys)
+				if (thisChannel.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
 				{
 					// The moved-up channel takes over the previous channel's label. The previous
 					// channel then moves to the label after it if one exists; otherwise its label
@@ -444,7 +444,7 @@ namespace Hmi.Units.Component.DataHandle
 						{
 							DataVarInfo info = curChanel[e.RowIndex].VarInfo;
 
-							if (info.UsedLabelType == LabelUsedType.CodeSys)
+							if (info.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
 							{
 								maxCount = ConstValueBase.MaxByteCount;
 							}

@@ -239,7 +239,7 @@ namespace Hmi.Units.Component.DataHandle
             DataVarInfo info = gapReadAddr.GetAddrInfo(false);
             // When the read address uses a code label whose node has no VarInfo, the address panel
             // is initialised again instead of keeping the stale label.
-            if (info.UsedLabelType == LabelUsedType.code)
+            if (info.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(info.UsedLabelName, (int)info.DevId);
                 if (codeSys.VarInfo == null)

@@ -24,7 +24,7 @@ namespace Hmi.Units.Component.DataHandle
         {
             // The confirmation and restore only happen when PartHelper.IsChangeControl() reports a
             // change.
-            if (Hmi.Units.Component.DataHandle.PartHelper.IsChangeControl())
+            if (PartHelper.IsChangeControl())
             {
                 DialogResult dres = MessageBox.Show(LanguageHelper.Ins.GetValueFromText("确定要取消设置吗(y/n)"),
                     LanguageHelper.Ins.GetValueFromText("提示"),
@@ -43,7 +43,7 @@ namespace Hmi.Units.Component.DataHandle
                             // integer.
                             item.SimpleGroupNo = int.Parse(txtGroupNo.Text);
                             item.SimpleGroupName = PartHelper.GetIntInString(simpleConfig.SimpleGroupName.Split(new char[] { ':' })[0]);
-                            Hmi.Units.Component.DataHandle.PartHelper.UpdateDataVarId(true, item.ChannelVarId, item.ChannelVarId.VarInfo, Hmi.Project.Units.Data.DataSimpleUnit.DataSimpleUnitCtrlName, 0);
+                            PartHelper.UpdateDataVarId(true, item.ChannelVarId, item.ChannelVarId.VarInfo, Hmi.Project.Units.Data.DataSimpleUnit.DataSimpleUnitCtrlName, 0);
                         }
                     }
                     DialogResult = DialogResult.Cancel;
@@ -149,7 +149,7 @@ namespace Hmi.Units.Component.DataHandle
             DataVarInfo dataVarInfo = gapReadAddr.GetAddrInfo(false);
             List<string> dataTypeSources = new List<string>();
             Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo modbusVarNoticeRegisterInfo = null;
-            if (dataVarInfo.UsedLabelType != LabelUsedType.TunnelToIoLink)
+            if (dataVarInfo.UsedLabelType != LabelUsedType.OmronEIPLabel)
             {
                 // Every label type except IoLink needs register info for the selected DBId and
                 // register type. Without it, the method throws before anything is changed.
@@ -159,7 +159,7 @@ namespace Hmi.Units.Component.DataHandle
                     throw new Exception(string.Format(LanguageHelper.Ins.GetValueFromText("无法找到dbid={0},regtype={1}的数据"), dataVarInfo.DBId, dataVarInfo.RegType));
                 }
 
-                if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+                if (dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     dataTypeSources.Add(((VarDataTypes)dataVarInfo.DataType).ToString());
                 }
@@ -192,7 +192,7 @@ namespace Hmi.Units.Component.DataHandle
                 this.dataTypeSource.Add("String");
             }
             List<string> dataFormatSources = new List<string>();
-            if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+            if (dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 dataFormatSources.Add(((DigitalFmts)dataVarInfo.DataFmt).ToString());
             }
@@ -220,7 +220,7 @@ namespace Hmi.Units.Component.DataHandle
                 list[0].VarInfo.UsedLabelName = dataVarInfo.UsedLabelName;
                 // Label-tunnel data types are capped at 32, the highest type a simple-group
                 // channel accepts.
-                if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToIoLink || dataVarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+                if (dataVarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel || dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                     list[0].VarInfo.DataType = (short)(dataVarInfo.DataType > 32 ? 32 : dataVarInfo.DataType);//简单组通道支持32简单组数据类型
 
                 list[0].VarInfo.DataFmt = dataVarInfo.DataFmt;
@@ -231,7 +231,7 @@ namespace Hmi.Units.Component.DataHandle
                 list[0].VarInfo.OriDataType = dataVarInfo.OriDataType;
 
                 // 设置类型和格式
-                if (dataTypeSource.Contains(list[0].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.TunnelToIoLink)
+                if (dataTypeSource.Contains(list[0].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.OmronEIPLabel)
                 {
                     // WordNum is the number of words one sample of this channel takes. Byte counts
                     // as half a word, and String counts as 1. The capacity calculation sums these
@@ -269,12 +269,12 @@ namespace Hmi.Units.Component.DataHandle
                     // 累加计算
                     SimpleChannel preSimpleChannel = list[i - 1];
                     VarDataTypes varDataTypes = VarDataTypes.Byte;
-                    if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToIoLink)
+                    if (dataVarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
                         varDataTypes = (VarDataTypes)int.Parse(list[i - 1].VarInfo.DataType.ToString());
                     else
                         varDataTypes = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), modbusVarNoticeRegisterInfo.DataType);
                     short preTypeLength = preSimpleChannel.VarInfo.DataType;
-                    if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+                    if (dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                     {
                         CodeSysVarLabel varLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(dataVarInfo.UsedLabelName, (int)dataVarInfo.DevId);
                         // In the CoDesys case, channel i takes the i-th label after the first one
@@ -332,11 +332,11 @@ namespace Hmi.Units.Component.DataHandle
                         list[i].VarInfo.StaNo = gapReadAddr.GetAddrInfo(false).StaNo;
                         // Addresses derived by offset are plain register addresses, so any label
                         // binding is cleared.
-                        list[i].VarInfo.UsedLabelType = LabelUsedType.Normal;
+                        list[i].VarInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                         list[i].VarInfo.UsedLabelName = "";
                     }
 
-                    if (!dataTypeSource.Contains(list[i].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.TunnelToIoLink)
+                    if (!dataTypeSource.Contains(list[i].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.OmronEIPLabel)
                     {
                         list[i].DataStyle = Enum.GetName(typeof(VarDataTypes), dataVarInfo.DataType);
                         switch (list[i].DataStyle)
@@ -360,7 +360,7 @@ namespace Hmi.Units.Component.DataHandle
                                 list[i].WordNum = list[i].VarInfo.Count / 2;
                                 break;
                             case "DWords":
-                                if (list[i].VarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+                                if (list[i].VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                                     list[i].WordNum = list[i].VarInfo.Count / 3;
                                 else
                                     list[i].WordNum = list[i].VarInfo.Count / 2;
@@ -443,7 +443,7 @@ namespace Hmi.Units.Component.DataHandle
                 nudCapacity.Value = (useUi ? nudCapacity.Value : dataSimpleUnit.Number) < nudCapacity.Maximum ? (useUi ? nudCapacity.Value : dataSimpleUnit.Number) : nudCapacity.Maximum;
                 // This is the inverse of the limit above: size = (0.0025 * records * words +
                 // 0.0405) / 1024, rounded to 2 places.
-                this.labCapacityTip.Text = string.Format(LanguageHelper.Ins.GetValueFromText("大约{0}MB"), (double)(Math.Round((0.0025 * Convert.ToDouble(nudCapacity.Value) * mainDataCnt + 0.0405) / 1024, 2)).ToString("0.00"));
+                this.labCapacityTip.Text = string.Format(LanguageHelper.Ins.GetValueFromText("大约{0}MB"), (Math.Round((0.0025 * Convert.ToDouble(nudCapacity.Value) * mainDataCnt + 0.0405) / 1024, 2)).ToString("0.00"));
             }
             else
             {
@@ -484,7 +484,7 @@ namespace Hmi.Units.Component.DataHandle
             // 取变量的数据类型和格式
             List<string> lsTypes = new List<string>();
 
-            if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToIoLink)
+            if (dataVarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 // IoLink types above 32 are capped. When the capped type yields no choices, it
                 // becomes the only choice and is written back to dataVarInfo.
@@ -498,11 +498,11 @@ namespace Hmi.Units.Component.DataHandle
                     dataVarInfo.DataType = dataType;
                 }
             }
-            else if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToCoDesys)
+            else if (dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 lsTypes.Add(((VarDataTypes)dataVarInfo.DataType).ToString());
             }
-            else if (dataVarInfo.UsedLabelType == LabelUsedType.PLC)
+            else if (dataVarInfo.UsedLabelType == LabelUsedType.NoUsedLabel)
             {
                 lsTypes.AddRange(this.gapReadAddr.ParseDataTypes((VarDataTypes)(int)dataVarInfo.DataType));
             }
@@ -530,7 +530,7 @@ namespace Hmi.Units.Component.DataHandle
             }
 
             List<String> lsFmts = new List<string>();
-            if (dataVarInfo.UsedLabelType == LabelUsedType.TunnelToIoLink)
+            if (dataVarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
                 lsFmts.Add(((DigitalFmts)dataVarInfo.DataFmt).ToString());
             }
@@ -555,7 +555,7 @@ namespace Hmi.Units.Component.DataHandle
 
                 // For plain addresses, the previous type, count and format are kept whenever the
                 // new lists still offer them.
-                if (preDataVarInfo != null && dataVarInfo.UsedLabelType == LabelUsedType.Normal)
+                if (preDataVarInfo != null && dataVarInfo.UsedLabelType == LabelUsedType.NoUsedLabel)
                 {
                     if (typeSource.Contains(Enum.GetName(typeof(VarDataTypes), preDataVarInfo.DataType)))
                     {

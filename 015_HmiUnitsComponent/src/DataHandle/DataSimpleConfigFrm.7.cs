@@ -35,7 +35,7 @@ namespace Hmi.Units.Component.DataHandle
             // applies.
             DataVarInfo setRegInfo = gapReadAddr.GetAddrInfo();
 
-            if (setRegInfo.UsedLabelType == LabelUsedType.P2PLabel)
+            if (setRegInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                
                 for (int i = 0; i < ContAddrChanel.Count; i++)
@@ -73,7 +73,7 @@ namespace Hmi.Units.Component.DataHandle
 
             }
 
-            else if (setRegInfo.UsedLabelType == LabelUsedType.ShareDataLabel)//共享数据变量
+            else if (setRegInfo.UsedLabelType == LabelUsedType.UsedUserLabel)//共享数据变量
             {
                 for (int i = 0; i < ContAddrChanel.Count; i++)
                 {
@@ -144,7 +144,7 @@ namespace Hmi.Units.Component.DataHandle
 
             ///连续采集地址打勾后 要先清空数据表格 再重绑数据源 最后重绘滚动条
             SimpleChanelSetdgv.DataSource = null;
-            if (setRegInfo.UsedLabelType == LabelUsedType.P2PLabel)//标签变量
+            if (setRegInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)//标签变量
             {
                 // Addresses are handed out by position i after this sort, so the sort order
                 // decides which channel gets which label. Ties on CodesysCount fall back to Addr.
@@ -169,7 +169,7 @@ namespace Hmi.Units.Component.DataHandle
                 }
 
             }
-            else if (setRegInfo.UsedLabelType == LabelUsedType.ShareDataLabel)//共享数据变量
+            else if (setRegInfo.UsedLabelType == LabelUsedType.UsedUserLabel)//共享数据变量
             {
                 ContAddrChanel.Sort(
                 (x, y) =>
@@ -382,7 +382,7 @@ namespace Hmi.Units.Component.DataHandle
             {
                 // Only Local channels allow editing columns 2 to 4. Any other label type locks all
                 // three.
-                if (chanel.VarInfo.UsedLabelType == LabelUsedType.Local)
+                if (chanel.VarInfo.UsedLabelType == LabelUsedType.NoUsedLabel)
                 {
                     SimpleChanelSetdgv.Rows[rowIndex].Cells[2].ReadOnly = false;
                     switch (chanel.DataStyle)

@@ -37,7 +37,7 @@ namespace Hmi.Units.Component.DataHandle
             OuterDeviceRegInfo regInfo = null;
             // Code labels skip the register lookup, so regInfo stays null for them. Every later
             // use of regInfo sits in a branch that excludes Code.
-            if (dataVar.UsedLabelType == LabelUsedType.Code)
+            if (dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
 
             }
@@ -53,7 +53,7 @@ namespace Hmi.Units.Component.DataHandle
             if (SimpleChanelSetdgv.Rows.Count == 0 && chkContinueAddr.Checked)//连续赋值
             {
                 simpleChannel.VarInfo = DataVarInfo.Clone(dataVar) as DataVarInfo;
-                if (dataVar.UsedLabelType == LabelUsedType.Code || dataVar.UsedLabelType == LabelUsedType.Struct)
+                if (dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel || dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     //变量数据类型
                     simpleChannel.VarInfo.DataType = dataVar.DataType > 32 ? (short)32 : dataVar.DataType;
@@ -70,7 +70,7 @@ namespace Hmi.Units.Component.DataHandle
                 int rowIndex = SimpleChanelSetdgv.Rows.Count - 1;
                 SimpleChannel lastChanel = lsitC[rowIndex];
                 VarDataTypes varType = VarDataTypes.Byte;
-                if (dataVar.UsedLabelType == LabelUsedType.Code)
+                if (dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     varType = (VarDataTypes)(dataVar.DataType <= 32 ? dataVar.DataType : 32);
                     CodeSysVarLabel labelChild = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(lastChanel.VarInfo.UsedLabelName, (int)lastChanel.VarInfo.DevId);
@@ -96,7 +96,7 @@ namespace Hmi.Units.Component.DataHandle
                     }
                     else
                     {
-                        simpleChannel.VarInfo.UsedLabelType = LabelUsedType.Normal;
+                        simpleChannel.VarInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                         simpleChannel.VarInfo.UsedLabelName = string.Empty;
                     }
                 }
@@ -134,23 +134,23 @@ namespace Hmi.Units.Component.DataHandle
 
 
                     //试探变量是否还在有效的地址范围内
-                    if (simpleChannel.VarInfo.UsedLabelType != LabelUsedType.Normal)
+                    if (simpleChannel.VarInfo.UsedLabelType != LabelUsedType.NoUsedLabel)
                     {
                         DataVarLabel label = null;
                         // A label is kept only if it can be found by name and its address equals
                         // the new one. Otherwise the channel is demoted to a plain address.
-                        if (simpleChannel.VarInfo.UsedLabelType == LabelUsedType.User || simpleChannel.VarInfo.UsedLabelType == LabelUsedType.Struct)
+                        if (simpleChannel.VarInfo.UsedLabelType == LabelUsedType.UsedUserLabel || simpleChannel.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                         {
                             label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(simpleChannel.VarInfo.UsedLabelName);
                         }
-                        else if (simpleChannel.VarInfo.UsedLabelType == LabelUsedType.System)
+                        else if (simpleChannel.VarInfo.UsedLabelType == LabelUsedType.UsedSystemLabel)
                         {
                             label = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(simpleChannel.VarInfo.UsedLabelName);
                         }
                         //判断地址是否为变量
                         if (label == null)
                         {
-                            simpleChannel.VarInfo.UsedLabelType = LabelUsedType.Normal;
+                            simpleChannel.VarInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                             simpleChannel.VarInfo.UsedLabelName = string.Empty;
                         }
                         else
@@ -160,7 +160,7 @@ namespace Hmi.Units.Component.DataHandle
                             }
                             else
                             {
-                                simpleChannel.VarInfo.UsedLabelType = LabelUsedType.Normal;
+                                simpleChannel.VarInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                                 simpleChannel.VarInfo.UsedLabelName = string.Empty;
                             }
                         }
@@ -173,7 +173,7 @@ namespace Hmi.Units.Component.DataHandle
 
                     // When the cloned VarInfo is a Code label, style and format are left as they
                     // are.
-                    if (simpleChannel.VarInfo.UsedLabelType != LabelUsedType.Code)
+                    if (simpleChannel.VarInfo.UsedLabelType != LabelUsedType.UsedCodeSysLabel)
                     {
                         simpleChannel.DataStyle = Enum.GetName(typeof(VarDataTypes), dataVar.DataType);
                         simpleChannel.DataFormat = Enum.GetName(typeof(DigitalFmts), dataVar.DataFmt);
@@ -319,7 +319,7 @@ namespace Hmi.Units.Component.DataHandle
 
 
 
-            SetCapacoty();
+            SetCapacoty(true);
         }
         private void DelChannel_Click(object sender, EventArgs e)
         {
@@ -409,7 +409,7 @@ namespace Hmi.Units.Component.DataHandle
             }
 
 
-            SetCapacoty();
+            SetCapacoty(true);
 
         }
     }
