@@ -51,8 +51,8 @@ namespace Hmi.Tests
             Assert.NotNull(main);
             Assert.True(InformationizeMainForm.IsInformationizeMainFormExist());
             TabControl tabs = (TabControl)main.Controls.Find("tabControl1", true).Single();
-            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
-            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel" }, main.AllPages.Select(p => p.Name));
+            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel", "MqttPublishPage" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel", "MqttPublishPage" }, main.AllPages.Select(p => p.Name));
 
             main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
             ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
