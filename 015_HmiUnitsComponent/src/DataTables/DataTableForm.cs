@@ -562,11 +562,11 @@ namespace Hmi.Units.Component.DataTables
             nudRegNum.ValueChanged += UpdateContentData;
             chkFillZero.CheckedChanged += UpdateContentData;
 
-            // Limits the inputs to the range 1 to 100. The saved values were assigned before these
-            // limits were set.
-            txtRows.SetMaxAndMin(100, 1);
-            txtCols.SetMaxAndMin(100, 1);
-            txtLinesPerPage.SetMaxAndMin(100, 1);
+            // Limits the inputs to the range 1 to 100 (doubles: two ints would set digit counts).
+            // The saved values were assigned before these limits were set.
+            txtRows.SetMaxAndMin(100d, 1d);
+            txtCols.SetMaxAndMin(100d, 1d);
+            txtLinesPerPage.SetMaxAndMin(100d, 1d);
 
             // Runs the address handler once with null arguments to sync the dependent controls
             // with the loaded address.
