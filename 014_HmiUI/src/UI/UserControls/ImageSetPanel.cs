@@ -71,12 +71,13 @@ namespace Hmi.UI.UI.UserControls
 
         public ushort WinNo { get; set; }
 
-        /// <summary>A status may be left without a picture.</summary>
+        /// <summary>A status may be left without a picture (kept apart from btnCancel.Visible, which reads false while the panel's tab is hidden).</summary>
         public bool CanCancelImage
         {
-            get { return btnCancel.Visible; }
-            set { btnCancel.Visible = value; }
+            get { return canCancelImage; }
+            set { btnCancel.Visible = canCancelImage = value; }
         }
+        private bool canCancelImage;
 
         /// <summary>The preview shows the picture; else only the text.</summary>
         public bool IsShowImg
