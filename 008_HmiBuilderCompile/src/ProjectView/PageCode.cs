@@ -24,7 +24,9 @@ namespace Hmi.Builder.Compile
             Type = shape.GetType().Name;
             Name = shape.CtrlName;
             Rect = shape.Rect;
-            Json = shape is BaseSelectedControl ctrl ? ctrl.ToJson() : JsonConvert.SerializeObject(shape.Property);
+            // The compile's file tasks may take the same shape at once; ToJson changes the unit while it runs.
+            lock (shape)
+                Json = shape is BaseSelectedControl ctrl ? ctrl.ToJson() : JsonConvert.SerializeObject(shape.Property);
             Variables = ((shape as IGetAllDatavarIdRefs)?.GetAllDatavarIdRefs() ?? new List<DataVarIdRef>()).Where(v => v != null && !v.IsEmpty).Select(v => v.VarInfo).Select(v => (object)new { v.DevId, v.StaNo, v.RegType, v.Addr, v.Addr2, v.DataType, v.Count }).ToList();
         }
         public string Type { get; set; }
