@@ -23,7 +23,7 @@ namespace Hmi.Tests
     /// </summary>
     public class CompileCmdTests : IDisposable
     {
-        private readonly string file = Path.Combine(Path.GetTempPath(), "hmi-compile-" + Guid.NewGuid().ToString("N") + ".xjp");
+        private readonly string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "hmi-compile-" + Guid.NewGuid().ToString("N"))).FullName, "demo.xjp");
         private readonly List<string> output = new List<string>();
         private readonly IFrame saved = HMICore.Ins.Frame;
 
@@ -43,7 +43,7 @@ namespace Hmi.Tests
             Hmi.Project.Control.ProjectControl.RemoveInstance();
             HMICore.Ins.Frame = saved;
             Pub.PFWShellObject.TrendPoints = new int[0];
-            File.Delete(file);
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
         [Fact]
@@ -121,6 +121,7 @@ namespace Hmi.Tests
 
             Assert.Equal("系统文本ID0.1中存在非法字符，请检查后重新生成!", Assert.Single(shown).MessageContext);
             Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "MD5_Project.md5")));
         }
 
         [Fact]

@@ -5,7 +5,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
 {
     /// <summary>
     /// Builds the compile check chain: every checker shares one message bag, and each one is
-    /// linked to the next with SetNext.
+    /// linked to the next with SetNext. CharTableChecker comes after SundryChecker, which passes true
+    /// on whatever came before, so that an illegal text stops the compile.
     /// </summary>
     public class ZalvanoHandlerBuilder
     {
@@ -20,8 +21,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 new GolobalPageChecker(messages),
                 new SampleChecker(messages),
                 new CommLibChacker(messages),
-                new CharTableChecker(messages),
                 new SundryChecker(messages),
+                new CharTableChecker(messages),
             };
             for (int i = 0; i < handlers.Length - 1; i++)
                 handlers[i].SetNext(handlers[i + 1]);

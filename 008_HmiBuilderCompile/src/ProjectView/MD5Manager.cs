@@ -9,7 +9,7 @@ using Hmi.Project.Var;
 namespace Hmi.Builder.Compile
 {
     /// <summary>
-    /// Writes the MD5 digest of each download file but the digest list itself.
+    /// Writes the MD5 digest of each download file but the digest list itself, one line a file.
     /// </summary>
     public static class MD5Manager
     {
@@ -19,7 +19,13 @@ namespace Hmi.Builder.Compile
                 return; // the digest list is in the folder it digests
             using (var md5 = System.Security.Cryptography.MD5.Create())
             using (var stream = file.OpenRead())
-                File.AppendAllText(Path.Combine(folder, md5File), file.Name + "=" + BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "") + Environment.NewLine);
+            {
+                // One line a file: a later compile replaces the file's line.
+                var list = Path.Combine(folder, md5File);
+                var lines = File.Exists(list) ? File.ReadAllLines(list).Where(l => !l.StartsWith(file.Name + "=")).ToList() : new List<string>();
+                lines.Add(file.Name + "=" + BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", ""));
+                File.WriteAllLines(list, lines);
+            }
         }
     }
 }
