@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Google.Protobuf;
 using Hmi.Project.Control;
 using Hmi.Project.Var;
+using Hmi.UI;
 
 namespace Hmi.Informationize.MQTT
 {
@@ -52,11 +53,11 @@ namespace Hmi.Informationize.MQTT
         }
 
         /// <summary>
-        /// Lists the open project's published labels.
+        /// Lists the open project's published labels (none while no project is open).
         /// </summary>
         private void RefreshLabels()
         {
-            lstLabels.DataSource = ProjectControl.Instance?.ProjectPortVarControl.GetAllUserLabel(true);
+            lstLabels.DataSource = UIHelper.Ins.Project == null ? null : ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel(true);
             lstLabels.DisplayMember = "LabelName";
         }
 
