@@ -228,7 +228,8 @@ namespace Hmi.BaseTool.Res
         public void GetLayers(string path, ref List<string> layerNames, ref List<Color[]> layerColors)
         {
             // The layers are the top elements with an id; their colours are those their shapes are
-            // filled or stroked with (black, the default fill, when none is given).
+            // filled or stroked with (black, the default fill, when none is given). Only SVG has layers.
+            if (!PicExtensionCompareExtend.ExtEqual(System.IO.Path.GetExtension(path), ".svg")) return;
             var doc = GetSvgDocument(path);
             if (doc == null) return;
             foreach (var layer in doc.Children)

@@ -14,7 +14,7 @@ namespace Hmi.Project.Units.Resource
         public string Path = string.Empty;
         public Size Size = new Size(60, 60);
         public int RotateAngle;
-        public ResImageFillLayer FillLayer;
+        public ResImageFillLayer FillLayer = new ResImageFillLayer();
         public ResImageLayer GridLayer;
         public ResImageTextLayer TextLayer;
 

@@ -176,7 +176,6 @@ namespace Hmi.UI.Forms.General.ResourceForm
             // imgListDir
             // 
             this.imgListDir.TransparentColor = System.Drawing.Color.Transparent;
-            this.imgListDir.Images.SetKeyName(0, "folder.png");
             // 
             // tsMenu
             // 

@@ -176,7 +176,7 @@ namespace Hmi.UI.Forms.General.ResourceForm
             }
             LoadImageConfig();
             this.picView.Refresh();
-            openFileDialog.Filter = ConstValueBase.PicFilters;
+            openFileDialog.Filter = "Picture|" + ConstValueBase.PicFilters.Replace(',', ';');
             ButtonEnabled();
         }
         /// <summary>
