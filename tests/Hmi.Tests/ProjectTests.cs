@@ -22,16 +22,17 @@ namespace Hmi.Tests
     public class ProjectTests
     {
         /// <summary>
-        /// The project code finds its data at BaseDirectory + "HMI\\...", which under the test host
+        /// The project code finds its data at BaseDirectory + "HMI\\..." (the picture library at "source\\..."), which under the test host
         /// lacks the trailing '/', so the data is copied where those paths then point.
         /// </summary>
         static ProjectTests()
         {
             var b = AppDomain.CurrentDomain.BaseDirectory;
             if (b.EndsWith("/")) return;
-            foreach (var file in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
+            foreach (var dir in new[] { "HMI", "source" })
+            foreach (var file in Directory.GetFiles(Path.Combine(b, dir), "*", SearchOption.AllDirectories))
             {
-                var target = b + "HMI" + file.Substring(Path.Combine(b, "HMI").Length);
+                var target = b + dir + file.Substring(Path.Combine(b, dir).Length);
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(file, target, true);
             }
@@ -196,6 +197,30 @@ namespace Hmi.Tests
             dao.RemoveResourceItem(b.Key);
             Assert.Null(dao.GetOriginalFile(b.FileHash));
             Assert.Null(dao.AddResourceItem(Path.Combine(root, "missing.png")));
+        }
+
+        [Fact]
+        public void PictureLibraryOpensAndAPngWithoutLayersBecomesAProjectResource()
+        {
+            // A control's picture settings (ImageSetPanel) open the library, then store the chosen file.
+            var root = NewRoot();
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
+            ProjectControl.SetInstance(ProjectManager.Ins.NewProject());
+            Directory.SetCurrentDirectory(HMIEnv.Ins.AppRootDir);
+            if (!(HMIService.ServiceProvider is HMIServiceProvider))
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            using (var library = new Hmi.UI.Forms.General.ResourceForm.ResourceForm(null, false))
+            {
+                library.Show();
+                Assert.Equal("填充", library.Config.FillLayer.LayerName);
+            }
+            var png = Path.Combine(root, "lamp.png");
+            using (var bmp = new Bitmap(8, 8)) bmp.Save(png);
+            var resources = ProjectControl.Instance.ProjectResourceControl;
+            var cfg = resources.CreateConfig(png, new Size(60, 60));
+            Assert.Equal("", cfg.FillLayer.LayerName);
+            using (var image = resources.GetImage(resources.AddImageRes(png, cfg), new Size(20, 20)))
+                Assert.Equal(new Size(20, 20), image.Size);
         }
 
         [Fact]
