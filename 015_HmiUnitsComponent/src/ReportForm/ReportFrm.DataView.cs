@@ -218,9 +218,9 @@ namespace Hmi.Units.Component.ReportForm
         // The saved period is chosen by whether the control name contains "From". Both switches
         // match exact control names, so renaming a text box stops its check.
         if (t.Name.Contains("From"))
-          time = reportUnit.SearchFromTimePeriod.GetTime();
+          time = ConvertHelper.GetTime(reportUnit.SearchFromTimePeriod);
         else
-          time = reportUnit.SearchToTimePeriod.GetTime();
+          time = ConvertHelper.GetTime(reportUnit.SearchToTimePeriod);
         switch (t.Name)
         {
           case "txtFromHour":

@@ -16,14 +16,236 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Hmi.Project.Unit.GroupDefine;
-using static Hmi.UI.CustomControls.ColorSelect;
-using static Hmi.OBVITEC.Element.BasicCreatePageControl;
 
 namespace Hmi.Units.Component.ReportForm
 {
     public partial class ReportFrm : HMIBaseForm
     {
+        private ReportUnit reportUnit;
+        /// <summary>
+        /// The unit the dialog edits; the control takes it on OK.
+        /// </summary>
+        public ReportUnit ReportUnit => reportUnit;
+        private bool isOncreate;
+        /// <summary>
+        /// True while the constructor fills the controls from the unit.
+        /// </summary>
+        private bool isLoading;
+        private bool isOpenSampleWithoutReset;
+        private List<ReportChannel> realViewChannel = new List<ReportChannel>();
+        private int ChannalLstdgvCurIndex;
+        private List<TableAttribute> MidTabAbs = new List<TableAttribute>();
+        private Dictionary<Button, int[]> btnInfo = new Dictionary<Button, int[]>();
+        public string CEGroup = LanguageHelper.Ins.GetValueFromText("第{0}组");
+        private string CEWarm = LanguageHelper.Ins.GetValueFromText("警告");
+        private DataVarInfo[] dateVarInfo = new DataVarInfo[3];
+        private DataVarInfo[] periodVarInfo = new DataVarInfo[12];
+        private DataVarInfo[] searchRegVarInfo = new DataVarInfo[12];
+        private DataVarInfo searchCtrlVarInfo;
+        private DataVarInfo searchModeVarInfo;
+        private DataVarInfo lastPageVarInfo;
+        private DataVarInfo nextPageVarInfo;
+        private DataVarInfo firstPageVarInfo;
+        private DataVarInfo tailPageVarInfo;
+        private ResImageConfig config;
+        private MutiFontControl mutiFont;
+        private StringStyle tempElementTitleStyle;
+        private StringStyle tempTitleBarStyle;
+
+        /// <summary>
+        /// The handlers are registered first, so loading raises them as the user's changes would;
+        /// while isLoading they read the unit instead of the controls. The sample groups are listed
+        /// before the pages are loaded, because the pages select the saved group among them.
+        /// </summary>
+        public ReportFrm(ReportUnit reportUnit, UpdatePropertyDel del, bool isoncreat)
+            : base(del, isoncreat)
+        {
+            this.reportUnit = reportUnit;
+            isOncreate = isoncreat;
+            isLoading = true;
+            InitializeComponent();
+            LanguageHelper.Ins.SetControlLaunguage(this);
+            PartHelper.SetVarIdInit(reportUnit.SearchCtrlVarId, ref searchCtrlVarInfo, btnSearchCtrl, null, 1);
+            PartHelper.SetVarIdInit(reportUnit.SearchModeVarId, ref searchModeVarInfo, btnSearchModeReg, null);
+            PartHelper.SetVarIdInit(reportUnit.LastPageVarId, ref lastPageVarInfo, btnLast, null, 1);
+            PartHelper.SetVarIdInit(reportUnit.NextPageVarId, ref nextPageVarInfo, btnNext, null, 1);
+            PartHelper.SetVarIdInit(reportUnit.FirstPageVarId, ref firstPageVarInfo, btnFirst, null, 1);
+            PartHelper.SetVarIdInit(reportUnit.TailPageVarId, ref tailPageVarInfo, btnTail, null, 1);
+            RegisterCkbEvent();
+            RegisterRdoEvent();
+            RegisterBtnEvent();
+            RegisterNudEvent();
+            RegisterdgvEvent();
+            RegisterCmbEvent();
+            RegisterTxtEvent();
+            AddBaseViewInfo();
+            SimpleGroupInit(isoncreat);
+            GetPageCtrlValue();
+            isLoading = false;
+        }
+
+        /// <summary>
+        /// 确定: a report needs a sample group, so without one the dialog stays open.
+        /// </summary>
+        protected override void OnOk()
+        {
+            if (string.IsNullOrEmpty(cmbSimpleGroup.Text) || string.IsNullOrEmpty(cmbSimpleNo.Text))
+            {
+                this.DialogResult = DialogResult.None;
+                MessageBox.Show(LanguageHelper.Ins.GetValueFromText("请设置数据采样数据"));
+                return;
+            }
+            reportUnit.SimpleGroupName = PartHelper.GetIntInString(cmbSimpleGroup.Text);
+            reportUnit.SimpleGroupNo = int.Parse(cmbSimpleNo.Text);
+            reportUnit.IsAutoRowColWidth = chkAutoRowColWidth.Checked;
+            reportUnit.IsViewSerialNo = chkViewSerialNo.Checked;
+            reportUnit.SerialNum = (int)numSerialNum.Value;
+            reportUnit.SerialColor = cmbSerialColor.Color.ColorToInt();
+            reportUnit.IsViewDate = chkViewDate.Checked;
+            reportUnit.DateFormat = cmbDateFormat.SelectedIndex;
+            reportUnit.DateColor = cmbDateColor.Color.ColorToInt();
+            reportUnit.IsViewTime = chkViewTime.Checked;
+            reportUnit.TimeFormat = cmbTimeFormat.SelectedIndex;
+            reportUnit.TimeColor = cmbTimeColor.Color.ColorToInt();
+            reportUnit.MaxRows = (int)nudMaxRow.Value;
+            reportUnit.PerPageRows = (int)nudPerSceenRows.Value;
+            reportUnit.FlippingPages = gbFlippingPages.Checked;
+            reportUnit.LastPageTrigMode = cmbLast.SelectedIndex;
+            reportUnit.NextPageTrigMode = cmbNext.SelectedIndex;
+            reportUnit.FirstPageTrigMode = cmbFirst.SelectedIndex;
+            reportUnit.TailPageTrigMode = cmbTail.SelectedIndex;
+
+            reportUnit.IsViewTitle = chkViewElementTitle.Checked;
+            reportUnit.Res = multiLanElementTitle.GetStringRes();
+            reportUnit.ElementTitleStyle = pnlElementString.GetFontProperty();
+            reportUnit.IsViewEachColTitle = chkViewPerColTitle.Checked;
+            reportUnit.IsUseMultiLan = chkUseMultiLan.Checked;
+            if (chkUseMultiLan.Checked && cmbMutiPerColTitle.SelectedIndex >= 0)
+                tempTitleBarStyle.MutiStyles[cmbMutiPerColTitle.SelectedIndex] = pnlTitleBarstr.GetFontProperty();
+            reportUnit.TitleBarStyle = chkUseMultiLan.Checked ? tempTitleBarStyle : pnlTitleBarstr.GetFontProperty();
+            reportUnit.ListFontStyle = pnlstTableStr.GetFontProperty();
+            reportUnit.ViewSort = rdotimeReverse.Checked ? 1 : 0;
+            reportUnit.TitleHeight = int.Parse(cmbElementTitleHeight.Text);
+            reportUnit.SubTitleHeight = int.Parse(cmbPerColTitle.Text);
+
+            reportUnit.Appearance = rdoPicStyle.Checked ? 0 : 1;
+            if (reportUnit.Appearance == 0 && ProjectControl.Instance.ProjectResourceControl.IsModify(config, reportUnit.Key))
+                ProjectControl.Instance.ProjectResourceControl.AddImageRes(config.Path, config, reportUnit.Key);
+            reportUnit.StyleColor = cmbStyleColor.Color.ColorToInt();
+            reportUnit.TableBgColor = cmbTableBgColor.Color.ColorToInt();
+            reportUnit.TitleBgColor = cmbTitleBgColor.Color.ColorToInt();
+            reportUnit.IsUseBorder = chkBorder.Checked;
+            reportUnit.TableBorderStyle = pnlTableBorderStyle.GetBorderProperty();
+            reportUnit.GridBorderStyle = pnlGridBorder.GetBorderProperty();
+            reportUnit.IsRowDividLine = chkRowseparate.Checked;
+            reportUnit.IsColDividLine = chkColseparate.Checked;
+
+            reportUnit.PngExportUnit = exportSearchPanel.GetExportUnit(reportUnit.CtrlName, reportUnit.WinNo);
+            reportUnit.IsEnableSearch = chkUseSerach.Checked;
+            reportUnit.SearchMode = rdoSearchByPeriod.Checked ? 1 : rdoRegCtrl.Checked ? 2 : 0;
+            reportUnit.SearchDate = ConvertHelper.GetTimeStamp(dtpSearchDate.Value.Date);
+            reportUnit.SearchFromTimePeriod = ConvertHelper.GetTimeStamp(dtpFrom.Value.Date.Add(new TimeSpan(int.Parse(txtFromHour.Text), int.Parse(txtFromMin.Text), int.Parse(txtFromSec.Text))));
+            reportUnit.SearchToTimePeriod = ConvertHelper.GetTimeStamp(dtpto.Value.Date.Add(new TimeSpan(int.Parse(txtToHour.Text), int.Parse(txtToMin.Text), int.Parse(txtToSec.Text))));
+            SetDataVarId();
+            SetPosRelateProperty();
+            securityPanel1.GetSecureProperty(reportUnit.Perm, reportUnit.CtrlName);
+            base.OnOk();
+        }
+
+        /// <summary>
+        /// Sorts the channels by channel number.
+        /// </summary>
+        private void SortChanelList(List<ReportChannel> list)
+        {
+            list.Sort((x, y) => x.Channel.CompareTo(y.Channel));
+        }
+
+        /// <summary>
+        /// Keeps the first occurrence of each attribute by Equals. [A,B,A,C,B] becomes [A,B,C]. The
+        /// walk runs backwards, so removing index i never shifts an index still to be visited.
+        /// </summary>
+        void SameRemoveTableAttributes(List<TableAttribute> tableAttributes)
+        {
+            for (int i = tableAttributes.Count - 1; i >= 0; i--)
+            {
+                TableAttribute temp1 = tableAttributes[i];
+                for (int j = i - 1; j >= 0; j--)
+                {
+                    if (tableAttributes[j].Equals(temp1))
+                    {
+                        tableAttributes.RemoveAt(i);
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 清除序号相同的相重复的ReportChannel: keeps the first channel of each group, number and
+        /// channel.
+        /// </summary>
+        void SameRemoveReportChannel(List<ReportChannel> reportChannelLst)
+        {
+            for (int i = reportChannelLst.Count - 1; i >= 0; i--)
+            {
+                ReportChannel c = reportChannelLst[i];
+                if (reportChannelLst.FindIndex(t => t.SimpleGroupName == c.SimpleGroupName && t.SimpleGroupNo == c.SimpleGroupNo && t.Channel == c.Channel) < i)
+                    reportChannelLst.RemoveAt(i);
+            }
+        }
+
+        /// <summary>
+        /// Moves the selected column up; the grid shows TableAttributes, so the list moves.
+        /// </summary>
+        public void btnUpMove_Click(DataGridView dataGridView)
+        {
+            if (dataGridView.SelectedCells.Count < 1) return;
+            int i = dataGridView.SelectedCells[0].RowIndex;
+            if (i < 1 || i >= reportUnit.TableAttributes.Count) return;
+            MoveColumn(dataGridView, i, i - 1);
+        }
+
+        public void btnDownMove_Click(DataGridView dataGridView)
+        {
+            if (dataGridView.SelectedCells.Count < 1) return;
+            int i = dataGridView.SelectedCells[0].RowIndex;
+            if (i < 0 || i >= reportUnit.TableAttributes.Count - 1) return;
+            MoveColumn(dataGridView, i, i + 1);
+        }
+
+        private void MoveColumn(DataGridView dataGridView, int from, int to)
+        {
+            TableAttribute col = reportUnit.TableAttributes[from];
+            reportUnit.TableAttributes.RemoveAt(from);
+            reportUnit.TableAttributes.Insert(to, col);
+            dataGridView.DataSource = null;
+            dataGridView.DataSource = reportUnit.TableAttributes;
+            dataGridView.CurrentCell = dataGridView.Rows[to].Cells[1];
+        }
+
+        private void SearchRegDateDesc(DataVarInfo[] varInfos)
+        {
+            lblDateDescribe.Text = string.Format("{0} - {1} : {2} {3} {4}", ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[0]), ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[2]),
+                LanguageHelper.Ins.GetValueFromText("年"), LanguageHelper.Ins.GetValueFromText("月"), LanguageHelper.Ins.GetValueFromText("日"));
+        }
+
+        /// <summary>
+        /// The first six registers give the start, the last six the end: year, month, day, hour,
+        /// minute, second.
+        /// </summary>
+        private void SearchPeriodDesc(DataVarInfo[] varInfos)
+        {
+            lblPeriodDescribe.Text = string.Format("{0} - {1} : {4}\r\n{2} - {3} : {5}", ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[0]), ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[5]),
+                ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[6]), ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[11]),
+                LanguageHelper.Ins.GetValueFromText("开始时间"), LanguageHelper.Ins.GetValueFromText("结束时间"));
+        }
+
+        private void UpdateSearchRegDescribe(DataVarInfo[] varInfos)
+        {
+            lblRegDescribe.Text = string.Format("{0} - {1} : {2}, {3}", ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[0]), ProjectControl.Instance.ProjectDeviceControl.GetVarName(varInfos[varInfos.Length - 1]),
+                LanguageHelper.Ins.GetValueFromText("根据不同的查询方式"), LanguageHelper.Ins.GetValueFromText("最多占用12个字"));
+        }
+
         /// <summary>
         /// 设置数据变量Id表
         /// </summary>
