@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project.Control;
+using Hmi.Project.Units.Data;
+using Hmi.Project.Var;
+using Hmi.UI;
+using Hmi.Units.Component.ReportForm;
+using Xunit;
+using static Hmi.Tests.UnitsDisplayTests;
+
+namespace Hmi.Tests
+{
+    /// <summary>015, issue 9: the report kind as the tool box joins it.</summary>
+    public class ReportTests
+    {
+        [Fact]
+        public void ReportFromTheToolBoxNeedsASampleGroupAndKeepsItsColumnsInTheSavedPage()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            Assert.Equal(typeof(ReportCmd), ToolBoxCommand("Report"));
+            Assert.Equal("Report", ReportControl.Config.Prefix);
+            var prj = NewProject(out int winNo);
+
+            // Without a sample group OK is refused with a message; the dialog is then cancelled.
+            var messages = new List<string>();
+            var first = (ReportControl)Place(winNo, () => new ReportControl(new Size(400, 200)));
+            Assert.False(WithDialogs(() => Click(first), form =>
+            {
+                if (!(form is ReportFrm)) { messages.Add(form.Text); form.Close(); return; }
+                OkButton(form).PerformClick();
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                form.Close();
+            }));
+            Assert.Single(messages);
+
+            var sample = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
+            sample.ChannelSetLst.Add(new SimpleChannel { Channel = 1, ChannelName = "温度", SimpleGroupName = 1, SimpleGroupNo = 1, ChannelVarId = new DataVarIdRef { VarInfo = DataVarInfo.WordVar(0) } });
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(sample);
+            var report = (ReportControl)Place(winNo, () => new ReportControl(new Size(400, 200)));
+            Assert.True(WithDialogs(() => Click(report), form =>
+            {
+                ((NumericUpDown)typeof(ReportFrm).GetField("nudMaxRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Value = 50;
+                OkButton(form).PerformClick();
+            }));
+
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(report);
+            var back = (ReportUnit)SaveAndReopen(prj, winNo).shapes.OfType<ReportControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(50, back.MaxRows);
+            Assert.Equal(1, back.SimpleGroupName);
+            Assert.Equal(new[] { "序号", "时间", "日期", "通道1" }, back.TableAttributes.Select(t => t.Project));
+        }
+    }
+}
