@@ -52,5 +52,18 @@ namespace Hmi.Tests
             Assert.Equal(1, back.SimpleGroupName);
             Assert.Equal(new[] { "序号", "时间", "日期", "通道1" }, back.TableAttributes.Select(t => t.Project));
         }
+
+        [Fact]
+        public void ColumnWidthsAreSharedOutOverTheControlWidthInProportionWithinTheSampleGroup()
+        {
+            var unit = new ReportUnit { Width = 300 };
+            foreach (int[] col in new[] { new[] { 1, 10 }, new[] { 1, 20 }, new[] { 2, 20 } })
+                unit.TableAttributes.Add(new TableAttribute { SimpleGroupName = col[0], SimpleGroupNo = 1, ColSpace = col[1] });
+            ReportControl.ReSetColWidthByCtrlWidth(unit, 1, 1, 600);
+            Assert.Equal(new[] { 200, 400, 20 }, unit.TableAttributes.Select(t => t.ColSpace));
+            // A width below 0 takes the control's own.
+            ReportControl.ReSetColWidthByCtrlWidth(unit, 1, 1, -1);
+            Assert.Equal(new[] { 100, 200, 20 }, unit.TableAttributes.Select(t => t.ColSpace));
+        }
     }
 }
