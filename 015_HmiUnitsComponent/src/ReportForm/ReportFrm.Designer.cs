@@ -73,6 +73,9 @@ namespace Hmi.Units.Component.ReportForm
             nudWordNum.Maximum = 1000;
             dtpSearchDate.Format = dtpFrom.Format = dtpto.Format = DateTimePickerFormat.Short;
             dtpSearchDate.Width = dtpFrom.Width = dtpto.Width = 110;
+            // Shown by their check boxes and radio buttons when these turn on.
+            foreach (Control c in new Control[] { grpSearchType, grpSearchCtrl, grpDate, grpPeriod, grpSearchReg, lbSearchNotice, btnSearchModeReg, btnSearchDate, pnlsearchDate, btnSearchTimePeriod, pnlSearchPeriod, pnlPicBorder, pnlcustom })
+                c.Visible = false;
             chkViewSerialNo.CheckedChanged += chkViewSerialNo_Checked;
             chkViewDate.CheckedChanged += chkViewDate_Checked;
             chkViewTime.CheckedChanged += chkViewTime_Checked;
