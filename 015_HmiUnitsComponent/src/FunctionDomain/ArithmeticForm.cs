@@ -26,32 +26,32 @@ namespace Hmi.Units.Component.FunctionDomain
             if (string.IsNullOrWhiteSpace(tbDestPar.Text))
             {
                 string msg = "变量不能为空!";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (string.IsNullOrWhiteSpace(tbSourcePar1.Text))
             {
                 string msg = @""" 与之比较的根数1 """ + "值不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (radMath.Checked && string.IsNullOrWhiteSpace(tbSourcePar2.Text))
             {
                 string msg = @""" 与之比较的根数2 "" 的值不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (radMath.Checked && string.IsNullOrWhiteSpace(tbCalcGenHao.Text))
             {
                 string msg = @""" 与之比较的根数2 """+ "的值不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (radCalc.Checked && string.IsNullOrWhiteSpace(tbCalcFormula.Text))
             {
                 string msg = @""" 与之比较的根数2 """+ "的值不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             base.OnOk();

@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.FunctionDomain
             ctrlDescPanel.SetCtrlIdAndDesc(functionDomainUnit);
 
             // 参数控件时的初始化
-            PartHelper.InitControlByVar(functionDomainUnit.CoilVarIdRef, ref coilTriggerVarInfo, NormalDataFmt.Bool, btnTrigger);
+            PartHelper.InitControlByVar(functionDomainUnit.CoilVarIdRef, ref coilTriggerVarInfo, 1, btnTrigger);
             // 触发条件
             cmbTrigger.SelectedIndex = functionDomainUnit.TriggerCond;
             // 定时间隔时间
@@ -135,11 +135,11 @@ namespace Hmi.Units.Component.FunctionDomain
             // The limit is 86,400,000 in the box's own units.
             txtTime.SetMaxAndMin(24 * 60 * 60 * 1000, 0);
             // 数值逻辑条件
-            PartHelper.InitControlByVar(functionDomainUnit.NumericLogicCondVarIdRef, ref numericLogicConditionVarInfo, NormalDataFmt.Int, btnNumericLogicCondition);
+            PartHelper.InitControlByVar(functionDomainUnit.NumericLogicCondVarIdRef, ref numericLogicConditionVarInfo, 0, btnNumericLogicCondition);
             // NumericUpDown.Value throws when it is set outside Minimum..Maximum. So Maximum is
             // taken from the variable's type first, and the stored digit count is clamped into
             // range before it is assigned.
-            if (numericLogicConditionVarInfo.DataFmt == NormalDataFmt.Float)
+            if (numericLogicConditionVarInfo.DataFmt == (int)DigitalFmts.Float)
             {
                 nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", ((VarDataTypes)numericLogicConditionVarInfo.DataType).ToString());
                 lblDecimal.Visible = true;
@@ -159,10 +159,10 @@ namespace Hmi.Units.Component.FunctionDomain
             txtNumericLogicValue.SetSupportType(digitalType, -1, -1);
             txtNumericLogicValue.Number = functionDomainUnit.NumericLogicValue;
             // 线圈限制
-            PartHelper.InitControlByVar(functionDomainUnit.CoilLmtVarIdRef, ref coilLmtVarInfo, NormalDataFmt.Bool, btnCoilLmt);
+            PartHelper.InitControlByVar(functionDomainUnit.CoilLmtVarIdRef, ref coilLmtVarInfo, 1, btnCoilLmt);
             cmbCoilLmtCondition.SelectedIndex = functionDomainUnit.CoilLmtCondition;
             // 定时间隔计时时间
-            PartHelper.InitControlByVar(functionDomainUnit.TimeDisplayVarIdRef, ref timeDisplayVarInfo, NormalDataFmt.Int, btnTimeDisplay);
+            PartHelper.InitControlByVar(functionDomainUnit.TimeDisplayVarIdRef, ref timeDisplayVarInfo, 0, btnTimeDisplay);
 
             // This must be bound before SetActionMode runs. RdoBtn_CheckedChanged only filters the
             // selectable list when the DataSource is a BindingSource. The list holds the Funcs
@@ -228,7 +228,7 @@ namespace Hmi.Units.Component.FunctionDomain
             if (rdoNumericLogicCondition.Checked)
             {
                 PartHelper.UpdateVarIdRef(functionDomainUnit.NumericLogicCondVarIdRef, numericLogicConditionVarInfo, functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
-                if (numericLogicConditionVarInfo.DataFmt == NormalDataFmt.Float)
+                if (numericLogicConditionVarInfo.DataFmt == (int)DigitalFmts.Float)
                 {
                     functionDomainUnit.DecimalNum = (int)nudDecimal.Value;
                 }
@@ -244,7 +244,7 @@ namespace Hmi.Units.Component.FunctionDomain
                 functionDomainUnit.NumericLogicCondVarIdRef.Clear();
                 functionDomainUnit.DecimalNum = -1;
             }
-            functionDomainUnit.NumericCondition = rdoNumericLogicCondition.Checked ? (Conditions)cmbNumericCondition.SelectedIndex : Conditions.等于;
+            functionDomainUnit.NumericCondition = rdoNumericLogicCondition.Checked ? (Conditions)cmbNumericCondition.SelectedIndex : Conditions.EQ;
             // This is written in every mode, unlike the condition and the variable above it.
             functionDomainUnit.NumericLogicValue = txtNumericLogicValue.Number;
             if (chkCoilLmt.Checked && (rdoTiming.Checked || rdoContinue.Checked))
@@ -500,7 +500,7 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void BtnTrigger_Click(object sender, EventArgs e)
         {
-            PartHelper.SetControlByVar(ref coilTriggerVarInfo, NormalDataFmt.Bool, btnTrigger);
+            PartHelper.SetControlByVar(ref coilTriggerVarInfo, 1, btnTrigger);
         }
 
         private void BtnNumericLogicCondition_Click(object sender, EventArgs e)
@@ -530,12 +530,12 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void BtnCoilLmt_Click(object sender, EventArgs e)
         {
-            PartHelper.SetControlByVar(ref coilLmtVarInfo, NormalDataFmt.Bool, btnCoilLmt);
+            PartHelper.SetControlByVar(ref coilLmtVarInfo, 1, btnCoilLmt);
         }
 
         private void BtnTimeDisplay_Click(object sender, EventArgs e)
         {
-            PartHelper.SetControlByVar(ref timeDisplayVarInfo, NormalDataFmt.Int, btnTimeDisplay);
+            PartHelper.SetControlByVar(ref timeDisplayVarInfo, 0, btnTimeDisplay);
         }
 
         // 加载相应的功能对象到功能域
@@ -687,7 +687,7 @@ namespace Hmi.Units.Component.FunctionDomain
                 break;
 
             case Funcs.SetData:
-                using (var frm = new SetDataForm(lstSel.SelectedItem as SetDataFunc, 1))
+                using (var frm = new SetDataKeyForm(lstSel.SelectedItem as SetDataKeyFunc, 1))
                 {
                     frm.ShowDialog();
                 }
@@ -750,7 +750,7 @@ namespace Hmi.Units.Component.FunctionDomain
                 break;
 
             case Funcs.DownloadRecipe:
-                using (var frm = new DownLoadRecipeForm(lstSel.SelectedItem as DownLoadRecipeFunc))
+                using (var frm = new DownLoadRecipeKeyForm(lstSel.SelectedItem as DownLoadRecipeKeyFunc))
                 {
                     frm.ShowDialog();
                 }

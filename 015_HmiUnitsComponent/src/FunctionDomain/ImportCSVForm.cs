@@ -25,13 +25,13 @@ namespace Hmi.Units.Component.FunctionDomain
             if (string.IsNullOrWhiteSpace(tbDataBlock.Text))
             {
                 string msg = "需要导入的数据块列表不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (string.IsNullOrWhiteSpace(tbCSVPath.Text))
             {
                 string msg = "导入地址不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             base.OnOk();

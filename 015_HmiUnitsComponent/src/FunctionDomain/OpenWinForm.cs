@@ -25,7 +25,7 @@ namespace Hmi.Units.Component.FunctionDomain
             if (string.IsNullOrWhiteSpace(tbWindow.Text))
             {
                 string msg = "意图打开的画面不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "打开画面参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "打开画面参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

@@ -25,13 +25,13 @@ namespace Hmi.Units.Component.FunctionDomain
             if (string.IsNullOrWhiteSpace(tbAddress.Text))
             {
                 string msg = "意图操作的地址不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (string.IsNullOrWhiteSpace(tbVal.Text))
             {
                 string msg = "需要写入的数据不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "设定参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             base.OnOk();

@@ -28,7 +28,7 @@ namespace Hmi.Units.Component.FunctionDomain
             if (string.IsNullOrWhiteSpace(tbRecipeCode.Text))
             {
                 string msg = "配方登录地址不能为空";
-                UITable.CustomMessageBox.ShowDialog(UIStringManager.GetInstance().GetUIString(msg), "发送数据参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error, 5);
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "发送数据参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             base.OnOk();
