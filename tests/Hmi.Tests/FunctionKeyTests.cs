@@ -70,5 +70,15 @@ namespace Hmi.Tests
             Assert.Equal("w2", unit.PressStates[0].listenerPath);
             Assert.Empty(unit.ReleaseStates);
         }
+
+        [Fact]
+        public void SetDataDialogOfAPressOrReleaseTurnsAStoredIncrementIntoSubtract()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            var func = new SetDataKeyFunc((int)Funcs.SetData) { Opt = 3 };
+            // Press and release (0, 1) offer only constant, add and subtract.
+            UnitsDisplayTests.WithDialogs(() => new SetDataKeyForm(func, 0).ShowDialog(), form => UnitsDisplayTests.OkButton(form).PerformClick());
+            Assert.Equal(2, func.Opt);
+        }
     }
 }

@@ -23,9 +23,9 @@ namespace Hmi.Units.Component.FunctionKey
 
             Func = func;
         }
-        void SetDataKeyForm_Load(object sender, EventArgs e){}
+        void SetDataKeyForm_Load(object sender, EventArgs e){ panel.InitPanel(Func, action); }
         
-        protected override void OnOk(){}
+        protected override void OnOk(){ panel.OnOk(Func); }
         
         private void SetValue(int index,double value){}
 
@@ -40,8 +40,13 @@ namespace Hmi.Units.Component.FunctionKey
 			//
             // SetDataKeyForm
             //
+            this.panel = new SetDataPanel { Dock = DockStyle.Fill };
+            this.Controls.Add(this.panel);
+            this.ClientSize = new System.Drawing.Size(475, 360);
             this.Name = "SetDataKeyForm";
             this.ResumeLayout(false);
         }
+
+        private SetDataPanel panel;
     }
 }
