@@ -11,13 +11,16 @@ namespace Hmi.Units.Component.FunctionKey
             this.TxtPath = new System.Windows.Forms.TextBox { Location = new System.Drawing.Point(80, 12), Size = new System.Drawing.Size(280, 21), Name = "TxtPath" };
             this.Controls.Add(new System.Windows.Forms.Label { Text = "路径", Location = new System.Drawing.Point(6, 15), AutoSize = true });
             this.Controls.Add(this.TxtPath);
-            this.ClientSize = new System.Drawing.Size(374, 90);
+            this.panel = new ArithmeticPanel { Location = new System.Drawing.Point(0, 40) };
+            this.Controls.Add(this.panel);
+            this.ClientSize = new System.Drawing.Size(520, 466);
             this.Name = "ArithmeticKeyForm";
             this.Text = "四则运算";
             this.Load += new System.EventHandler(this.ArithmeticKeyForm_Load);
         }
 
         private System.Windows.Forms.TextBox TxtPath;
+        private ArithmeticPanel panel;
     }
 
     partial class CloseWinKeyForm

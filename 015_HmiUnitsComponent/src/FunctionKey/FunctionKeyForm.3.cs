@@ -18,6 +18,7 @@ namespace Hmi.Units.Component.FunctionKey
             InitializeComponent();
             this.func = func;
             TxtPath.Text = listenerPath;
+            panel.InitPanel(func);
         }
 
         /// <summary>
@@ -38,6 +39,7 @@ namespace Hmi.Units.Component.FunctionKey
 
         protected override void OnOk()
 		{
+            panel.OnOk(func);
             // Any difference in either value writes both back, so the function list and listener
             // path are stored together.
             if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)
