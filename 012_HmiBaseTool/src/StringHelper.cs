@@ -356,7 +356,7 @@ namespace Hmi.BaseTool
         #region 验证是否有特殊字符除下划线(输入框，名称，控件和数据源相关内容)
         public static bool IsSpecialCharWithoutSpace(string str)
         {
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[~`!@#$%^->*\-+_=?/\\.|\'\;:\,<>\{}\[\]\(\)]");
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[~`!@#$%^\->*\-+_=?/\\.|\'\;:\,<>\{}\[\]\(\)]");
             return reg.IsMatch(str);
         }
         #endregion
