@@ -22,8 +22,8 @@ namespace Hmi.Units.Component.XYTrendChart
         /// <summary>
         /// These defaults are used until SetScaleNumeric is called.
         /// </summary>
-        private VarDataTypes currentType = VarDataTypes.Short;
-        private DigitalFmts currentFmt = DigitalFmts.Int;
+        private VarDataTypes currentType = VarDataTypes.Word;
+        private DigitalFmts currentFmt = DigitalFmts.Signed;
 
         #endregion
 
@@ -56,10 +56,10 @@ namespace Hmi.Units.Component.XYTrendChart
             nudIntegerNum.ValueChanged += (sender, e) => { NumericChanged?.Invoke(sender, new ScaleEventArgs((int)nudIntegerNum.Value, (int)nudDecimalNum.Value)); };
             nudDecimalNum.ValueChanged += NudDecimalNum_ValueChanged;
 
-            grpMain.Paint += (sender, e) => { GrpHelper.Paint(grpMain, GroupStyle.YellowGreen); };
+            grpMain.Paint += (sender, e) => { GrpHelper.Paint(grpMain, GroupStyle.Border); };
             // The sub-scale checkbox sits on the group's caption, so it is passed in for painting.
-            grpSub.Paint += (sender, e) => { GrpHelper.Paint(grpSub, chkSubUsed, GroupStyle.YellowGreen); };
-            grpMark.Paint += (sender, e) => { GrpHelper.Paint(grpMark, GroupStyle.YellowGreen); };
+            grpSub.Paint += (sender, e) => { GrpHelper.Paint(grpSub, chkSubUsed, GroupStyle.Border); };
+            grpMark.Paint += (sender, e) => { GrpHelper.Paint(grpMark, GroupStyle.Border); };
         }
 
         #endregion
@@ -150,8 +150,8 @@ namespace Hmi.Units.Component.XYTrendChart
             nudDecimalNum.Value = displayDecimalLen;
 
             // BCD and hex formats have no decimal part, so the decimal field is hidden.
-            lblDecimalNum.Visible = (dataFmt != DigitalFmts.Bcd && dataFmt != DigitalFmts.Hex) ? true : false;
-            nudDecimalNum.Visible = (dataFmt != DigitalFmts.Bcd && dataFmt != DigitalFmts.Hex) ? true : false;
+            lblDecimalNum.Visible = (dataFmt != DigitalFmts.BCD && dataFmt != DigitalFmts.Hex) ? true : false;
+            nudDecimalNum.Visible = (dataFmt != DigitalFmts.BCD && dataFmt != DigitalFmts.Hex) ? true : false;
         }
 
         private void ScaleStylePanel_Load(object sender, EventArgs e)

@@ -22,23 +22,23 @@ namespace Hmi.Units.Component.XYTrendChart
         /// </summary>
         private DataVarInfo xAsixVarInfo = null;
 
-        private VarDataTypes xAsixType = VarDataTypes.FLOAT;
+        private VarDataTypes xAsixType = VarDataTypes.Float;
 
-        private DigitalFmts xAsixFormat = DigitalFmts.Dec;
+        private DigitalFmts xAsixFormat = DigitalFmts.Signed;
 
         private DataVarIdRef yAsixVarIdRef = new DataVarIdRef();
 
         private DataVarInfo yAsixVarInfo = null;
 
-        private VarDataTypes yAsixType = VarDataTypes.FLOAT;
+        private VarDataTypes yAsixType = VarDataTypes.Float;
 
-        private DigitalFmts yAsixFormat = DigitalFmts.Dec;
+        private DigitalFmts yAsixFormat = DigitalFmts.Signed;
 
         private DataVarIdRef sampleVarIdRef = new DataVarIdRef();
 
         private DataVarInfo sampleVarInfo = null;
 
-        private ConditionEnum sampleCondition = ConditionEnum.OFF;
+        private SecurityModEnum.UseState sampleCondition = SecurityModEnum.UseState.OFF;
 
         private int curveStyle = 0;
 
@@ -326,7 +326,7 @@ namespace Hmi.Units.Component.XYTrendChart
             }
         }
 
-        public ConditionEnum SampleCondition
+        public SecurityModEnum.UseState SampleCondition
         {
             get
             {
@@ -352,7 +352,7 @@ namespace Hmi.Units.Component.XYTrendChart
             }
             set
             {
-                ConditionEnum result;
+                SecurityModEnum.UseState result;
                 if (Enum.TryParse(value, out result))
                 {
                     sampleCondition = result;

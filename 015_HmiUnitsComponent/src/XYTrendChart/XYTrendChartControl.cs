@@ -20,7 +20,7 @@ namespace Hmi.Units.Component.XYTrendChart
     /// origin and scale label boxes from the size and label style.
     /// </summary>
     [System.Serializable]
-    [ControlDefConfigAttribute("XYTrendChartControl", typeof(XYTrendChartControl), typeof(ControlStyle.UnitDefCtrlConfig))]
+    [ControlStyle.ControlDefConfig("XYTrendChartControl", typeof(XYTrendChartControl), typeof(ControlStyle.UnitDefCtrlConfig))]
     public class XYTrendChartControl : BaseSelectedControl, Hmi.OBVITEC.Core.Extend.IPointsNeedToHandle, IVerifyControlProperty
     {
         /// <summary>
@@ -211,7 +211,7 @@ namespace Hmi.Units.Component.XYTrendChart
             int YMainScaleLen = 0;
             int XMainScaleNum = 0;
             int YMainScaleNum = 0;
-            CoordinatePoint coord;
+            CoordinatePoint coord = new CoordinatePoint();
             // A 1x1 bitmap supplies a Graphics object that is used only to measure text.
             using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
             {
@@ -420,7 +420,7 @@ namespace Hmi.Units.Component.XYTrendChart
                     XYTrendChannelItem item = uintConfig.TrendChannels[i];
                     if (!item.XAsixVarIdRef.IsEmpty)
                     {
-                        if (item.XAsixVarIdRef.VarInfo.UsedLabelType == Project.Var.LabelUsedType.UserLabel)
+                        if (item.XAsixVarIdRef.VarInfo.UsedLabelType == Project.Var.LabelUsedType.UsedUserLabel)
                         {
                             // An unknown label name, or a label with no data variable, leaves the
                             // channel as it is.
@@ -442,7 +442,7 @@ namespace Hmi.Units.Component.XYTrendChart
                     }
                     if (!item.YAsixVarIdRef.IsEmpty)
                     {
-                        if (item.YAsixVarIdRef.VarInfo.UsedLabelType == Project.Var.LabelUsedType.UserLabel)
+                        if (item.YAsixVarIdRef.VarInfo.UsedLabelType == Project.Var.LabelUsedType.UsedUserLabel)
                         {
                             var uvar = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(item.YAsixVarIdRef.VarInfo.UsedLabelName);
                             if (uvar != null && uvar.DataVar != null)

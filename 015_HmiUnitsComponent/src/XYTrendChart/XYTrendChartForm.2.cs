@@ -212,16 +212,16 @@ namespace Hmi.Units.Component.XYTrendChart
         }
 
         /// <summary>
-        /// For a VarGroup label, type and format come from the variable and cannot be edited: each
+        /// For a CodeSys label, type and format come from the variable and cannot be edited: each
         /// cell offers only that one value. Otherwise the choices are narrowed so that Float never
         /// pairs with Byte or Word, in either direction.
         /// </summary>
         private void BindingChannelComboBox(XYTrendChannelItem item,int i)
         {
             //X类型、格式
-            ((DataGridViewComboBoxCell)dgvChannel[2, i]).ReadOnly = item.XAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup;
-            ((DataGridViewComboBoxCell)dgvChannel[3, i]).ReadOnly = item.XAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup;
-            if (item.XAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup)
+            ((DataGridViewComboBoxCell)dgvChannel[2, i]).ReadOnly = item.XAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+            ((DataGridViewComboBoxCell)dgvChannel[3, i]).ReadOnly = item.XAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+            if (item.XAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 ((DataGridViewComboBoxCell)dgvChannel[2, i]).DataSource = new List<string> { ((VarDataTypes)item.XAsixVarInfo.DataType).ToString() };
                 ((DataGridViewComboBoxCell)dgvChannel[3, i]).DataSource = new List<string> { ((DigitalFmts)item.XAsixVarInfo.DataFmt).ToString() };
@@ -243,9 +243,9 @@ namespace Hmi.Units.Component.XYTrendChart
                 ((DataGridViewComboBoxCell)dgvChannel[3, i]).DataSource = xfList;
             }
             //Y类型、格式
-            ((DataGridViewComboBoxCell)dgvChannel[5, i]).ReadOnly = item.YAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup;
-            ((DataGridViewComboBoxCell)dgvChannel[6, i]).ReadOnly = item.YAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup;
-            if (item.YAsixVarInfo.UsedLabelType == LabelUsedType.VarGroup)
+            ((DataGridViewComboBoxCell)dgvChannel[5, i]).ReadOnly = item.YAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+            ((DataGridViewComboBoxCell)dgvChannel[6, i]).ReadOnly = item.YAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+            if (item.YAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 ((DataGridViewComboBoxCell)dgvChannel[5, i]).DataSource = new List<string> { ((VarDataTypes)item.YAsixVarInfo.DataType).ToString() };
                 ((DataGridViewComboBoxCell)dgvChannel[6, i]).DataSource = new List<string> { ((DigitalFmts)item.YAsixVarInfo.DataFmt).ToString() };
@@ -292,7 +292,6 @@ namespace Hmi.Units.Component.XYTrendChart
             grpDataFresh.Height = rdoCycle.Checked ? 78 : 192;
         }
 
-        int lastCycleUnit;
         private void CmbCycleUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedIndex is -1 while nothing is selected.
@@ -363,7 +362,7 @@ namespace Hmi.Units.Component.XYTrendChart
                 {
                     //要重新new一个新的，旧的数值category不对，空白界面刚开始给个默认变量
                     if (xyTrendChartUnit.TrendFreshUnit.SampleTrigger.TriggerCond.TriggerVarIdRef.IsEmpty)
-                        triggerVarInfos[0] = DataVarInfo.BitVar(Def.DefPlcId, 0);
+                        triggerVarInfos[0] = DataVarInfo.BitVar();
                     else triggerVarInfos[0] = xyTrendChartUnit.TrendFreshUnit.SampleTrigger.TriggerCond.TriggerVarIdRef.VarInfo;
                     triggerVarInfos[1] = DataVarInfo.WordVar(0);
                 }
@@ -388,7 +387,7 @@ namespace Hmi.Units.Component.XYTrendChart
                         triggerVarInfos[1] = DataVarInfo.WordVar(0);
                     else triggerVarInfos[1] = xyTrendChartUnit.TrendFreshUnit.SampleTrigger.TriggerCond.TriggerVarIdRef.VarInfo;
                     // The bit slot is filled too, so later switches always find both slots set.
-                    triggerVarInfos[0] = DataVarInfo.BitVar(Def.DefPlcId, 0);
+                    triggerVarInfos[0] = DataVarInfo.BitVar();
                 }
                 else if (triggerVarInfos[0] != null)//上一次是bit
                 {//获取保留bit变量信息
@@ -409,7 +408,6 @@ namespace Hmi.Units.Component.XYTrendChart
             movValueWord.Visible = rdoTrigger.Checked && rdoWord.Checked;
         }
 
-        DigitalTypes selectedType;
         private void DvTrigger_DatatTypeChanged(object sender, EventArgs e)
         {
             var format = dvTrigger.GetTypeAndFormat();
@@ -420,7 +418,7 @@ namespace Hmi.Units.Component.XYTrendChart
             if (Enum.TryParse(format, out dtType))
             {
                 selectedType = dtType;//选中的地址类型
-                if (dtType == DigitalTypes.Float32 || dtType == DigitalTypes.Float64)
+                if (dtType == DigitalTypes.Float_32Bit || dtType == DigitalTypes.Float_64Bit)
                 {
                     // The maximum number of decimals comes from the part of the format text after
                     // the first '_'.

@@ -19,30 +19,27 @@ namespace Hmi.Units.Component.XYTrendChart
 {
     public partial class XYTrendChartForm : HMIBaseForm
     {
-        private BindingList<XYTrendReferenceItem> references;
         private List<string> GetSupportTypes(DataVarInfo varInfo)
         {
             List<string> types = new List<string>() { };
             if (varInfo == null)
                 return types;
-            // Basic and Step variables offer only their own data type.
-            if (varInfo.UsedLabelType == LabelUsedType.Basic || varInfo.UsedLabelType == LabelUsedType.Step)
+            // System and CodeSys label variables offer only their own data type.
+            if (varInfo.UsedLabelType == LabelUsedType.UsedSystemLabel || varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 types.Add(Enum.GetName(typeof(VarDataTypes), varInfo.DataType));
                 return types;
             }
-            // Other variables offer the types flagged on their register, in the order UWord,
-            // SWord, UInt32, Float. An unknown register yields an empty list.
+            // Other variables offer the types flagged on their register, in the order Word,
+            // DWord, Float. An unknown register yields an empty list.
             OuterDeviceRegInfo regInfo = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)varInfo.DevId, (int)varInfo.RegType);
             if (regInfo != null)
             {
                 VarDataTypes supportedTypes = (VarDataTypes)regInfo.SupportedTypes;
-                if (supportedTypes.HasFlag(VarDataTypes.UWord))
-                    types.Add(VarDataTypes.UWord.ToString());
-                if (supportedTypes.HasFlag(VarDataTypes.SWord))
-                    types.Add(VarDataTypes.SWord.ToString());
-                if (supportedTypes.HasFlag(VarDataTypes.UInt32))
-                    types.Add(VarDataTypes.UInt32.ToString());
+                if (supportedTypes.HasFlag(VarDataTypes.Word))
+                    types.Add(VarDataTypes.Word.ToString());
+                if (supportedTypes.HasFlag(VarDataTypes.DWord))
+                    types.Add(VarDataTypes.DWord.ToString());
                 if (supportedTypes.HasFlag(VarDataTypes.Float))
                     types.Add(VarDataTypes.Float.ToString());
             }
@@ -55,15 +52,15 @@ namespace Hmi.Units.Component.XYTrendChart
             // Without a variable, every format is offered.
             if (varInfo == null)
                 return fmts.Distinct().ToList();
-            if (varInfo.UsedLabelType == LabelUsedType.Step)
+            if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 fmts.Add(Enum.GetName(typeof(DigitalFmts), varInfo.DataFmt));
                 return fmts.Distinct().ToList();
             }
             // The names are added twice here. Distinct on return leaves each one once.
             fmts.AddRange(Enum.GetNames(typeof(DigitalFmts)).ToList());
-            // Float format is only kept for UInt32 and Float data types.
-            if (varInfo.DataType != (int)VarDataTypes.UInt32 && varInfo.DataType != (int)VarDataTypes.Float)
+            // Float format is only kept for DWord and Float data types.
+            if (varInfo.DataType != (int)VarDataTypes.DWord && varInfo.DataType != (int)VarDataTypes.Float)
             {
                 fmts.RemoveAll(p => (p == "Float"));
             }
@@ -102,8 +99,8 @@ namespace Hmi.Units.Component.XYTrendChart
                 //X轴变量数据类型 or Y轴变量数据类型
                 DataGridViewComboBoxCell cmbCell = (DataGridViewComboBoxCell)dgvChannel[e.ColumnIndex, e.RowIndex];
 
-                // Step variables have a fixed type and format, so their combo cells are read-only.
-                cmbCell.ReadOnly = e.ColumnIndex == 2 ? channels[e.RowIndex].XAsixVarInfo.UsedLabelType == LabelUsedType.Step : channels[e.RowIndex].YAsixVarInfo.UsedLabelType == LabelUsedType.Step;
+                // CodeSys label variables have a fixed type and format, so their combo cells are read-only.
+                cmbCell.ReadOnly = e.ColumnIndex == 2 ? channels[e.RowIndex].XAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel : channels[e.RowIndex].YAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
 
                 List<string> datasrc = GetSupportTypes(e.ColumnIndex == 2 ? channels[e.RowIndex].XAsixVarInfo : channels[e.RowIndex].YAsixVarInfo);
                 List<string> orignSrc = (List<string>)cmbCell.DataSource;
@@ -120,7 +117,7 @@ namespace Hmi.Units.Component.XYTrendChart
                 //X轴变量数据格式 or Y轴变量数据格式
                 DataGridViewComboBoxCell cmbCell = dgvChannel[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
 
-                cmbCell.ReadOnly = e.ColumnIndex == 3 ? channels[e.RowIndex].XAsixVarInfo.UsedLabelType == LabelUsedType.Step : channels[e.RowIndex].YAsixVarInfo.UsedLabelType == LabelUsedType.Step;
+                cmbCell.ReadOnly = e.ColumnIndex == 3 ? channels[e.RowIndex].XAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel : channels[e.RowIndex].YAsixVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
 
                 List<string> datasrc = GetSupportFmts(e.ColumnIndex == 3 ? channels[e.RowIndex].XAsixVarInfo : channels[e.RowIndex].YAsixVarInfo);
                 List<string> orignSrc = (List<string>)cmbCell.DataSource;
@@ -158,13 +155,13 @@ namespace Hmi.Units.Component.XYTrendChart
             // and drives columns 5 and 6. Column 7 only stores the picked address.
             if (dgvChannel.CurrentCell.ColumnIndex == 1)
             {
-                (dgvChannel[2, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.Step;
-                (dgvChannel[3, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.Step;
+                (dgvChannel[2, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+                (dgvChannel[3, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
                 channels[rowIndex].XAsixTypeStr = ((VarDataTypes)curDataVarInfo.DataType).ToString();
                 channels[rowIndex].XAsixFmtStr = ((DigitalFmts)curDataVarInfo.DataFmt).ToString();
-                // Step variables get single-entry lists holding their own type and format, so the
+                // CodeSys label variables get single-entry lists holding their own type and format, so the
                 // read-only cells still show a value from their list.
-                if (curDataVarInfo.UsedLabelType == LabelUsedType.Step)
+                if (curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     (dgvChannel[2, rowIndex] as DataGridViewComboBoxCell).DataSource = new List<string>() { ((VarDataTypes)curDataVarInfo.DataType).ToString() };
                     (dgvChannel[3, rowIndex] as DataGridViewComboBoxCell).DataSource = new List<string>() { ((DigitalFmts)curDataVarInfo.DataFmt).ToString() };
@@ -177,11 +174,11 @@ namespace Hmi.Units.Component.XYTrendChart
             }
             else if (dgvChannel.CurrentCell.ColumnIndex == 4)
             {
-                (dgvChannel[5, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.Step;
-                (dgvChannel[6, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.Step;
+                (dgvChannel[5, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
+                (dgvChannel[6, rowIndex] as DataGridViewComboBoxCell).ReadOnly = curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel;
                 channels[rowIndex].YAsixTypeStr = ((VarDataTypes)curDataVarInfo.DataType).ToString();
                 channels[rowIndex].YAsixFmtStr = ((DigitalFmts)curDataVarInfo.DataFmt).ToString();
-                if (curDataVarInfo.UsedLabelType == LabelUsedType.Step)
+                if (curDataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     (dgvChannel[5, rowIndex] as DataGridViewComboBoxCell).DataSource = new List<string>() { ((VarDataTypes)curDataVarInfo.DataType).ToString() };
                     (dgvChannel[6, rowIndex] as DataGridViewComboBoxCell).DataSource = new List<string>() { ((DigitalFmts)curDataVarInfo.DataFmt).ToString() };
@@ -257,15 +254,15 @@ namespace Hmi.Units.Component.XYTrendChart
                 return;
             string curType = dgvChannel[colIndex, rowIndex].EditedFormattedValue.ToString();
             VarDataTypes dataType;
-            // Text that does not parse as a data type is treated as SWord.
+            // Text that does not parse as a data type is treated as Word.
             if (!Enum.TryParse(curType, out dataType))
-                dataType = VarDataTypes.SWord;
+                dataType = VarDataTypes.Word;
             // Moves colIndex from the type column to its format column, so 3 below means the X
             // axis and 6 means the Y axis.
             string fmt = dgvChannel[++colIndex, rowIndex].Value.ToString();
             List<string> fmts = Enum.GetNames(typeof(DigitalFmts)).ToList();
             //数据类型不包含Byte Floating类型时去除fmt中的Floating项
-            if (dataType == VarDataTypes.UWord || dataType == VarDataTypes.SWord)
+            if (dataType == VarDataTypes.Word)
             {
                 if (fmt == "Float")
                 {

@@ -576,7 +576,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.dvTrigger.IsShowCodeSysDevice = true;
             this.dvTrigger.IsSupportByte = false;
             this.dvTrigger.IsSupportChar = false;
-            this.dvTrigger.LabelUsed = Hmi.Project.Var.LabelUsedType.Label;
+            this.dvTrigger.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvTrigger.Location = new System.Drawing.Point(31, 58);
             this.dvTrigger.Margin = new System.Windows.Forms.Padding(31, 0, 3, 0);
             this.dvTrigger.Name = "dvTrigger";
@@ -1331,7 +1331,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.linePanel.Maximum = 10;
             this.linePanel.Minimum = 0;
             this.linePanel.Name = "linePanel";
-            this.linePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.linePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.linePanel.ShownSize = true;
             this.linePanel.Size = new System.Drawing.Size(447, 55);
             this.linePanel.TabIndex = 0;
@@ -1753,7 +1753,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.gridPanel.Maximum = 10;
             this.gridPanel.Minimum = 0;
             this.gridPanel.Name = "gridPanel";
-            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.gridPanel.ShownSize = true;
             this.gridPanel.Size = new System.Drawing.Size(453, 55);
             this.gridPanel.TabIndex = 68;

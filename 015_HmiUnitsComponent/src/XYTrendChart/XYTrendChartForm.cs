@@ -160,7 +160,7 @@ namespace Hmi.Units.Component.XYTrendChart
         /// selectedType is the data type passed to movValueWord when the word trigger value panel
         /// is initialised at load.
         /// </summary>
-        private DigitalTypes selectedType = DigitalTypes.ValueInt32;
+        private DigitalTypes selectedType = DigitalTypes.Signed_32Bit;
         private int currentChannelRow = 0;
 
         private System.ComponentModel.IContainer components = null;
@@ -271,14 +271,14 @@ namespace Hmi.Units.Component.XYTrendChart
             this.grpDataFresh.Paint += (o, arg) => GrpHelper.Paint(grpDataFresh);
             this.grpPoints.Paint += (o, arg) => GrpHelper.Paint(grpPoints);
             this.grpRange.Paint += (o, arg) => GrpHelper.Paint(grpRange);
-            this.grpRangeX.Paint += (o, arg) => {GrpHelper.Paint(grpRangeX, GroupStyle.Small); };
-            this.grpRangeY.Paint += (o, arg) => { GrpHelper.Paint(grpRangeY, GroupStyle.Small); };
+            this.grpRangeX.Paint += (o, arg) => {GrpHelper.Paint(grpRangeX, GroupStyle.Border); };
+            this.grpRangeY.Paint += (o, arg) => { GrpHelper.Paint(grpRangeY, GroupStyle.Border); };
             this.grpLineStyle.Paint += (o, arg) => { GrpHelper.Paint(grpLineStyle); };
             this.grpDotStyle.Paint += (o, arg) => { GrpHelper.Paint(grpDotStyle); };
             this.grpBackColor.Paint += (o, arg) => { GrpHelper.Paint(grpBackColor); };
-            this.grpGrid.Paint += (o, arg) => { GrpHelper.Paint(grpGrid, chkGridUsed); };
-            this.grpScaleX.Paint += (o, arg) => { GrpHelper.Paint(grpScaleX, chkUseScaleX); };
-            this.grpScaleY.Paint += (o, arg) => { GrpHelper.Paint(grpScaleY, chkUseScaleY); };
+            this.grpGrid.Paint += (o, arg) => { GrpHelper.Paint(grpGrid, chkGridUsed, GroupStyle.Border); };
+            this.grpScaleX.Paint += (o, arg) => { GrpHelper.Paint(grpScaleX, chkUseScaleX, GroupStyle.Border); };
+            this.grpScaleY.Paint += (o, arg) => { GrpHelper.Paint(grpScaleY, chkUseScaleY, GroupStyle.Border); };
             #endregion
 
             #region 初始化数据源
@@ -358,9 +358,9 @@ namespace Hmi.Units.Component.XYTrendChart
             if(this.triggerVarInfos[1] != null)
             {
                 int decimalNum = this.xyTrendChartUnit.TrendFreshUnit.SampleTrigger.TriggerCond.DecimalNum;
-                VarDataTypes triggerType = this.triggerVarInfos[1].DataType;
-                DigitalFmts triggerFmt = this.triggerVarInfos[1].DataFmt;
-                if (triggerFmt == DigitalFmts.DecimalFmt)
+                VarDataTypes triggerType = (VarDataTypes)this.triggerVarInfos[1].DataType;
+                DigitalFmts triggerFmt = (DigitalFmts)this.triggerVarInfos[1].DataFmt;
+                if (triggerFmt == DigitalFmts.Float)
                 {
                     // The maximum is set from the trigger data type before the clamp below, so the
                     // stored DecimalNum is limited by that type's length, not by the designer
@@ -375,8 +375,8 @@ namespace Hmi.Units.Component.XYTrendChart
                 }
                 // The decimal-places field is shown only for decimal format and hidden for every
                 // other format.
-                lblDecimal.Visible = triggerFmt == DigitalFmts.DecimalFmt;
-                nudDecimal.Visible = triggerFmt == DigitalFmts.DecimalFmt;
+                lblDecimal.Visible = triggerFmt == DigitalFmts.Float;
+                nudDecimal.Visible = triggerFmt == DigitalFmts.Float;
             }
             // Called explicitly for the same reason as the bit trigger: the cycle layout must be
             // applied even when rdoCycle was already checked before loading.
@@ -408,10 +408,10 @@ namespace Hmi.Units.Component.XYTrendChart
             this.cmbPageTurned.SelectedIndex = this.xyTrendChartUnit.TrendPointsUnit.PageTurnedMode;
 
             //5、图形范围
-            this.novUpperX.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovUpperX, DigitalTypes.ValueFloat, this.xyTrendChartUnit.XAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.XAsixScale.MarkStyle.DecimalNum);
-            this.novLowerX.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovLowerX, DigitalTypes.ValueFloat, this.xyTrendChartUnit.XAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.XAsixScale.MarkStyle.DecimalNum);
-            this.novUpperY.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovUpperY, DigitalTypes.ValueFloat, this.xyTrendChartUnit.YAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.YAsixScale.MarkStyle.DecimalNum);
-            this.novLowerY.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovLowerY, DigitalTypes.ValueFloat, this.xyTrendChartUnit.YAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.YAsixScale.MarkStyle.DecimalNum);
+            this.novUpperX.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovUpperX, DigitalTypes.Float_32Bit, this.xyTrendChartUnit.XAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.XAsixScale.MarkStyle.DecimalNum);
+            this.novLowerX.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovLowerX, DigitalTypes.Float_32Bit, this.xyTrendChartUnit.XAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.XAsixScale.MarkStyle.DecimalNum);
+            this.novUpperY.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovUpperY, DigitalTypes.Float_32Bit, this.xyTrendChartUnit.YAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.YAsixScale.MarkStyle.DecimalNum);
+            this.novLowerY.InitNumOrVarPanel(this.xyTrendChartUnit.TrendRangeUnit.NovLowerY, DigitalTypes.Float_32Bit, this.xyTrendChartUnit.YAsixScale.MarkStyle.IntegerNum, this.xyTrendChartUnit.YAsixScale.MarkStyle.DecimalNum);
 
             //6、暂停与清除控制
             this.varUsedPanelPause.InitVarByRef(this.xyTrendChartUnit.PauseControlVar, 1);
@@ -520,16 +520,16 @@ namespace Hmi.Units.Component.XYTrendChart
             // The X scale numeric type follows the upper-bound variable when one is bound, then
             // the lower-bound variable. With neither, it defaults to Float in decimal format.
             var type = VarDataTypes.Float;
-            var dataFmt = DigitalFmts.DecimalFmt;
+            var dataFmt = DigitalFmts.Float;
             if (!this.xyTrendChartUnit.TrendRangeUnit.NovUpperX.VarIdRef.IsEmpty)
             {
                 type = (Hmi.Project.Enums.VarDataTypes)xyTrendChartUnit.TrendRangeUnit.NovUpperX.VarIdRef.VarInfo.DataType;
-                dataFmt = xyTrendChartUnit.TrendRangeUnit.NovUpperX.VarIdRef.VarInfo.DataFmt;
+                dataFmt = (DigitalFmts)xyTrendChartUnit.TrendRangeUnit.NovUpperX.VarIdRef.VarInfo.DataFmt;
             }
             else if (!this.xyTrendChartUnit.TrendRangeUnit.NovLowerX.VarIdRef.IsEmpty)
             {
                 type = (Hmi.Project.Enums.VarDataTypes)xyTrendChartUnit.TrendRangeUnit.NovLowerX.VarIdRef.VarInfo.DataType;
-                dataFmt = xyTrendChartUnit.TrendRangeUnit.NovLowerX.VarIdRef.VarInfo.DataFmt;
+                dataFmt = (DigitalFmts)xyTrendChartUnit.TrendRangeUnit.NovLowerX.VarIdRef.VarInfo.DataFmt;
             }
             this.xScalePanel.SetScaleNumeric(type, dataFmt);
 
@@ -543,16 +543,16 @@ namespace Hmi.Units.Component.XYTrendChart
             // Same rule for the Y scale: upper-bound variable first, then lower, else Float in
             // decimal format.
             type = VarDataTypes.Float;
-            dataFmt = DigitalFmts.DecimalFmt;
+            dataFmt = DigitalFmts.Float;
             if (!this.xyTrendChartUnit.TrendRangeUnit.NovUpperY.VarIdRef.IsEmpty)
             {
                 type = (Hmi.Project.Enums.VarDataTypes)xyTrendChartUnit.TrendRangeUnit.NovUpperY.VarIdRef.VarInfo.DataType;
-                dataFmt = xyTrendChartUnit.TrendRangeUnit.NovUpperY.VarIdRef.VarInfo.DataFmt;
+                dataFmt = (DigitalFmts)xyTrendChartUnit.TrendRangeUnit.NovUpperY.VarIdRef.VarInfo.DataFmt;
             }
             else if (!this.xyTrendChartUnit.TrendRangeUnit.NovLowerY.VarIdRef.IsEmpty)
             {
                 type = (Hmi.Project.Enums.VarDataTypes)xyTrendChartUnit.TrendRangeUnit.NovLowerY.VarIdRef.VarInfo.DataType;
-                dataFmt = xyTrendChartUnit.TrendRangeUnit.NovLowerY.VarIdRef.VarInfo.DataFmt;
+                dataFmt = (DigitalFmts)xyTrendChartUnit.TrendRangeUnit.NovLowerY.VarIdRef.VarInfo.DataFmt;
             }
             this.yScalePanel.SetScaleNumeric(type, dataFmt);
 
