@@ -1375,7 +1375,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjReferenceNum.XJDataSource = "";
             this.xjReferenceNum.XJDecimalPlaces = 0;
             this.xjReferenceNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjReferenceNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjReferenceNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjReferenceNum.XJInputValue = "0";
             this.xjReferenceNum.XJlbDescribe = "参考线";
             this.xjReferenceNum.XJMaxValue = new decimal(new int[] {
@@ -1727,7 +1727,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjYAsixGridNum.XJDataSource = "";
             this.xjYAsixGridNum.XJDecimalPlaces = 0;
             this.xjYAsixGridNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjYAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjYAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjYAsixGridNum.XJInputValue = "0";
             this.xjYAsixGridNum.XJlbDescribe = "Y轴栅格等分数";
             this.xjYAsixGridNum.XJMaxValue = new decimal(new int[] {
@@ -1774,7 +1774,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjXAsixGridNum.XJDataSource = "";
             this.xjXAsixGridNum.XJDecimalPlaces = 0;
             this.xjXAsixGridNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjXAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjXAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjXAsixGridNum.XJInputValue = "0";
             this.xjXAsixGridNum.XJlbDescribe = "X轴栅格等分数";
             this.xjXAsixGridNum.XJMaxValue = new decimal(new int[] {

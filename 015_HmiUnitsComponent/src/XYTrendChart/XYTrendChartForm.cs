@@ -476,7 +476,7 @@ namespace Hmi.Units.Component.XYTrendChart
 
             //2、曲线样式
             int curveStyle = this.channels[dgvChannel.CurrentRow.Index].CurveStyle;
-            (this.cmbCurveStyle as ComboBox).SelectedIndex = (curveStyle <= 4 ? curveStyle : 4);
+            this.cmbCurveStyle.SetValue(curveStyle <= 4 ? curveStyle : 4);
             this.linePanel.SetBorderProperty(this.channels[dgvChannel.CurrentRow.Index].LineStyle);
             this.dotPanel.SetDotProperty(this.channels[dgvChannel.CurrentRow.Index].DotStyle);
             // The handler is attached after SetDotProperty, so loading the stored dot style does
