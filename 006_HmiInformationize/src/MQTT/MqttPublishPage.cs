@@ -22,6 +22,7 @@ namespace Hmi.Informationize.MQTT
         public MqttPublishPage()
         {
             Name = "MqttPublishPage";
+            ForeColor = System.Drawing.SystemColors.ControlText;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
             AddButton(buttons, "btnAdd", "添加", () => new AddPublishlabelDialog());
             AddButton(buttons, "btnEdit", "编辑", () => Selected == null ? null : new AddPublishlabelDialog(Selected, false));
