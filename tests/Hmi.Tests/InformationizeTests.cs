@@ -51,12 +51,60 @@ namespace Hmi.Tests
             Assert.NotNull(main);
             Assert.True(InformationizeMainForm.IsInformationizeMainFormExist());
             TabControl tabs = (TabControl)main.Controls.Find("tabControl1", true).Single();
-            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
-            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel" }, main.AllPages.Select(p => p.Name));
+            Assert.Equal(new[] { "HistoryData", "RealTimeData", "Alarm", "Events", "Recipes", "Producing", "TransmissionPage", "NetConnectSettingPanel", "MqttPublishPage" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "TransmissionPage", "NetConnectSettingPanel", "MqttPublishPage" }, main.AllPages.Select(p => p.Name));
 
             main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5911;
             ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
             Assert.Equal(5911, panel.Vnc.ListenPort);
+            main.Dispose();
+        }
+
+        private static Control ShowPage(InformationizeMainForm main, string name)
+        {
+            main.Show();
+            Control page = main.Controls.Find(name, true).Single();
+            ((TabControl)main.Controls.Find("tabControl1", true).Single()).SelectedTab = (TabPage)page.Parent;
+            Application.DoEvents();
+            return page;
+        }
+
+        [Fact]
+        public void NetworkPagePublishesThePanelsNetworkSettingsAndReadsThemBack()
+        {
+            InformationizeMainForm main = ConnectionFormFor("1234").ConnectAndOpen();
+            Control page = ShowPage(main, "NetConnectSettingPanel");
+            ComboBox access = (ComboBox)page.Controls.Find("CboFirstNetAccess", true).Single();
+            access.SelectedIndex = 3;
+            page.Controls.Find("txtIp", true).Single().Text = "192.168.1.20";
+            ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
+            Assert.Equal(Hmi.Link.V2.Beans.NetAccessTypeEnum.Ethernet, panel.Net.FirstNetAccessType);
+            Assert.Equal("192.168.1.20", panel.Net.FirstUnit.ToStringUtf8());
+
+            access.SelectedIndex = 1;
+            ((Button)main.Controls.Find("BtnRefresh", true).Single()).PerformClick();
+            for (int i = 0; i < 20 && access.SelectedIndex != 3; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.Equal("192.168.1.20", page.Controls.Find("txtIp", true).Single().Text);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TransmissionPageOpensAndLogsTheSidesItsHiddenStringsStop()
+        {
+            InformationizeMainForm main = ConnectionFormFor("1234").ConnectAndOpen();
+            Control page = ShowPage(main, "TransmissionPage");
+            ListBox log = (ListBox)page.Controls.Find("LoadLogView", true).Single();
+            for (int i = 0; i < 20 && log.Items.Count < 2; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.All(log.Items.Cast<string>(), line => Assert.Contains("not decoded", line));
+            Assert.Equal(2, log.Items.Count);
             main.Dispose();
         }
 
@@ -95,7 +143,7 @@ namespace Hmi.Tests
             connect.Dispose();
         }
 
-        private static void LabelDialogOk(AddLabelDialog dialog, string name, string description)
+        private static void LabelDialogOk(AddPublishlabelDialog dialog, string name, string description)
         {
             dialog.Show();
             dialog.Controls.Find("txtLabelName", true).Single().Text = name;
@@ -104,7 +152,7 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void LabelDialogAddsEditsAndCopiesUserLabelsOfTheProject()
+        public void PublishLabelDialogAddsEditsAndCopiesPublishedLabelsOfTheProject()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProjectTests).TypeHandle);
             Hmi.Project.ProjectManager pm = Hmi.Project.ProjectManager.Ins;
@@ -113,22 +161,22 @@ namespace Hmi.Tests
             Hmi.Project.Control.ProjectControl.SetInstance(pm.NewProject());
             Hmi.Project.Control.ProjectPortVarControl labels = Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl;
 
-            using (AddLabelDialog add = new AddLabelDialog())
+            using (AddPublishlabelDialog add = new AddPublishlabelDialog())
             {
                 LabelDialogOk(add, "Temp", "oven");
                 Assert.Equal(DialogResult.OK, add.DialogResult);
             }
             Hmi.Project.Var.DataVarLabel label = labels.GetAllUserLabel().Single();
             Assert.Equal(new[] { "Temp", "oven" }, new[] { label.LabelName, label.Description });
-            using (AddLabelDialog edit = new AddLabelDialog(label, false))
+            using (AddPublishlabelDialog edit = new AddPublishlabelDialog(label, false))
             {
                 LabelDialogOk(edit, "Temp2", "kiln");
             }
-            using (AddLabelDialog copy = new AddLabelDialog(labels.GetAllUserLabel().Single(), true))
+            using (AddPublishlabelDialog copy = new AddPublishlabelDialog(labels.GetAllUserLabel().Single(), true))
             {
                 LabelDialogOk(copy, "Temp3", "copy");
             }
-            Assert.Equal(new[] { "Temp2:kiln", "Temp3:copy" }, labels.GetAllUserLabel().Select(l => l.LabelName + ":" + l.Description));
+            Assert.Equal(new[] { "Temp2:kiln", "Temp3:copy" }, labels.GetAllUserLabel(true).Select(l => l.LabelName + ":" + l.Description));
         }
 
         [Fact]
@@ -227,6 +275,46 @@ namespace Hmi.Tests
             Assert.IsType<SocketException>(reported);
             Assert.False(transmission.Connected);
             transmission.CloseTransmission();
+        }
+    }
+
+    /// <summary>
+    /// The informationize window for a panel reached over MQTT through the broker.
+    /// </summary>
+    public class InformationizeMqttTests : IClassFixture<MosquittoFixture>, IDisposable
+    {
+        private readonly LinkV2PanelStandIn panel = new LinkV2PanelStandIn("1234");
+        private readonly MosquittoFixture broker;
+
+        public InformationizeMqttTests(MosquittoFixture broker)
+        {
+            this.broker = broker;
+            panel.StartMqtt("127.0.0.1", broker.Port, "hmi/pd/v0/" + panel.DeviceID + "/");
+        }
+
+        public void Dispose()
+        {
+            panel.Dispose();
+        }
+
+        [Fact]
+        public void WindowOpensOverMqttForTheRightPasswordAndPublishes()
+        {
+            ConnectionForm connect = ConnectionForm.ConnectionFormInstance(null, null);
+            connect.Controls["txtIp"].Text = "127.0.0.1";
+            connect.Controls["txtPort"].Text = broker.Port.ToString();
+            connect.Controls["txtPassword"].Text = "0000";
+            ((CheckBox)connect.Controls["chkMqtt"]).Checked = true;
+            connect.Controls["txtDeviceId"].Text = panel.DeviceID;
+            Assert.Null(connect.ConnectAndOpen());
+            Assert.Contains("refused", connect.Controls["lblStatus"].Text);
+
+            connect.Controls["txtPassword"].Text = "1234";
+            InformationizeMainForm main = connect.ConnectAndOpen();
+            main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5912;
+            ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
+            Assert.Equal(5912, panel.Vnc.ListenPort);
+            main.Dispose();
         }
     }
 }

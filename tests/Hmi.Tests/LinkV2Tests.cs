@@ -68,6 +68,18 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void NetConfigLocalCarriesThePanelsWayAndItsUnitBothWays()
+        {
+            NetConfigLocal local = new NetConfigLocal { FirstUnit = new SerialTransConfig { PortName = "COM2", BaudRate = "9600" } };
+            local.NetAccessType.Normal = NetAccessTypeEnum.SerialPort2AndVpn;
+            NetConfigLocal back = NetConfigLocal.ConvertToLocal(NetConfig.Parser.ParseFrom(NetConfigLocal.ConvertToNet(local).ToByteArray()));
+            Assert.Equal(NetAccessTypeEnum.SerialPort2AndVpn, back.NetAccessType.Normal);
+            Assert.Equal("COM2 9600", ((SerialTransConfig)back.FirstUnit).PortName + " " + ((SerialTransConfig)back.FirstUnit).BaudRate);
+            // A way the window has no settings control for keeps no unit.
+            Assert.Null(NetConfigLocal.ConvertToLocal(new NetConfig { FirstNetAccessType = NetAccessTypeEnum.Wired, FirstUnit = ByteString.CopyFromUtf8("x") }).FirstUnit);
+        }
+
+        [Fact]
         public void NetworkSettingsAreReadChangedAndReadBack()
         {
             NetConfig net = client.NetSetRefresh();
