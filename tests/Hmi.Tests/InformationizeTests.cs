@@ -93,22 +93,6 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void TransmissionPageOpensAndLogsTheSidesItsHiddenStringsStop()
-        {
-            InformationizeMainForm main = ConnectionFormFor("1234").ConnectAndOpen();
-            Control page = ShowPage(main, "TransmissionPage");
-            ListBox log = (ListBox)page.Controls.Find("LoadLogView", true).Single();
-            for (int i = 0; i < 20 && log.Items.Count < 2; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.All(log.Items.Cast<string>(), line => Assert.Contains("not decoded", line));
-            Assert.Equal(2, log.Items.Count);
-            main.Dispose();
-        }
-
-        [Fact]
         public void NetworkPageScanFindsThePanel()
         {
             using (PanelStandIn scanned = new PanelStandIn(0, scanPort: Hmi.BaseTool.ConstValueBase.UDPServerPort))

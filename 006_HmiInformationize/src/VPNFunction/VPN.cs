@@ -163,35 +163,19 @@ namespace Hmi.Informationize.VPNFunction
         {
             if (null != TransCnf)
             {
-                // COMControl's baud-rate and data-bit lists and OpenVPN's config folder (VPNControl)
-                // are hidden strings, not decoded here: a side that fails on them is left out and
-                // its error is logged; the rest of the page works.
-                try
-                {
-                    comControl = new COMControl(infoHelper);
-                    comControl.Dock = DockStyle.Fill;
-                    comControl.LogEvent += VpnControl_LogEvent;
-                }
-                catch (TypeInitializationException ex)
-                {
-                    LoadLogView.Items.Add(ex.InnerException?.Message ?? ex.Message);
-                }
-                try
-                {
-                    vpnControl = new VPNControl(infoHelper);
-                    vpnControl.layoutTransmission = this;
-                    vpnControl.Dock = DockStyle.Fill;
-                }
-                catch (TypeInitializationException ex)
-                {
-                    LoadLogView.Items.Add(ex.InnerException?.Message ?? ex.Message);
-                }
+                comControl = new COMControl(infoHelper);
+                comControl.Dock = DockStyle.Fill;
+                comControl.LogEvent += VpnControl_LogEvent;
+
+                vpnControl = new VPNControl(infoHelper);
+                vpnControl.layoutTransmission = this;
+                vpnControl.Dock = DockStyle.Fill;
 
                 this.cmbTransmissionType.SelectedIndexChanged += CmbTransmissionType_SelectedIndexChanged;
                 // Subscribed before this assignment on purpose: moving the index from -1 to 0
                 // raises SelectedIndexChanged, which builds the serial layout in groupBox3 through
                 // SetFormState(true). RefreshView may then move it to 1.
-                this.cmbTransmissionType.SelectedIndex = comControl == null ? 1 : 0;
+                this.cmbTransmissionType.SelectedIndex = 0;
 
                 RefreshView();
             }
@@ -221,15 +205,15 @@ namespace Hmi.Informationize.VPNFunction
                     // before the values are shown.
                     this.cmbTransmissionType.SelectedIndex = 0;
                     CurrentLowerNetAccess = NetAccessTypeEnum.NetAccess_Serial;
-                    comControl?.DisPlayView(result);
+                    comControl.DisPlayView(result);
                 }
                 else
                 {
                     this.cmbTransmissionType.SelectedIndex = 1;
                     CurrentLowerNetAccess = NetAccessTypeEnum.NetAccess_OpenVPN;
-                    vpnControl?.DisPlayView(result);
+                    vpnControl.DisPlayView(result);
                     // Showing a VPN config also closes the COM side, as switching to VPN does.
-                    comControl?.DisConnect(null, null);
+                    comControl.DisConnect(null, null);
                 }
             }
         }
@@ -457,7 +441,7 @@ namespace Hmi.Informationize.VPNFunction
             // groupBox3 is rebuilt on every call; both child controls are created once in Init and
             // only re-added here.
             groupBox3.Controls.Clear();
-            if (isCom && comControl != null)
+            if (isCom)
             {
                 CurrentLowerNetAccess = NetAccessTypeEnum.NetAccess_Serial;
 
@@ -524,10 +508,10 @@ namespace Hmi.Informationize.VPNFunction
             {
                 CurrentLowerNetAccess = NetAccessTypeEnum.NetAccess_OpenVPN;
                 groupBox3.Controls.Add(vpnControl);
-                vpnControl?.Show();
+                vpnControl.Show();
 
                 //切换到VPN页面的时候,断开COM;
-                comControl?.DisConnect(null, null);
+                comControl.DisConnect(null, null);
             }
         }
 
@@ -694,8 +678,8 @@ namespace Hmi.Informationize.VPNFunction
 
         public void CloseFunction()
         {
-            // vpnControl exists only after Init has run, and only where OpenVPN could be set up.
-            vpnControl?.CloseFunction();
+            // vpnControl exists only after Init has run.
+            vpnControl.CloseFunction();
         }
 
         /// <summary>
