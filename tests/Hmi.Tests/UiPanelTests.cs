@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Hmi.UI;
+using Hmi.UI.Forms;
 using Hmi.UI.UserControls;
 using Xunit;
 
@@ -87,6 +88,41 @@ namespace Hmi.Tests
             input.XJColor = System.Drawing.Color.Red;
             var picker = Assert.IsType<OfficePickers.ColorPicker.ComboBoxColorPicker>(input.InputBox);
             Assert.Equal(System.Drawing.Color.Red, picker.Color);
+        }
+
+        private class RefusingForm : HMIBaseForm
+        {
+            public int Oks;
+
+            protected override void OnOk()
+            {
+                if (++Oks == 1)
+                {
+                    DialogResult = DialogResult.None;
+                }
+            }
+        }
+
+        [Fact]
+        public void RefusedOkKeepsTheModalDialogOpenUntilOkIsAccepted()
+        {
+            var form = new RefusingForm();
+            var ok = (Button)form.Controls.Find("btnOk", true)[0];
+            bool openAfterRefusal = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (form.Oks == 1)
+                {
+                    openAfterRefusal = form.Visible;
+                    timer.Stop();
+                }
+                ok.PerformClick();
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.True(openAfterRefusal);
+            Assert.Equal(2, form.Oks);
         }
     }
 }

@@ -185,10 +185,29 @@ namespace Hmi.UI.Forms
             // OK is set before the sub pages and OnOk run, so any of them can set DialogResult
             // back to None to keep the dialog open. The two global handlers above are still raised
             // in that case. Sub pages' OnOK run in the order they were added, always before OnOk.
-            this.DialogResult = DialogResult.OK;
-            //代理执行子窗口的OK事件
-            OnOKEvent?.Invoke();
-            OnOk();
+            okResult = DialogResult.OK;
+            try
+            {
+                //代理执行子窗口的OK事件
+                OnOKEvent?.Invoke();
+                OnOk();
+            }
+            finally
+            {
+                DialogResult result = okResult.Value;
+                okResult = null;
+                this.DialogResult = result;
+            }
+        }
+
+        // Mono closes a modal form as soon as its DialogResult turns OK, even when OnOk sets it
+        // back to None: while OK runs, the result is kept here and given to the form at the end.
+        private DialogResult? okResult;
+
+        public new DialogResult DialogResult
+        {
+            get { return okResult ?? base.DialogResult; }
+            set { if (okResult.HasValue) okResult = value; else base.DialogResult = value; }
         }
 
         /// <summary>
