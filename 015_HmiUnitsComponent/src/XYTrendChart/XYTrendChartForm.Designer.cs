@@ -576,7 +576,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.dvTrigger.IsShowCodeSysDevice = true;
             this.dvTrigger.IsSupportByte = false;
             this.dvTrigger.IsSupportChar = false;
-            this.dvTrigger.LabelUsed = Hmi.Project.Var.LabelUsedType.Label;
+            this.dvTrigger.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvTrigger.Location = new System.Drawing.Point(31, 58);
             this.dvTrigger.Margin = new System.Windows.Forms.Padding(31, 0, 3, 0);
             this.dvTrigger.Name = "dvTrigger";
@@ -1331,7 +1331,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.linePanel.Maximum = 10;
             this.linePanel.Minimum = 0;
             this.linePanel.Name = "linePanel";
-            this.linePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.linePanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.linePanel.ShownSize = true;
             this.linePanel.Size = new System.Drawing.Size(447, 55);
             this.linePanel.TabIndex = 0;
@@ -1375,7 +1375,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjReferenceNum.XJDataSource = "";
             this.xjReferenceNum.XJDecimalPlaces = 0;
             this.xjReferenceNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjReferenceNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjReferenceNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjReferenceNum.XJInputValue = "0";
             this.xjReferenceNum.XJlbDescribe = "参考线";
             this.xjReferenceNum.XJMaxValue = new decimal(new int[] {
@@ -1727,7 +1727,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjYAsixGridNum.XJDataSource = "";
             this.xjYAsixGridNum.XJDecimalPlaces = 0;
             this.xjYAsixGridNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjYAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjYAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjYAsixGridNum.XJInputValue = "0";
             this.xjYAsixGridNum.XJlbDescribe = "Y轴栅格等分数";
             this.xjYAsixGridNum.XJMaxValue = new decimal(new int[] {
@@ -1753,7 +1753,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.gridPanel.Maximum = 10;
             this.gridPanel.Minimum = 0;
             this.gridPanel.Name = "gridPanel";
-            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.gridPanel.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.gridPanel.ShownSize = true;
             this.gridPanel.Size = new System.Drawing.Size(453, 55);
             this.gridPanel.TabIndex = 68;
@@ -1774,7 +1774,7 @@ namespace Hmi.Units.Component.XYTrendChart
             this.xjXAsixGridNum.XJDataSource = "";
             this.xjXAsixGridNum.XJDecimalPlaces = 0;
             this.xjXAsixGridNum.XJDropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.xjXAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.DropDown;
+            this.xjXAsixGridNum.XJInputBoxStyle = Hmi.UI.InputBoxStyle.NumericUpDown;
             this.xjXAsixGridNum.XJInputValue = "0";
             this.xjXAsixGridNum.XJlbDescribe = "X轴栅格等分数";
             this.xjXAsixGridNum.XJMaxValue = new decimal(new int[] {
