@@ -2,6 +2,7 @@ using Hmi.BaseTool.Res;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Hmi.BaseTool
 {
@@ -287,9 +288,9 @@ namespace Hmi.BaseTool
 
 
         /// <summary>
-        /// Starts empty; only the list's contents can change, since the property exposes no setter.
+        /// The font sizes in pixels, 4 to 400 (PartHelper's table for the same unit).
         /// </summary>
-        static readonly List<float> fontSizeCollection = new List<float>();
+        static readonly List<float> fontSizeCollection = Enumerable.Range(4, 397).Select(i => (float)i).ToList();
         static public List<float> FontSizeCollection
         {
             get { return fontSizeCollection; }
