@@ -224,6 +224,26 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void OpeningAPixelProjectKeepsTheTextOfItsControlsWithinThePixelSizes()
+        {
+            // After the load, opening (PrjHelper.VersionConvert) clamps each text to the unit's sizes.
+            NewRoot();
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
+            var prj = ProjectManager.Ins.NewProject();
+            ProjectControl.SetInstance(prj);
+            Hmi.UI.UIHelper.Ins.Project = prj;
+            int no = ProjectControl.Instance.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
+            Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(new HMIWindow { WinName = "Main" }, no));
+            Hmi.UI.SerialNumManager.Ins.Init(prj.Pages);
+            var lamp = new Hmi.Units.Component.PilotLamp.PilotLampControl();
+            lamp.GetStringStyle()[0].Fonts.Size = 1000;
+            prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes.Add(lamp);
+            Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.VerifyShapeProperty();
+            Assert.Equal(400, lamp.GetStringStyle()[0].Fonts.Size);
+        }
+
+        [Fact]
         public void DeviceTypesFromTheCatalogueCarryTheirProtocol()
         {
             // DeviceSelectPage gives a new device the protocol of the chosen type; the driver folder is Device\<ProtocolId>.
