@@ -26,13 +26,17 @@ namespace Hmi.Project.Units.Comm
         public Size MaxSize = new Size(int.MaxValue, int.MaxValue);
         public Size MinSize = new Size(1, 1);
 
-        public Point Position
+        /// <summary>
+        /// Saved under the name of BaseProperty.Position, which the canvas reads: a load sets both.
+        /// </summary>
+        public new Point Position
         {
             get { return new Point(X, Y); }
             set
             {
                 X = value.X;
                 Y = value.Y;
+                base.Position = value;
             }
         }
     }
