@@ -224,10 +224,10 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void OpeningAPixelProjectKeepsTheTextOfItsControlsWithinThePixelSizes()
+        public void ReopenedProjectHasItsControlsInPlaceAndTheirTextWithinThePixelSizes()
         {
             // After the load, opening (PrjHelper.VersionConvert) clamps each text to the unit's sizes.
-            NewRoot();
+            var root = NewRoot();
             Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
             var prj = ProjectManager.Ins.NewProject();
@@ -238,7 +238,14 @@ namespace Hmi.Tests
             Hmi.UI.SerialNumManager.Ins.Init(prj.Pages);
             var lamp = new Hmi.Units.Component.PilotLamp.PilotLampControl();
             lamp.GetStringStyle()[0].Fonts.Size = 1000;
+            ((Hmi.Project.Units.Comm.BaseDisplayUnit)lamp.Property).Position = new Point(457, 311);
             prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes.Add(lamp);
+            var file = Path.Combine(root, "p.xjp");
+            Assert.True(ProjectManager.Ins.Save(prj, file));
+            ProjectManager.Ins.FModule.Close();
+            ProjectControl.SetInstance(Hmi.UI.UIHelper.Ins.Project = prj = Reopen(file));
+            lamp = (Hmi.Units.Component.PilotLamp.PilotLampControl)prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes[0];
+            Assert.Equal(new Point(457, 311), lamp.Position);
             Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.VerifyShapeProperty();
             Assert.Equal(400, lamp.GetStringStyle()[0].Fonts.Size);
         }
