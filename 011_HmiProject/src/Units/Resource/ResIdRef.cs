@@ -11,7 +11,9 @@ namespace Hmi.Project.Units.Resource
     {
         private string keyVal = string.Empty;
 
-        [NonSerialized]
+        /// <summary>
+        /// Not saved in the project (JSON), but kept by the dialogs' deep copies.
+        /// </summary>
         private ProjectResourceItem item;
 
         public ResIdRef()

@@ -1369,6 +1369,9 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 foreach (var win in objwinGroup)
                 {
                     wins.Add(win.WinId, win);
+                    // The controls' variable and resource references point at the project's own.
+                    foreach (var shape in win.shapes)
+                        ForeachClassProperties(shape.Property, prj);
 
                     type = (int)win.WinType;
                 }
