@@ -224,7 +224,7 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void ReopenedProjectHasItsControlsInPlaceAndTheirTextWithinThePixelSizes()
+        public void ReopenedProjectHasItsControlsInPlaceWithTheirPicturesAndTextWithinThePixelSizes()
         {
             // After the load, opening (PrjHelper.VersionConvert) clamps each text to the unit's sizes.
             var root = NewRoot();
@@ -239,6 +239,10 @@ namespace Hmi.Tests
             var lamp = new Hmi.Units.Component.PilotLamp.PilotLampControl();
             lamp.GetStringStyle()[0].Fonts.Size = 1000;
             ((Hmi.Project.Units.Comm.BaseDisplayUnit)lamp.Property).Position = new Point(457, 311);
+            var png = Path.Combine(root, "on.png");
+            using (var bmp = new Bitmap(8, 8)) bmp.Save(png);
+            var unit = (Hmi.Units.Component.PilotLamp.PilotLampUnit)lamp.Property;
+            unit.StatusKeys[0] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(png, new ResImageConfig());
             prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes.Add(lamp);
             var file = Path.Combine(root, "p.xjp");
             Assert.True(ProjectManager.Ins.Save(prj, file));
@@ -246,6 +250,10 @@ namespace Hmi.Tests
             ProjectControl.SetInstance(Hmi.UI.UIHelper.Ins.Project = prj = Reopen(file));
             lamp = (Hmi.Units.Component.PilotLamp.PilotLampControl)prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes[0];
             Assert.Equal(new Point(457, 311), lamp.Position);
+            // The dialog shows the picture of a deep copy of the unit.
+            unit = ((Hmi.Units.Component.PilotLamp.PilotLampUnit)lamp.Property).DeepClone<Hmi.Units.Component.PilotLamp.PilotLampUnit>();
+            using (var image = ProjectControl.Instance.ProjectResourceControl.GetImage(unit.StatusKeys[0], new Size(8, 8)))
+                Assert.NotNull(image);
             Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.VerifyShapeProperty();
             Assert.Equal(400, lamp.GetStringStyle()[0].Fonts.Size);
         }
