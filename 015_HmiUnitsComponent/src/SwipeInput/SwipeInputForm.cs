@@ -103,7 +103,7 @@ namespace Hmi.Units.Component.SwipeInput
 
 
         private Label label22;
-        private UserControls.LocationPanel localPanel;
+        private Hmi.UI.UserControls.LocationPanel localPanel;
         private ControlDescPanel ctrlDescPanel;
         private Panel panel1;
         private Panel panel3;
@@ -399,7 +399,7 @@ namespace Hmi.Units.Component.SwipeInput
 
             // REAL addresses allow a step down to 0.1 with one decimal place; every other format
             // steps by whole numbers starting at 1.
-            if (this.GetDataFormat() == DigitalFmts.REAL)
+            if (this.GetDataFormat() == DigitalFmts.Float)
             {
                 this.nudMInScale.Minimum = 0.1M;
                 this.nudMInScale.Increment = 0.1M;
@@ -509,7 +509,7 @@ namespace Hmi.Units.Component.SwipeInput
 
             // This checks the format read before the change, whereas SetObject checks the current
             // one.
-            if (dataFmtOld == DigitalFmts.REAL)
+            if (dataFmtOld == DigitalFmts.Float)
             {
                 this.nudMInScale.Minimum = 0.1M;
                 this.nudMInScale.Increment = 0.1M;
@@ -552,7 +552,7 @@ namespace Hmi.Units.Component.SwipeInput
         /// </summary>
         private VarDataTypes GetDataType()
         {
-            VarDataTypes type = VarDataTypes.SINT;
+            VarDataTypes type = VarDataTypes.Word;
             DataVarInfo info = dvRead.GetAddrInfo();
             if (info != null)
             {
@@ -566,7 +566,7 @@ namespace Hmi.Units.Component.SwipeInput
         /// </summary>
         private DigitalFmts GetDataFormat()
         {
-            DigitalFmts type = DigitalFmts.DECIMAL;
+            DigitalFmts type = DigitalFmts.Signed;
             DataVarInfo info = dvRead.GetAddrInfo();
             if (info != null)
             {
