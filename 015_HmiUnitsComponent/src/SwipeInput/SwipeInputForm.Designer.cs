@@ -115,8 +115,6 @@ namespace Hmi.Units.Component.SwipeInput
             tabPage6.Controls.Add(localPanel);
             tabControl1.TabPages.AddRange(new[] { tabPage1, tabPage2, tabPage3, tabPage4, tabPage5, tabPage6 });
 
-            dibMax.Leave += dibMax_ValueChange;
-            dibMin.Leave += dibMin_ValueChange;
             chbRegMin.CheckedChanged += chbRegMin_CheckedChanged;
             chbRegMax.CheckedChanged += chbRegMax_CheckedChanged;
             rtbMin.Click += rtbMIn_Click;
