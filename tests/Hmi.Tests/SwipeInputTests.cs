@@ -1,0 +1,60 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.UI;
+using Hmi.Units.Component.SwipeInput;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>015, issue 8: the swipe input as the tool box joins it.</summary>
+    public class SwipeInputTests
+    {
+        [Fact]
+        public void SwipeInputFromTheToolBoxRefusesABadMaximumAndKeepsItsSettings()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            Assert.Equal(typeof(SwipeInputCmd), UnitsDisplayTests.ToolBoxCommand("SwipeInput"));
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            // As SwipeInputCmd makes and hands it on.
+            var swipe = (SwipeInputControl)UnitsDisplayTests.Place(winNo, () => new SwipeInputControl(new Size(260, 50)), OBVITECInterfaceMethod.UserDraw);
+            Assert.Equal("SwipeInput0", swipe.CtrlName);
+
+            string maxAfterRefusal = "not run";
+            bool refused = false;
+            bool placed = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(swipe), form =>
+            {
+                if (!(form is SwipeInputForm))
+                {
+                    refused = true;
+                    form.Close();
+                    return;
+                }
+                var max = (DigitalInputBox)Field(form, "dibMax");
+                string before = max.Text;
+                // Not a number: refused, the loaded maximum comes back.
+                max.Text = "x";
+                typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(max, new object[] { System.EventArgs.Empty });
+                maxAfterRefusal = max.Text == before ? null : max.Text;
+                ((CheckBox)Field(form, "chbUseChangeInput")).Checked = true;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            });
+
+            Assert.True(placed);
+            Assert.True(refused);
+            Assert.Null(maxAfterRefusal);
+            Assert.True(((SwipeInputUnit)swipe.GetDisplayPropertyUnit()).UseChangeInput);
+            Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(swipe);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            Assert.True(((SwipeInputUnit)page.shapes.OfType<SwipeInputControl>().Single().GetDisplayPropertyUnit()).UseChangeInput);
+        }
+
+        private static object Field(Form form, string name)
+        {
+            return typeof(SwipeInputForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+    }
+}
