@@ -89,7 +89,7 @@ namespace Hmi.Units.Component.SwipeInput
             nudBct = new NumericUpDown();
             panelShowMark = Flow(sspMarkStyle, label20, nudAct, labBct, nudBct);
             panelShowMark.Dock = DockStyle.None;
-            panelShowMark.Size = new Size(500, 150);
+            panelShowMark.Size = new Size(500, 190);
             chbShowPer = new CheckBox { Text = "显示百分比", AutoSize = true };
             sspPerStyle = new StringStylePanel();
             panelShowPer = Flow(sspPerStyle);
