@@ -17,8 +17,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
     public class ShapesChecker : AbstractHandler
     {
         /// <summary>
-        /// SubCheckerDic is keyed by shape type to pick a sub checker. It stays null because
-        /// InitSubChecker fills nothing.
+        /// SubCheckerDic is keyed by shape type to pick a sub checker.
         /// </summary>
         private Dictionary<System.Type, ISubShapeCheracker> SubCheckerDic;
 
@@ -29,7 +28,15 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         #region 初始化子处理类
         private void InitSubChecker()
         {
-          
+            SubCheckerDic = new Dictionary<System.Type, ISubShapeCheracker>
+            {
+                { typeof(Hmi.Units.Component.Macro.MacroMapControl), new MacroMapSubChecker() },
+                { typeof(Hmi.Units.Component.VideoPlayer.VideoPlayerControl), new VideoPlayerChecker() },
+                { typeof(Hmi.Units.Component.Recipe.RecipeTableControl), new RecipeTableChecker() },
+                { typeof(Hmi.Units.Component.Recipe.RecipeTransferControl), new RecipeTransferChecker() },
+            };
+            foreach (var checker in SubCheckerDic.Values)
+                checker.Init();
         }
         #endregion
 
@@ -49,28 +56,40 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         private bool CheckShapes(bool lastResult)
         {
             InitSubChecker();
-            // When there is no selection manager or no selection, the previous result is kept.
-            var result = SelectionManager.TryGetInstance()?.TryGetSelection();
+            // When there is no open canvas or no selection, the previous result is kept.
+            var result = HMIApp.Ins.CurObvitec.ObvitecCore?.selection;
             if (result == null)
             {
                 return lastResult;
             }
 
             // When nothing is selected, this returns true even if an earlier handler failed.
-            if (!result.HasSelected)
+            if (!result.HasSelectShapes)
             {
                 return true;
             }
 
             //获取所有图形,需获取所有图形，省去多次调用sdk
-            var selections = result.Selections;
+            var selections = result.SelShapeList;
 
-            // A null or empty selection array keeps lastResult. No shape is checked either way.
-            if (selections == null || selections.Length == 0)
+            // A null or empty selection keeps lastResult.
+            if (selections == null || selections.Count == 0)
             {
                 return lastResult;
             }
 
+            // Each shape goes to the sub checker of its type; a check that fails with a message
+            // adds it, and an error fails the compile.
+            foreach (var shape in selections)
+            {
+                if (!SubCheckerDic.TryGetValue(shape.GetType(), out var checker))
+                    continue;
+                var check = checker.Check(shape);
+                if (check.Result || check.Message == null)
+                    continue;
+                AddSingleMessage(check.MessageType, check.Message);
+                lastResult &= check.MessageType != ResultMessageType.Error;
+            }
             return lastResult;
         }
 

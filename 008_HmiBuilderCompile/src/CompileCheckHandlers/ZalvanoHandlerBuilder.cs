@@ -5,8 +5,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
 {
     /// <summary>
     /// Builds the compile check chain: every checker shares one message bag, and each one is
-    /// linked to the next with SetNext. CharTableChecker comes after SundryChecker, which passes true
-    /// on whatever came before, so that an illegal text stops the compile.
+    /// linked to the next with SetNext. ShapesChecker and CharTableChecker come after SundryChecker,
+    /// which passes true on whatever came before, so that a fault they find stops the compile.
     /// </summary>
     public class ZalvanoHandlerBuilder
     {
@@ -22,6 +22,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 new SampleChecker(messages),
                 new CommLibChacker(messages),
                 new SundryChecker(messages),
+                new ShapesChecker(messages),
                 new CharTableChecker(messages),
             };
             for (int i = 0; i < handlers.Length - 1; i++)
