@@ -117,7 +117,7 @@ namespace Hmi.Builder.Compile
         /// Looked up once when the class is first used, so a later change of UI language does not
         /// update it.
         /// </summary>
-        public static string magicStr = Localization.DictItem(LocalizationID.BuildPro);
+        public static string magicStr = Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText("BuildPro");
 
         public void BuildMacros()
         {
