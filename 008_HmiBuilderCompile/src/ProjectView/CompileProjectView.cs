@@ -42,6 +42,9 @@ namespace Hmi.Builder.Compile
             public ModulesDevs ModulesDevs => prj.State.ModulesDevs;
             public ModulesConfig ModulesConfig => prj.State.ModulesConfig;
             public PlatFormSetUnit PlatFormSetUnit => prj.State.PlatFormSetUnit;
+            public CompileState AlarmUnit => prj.State;
+            public CompileState SampleGroupsUnit => prj.State;
+            public ConfigBinFileInfo ConfigBinFileInfo => new ConfigBinFileInfo(prj);
             public CompileState GlobalData => prj.State;
             public GSysSet GSysSetUnit => prj.Pages.GlobalWindow.GSysSet;
             public OperationRecordSetUnit OperationRecodeInfo => prj.Pages.GlobalWindow.OperationRecordSetUnit;

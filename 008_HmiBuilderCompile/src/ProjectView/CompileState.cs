@@ -43,6 +43,8 @@ namespace Hmi.Builder.Compile
         public int FontCorlLib { get; set; }
         public UserInfoMgrUnit UserInfoMgrUnit { get; } = new UserInfoMgrUnit();
         public List<object> Modules { get; } = new List<object>();
+        public DataHolder<Hmi.Project.DataTables.EventDT> AlarmInfo => new DataHolder<Hmi.Project.DataTables.EventDT> { Value = prj.DataTables.XJEventDT };
+        public void WriteToJsonFile() => JsonDataHelp.SaveDataToJsonFile(ProjectPath.Instance.SampleCommonJsonFile, prj.Pages.GlobalWindow.DataSimple);
         public string GetCompileItemDirectory() => ProjectPath.Instance.GeneratedFolder;
     }
 }

@@ -13,5 +13,6 @@ namespace Hmi.Builder.Compile
     {
         public bool HasNandFlash { get; set; }
         public HMIHardwareType HMIType { get; set; }
+        public HMIModel HMIModel { get; set; }
     }
 }

@@ -12,5 +12,10 @@ namespace Hmi.Builder.Compile
     public class ProjectLogicData
     {
         public HMIHeaderFile HMIHeaderFile { get; } = new HMIHeaderFile();
+
+        /// <summary>
+        /// The recipe tables of the open project, as the recipe file holds them; empty without one.
+        /// </summary>
+        public BytesData RecipProject => BytesData.Of(ModulesManager.Prj?.DataTables.XJRecipeDT.RecipeTBs);
     }
 }

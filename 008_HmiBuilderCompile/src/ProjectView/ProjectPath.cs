@@ -17,7 +17,7 @@ namespace Hmi.Builder.Compile
         public static ProjectPath Instance { get; } = new ProjectPath();
         string Root => Path.Combine(Hmi.Project.Configuration.ProjectSetting.ProjectPath, "Compile");
         public string GeneratedFolder => Path.Combine(Root, "Generated");
-        public string DownloadFolder => Directory.CreateDirectory(Path.Combine(Root, "Download")).FullName;
+        public string DownloadFolder => Directory.CreateDirectory(Path.Combine(Root, "Download")).FullName + Path.DirectorySeparatorChar;
         public ChildPaths ChildPaths { get; } = new ChildPaths();
         public string GetGeneratedPath(string name) => Path.Combine(Directory.CreateDirectory(GeneratedFolder).FullName, name);
         public string GetGeneratedPath(string child, CompileScreen screen) => Directory.CreateDirectory(Path.Combine(GeneratedFolder, child, screen.Index.ToString())).FullName + Path.DirectorySeparatorChar;
@@ -35,6 +35,16 @@ namespace Hmi.Builder.Compile
         public string P2pConfig => GetGeneratedPath("P2PConfig.json");
         public string P2pConfigDownLoadFile => Path.Combine(DownloadFolder, "P2PConfig.json");
         public string FntPath => "Font.fnt";
+        public string AlarmFileName => EnumFileName.ALARM;
+        public string SampleMsgFile => GetGeneratedPath(EnumFileName.SAMPLE_MSG);
+        public string SampleCalFile => GetGeneratedPath(EnumFileName.SAMPLE_CAL);
+        public string SampleDateFile => GetGeneratedPath(EnumFileName.SAMPLE_DATE);
+        public string SampleCommonJsonFile => GetGeneratedPath(EnumFileName.SAMPLE_JSON);
+        public string ConfigPath => GetGeneratedPath("Config_" + EnumFileName.CONFIGINFO);
+        public string BkPath => GetGeneratedPath("Backup_" + EnumFileName.BACKUPINFO);
+        public string PrjPath => GetGeneratedPath("Project_" + EnumFileName.PROJECTINFO);
+        public string RecipeFile => EnumFileName.RECIPEFILE;
+        public string FourFileName => EnumFileName.RECIPEFILE;
         public string FontSizePath => "FontSize.bin";
         public string ReportMaxNumberFile => GetGeneratedPath("ReportMaxNumber.txt");
         public string ChTaskJsonFile => GetGeneratedPath("ChannelTasks.json");

@@ -12,5 +12,10 @@ namespace Hmi.Builder.Compile
     public class SampleDataInfo
     {
         public Dictionary<int, SampleGroup> GroupDic { get; } = new Dictionary<int, SampleGroup>();
+
+        /// <summary>
+        /// The sampling settings are saved once their JSON file stands in the generated folder.
+        /// </summary>
+        public bool IsSave() => System.IO.File.Exists(ProjectPath.Instance.SampleCommonJsonFile);
     }
 }
