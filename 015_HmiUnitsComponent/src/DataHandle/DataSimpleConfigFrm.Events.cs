@@ -56,7 +56,7 @@ namespace Hmi.Units.Component.DataHandle
 
         private void SwitchChannelSetPage(object sender, EventArgs e)
         {
-            tabControl1.SelectedTab = tabPage2;
+            tabControl1.SelectedTab = tabControl1.SelectedTab == tabPage2 ? tabPage1 : tabPage2;
         }
 
         /// <summary>

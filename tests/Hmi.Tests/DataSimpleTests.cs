@@ -1,0 +1,132 @@
+using Hmi.BaseTool;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.Units.Data;
+using Hmi.UI;
+using Hmi.Units.Component.DataHandle;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issue 9: data sampling (工具 → 数据采样, DataSimpleCmd): the group list and the sampling dialog.
+    /// </summary>
+    public class DataSimpleTests
+    {
+        [Fact]
+        public void AGroupWithAChannelIsKeptByOkSaveAndReopen()
+        {
+            string root = NewProject(out HMIProject prj);
+            prj.projectDevice.Devs[0] = Hmi.Project.Modules.PrjDev.LocalDev();
+            int refused = -1;
+            Exception error = null;
+            var messages = new List<string>();
+            using (var list = new DataSimpleFrm(ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig(), -1, null))
+            {
+                list.Show();
+                var closer = new Timer { Interval = 300 };
+                bool handled = false;
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var cfg = open as DataSimpleConfigFrm;
+                        if (cfg != null && handled) continue;
+                        if (cfg == null)
+                        {
+                            // The refusal's message box (and any other).
+                            messages.Add(open.Text); 
+                            open.Close();
+                            continue;
+                        }
+                        handled = true;
+                        // Run outside the tick, so that the tick can close the refusal's message box.
+                        cfg.BeginInvoke((Action)(() =>
+                        {
+                        try
+                        {
+                            // OK without a channel is refused; with one it closes.
+                            Field<Button>(cfg, "btnOk").PerformClick();
+                            refused = (int)cfg.DialogResult;
+                            Field<TabControl>(cfg, "tabControl1").SelectedIndex = 1;
+                            Field<Button>(cfg, "btnAddChanel").PerformClick();
+                            Field<Button>(cfg, "btnOk").PerformClick();
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                            cfg.Close();
+                        }
+                        }));
+                    }
+                };
+                closer.Start();
+                Field<Button>(list, "btnAddGroup").PerformClick();
+                Field<Button>(list, "btnAddVar").PerformClick();
+                Field<Button>(list, "btnOk").PerformClick();
+                closer.Stop();
+            }
+            Assert.Null(error);
+            Assert.Equal((int)DialogResult.None, refused);
+            Assert.Single(messages);
+
+            var file = Path.Combine(root, "s.xjp");
+            Assert.True(ProjectManager.Ins.Save(prj, file), ProjectManager.Ins.GetLastExceptions());
+            ProjectManager.Ins.FModule.Close();
+            ProjectManager.Ins.FModule.Open(file);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.WorkPlacePath;
+            SimpleConfig back = ProjectManager.Ins.Load(ProjectManager.Ins.FModule.WorkPlacePath).Pages.GlobalWindow.DataSimple.SimpleConfigProperty;
+            DataSimpleUnit unit = back.DataSimpleUintsLst.Single();
+            Assert.Equal("第1组", back.EditGroupNames.Single().FixNo);
+            Assert.Equal(1, unit.SimpleGroupName);
+            Assert.Equal(1, unit.SimpleGroupNo);
+            Assert.Equal(1, unit.ChannelSetLst.Single().SimpleGroupNo);
+        }
+
+        [Fact]
+        public void SamplingTimesAreKeptInMillisecondsOfTheChosenUnit()
+        {
+            Assert.Equal(90000, ConvertHelper.GetMilliSecond(90, "秒"));
+            Assert.Equal(2, ConvertHelper.GetRealTimeValue(120000, "分钟"));
+            Assert.Equal(500, ConvertHelper.GetRealTimeValue(500, "毫秒"));
+            long stamp = ConvertHelper.GetTimeStamp(new DateTime(2024, 5, 6, 7, 8, 9));
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), ConvertHelper.GetTime(stamp));
+        }
+
+        // A new project as File → New makes it (see UnitsDataTests).
+        private static string NewProject(out HMIProject prj)
+        {
+            // The core's first use sets up its own file module: it comes first, so the project's work place stays.
+            UIHelper.Ins.Project = null;
+            var b = AppDomain.CurrentDomain.BaseDirectory;
+            if (!b.EndsWith("/"))
+            {
+                foreach (var data in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
+                {
+                    var target = b + "HMI" + data.Substring(Path.Combine(b, "HMI").Length);
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(data, target, true);
+                }
+            }
+            string root = Path.Combine(Path.GetTempPath(), "hmi-simple-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            ProjectManager.Ins.InitFileModule(new List<string> { root }, 2);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
+            prj = ProjectManager.Ins.NewProject();
+            ProjectControl.SetInstance(prj);
+            UIHelper.Ins.Project = prj;
+            return root;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+    }
+}
