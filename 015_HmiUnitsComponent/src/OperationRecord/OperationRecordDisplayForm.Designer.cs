@@ -584,7 +584,7 @@ namespace Hmi.Units.Component.OperationRecord
             this.multiLanguagePanelTitle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.multiLanguagePanelTitle.IsManualInput = true;
             this.multiLanguagePanelTitle.Location = new System.Drawing.Point(3, 15);
-            this.multiLanguagePanelTitle.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.LabelTable;
+            this.multiLanguagePanelTitle.MultiLanguageType = Hmi.UI.MultiLanguagePanel.DataTableType.StringDt;
             this.multiLanguagePanelTitle.Name = "multiLanguagePanelTitle";
             this.multiLanguagePanelTitle.Size = new System.Drawing.Size(509, 160);
             this.multiLanguagePanelTitle.SupportMutiSet = false;
@@ -666,7 +666,7 @@ namespace Hmi.Units.Component.OperationRecord
             this.borderStylePanelGrid.Maximum = 10;
             this.borderStylePanelGrid.Minimum = 0;
             this.borderStylePanelGrid.Name = "borderStylePanelGrid";
-            this.borderStylePanelGrid.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.borderStylePanelGrid.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.borderStylePanelGrid.ShownSize = true;
             this.borderStylePanelGrid.Size = new System.Drawing.Size(493, 55);
             this.borderStylePanelGrid.TabIndex = 5;
@@ -710,7 +710,7 @@ namespace Hmi.Units.Component.OperationRecord
             this.borderStylePanelBorder.Maximum = 10;
             this.borderStylePanelBorder.Minimum = 0;
             this.borderStylePanelBorder.Name = "borderStylePanelBorder";
-            this.borderStylePanelBorder.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Line;
+            this.borderStylePanelBorder.PanelStyle = Hmi.UI.BorderStylePanel.BorderStylePanelEnum.Horizontal;
             this.borderStylePanelBorder.ShownSize = true;
             this.borderStylePanelBorder.Size = new System.Drawing.Size(493, 55);
             this.borderStylePanelBorder.TabIndex = 2;

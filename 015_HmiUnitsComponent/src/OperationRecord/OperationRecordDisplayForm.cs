@@ -181,7 +181,7 @@ namespace Hmi.Units.Component.OperationRecord
                      };
             tableStringStyle.SetStyleAndHeight(list, list1, operationRecordDisplayUnit.UsedTitle, true, operationRecordDisplayUnit.TitleStringRes.IsStringUsed, operationRecordDisplayUnit.UseMultiLanguage, false);
             tableStringStyle.SameStyleUsed = operationRecordDisplayUnit.IsTitleRecordItemUseSameStyle;
-            tableMultiFontControl = new TableMultiFontControl(multiLanguagePanelTitle, tableStringStyle, chkUseMultiLanguage);
+            tableMultiFontControl = new TableMultiFontControl(multiLanguagePanelTitle, tableStringStyle, chkUseMultiLanguage, null);
             (xjInputBackgroundColor.InputBox as ComboBoxColorPicker).Color = ConvertHelper.IntToColor(operationRecordDisplayUnit.GridBackgroundColor);
             (xjInputTitleBakColor.InputBox as ComboBoxColorPicker).Color = ConvertHelper.IntToColor(operationRecordDisplayUnit.TitleBackgroundColor);
             chkUseBorder.Checked = operationRecordDisplayUnit.IsDisplayBorder;
@@ -427,7 +427,7 @@ namespace Hmi.Units.Component.OperationRecord
                     case "用户名":
                         // The header width is widened to the widest configured user name, then 10
                         // px is added.
-                        IEnumerable<string> userNames = (ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow() as HmiGlobalWindow_V2).
+                        IEnumerable<string> userNames = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().
                             GSysSet.UserPermits.Select(t => t.UserName);
                         foreach (var userName in userNames)
                         {
@@ -669,19 +669,19 @@ namespace Hmi.Units.Component.OperationRecord
             chkPeriodVarUsed.CheckedChanged += ChkPeriodVarUsed_CheckedChanged;
             btnPeriodVar.Click += BtnPeriodVar_Click;
             btnSearchReg.Click += BtnSearchReg_Click;
-            grpDisplayItem.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpDisplayItem, GroupStyle.TypeTransparent);
-            grpSequence.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSequence, GroupStyle.TypeTransparent);
-            grpTable.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpTable, GroupStyle.TypeTransparent);
+            grpDisplayItem.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpDisplayItem, GroupStyle.None);
+            grpSequence.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSequence, GroupStyle.None);
+            grpTable.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpTable, GroupStyle.None);
             // The language picked in the style control decides which language column 2 shows.
             tableStringStyle.SelectedLanguageChanged += (object sender, IntEventArgs e) =>
             {
                 languageIndex = e.Info;
                 dgvDisplayItem.Refresh();
             };
-            grpSearchControl.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchControl, GroupStyle.TypeTransparent);
-            grpSearchByDate.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByDate, GroupStyle.TypeTransparent);
-            grpSearchByPeriod.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByPeriod, GroupStyle.TypeTransparent);
-            grpSearchByReg.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByReg, GroupStyle.TypeTransparent);
+            grpSearchControl.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchControl, GroupStyle.None);
+            grpSearchByDate.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByDate, GroupStyle.None);
+            grpSearchByPeriod.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByPeriod, GroupStyle.None);
+            grpSearchByReg.Paint += (object sender, PaintEventArgs e) => GrpHelper.Paint(grpSearchByReg, GroupStyle.None);
         }
 
         private void BtnOperationRecordSet_Click(object sender, EventArgs e)
