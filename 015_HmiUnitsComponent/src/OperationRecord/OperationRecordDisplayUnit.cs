@@ -17,6 +17,36 @@ namespace Hmi.Units.Component.OperationRecord
     [Serializable]
     public class OperationRecordDisplayUnit: MoveableDisplayUnit
     {
+        /// <summary>
+        /// 新放置的控件：空的项目、样式与地址（日期 3 个、时间段与寄存器各 12 个地址）
+        /// </summary>
+        public OperationRecordDisplayUnit()
+        {
+            displayItems = new List<RecordDisplayItem>();
+            recordvarid = new DataVarIdRef();
+            titleStringRes = new StringRes();
+            titleStringStyle = new StringStyle();
+            colTitleStringStyle = new StringStyle();
+            recordItemStringStyle = new StringStyle();
+            borderStyle = new BorderStyles();
+            gridStyle = new BorderStyles();
+            searchModeVarId = new DataVarIdRef();
+            searchCtrlVarId = new DataVarIdRef();
+            SearchDateVarId = NewVarIdRefs(3);
+            SearchTimePeriodVarId = NewVarIdRefs(12);
+            Searchreg = NewVarIdRefs(12);
+            SearchUserName = string.Empty;
+            SearchUserNameDataVar = new DataVarIdRef();
+            PngExportUnit = new PNGExportUnit();
+        }
+
+        private static DataVarIdRef[] NewVarIdRefs(int count)
+        {
+            DataVarIdRef[] refs = new DataVarIdRef[count];
+            for (int i = 0; i < count; i++) refs[i] = new DataVarIdRef();
+            return refs;
+        }
+
         /// <summary>表示項目。</summary>
         private List<RecordDisplayItem> displayItems;
 
