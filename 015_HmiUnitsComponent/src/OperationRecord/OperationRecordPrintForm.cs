@@ -605,7 +605,7 @@ namespace Hmi.Units.Component.OperationRecord
             this.generalAddrPanelControlAddress.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.generalAddrPanelControlAddress.IsAllowIndirect = true;
             this.generalAddrPanelControlAddress.IsAllowUseLabel = true;
-            this.generalAddrPanelControlAddress.LabelUsed = Hmi.Project.Var.LabelUsedType.InputValue;
+            this.generalAddrPanelControlAddress.LabelUsed = Hmi.Project.Var.LabelUsedType.NoUsedLabel;
             this.generalAddrPanelControlAddress.Location = new System.Drawing.Point(27, 20);
             this.generalAddrPanelControlAddress.Name = "generalAddrPanelControlAddress";
             this.generalAddrPanelControlAddress.OffsetVarInfo = null;
