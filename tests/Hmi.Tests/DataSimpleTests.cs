@@ -22,7 +22,7 @@ namespace Hmi.Tests
         [Fact]
         public void AGroupWithAChannelIsKeptByOkSaveAndReopen()
         {
-            string root = NewProject(out HMIProject prj);
+            HMIProject prj = UnitsDisplayTests.NewProject(out _);
             prj.projectDevice.Devs[0] = Hmi.Project.Modules.PrjDev.LocalDev();
             int refused = -1;
             Exception error = null;
@@ -76,7 +76,7 @@ namespace Hmi.Tests
             Assert.Equal((int)DialogResult.None, refused);
             Assert.Single(messages);
 
-            var file = Path.Combine(root, "s.xjp");
+            var file = Path.Combine(Path.GetTempPath(), "hmi-simple-" + Guid.NewGuid().ToString("N") + ".xjp");
             Assert.True(ProjectManager.Ins.Save(prj, file), ProjectManager.Ins.GetLastExceptions());
             ProjectManager.Ins.FModule.Close();
             ProjectManager.Ins.FModule.Open(file);
@@ -97,31 +97,6 @@ namespace Hmi.Tests
             Assert.Equal(500, ConvertHelper.GetRealTimeValue(500, "毫秒"));
             long stamp = ConvertHelper.GetTimeStamp(new DateTime(2024, 5, 6, 7, 8, 9));
             Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), ConvertHelper.GetTime(stamp));
-        }
-
-        // A new project as File → New makes it (see UnitsDataTests).
-        private static string NewProject(out HMIProject prj)
-        {
-            // The core's first use sets up its own file module: it comes first, so the project's work place stays.
-            UIHelper.Ins.Project = null;
-            var b = AppDomain.CurrentDomain.BaseDirectory;
-            if (!b.EndsWith("/"))
-            {
-                foreach (var data in Directory.GetFiles(Path.Combine(b, "HMI"), "*", SearchOption.AllDirectories))
-                {
-                    var target = b + "HMI" + data.Substring(Path.Combine(b, "HMI").Length);
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(data, target, true);
-                }
-            }
-            string root = Path.Combine(Path.GetTempPath(), "hmi-simple-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
-            ProjectManager.Ins.InitFileModule(new List<string> { root }, 2);
-            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
-            prj = ProjectManager.Ins.NewProject();
-            ProjectControl.SetInstance(prj);
-            UIHelper.Ins.Project = prj;
-            return root;
         }
 
         private static T Field<T>(object form, string name)
