@@ -9,6 +9,10 @@ namespace Hmi.Units.Component.FunctionKey
     /// <summary>数据设置功能按键</summary>
     public partial class SetDataKeyForm : Hmi.UI.Forms.HMIBaseForm
     {
+        /// <summary>The function this dialog edits.</summary>
+        public SetDataKeyFunc Func { get; set; }
+        int action;
+
         public SetDataKeyForm(SetDataKeyFunc func,int action)
         {
             InitializeComponent();
@@ -19,9 +23,9 @@ namespace Hmi.Units.Component.FunctionKey
 
             Func = func;
         }
-        void SetDataKeyForm_Load(object sender, EventArgs e){}
+        void SetDataKeyForm_Load(object sender, EventArgs e){ panel.InitPanel(Func, action); }
         
-        protected override void OnOk(){}
+        protected override void OnOk(){ panel.OnOk(Func); }
         
         private void SetValue(int index,double value){}
 
@@ -36,8 +40,13 @@ namespace Hmi.Units.Component.FunctionKey
 			//
             // SetDataKeyForm
             //
+            this.panel = new SetDataPanel { Dock = DockStyle.Fill };
+            this.Controls.Add(this.panel);
+            this.ClientSize = new System.Drawing.Size(475, 360);
             this.Name = "SetDataKeyForm";
             this.ResumeLayout(false);
         }
+
+        private SetDataPanel panel;
     }
 }
