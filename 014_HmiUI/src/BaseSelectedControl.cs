@@ -1708,7 +1708,8 @@ namespace Hmi.UI
                 }
                 foreach (var item in pinfos)
                 {
-                    if ((item.PropertyType.IsPrimitive || item.PropertyType.IsEnum || item.PropertyType == typeof(string) || item.PropertyType.IsNotPublic) || !item.PropertyType.IsClass)
+                    if ((item.PropertyType.IsPrimitive || item.PropertyType.IsEnum || item.PropertyType == typeof(string) || item.PropertyType.IsNotPublic) || !item.PropertyType.IsClass
+                        || item.GetIndexParameters().Length > 0) // an indexer (the Item of a list held in a list) has no value without an index
                     {
                         continue;
                     }
