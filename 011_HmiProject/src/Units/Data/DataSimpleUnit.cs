@@ -89,6 +89,13 @@ namespace Hmi.Project.Units.Data
         public int NumUnit { get; set; }
         public DataVarIdRef FullNoticeVarId { get; set; } = new DataVarIdRef();
         public DataVarIdRef ClearDataVarId { get; set; } = new DataVarIdRef();
+        /// <summary>
+        /// 采样控制、清除数据寄存器的显示名（趋势图的采样信息）
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string CollectCtrlAddr => Hmi.Project.Control.ProjectControl.Instance.ProjectDeviceControl.GetVarName(SimpleCtrlVarId.VarInfo);
+        [Newtonsoft.Json.JsonIgnore]
+        public string ClrAddr => Hmi.Project.Control.ProjectControl.Instance.ProjectDeviceControl.GetVarName(ClearDataVarId.VarInfo);
         public int ClearDataWay { get; set; }
         public DataVarIdRef[] ExportReg { get; set; } = { new DataVarIdRef(), new DataVarIdRef(), new DataVarIdRef() };
         public string FileName { get; set; } = string.Empty;
