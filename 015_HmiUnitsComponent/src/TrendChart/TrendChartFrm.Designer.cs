@@ -227,6 +227,10 @@ namespace Hmi.Units.Component.TrendChart
             {
                 cmb.DropDownStyle = ComboBoxStyle.DropDownList;
             }
+            // The switches start on and the period box hidden, so that a unit's values change them
+            // and their handlers show or hide the parts they own.
+            chkGriddisplay.Checked = chkXscaleView.Checked = chkYscaleView.Checked = chkUseTmeScale.Checked = true;
+            pnlViewPeriod.Visible = false;
             cmbUnit.Items.AddRange(new object[] { "毫秒", "秒", "分钟", "小时" });
             nudDataCapacity.Maximum = nudPerScreendot.Maximum = nudPerScreenPeriod.Maximum = int.MaxValue;
             ChannelSelectdgv.Columns.AddRange(new DataGridViewColumn[] {
