@@ -267,14 +267,17 @@ namespace Hmi.Units.Component.TrendChart
         /// </summary>
         private static void Box(Control box, string text, params Control[] children)
         {
-            FlowLayoutPanel flow = new FlowLayoutPanel { AutoSize = true, MaximumSize = new Size(620, 0), Location = new Point(3, text == null ? 0 : 18) };
+            FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, text == null ? 0 : 18) };
             foreach (Control c in children)
             {
                 if (c is CheckBox || c is RadioButton || c is Label || c is Button) c.AutoSize = true;
+                // A register button's text (the variable's name) is set later, by the code.
+                if (c is Button) c.MinimumSize = new Size(100, 23);
             }
             flow.Controls.AddRange(children);
+            flow.Size = flow.GetPreferredSize(new Size(620, 0));
             box.Text = text;
-            box.AutoSize = true;
+            box.Size = new Size(flow.Right + 3, flow.Bottom + 3);
             box.Controls.Add(flow);
         }
 
