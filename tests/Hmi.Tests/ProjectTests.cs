@@ -224,6 +224,41 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void ReopenedProjectHasItsControlsInPlaceWithTheirPicturesAndTextWithinThePixelSizes()
+        {
+            // After the load, opening (PrjHelper.VersionConvert) clamps each text to the unit's sizes.
+            var root = NewRoot();
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = ProjectManager.Ins.FModule.NewWorkPlace();
+            var prj = ProjectManager.Ins.NewProject();
+            ProjectControl.SetInstance(prj);
+            Hmi.UI.UIHelper.Ins.Project = prj;
+            int no = ProjectControl.Instance.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
+            Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(new HMIWindow { WinName = "Main" }, no));
+            Hmi.UI.SerialNumManager.Ins.Init(prj.Pages);
+            var lamp = new Hmi.Units.Component.PilotLamp.PilotLampControl();
+            lamp.GetStringStyle()[0].Fonts.Size = 1000;
+            ((Hmi.Project.Units.Comm.BaseDisplayUnit)lamp.Property).Position = new Point(457, 311);
+            var png = Path.Combine(root, "on.png");
+            using (var bmp = new Bitmap(8, 8)) bmp.Save(png);
+            var unit = (Hmi.Units.Component.PilotLamp.PilotLampUnit)lamp.Property;
+            unit.StatusKeys[0] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(png, new ResImageConfig());
+            prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes.Add(lamp);
+            var file = Path.Combine(root, "p.xjp");
+            Assert.True(ProjectManager.Ins.Save(prj, file));
+            ProjectManager.Ins.FModule.Close();
+            ProjectControl.SetInstance(Hmi.UI.UIHelper.Ins.Project = prj = Reopen(file));
+            lamp = (Hmi.Units.Component.PilotLamp.PilotLampControl)prj.Pages.Screens[(int)ProjectPages.PageType.UserScreen][no].shapes[0];
+            Assert.Equal(new Point(457, 311), lamp.Position);
+            // The dialog shows the picture of a deep copy of the unit.
+            unit = ((Hmi.Units.Component.PilotLamp.PilotLampUnit)lamp.Property).DeepClone<Hmi.Units.Component.PilotLamp.PilotLampUnit>();
+            using (var image = ProjectControl.Instance.ProjectResourceControl.GetImage(unit.StatusKeys[0], new Size(8, 8)))
+                Assert.NotNull(image);
+            Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.VerifyShapeProperty();
+            Assert.Equal(400, lamp.GetStringStyle()[0].Fonts.Size);
+        }
+
+        [Fact]
         public void DeviceTypesFromTheCatalogueCarryTheirProtocol()
         {
             // DeviceSelectPage gives a new device the protocol of the chosen type; the driver folder is Device\<ProtocolId>.
