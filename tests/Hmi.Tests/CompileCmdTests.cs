@@ -137,5 +137,28 @@ namespace Hmi.Tests
             Assert.Equal(0, GlobalVariable.CompileState);
             Assert.Contains(output, l => l.StartsWith("编译耗时"));
         }
+
+        [Fact]
+        public void TwoSelectedMacroMapsWithOneCanvasNumberFailTheChecks()
+        {
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var selection = Hmi.UI.HMIApp.Ins.CurObvitec.ObvitecCore.selection;
+            foreach (var name in new[] { "MM_1", "MM_2" })
+            {
+                var map = new Hmi.Units.Component.Macro.MacroMapControl(Size.Empty) { WinNo = 1, CtrlName = name };
+                ((Hmi.Units.Component.Macro.MacroMapUnit)map.Property).MapId = 3;
+                selection.SelShapeList.Add(map);
+            }
+            var checks = new Hmi.Builder.Compile.CompileCheckHandlers.ZalvanoHandlerBuilder().Creat();
+            try
+            {
+                Assert.False(CompileCheck.Check(HMICore.Ins.Project, checks));
+                Assert.Equal("画布编号[3]已存在于窗口1控件MM_2, 请重新输入", Assert.Single(checks.CheckMessages).Context);
+            }
+            finally
+            {
+                selection.SelShapeList.Clear();
+            }
+        }
     }
 }
