@@ -160,6 +160,20 @@ namespace Hmi.BaseTool
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// DrawMode is owner-drawn: each native item, and the selected one in the box, shows its text.
+		/// </summary>
+		protected override void OnDrawItem(DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0 && e.Index < base.Items.Count)
+			{
+				TextRenderer.DrawText(e.Graphics, base.GetItemText(base.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			}
+			e.DrawFocusRectangle();
+			base.OnDrawItem(e);
+		}
+
 		public bool RaiseDropDownEvent()
 		{
 			this.panel.Show();
