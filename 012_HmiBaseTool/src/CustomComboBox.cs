@@ -519,6 +519,7 @@ namespace Hmi.BaseTool
 			{
 				this.AutoSizeDropDown();
 				this._displayMember = value;
+				this.panel.DisplayMember = value;
 				// Rebinding needs a data source; without one, only the name is stored.
 				if (this._dataSource != null)
 				{

@@ -68,7 +68,8 @@ namespace Hmi.BaseTool
         public int MaxItemsToShow { get; set; } = 8;
 
         /// <summary>
-        /// Lists the owner's data source again, item by item through ItemDataBind.
+        /// Lists the owner's data source again, item by item through ItemDataBind, each by its
+        /// DisplayMember (the owner's, which it hands on).
         /// </summary>
         public void DataBind()
         {
@@ -84,7 +85,7 @@ namespace Hmi.BaseTool
                 {
                     break;
                 }
-                texts.Add(Convert.ToString(item));
+                texts.Add(GetItemText(item));
             }
             InternalList = texts;
         }
