@@ -160,6 +160,20 @@ namespace Hmi.BaseTool
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// DrawMode is owner-drawn: each native item, and the selected one in the box, shows its text.
+		/// </summary>
+		protected override void OnDrawItem(DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0 && e.Index < base.Items.Count)
+			{
+				TextRenderer.DrawText(e.Graphics, base.GetItemText(base.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			}
+			e.DrawFocusRectangle();
+			base.OnDrawItem(e);
+		}
+
 		public bool RaiseDropDownEvent()
 		{
 			this.panel.Show();
@@ -505,6 +519,7 @@ namespace Hmi.BaseTool
 			{
 				this.AutoSizeDropDown();
 				this._displayMember = value;
+				this.panel.DisplayMember = value;
 				// Rebinding needs a data source; without one, only the name is stored.
 				if (this._dataSource != null)
 				{
