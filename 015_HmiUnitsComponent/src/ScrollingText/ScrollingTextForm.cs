@@ -1,9 +1,7 @@
 using Hmi.UI;
-using Hmi.UI.Control;
 using Hmi.UI.Forms;
 using Hmi.Units.Component.ScrollingText;
 using Hmi.Project.Units;
-using Hmi.UI.Property;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,6 +16,7 @@ namespace Hmi.Units.Component.ScrollingText
 		private BindingList<ScrollingTextUnit.ScrollTextItem> ScrollTextList { get; set; }
 
 		public ScrollingTextForm(ScrollingTextUnit varStringUnit, UpdatePropertyDel updateHandler, bool isoncreat)
+			: base(updateHandler, isoncreat)
 		{
 			InitializeComponent();
 			ScrollingTextObject = varStringUnit;

@@ -6,11 +6,9 @@ using Hmi.Project.Control;
 using Hmi.Project.Enums;
 using Hmi.UI.Forms;
 using Hmi.Units.Component.ScrollingText;
-using Hmi.Project.Func;
 using Hmi.BaseTool;
 using System.Drawing;
 using Hmi.Core.Tool;
-using Hmi.Project.Comm.Addr;
 using Hmi.UI;
 
 namespace Hmi.Units.Component.BaseCtrl.ScrollingText
@@ -51,7 +49,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
         private ScrollingTextUnit.DataDisPlayItem baseTextItem;
         public ScrollingTextUnit.DataDisPlayItem BaseTextItem { get { return baseTextItem; } set { baseTextItem = value; } }
 
-        private DigitalTypes selectedType = DigitalTypes.Bin_64Bit;
+        private DigitalTypes selectedType = DigitalTypes.Unsigned_64Bit;
         private ScrollingTextUnit.AccuracyParam accuracy;
         public ScrollingTextUnit.AccuracyParam Accuracy
         {
@@ -104,8 +102,8 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             }
 
             //绘制分组背景
-            grpRead.Paint += (sender, e) => { GrpHelper.Paint(this.grpRead, GroupStyle.Default); };
-            grpBitNum.Paint += (sender, e) => { GrpHelper.Paint(this.grpBitNum, GroupStyle.Default); };
+            grpRead.Paint += (sender, e) => { GrpHelper.Paint(this.grpRead, GroupStyle.Border); };
+            grpBitNum.Paint += (sender, e) => { GrpHelper.Paint(this.grpBitNum, GroupStyle.Border); };
         }
 
         private void Frm_Load(object sender, EventArgs e)
@@ -127,7 +125,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
 
             dvIndirect.DataTypeChanged += new EventHandler(DvRead_DataTypeChanged);
 
-            // Called once to pick up the panel's type. selectedType starts as Bin_64Bit, so if the
+            // Called once to pick up the panel's type. selectedType starts as Unsigned_64Bit, so if the
             // panel also reports that, the call returns early and nothing is adjusted.
             DvRead_DataTypeChanged(null, null);
 
@@ -224,7 +222,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
         {
             // Word, DWord and DDWord become width suffixes such as "_16Bit". Other types keep
             // their enum name, and any format and type pair that is not a DigitalTypes name falls
-            // back to Bin_64Bit.
+            // back to Unsigned_64Bit.
             var dataType = System.Enum.GetName(typeof(VarDataTypes), varInfo.DataType);
             if (dataType == VarDataTypes.Word.ToString())
                 dataType = "_16Bit";
@@ -239,7 +237,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             if (Enum.TryParse<DigitalTypes>(dataFmt + dataType, out result))
                 return result;
             else
-                return DigitalTypes.Bin_64Bit;
+                return DigitalTypes.Unsigned_64Bit;
         }
 
         private void DvRead_DataTypeChanged(object sender, EventArgs e)
@@ -522,7 +520,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             this.dvIndirect.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dvIndirect.IsAllowIndirect = true;
             this.dvIndirect.IsAllowUseLabel = true;
-            this.dvIndirect.LabelUsed = Hmi.Project.Var.LabelUsedType.Both;
+            this.dvIndirect.LabelUsed = Hmi.Project.Var.LabelUsedType.None;
             this.dvIndirect.Location = new System.Drawing.Point(10, 17);
             this.dvIndirect.Name = "dvIndirect";
             this.dvIndirect.OffsetVarInfo = null;
