@@ -11,6 +11,9 @@ using Hmi.UI;
 using Hmi.UI.MainWin;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.OBVITEC.Core.UndoRedo;
+using Hmi.Project.Units.Resource;
+using Hmi.Project.Modules.Units.Resource;
+using Hmi.Units.Component.GraphicGifPic;
 
 
 namespace Hmi.Units.Component
@@ -979,6 +982,28 @@ namespace Hmi.Units.Component
 				g.DrawImage(bitmap, 0, 0, width, height);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// GIF 图片部件的资源：path 不为空时把该文件（替换旧资源）加为 resIdRef 的资源，图片配置取部件大小；
+		/// 动图资源补上动图配置（旧版本保存的没有）；按旧大小缓存的首帧清掉，下次绘制按部件大小重画
+		/// </summary>
+		public static void SetGifResourceItem(GGifPicUnit unit, ResIdRef resIdRef, string path, GifConfig.PictureFormat format)
+		{
+			var resources = ProjectControl.Instance.ProjectResourceControl;
+			if (!string.IsNullOrEmpty(path))
+			{
+				resources.Remove(resIdRef.KeyVal);
+				resources.AddImageRes(path, resources.CreateConfig(path, unit.Size), resIdRef);
+			}
+			if (resIdRef.Item is GifProjectResourceItem gif && gif.GifConfig == null)
+			{
+				gif.GifConfig = new GifConfig();
+			}
+			if (resIdRef.Item != null)
+			{
+				ResourceCache.Remove(resIdRef.Item.GetHash() + "|First");
+			}
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Hmi.Project.Modules.Units.ControlStyle;
 
 
 using System.Drawing;
@@ -10,13 +9,10 @@ using Hmi.OBVITEC.Core.Comm;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.OBVITEC.Core.Shape;
 
-using Hmi.OBVITEC.Core.Adorners;
 using Hmi.UI;
 
-using Hmi.Project.Modules.Units.Comm;
 using Hmi.Units.ControlStyle;
 using System.Drawing.Imaging;
-using Hmi.UI.Forms.BaseWin;
 using Hmi.Project.Units.Resource;
 using Hmi.BaseTool;
 using Hmi.Units.Component.Graphic.GraphicGifPic;
@@ -26,7 +22,8 @@ using Image = System.Drawing.Image;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using Hmi.Project.Modules.Units.Resource;
-using Hmi.Project.Modules.Units.Tools;
+using Hmi.Units.Component.Graphic;
+using Hmi.Project.Control;
 
 namespace Hmi.Units.Component.GraphicGifPic
 {
@@ -238,14 +235,12 @@ namespace Hmi.Units.Component.GraphicGifPic
                 ProjectResourceItem projectResourceItem = uintConfig.ResIdRefs[0].Item;
                 // This records the hash of the resource that was last turned into an image.
                 this.currentHash = projectResourceItem.GetHash();
-                if (projectResourceItem is GifProjectResourceItem)
-                {
-                    // A GIF gives its first frame scaled to the unit size. Any other item is
-                    // treated as a bitmap and passed through ImageFmt and the size.
-                    return (projectResourceItem as GifProjectResourceItem).GetFirstImage(uintConfig.Size.Width, uintConfig.Size.Height);
-                }
-                var img = ((projectResourceItem as BmpProjectResourceItem).GetBmp());
-                var e = GifHelper.HandleEachImg(img, uintConfig.ImageFmt, uintConfig.Size);
+                var data = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(projectResourceItem?.FileHash)?.FileData;
+                if (data == null) return null;
+                var img = Image.FromStream(new System.IO.MemoryStream(data));
+                // A GIF gives its first frame scaled to the unit size. Any other item is
+                // treated as a bitmap and passed through ImageFmt and the size.
+                var e = GifHelper.HandleEachImg(img, projectResourceItem is GifProjectResourceItem ? null : uintConfig.ImageFmt, uintConfig.Size);
                 if (e != null)
                 {
                     return e;

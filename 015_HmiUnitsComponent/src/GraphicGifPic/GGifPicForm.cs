@@ -8,22 +8,18 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Svg;
-using Hmi.Project.Units.Permission;
 using Hmi.Project.Units.Comm;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.ResourceForm;
-using Hmi.Project.Modules.Units.Tools;
 using Hmi.BaseTool;
 using Hmi.Project.Modules;
-using Hmi.Project.Formats;
 using Hmi.Project.Modules.Units;
 using Hmi.Project.Control;
 using System;
 using Hmi.Project.Units;
 using System.Drawing.Drawing2D;
-using Hmi.Project.Modules.Unit;
 using Hmi.Project.Units.Tools;
 using Hmi.Units.Component.Graphic;
 using Hmi.Units.Component.Graphic.GraphicGifPic;
@@ -1204,14 +1200,10 @@ namespace Hmi.Units.Component.GraphicGifPic
                 byte[] bytes = null;
                 // For GIF resources the original frames are read, not the processed ones, so fade
                 // and resize are reapplied to clean data.
-                if (res[0].Item is GifProjectResourceItem)
+                if (!res[0].IsEmpty)
                 {
-                    //获取gif原图
-                    bytes = (res[0].Item as GifProjectResourceItem).GetOriginalData();
-                }
-                else if (!res[0].IsEmpty)
-                {
-                    bytes = res[0].Item.GetData("");
+                    //获取原图
+                    bytes = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(res[0].Item?.FileHash)?.FileData;
                 }
 
                 // A BMP resource forces the raster branch of ReadImageFromBytes, whatever

@@ -81,9 +81,8 @@ namespace Hmi.Units.Component.GraphicGifPic
         public GGifPicUnit()
             : base()
         {
-            // The flags are combined, so this unit offers both Flash and BitOut operation methods
-            // and no others.
-            SupportOPMethod = OPMethodEM.Flash | OPMethodEM.BitOut;
+            // The picture can be stretched both ways (the canvas's operation flags).
+            SupportOPMethod = OPMethodEM.ResizeX | OPMethodEM.ResizeY;
         }
     }
 }
