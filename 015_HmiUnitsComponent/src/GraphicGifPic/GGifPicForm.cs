@@ -837,11 +837,13 @@ namespace Hmi.Units.Component.GraphicGifPic
                     {
                         PropertyItem pFirst = (PropertyItem)img.PropertyItems.GetValue(i);
                         //每帧延时值=参数值*10ms
+                        // GDI+ lists every frame's delay; Mono's libgdiplus only the active frame's.
+                        int at = pFirst.Value.Length > index * 4 ? index * 4 : 0;
                         byte[] temp = new byte[4];
-                        temp[0] = pFirst.Value[index * 4];
-                        temp[1] = pFirst.Value[1 + index * 4];
-                        temp[2] = pFirst.Value[2 + index * 4];
-                        temp[3] = pFirst.Value[3 + index * 4];
+                        temp[0] = pFirst.Value[at];
+                        temp[1] = pFirst.Value[1 + at];
+                        temp[2] = pFirst.Value[2 + at];
+                        temp[3] = pFirst.Value[3 + at];
                         // The frame delay property stores one 4-byte integer per frame in units of
                         // 10 ms, so frame n is read from bytes n*4 to n*4+3. A raw value of 10
                         // gives 100 ms.
