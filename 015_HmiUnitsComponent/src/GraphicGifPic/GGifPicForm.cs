@@ -8,22 +8,18 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Svg;
-using Hmi.Project.Units.Permission;
 using Hmi.Project.Units.Comm;
 using Hmi.OBVITEC.Core.Tool;
 using Hmi.UI;
 using Hmi.UI.Forms;
 using Hmi.UI.Forms.General.ResourceForm;
-using Hmi.Project.Modules.Units.Tools;
 using Hmi.BaseTool;
 using Hmi.Project.Modules;
-using Hmi.Project.Formats;
 using Hmi.Project.Modules.Units;
 using Hmi.Project.Control;
 using System;
 using Hmi.Project.Units;
 using System.Drawing.Drawing2D;
-using Hmi.Project.Modules.Unit;
 using Hmi.Project.Units.Tools;
 using Hmi.Units.Component.Graphic;
 using Hmi.Units.Component.Graphic.GraphicGifPic;
@@ -841,11 +837,13 @@ namespace Hmi.Units.Component.GraphicGifPic
                     {
                         PropertyItem pFirst = (PropertyItem)img.PropertyItems.GetValue(i);
                         //每帧延时值=参数值*10ms
+                        // GDI+ lists every frame's delay; Mono's libgdiplus only the active frame's.
+                        int at = pFirst.Value.Length > index * 4 ? index * 4 : 0;
                         byte[] temp = new byte[4];
-                        temp[0] = pFirst.Value[index * 4];
-                        temp[1] = pFirst.Value[1 + index * 4];
-                        temp[2] = pFirst.Value[2 + index * 4];
-                        temp[3] = pFirst.Value[3 + index * 4];
+                        temp[0] = pFirst.Value[at];
+                        temp[1] = pFirst.Value[1 + at];
+                        temp[2] = pFirst.Value[2 + at];
+                        temp[3] = pFirst.Value[3 + at];
                         // The frame delay property stores one 4-byte integer per frame in units of
                         // 10 ms, so frame n is read from bytes n*4 to n*4+3. A raw value of 10
                         // gives 100 ms.
@@ -1204,14 +1202,10 @@ namespace Hmi.Units.Component.GraphicGifPic
                 byte[] bytes = null;
                 // For GIF resources the original frames are read, not the processed ones, so fade
                 // and resize are reapplied to clean data.
-                if (res[0].Item is GifProjectResourceItem)
+                if (!res[0].IsEmpty)
                 {
-                    //获取gif原图
-                    bytes = (res[0].Item as GifProjectResourceItem).GetOriginalData();
-                }
-                else if (!res[0].IsEmpty)
-                {
-                    bytes = res[0].Item.GetData("");
+                    //获取原图
+                    bytes = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(res[0].Item?.FileHash)?.FileData;
                 }
 
                 // A BMP resource forces the raster branch of ReadImageFromBytes, whatever
