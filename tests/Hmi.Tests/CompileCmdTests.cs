@@ -35,6 +35,9 @@ namespace Hmi.Tests
             project.Info.Path = file;
             HMICore.Ins.Project = project;
             Hmi.Project.Control.ProjectControl.SetInstance(project);
+            // A control made by an earlier test leaves a Windows Forms context on this thread, which
+            // no message loop pumps here: the compile's awaits would post their ends there.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
         public void Dispose()
