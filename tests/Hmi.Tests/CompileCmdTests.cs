@@ -79,7 +79,9 @@ namespace Hmi.Tests
 
             Assert.Contains(output, l => l.Contains("demo") && l.Contains("正在编译"));
             Assert.Contains(output, l => l.StartsWith("编译耗时"));
-            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "0_Page.bin")));
+            var download = Path.Combine(Path.GetDirectoryName(file), "Compile", "Download");
+            Assert.True(File.Exists(Path.Combine(download, "0_Page.bin")));
+            Assert.True(File.Exists(Path.Combine(download, "Hmi.bin")) && File.Exists(Path.Combine(download, "HmiDownloadFile.acc")));
             Assert.Equal(new[] { 30, 50 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2] });
         }
 

@@ -14,7 +14,7 @@ namespace Hmi.Builder.Compile
     /// </summary>
     public class SubBuilderMgr
     {
-        public bool Build(HMIProject prj) { BinaryDataWorker.RunEnd(); return true; }
-        public bool Build(PathSearchHandling path) { BinaryDataWorker.RunEnd(); return true; }
+        public bool Build(HMIProject prj) => Build(PathSearchHandling.DstPath);
+        public bool Build(PathSearchHandling path) { BuildHelper.CallSubBuilder(path); BinaryDataWorker.RunEnd(); return true; }
     }
 }
