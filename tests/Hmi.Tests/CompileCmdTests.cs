@@ -127,6 +127,20 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void AVideoPlayerIsAnErrorOnAPanelWithoutVideoPlaying()
+        {
+            var checker = new Hmi.Builder.Compile.CompileCheckHandlers.VideoPlayerChecker();
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath); // as at start
+            var player = new Hmi.Units.Component.VideoPlayer.VideoPlayerControl(Size.Empty);
+            var features = Hmi.Project.Control.ProjectControl.Instance.ProjectSettingControl.GetProjectSetting().Features;
+            features.Remove(Hmi.Project.Modules.Enums.HMIFeature.ShowVideoCtl);
+
+            Assert.Equal("TS5D及以上机型支持视频播放功能", checker.Check(player).Message);
+            features.Add(Hmi.Project.Modules.Enums.HMIFeature.ShowVideoCtl);
+            Assert.True(checker.Check(player).Result);
+        }
+
+        [Fact]
         public void CompileForTheSimulatorRunsOffTheUiThreadAndClearsTheCompileState()
         {
             File.WriteAllText(file, "");

@@ -13,12 +13,18 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
     {
         #region 方法
         /// <summary>
-        /// This returns default, meaning Result false with no message, for every video player
-        /// control.
+        /// A video player on a panel without video playing (the model was changed after it was
+        /// placed) is an error, with the notice that its tool box command gives.
         /// </summary>
         public override SubCheckResult Check(Hmi.Units.Component.VideoPlayer.VideoPlayerControl shape)
         {
-            return default;
+            if (Hmi.Project.Control.ProjectControl.Instance.ProjectSettingControl.ContainFeature(Hmi.Project.Modules.Enums.HMIFeature.ShowVideoCtl))
+                return new SubCheckResult { Result = true };
+            return new SubCheckResult
+            {
+                Message = "TS5D" + Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText("及以上机型支持视频播放功能"),
+                MessageType = ResultMessageType.Error
+            };
         }
 
         public override void Init()
