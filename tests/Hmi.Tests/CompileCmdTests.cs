@@ -82,7 +82,9 @@ namespace Hmi.Tests
 
             Assert.Contains(output, l => l.Contains("demo") && l.Contains("正在编译"));
             Assert.Contains(output, l => l.StartsWith("编译耗时"));
-            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "0_Page.bin")));
+            var download = Path.Combine(Path.GetDirectoryName(file), "Compile", "Download");
+            Assert.True(File.Exists(Path.Combine(download, "0_Page.bin")));
+            Assert.True(File.Exists(Path.Combine(download, "Hmi.bin")) && File.Exists(Path.Combine(download, "HmiDownloadFile.acc")));
             Assert.Equal(new[] { 30, 50 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2] });
         }
 
@@ -125,6 +127,20 @@ namespace Hmi.Tests
             Assert.Equal("系统文本ID0.1中存在非法字符，请检查后重新生成!", Assert.Single(shown).MessageContext);
             Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "MD5_Project.md5")));
+        }
+
+        [Fact]
+        public void AVideoPlayerIsAnErrorOnAPanelWithoutVideoPlaying()
+        {
+            var checker = new Hmi.Builder.Compile.CompileCheckHandlers.VideoPlayerChecker();
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath); // as at start
+            var player = new Hmi.Units.Component.VideoPlayer.VideoPlayerControl(Size.Empty);
+            var features = Hmi.Project.Control.ProjectControl.Instance.ProjectSettingControl.GetProjectSetting().Features;
+            features.Remove(Hmi.Project.Modules.Enums.HMIFeature.ShowVideoCtl);
+
+            Assert.Equal("TS5D及以上机型支持视频播放功能", checker.Check(player).Message);
+            features.Add(Hmi.Project.Modules.Enums.HMIFeature.ShowVideoCtl);
+            Assert.True(checker.Check(player).Result);
         }
 
         [Fact]
