@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project.Control;
+using Hmi.UI;
+using Hmi.Units.Component.ScrollingText;
+using Xunit;
+using static Hmi.Tests.UnitsDisplayTests;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issue 7: the scrolling text kind as the tool box joins it.
+    /// </summary>
+    public class ScrollingTextTests
+    {
+        [Fact]
+        public void ScrollingTextFromTheToolBoxKeepsItsItemsInTheSavedPage()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            Assert.Equal(typeof(ScrollingTextCmd), ToolBoxCommand("ScrollingText"));
+            Assert.Equal("ScrollText", ScrollingTextControl.Config.Prefix);
+
+            var prj = NewProject(out int winNo);
+            var ctrl = (ScrollingTextControl)Place(winNo, () => new ScrollingTextControl(new Size(160, 30)));
+            // Placing opens the dialog; its OK keeps the shape.
+            Assert.True(WithDialogs(() => Click(ctrl), form => OkButton(form).PerformClick()));
+
+            var unit = (ScrollingTextUnit)ctrl.GetDisplayPropertyUnit();
+            unit.Speed = 7;
+            var data = new ScrollingTextUnit.DataDisPlayItem(1, 2);
+            data.Accuracy.Act = 3;
+            data.Accuracy.Bct = 2;
+            unit.ScrollTextList = new[] { new ScrollingTextUnit.ScrollTextItem
+            {
+                BaseTextItems = new List<ScrollingTextUnit.BaseTextItem> { new ScrollingTextUnit.TextItem(0, 0), data }
+            } };
+            // The preview joins the fixed text with the numeric field's digits.
+            string preview = unit.ScrollTextList[0].DisPlay;
+            Assert.EndsWith("000.00", preview);
+
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
+            var back = (ScrollingTextUnit)SaveAndReopen(prj, winNo).shapes.OfType<ScrollingTextControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(7, back.Speed);
+            // The items keep their own kinds, so the preview reads the same.
+            Assert.IsType<ScrollingTextUnit.DataDisPlayItem>(back.ScrollTextList[0].BaseTextItems[1]);
+            Assert.Equal(preview, back.ScrollTextList[0].DisPlay);
+        }
+    }
+}
