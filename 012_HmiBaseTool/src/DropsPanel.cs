@@ -68,7 +68,8 @@ namespace Hmi.BaseTool
         public int MaxItemsToShow { get; set; } = 8;
 
         /// <summary>
-        /// Lists the owner's data source again, item by item through ItemDataBind.
+        /// Lists the owner's data source again, item by item through ItemDataBind, each by its
+        /// DisplayMember (the owner's, which it hands on).
         /// </summary>
         public void DataBind()
         {
@@ -84,9 +85,21 @@ namespace Hmi.BaseTool
                 {
                     break;
                 }
-                texts.Add(Convert.ToString(item));
+                texts.Add(GetItemText(item));
             }
             InternalList = texts;
+        }
+
+        /// <summary>
+        /// The items are owner-drawn (the combo sets DrawMode): each shows its text.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
