@@ -1871,7 +1871,9 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                     //如果首页没有添加则添加
                     if (idx == 0 && winList.Count == 0)
                     {
-                        CreateNewHmiWin(PrjTree, menuStrip, 0);
+                        // Marked as changed, as a page added from the menu, so that Save writes it.
+                        var firstWin = CreateNewHmiWin(PrjTree, menuStrip, 0);
+                        if (firstWin != null) Core.HMICore.Ins.ProjectManager.RegisterChangedPage(firstWin.WinId, false);
                     }
 
                     //默认展开
