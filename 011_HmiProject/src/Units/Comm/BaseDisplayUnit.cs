@@ -33,6 +33,7 @@ namespace Hmi.Project.Units.Comm
             {
                 X = value.X;
                 Y = value.Y;
+                base.Position = value; // the shape on the canvas reads BaseProperty's, also when loaded
             }
         }
     }
