@@ -197,6 +197,26 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>Save right after New, with no other edit: the first page, which the tree asks for, is written.</summary>
+    [Collection("main window")]
+    public class UiFirstPageSaveTests
+    {
+        [Fact]
+        public void FirstPageOfANewProjectIsSavedAndOpenedAgain()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            List<string> reopened = null;
+            UiMain.RunMain(user.Answer,
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => { UiMain.Click(main, "编辑", "Close"); user.PageName = "Asked again"; },
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => reopened = UiMain.Pages(main));
+
+            Assert.Equal(new[] { "[00001]Start" }, reopened);
+        }
+    }
+
     /// <summary>A device (工程 → 属性, 设备 tab) and a label (地址标签库) defined from the project tree, then saved, closed and opened.</summary>
     [Collection("main window")]
     public class UiProjectModelTests
