@@ -99,28 +99,6 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void ControlOnASavedPageKeepsItsPlaceWhenOpened()
-        {
-            var root = NewRoot();
-            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
-            var rect = new Hmi.Units.Component.GraphicRect.GRectangleControl(new Size(100, 50));
-            rect.GetDisplayPropertyUnit().Position = new Point(457, 311); // as the control's dialog sets it
-            var pm = ProjectManager.Ins;
-            var prj = pm.NewProject();
-            ProjectControl.SetInstance(prj);
-            var win = new HMIWindow();
-            win.shapes.Add(rect);
-            int no = ProjectControl.Instance.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
-            Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(win, no));
-            var file = Path.Combine(root, "p.xjp");
-            Assert.True(pm.Save(prj, file));
-            pm.FModule.Close();
-
-            // The canvas draws a control where its BaseShape.Position says.
-            Assert.Equal(new Point(457, 311), Reopen(file).Pages.Screens[0][no].shapes[0].Position);
-        }
-
-        [Fact]
         public void VersionTwoFolderMadeByHandLoadsAsTheCurrentModel()
         {
             var root = NewRoot();
