@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project.Configuration;
 using Hmi.Project.Modules.Units.Alarm;
+using Hmi.Project.Modules.Units.Resource;
+using Hmi.Units.Component.Alarm.AlrmLogin;
 using Hmi.UI.Forms;
 using TextBox = System.Windows.Forms.TextBox;
 
@@ -14,7 +19,7 @@ namespace Hmi.Units.Component.Alarm
       /// <summary>
       /// 升序
       /// </summary>
-      private readonly ASCEND_FLAG _GroupAscFlag = ASCEND_FLAG.ASC;
+      private readonly SortOrder _GroupAscFlag = SortOrder.Ascending;
       /// <summary>
       /// 是否登陆成功
       /// </summary>
@@ -50,15 +55,15 @@ namespace Hmi.Units.Component.Alarm
       {
          // 报警组增删更改操作按钮
          ToolStripMenuItem addAlarmGrp = new ToolStripMenuItem();
-         addAlarmGrp.Text = LangTool.CurrLang.P_Add;
+         addAlarmGrp.Text = LanguageHelper.Ins.GetValueFromText("添加");
          ToolStripMenuItem deleteAlarmGrp = new ToolStripMenuItem();
-         deleteAlarmGrp.Text = LangTool.CurrLang.P_Del;
+         deleteAlarmGrp.Text = LanguageHelper.Ins.GetValueFromText("删除");
          ToolStripMenuItem ModifyAlarmGrp = new ToolStripMenuItem();
-         ModifyAlarmGrp.Text = LangTool.CurrLang.P_Modifier;
+         ModifyAlarmGrp.Text = LanguageHelper.Ins.GetValueFromText("修改");
          ToolStripMenuItem sleDel = new ToolStripMenuItem();
-         sleDel.Text = LangTool.CurrLang.P_Del;
+         sleDel.Text = LanguageHelper.Ins.GetValueFromText("删除");
          ToolStripMenuItem allDel = new ToolStripMenuItem();
-         allDel.Text = LangTool.CurrLang.P_ExportAll;
+         allDel.Text = LanguageHelper.Ins.GetValueFromText("全部删除");
          cmstAlarmGrp.Items.Add(addAlarmGrp);
          cmstAlarmGrp.Items.Add(deleteAlarmGrp);
          cmstAlarmGrp.Items.Add(ModifyAlarmGrp);
@@ -103,10 +108,7 @@ namespace Hmi.Units.Component.Alarm
       /// </summary>
       private void RegisterWinEvent()
       {
-         btOk.Click += WinButton_Click;
-         btnApply.Click += WinButton_Click;
-         btcancel.Click += WinButton_Click;
-         FormClosing += AlarmLoginFrm_FormClosing;
+         // HMIBaseForm's OK, Apply and Cancel buttons call OnOk, OnApply and OnCancel.
       }
       /// <summary>
       /// 报警组DataGridView事件
@@ -184,7 +186,7 @@ namespace Hmi.Units.Component.Alarm
       /// <param name="e"></param>
       private void chkSavelimit_CheckedChanged(object sender, EventArgs e)
       {
-         _alarmConfig.SaveIsUsing = chkSavelimit.Checked;
+         _alarmConfig.IsFileSaveLimit = chkSavelimit.Checked;
       }
 
       /// <summary>
@@ -242,7 +244,7 @@ namespace Hmi.Units.Component.Alarm
       {
          if (_alarmConfig.SystemAlarmLst.Count < 0)
          {
-            Icon = global::Hmi.Controls.Properties.Resources.v_ALARM_S;
+            Icon = global::Hmi.Simulator.Properties.Resources.HMIcon;
          }
       }
       /// <summary>
@@ -274,17 +276,17 @@ namespace Hmi.Units.Component.Alarm
 
             StoragePosPanel.Checked = true;
             StoragePos_TB.ReadOnly = true;
-            _alarmConfig.StoragePos = PathUtil.GetGlobalPath(_alarmConfig.Config, "Data");
+            _alarmConfig.StoragePos = Path.Combine(ProjectSetting.ProjectPath, "Data");
             _alarmConfig.StoragePosMode = StoragePosMode.Dictionary;
             StoragePos_TB.Text = _alarmConfig.StoragePos;
          }
 
-         btnStoragePos.Text = LangTool.CurrLang.P_HmiUnitsComponent_Alarm_AlarmFrm_Browse;
+         btnStoragePos.Text = LanguageHelper.Ins.GetValueFromText("浏览");
 
          // The preview panel mirrors the real-time area's colour, image, layout and size as stored
          // in the config.
-         pnlEventArea.BackColor = PropertyUtil.GetBackColorFromString(_alarmConfig.AlarmRealTimeArea.BackColor);
-         pnlEventArea.BackgroundImage = ImageUtil.GetImageFromString3(_alarmConfig.AlarmRealTimeArea.BackGroundImage);
+         pnlEventArea.BackColor = ColorTranslator.FromHtml(_alarmConfig.AlarmRealTimeArea.BackColor);
+         pnlEventArea.BackgroundImage = ResourceCache.GetImage(_alarmConfig.AlarmRealTimeArea.BackGroundImage);
          pnlEventArea.BackgroundImageLayout = _alarmConfig.AlarmRealTimeArea.BackGroundImgLayout;
          pnlEventArea.Size = new Size(_alarmConfig.AlarmRealTimeArea.W, _alarmConfig.AlarmRealTimeArea.H);
          // The grid follows the form size minus fixed margins: a 1000×700 form gives 746×582.
@@ -302,7 +304,7 @@ namespace Hmi.Units.Component.Alarm
       /// </summary>
       private void SetConfigByRdo()
       {
-         _alarmConfig.SaveIsUsing = chkSavelimit.Checked;
+         _alarmConfig.IsFileSaveLimit = chkSavelimit.Checked;
          _alarmConfig.HistoryMsgConfig.NeedWritePDF = chkhisEventSave.Checked;
          _alarmConfig.StoragePosMode = StoragePosMode.Project;
          _alarmConfig.StoragePos = StoragePos_TB.Text;
@@ -323,7 +325,7 @@ namespace Hmi.Units.Component.Alarm
          {
             // Any failure from either step is reported with the exception text appended. The
             // missing-resource default is used when the key is absent.
-            MessageBox.Show(LangResource.Instance.GetValueByDefaultOnNoExist("P_HmiUnitsComponent_Alarm_MessageBox_WriteFileError", "写文件错误，请查看路径是否存在") + ex.Message);
+            MessageBox.Show(LanguageHelper.Ins.GetValueFromText("写文件错误，请查看路径是否存在") + ex.Message);
          }
 
       }
@@ -336,7 +338,7 @@ namespace Hmi.Units.Component.Alarm
 
          // Only the confirm view bit is reapplied here. Values already written into _alarmConfig
          // by the change handlers stay as they are.
-         AlarmManagerTool.GetInstanceFromPluinForm().AlarmDoconfirm.ViewBitChanged(AlarmManagerTool.GetInstanceFromPluinForm().AlarmDoconfirm.ConfirmValue);
+         base.OnCancel();
       }
 
       /// <summary>
@@ -352,7 +354,7 @@ namespace Hmi.Units.Component.Alarm
          {
             StoragePos_TB.ReadOnly = true;
             _alarmConfig.StoragePosMode = StoragePosMode.Dictionary;
-            StoragePos_TB.Text = PathUtil.GetGlobalPath(_alarmConfig.Config, "Data");
+            StoragePos_TB.Text = Path.Combine(ProjectSetting.ProjectPath, "Data");
          }
          else
          {
@@ -372,7 +374,7 @@ namespace Hmi.Units.Component.Alarm
          // The check receives the current group count along with the Add type.
          if (_permissionChecker.CheckModifyOrNot(AddBlockStyleFrm.handleType.Add, _alarmConfig.SystemAlarmLst.Count))
          {
-            new AlarmGrp(this, (AlarmConfig)AlarmManagerTool.GetInstanceFromPluinForm().AlarmComponentConfig).ShowDialog();
+            new AlarmGrp(this, _alarmConfig).ShowDialog();
          }
       }
 
@@ -427,7 +429,7 @@ namespace Hmi.Units.Component.Alarm
                   foreach (ConfigInfo t in _alarmConfig.ConfigInfoLst)
                   {
                      String tgrp = ((AlarmGrp)cmbAlarmGroup.SelectedItem).Grpdes;
-                     if (t.GrpDes == tgrp)
+                     if (t.AlarmGroupName == tgrp)
                      {
                         removeobj.Add(t);
                         // The entry's related variables leave the project variable list at once,
@@ -467,7 +469,7 @@ namespace Hmi.Units.Component.Alarm
          int alarmGrpId = (cmbAlarmGroup.SelectedItem as AlarmGrp).Id;
          foreach (ConfigInfo conityconfig in _alarmConfig.ConfigInfoLst)
          {
-            if (!conityconfig.AlarmGrpId.Equals(alarmGrpId))
+            if (!conityconfig.AlarmGroupNo.Equals(alarmGrpId))
                continue;
             foreach (DataGridViewRow row in Alarmdgv.SelectedRows)
             {
@@ -614,7 +616,7 @@ namespace Hmi.Units.Component.Alarm
 
          */
 
-         AlarmManagerTool.GetInstanceFromPluinForm().SysAddrOpt.WriteCellValue("0 0 13 0 0", 1);
+         _alarmConfig.SaveDays = 1;
 
 
       }
@@ -635,7 +637,7 @@ namespace Hmi.Units.Component.Alarm
             // Find returns null when no group has this Id; that null is passed on to the dialog.
             AlarmGrp temp = _alarmConfig.SystemAlarmLst.Find(t => t.Id == nid);
 
-            new AlarmGrp(temp, this, (AlarmConfig)AlarmManagerTool.GetInstanceFromPluinForm().AlarmComponentConfig).ShowDialog();
+            new AlarmGrp(temp, this, _alarmConfig).ShowDialog();
          }
       }
 
@@ -646,7 +648,7 @@ namespace Hmi.Units.Component.Alarm
       /// <param name="e"></param>
       private void ExportAlarmLst(object sender, EventArgs e)
       {
-         AlarmManagerTool.GetInstanceFromPluinForm().AlarmFrmOpt.ExportAlarmLst_Btn_Click(sender, e);
+         using (SaveFileDialog dlg = new SaveFileDialog { Filter = "Excel|*.xlsx" }) if (dlg.ShowDialog() == DialogResult.OK) AlarmExportExcel.ExportAlarmInfo(_alarmConfig.ConfigInfoLst.ToList(), dlg.FileName);
 
       }
       /// <summary>
@@ -656,7 +658,7 @@ namespace Hmi.Units.Component.Alarm
       /// <param name="e"></param>
       private void ImportAlarmLst(object sender, EventArgs e)
       {
-         AlarmManagerTool.GetInstanceFromPluinForm().AlarmFrmOpt.ImportAlarmLst_Btn_Click(sender, e);
+         using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel|*.xlsx" }) if (dlg.ShowDialog() == DialogResult.OK) AlarmExportExcel.ImportAlarmConfig(dlg.FileName)?.ForEach(_alarmConfig.ConfigInfoLst.Add);
          // Import changes ConfigInfoLst, so the grid is rebuilt from it afterwards.
          RefreahDgv();
       }
@@ -669,7 +671,7 @@ namespace Hmi.Units.Component.Alarm
       private void DelAllAlarmVarinfo(object sender, EventArgs e)//取名：DelAllAlarmVarinfo按钮改为删除按钮
       {
 
-         AlarmManagerTool.GetInstanceFromPluinForm().AlarmFrmOpt.DelAllAlarmVarinfo_Btn_Click(sender, e);
+         foreach (DataGridViewRow row in Alarmdgv.Rows) if (Equals(row.Cells["checkcolumn"].Value, true)) _alarmConfig.ConfigInfoLst.Remove((ConfigInfo)row.DataBoundItem);
          // The grid is rebuilt because the delete runs on the shared config outside this form.
          RefreahDgv();
 
@@ -702,7 +704,7 @@ namespace Hmi.Units.Component.Alarm
       /// </summary>
       private void ClassifyGroup()
       {
-         LogTool.Info("20190523 选择类型：此函数已经不需要了");
+         Hmi.BaseTool.Log.HmiLog.Ins.EngineerInfo("20190523 选择类型：此函数已经不需要了");
       }
       /// <summary>
       /// 处理DataGridView每一行报警组的排序
@@ -734,7 +736,7 @@ namespace Hmi.Units.Component.Alarm
       private void RefreahDgv()
       {
          //numid需要重新给定，因为删除时导致不连续的存在，设定为从0开始的增加
-         List<ConfigInfo> lst = _alarmConfig.ConfigInfoLst;
+         List<ConfigInfo> lst = _alarmConfig.ConfigInfoLst.ToList();
 
          // The combo is rebuilt first, because the grid filter below reads its selected group.
          SetcmbAlarmGroup();
@@ -748,7 +750,7 @@ namespace Hmi.Units.Component.Alarm
          CheckBoxColumnInit();
          // FindAll makes a new list holding the same ConfigInfo objects. Entries of other groups
          // stay in ConfigInfoLst untouched while the grid shows only this group.
-         Alarmdgv.DataSource = new BindingSource() { DataSource = lst.FindAll(t => t.AlarmGrpId.Equals((cmbAlarmGroup.SelectedItem as AlarmGrp).Id)) };
+         Alarmdgv.DataSource = new BindingSource() { DataSource = lst.FindAll(t => t.AlarmGroupNo.Equals((cmbAlarmGroup.SelectedItem as AlarmGrp).Id)) };
          for (int i = 0; i < Alarmdgv.Rows.Count; i++)
          {
             // Rows holding NumIDs 3, 7 and 9 get 0, 1 and 2.
@@ -765,7 +767,7 @@ namespace Hmi.Units.Component.Alarm
          {
             Name = "checkcolumn",
 
-            HeaderText = LangTool.CurrLang.P_HmiUnitsComponent_Alarm_AlarmFrm_Select
+            HeaderText = LanguageHelper.Ins.GetValueFromText("选择")
          };
          // With ThreeState off, the cell holds only true or false.
          c.ThreeState = false;
@@ -967,9 +969,34 @@ namespace Hmi.Units.Component.Alarm
          #endregion
       }
 
+      /// <summary>
+      /// 新建同类变量: adds a variable of this name and type to the alarm variable table, with the next free id
+      /// </summary>
+      private VarInfo SameVarinfo(string name, int type)
+      {
+         List<VarInfo> varInfos = _alarmConfig.Config.VarInfos;
+         VarInfo info = new VarInfo { ID = varInfos.Count == 0 ? 1 : varInfos.Max(v => v.ID) + 1, Name = name, Type = type };
+         varInfos.Add(info);
+         return info;
+      }
+
+      /// <summary>
+      /// 浏览存储位置: picks the folder for the project storage position (the box is read-only in Data-folder mode)
+      /// </summary>
+      private void Path_Btn(object sender, EventArgs e)
+      {
+         if (StoragePos_TB.ReadOnly)
+            return;
+         using (FolderBrowserDialog dlg = new FolderBrowserDialog { SelectedPath = StoragePos_TB.Text })
+         {
+            if (dlg.ShowDialog() == DialogResult.OK)
+               StoragePos_TB.Text = dlg.SelectedPath;
+         }
+      }
+
       public bool DelOperateWarning()
       {
-         LogTool.Info("DelOperateWarning 不是很理解");
+         Hmi.BaseTool.Log.HmiLog.Ins.EngineerInfo("DelOperateWarning 不是很理解");
          return true;
       }
       #endregion
@@ -990,8 +1017,8 @@ namespace Hmi.Units.Component.Alarm
             if (variableinfo != null)
             {
                e.Graphics.DrawString(variableinfo.CurrentValue.Comment,
-                  PropertyUtil.GetFontFromString(_alarmConfig.AlarmRealTimeArea.TextFont),
-                  new SolidBrush(PropertyUtil.GetColorFromObject(_alarmConfig.AlarmRealTimeArea.TextColor)), x, y);
+                  (Font)new FontConverter().ConvertFromInvariantString(_alarmConfig.AlarmRealTimeArea.TextFont),
+                  new SolidBrush(ColorTranslator.FromHtml(_alarmConfig.AlarmRealTimeArea.TextColor)), x, y);
             }
          }
          catch (Exception es) { }
@@ -1010,13 +1037,13 @@ namespace Hmi.Units.Component.Alarm
          DialogResult deltext = MessageBox.Show("确认删除该行报警信息么？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
          if (deltext == DialogResult.Yes)
          {
-            List<ConfigInfo> lst = _alarmConfig.ConfigInfoLst;
+            List<ConfigInfo> lst = _alarmConfig.ConfigInfoLst.ToList();
             int alarmrow = Alarmdgv.CurrentRow.Index;
             object grpdes = Alarmdgv.CurrentRow.Cells[GRPDES].Value;
             if (cmbAlarmGroup.Items.Count == 1) { grpdes = ""; }
             // Indexing with [0] throws ArgumentOutOfRangeException when no entry matches both the
             // group text and the row's NumID.
-            ConfigInfo var = lst.FindAll(t => t.GrpDes == (string)grpdes && t.NumID == Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value))[0];
+            ConfigInfo var = lst.FindAll(t => t.AlarmGroupName == (string)grpdes && t.NumID == Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value))[0];
 
             int num = Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value);
             // A NumID of 4 becomes 10004. The entry stays in ConfigInfoLst with the shifted
@@ -1036,7 +1063,7 @@ namespace Hmi.Units.Component.Alarm
             return;
          int alarmrow = Alarmdgv.CurrentRow.Index;
          object grpdes = Alarmdgv.CurrentRow.Cells[GRPDES].Value;
-         ConfigInfo var = _alarmConfig.ConfigInfoLst.FindAll(t => t.GrpDes == (string)grpdes && t.NumID == Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value))[0];
+         ConfigInfo var = _alarmConfig.ConfigInfoLst.ToList().FindAll(t => t.AlarmGroupName == (string)grpdes && t.NumID == Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value))[0];
          // The entry is removed without confirmation, and its related variables are left in the
          // project.
          _alarmConfig.ConfigInfoLst.Remove(var);

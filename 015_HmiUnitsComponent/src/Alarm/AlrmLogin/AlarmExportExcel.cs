@@ -32,7 +32,6 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
         /// <param name="path"></param>
         public static void ExportAlarmInfo(List<ConfigInfo> configs, string path)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;//必须设置不然会报错 No license is given
             using (ExcelPackage package = new ExcelPackage())
             {
                 var s = package.Workbook.Worksheets.Add(LanguageHelper.Ins.GetValueFromText("报警"));
@@ -96,14 +95,14 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     // Every branch below must append exactly one entry per slot, or the import
                     // finds a count other than four and ignores the whole value.
                     StringBuilder strList = new StringBuilder();
-                    string regName0 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(configs[i].ReadAddress);
+                    string regName0 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(configs[i].ReadAddress.VarInfo);
                     DataVarInfo infoVar0 = ProjectControl.Instance.ProjectPortVarControl.GetDataVarInfoByID(configs[i].ReadAddress);
                     var dev0 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(infoVar0.DevId);
                     s.Cells[i + 2, 5].Value = dev0.DevNameCE;//设备
                     strList.Append(infoVar0 == null ? "null" : infoVar0.UsedLabelType.ToString());
                     // Label-based variables write the label name and manual addresses write the
                     // register name; ParseLabel reads the label name back from this column.
-                    if (infoVar0 != null && infoVar0.UsedLabelType != LabelUsedType.手动地址)
+                    if (infoVar0 != null && infoVar0.UsedLabelType != LabelUsedType.NoUsedLabel)
                     {
                         s.Cells[i + 2, 6].Value = infoVar0.UsedLabelName;
                     }
@@ -126,7 +125,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                         strList.Append("|" + (infoVar1 == null ? "null" : infoVar1.UsedLabelType.ToString()));
                         var dev1 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(infoVar1.DevId);
                         s.Cells[i + 2, 13].Value = dev1.DevName;
-                        if (infoVar1 != null && infoVar1.UsedLabelType != LabelUsedType.手动地址)
+                        if (infoVar1 != null && infoVar1.UsedLabelType != LabelUsedType.NoUsedLabel)
                         {
                             s.Cells[i + 2, 14].Value = infoVar1.UsedLabelName;
                         }
@@ -148,12 +147,12 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     s.Cells[i + 2, 21].Value = configs[i].ConditionValue;
                     if (!configs[i].ConditionVarId.IsEmpty)
                     {
-						string regName2 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(configs[i].ConditionVarId);
+						string regName2 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(configs[i].ConditionVarId.VarInfo);
 						DataVarInfo infoVar2 = ProjectControl.Instance.ProjectPortVarControl.GetDataVarInfoByID(configs[i].ConditionVarId);
 						strList.Append("|" + (infoVar2 == null ? "null" : infoVar2.UsedLabelType.ToString()));
                         var dev2 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(infoVar2.DevId);
                         s.Cells[i + 2, 22].Value = dev2.DevName;
-                        if (infoVar2 != null && infoVar2.UsedLabelType != LabelUsedType.手动地址)
+                        if (infoVar2 != null && infoVar2.UsedLabelType != LabelUsedType.NoUsedLabel)
                         {
                             s.Cells[i + 2, 23].Value = infoVar2.UsedLabelName;
                         }
@@ -174,7 +173,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                             strList.Append("|" + (infoVar1 == null ? "null" : infoVar1.UsedLabelType.ToString()));
                             var dev1 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(infoVar1.DevId);
                             s.Cells[i + 2, 30].Value = dev1.DevName;
-                            if (infoVar1 != null && infoVar1.UsedLabelType != LabelUsedType.手动地址)
+                            if (infoVar1 != null && infoVar1.UsedLabelType != LabelUsedType.NoUsedLabel)
                             {
                                 s.Cells[i + 2, 31].Value = infoVar1.UsedLabelName;
                             }
@@ -237,7 +236,6 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
         public static List<ConfigInfo> ImportAlarmConfig(string path)
         {
             List<ConfigInfo> lstInfo = new List<ConfigInfo>();
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;//必须设置不然会报错 No license is given
             FileInfo excelFile = new System.IO.FileInfo(path);
             using (ExcelPackage package = new ExcelPackage(excelFile))
             {
@@ -299,7 +297,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     // four parts is used; otherwise every slot is rebuilt as a manual address.
                     var labelTypes = excelSheet.Cells[i, 46].Value != null && !string.IsNullOrEmpty(excelSheet.Cells[i, 46].Value.ToString()) ? excelSheet.Cells[i, 46].Value.ToString().Split('|') : null;
 
-                    if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[0], out LabelUsedType readUsedType) && readUsedType != LabelUsedType.手动地址)
+                    if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[0], out LabelUsedType readUsedType) && readUsedType != LabelUsedType.NoUsedLabel)
                     {
                         // RegisterType from column 4 selects a bit variable for 0 and a word
                         // variable otherwise for the read address.
@@ -313,7 +311,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     if (excelSheet.Cells[i, 13].Value != null && !excelSheet.Cells[i, 13].Equals(""))
                     {
                         DataVarInfo info2;
-                        if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[1], out LabelUsedType readSetUsedType) && readSetUsedType != LabelUsedType.手动地址)
+                        if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[1], out LabelUsedType readSetUsedType) && readSetUsedType != LabelUsedType.NoUsedLabel)
                         {
                             // Offset variables are always parsed as word variables.
                             info2 = ParseLabel(excelSheet.Cells, i, 13, 1, readSetUsedType);
@@ -336,7 +334,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     // variable.
                     if (excelSheet.Cells[i, 22].Value != null && !excelSheet.Cells[i, 22].Value.Equals(""))
                     {
-                        if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[2], out LabelUsedType conditionUsedType) && conditionUsedType != LabelUsedType.手动地址)
+                        if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[2], out LabelUsedType conditionUsedType) && conditionUsedType != LabelUsedType.NoUsedLabel)
                         {
                             info.ConditionVarId.VarInfo = ParseLabel(excelSheet.Cells, i, 22, info.TriCondition, conditionUsedType);
                         }
@@ -347,7 +345,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                         if (excelSheet.Cells[i, 30].Value != null && !excelSheet.Cells[i, 30].Value.Equals(""))
                         {
                             DataVarInfo info2;
-                            if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[3], out LabelUsedType conditionSetUsedType) && conditionSetUsedType != LabelUsedType.手动地址)
+                            if (labelTypes != null && labelTypes.Length == 4 && Enum.TryParse(labelTypes[3], out LabelUsedType conditionSetUsedType) && conditionSetUsedType != LabelUsedType.NoUsedLabel)
                             {
                                 info2 = ParseLabel(excelSheet.Cells, i, 30, 1, conditionSetUsedType);
                             }
@@ -372,7 +370,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     info.IsPopwin = t1 == LanguageHelper.Ins.GetValueFromText("是");
                     // The popup window is -1 when the number doesn't parse, no such window exists,
                     // or the window contains camera or video. It is also -1 whenever popup is off.
-                    if (!int.TryParse(excelSheet.Cells[i, 41].Value.ToString(), out int v2) || ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(v2) == null || v2.IsContainCameraOrVideo())
+                    if (!int.TryParse(excelSheet.Cells[i, 41].Value.ToString(), out int v2) || ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(v2) == null || PartHelper.IsContainCameraOrVideo(v2))
                     {
                         v2 = -1;
                     }
@@ -438,8 +436,8 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     if (int.TryParse(cells[row, col + 3].Value.ToString(), out int v1))
                         dataVarInfo.Addr2 = v1;
                     dataVarInfo.Count = 1;
-                    dataVarInfo.DataType = (short)VarDataTypes.BYTES;
-                    dataVarInfo.DataFmt = (short)DigitalFmts.DEC;
+                    dataVarInfo.DataType = (short)VarDataTypes.Bytes;
+                    dataVarInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 }
                 else
                 {
@@ -472,25 +470,25 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                 DataVarLabel dataVarLabel;
                 switch (labelUsedType)
                 {
-                    case LabelUsedType.变量:
+                    case LabelUsedType.UsedUserLabel:
                         dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(name);
                         break;
-                    case LabelUsedType.系统变量:
+                    case LabelUsedType.UsedSystemLabel:
                         dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(name);
                         break;
-                    case LabelUsedType.CODESYS变量:
+                    case LabelUsedType.UsedCodeSysLabel:
                         var codelabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(name, prjDev.ID);
                         // An unresolved CODESYS or expression label returns the bare variable
                         // without a label type.
                         if (codelabel == null) return dataVarInfo;
                         dataVarLabel = codelabel.VarInfo;
                         break;
-                    case LabelUsedType.表达式:
+                    case LabelUsedType.UsedPouLabel:
                         var exprLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(name);
                         if (exprLabel == null) return dataVarInfo;
                         dataVarLabel = exprLabel;
                         break;
-                    case LabelUsedType.OMRON:
+                    case LabelUsedType.OmronEIPLabel:
                         dataVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(name, prjDev.ID);
                         break;
                     default:

@@ -20,7 +20,7 @@ namespace Hmi.Project.Modules.Units.Alarm
     /// 配置报警参数
     /// 
     [Serializable]
-    public class AlarmConfig
+    public partial class AlarmConfig
     {
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Hmi.Project.Modules.Units.Alarm
     /// 报警组配置信息
     /// </summary>
     [Serializable]
-    public class ConfigInfo  
+    public partial class ConfigInfo
     {
         /// <summary>
         /// Reference fields start as fresh empty objects, so IsEmpty can be tested without a null
