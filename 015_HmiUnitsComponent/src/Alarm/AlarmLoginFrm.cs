@@ -281,6 +281,9 @@ namespace Hmi.Units.Component.Alarm
             StoragePos_TB.Text = _alarmConfig.StoragePos;
          }
 
+         // The two boxes show what the config holds; OK writes them back.
+         chkSavelimit.Checked = _alarmConfig.IsFileSaveLimit;
+         chkhisEventSave.Checked = _alarmConfig.HistoryMsgIsUsing;
          btnStoragePos.Text = LanguageHelper.Ins.GetValueFromText("浏览");
 
          // The preview panel mirrors the real-time area's colour, image, layout and size as stored
@@ -306,7 +309,7 @@ namespace Hmi.Units.Component.Alarm
       {
          _alarmConfig.IsFileSaveLimit = chkSavelimit.Checked;
          _alarmConfig.HistoryMsgConfig.NeedWritePDF = chkhisEventSave.Checked;
-         _alarmConfig.StoragePosMode = StoragePosMode.Project;
+         _alarmConfig.StoragePosMode = StoragePosPanel.Checked ? StoragePosMode.Dictionary : StoragePosMode.Project;
          _alarmConfig.StoragePos = StoragePos_TB.Text;
       }
       /// <summary>
@@ -685,8 +688,11 @@ namespace Hmi.Units.Component.Alarm
       }
       private void SetcmbAlarmGroup()
       {
-         // Items are rebuilt from SystemAlarmLst on every refresh, and the selection always
-         // returns to the first group.
+         // Items are rebuilt from SystemAlarmLst on every refresh; the selected position stays
+         // (the first group when it is gone). The rebuild raises no change event, which would
+         // refresh again without end.
+         int selected = Math.Max(cmbAlarmGroup.SelectedIndex, 0);
+         cmbAlarmGroup.SelectedValueChanged -= cmbAlarmGroup_SelectedValueChanged;
          cmbAlarmGroup.Items.Clear();
          foreach (AlarmGrp alarmGrp in _alarmConfig.SystemAlarmLst)
          {
@@ -697,7 +703,8 @@ namespace Hmi.Units.Component.Alarm
          cmbAlarmGroup.ValueMember = "Id";
          // With no groups, the selection is left at -1.
          if (cmbAlarmGroup.Items.Count > 0)
-            cmbAlarmGroup.SelectedIndex = 0;
+            cmbAlarmGroup.SelectedIndex = Math.Min(selected, cmbAlarmGroup.Items.Count - 1);
+         cmbAlarmGroup.SelectedValueChanged += cmbAlarmGroup_SelectedValueChanged;
       }
       /// <summary>
       /// 按照报警组分类变量组，实现转义寄存器块中写入包含哪些变量，当前序号，以及修改查询条件负责变量组报警

@@ -43,6 +43,7 @@ namespace Hmi.Project.Modules.Units.Alarm
         public AlarmVarConfig Config { get; set; } = new AlarmVarConfig();
 
         [NonSerialized]
+        [JsonIgnore]
         private List<AlarmGrp> systemAlarmLst;
 
         /// <summary>

@@ -1,0 +1,80 @@
+using Hmi.BaseTool;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.Modules.Units.Alarm;
+using Hmi.Core.Tool;
+using Hmi.Frame.Comm;
+using Hmi.Units.Component.Alarm;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issue 9: the alarm registration dialog (工具 → 报警登录, and the locator that finds it by name).
+    /// </summary>
+    public class AlarmTests
+    {
+        [Fact]
+        public void AlarmLoginFromTheLocatorKeepsWhatOkWritesInTheSavedProject()
+        {
+            var prj = UnitsDisplayTests.NewProject(out _);
+            string path = Path.Combine(Path.GetTempPath(), "halm-alarms");
+            // What AlarmLoginLocator finds by name and runs; the dialog is the one it opens.
+            Assert.NotNull(ReflectHelper.CreateInstance<IMenuCommand>("Hmi.Units.Component", "Hmi.Units.Component.Alarm.AlarmLoginCmd"));
+            using (var form = new AlarmLoginFrm(ProjectControl.Instance.ProjectAlarmControl.GetAlarmConfig()))
+            {
+                form.Show();
+                Field<CheckBox>(form, "StoragePosPanel").Checked = false;
+                Field<TextBox>(form, "StoragePos_TB").Text = path;
+                Field<CheckBox>(form, "chkSavelimit").Checked = false;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }
+            var pm = ProjectManager.Ins;
+            var file = Path.Combine(Path.GetTempPath(), "halm-" + System.Guid.NewGuid().ToString("N") + ".xjp");
+            Assert.True(pm.Save(prj, file));
+            pm.FModule.Close();
+            pm.FModule.Open(file);
+            HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.WorkPlacePath;
+            var back = pm.Load(pm.FModule.WorkPlacePath).Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty;
+            Assert.Equal(StoragePosMode.Project, back.StoragePosMode);
+            Assert.Equal(path, back.StoragePos);
+            Assert.False(back.IsFileSaveLimit);
+        }
+
+        [Fact]
+        public void GroupsAreEditedInTheDialogAndWrittenBackWithTheirEntries()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            var config = new AlarmConfig { EditAlarmGroup = new List<string> { "A", "B" } };
+            config.ConfigInfoLst.Add(new ConfigInfo { AlarmGroupNo = 1 });
+            using (var frm = new AlarmLoginFrm(config))
+            {
+                Assert.Equal(2, Field<ComboBox>(frm, "cmbAlarmGroup").Items.Count);
+                frm.Delete(null, null); // the first group, A
+
+            }
+            // An empty name is refused, a named one is added after the last group.
+            using (var add = new AlarmGrp(null, config))
+            {
+                add.Show();
+                UnitsDisplayTests.WithDialogs(() => { UnitsDisplayTests.OkButton(add).PerformClick(); return 0; }, box => box.Close());
+                Assert.Single(config.SystemAlarmLst);
+                add.Controls.OfType<TextBox>().Single().Text = "C";
+                UnitsDisplayTests.OkButton(add).PerformClick();
+            }
+            config.SaveConfigToFile();
+            Assert.Equal(new[] { "B", "C" }, config.EditAlarmGroup);
+            Assert.Equal(0, config.ConfigInfoLst[0].AlarmGroupNo);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+    }
+}
