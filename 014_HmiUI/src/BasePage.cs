@@ -12,6 +12,11 @@ namespace Hmi.UI
         /// <summary>The dialog the page sits in, set by AddSubPage.</summary>
         public HMIBaseForm baseForm;
 
+        /// <summary>Fills the page's controls from its unit; a page overrides it and calls the base.</summary>
+        protected virtual void CurPageInit()
+        {
+        }
+
         public virtual void OnOK()
         {
         }

@@ -2,9 +2,11 @@ using Hmi.BaseTool;
 using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Modules.Units.Alarm;
+using Hmi.UI;
 using Hmi.Core.Tool;
 using Hmi.Frame.Comm;
 using Hmi.Units.Component.Alarm;
+using Hmi.Units.Component.Alarm.AlarmBar;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -70,6 +72,30 @@ namespace Hmi.Tests
             config.SaveConfigToFile();
             Assert.Equal(new[] { "B", "C" }, config.EditAlarmGroup);
             Assert.Equal(0, config.ConfigInfoLst[0].AlarmGroupNo);
+        }
+
+        [Fact]
+        public void AlarmBarFromTheToolBoxKeepsItsPagesSettingsInTheSavedPage()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            Assert.Equal(typeof(AlarmBarCmd), UnitsDisplayTests.ToolBoxCommand("AlarmBar"));
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            var bar = UnitsDisplayTests.Place(winNo, () => new AlarmBarControl(System.Drawing.Size.Empty));
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(bar), form =>
+            {
+                var basic = Find<AlarmBar_BasicPage>(form);
+                Field<RadioButton>(basic, "rdoTimeSort").Checked = false;
+                Field<RadioButton>(basic, "rdoTimeReverse").Checked = true;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(bar);
+            var back = UnitsDisplayTests.SaveAndReopen(prj, winNo).shapes.OfType<AlarmBarControl>().Single();
+            Assert.Equal(1, ((AlarmBarUnit)back.GetDisplayPropertyUnit()).SortMode);
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            return parent as T ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
         }
 
         private static T Field<T>(object form, string name)

@@ -40,9 +40,9 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             // Pages are added in list order, and each Tag names its tab.
             List<BasePage> tabPageLst = new List<BasePage>()
             {
-                new AlarmBar_BasicPage(alarmBarUnit){ Tag = TabPageName.基本信息},
-                new AlarmBar_ViewPage(alarmBarUnit){ Tag = TabPageName.可见性, },
-                new AlarmBar_SafePage(alarmBarUnit){ Tag = TabPageName.安全性},
+                new AlarmBar_BasicPage(alarmBarUnit){ Tag = TabPageName.基本属性},
+                new AlarmBar_ViewPage(alarmBarUnit){ Tag = TabPageName.显示, },
+                new AlarmBar_SafePage(alarmBarUnit){ Tag = TabPageName.安全设置},
                 new AlarmBar_PosPage(alarmBarUnit){ Tag = TabPageName.位置}
             };
 

@@ -50,11 +50,14 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             rdoTimeReverse.Checked = alarmBarUnit.SortMode == 1 ? true : false;
             // DateFormat and TimeFormat are indexes into the DataSources lists; an out-of-range
             // value throws.
-            cmbDateFormat.Text= DataSources.DateFormat[alarmBarUnit.DateFormat];
-            cmbTimeFormat.Text = DataSources.TimeFormat[alarmBarUnit.TimeFormat];
+            cmbDateFormat.XJInputValue= DataSources.DateFormat[alarmBarUnit.DateFormat];
+            cmbTimeFormat.XJInputValue = DataSources.TimeFormat[alarmBarUnit.TimeFormat];
         }
         private void BaseBindSouce()
         {
+            // The group numbers a project holds, 0 to 254; each box gets its own list, so the two selections stay apart.
+            cmbFromGroup.XJDataSource = Enumerable.Range(0, PermissionChecker.MaxGroupCount).Select(i => i.ToString()).ToList();
+            cmbToGroup.XJDataSource = Enumerable.Range(0, PermissionChecker.MaxGroupCount).Select(i => i.ToString()).ToList();
             (cmbToGroup.InputBox as ComboBox).SelectedIndex = 254;
 
             cmbDateFormat.XJDataSource = DataSources.DateFormat;
@@ -198,14 +201,14 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             // The check only warns; saving goes on regardless.
             JudgeIsSetMulTiLan();
             // Throws if the text is not a whole number.
-            alarmBarUnit.GroupScopeFrom = int.Parse(cmbFromGroup.Text);
-            alarmBarUnit.GroupScopeTo = int.Parse(cmbToGroup.Text);
+            alarmBarUnit.GroupScopeFrom = int.Parse(cmbFromGroup.XJInputValue);
+            alarmBarUnit.GroupScopeTo = int.Parse(cmbToGroup.XJInputValue);
             alarmBarUnit.IsUseMultiLanguage = chkUseMultiLan.Checked;
             alarmBarUnit.SortMode = (rdoTimeSort.Checked == true) ? 0 : 1;
             // Stores the position in DataSources.DateFormat, which is the index CtrlInit reads
             // back to show the text.
-            alarmBarUnit.DateFormat = DataSources.DateFormat.ToList().FindIndex(t => t == cmbDateFormat.Text);
-            alarmBarUnit.TimeFormat = DataSources.TimeFormat.ToList().FindIndex(t => t == cmbTimeFormat.Text);
+            alarmBarUnit.DateFormat = DataSources.DateFormat.ToList().FindIndex(t => t == cmbDateFormat.XJInputValue);
+            alarmBarUnit.TimeFormat = DataSources.TimeFormat.ToList().FindIndex(t => t == cmbTimeFormat.XJInputValue);
         }
         public override void OnOK()
         {

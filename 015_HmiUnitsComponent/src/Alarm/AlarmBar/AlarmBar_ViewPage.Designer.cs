@@ -114,7 +114,7 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             // 
             this.TransparencyTrackBar.DcimalDigits = 0;
             this.TransparencyTrackBar.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
-            this.TransparencyTrackBar.LineRectangle = ((System.Drawing.RectangleF)(resources.GetObject("TransparencyTrackBar.LineRectangle")));
+            this.TransparencyTrackBar.LineRectangle = System.Drawing.RectangleF.Empty; // no resource file: CustomTrackBar works its rectangles out from its size
             this.TransparencyTrackBar.LineWidth = 10F;
             this.TransparencyTrackBar.Location = new System.Drawing.Point(63, 38);
             this.TransparencyTrackBar.MaxValue = 100F;
@@ -123,7 +123,7 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             this.TransparencyTrackBar.Size = new System.Drawing.Size(159, 20);
             this.TransparencyTrackBar.TabIndex = 15;
             this.TransparencyTrackBar.Text = "barAlpha";
-            this.TransparencyTrackBar.TrackRectangle = ((System.Drawing.RectangleF)(resources.GetObject("TransparencyTrackBar.TrackRectangle")));
+            this.TransparencyTrackBar.TrackRectangle = System.Drawing.RectangleF.Empty; // no resource file: CustomTrackBar works its rectangles out from its size
             this.TransparencyTrackBar.Value = 0F;
             // 
             // nudTransparency
