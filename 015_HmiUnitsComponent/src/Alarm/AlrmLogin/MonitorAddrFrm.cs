@@ -16,7 +16,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
         public MonitorAddrFrm(AlarmInsertContext alarmInsertContext)
         {
             InitializeComponent();
-            HmiFormContext = alarmInsertContext;
+            Tag = alarmInsertContext;
             // The list holds the enum member names as strings, in declaration order, so
             // SelectedItem is a name string, not a DigitalTypes value, and must be parsed back.
             cmbType.DataSource = Enum.GetNames(typeof(DigitalTypes));
