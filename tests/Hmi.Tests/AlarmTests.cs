@@ -7,6 +7,9 @@ using Hmi.Core.Tool;
 using Hmi.Frame.Comm;
 using Hmi.Units.Component.Alarm;
 using Hmi.Units.Component.Alarm.AlarmBar;
+using Hmi.Units.Component.Alarm.AlrmLogin;
+using Hmi.Project.Modules;
+using Hmi.Project.Var;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -91,6 +94,24 @@ namespace Hmi.Tests
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(bar);
             var back = UnitsDisplayTests.SaveAndReopen(prj, winNo).shapes.OfType<AlarmBarControl>().Single();
             Assert.Equal(1, ((AlarmBarUnit)back.GetDisplayPropertyUnit()).SortMode);
+        }
+
+        [Fact]
+        public void AlarmListExportedToExcelImportsBackWithItsGroupAndCondition()
+        {
+            UnitsDisplayTests.NewProject(out _).projectDevice.Devs[1] = new PrjDev { ID = 1, DbID = 10, DevName = "PLC1", ProtocolId = "ModbusRtu" };
+            var info = DataVarInfo.BitVar(0, 7, -1, true);
+            info.DevId = 1;
+            var alarm = new ConfigInfo { AlarmGroupNo = 3, AlarmGroupName = "G3", RegisterType = 0, TriCondition = 1, ReadAddress = new DataVarIdRef(info) };
+            alarm.Res.DefaultText[0] = "过温";
+            string file = Path.Combine(Path.GetTempPath(), "halm-" + System.Guid.NewGuid().ToString("N") + ".xlsx");
+            UnitsDisplayTests.WithDialogs(() => { AlarmExportExcel.ExportAlarmInfo(new List<ConfigInfo> { alarm }, file); return 0; }, box => box.Close());
+            var back = AlarmExportExcel.ImportAlarmConfig(file).Single();
+            Assert.Equal(3, back.AlarmGroupNo);
+            Assert.Equal("G3", back.AlarmGroupName);
+            Assert.Equal(1, back.TriCondition);
+            Assert.Equal("过温", back.Res.DefaultText[0]);
+            Assert.Equal(7, back.ReadAddress.VarInfo.Addr);
         }
 
         private static T Find<T>(Control parent) where T : Control
