@@ -447,7 +447,7 @@ namespace Hmi.Units.Component.DropDownMenu
             }
             if (uintConfig.MenuMode == 0 && uintConfig.ContentMode == 1)
             {
-                var userinfo = ((HmiGlobalWindow_V2)ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow()).GSysSet.UserPermits;
+                var userinfo = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
                 // All user names are joined into one string so their glyphs are collected with the
                 // first style.
                 string username = String.Concat(userinfo.Select(n => n.UserName));

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Hmi.Project.Enums;
+using Hmi.Project.Modules.Units.DropDownMenu;
 using Hmi.Project.Res;
 using Hmi.UI.Forms;
-using Hmi.Project.Resources;
 using Hmi.BaseTool;
-using Hmi.Project.Tag;
 using Hmi.Project.Units.Style;
 
 namespace Hmi.Units.Component.DropDownMenu
@@ -50,7 +49,7 @@ namespace Hmi.Units.Component.DropDownMenu
                     }
                     else
                     {
-                        if (digitalType == DigitalTypes.FLOAT_C || digitalType == DigitalTypes.FLOAT_COMMA)
+                        if (digitalType == DigitalTypes.Float_32Bit || digitalType == DigitalTypes.Float_64Bit)
                         {
                             // New decimal rows keep the decimal places of the last regular row, so
                             // "1.25" gives dotNum 2.
@@ -64,7 +63,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         double maxValue, minValue;
                         PartHelper.GetMaxMinValue(digitalType, out maxValue, out minValue);
                         // 获得下一个数值
-                        seedvalue = GetNextNumber(digitalType, ref increaseValue, tempInfo[tempInfo.Count - 2].Value, maxValue, minValue);
+                        seedvalue = GetNextNumber(ref increaseValue, tempInfo[tempInfo.Count - 2].Value, maxValue, minValue);
                         // Double.MinValue means no next number; returning also skips the error-row
                         // relabel and the selector rebuild.
                         if (seedvalue == Double.MinValue)
@@ -74,7 +73,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         }
                     }
 
-                    if (digitalType == DigitalTypes.FLOAT_C || digitalType == DigitalTypes.FLOAT_COMMA)
+                    if (digitalType == DigitalTypes.Float_32Bit || digitalType == DigitalTypes.Float_64Bit)
                     {
                         seedvalue = MathHelper.RoundSafe(seedvalue, dotNum);
                     }

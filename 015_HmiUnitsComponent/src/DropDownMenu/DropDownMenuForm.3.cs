@@ -238,7 +238,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 // Plain unsigned and HEX formats are both read as hexadecimal text, so "10" gives
                 // 16 and "FF" gives 255. Text that is not hex or does not fit the type leaves the
                 // entry unchanged.
-                if (digitalType == DigitalTypes.U8 || digitalType == DigitalTypes.HEX_08)
+                if (digitalType == DigitalTypes.Unsigned_8Bit || digitalType == DigitalTypes.Hex_8Bit)
                 {
                     byte e1;
                     if (byte.TryParse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out e1))
@@ -247,7 +247,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         isValidity = true;
                     }
                 }
-                else if (digitalType == DigitalTypes.U16 || digitalType == DigitalTypes.HEX_16)
+                else if (digitalType == DigitalTypes.Unsigned_16Bit || digitalType == DigitalTypes.Hex_16Bit)
                 {
                     ushort e1;
                     if (ushort.TryParse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out e1))
@@ -256,7 +256,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         isValidity = true;
                     }
                 }
-                else if (digitalType == DigitalTypes.U32 || digitalType == DigitalTypes.HEX_32)
+                else if (digitalType == DigitalTypes.Unsigned_32Bit || digitalType == DigitalTypes.Hex_32Bit)
                 {
                     uint e1;
                     if (uint.TryParse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out e1))
@@ -265,7 +265,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         isValidity = true;
                     }
                 }
-                else if (digitalType == DigitalTypes.U64 || digitalType == DigitalTypes.HEX_64)
+                else if (digitalType == DigitalTypes.Unsigned_64Bit || digitalType == DigitalTypes.Hex_64Bit)
                 {
                     ulong e1;
                     if (ulong.TryParse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber, null, out e1))
@@ -274,7 +274,7 @@ namespace Hmi.Units.Component.DropDownMenu
                         isValidity = true;
                     }
                 }
-                else if (digitalType == DigitalTypes.F32 || digitalType == DigitalTypes.F64)
+                else if (digitalType == DigitalTypes.Float_32Bit || digitalType == DigitalTypes.Float_64Bit)
                 {
                     // The number of decimals comes from the typed text, so "1.250" is rounded to 3
                     // places.
@@ -327,15 +327,15 @@ namespace Hmi.Units.Component.DropDownMenu
                 {
                     dc.Value = dc.EditedFormattedValue;
                     double value = 0;
-                    if (digitalType == DigitalTypes.U8 || digitalType == DigitalTypes.HEX_08)
+                    if (digitalType == DigitalTypes.Unsigned_8Bit || digitalType == DigitalTypes.Hex_8Bit)
                         value = byte.Parse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber);
-                    else if (digitalType == DigitalTypes.U16 || digitalType == DigitalTypes.HEX_16)
+                    else if (digitalType == DigitalTypes.Unsigned_16Bit || digitalType == DigitalTypes.Hex_16Bit)
                         value = ushort.Parse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber);
-                    else if (digitalType == DigitalTypes.U32 || digitalType == DigitalTypes.HEX_32)
+                    else if (digitalType == DigitalTypes.Unsigned_32Bit || digitalType == DigitalTypes.Hex_32Bit)
                         value = uint.Parse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber);
-                    else if (digitalType == DigitalTypes.U64 || digitalType == DigitalTypes.HEX_64)
+                    else if (digitalType == DigitalTypes.Unsigned_64Bit || digitalType == DigitalTypes.Hex_64Bit)
                         value = ulong.Parse(dc.Value.ToString(), System.Globalization.NumberStyles.HexNumber);
-                    else if(digitalType == DigitalTypes.F32 || digitalType == DigitalTypes.F64)
+                    else if(digitalType == DigitalTypes.Float_32Bit || digitalType == DigitalTypes.Float_64Bit)
                     {
                         var index = dc.Value.ToString().IndexOf('.');
                         if (index == -1)

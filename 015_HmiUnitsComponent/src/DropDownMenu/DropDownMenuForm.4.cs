@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
+using Hmi.Project.Modules.Units.DropDownMenu;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
@@ -50,7 +51,7 @@ namespace Hmi.Units.Component.DropDownMenu
             {
                 double value = tempInfo[i].Value;
 
-                if (digitalType != DigitalTypes.FLOAT && digitalType != DigitalTypes.DOUBLE)
+                if (digitalType != DigitalTypes.Float_32Bit && digitalType != DigitalTypes.Float_64Bit)
                 {
                     // Integer types lose the fractional part before the range check. Math.Floor
                     // rounds toward negative infinity, so 3.7 becomes 3 and -2.5 becomes -3.
@@ -241,8 +242,8 @@ namespace Hmi.Units.Component.DropDownMenu
         /// <returns></returns>
         private VarDataTypes GetDataType()
         {
-            // When no read address is bound, the type falls back to INT.
-            VarDataTypes dataType = VarDataTypes.INT;
+            // When no read address is bound, the type falls back to Word.
+            VarDataTypes dataType = VarDataTypes.Word;
             DataVarInfo dataVarInfo = dvRead.GetAddrInfo(false);
 
             if (dataVarInfo != null)
@@ -255,8 +256,8 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private DigitalFmts GetDataFormat()
         {
-            // When no read address is bound, the format falls back to UNSIGNED.
-            DigitalFmts dataFmt = DigitalFmts.UNSIGNED;
+            // When no read address is bound, the format falls back to Unsigned.
+            DigitalFmts dataFmt = DigitalFmts.Unsigned;
             DataVarInfo dataVarInfo = dvRead.GetAddrInfo(false);
 
             if (dataVarInfo != null)

@@ -11,10 +11,8 @@ using Hmi.UI;
 using Hmi.UI.Forms.General.ResourceForm;
 using Hmi.UI.Forms;
 using Hmi.UI.UserControls;
-using Hmi.UI.WinForm;
 using Hmi.OBVITEC.Core.Tool;
 using System.ComponentModel;
-using Hmi.Project.Helper;
 
 namespace Hmi.Units.Component.DropDownMenu
 {

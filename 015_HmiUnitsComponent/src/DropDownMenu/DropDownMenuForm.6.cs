@@ -1,5 +1,4 @@
 using Hmi.Project.Control;
-using Hmi.Project.Units.Configure;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.UI.Forms;

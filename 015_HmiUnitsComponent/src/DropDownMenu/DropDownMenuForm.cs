@@ -2,6 +2,7 @@ using Hmi.BaseTool;
 using Hmi.Core.Tool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
+using Hmi.Project.Modules.Units.DropDownMenu;
 using Hmi.Project.Modules;
 using Hmi.Project.Res;
 using Hmi.Project.Units.Resource;
@@ -139,9 +140,9 @@ namespace Hmi.Units.Component.DropDownMenu
                 PartHelper.UpdateEvent(this);
             }
 
-            groupBox2.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox2, GroupStyle.SplitLine); });
-            groupBox4.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox4, GroupStyle.SplitLine); });
-            groupBox5.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox5, GroupStyle.SplitLine); });
+            groupBox2.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox2, GroupStyle.Title); });
+            groupBox4.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox4, GroupStyle.Title); });
+            groupBox5.Paint += new PaintEventHandler((s, e) => { GrpHelper.Paint(groupBox5, GroupStyle.Title); });
         }
 
         private void Form_load(object sender, EventArgs e)
@@ -229,7 +230,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private void SetObject()
         {
-            digitalType = DigitalTypes.Float_32Bit;
+            this.digitalType = DigitalTypes.Float_32Bit;
             ctrlDescPanel.SetCtrlIdAndDesc(dropDownMenu);
             cmbMenuMode.SelectedIndex = dropDownMenu.MenuMode;
             if (cmbMenuMode.SelectedIndex == 1)

@@ -3,27 +3,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Hmi.BaseTool;
-using Hmi.BaseTool.Attribute;
-using Hmi.BaseTool.Converters;
-using Hmi.Project.Attribute;
 using Hmi.Project.Enums;
 using Hmi.Project.Modules;
-using Hmi.Project.Modules.Components.Units.Comm;
-using Hmi.Project.Modules.Scheme;
 using Hmi.Project.Modules.Units;
 using Hmi.Project.Modules.Units.DropDownMenu;
-using Hmi.Project.Modules.Unvisualized;
 using Hmi.Project.Res;
-using Hmi.Project.Tool;
 using Hmi.Project.Units;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
-using Hmi.Property.Tool;
-using Hmi.UI.Alg;
-using Hmi.UI.Base;
-using Hmi.UI.Common;
 using Hmi.UI.Service.Database;
 
 namespace Hmi.Units.Component.DropDownMenu
@@ -32,8 +21,6 @@ namespace Hmi.Units.Component.DropDownMenu
     ///<para>DropDownMenu是一个下拉选择菜单。</para>
     /// </summary>
     [Serializable]
-    [VisualizedUnitMetaData(ChineseName = "Dd菜单", ResImageName = "Hmi.Units.Component.DropDownMenu.DropDownMenu.png",
-        Group = "下拉菜单_DropDownMenu")]
     public class DropDownMenuUnit : MoveableDisplayUnit
     {
         /// <summary>
@@ -53,16 +40,12 @@ namespace Hmi.Units.Component.DropDownMenu
         private int menuNum = 3;
 
         /// <summary>
-        /// The editor limits MenuNum to 1..32767. The setter itself does not check the range and
-        /// does not resize the menu arrays.
+        /// The setter does not check the range and does not resize the menu arrays.
         /// </summary>
         [DisplayName("总菜单数目")]
         [Description("菜单总数目")]
         [DefaultValue(3)]
-        [ShowInDevProp]
         [Category("菜单数目设置")]
-        [TypeConverter(typeof(HMIIntConverter))]
-        [PopWndNumberSelectorEditor(1, 32767), PopWndStepInc(1), PopWndShift6Mul(1), PopWndCtrlShift6Mul(1)]
         public int MenuNum
         {
             get { return menuNum; }
@@ -76,16 +59,12 @@ namespace Hmi.Units.Component.DropDownMenu
         private int popMode = 0;
 
         /// <summary>
-        /// The editor limits PopMode to 0..2. The description gives 0 as opening the target screen,
-        /// 1 as a popup, and 2 as a popup that stays open.
+        /// The description gives 0 as opening the target screen, 1 as a popup, and 2 as a popup
+        /// that stays open.
         /// </summary>
         [DisplayName("弹窗选择")]
         [Description("弹窗选择,0为弹开到目标画面,1为弹窗,2为弹窗常开")]
         [DefaultValue(0)]
-        [ShowInDevProp]
-        [TypeConverter(typeof(HMIIntConverter))]
-        [HMIStaticEditor(typeof(Hmi.Project.Modules.Units.DropDownMenu.PopMode))]
-        [PopWndNumberSelectorEditor(0, 2), PopWndStepInc(1), PopWndShift6Mul(1), PopWndCtrlShift6Mul(1)]
         public int PopMode
         {
             get { return popMode; }
@@ -101,8 +80,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [Description("(是否使用多语言)")]
         [DefaultValue(false)]
         [Category("菜单样式设置")]
-        [TypeConverter(typeof(TrueFalse))]
-        [ShowInDevProp(row: "DD菜单项目", idx: 14, spacing: 0)]
         public bool IsUseMultiLanguage
         {
             get { return isUseMultiLanguage; }
@@ -139,8 +116,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("风格色彩")]
         [Description("DropDownMenu风格色彩编码。")]
         [DefaultValue(13840086)]
-        [ShowInDevProp]
-        [PopWndColorSelectorEditor]
         public int StyleColor
         {
             get { return styleColor; }
@@ -155,8 +130,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("选中菜单背景色彩")]
         [Description("选中菜单时背景色彩编码。")]
         [DefaultValue(14060554)]
-        [ShowInDevProp]
-        [PopWndColorSelectorEditor]
         public int SelectColor
         {
             get { return selectColor; }
@@ -171,8 +144,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("菜单背景色彩")]
         [Description("菜单背景色彩编码。")]
         [DefaultValue(16382971)]
-        [ShowInDevProp]
-        [PopWndColorSelectorEditor]
         public int BgColor
         {
             get { return bgColor; }
@@ -187,8 +158,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("选中菜单边框色彩")]
         [Description("选中菜单的边框色彩编码。")]
         [DefaultValue(13860106)]
-        [ShowInDevProp]
-        [PopWndColorSelectorEditor]
         public int FrameColor
         {
             get { return frameColor; }
@@ -201,16 +170,11 @@ namespace Hmi.Units.Component.DropDownMenu
         private int contentMode = 0;
 
         /// <summary>
-        /// The editor limits ContentMode to 0..2, in the order numeric string, picture, text
-        /// string.
+        /// 0..2, in the order numeric string, picture, text string.
         /// </summary>
         [DisplayName("内容模式")]
         [Description("内容模式:数字字符串,图,文本字符串")]
         [DefaultValue(0)]
-        [ShowInDevProp]
-        [TypeConverter(typeof(HMIIntConverter))]
-        [HMIStaticEditor(typeof(ContentMode))]
-        [PopWndNumberSelectorEditor(0, 2), PopWndStepInc(1), PopWndShift6Mul(1), PopWndCtrlShift6Mul(1)]
         public int ContentMode
         {
             get { return contentMode; }
@@ -222,8 +186,7 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("菜单内容列表")]
         [Description("菜单内容列表")]
         [Category("菜单构成")]
-        [TypeConverter(typeof(Combine))]
-        [HMIEditor(typeof(Hmi.UI.Base.ContentEditor), typeof(Hmi.UI.Base.ContentEditor))]
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public MenuContontLst[] MenuInfo
         {
             get
@@ -238,14 +201,11 @@ namespace Hmi.Units.Component.DropDownMenu
         private int contentHeight = 15;
 
         /// <summary>
-        /// The editor limits ContentHeight to 0..65535. Its default is 15.
+        /// Its default is 15.
         /// </summary>
         [DisplayName("内容高度")]
         [Description("内容高度")]
         [DefaultValue(15)]
-        [ShowInDevProp]
-        [TypeConverter(typeof(HMIIntConverter))]
-        [PopWndNumberSelectorEditor(0, 65535), PopWndStepInc(1), PopWndShift6Mul(1), PopWndCtrlShift6Mul(1)]
         public int ContentHeight
         {
             get { return contentHeight; }
@@ -260,10 +220,8 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("读取变量")]
         [Description("读取变量")]
         [DefaultValue(typeof(DataVarIdRef), "")]
-        [HMILayoutUndefined()]
         [Category("变量设置")]
-        [TypeConverter(typeof(Combine))]
-        [HMIEditor(typeof(RefGenerator), typeof(RefGenerator))]
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public DataVarIdRef ReadVar
         {
             get { return readVar; }
@@ -276,15 +234,12 @@ namespace Hmi.Units.Component.DropDownMenu
         private int decimalNum = -1;
 
         /// <summary>
-        /// The default of -1 is one of the values offered by EnumDecimalNum.
+        /// The default of -1 means that no decimal places apply to the read variable.
         /// </summary>
         [DisplayName("小数点位数")]
         [Description("保留小数位数")]
         [DefaultValue(-1)]
-        [ShowInDevProp]
         [Category("菜单功能设置")]
-        [TypeConverter(typeof(HMIIntConverter))]
-        [HMIStaticEditor(typeof(Hmi.Units.Component.DropDownMenu.EnumDecimalNum))]
         public int DecimalNum
         {
             get { return decimalNum; }
@@ -296,10 +251,8 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("变量存储设备")]
         [Description("变量存储区长度字节数。")]
         [DefaultValue(typeof(PrjDev), "")]
-        [HMILayoutUndefined()]
         [Category("变量设置")]
-        [TypeConverter(typeof(Combine))]
-        [HMIEditor(typeof(DevGenerator), typeof(DevGenerator))]
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public PrjDev Device
         {
             get { return device; }
@@ -314,12 +267,8 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("错误日志记录")]
         [Description("错误日志记录")]
         [Category("错误日志记录")]
-        [HMILayoutUndefined()]
         [DefaultValue(null)]
-        [TypeConverter(typeof(Combine))]
-        [ShowInDevProp(row: "界面控件属性", idx: 1, spacing: 1)]
-        [HMIEditor(typeof(ResResGenerator), typeof(ResResGenerator))]
-        [ResPropertyId((int)ProRefId.Desc)]
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public NoticeRes ResErrorNotify
         {
             get { return resErrorNotify; }
@@ -335,7 +284,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [Description("具体命令集。")]
         [Category("(设置)")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
-        [ShowInDevProp()]
         public HMICommandItem HMICommandItem
         {
             get { return hMICommandItem; }
@@ -354,11 +302,7 @@ namespace Hmi.Units.Component.DropDownMenu
         [DisplayName("图片关键字")]
         [Description("图片关键字。")]
         [DefaultValue(typeof(ResIdRef), "0")]
-        [HMILayoutUndefined()]
         [Category("菜单样式设置")]
-        [ShowInDevProp(modify: false)]
-        [TypeConverter(typeof(ResKeyIdRefListTypeConvert))]
-        [HMIEditor(typeof(ResKeyIdRefGenerator), typeof(ResKeyIdRefGenerator))]
         public ResIdRef[] PicKey
         {
             // PicKey is created lazily with three references on first read, so callers never see
@@ -378,7 +322,6 @@ namespace Hmi.Units.Component.DropDownMenu
 
         [DisplayName("菜单数目样式编码")]
         [Description("DropDownMenu数目样式编码。")]
-        [HMILayoutUndefined()]
         [Category("菜单样式设置")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         public Hmi.Project.Units.Style.StringStyle[] MenuStyle
@@ -396,9 +339,6 @@ namespace Hmi.Units.Component.DropDownMenu
         [Description("")]
         [Category("菜单起始坐标")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
-        [ShowInDevProp]
-        [PropertyStyleAttribute(PropertyAppearEnv.PageEdit, PropertyAppearEnv.PrjVisualized)]
-        [PopWndGroupAttribute("菜单周边设置1")]
         public DMDrawPosition DrawPosition
         {
             get { return drawPosition; }
