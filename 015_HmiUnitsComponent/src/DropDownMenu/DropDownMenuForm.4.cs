@@ -477,7 +477,7 @@ namespace Hmi.Units.Component.DropDownMenu
         {
 
             // 设置文字样式
-            ResImageConfig imgCfg = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_d.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_d.svg", this.dropDownMenu.Size);
             // Fill and grid layers are marked as used only when they have a layer name.
             if (imgCfg != null && imgCfg.FillLayer != null && !string.IsNullOrEmpty(imgCfg.FillLayer.LayerName))
             {
@@ -493,7 +493,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
 
             // 设置图片1样式
-            ResImageConfig imgCfg1 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_a.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg1 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_a.svg", this.dropDownMenu.Size);
             if (imgCfg1 != null && imgCfg1.FillLayer != null && !string.IsNullOrEmpty(imgCfg1.FillLayer.LayerName))
             {
                 imgCfg1.FillLayer.IsFillUsed = true;
@@ -505,7 +505,7 @@ namespace Hmi.Units.Component.DropDownMenu
             this.picKeyDefault[0] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(imgCfg1.Path, imgCfg1);
 
             // 设置图片2样式
-            ResImageConfig imgCfg2 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_b.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg2 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_b.svg", this.dropDownMenu.Size);
             if (imgCfg2 != null && imgCfg2.FillLayer != null && !string.IsNullOrEmpty(imgCfg2.FillLayer.LayerName))
             {
                 imgCfg2.FillLayer.IsFillUsed = true;
@@ -517,7 +517,7 @@ namespace Hmi.Units.Component.DropDownMenu
             this.picKeyDefault[1] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(imgCfg2.Path, imgCfg2);
 
             // 设置图片3样式
-            ResImageConfig imgCfg3 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_04_c.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg3 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_04_c.svg", this.dropDownMenu.Size);
             if (imgCfg3 != null && imgCfg3.FillLayer != null && !string.IsNullOrEmpty(imgCfg3.FillLayer.LayerName))
             {
                 imgCfg3.FillLayer.IsFillUsed = true;

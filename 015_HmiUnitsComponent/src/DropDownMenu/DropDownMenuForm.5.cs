@@ -448,7 +448,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private void BtnAStatus0_Click(object sender, EventArgs e)
         {
-            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[0], "menu_??_a.svg", "Resource\\Pic\\Menu"))
+            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[0], "menu_??_a.svg", "Resource/Pic/Menu"))
             {
                 if (tableStyleForm.ShowDialog() == DialogResult.OK)
                 {
@@ -477,7 +477,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private void BtnAStatus1_Click(object sender, EventArgs e)
         {
-            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[1], "menu_??_b.svg", "Resource\\Pic\\Menu"))
+            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[1], "menu_??_b.svg", "Resource/Pic/Menu"))
             {
                 if (tableStyleForm.ShowDialog() == DialogResult.OK)
                 {
@@ -504,7 +504,7 @@ namespace Hmi.Units.Component.DropDownMenu
         private void BtnBg0_Click(object sender, EventArgs e)
         {
             // The background image is slot 2.
-            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[2], "menu_??_c.svg", "Resource\\Pic\\Menu"))
+            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[2], "menu_??_c.svg", "Resource/Pic/Menu"))
             {
                 if (tableStyleForm.ShowDialog() == DialogResult.OK)
                 {
@@ -531,7 +531,7 @@ namespace Hmi.Units.Component.DropDownMenu
         private void BtnBg1_Click(object sender, EventArgs e)
         {
             // The single-image background uses slot 0, the same slot as the first status image.
-            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[0], "menu_??_d.svg", "Resource\\Pic\\Menu"))
+            using (TableStyleForm tableStyleForm = new TableStyleForm(resImgCfgs[0], "menu_??_d.svg", "Resource/Pic/Menu"))
             {
                 if (tableStyleForm.ShowDialog() == DialogResult.OK)
                 {
