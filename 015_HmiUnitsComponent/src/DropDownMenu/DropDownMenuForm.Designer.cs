@@ -20,10 +20,10 @@ namespace Hmi.Units.Component.DropDownMenu
             cmbMenuMode.Items.AddRange(new object[] { "下拉菜单", "列表" });
             rbContentEdit = new RadioButton { Text = "内容编辑", AutoSize = true };
             rbCmd = new RadioButton { Text = "指令", AutoSize = true };
-            dvRead = new GeneralAddrPanel { Dock = DockStyle.Fill };
+            dvRead = new GeneralAddrPanel { Size = new Size(480, 64) };
             lblDecimal = new Label { Text = "小数位数", AutoSize = true };
             nudDecimal = new NumericUpDown { Width = 60 };
-            groupBox2 = new GroupBox { Text = "读取地址", Size = new Size(500, 130) };
+            groupBox2 = new GroupBox { Text = "读取地址", Size = new Size(500, 110) };
             groupBox2.Controls.Add(Flow(dvRead, lblDecimal, nudDecimal));
 
             label3 = new Label { Text = "菜单数目", AutoSize = true };
