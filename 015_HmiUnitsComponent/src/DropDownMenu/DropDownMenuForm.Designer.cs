@@ -60,7 +60,7 @@ namespace Hmi.Units.Component.DropDownMenu
             sspMarkStyle = new StringStylePanel();
             panelFont = Flow(sspMarkStyle);
             panelFont.Dock = DockStyle.None;
-            panelFont.Size = new Size(500, 120);
+            panelFont.Size = new Size(500, 150);
             label7 = new Label { Text = "选中背景色", AutoSize = true };
             cbcpSelectColor = new ComboBoxColorPicker();
             labBgColor = new Label { Text = "菜单背景色", AutoSize = true };
@@ -75,11 +75,11 @@ namespace Hmi.Units.Component.DropDownMenu
             btnBg0 = new Button { Text = "背景", AutoSize = true };
             panelMenuMode0 = Flow(btnAStatus0, btnAStatus1, btnBg0);
             panelMenuMode0.Dock = DockStyle.None;
-            panelMenuMode0.Size = new Size(180, 35);
+            panelMenuMode0.Size = new Size(270, 35);
             btnBg1 = new Button { Text = "背景", AutoSize = true };
             panelMenuMode1 = Flow(btnBg1);
             panelMenuMode1.Dock = DockStyle.None;
-            panelMenuMode1.Size = new Size(180, 35);
+            panelMenuMode1.Size = new Size(270, 35);
             panelMenuMode1.Visible = false;
             lblName = new Label { Text = "名称", AutoSize = true };
             txtName = new TextBox { ReadOnly = true, Width = 100 };
