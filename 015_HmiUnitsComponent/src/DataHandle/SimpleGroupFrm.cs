@@ -10,7 +10,7 @@ namespace Hmi.Units.Component.DataHandle
     {
 
         /// <summary>
-        /// The config this dialog edits; the grid's rows are copied back into its Values while
+        /// The config this dialog edits; the grid's rows are copied back into its EditGroupNames while
         /// IsAdd is set.
         /// </summary>
         public SimpleConfig SimpleConfig { get; set; }
@@ -31,14 +31,14 @@ namespace Hmi.Units.Component.DataHandle
         {
             this.dgvSimpleGroup.ReadOnly = false;
             this.dgvSimpleGroup.CellValueChanged += new DataGridViewCellEventHandler(this.DgvSimpleGroups_CellValueChanged);
-            // A null Values list leaves the grid empty rather than failing.
-            if (this.SimpleConfig.Values != null)
+            // A null EditGroupNames list leaves the grid empty rather than failing.
+            if (this.SimpleConfig.EditGroupNames != null)
             {
-                foreach (var value in this.SimpleConfig.Values)
+                foreach (var value in this.SimpleConfig.EditGroupNames)
                 {
                     this.dgvSimpleGroup.Rows.Add();
-                    this.dgvSimpleGroup.Rows[this.dgvSimpleGroup.Rows.Count - 1].Cells["clGroupText"].Value = value.GroupText;
-                    this.dgvSimpleGroup.Rows[this.dgvSimpleGroup.Rows.Count - 1].Cells["clGroupValue"].Value = value.GroupValue;
+                    this.dgvSimpleGroup.Rows[this.dgvSimpleGroup.Rows.Count - 1].Cells["clGroupText"].Value = value.EditName;
+                    this.dgvSimpleGroup.Rows[this.dgvSimpleGroup.Rows.Count - 1].Cells["clGroupValue"].Value = value.FixNo;
                     this.dgvSimpleGroup.Rows[this.dgvSimpleGroup.Rows.Count - 1].Cells["clSymbol"].Value = value.Symbol;
                 }
             }
@@ -58,21 +58,21 @@ namespace Hmi.Units.Component.DataHandle
 
 
         /// <summary>
-        /// With IsAdd set, every cell edit throws away Values and rebuilds it from all grid rows,
-        /// so the list keeps the grid's row order. Without IsAdd, edits never touch Values. The
+        /// With IsAdd set, every cell edit throws away EditGroupNames and rebuilds it from all grid rows,
+        /// so the list keeps the grid's row order. Without IsAdd, edits never touch EditGroupNames. The
         /// casts require each cell to hold a string or null.
         /// </summary>
         private void DgvSimpleGroups_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (this.SimpleConfig.IsAdd)
             {
-                this.SimpleConfig.Values = new List<SimpleItem>();
+                this.SimpleConfig.EditGroupNames = new List<SimpleGroupEdit>();
                 for (int i = 0; i < this.dgvSimpleGroup.Rows.Count; i++)
                 {
-                    this.SimpleConfig.Values.Add(new SimpleItem
+                    this.SimpleConfig.EditGroupNames.Add(new SimpleGroupEdit
                     {
-                        GroupValue = (string)this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value,
-                        GroupText = (string)this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value,
+                        FixNo = (string)this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value,
+                        EditName = (string)this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value,
                         Symbol = (string)this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value
                     });
                 }
@@ -88,7 +88,7 @@ namespace Hmi.Units.Component.DataHandle
         {
             if (this.dgvSimpleGroup.RowCount == 0)
             {
-                MessageBoxEx.Show( "请输入文本");
+                MessageBox.Show( "请输入文本");
                 return;
             }
             for (int i = 0; i < this.dgvSimpleGroup.Rows.Count; i++)
@@ -99,7 +99,7 @@ namespace Hmi.Units.Component.DataHandle
                     {
                         // The reported row number is one-based, so grid row index 0 is shown as
                         // row 1.
-                        MessageBoxEx.Show("第" + (i + 1).ToString() + "行的［文本值］不能为空");
+                        MessageBox.Show("第" + (i + 1).ToString() + "行的［文本值］不能为空");
                         return;
                     }
                     // A missing symbol is filled in as "equal" followed by the group value. For

@@ -109,6 +109,12 @@ namespace Hmi.Project.Units.Data
         [JsonIgnore]
         public bool ModifyFlag { get; set; }
 
+        /// <summary>
+        /// 组名表格（SimpleGroupFrm）的编辑写回 EditGroupNames
+        /// </summary>
+        [JsonIgnore]
+        public bool IsAdd { get; set; }
+
         #endregion
 
         /// <summary>
@@ -148,6 +154,11 @@ namespace Hmi.Project.Units.Data
         /// 最大组编号
         /// </summary>
         public int MaxGroupNo { get; set; }
+
+        /// <summary>
+        /// 比较符号（SimpleGroupFrm 缺省为 "equal" 加组值）
+        /// </summary>
+        public string Symbol { get; set; }
 
         /// <summary>
         /// Parameterless constructor needed for deserializers; it leaves FixNo and EditName null
