@@ -405,6 +405,11 @@ namespace Hmi.Units.Component.ScrollingText
             {
             }
 
+            /// <summary>
+            /// 引用的窗口号（VarTextFrm 显示）
+            /// </summary>
+            public int ReferWinNo { get; set; }
+
             public DataVarIdRef Var
             {
                 get { return var; }

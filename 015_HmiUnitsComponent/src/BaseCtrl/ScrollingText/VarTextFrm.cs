@@ -1,14 +1,13 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 using Hmi.Core;
-using Hmi.Core.Resources;
 using Hmi.Project;
 using Hmi.Project.Var;
 using Hmi.Project.Enums;
-using Hmi.Project.Extensions;
 using Hmi.Units.Component.ScrollingText;
 
 namespace Hmi.Units.Component.BaseCtrl.ScrollingText
@@ -46,8 +45,8 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
 
             // Same rule as the function key dialog: only a product number without "Designer"
             // switches to the 12-pixel widget font.
-            if (GS.UI.ProductNo.IndexOf("Designer") == -1)
-	            this.Font = new Font(ScreenResource.WidgetFontName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            if (Application.ProductName.IndexOf("Designer") == -1)
+	            this.Font = new Font(this.Font.Name, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
 
             Load += VarTextFrm_Load;
             // FormClosed is raised for OK and Cancel alike, so its handler runs whichever way the
@@ -75,11 +74,11 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             {
                 // BaseTextItem is never null after this constructor, so later handlers can read it
                 // without a check.
-                BaseTextItem = new ScrollingTextUnit.VarTextItem();
+                BaseTextItem = new ScrollingTextUnit.VarTextItem(index, 1);
                 lstTexts.Items.Clear();
-                for (var i = 0; i < BaseTextItem.Texts.Length; i++)
+                for (var i = 0; i < GetTextItem().Length; i++)
                 {
-                    lstTexts.Items.Add(BaseTextItem.Texts[i]);
+                    lstTexts.Items.Add(GetTextItem()[i]);
                 }
             }
             // The indirect variable control is shown on both paths.
@@ -97,6 +96,12 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
         }
 
         private void Init(){}
+
+        /// <summary>各可变字符串的首个文本（如 DisPlay 预览所取）</summary>
+        private string[] GetTextItem()
+        {
+            return BaseTextItem.Items.Select(t => t.Txt.DefaultText[0]).ToArray();
+        }
 
         private void Frm_FormClosed(object sender, FormClosedEventArgs e){}
 
@@ -132,11 +137,24 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
         /// 使用代码编辑器修改此方法的内容。</summary> 
         private void InitializeComponent()
         {
+            this.imgPlatform = new System.Windows.Forms.Panel();
+            this.lstTexts = new System.Windows.Forms.ListBox();
+            this.textBox_WinNo = new System.Windows.Forms.TextBox();
+            this.dvIndirect = new Hmi.UI.GeneralAddrPanel();
             this.SuspendLayout();
+            this.imgPlatform.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.imgPlatform.Controls.AddRange(new System.Windows.Forms.Control[] { this.dvIndirect, this.textBox_WinNo, this.lstTexts });
+            this.dvIndirect.Location = new System.Drawing.Point(10, 10);
+            this.dvIndirect.Size = new System.Drawing.Size(447, 80);
+            this.textBox_WinNo.Location = new System.Drawing.Point(10, 100);
+            this.lstTexts.Location = new System.Drawing.Point(10, 130);
+            this.lstTexts.Size = new System.Drawing.Size(447, 150);
+            this.ClientSize = new System.Drawing.Size(470, 340);
             //
             // VarTextFrm
             //
             this.Controls.Add(this.imgPlatform);
+            this.Controls.SetChildIndex(this.imgPlatform, 0);
 
             this.Name = "VarTextFrm";
             this.ResumeLayout(false);
