@@ -90,6 +90,34 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void GroupDialogWritesItsRowsBackAndRefusesARowWithoutText()
+        {
+            var config = new SimpleConfig { IsAdd = true };
+            config.EditGroupNames.Add(new SimpleGroupEdit("第3组", "Line"));
+            using (var frm = new SimpleGroupFrm(config))
+            {
+                frm.Show();
+                var grid = Field<DataGridView>(frm, "dgvSimpleGroup");
+                Assert.Equal("Line", grid.Rows[0].Cells["clGroupText"].Value);
+                grid.Rows[0].Cells["clGroupText"].Value = "Flow";
+                Assert.Equal("Flow", config.EditGroupNames[0].EditName);
+
+                // A row with a group value and no text is refused with a message; the dialog stays open.
+                grid.Rows[0].Cells["clGroupText"].Value = "";
+                var messages = new List<string>();
+                UnitsDisplayTests.WithDialogs(() => { UnitsDisplayTests.OkButton(frm).PerformClick(); return 0; }, f => { if (f != frm) { messages.Add(f.Text); f.Close(); } });
+                Assert.Single(messages);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+
+                // With the text back, OK fills the missing symbol from the group value and closes.
+                grid.Rows[0].Cells["clGroupText"].Value = "Flow";
+                UnitsDisplayTests.OkButton(frm).PerformClick();
+                Assert.Equal("equal第3组", config.EditGroupNames.Single().Symbol);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
+
+        [Fact]
         public void SamplingTimesAreKeptInMillisecondsOfTheChosenUnit()
         {
             Assert.Equal(90000, ConvertHelper.GetMilliSecond(90, "秒"));

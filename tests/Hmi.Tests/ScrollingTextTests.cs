@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.UI;
+using Hmi.Units.Component.BaseCtrl.ScrollingText;
 using Hmi.Units.Component.ScrollingText;
 using Xunit;
 using static Hmi.Tests.UnitsDisplayTests;
@@ -47,6 +48,30 @@ namespace Hmi.Tests
             // The items keep their own kinds, so the preview reads the same.
             Assert.IsType<ScrollingTextUnit.DataDisPlayItem>(back.ScrollTextList[0].BaseTextItems[1]);
             Assert.Equal(preview, back.ScrollTextList[0].DisPlay);
+        }
+
+        [Fact]
+        public void VarTextDialogListsTheItemsTextsOrANewItemsOne()
+        {
+            var item = new ScrollingTextUnit.VarTextItem(0, 1) { Count = 2 };
+            using (var frm = new VarTextFrm(null, 1, 0, item, "ScrollText1", 3))
+            {
+                var texts = Control<ListBox>(frm, "lstTexts").Items.Cast<string>().ToArray();
+                Assert.Equal(item.Items.Select(t => t.Txt.ManualTxts[0]), texts);
+                Assert.EndsWith("1", texts[1]);
+                Assert.Equal("3", Control<TextBox>(frm, "textBox_WinNo").Text);
+            }
+            // Without an item the dialog edits a new variable text (type 1) at the index.
+            using (var frm = new VarTextFrm(null, 1, 4, null))
+            {
+                Assert.Equal(new[] { 4, 1 }, new[] { frm.BaseTextItem.Index, frm.BaseTextItem.Type });
+                Assert.Single(Control<ListBox>(frm, "lstTexts").Items);
+            }
+        }
+
+        private static T Control<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Hmi.Units.Component.DataHandle
             this.dgvSimpleGroup.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.clGroupText, this.clGroupValue, this.clSymbol });
             this.dgvSimpleGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvSimpleGroup.Name = "dgvSimpleGroup";
+            this.dgvSimpleGroup.AllowUserToAddRows = false;
             this.dgvSimpleGroup.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SimpleGroups_CellClick);
             this.dgvSimpleGroup.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.SimpleGroups_CellBeginEdit);
             this.ClientSize = new System.Drawing.Size(420, 300);

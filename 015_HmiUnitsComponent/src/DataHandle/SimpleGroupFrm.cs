@@ -82,13 +82,14 @@ namespace Hmi.Units.Component.DataHandle
 
         /// <summary>
         /// Only rows with a non-empty group value are checked; rows without one pass through as
-        /// they are. base.OnOk runs only if no check fails.
+        /// they are. base.OnOk runs only if no check fails; a failed check keeps the dialog open.
         /// </summary>
         protected override void OnOk()
         {
             if (this.dgvSimpleGroup.RowCount == 0)
             {
                 MessageBox.Show( "请输入文本");
+                DialogResult = DialogResult.None;
                 return;
             }
             for (int i = 0; i < this.dgvSimpleGroup.Rows.Count; i++)
@@ -100,6 +101,7 @@ namespace Hmi.Units.Component.DataHandle
                         // The reported row number is one-based, so grid row index 0 is shown as
                         // row 1.
                         MessageBox.Show("第" + (i + 1).ToString() + "行的［文本值］不能为空");
+                        DialogResult = DialogResult.None;
                         return;
                     }
                     // A missing symbol is filled in as "equal" followed by the group value. For

@@ -97,10 +97,10 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
 
         private void Init(){}
 
-        /// <summary>各可变字符串的首个文本（如 DisPlay 预览所取）</summary>
+        /// <summary>各可变字符串的文本（第一个状态）</summary>
         private string[] GetTextItem()
         {
-            return BaseTextItem.Items.Select(t => t.Txt.DefaultText[0]).ToArray();
+            return BaseTextItem.Items.Select(t => t.Txt.ManualTxts[0]).ToArray();
         }
 
         private void Frm_FormClosed(object sender, FormClosedEventArgs e){}
