@@ -20,7 +20,14 @@ namespace Hmi.UI.Window
             Text = LanguageHelper.Ins.GetValueFromText("属性");
             ClientSize = new Size(260, 400);
             Controls.Add(grid);
-            grid.PropertyValueChanged += (s, e) => UIHelper.Ins.CurObvitec.Refresh();
+            grid.PropertyValueChanged += (s, e) =>
+            {
+                // The grid edits the shape's own property set, so its page is saved as changed.
+                var shape = UIHelper.Ins.CurObvitec.ObvitecCore?.GetSelectShapes().FirstOrDefault() as BaseSelectedControl;
+                shape?.UpdateChange();
+                Hmi.Project.Control.ProjectControl.Instance.ProjectSettingControl.MarkEditPrj(true);
+                UIHelper.Ins.CurObvitec.Refresh();
+            };
             Application.Idle += Application_Idle;
         }
 
