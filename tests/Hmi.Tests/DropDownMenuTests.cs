@@ -33,7 +33,7 @@ namespace Hmi.Tests
                     form.Close();
                     return;
                 }
-                var count = (ComboBox)typeof(DropDownMenuForm).GetField("cmbMenuNum", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var count = (ComboBox)Field(form, "cmbMenuNum");
                 // Not a number: refused, the count goes back to 1.
                 count.Text = "x";
                 typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(count, new object[] { System.EventArgs.Empty });
@@ -53,6 +53,31 @@ namespace Hmi.Tests
             Assert.Equal(new double[] { 0, 1, 2, 3, 4 }, unit.MenuInfo.Take(5).Select(m => (double)m.Value));
             Assert.Equal("5(error)", (string)unit.MenuInfo[5].Index);
             Assert.Equal(6, unit.MenuStyle.Length);
+        }
+
+        [Fact]
+        public void CommandModeKeepsThreeItemsAndTheLocalDeviceWhateverTheCountWas()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            UnitsDisplayTests.NewProject(out int winNo);
+            var menu = (DropDownMenuControl)UnitsDisplayTests.Place(winNo, () => new DropDownMenuControl(new Size(216, 133)), default(OBVITECInterfaceMethod));
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(menu), form =>
+            {
+                ((ComboBox)Field(form, "cmbMenuNum")).SelectedItem = 7;
+                ((RadioButton)Field(form, "rbCmd")).Checked = true;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            var unit = (DropDownMenuUnit)menu.GetDisplayPropertyUnit();
+            Assert.Equal(1, unit.ContentMode);
+            Assert.Equal(3, unit.MenuNum);
+            Assert.Equal(new[] { "0", "1", "2", "" }, unit.MenuInfo.Select(m => m.DefaultTexts0));
+            Assert.Equal("3(error)", (string)unit.MenuInfo[3].Index);
+            Assert.Equal(0, unit.Device.ID);
+        }
+
+        private static object Field(Form form, string name)
+        {
+            return typeof(DropDownMenuForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
     }
 }
