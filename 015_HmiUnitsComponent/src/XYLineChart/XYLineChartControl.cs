@@ -16,6 +16,8 @@ namespace Hmi.Units.Component.XYLineChart
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using DataType = Hmi.Project.Enums.DataTypes;
+    using DataFormat = Hmi.Project.Enums.DigitalFmts;
     
     /// <summary>
     /// 控件：XY曲线图控件

@@ -6,6 +6,8 @@ using System.Drawing.Design;
 using Hmi.Project.Modules.Units.XYLineChart;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Comm;
+using DataType = Hmi.Project.Enums.DataTypes;
+using DataFormat = Hmi.Project.Enums.DigitalFmts;
 
 namespace Hmi.Units.Component.XYLineChart
 {
