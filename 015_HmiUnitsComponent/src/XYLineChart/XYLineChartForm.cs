@@ -1,6 +1,13 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project.Enums;
+using Hmi.UI;
 using Hmi.UI.Forms;
+using Hmi.OBVITEC.Core.Tool;
 
 namespace Hmi.Units.Component.XYLineChart
 {
@@ -96,6 +103,10 @@ public partial class XYLineChartForm : HMIBaseForm
     chkIsXYDataFromSameSource = new System.Windows.Forms.CheckBox();
     tabPageXYLineChartView = new System.Windows.Forms.TabPage();
     panel2 = new System.Windows.Forms.Panel();
+    button2 = new System.Windows.Forms.Button();
+    button7 = new System.Windows.Forms.Button();
+    button9 = new System.Windows.Forms.Button();
+    button10 = new System.Windows.Forms.Button();
     tabControlDisplay = new System.Windows.Forms.TabControl();
     tabPageFrame = new System.Windows.Forms.TabPage();
     groupBox4 = new System.Windows.Forms.GroupBox();
@@ -1391,5 +1402,373 @@ public partial class XYLineChartForm : HMIBaseForm
 
     private void BindShowXScaleMark(object sender, PaintEventArgs e)
         => Binding(chbUseXScale, "Checked", XYLineChart, "IsShowXScaleMark", true);
+
+    private XYLineChartControl ctrl;
+
+    /// <summary>
+    /// 构造函数: the dialog edits the unit it is given (the control passes a deep copy).
+    /// </summary>
+    public XYLineChartForm(XYLineChartUnit unit, UpdatePropertyDel del, bool isOnCreat)
+        : base(del, isOnCreat)
+    {
+        XYLineChart = unit;
+        InitializeComponent();
+        LanguageHelper.Ins.SetControlLaunguage(this);
+        // The channel chosen in cmbDataChannel is the one the style controls show and edit.
+        cmbDataChannel.SelectedIndexChanged += (o, e) => LoadChannelStyle();
+        cmdStyle.SelectedIndexChanged += (o, e) => CurChannel.CurveStyle = cmdStyle.SelectedIndex;
+        PlainLayout();
+    }
+
+    public void SetCtrl(XYLineChartControl ctrl)
+    {
+        this.ctrl = ctrl;
+    }
+
+    /// <summary>
+    /// Binds the control's property to the unit's member, replacing a binding made before.
+    /// </summary>
+    private void Binding(Control control, string propertyName, object dataSource, string dataMember,
+        bool formattingEnabled, DataSourceUpdateMode mode = DataSourceUpdateMode.OnValidation)
+    {
+        var old = control.DataBindings[propertyName];
+        if (old != null) control.DataBindings.Remove(old);
+        control.DataBindings.Add(propertyName, dataSource, dataMember, formattingEnabled, mode);
+    }
+
+    /// <summary>
+    /// The form's layout resource is lost (XYLineChartForm.resx keeps only the texts): each tab
+    /// page, group box and panel shows its children in a flow.
+    /// </summary>
+    private void PlainLayout()
+    {
+        panel4.Controls.AddRange(new Control[] { chbUseXScale, chbUseYScale });
+        // The form's own buttons and the tab buttons do nothing the base form's buttons and the tab
+        // headers don't do.
+        button_Ok.Visible = button_Exit.Visible = button_Apply.Visible = panel2.Visible = false;
+        AcceptButton = btnOk;
+        Caption("小数位数", nudXScaleMarkBct, nudYScaleMarkBct);
+        Caption("主刻度长度", nudXPrimaryScaleLen, nudYPrimaryScaleLen);
+        Caption("整数位数", nudXScaleMarkAct, nudYScaleMarkAct);
+        Caption("颜色", cbcpLineColor, cbcpDrawDotColor, cbcpFrameColor, cbcpBrushColor);
+        Caption("粗细", cmbLineSize, cmbDrawDotSize);
+        Caption("样式", cmbLineStyle, cmbDrawDotStyle);
+        Caption("Y", nudchartY);
+        foreach (DataGridView dgv in new[] { dgvDataChanel, dgvReferenceLine })
+        {
+            dgv.Size = new Size(560, 200);
+            dgv.AutoGenerateColumns = dgv.AllowUserToAddRows = dgv.AllowUserToDeleteRows = false;
+        }
+        panel1.Dock = DockStyle.Fill;
+        Controls.SetChildIndex(panel1, 0);
+        Flow(panel1);
+    }
+
+    private static void Caption(string text, params Control[] controls)
+    {
+        foreach (Control c in controls)
+        {
+            c.Parent.Controls.Add(new Label { Text = text, AutoSize = true });
+            c.Parent.Controls.SetChildIndex(c, c.Parent.Controls.Count - 1);
+        }
+    }
+
+    private static void Flow(Control box)
+    {
+        Control[] children = box.Controls.Cast<Control>().ToArray();
+        foreach (Control c in children)
+        {
+            if (c is Panel || c is GroupBox || c is TabControl) Flow(c);
+            if (c is Label || c is ButtonBase) c.AutoSize = true;
+        }
+        if (box is TabControl) return;
+        TabControl tab = children.OfType<TabControl>().FirstOrDefault();
+        if (tab != null)
+        {
+            tab.Dock = DockStyle.Fill;
+            box.Controls.SetChildIndex(tab, 0);
+            return;
+        }
+        FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 18) };
+        if (box is TabPage)
+        {
+            flow.Dock = DockStyle.Fill;
+            flow.AutoScroll = true;
+        }
+        else
+        {
+            flow.AutoSize = true;
+            flow.MaximumSize = new Size(620, 0);
+            box.Size = Size.Empty;
+            box.AutoSize = true;
+        }
+        box.Controls.Clear();
+        flow.Controls.AddRange(children);
+        box.Controls.Add(flow);
+    }
+
+    private void Form_load(object sender, EventArgs e)
+    {
+        landeText.Text = XYLineChart.CtrlName;
+        rtbDes.Text = XYLineChart.CtrlDescription;
+        DataType.Items.AddRange(Enum.GetNames(typeof(DataTypes)));
+        DataName.DataPropertyName = "Index";
+        DataName.ReadOnly = true;
+        DataType.DataPropertyName = "XTypeDisPlay";
+        DgvReferenceLineValue.DataPropertyName = "LineValueDisplay";
+        // Columns with no member of the unit behind them stay hidden.
+        UseVariableMin.Visible = MiniValue.Visible = UseVariableMax.Visible = MaxValue.Visible = Style.Visible = DgvReferenceLineColor.Visible = false;
+        cmdStyle.Items.AddRange(new object[] { "线", "点", "线和点" });
+        cmbPageTurningControlStyle.Items.AddRange(new object[] { "按键", "定时" });
+        cmbDrawDotStyle.Items.AddRange(new object[] { "实心方形", "实心三角形", "实心圆", "空心方形", "空心三角形", "空心圆", "叉" });
+        foreach (ComboBox cmb in new[] { cmbLineSize, cmbDrawDotSize })
+        {
+            cmb.DrawMode = DrawMode.OwnerDrawFixed;
+            cmb.Items.AddRange(Enumerable.Range(1, 10).Cast<object>().ToArray());
+        }
+        cmbLineStyle.DrawMode = DrawMode.OwnerDrawFixed;
+        cmbLineStyle.Items.AddRange(Enumerable.Range(0, 5).Cast<object>().ToArray());
+
+        SetNud(nudChanelNum, XYLineChart.ChanelNum);
+        nudChanelNum_ValueChanged(nudChanelNum, e);
+        chkIsXYDataFromSameSource.Checked = XYLineChart.DataChanels.Length > 0 && XYLineChart.DataChanels[0].IsXYDataFromSameSource;
+        SetNud(nudReferenceLineNum, XYLineChart.ReferenceLineNum);
+        nudReferenceLineNum_ValueChanged(nudReferenceLineNum, e);
+        cbcpBrushColor.Color = ConvertHelper.IntToColor(XYLineChart.LineChartBackColor);
+        cbcpFrameColor.Color = ConvertHelper.IntToColor(XYLineChart.ScaleAreaBackColor);
+        cmbPageTurningControlStyle.SelectedIndex = Math.Max(0, Math.Min(1, XYLineChart.PageTurningControlStyle));
+        chbUseGrid.Checked = XYLineChart.UseGrid;
+        chbUseXScale.Checked = XYLineChart.UseXScale;
+        chbUseYScale.Checked = XYLineChart.UseYScale;
+        chkUseXSecondaryScaleNum.Checked = XYLineChart.UseXSecondaryScaleNum;
+        chkUseYSecondaryScaleNum.Checked = XYLineChart.UseYSecondaryScaleNum;
+        rbXScaleMarkShowNumer.Checked = XYLineChart.XScaleMarkShowNumber != 0;
+        rbXScaleMarkHideNumer.Checked = XYLineChart.XScaleMarkShowNumber == 0;
+        rbYScaleMarkShowNumer.Checked = XYLineChart.YScaleMarkShowNumber != 0;
+        rbYScaleMarkHideNumer.Checked = XYLineChart.YScaleMarkShowNumber == 0;
+        SetNud(nudXScaleMarkAct, XYLineChart.XScaleMarkAct);
+        SetNud(nudXScaleMarkBct, XYLineChart.XScaleMarkBct);
+        SetNud(nudXPrimaryScaleLen, XYLineChart.XPrimaryScaleLen);
+        SetNud(nudYScaleMarkAct, XYLineChart.YScaleMarkAct);
+        SetNud(nudYScaleMarkBct, XYLineChart.YScaleMarkBct);
+        SetNud(nudYPrimaryScaleLen, XYLineChart.YPrimaryScaleLen);
+        SetNud(nudchartX, XYLineChart.X);
+        SetNud(nudchartY, XYLineChart.Y);
+        SetNud(nudchartW, XYLineChart.Width);
+    }
+
+    private static void SetNud(NumericUpDown nud, decimal value)
+        => nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, value));
+
+    /// <summary>
+    /// The channel that the style controls edit: the one chosen in cmbDataChannel.
+    /// </summary>
+    private DataChanel CurChannel
+        => XYLineChart.DataChanels[Math.Max(0, Math.Min(XYLineChart.DataChanels.Length - 1, cmbDataChannel.SelectedIndex))];
+
+    private void LoadChannelStyle()
+    {
+        DataChanel ch = CurChannel;
+        cmdStyle.SelectedIndex = Math.Max(0, Math.Min(cmdStyle.Items.Count - 1, ch.CurveStyle));
+        cmbLineSize.SelectedIndex = Math.Max(0, Math.Min(cmbLineSize.Items.Count - 1, ch.LineSize - 1));
+        cmbLineStyle.SelectedIndex = Math.Max(0, Math.Min(cmbLineStyle.Items.Count - 1, ch.LineStyle));
+        cmbDrawDotSize.SelectedIndex = Math.Max(0, Math.Min(cmbDrawDotSize.Items.Count - 1, ch.DrawDotSize - 1));
+        cmbDrawDotStyle.SelectedIndex = Math.Max(0, Math.Min(cmbDrawDotStyle.Items.Count - 1, ch.DrawDotStyle));
+        cbcpLineColor.Color = ConvertHelper.IntToColor(ch.LineColor);
+        cbcpDrawDotColor.Color = ConvertHelper.IntToColor(ch.DrawDotColor);
+    }
+
+    /// <summary>
+    /// 通道数: the channel array and the grid's rows follow the count; kept channels keep their
+    /// settings.
+    /// </summary>
+    private void nudChanelNum_ValueChanged(object sender, EventArgs e)
+    {
+        DataChanel[] chs = XYLineChart.DataChanels ?? new DataChanel[0];
+        Array.Resize(ref chs, (int)nudChanelNum.Value);
+        for (int i = 0; i < chs.Length; i++)
+        {
+            chs[i] = chs[i] ?? new DataChanel(i + 1, XYLineChart.SamplingPoints);
+        }
+        XYLineChart.ChanelNum = chs.Length;
+        XYLineChart.DataChanels = chs;
+        dgvDataChanel.DataSource = chs;
+        int selected = cmbDataChannel.SelectedIndex;
+        cmbDataChannel.Items.Clear();
+        cmbDataChannel.Items.AddRange(chs.Select(ch => (object)("通道" + ch.Index)).ToArray());
+        cmbDataChannel.SelectedIndex = Math.Max(0, Math.Min(chs.Length - 1, selected));
+    }
+
+    private void chkIsXYDataFromSameSource_CheckedChanged(object sender, EventArgs e)
+    {
+        foreach (DataChanel ch in XYLineChart.DataChanels)
+        {
+            ch.IsXYDataFromSameSource = chkIsXYDataFromSameSource.Checked;
+        }
+    }
+
+    private void cmbPageTurningControlStyle_SelectedIndexChanged(object sender, EventArgs e)
+        => XYLineChart.PageTurningControlStyle = cmbPageTurningControlStyle.SelectedIndex;
+
+    /// <summary>
+    /// 参考线数: the reference lines and their rows follow the count, as the channels do.
+    /// </summary>
+    private void nudReferenceLineNum_ValueChanged(object sender, EventArgs e)
+    {
+        ReferenceLine[] lines = XYLineChart.ReferenceLines ?? new ReferenceLine[0];
+        Array.Resize(ref lines, (int)nudReferenceLineNum.Value);
+        for (int i = 0; i < lines.Length; i++)
+        {
+            lines[i] = lines[i] ?? new ReferenceLine(i + 1);
+        }
+        XYLineChart.ReferenceLineNum = lines.Length;
+        XYLineChart.ReferenceLines = lines;
+        dgvReferenceLine.DataSource = lines;
+    }
+
+    private void chbUseGrid_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.UseGrid = chbUseGrid.Checked;
+
+    private void chbUseXScale_CheckedChanged(object sender, EventArgs e)
+    {
+        XYLineChart.UseXScale = chbUseXScale.Checked;
+        groupBox39.Enabled = chbUseXScale.Checked;
+    }
+
+    private void chbUseYScale_CheckedChanged(object sender, EventArgs e)
+    {
+        XYLineChart.UseYScale = chbUseYScale.Checked;
+        groupBox35.Enabled = chbUseYScale.Checked;
+    }
+
+    private void chkUseXSecondaryScaleNum_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.UseXSecondaryScaleNum = chkUseXSecondaryScaleNum.Checked;
+
+    private void chkUseYSecondaryScaleNum_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.UseYSecondaryScaleNum = chkUseYSecondaryScaleNum.Checked;
+
+    /// <summary>
+    /// 刻度标记: 1 shows the number, 0 hides it.
+    /// </summary>
+    private void rbXScaleMarkShowNumer_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.XScaleMarkShowNumber = rbXScaleMarkShowNumer.Checked ? 1 : 0;
+
+    private void rbXScaleMarkHideNumer_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.XScaleMarkShowNumber = rbXScaleMarkHideNumer.Checked ? 0 : 1;
+
+    private void rbYScaleMarkShowNumer_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.YScaleMarkShowNumber = rbYScaleMarkShowNumer.Checked ? 1 : 0;
+
+    private void rbYScaleMarkHideNumer_CheckedChanged(object sender, EventArgs e)
+        => XYLineChart.YScaleMarkShowNumber = rbYScaleMarkHideNumer.Checked ? 0 : 1;
+
+    private void nudXScaleMarkAct_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.XScaleMarkAct = (int)nudXScaleMarkAct.Value;
+
+    private void nudXScaleMarkBct_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.XScaleMarkBct = (int)nudXScaleMarkBct.Value;
+
+    private void nudXPrimaryScaleLen_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.XPrimaryScaleLen = (int)nudXPrimaryScaleLen.Value;
+
+    private void nudYScaleMarkAct_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.YScaleMarkAct = (int)nudYScaleMarkAct.Value;
+
+    private void nudYScaleMarkBct_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.YScaleMarkBct = (int)nudYScaleMarkBct.Value;
+
+    private void nudYPrimaryScaleLen_ValueChanged(object sender, EventArgs e)
+        => XYLineChart.YPrimaryScaleLen = (int)nudYPrimaryScaleLen.Value;
+
+    private void cbcpLineColor_SelectedColorChanged(object sender, EventArgs e)
+        => CurChannel.LineColor = ConvertHelper.ColorToInt(cbcpLineColor.Color);
+
+    private void cbcpDrawDotColor_SelectedColorChanged(object sender, EventArgs e)
+        => CurChannel.DrawDotColor = ConvertHelper.ColorToInt(cbcpDrawDotColor.Color);
+
+    private void cmbLineSize_SelectedIndexChanged(object sender, EventArgs e)
+        => CurChannel.LineSize = cmbLineSize.SelectedIndex + 1;
+
+    private void cmbLineStyle_SelectedIndexChanged(object sender, EventArgs e)
+        => CurChannel.LineStyle = cmbLineStyle.SelectedIndex;
+
+    private void cmbDrawDotSize_SelectedIndexChanged(object sender, EventArgs e)
+        => CurChannel.DrawDotSize = cmbDrawDotSize.SelectedIndex + 1;
+
+    private void cmbDrawDotStyle_SelectedIndexChanged(object sender, EventArgs e)
+        => CurChannel.DrawDotStyle = cmbDrawDotStyle.SelectedIndex;
+
+    /// <summary>
+    /// 线粗: a line as thick as the item, in the chosen line style.
+    /// </summary>
+    private void cmbLineSize_DrawItem(object sender, DrawItemEventArgs e)
+    {
+        if (e.Index < 0) return;
+        e.DrawBackground();
+        using (Pen pen = new Pen(Color.Black, e.Index + 1) { DashStyle = (DashStyle)Math.Max(0, cmbLineStyle.SelectedIndex) })
+        {
+            e.Graphics.DrawLine(pen, e.Bounds.X + 5, e.Bounds.Y + e.Bounds.Height / 2, e.Bounds.Right - 5, e.Bounds.Y + e.Bounds.Height / 2);
+        }
+    }
+
+    /// <summary>
+    /// 线型: indices 0 to 4 are drawn as Solid, Dash, Dot, DashDot and DashDotDot.
+    /// </summary>
+    private void cmbLineStyle_DrawItem(object sender, DrawItemEventArgs e)
+    {
+        if (e.Index < 0) return;
+        e.DrawBackground();
+        using (Pen pen = new Pen(Color.Black, 2) { DashStyle = (DashStyle)e.Index })
+        {
+            e.Graphics.DrawLine(pen, e.Bounds.X + 5, e.Bounds.Y + e.Bounds.Height / 2, e.Bounds.Right - 5, e.Bounds.Y + e.Bounds.Height / 2);
+        }
+    }
+
+    /// <summary>
+    /// 画点粗: a dot as wide as the item (1 to 10 px) in the middle of the item.
+    /// </summary>
+    private void cmbDrawDotSize_DrawItem(object sender, DrawItemEventArgs e)
+    {
+        if (e.Index < 0) return;
+        e.DrawBackground();
+        int size = e.Index + 1;
+        e.Graphics.FillEllipse(Brushes.Black, e.Bounds.X + e.Bounds.Width / 2 - size / 2, e.Bounds.Y + (e.Bounds.Height - size) / 2, size, size);
+    }
+
+    /// <summary>
+    /// The chart cannot be narrower than the width its scales need (the unit's MinSize).
+    /// </summary>
+    private bool CheckWidth()
+    {
+        if (nudchartW.Value >= XYLineChart.MinSize.Width) return true;
+        MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("宽度不能小于{0}"), XYLineChart.MinSize.Width));
+        return false;
+    }
+
+    protected override void OnOk()
+    {
+        if (!CheckWidth())
+        {
+            DialogResult = DialogResult.None;
+            return;
+        }
+        XYLineChart.CtrlDescription = rtbDes.Text;
+        XYLineChart.X = (int)nudchartX.Value;
+        XYLineChart.Y = (int)nudchartY.Value;
+        XYLineChart.Width = (int)nudchartW.Value;
+        base.OnOk();
+    }
+
+    protected override void OnApply()
+    {
+        base.OnApply();
+        if (!CheckWidth()) return;
+        OnOk();
+        ctrl?.CalculateDrawInfo(XYLineChart);
+        updatePropertyDel?.Invoke(XYLineChart, 0);
+        // After the delegate has received this instance, the dialog works on a deep copy.
+        XYLineChart = ObjectClone.DeepClone(XYLineChart);
+        SetBtnApplyEnable(false);
+    }
 }
 }
