@@ -1454,6 +1454,21 @@ public partial class XYLineChartForm : HMIBaseForm
         Caption("粗细", cmbLineSize, cmbDrawDotSize);
         Caption("样式", cmbLineStyle, cmbDrawDotStyle);
         Caption("Y", nudchartY);
+        // Each label stands before the control it names.
+        Pair(landeLab, landeText);
+        Pair(labName, rtbName);
+        Pair(labDes, rtbDes);
+        Pair(label3, nudChanelNum);
+        Pair(label8, nudReferenceLineNum);
+        Pair(label1, cmbDataChannel);
+        Pair(label23, cmdStyle);
+        Pair(label1355, nudchartX);
+        Pair(label1356, nudchartW);
+        Pair(labelZoomIn, tbZoomInVarName);
+        Pair(labelZoomOut, tbZoomOutVarName);
+        Pair(labelZoomMove, tbZoomMove);
+        Pair(labelPageTurningControlStyle, cmbPageTurningControlStyle);
+        tabPageData.Controls.SetChildIndex(dgvDataChanel, 2);
         foreach (DataGridView dgv in new[] { dgvDataChanel, dgvReferenceLine })
         {
             dgv.Size = new Size(560, 200);
@@ -1473,6 +1488,13 @@ public partial class XYLineChartForm : HMIBaseForm
         }
     }
 
+    private static void Pair(Label label, Control c)
+    {
+        Control.ControlCollection controls = c.Parent.Controls;
+        controls.SetChildIndex(label, controls.GetChildIndex(c));
+        if (controls.GetChildIndex(label) > controls.GetChildIndex(c)) controls.SetChildIndex(c, controls.GetChildIndex(label));
+    }
+
     private static void Flow(Control box)
     {
         Control[] children = box.Controls.Cast<Control>().ToArray();
@@ -1489,7 +1511,8 @@ public partial class XYLineChartForm : HMIBaseForm
             box.Controls.SetChildIndex(tab, 0);
             return;
         }
-        FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 18) };
+        // A tab page shows its boxes side by side, a box its controls one under another.
+        FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 18), AutoSize = true };
         if (box is TabPage)
         {
             flow.Dock = DockStyle.Fill;
@@ -1497,8 +1520,8 @@ public partial class XYLineChartForm : HMIBaseForm
         }
         else
         {
-            flow.AutoSize = true;
-            flow.MaximumSize = new Size(620, 0);
+            flow.FlowDirection = FlowDirection.TopDown;
+            flow.WrapContents = false;
             box.Size = Size.Empty;
             box.AutoSize = true;
         }
