@@ -1,21 +1,10 @@
 namespace Hmi.Units.Component.XYLineChart
 {
-    using DotNet.Utilities;
     using Hmi.Project;
     using Hmi.Project.Control;
-    using Hmi.Project.Modules.Units.TrendChart;
-    using Hmi.Project.Modules.Units.XYLineChart;
-    using Hmi.Project.Units.Comm;
-    using Hmi.Project.Units.Style;
     using Hmi.Project.Var;
     using Hmi.UI;
-    using Hmi.Units.ControlStyle;
-    using Hmi.OBVITEC.Core.Extend;
-    using Hmi.OBVITEC.Core.Tool;
-    using System;
-    using System.Collections.Generic;
     using System.Drawing;
-    using System.Windows.Forms;
     using DataType = Hmi.Project.Enums.DataTypes;
     using DataFormat = Hmi.Project.Enums.DigitalFmts;
 

@@ -1418,6 +1418,11 @@ public partial class XYLineChartForm : HMIBaseForm
         cmbDataChannel.SelectedIndexChanged += (o, e) => LoadChannelStyle();
         cmdStyle.SelectedIndexChanged += (o, e) => CurChannel.CurveStyle = cmdStyle.SelectedIndex;
         PlainLayout();
+        if (!isOnCreat)
+        {
+            // A change to an existing chart enables Apply, as on the other 015 dialogs.
+            PartHelper.UpdateEvent(this);
+        }
     }
 
     public void SetCtrl(XYLineChartControl ctrl)
