@@ -1447,6 +1447,8 @@ public partial class XYLineChartForm : HMIBaseForm
     /// </summary>
     private void PlainLayout()
     {
+        // The designer makes the two scale switches but adds them nowhere; panel4, in the scale box,
+        // is empty.
         panel4.Controls.AddRange(new Control[] { chbUseXScale, chbUseYScale });
         // The form's own buttons and the tab buttons do nothing the base form's buttons and the tab
         // headers don't do.
