@@ -46,7 +46,7 @@ namespace Hmi.Tests
             doc.Load(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             var ids = doc.SelectNodes("/Root/Parts/Relation/ToolBoxGroup/Group[@name='数据']/Unit").Cast<XmlElement>()
                 .Select(u => u.GetAttribute("id").TrimStart('#')).ToList();
-            Assert.Equal(new[] { "PrintArea", "RecipeEdit", "RecipeTransfer", "DataTable", "XYTrendChart", "Report" }, ids);
+            Assert.Equal(new[] { "PrintArea", "RecipeEdit", "RecipeTransfer", "DataTable", "XYTrendChart", "XYLineChart", "Report" }, ids);
             foreach (var id in ids)
             {
                 var unit = (XmlElement)doc.SelectSingleNode("//Menus//Unit[@name='" + id + "']");
