@@ -15,17 +15,14 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         {
         }
 
-        /// <summary>
-        /// This always returns true. CheckFileSize is not called from here.
-        /// </summary>
         public override bool Handle(bool lastresult)
         {
-            return true;
+            return CheckFileSize(lastresult);
         }
 
         private bool CheckFileSize(bool lastresult)
         {
-            var spaceInfoReport = HmiPath.GetStorageSpaceInfoReport(GblProject.Inst.PrjPath);
+            var spaceInfoReport = HmiPath.GetStorageSpaceInfoReport(ModulesManager.Prj.CreateFilePath);
 
             double maxFreeSize;
 
@@ -60,7 +57,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 {
                     return false;
                 }
-                else if (CheckMessages.Any(n => n.ResultMessageType == ResultMessageType.Warning) && GblProject.Inst.GetGblLoginState())
+                else if (CheckMessages.Any(n => n.ResultMessageType == ResultMessageType.Warning) && ModulesManager.Prj.GetGblLoginState())
                 {
                     return false;
                 }
@@ -74,7 +71,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         /// <returns></returns>
         private double GetMaxFreeSpaceByScreenModel()
         {
-            var spaceInfoList = HmiPath.GetStorageSpaceInfoList(GblProject.Inst.PrjPath);
+            var spaceInfoList = HmiPath.GetStorageSpaceInfoList(ModulesManager.Prj.CreateFilePath);
             // This picks the first storage entry with the largest TotalSpace. First throws if the
             // list is empty.
             var maxFreeSpaceInfo = spaceInfoList.First(n => n.TotalSpace == spaceInfoList.Max(w => w.TotalSpace));

@@ -7,6 +7,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
     /// Builds the compile check chain: every checker shares one message bag, and each one is
     /// linked to the next with SetNext. ShapesChecker and CharTableChecker come after SundryChecker,
     /// which passes true on whatever came before, so that a fault they find stops the compile.
+    /// FileSizeChecker comes last: it holds the project against the panel's storage and fails on any
+    /// error that the chain collected.
     /// </summary>
     public class ZalvanoHandlerBuilder
     {
@@ -24,6 +26,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 new SundryChecker(messages),
                 new ShapesChecker(messages),
                 new CharTableChecker(messages),
+                new FileSizeChecker(messages),
             };
             for (int i = 0; i < handlers.Length - 1; i++)
                 handlers[i].SetNext(handlers[i + 1]);

@@ -74,6 +74,11 @@ namespace Hmi.Builder.Compile
             public bool CreationMD5InfoFiles() => ProjectPath.Instance.CreationMD5InfoFiles(null);
 
             /// <summary>
+            /// False: no sign-in service stands here, so the designer is never signed in.
+            /// </summary>
+            public bool GetGblLoginState() => false;
+
+            /// <summary>
             /// Sends a compile message about a variable through CompileCaller's compile main.
             /// </summary>
             public void CompileResultLog(ResultMessageType type, DataVarIdRef idRef, string message)
@@ -85,6 +90,8 @@ namespace Hmi.Builder.Compile
         extension(PrjDev dev)
         {
             public string Description => dev.DevName;
+            public int StationNo => dev.StaNo;
+            public PointType Type => dev.PointStyle;
         }
 
         extension(DataVarIdRef idRef)
@@ -97,6 +104,47 @@ namespace Hmi.Builder.Compile
             public CodeSysVarLabel GetPathGroup() => (info as CodeSysVarInfo)?.PathGroup;
             public int OpcuaServerNodeId { get => Part<DataHolder<int>>(info).Value; set => Part<DataHolder<int>>(info).Value = value; }
             public string VarRefPath() => info.ToString();
+            public int StationNo { get => info.StaNo; set => info.StaNo = (short)value; }
+            public int DataCount => info.Count;
+            public string Name => info.UsedLabelName;
+
+            /// <summary>
+            /// The variable's place in the project's variable list, which is its DataVarId.
+            /// </summary>
+            public int Position => ModulesManager.Prj.PortVarsInfo.DataVars.IndexOf(info);
+            public DataVarId DataVarId => new DataVarId(info.Position);
+            public int VarTagIndex => info.Position;
+
+            /// <summary>
+            /// The panel's type code of the variable: 1 BOOL, 2 WORD, 3 INT, 4 DWORD, 5 DINT, 6 UDINT, 7 REAL, 8 STRING.
+            /// </summary>
+            public int DataVarAttribute => (VarDataTypes)info.DataType switch
+            {
+                VarDataTypes.Bit => 1,
+                VarDataTypes.String => 8,
+                VarDataTypes.Float => 7,
+                VarDataTypes.DWord => info.DataFmt == (short)DigitalFmts.Float ? 7 : info.DataFmt == (short)DigitalFmts.Signed ? 5 : info.DataFmt == (short)DigitalFmts.Unsigned ? 6 : 4,
+                _ => info.DataFmt == (short)DigitalFmts.Signed ? 3 : 2,
+            };
+        }
+
+        extension(Hmi.Project.DataTables.RecipeTable table)
+        {
+            public List<Hmi.Project.DataTables.RecipeItem> RecipeContent => table.RecipeTb;
+        }
+
+        extension(Hmi.Project.DataTables.RecipeItem item)
+        {
+            /// <summary>
+            /// The project's labels that the recipe item's tag names.
+            /// </summary>
+            public List<PouLabel> VarInfos => ModulesManager.Prj.PortVarsInfo.PouLabels.Values.SelectMany(roots => roots).SelectMany(root => root.LoadAllWithoutExpand()).Where(label => label.NodePath == item.Tag).ToList();
+            public string Name => item.Tag;
+
+            /// <summary>
+            /// A recipe table keeps every item it holds: none is left unsaved.
+            /// </summary>
+            public bool Save => true;
         }
 
         extension(CodeSysVarLabel label)

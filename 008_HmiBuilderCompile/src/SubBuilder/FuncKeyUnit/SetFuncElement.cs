@@ -9,6 +9,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
 
     /// <summary>
     /// Base of a chain of function-key handlers. Each handler may forward to the next one set
@@ -85,8 +86,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
             // used in the generated call, and the variable itself is updated as well.
             if (unionDevIndex == -1)
             {
-                Hmi.Project.Modules.ModuleControl moduleControl = Hmi.Project.Modules.ModuleControl.CurrentInstance();
-                List<Hmi.Project.Modules.PrjDev> prjDevs = moduleControl.Devs;
+                List<Hmi.Project.Modules.PrjDev> prjDevs = ModulesManager.Prj.Devices.ToList();
                 // FindAll with an always-true predicate copies the list, so the project's own
                 // device list is not touched.
                 prjDevs = prjDevs.FindAll((x) => { return true; });
@@ -149,8 +149,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
         private void FillStationNumber(DataVarInfo info)
         {
             int index = -1;
-            Hmi.Project.Modules.ModuleControl moduleControl = Hmi.Project.Modules.ModuleControl.CurrentInstance();
-            List<Hmi.Project.Modules.PrjDev> prjDevs = moduleControl.Devs;
+            List<Hmi.Project.Modules.PrjDev> prjDevs = ModulesManager.Prj.Devices.ToList();
             prjDevs = prjDevs.FindAll((x) => { return true; });
             if (prjDevs.Count > 0)
             {

@@ -21,7 +21,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
             // kind, content stays empty and nothing is appended.
             if (parameterFunckey.Unit is UpLoadRecipeKeyFunc upLoadRecipeKeyFunc)
             {
-                List<Hmi.Project.DataTables.RecipeTable> recipeTables = DataModuleControl.CurrentInstance().RecipeConfig.RecipeCTables;
+                List<Hmi.Project.DataTables.RecipeTable> recipeTables = ModulesManager.Prj.DataTables.XJRecipeDT.RecipeTBs;
                 List<Hmi.Project.DataTables.RecipeTable> TableContent = recipeTables.FindAll((t) => { return true; });
 
                 if (TableContent.Count > 0)

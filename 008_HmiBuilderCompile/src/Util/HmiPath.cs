@@ -1,0 +1,31 @@
+using Hmi.Builder.Compile.CheckerModel;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Hmi.Builder.Compile.Util
+{
+    /// <summary>
+    /// The panel's storage against what the project takes on it: the panel model's storage (hmi.db,
+    /// in KB) is its one storage space, which holds the project alone; the project takes what its
+    /// compile puts in the download folder.
+    /// </summary>
+    public static class HmiPath
+    {
+        public static List<StorageSpaceInfo> GetStorageSpaceInfoList(string prjPath)
+        {
+            double storage = ModulesManager.Prj.Setting.SelSeries.Storage * 1024.0;
+            return new List<StorageSpaceInfo> { new StorageSpaceInfo { TotalSpace = storage, FreeSpace = storage } };
+        }
+
+        public static StorageSpaceInfoReport GetStorageSpaceInfoReport(string prjPath)
+        {
+            var spaces = GetStorageSpaceInfoList(prjPath);
+            return new StorageSpaceInfoReport
+            {
+                TotalSpace = Directory.GetFiles(ProjectPath.Instance.DownloadFolder, "*", SearchOption.AllDirectories).Sum(file => new FileInfo(file).Length),
+                MaxFreeSpaceInfo = spaces.First(n => n.TotalSpace == spaces.Max(w => w.TotalSpace)),
+            };
+        }
+    }
+}
