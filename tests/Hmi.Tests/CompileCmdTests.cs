@@ -33,6 +33,7 @@ namespace Hmi.Tests
             HMICore.Ins.Frame.Events.AddOutputWinLogEvent += output.Add;
             var project = Hmi.Project.HMIProject.New("demo");
             project.Info.Path = file;
+            project.Setting.SelSeries.Storage = 128; // KB, as hmi.db gives its one panel model
             HMICore.Ins.Project = project;
             Hmi.Project.Control.ProjectControl.SetInstance(project);
             // A control made by an earlier test leaves a Windows Forms context on this thread, which
@@ -127,6 +128,20 @@ namespace Hmi.Tests
             Assert.Equal("系统文本ID0.1中存在非法字符，请检查后重新生成!", Assert.Single(shown).MessageContext);
             Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "MD5_Project.md5")));
+        }
+
+        [Fact]
+        public void AProjectLargerThanThePanelsStorageIsRefused()
+        {
+            File.WriteAllText(file, "");
+            ((Hmi.Project.HMIProject)HMICore.Ins.Project).Setting.SelSeries.Storage = 0;
+            var shown = new List<Hmi.Core.Comm.CompileResultMessage>();
+            HMICore.Ins.Frame.Events.DisplayCompileResultsEvent += shown.AddRange;
+
+            new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.EndsWith("超过工程剩余空间大小，不允许编译!", Assert.Single(shown).MessageContext);
+            Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
         }
 
         [Fact]

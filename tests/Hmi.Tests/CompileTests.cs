@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Hmi.Builder.Compile;
 using Hmi.Builder.Compile.CheckerModel;
 using Hmi.Builder.Compile.CompileCheckHandlers;
@@ -29,6 +30,9 @@ namespace Hmi.Tests
             util.CommLib = new CommLib();
             util.CommLib.List.Add(receive);
             util.CommLib.List.Add(send);
+            var project = Hmi.Project.HMIProject.New("demo");
+            project.Info.Path = Path.Combine(Path.GetTempPath(), "hmi-check-" + System.Guid.NewGuid().ToString("N"), "demo.xjp");
+            Hmi.Core.HMICore.Ins.Project = project; // FileSizeChecker holds its compile output against the panel's storage
             var raised = new List<CompileResultMessage>();
             void OnResult(object s, CompileResultLog e) => raised.Add(e.Result);
             Hmi.Builder.Compile.Event.OutputLog.CompileResultEvent += OnResult;
@@ -40,6 +44,8 @@ namespace Hmi.Tests
             {
                 Hmi.Builder.Compile.Event.OutputLog.CompileResultEvent -= OnResult;
                 util.CommLib = null;
+                Hmi.Core.HMICore.Ins.Project = null;
+                Directory.Delete(Path.GetDirectoryName(project.Info.Path), true);
             }
 
             Assert.Empty(raised);

@@ -7,8 +7,8 @@ namespace Hmi.Builder.Compile.Util
 {
     /// <summary>
     /// The panel's storage against what the project takes on it: the panel model's storage (hmi.db,
-    /// in KB) is its one storage space, which holds the project alone; the project takes what its
-    /// compile puts in the download folder.
+    /// in KB) is its one storage space, which holds the project alone; the project (prjPath, the
+    /// open project's file) takes what its compile has put in the generated folder.
     /// </summary>
     public static class HmiPath
     {
@@ -23,7 +23,7 @@ namespace Hmi.Builder.Compile.Util
             var spaces = GetStorageSpaceInfoList(prjPath);
             return new StorageSpaceInfoReport
             {
-                TotalSpace = Directory.GetFiles(ProjectPath.Instance.DownloadFolder, "*", SearchOption.AllDirectories).Sum(file => new FileInfo(file).Length),
+                TotalSpace = Directory.CreateDirectory(ProjectPath.Instance.GeneratedFolder).GetFiles("*", SearchOption.AllDirectories).Sum(file => file.Length),
                 MaxFreeSpaceInfo = spaces.First(n => n.TotalSpace == spaces.Max(w => w.TotalSpace)),
             };
         }
