@@ -33,7 +33,6 @@ namespace Hmi.Tests
             HMICore.Ins.Frame.Events.AddOutputWinLogEvent += output.Add;
             var project = Hmi.Project.HMIProject.New("demo");
             project.Info.Path = file;
-            project.Setting.SelSeries.Storage = 128; // KB, as hmi.db gives its one panel model
             HMICore.Ins.Project = project;
             Hmi.Project.Control.ProjectControl.SetInstance(project);
             // A control made by an earlier test leaves a Windows Forms context on this thread, which
@@ -134,7 +133,12 @@ namespace Hmi.Tests
         public void AProjectLargerThanThePanelsStorageIsRefused()
         {
             File.WriteAllText(file, "");
-            ((Hmi.Project.HMIProject)HMICore.Ins.Project).Setting.SelSeries.Storage = 0;
+            ((Hmi.Project.HMIProject)HMICore.Ins.Project).Setting.SelSeries.Storage = 1; // KB
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath); // as at start
+            var pages = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl;
+            int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
+            pages.AddWindow(new HMIWindow { WinName = "Page" }, no);
+            pages.GetWindowByNo(no).shapes.Add(new PrintAreaControl(Size.Empty) { WinNo = no, CtrlName = "PA" }); // its settings alone take 1.5 KB
             var shown = new List<Hmi.Core.Comm.CompileResultMessage>();
             HMICore.Ins.Frame.Events.DisplayCompileResultsEvent += shown.AddRange;
 

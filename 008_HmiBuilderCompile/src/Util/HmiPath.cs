@@ -14,7 +14,9 @@ namespace Hmi.Builder.Compile.Util
     {
         public static List<StorageSpaceInfo> GetStorageSpaceInfoList(string prjPath)
         {
-            double storage = ModulesManager.Prj.Setting.SelSeries.Storage * 1024.0;
+            int kb = ModulesManager.Prj.Setting.SelSeries.Storage;
+            // A model that gives no storage (not one of hmi.db's) holds nothing back.
+            double storage = kb > 0 ? kb * 1024.0 : double.PositiveInfinity;
             return new List<StorageSpaceInfo> { new StorageSpaceInfo { TotalSpace = storage, FreeSpace = storage } };
         }
 
