@@ -130,6 +130,25 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void AProjectLargerThanThePanelsStorageIsRefused()
+        {
+            File.WriteAllText(file, "");
+            ((Hmi.Project.HMIProject)HMICore.Ins.Project).Setting.SelSeries.Storage = 1; // KB
+            Hmi.UI.DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath); // as at start
+            var pages = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl;
+            int no = pages.GetNextNo(ProjectPages.PageType.UserScreen);
+            pages.AddWindow(new HMIWindow { WinName = "Page" }, no);
+            pages.GetWindowByNo(no).shapes.Add(new PrintAreaControl(Size.Empty) { WinNo = no, CtrlName = "PA" }); // its settings alone take 1.5 KB
+            var shown = new List<Hmi.Core.Comm.CompileResultMessage>();
+            HMICore.Ins.Frame.Events.DisplayCompileResultsEvent += shown.AddRange;
+
+            new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.EndsWith("超过工程剩余空间大小，不允许编译!", Assert.Single(shown).MessageContext);
+            Assert.DoesNotContain(output, l => l.StartsWith("编译耗时"));
+        }
+
+        [Fact]
         public void AVideoPlayerIsAnErrorOnAPanelWithoutVideoPlaying()
         {
             var checker = new Hmi.Builder.Compile.CompileCheckHandlers.VideoPlayerChecker();
