@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
 using Hmi.Project.Enums;
+using Hmi.Project.Modules.Units.DropDownMenu;
 using Hmi.Project.Units.Resource;
 using Hmi.Project.Units.Style;
 using Hmi.Project.Var;
@@ -50,7 +51,7 @@ namespace Hmi.Units.Component.DropDownMenu
             {
                 double value = tempInfo[i].Value;
 
-                if (digitalType != DigitalTypes.FLOAT && digitalType != DigitalTypes.DOUBLE)
+                if (digitalType != DigitalTypes.Float_32Bit && digitalType != DigitalTypes.Float_64Bit)
                 {
                     // Integer types lose the fractional part before the range check. Math.Floor
                     // rounds toward negative infinity, so 3.7 becomes 3 and -2.5 becomes -3.
@@ -241,8 +242,8 @@ namespace Hmi.Units.Component.DropDownMenu
         /// <returns></returns>
         private VarDataTypes GetDataType()
         {
-            // When no read address is bound, the type falls back to INT.
-            VarDataTypes dataType = VarDataTypes.INT;
+            // When no read address is bound, the type falls back to Word.
+            VarDataTypes dataType = VarDataTypes.Word;
             DataVarInfo dataVarInfo = dvRead.GetAddrInfo(false);
 
             if (dataVarInfo != null)
@@ -255,8 +256,8 @@ namespace Hmi.Units.Component.DropDownMenu
 
         private DigitalFmts GetDataFormat()
         {
-            // When no read address is bound, the format falls back to UNSIGNED.
-            DigitalFmts dataFmt = DigitalFmts.UNSIGNED;
+            // When no read address is bound, the format falls back to Unsigned.
+            DigitalFmts dataFmt = DigitalFmts.Unsigned;
             DataVarInfo dataVarInfo = dvRead.GetAddrInfo(false);
 
             if (dataVarInfo != null)
@@ -476,7 +477,7 @@ namespace Hmi.Units.Component.DropDownMenu
         {
 
             // 设置文字样式
-            ResImageConfig imgCfg = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_d.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_d.svg", this.dropDownMenu.Size);
             // Fill and grid layers are marked as used only when they have a layer name.
             if (imgCfg != null && imgCfg.FillLayer != null && !string.IsNullOrEmpty(imgCfg.FillLayer.LayerName))
             {
@@ -492,7 +493,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
 
             // 设置图片1样式
-            ResImageConfig imgCfg1 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_a.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg1 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_a.svg", this.dropDownMenu.Size);
             if (imgCfg1 != null && imgCfg1.FillLayer != null && !string.IsNullOrEmpty(imgCfg1.FillLayer.LayerName))
             {
                 imgCfg1.FillLayer.IsFillUsed = true;
@@ -504,7 +505,7 @@ namespace Hmi.Units.Component.DropDownMenu
             this.picKeyDefault[0] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(imgCfg1.Path, imgCfg1);
 
             // 设置图片2样式
-            ResImageConfig imgCfg2 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_01_b.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg2 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_01_b.svg", this.dropDownMenu.Size);
             if (imgCfg2 != null && imgCfg2.FillLayer != null && !string.IsNullOrEmpty(imgCfg2.FillLayer.LayerName))
             {
                 imgCfg2.FillLayer.IsFillUsed = true;
@@ -516,7 +517,7 @@ namespace Hmi.Units.Component.DropDownMenu
             this.picKeyDefault[1] = ProjectControl.Instance.ProjectResourceControl.AddImageRes(imgCfg2.Path, imgCfg2);
 
             // 设置图片3样式
-            ResImageConfig imgCfg3 = ProjectControl.Instance.ProjectResourceControl.CreateConfig(@"Resource\Pic\Menu\menu_04_c.svg", this.dropDownMenu.Size);
+            ResImageConfig imgCfg3 = ProjectControl.Instance.ProjectResourceControl.CreateConfig("Resource/Pic/Menu/menu_04_c.svg", this.dropDownMenu.Size);
             if (imgCfg3 != null && imgCfg3.FillLayer != null && !string.IsNullOrEmpty(imgCfg3.FillLayer.LayerName))
             {
                 imgCfg3.FillLayer.IsFillUsed = true;
