@@ -34,8 +34,9 @@ namespace Hmi.BaseTool.Json
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             reader.Skip();
-            // The property keeps its value; a value type can't take null.
-            return existingValue ?? (objectType.IsValueType ? Activator.CreateInstance(objectType) : null);
+            // Null, which the loader fills in (e.g. the default alarm groups); a value type can't
+            // take null and gets its default.
+            return objectType.IsValueType ? Activator.CreateInstance(objectType) : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -51,6 +51,7 @@ namespace Hmi.Project.Modules.Units.Alarm
         /// SaveConfigToFile writes them back.
         /// </summary>
         [JsonIgnore]
+        [CompileReflectionIgnoreAttribuate]
         public List<AlarmGrp> SystemAlarmLst
         {
             get { return systemAlarmLst ?? (systemAlarmLst = EditAlarmGroup.Select((name, i) => new AlarmGrp(i, name)).ToList()); }
