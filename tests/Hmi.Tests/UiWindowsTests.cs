@@ -217,6 +217,58 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>An edit in the properties window marks its control's page changed, so the next save writes it.</summary>
+    [Collection("main window")]
+    public class UiPropertiesWindowTests
+    {
+        [Fact]
+        public void ControlEditedInThePropertiesWindowAfterASaveIsSavedAgain()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            Hmi.UI.BaseSelectedControl rect = null;
+            int diameter = -1;
+            Action<System.Windows.Forms.Control, string, MouseButtons> raise = (c, on, b) => typeof(System.Windows.Forms.Control)
+                .GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(b, 1, 300, 200, 0) });
+            UiMain.RunMain(dialog =>
+            {
+                if (dialog is Hmi.UI.Forms.HMIBaseForm && !(dialog is PageProperty))
+                    ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                else user.Answer(dialog);
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main =>
+            {
+                // The tool box's rectangle, placed with a click on the page and saved; then an edit
+                // in the properties window and another save.
+                new Hmi.Units.Component.GraphicRect.GraphicRectCmd().MenuClick(null, EventArgs.Empty);
+                var canvas = Hmi.UI.UIHelper.Ins.CurObvitec.GetCurCvs();
+                raise(canvas, "OnMouseMove", MouseButtons.None);
+                raise(canvas, "OnMouseDown", MouseButtons.Left);
+                raise(canvas, "OnMouseUp", MouseButtons.Left);
+            },
+            main =>
+            {
+                rect = (Hmi.UI.BaseSelectedControl)Hmi.UI.UIHelper.Ins.CurObvitec.ObvitecCore.GetSelectShapes().Single();
+                UiMain.Click(main, "文件", "SaveProject");
+            },
+            main =>
+            {
+                var grid = (PropertyGrid)typeof(PropertyFrm).GetField("grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main.FindToolWin("属性"));
+                grid.SelectedObject = rect.Property;
+                TypeDescriptor.GetProperties(rect.Property)["CirDiameter"].SetValue(rect.Property, 7);
+                typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(grid.SelectedGridItem, 0) });
+                UiMain.Click(main, "文件", "SaveProject");
+            },
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => diameter = ((Hmi.Units.Component.GraphicRect.GRectangle)Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl
+                .GetBaseShape(rect.WinNo, rect.CtrlName).Property).CirDiameter);
+
+            Assert.Equal(7, diameter);
+        }
+    }
+
     /// <summary>A device (工程 → 属性, 设备 tab) and a label (地址标签库) defined from the project tree, then saved, closed and opened.</summary>
     [Collection("main window")]
     public class UiProjectModelTests
