@@ -93,6 +93,34 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void TransmissionPageShowsItsErrorAndTheWindowGoesOn()
+        {
+            // The page's serial lists are hidden strings: opening the tab shows that error, and
+            // no half-made serial control is left to end the program when it is collected.
+            Exception shown = null;
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => shown = e.Exception;
+            Application.ThreadException += record;
+            try
+            {
+                InformationizeMainForm main = ConnectionFormFor("1234").ConnectAndOpen();
+                ShowPage(main, "TransmissionPage");
+                Assert.IsType<NotSupportedException>(shown);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+
+                ShowPage(main, "NetConnectSettingPanel");
+                main.Helper.AllInfo.Prj.VncCnf.ListenPort = 5912;
+                ((Button)main.Controls.Find("BtnPublish", true).Single()).PerformClick();
+                Assert.Equal(5912, panel.Vnc.ListenPort);
+                main.Dispose();
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+        }
+
+        [Fact]
         public void NetworkPageScanFindsThePanel()
         {
             using (PanelStandIn scanned = new PanelStandIn(0, scanPort: Hmi.BaseTool.ConstValueBase.UDPServerPort))

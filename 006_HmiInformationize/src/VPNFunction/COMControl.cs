@@ -33,7 +33,7 @@ namespace Hmi.Informationize.VPNFunction
 		/// Display strings for the baud rate lists; GetLocalPortConfig parses the selected one with
 		/// int.Parse, so each entry must be a plain integer.
 		/// </summary>
-		private static readonly List<string> Baudrates = new List<string>
+		private static List<string> Baudrates => new List<string>
 		{
 			Integrity.FileContainer.DecryptResourceText(6692),
 			Integrity.FileContainer.DecryptResourceText(5060),
@@ -42,7 +42,7 @@ namespace Hmi.Informationize.VPNFunction
 			Integrity.FileContainer.DecryptResourceText(6732)
 		};
 
-		private static readonly List<string> Databits = new List<string>
+		private static List<string> Databits => new List<string>
 		{
 			Integrity.FileContainer.DecryptResourceText(6748),
 			Integrity.FileContainer.DecryptResourceText(5074)

@@ -749,8 +749,8 @@ namespace Hmi.Informationize.VPNFunction
         /// <param name="pageName">标识</param>
         /// <param name="data">数据</param>
         // The informationize window's calls (IFunctionPage): set up, tab shown, tab left.
-        // Called from a thread-pool thread (InformationizeMainForm.InitAllPages): the page marshals to its own thread, or sets up once loaded.
-        public void TableHistory_Init() { if (IsHandleCreated) BeginInvoke(new Action(Setup)); else Load += (s, e) => Setup(); }
+        // Called from a thread-pool thread (InformationizeMainForm.InitAllPages): the page marshals to its own thread, or its Load sets it up.
+        public void TableHistory_Init() { if (IsHandleCreated) BeginInvoke(new Action(Setup)); else TransCnf = TransCnf ?? new TransConfig(); }
 
         // Lays the page out once (Load does so only where the settings are read already; Init reads them), else reads them again.
         private void Setup() { if (iniflag) { RefreshView(); return; } TransCnf = TransCnf ?? new TransConfig(); TransmissionPage_Load(this, EventArgs.Empty); }
