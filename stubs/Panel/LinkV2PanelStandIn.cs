@@ -36,6 +36,8 @@ namespace Hmi.Stubs.Panel
         public string ConnectedSsid = "";
         public bool VncRunning, SerialRunning, VpnRunning;
         public int MqttRestarts;
+        /// <summary>Told of each request received (the stand-in panel program prints them).</summary>
+        public Action<string> Received;
 
         private TcpListener listener;
         private MqttClient mqtt;
@@ -145,6 +147,7 @@ namespace Hmi.Stubs.Panel
         private byte AnswerTcp(byte cmd, byte sub, string json, out object reply)
         {
             reply = null;
+            Received?.Invoke("informationize TCP: " + cmd + "/" + sub + " " + json);
             lock (this)
             {
                 switch ((cmd << 8) | sub)
@@ -216,6 +219,7 @@ namespace Hmi.Stubs.Panel
 
         private void OnMqttRequest(object sender, MqttMsgPublishEventArgs e)
         {
+            Received?.Invoke("informationize MQTT: " + Encoding.UTF8.GetString(e.Message));
             var request = JsonConvert.DeserializeObject<MqttCmd>(Encoding.UTF8.GetString(e.Message), JsonHelper.Settings);
             var data = request.DATA as JToken;
             var answer = new MqttMsg { CMD = request.CMD, SUBCMD = request.SUBCMD, FROM = FROM_DEV, Data = "OK" };

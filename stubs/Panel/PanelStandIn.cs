@@ -43,6 +43,11 @@ namespace Hmi.Stubs.Panel
         public string DeviceID { get; set; } = "STANDIN-0001";
 
         /// <summary>
+        /// Told of each request received (the stand-in panel program prints them).
+        /// </summary>
+        public Action<string> Received;
+
+        /// <summary>
         /// The files downloaded, by the path given with them.
         /// </summary>
         public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
@@ -160,6 +165,7 @@ namespace Hmi.Stubs.Panel
         private byte[] Answer(byte functionCode, byte[] payload, out byte code)
         {
             code = functionCode;
+            Received?.Invoke("remote: function code " + functionCode + ", " + payload.Length + " bytes");
             switch (functionCode)
             {
                 case 0x01:
@@ -289,6 +295,7 @@ namespace Hmi.Stubs.Panel
         /// </summary>
         private byte[] AnswerLan(byte cmd, bool passwordOk, Dictionary<byte, byte[]> tags, byte[] content)
         {
+            Received?.Invoke("LAN: command " + cmd + ", " + content.Length + " bytes" + (passwordOk ? "" : ", wrong password"));
             if (!passwordOk)
             {
                 RefusedCount++;
@@ -371,6 +378,7 @@ namespace Hmi.Stubs.Panel
                     {
                         continue;
                     }
+                    Received?.Invoke("scan from " + from);
                     byte[] answer = new byte[52 + 16];
                     Encoding.UTF8.GetBytes(LocalName).Take(32).ToArray().CopyTo(answer, 16);
                     answer[50] = Series;

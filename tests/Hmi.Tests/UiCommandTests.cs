@@ -128,6 +128,26 @@ namespace Hmi.Tests
             }
         }
 
+        [Fact]
+        public void CheckForUpdatesStartsTheUpdaterBesideTheProgramFolder()
+        {
+            // Help → Check for updates starts Updata/UpdateApp.exe in the folder above the program's.
+            string updater = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "Updata", "UpdateApp.exe");
+            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "stubs", "UpdateApp", "UpdateAppStandIn.cs")))
+                repo = Path.GetDirectoryName(repo.TrimEnd('/'));
+            Directory.CreateDirectory(Path.GetDirectoryName(updater));
+            using (var mcs = System.Diagnostics.Process.Start("mcs", "-define:UPDATEAPP_STANDIN -r:System.Windows.Forms -r:System.Drawing -out:" + updater + " " + Path.Combine(repo, "stubs", "UpdateApp", "UpdateAppStandIn.cs")))
+                mcs.WaitForExit();
+
+            new Hmi.UI.Menu.Setting.CheckVersionCmd().MenuClick(null, EventArgs.Empty);
+            string[] running = null;
+            for (int i = 0; i < 50 && (running = Directory.GetDirectories("/proc").Where(d => File.Exists(d + "/cmdline") && File.ReadAllText(d + "/cmdline").Contains(updater)).ToArray()).Length == 0; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Single(running);
+            System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(running[0]))).Kill();
+        }
+
         private static void SetText(System.Windows.Forms.Form form, int index, string text)
         {
             form.Controls.OfType<System.Windows.Forms.TextBox>().ElementAt(index).Text = text;

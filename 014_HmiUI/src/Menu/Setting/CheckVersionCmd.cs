@@ -1,6 +1,7 @@
 using Hmi.BaseTool;
 using Hmi.Frame.Comm;
 using System;
+using System.IO;
 
 namespace Hmi.UI.Menu.Setting
 {
@@ -14,11 +15,8 @@ namespace Hmi.UI.Menu.Setting
             try
             {
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
-                // Drops the last path segment; if the path has no backslash, LastIndexOf returns
-                // -1 and Substring throws.
-                string dllDir = HMIBaseTool.Ins.Env.AppDllDir.Substring(0, HMIBaseTool.Ins.Env.AppDllDir.LastIndexOf("\\"));
-                dllDir = dllDir.Substring(0, dllDir.LastIndexOf("\\"));
-                dllDir += "\\Updata\\UpdateApp.exe";
+                string dllDir = Path.GetDirectoryName(Path.GetDirectoryName(HMIBaseTool.Ins.Env.AppDllDir));
+                dllDir = Path.Combine(dllDir, "Updata", "UpdateApp.exe");
                 process.StartInfo.FileName = dllDir;
                 process.Start();
             }
