@@ -1,8 +1,11 @@
+using System;
+
 namespace Hmi.OBVITEC.Core.UndoRedo
 {
     /// <summary>
     /// 撤销/恢复命令的基类
     /// </summary>
+    [Serializable]
     public abstract class UndoRedoCmd
     {
         /// <summary>
