@@ -22,7 +22,7 @@ namespace Hmi.Project.Units.Comm
         /// <summary>
         /// 锁定，不能移动
         /// </summary>
-        public bool IsFix;
+        public bool IsFix { get; set; }
         public Size MaxSize = new Size(int.MaxValue, int.MaxValue);
         public Size MinSize = new Size(1, 1);
 
