@@ -1,6 +1,7 @@
 // Stand-in for the native renderer HMI/LDLL/HmiRenderLib.dll (the panel's own control renderer,
 // not rebuilt here). It lets the editor run: each control is drawn as a framed box with its type
-// name, text is drawn and measured with System.Drawing, images are decoded with System.Drawing.
+// name, turned by the RotateAngle of its JSON; text is drawn and measured with System.Drawing,
+// images are decoded with System.Drawing.
 // The project's declarations of the native entry points hand on to these members.
 using System;
 using System.Collections.Generic;
@@ -8,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using Newtonsoft.Json.Linq;
 
 namespace HmiRenderLib
 {
@@ -17,8 +19,13 @@ namespace HmiRenderLib
         static short status, lang;
         static readonly Dictionary<IntPtr, float> zooms = new Dictionary<IntPtr, float>();
 
-        /// <summary>The control model the renderer keeps between calls: its type and last JSON.</summary>
-        class ControlModel { public string Name; public string Json; }
+        /// <summary>The control model the renderer keeps between calls: its type, last JSON and its angle.</summary>
+        class ControlModel
+        {
+            public string Name, Json;
+            public float Angle;
+            public void SetJson(string json) { Json = json; Angle = (float?)JObject.Parse(json)["RotateAngle"] ?? 0; }
+        }
 
         public static void InitResourceAPI(object funcs) => resFuncs = funcs;
 
@@ -38,7 +45,11 @@ namespace HmiRenderLib
         }
 
         public static IntPtr ControlModelInit(string name, byte[] json)
-            => GCHandle.ToIntPtr(GCHandle.Alloc(new ControlModel { Name = name, Json = Text(json) }));
+        {
+            var model = new ControlModel { Name = name };
+            model.SetJson(Text(json));
+            return GCHandle.ToIntPtr(GCHandle.Alloc(model));
+        }
 
         public static int ReleaseControl(IntPtr ctrl)
         {
@@ -74,10 +85,14 @@ namespace HmiRenderLib
         {
             if (ctrl == IntPtr.Zero) ctrl = ControlModelInit(name, json);
             var model = (ControlModel)GCHandle.FromIntPtr(ctrl).Target;
-            if (json != null && json.Length > 1) model.Json = Text(json);
+            if (json != null && json.Length > 1) model.SetJson(Text(json));
             using (var g = Graphics.FromHdc(hdc))
             {
                 g.ScaleTransform(zoom, zoom);
+                // turned about the box's centre as the controls turn their own previews: by 360 - RotateAngle
+                g.TranslateTransform(x + w / 2f, y + h / 2f);
+                g.RotateTransform(360 - model.Angle);
+                g.TranslateTransform(-x - w / 2f, -y - h / 2f);
                 var rect = new Rectangle(x, y, Math.Max(w - 1, 1), Math.Max(h - 1, 1));
                 using (var fill = new SolidBrush(Color.FromArgb(240, 240, 240)))
                     g.FillRectangle(fill, rect);

@@ -13,15 +13,6 @@ namespace Hmi.Project.Units.Comm
     {
         public DataVarIdRef OffX = new DataVarIdRef();
         public DataVarIdRef OffY = new DataVarIdRef();
-        public SPoint RotateCenter = new SPoint();
-        /// <summary>
-        /// 旋转角度，0 到 360
-        /// </summary>
-        public int RotateAngle;
-        /// <summary>
-        /// 镜像状态，0 不镜像
-        /// </summary>
-        public int MirrorState;
         public SecureUnit Perm = new SecureUnit();
 
         public virtual bool EnableRoate()
