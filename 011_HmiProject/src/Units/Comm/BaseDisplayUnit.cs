@@ -15,29 +15,19 @@ namespace Hmi.Project.Units.Comm
         /// </summary>
         public string CtrlDescription = string.Empty;
         public int WinNo;
-        public int X;
-        public int Y;
-        public int Width;
-        public int Height;
+        /// <summary>
+        /// X, Y, Width and Height are the canvas's Position and Size (BaseProperty), which the
+        /// canvas moves and the position dialogs edit.
+        /// </summary>
+        public int X { get { return Position.X; } set { Position.X = value; } }
+        public int Y { get { return Position.Y; } set { Position.Y = value; } }
+        public int Width { get { return Size.Width; } set { Size.Width = value; } }
+        public int Height { get { return Size.Height; } set { Size.Height = value; } }
         /// <summary>
         /// 锁定，不能移动
         /// </summary>
         public bool IsFix;
         public Size MaxSize = new Size(int.MaxValue, int.MaxValue);
         public Size MinSize = new Size(1, 1);
-
-        /// <summary>
-        /// Saved under the name of BaseProperty.Position, which the canvas reads: a load sets both.
-        /// </summary>
-        public new Point Position
-        {
-            get { return new Point(X, Y); }
-            set
-            {
-                X = value.X;
-                Y = value.Y;
-                base.Position = value;
-            }
-        }
     }
 }
