@@ -1,11 +1,12 @@
 // Stand-in for a DockPanelSuite theme package (none is served): DockPanelSuite 3.1.1 shows no
 // content until DockPanel.Theme is set, and its own default theme is internal. This theme supplies
 // the factories that DockPanel needs to show documents and tool windows: plain tab strips, pane
-// captions, auto-hide strips, splitters and dock windows. Drag indicators and the drag outline
-// are inert: a dragged window is not docked elsewhere.
+// captions, auto-hide strips and the window they slide out, splitters and dock windows. Drag
+// indicators and the drag outline are inert: a dragged window is not docked elsewhere.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -37,7 +38,7 @@ namespace DockPanelSuite.Theme
             public DockPaneStripBase CreateDockPaneStrip(DockPane pane) => new PlainPaneStrip(pane);
             public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) => new PlainPaneCaption(pane);
             public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) => new PlainAutoHideStrip(panel);
-            public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) => new DockPanel.AutoHideWindowControl(panel);
+            public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) => new PlainAutoHideWindow(panel);
             public DockWindow CreateDockWindow(DockPanel panel, DockState dockState) => new PlainDockWindow(panel, dockState);
             public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) => new DockPane.SplitterControlBase(pane);
             public SplitterBase CreateSplitterControl(ISplitterHost host) => new SplitterBase();
@@ -205,6 +206,23 @@ namespace DockPanelSuite.Theme
                             TextRenderer.DrawText(e.Graphics, tab.Content.DockHandler.TabText, Font, bounds, SystemColors.ControlText, flags);
                         }
                     }
+            }
+        }
+
+        /// <summary>
+        /// The window an auto-hide tab slides out. The library's own control places no pane: the
+        /// active one fills the slid-out area, the others wait beside it, out of sight.
+        /// </summary>
+        private class PlainAutoHideWindow : DockPanel.AutoHideWindowControl
+        {
+            public PlainAutoHideWindow(DockPanel panel) : base(panel) { }
+
+            protected override void OnLayout(LayoutEventArgs levent)
+            {
+                var shown = DisplayingRectangle;
+                foreach (var pane in Controls.OfType<DockPane>())
+                    pane.Bounds = pane == ActivePane ? shown : new Rectangle(-shown.Width, shown.Y, shown.Width, shown.Height);
+                base.OnLayout(levent);
             }
         }
 
