@@ -108,6 +108,16 @@ namespace Hmi.Tests
             ((ToolStripMenuItem)main.MenuStrip.Items[menu]).DropDownItems[item].PerformClick();
         }
 
+        /// <summary>A tool box command, then a click on the page view where the control goes.</summary>
+        internal static void Place(IMenuCommand cmd, int x, int y)
+        {
+            cmd.MenuClick(null, EventArgs.Empty);
+            var canvas = Hmi.UI.UIHelper.Ins.CurObvitec.GetCurCvs();
+            foreach (var on in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(canvas, new object[] { new MouseEventArgs(on == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left, 1, x, y, 0) });
+        }
+
         internal static TreeView Tree(MainForm main)
         {
             return main.FindToolWin("工程树").Controls.Cast<Control>()
@@ -439,6 +449,97 @@ namespace Hmi.Tests
             main => UiMain.Click(main, "工具", "usrpms"));
 
             Assert.Equal(new[] { "AboutWin", "PerferenceSetFrm", "NewProjectFrm", "PageProperty", "UserPermissionFrm" }, user.Seen.Distinct());
+        }
+    }
+
+    /// <summary>A picture and a buzzer placed from the tool box: their position tab shows where they went, and save and open keep it.</summary>
+    [Collection("main window")]
+    public class UiPlacedPositionTests
+    {
+        [Fact]
+        public void PictureAndBuzzerKeepWhereTheyWerePlacedAfterSaveAndOpen()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            var shown = new List<System.Drawing.Point>();
+            var placed = new Dictionary<string, System.Drawing.Point>();
+            var reopened = new Dictionary<string, System.Drawing.Point>();
+            int winNo = 0;
+            UiMain.RunMain(dialog =>
+            {
+                if (!(dialog is Hmi.UI.Forms.HMIBaseForm) || dialog is PageProperty) { user.Answer(dialog); return; }
+                // The position tab as the dialog opens on the newly placed control.
+                var panel = dialog.Controls.Cast<Control>().SelectMany(All).OfType<Hmi.UI.UserControls.LocationPanel>().Single();
+                Func<string, int> value = name => (int)((NumericUpDown)typeof(Hmi.UI.UserControls.LocationPanel).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel)).Value;
+                shown.Add(new System.Drawing.Point(value("nudXpos"), value("nudYpos")));
+                ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Place(new Hmi.Units.Component.GraphicGifPic.GraphicGifPicCmd(), 300, 200),
+            main => UiMain.Place(new Hmi.Units.Component.Buzzer.BuzzerCmd(), 500, 260),
+            main =>
+            {
+                winNo = Hmi.UI.UIHelper.Ins.CurObvitec.ObvitecId;
+                foreach (var shape in Hmi.UI.UIHelper.Ins.CurObvitec.ObvitecCore.GetAllShapes()) placed[shape.CtrlName] = shape.Position;
+                UiMain.Click(main, "文件", "SaveProject");
+            },
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main =>
+            {
+                foreach (var name in placed.Keys)
+                    reopened[name] = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetBaseShape(winNo, name).Position;
+            });
+
+            var ctx = new System.Drawing.Point(Hmi.OBVITEC.Core.Comm.CanvasConfig.Margin, Hmi.OBVITEC.Core.Comm.CanvasConfig.Margin);
+            Assert.Equal(new[] { "Buzzer0", "Pic0" }, placed.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { placed["Pic0"], placed["Buzzer0"] }.Select(p => new System.Drawing.Point(p.X - ctx.X, p.Y - ctx.Y)), shown);
+            Assert.Equal(placed, reopened);
+        }
+
+        private static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+    }
+
+    /// <summary>The outline (视图 → 大纲), an auto-hide window: slid out, it lists the page's shapes, and a click on one selects it on the page.</summary>
+    [Collection("main window")]
+    public class UiOutlineTests
+    {
+        [Fact]
+        public void OutlineSlidOutShowsThePageAndSelectsTheShapeClickedInIt()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            System.Drawing.Size size = System.Drawing.Size.Empty;
+            List<string> nodes = null, selected = null;
+            string root = null;
+            UiMain.RunMain(dialog =>
+            {
+                if (dialog is Hmi.UI.Forms.HMIBaseForm && !(dialog is PageProperty))
+                    ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                else user.Answer(dialog);
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Place(new Hmi.Units.Component.Buzzer.BuzzerCmd(), 300, 200),
+            main => UiMain.Place(new Hmi.Units.Component.Buzzer.BuzzerCmd(), 500, 260),
+            main =>
+            {
+                // What its tab does when the mouse rests on it.
+                var outline = main.FindToolWin("大纲");
+                main.DockPanel.ActiveAutoHideContent = outline;
+                size = outline.Size;
+                var tree = outline.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<TreeView>().Single();
+                root = tree.Nodes[0].Text;
+                nodes = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                var node = tree.Nodes[0].Nodes[0];
+                foreach (var on in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5, 0) });
+                selected = Hmi.UI.UIHelper.Ins.CurObvitec.ObvitecCore.GetSelectShapes().Select(s => s.CtrlName).ToList();
+            });
+
+            Assert.True(size.Width > 100 && size.Height > 100, size.ToString());
+            Assert.Equal("[00001]Start", root);
+            Assert.Equal(2, nodes.Count);
+            Assert.EndsWith("-Buzzer0", nodes[0]);
+            Assert.Equal(new[] { "Buzzer0" }, selected);
         }
     }
 }
