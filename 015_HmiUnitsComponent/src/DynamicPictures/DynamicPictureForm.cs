@@ -734,7 +734,7 @@ namespace Hmi.Units.Component.DynamicPictures
         private void openFileDialog_FileOk(object sender, CancelEventArgs e)
         {
             // The chosen file's folder is remembered, so the next dialog opens there.
-            string initpath = openFileDialog.FileName.Substring(0, openFileDialog.FileName.LastIndexOf('\\'));
+            string initpath = Path.GetDirectoryName(openFileDialog.FileName);
             openFileDialog.InitialDirectory = initpath;
         }
        
