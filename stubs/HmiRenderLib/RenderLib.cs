@@ -1,7 +1,8 @@
 // Stand-in for the native renderer HMI/LDLL/HmiRenderLib.dll (the panel's own control renderer,
 // not rebuilt here). It lets the editor run: each control is drawn as a framed box with its type
 // name, turned by the RotateAngle of its JSON; text is drawn and measured with System.Drawing,
-// images are decoded with System.Drawing.
+// images are decoded with System.Drawing; fixed bar-code content is checked against the chosen
+// code (characters, length, check digit).
 // The project's declarations of the native entry points hand on to these members.
 using System;
 using System.Collections.Generic;
@@ -9,6 +10,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
 namespace HmiRenderLib
@@ -136,6 +138,47 @@ namespace HmiRenderLib
             var b = Encoding.UTF8.GetBytes(version);
             Array.Copy(b, ver, Math.Min(b.Length, ver.Length - 1));
             return version;
+        }
+
+        /// <summary>
+        /// The codes by type number (one-dimensional, then two-dimensional): the content each can
+        /// carry, its length range and step, and whether its last digit is the EAN/UPC check digit.
+        /// </summary>
+        static readonly (string content, int min, int max, int step, bool check)[] oneDimCodes =
+        {
+            (@"[\x00-\x7F]*", 1, 80, 1, false),          // Code128: all of ASCII
+            (@"[0-9A-Za-z \-.$/+%]*", 1, 80, 1, false),   // Code39 (* is its start and stop)
+            (@"[\x00-\x7F]*", 1, 80, 1, false),          // Code93
+            ("[0-9]*", 13, 13, 1, true),                 // EAN13
+            ("[0-9]*", 8, 8, 1, true),                   // EAN8
+            ("[0-9]*", 12, 12, 1, true),                 // UPCA
+            ("[01][0-9]*", 8, 8, 1, false),              // UPCE: number system 0 or 1, six digits, check digit
+            (@"[0-9\-$:/.+]*", 1, 80, 1, false),         // Codabar (A-D are its start and stop)
+            ("[0-9]*", 2, 80, 2, false),                 // ITF: digits in pairs
+        }, twoDimCodes =
+        {
+            (".*", 1, 2953, 1, false),                   // QRCode: up to 2953 bytes (UTF-8)
+            (@"[\x00-\x7F]*", 1, 1850, 1, false),        // PDF417
+            (@"[\x00-\x7F]*", 1, 2335, 1, false),        // DataMatrix
+        };
+
+        /// <summary>
+        /// Whether value (size characters) can be drawn as the code of type number type: 0 yes, 5 a
+        /// wrong length, 6 a character the code cannot carry or a wrong check digit, 7 no such type.
+        /// </summary>
+        public static int VerifyBarCodeParam(int type, bool twoDimen, string value, int size)
+        {
+            var codes = twoDimen ? twoDimCodes : oneDimCodes;
+            if (type < 0 || type >= codes.Length) return 7;
+            var (content, min, max, step, check) = codes[type];
+            value = value ?? string.Empty;
+            int length = twoDimen && type == 0 ? Encoding.UTF8.GetByteCount(value) : size;
+            if (length < min || length > max || length % step != 0) return 5;
+            if (!Regex.IsMatch(value, @"\A" + content + @"\z", RegexOptions.Singleline)) return 6;
+            if (!check) return 0;
+            int sum = 0;
+            for (int i = value.Length - 2, w = 3; i >= 0; i--, w = 4 - w) sum += (value[i] - '0') * w;
+            return (10 - sum % 10) % 10 == value[value.Length - 1] - '0' ? 0 : 6;
         }
 
         static string Text(byte[] bytes) => bytes == null ? null : Encoding.UTF8.GetString(bytes).TrimEnd('\0');

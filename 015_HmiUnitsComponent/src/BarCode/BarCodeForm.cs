@@ -50,8 +50,7 @@ namespace Hmi.Units.Component.BarCode
         /// Native check of fixed content. It returns 0 when the content is accepted, and 5, 6 or 7
         /// for the failures handled in OnOk.
         /// </summary>
-        [System.Runtime.InteropServices.DllImport("HMI/LDLL/HmiRenderLib.dll")]
-        static extern int VerifyBarCodeParam(int dimensionType, bool twoDimen, string codevalue, int size);
+        static int VerifyBarCodeParam(int dimensionType, bool twoDimen, string codevalue, int size) => HmiRenderLib.RenderLib.VerifyBarCodeParam(dimensionType, twoDimen, codevalue, size);
 		
 		public BarCodeUnit BarCode
         {
