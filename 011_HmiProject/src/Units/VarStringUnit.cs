@@ -11,8 +11,12 @@ namespace Hmi.Project.Units
     public class VarStringUnit : MoveableDisplayUnit
     {
         public DataVarIdRef SrcIdRef { get; set; } = new DataVarIdRef();
-        public StringItem[] Items { get; set; } = new StringItem[0];
-        public int Count { get; set; }
+        private StringItem[] items = { new StringItem(0) };
+        /// <summary>
+        /// 置为 null 后，下次读取时按 Count 新建数组，各项由调用方填入
+        /// </summary>
+        public StringItem[] Items { get => items ?? (items = new StringItem[Count]); set => items = value; }
+        public int Count { get; set; } = 1;
         /// <summary>
         /// 小数位数，-1 为不限
         /// </summary>
