@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.Units;
+using Hmi.UI;
+using Hmi.Units.Component.BarCode;
+using Hmi.Units.Component.DynamicPictures;
+using Hmi.Units.Component.GraphicBar;
+using Hmi.Units.Component.VarString;
+using Xunit;
+using static Hmi.Tests.UnitsDisplayTests;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issue 24: display kinds placed from the tool box, set in their dialogs, saved and reopened
+    /// (dynamic pictures, bar code, string display, bar graph).
+    /// </summary>
+    public class DisplayControlsTests
+    {
+        static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
+
+        static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        /// <summary>A new project with its page, the kinds' defaults registered as at start.</summary>
+        static HMIProject Start(out int winNo)
+        {
+            DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            return NewProject(out winNo);
+        }
+
+        static HMIWindow Reopen(HMIProject prj, int winNo, BaseSelectedControl ctrl)
+        {
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
+            return SaveAndReopen(prj, winNo);
+        }
+
+        [Fact]
+        public void DynamicPictureAddsAPictureFromAFolderWithoutBackslashes()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hmi-dynpic-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var file = Path.Combine(dir, "a.png");
+            using (var bmp = new Bitmap(40, 30)) bmp.Save(file);
+            var prj = Start(out int winNo);
+            var pic = (GDynPicControl)Place(winNo, () => new GDynPicControl(new Size(80, 80)));
+            string folder = null;
+            // Placing opens the dialog; 增加 opens the file dialog, which is given the picture.
+            bool placed = WithDialogs(() => Click(pic), form =>
+            {
+                if (form is DynamicPictureForm dialog)
+                {
+                    ((Button)Find(form, "btnAddPic")).PerformClick();
+                    folder = Field<OpenFileDialog>(dialog, "openFileDialog").InitialDirectory;
+                    OkButton(form).PerformClick();
+                    return;
+                }
+                // Mono's file dialog: its file name box and its Open button.
+                All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                // An Open that throws leaves the file dialog up: it is closed, so the test fails instead of waiting.
+                try { All(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "打开").PerformClick(); }
+                catch { form.Close(); throw; }
+            });
+            Assert.True(placed);
+            Assert.Equal(dir, folder);
+            var back = (GDynamicPictures)Reopen(prj, winNo, pic).shapes.OfType<GDynPicControl>().Single().GetDisplayPropertyUnit();
+            Assert.Single(back.OriginalImages);
+        }
+
+        [Fact]
+        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept()
+        {
+            var prj = Start(out int winNo);
+            var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
+            int boxes = 0;
+            bool stayedOpen = false;
+            // Placing opens the dialog: Code128 with no content is refused (a bar code has at least one
+            // character), then Code39 "AB-12" is kept.
+            bool placed = WithDialogs(() => Click(code), form =>
+            {
+                if (!(form is BarCodeForm))
+                {
+                    boxes++;
+                    form.Close();
+                    return;
+                }
+                ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
+                ((RadioButton)Find(form, "rdbConstValue")).Checked = true;
+                var type = (ComboBox)Find(form, "cboBarCodeType");
+                type.SelectedItem = OneDimensionCodeType.Code128;
+                Find(form, "txtboxConstValue").Text = "";
+                OkButton(form).PerformClick();
+                stayedOpen = form.Visible;
+                type.SelectedItem = OneDimensionCodeType.Code39;
+                Find(form, "txtboxConstValue").Text = "AB-12";
+                OkButton(form).PerformClick();
+            });
+            Assert.True(placed);
+            Assert.True(boxes == 1 && stayedOpen);
+            var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(new object[] { 0, OneDimensionCodeType.Code39, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
+        }
+
+        [Fact]
+        public void StringDisplayStartsWithOneItemAndKeepsTheItemsAdded()
+        {
+            var prj = Start(out int winNo);
+            var display = (VarStringControl)Place(winNo, () => new VarStringControl(new Size(80, 42)));
+            // Placing opens the dialog on the first item; two more are added (font notices answered).
+            bool placed = WithDialogs(() => Click(display), form =>
+            {
+                if (!(form is VarStringForm))
+                {
+                    form.Close();
+                    return;
+                }
+                var add = (Button)Find(form, "btnAdd");
+                Control page = add;
+                while (!(page is TabPage)) page = page.Parent;
+                ((TabControl)page.Parent).SelectedTab = (TabPage)page; // 显示, where the items are
+                add.PerformClick();
+                add.PerformClick();
+                OkButton(form).PerformClick();
+            });
+            Assert.True(placed);
+            var back = (VarStringUnit)Reopen(prj, winNo, display).shapes.OfType<VarStringControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(3, back.Count);
+            Assert.Equal(new[] { 0.0, 1.0, 2.0 }, back.Items.Select(i => i.SrcVal));
+        }
+
+        [Fact]
+        public void BarGraphDialogOpensFromItsResourcesAndKeepsItsRange()
+        {
+            var prj = Start(out int winNo);
+            var bar = (BarControl)Place(winNo, () => new BarControl(new Size(50, 190)));
+            int boxes = 0;
+            bool stayedOpen = false;
+            // Placing opens the dialog: a minimum above the maximum is refused, then 20..100 is kept.
+            bool placed = WithDialogs(() => Click(bar), form =>
+            {
+                if (!(form is BarForm))
+                {
+                    boxes++;
+                    form.Close();
+                    return;
+                }
+                var min = (Hmi.UI.DigitalInputBox)Find(form, "numTxtMinValue");
+                min.Number = 200;
+                OkButton(form).PerformClick();
+                stayedOpen = form.Visible;
+                min.Number = 20;
+                OkButton(form).PerformClick();
+            });
+            Assert.True(placed);
+            Assert.True(boxes == 1 && stayedOpen);
+            var back = (GBar)Reopen(prj, winNo, bar).shapes.OfType<BarControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(20.0, back.MinValue);
+        }
+    }
+}
