@@ -37,6 +37,32 @@ namespace Hmi.Tests
             return NewProject(out winNo);
         }
 
+        /// <summary>
+        /// Places the control: in its dialog (T) mistake is made and OK is refused with one message box,
+        /// the dialog staying open; then fix is made and OK closes it.
+        /// </summary>
+        static void PlaceRefusingOnce<T>(BaseSelectedControl ctrl, Action<Form> mistake, Action<Form> fix) where T : Form
+        {
+            int boxes = 0;
+            bool stayedOpen = false;
+            bool placed = WithDialogs(() => Click(ctrl), form =>
+            {
+                if (!(form is T))
+                {
+                    boxes++;
+                    form.Close();
+                    return;
+                }
+                mistake(form);
+                OkButton(form).PerformClick();
+                stayedOpen = form.Visible;
+                fix(form);
+                OkButton(form).PerformClick();
+            });
+            Assert.True(placed);
+            Assert.True(boxes == 1 && stayedOpen);
+        }
+
         static HMIWindow Reopen(HMIProject prj, int winNo, BaseSelectedControl ctrl)
         {
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
@@ -80,31 +106,19 @@ namespace Hmi.Tests
         {
             var prj = Start(out int winNo);
             var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
-            int boxes = 0;
-            bool stayedOpen = false;
             // Placing opens the dialog: Code128 with no content is refused (a bar code has at least one
             // character), then Code39 "AB-12" is kept.
-            bool placed = WithDialogs(() => Click(code), form =>
+            PlaceRefusingOnce<BarCodeForm>(code, form =>
             {
-                if (!(form is BarCodeForm))
-                {
-                    boxes++;
-                    form.Close();
-                    return;
-                }
                 ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
                 ((RadioButton)Find(form, "rdbConstValue")).Checked = true;
-                var type = (ComboBox)Find(form, "cboBarCodeType");
-                type.SelectedItem = OneDimensionCodeType.Code128;
+                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code128;
                 Find(form, "txtboxConstValue").Text = "";
-                OkButton(form).PerformClick();
-                stayedOpen = form.Visible;
-                type.SelectedItem = OneDimensionCodeType.Code39;
+            }, form =>
+            {
+                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code39;
                 Find(form, "txtboxConstValue").Text = "AB-12";
-                OkButton(form).PerformClick();
             });
-            Assert.True(placed);
-            Assert.True(boxes == 1 && stayedOpen);
             var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(new object[] { 0, OneDimensionCodeType.Code39, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
         }
@@ -141,26 +155,9 @@ namespace Hmi.Tests
         {
             var prj = Start(out int winNo);
             var bar = (BarControl)Place(winNo, () => new BarControl(new Size(50, 190)));
-            int boxes = 0;
-            bool stayedOpen = false;
             // Placing opens the dialog: a minimum above the maximum is refused, then 20..100 is kept.
-            bool placed = WithDialogs(() => Click(bar), form =>
-            {
-                if (!(form is BarForm))
-                {
-                    boxes++;
-                    form.Close();
-                    return;
-                }
-                var min = (Hmi.UI.DigitalInputBox)Find(form, "numTxtMinValue");
-                min.Number = 200;
-                OkButton(form).PerformClick();
-                stayedOpen = form.Visible;
-                min.Number = 20;
-                OkButton(form).PerformClick();
-            });
-            Assert.True(placed);
-            Assert.True(boxes == 1 && stayedOpen);
+            PlaceRefusingOnce<BarForm>(bar, form => ((Hmi.UI.DigitalInputBox)Find(form, "numTxtMinValue")).Number = 200,
+                form => ((Hmi.UI.DigitalInputBox)Find(form, "numTxtMinValue")).Number = 20);
             var back = (GBar)Reopen(prj, winNo, bar).shapes.OfType<BarControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(20.0, back.MinValue);
         }
