@@ -26,18 +26,31 @@ namespace Hmi.Tests
 
             var prj = NewProject(out int winNo);
             var ctrl = (ScrollingTextControl)Place(winNo, () => new ScrollingTextControl(new Size(160, 30)));
-            // Placing opens the dialog; its OK keeps the shape.
-            Assert.True(WithDialogs(() => Click(ctrl), form => OkButton(form).PerformClick()));
+            // Placing opens the dialog: two items are added, the second shown under a coil with logic 1;
+            // a logic that is no number is refused, and OK keeps the shape.
+            bool refused = false;
+            Assert.True(WithDialogs(() => Click(ctrl), form =>
+            {
+                var grid = Control<DataGridView>(form, "dgvScrollText");
+                Control<Button>(form, "btnAdd").PerformClick();
+                Control<Button>(form, "btnAdd").PerformClick();
+                grid.CurrentCell = grid.Rows[1].Cells["colLogic"];
+                grid.Rows[1].Cells["colDisplayCtrl"].Value = LanguageHelper.Ins.GetValueFromText("受线圈控制");
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "x";
+                OkButton(form).PerformClick();
+                refused = form.DialogResult == DialogResult.None;
+                grid.EditingControl.Text = "1";
+                OkButton(form).PerformClick();
+            }));
+            Assert.True(refused);
 
             var unit = (ScrollingTextUnit)ctrl.GetDisplayPropertyUnit();
             unit.Speed = 7;
             var data = new ScrollingTextUnit.DataDisPlayItem(1, 2);
             data.Accuracy.Act = 3;
             data.Accuracy.Bct = 2;
-            unit.ScrollTextList = new[] { new ScrollingTextUnit.ScrollTextItem
-            {
-                BaseTextItems = new List<ScrollingTextUnit.BaseTextItem> { new ScrollingTextUnit.TextItem(0, 0), data }
-            } };
+            unit.ScrollTextList[0].BaseTextItems = new List<ScrollingTextUnit.BaseTextItem> { new ScrollingTextUnit.TextItem(0, 0), data };
             // The preview joins the fixed text with the numeric field's digits.
             string preview = unit.ScrollTextList[0].DisPlay;
             Assert.EndsWith("000.00", preview);
@@ -48,6 +61,11 @@ namespace Hmi.Tests
             // The items keep their own kinds, so the preview reads the same.
             Assert.IsType<ScrollingTextUnit.DataDisPlayItem>(back.ScrollTextList[0].BaseTextItems[1]);
             Assert.Equal(preview, back.ScrollTextList[0].DisPlay);
+            Assert.Equal(ScrollingTextUnit.DisPlayCtrlType.受线圈控制, back.ScrollTextList[1].DisplayCtrl);
+            Assert.Equal(1, back.ScrollTextList[1].Logic);
+            // The coil-controlled item's variable is linked to the control; the other item has none.
+            Assert.Equal(ctrl.CtrlName, back.ScrollTextList[1].DisplayCtrlVar.VarInfo.CtrlName);
+            Assert.True(back.ScrollTextList[0].DisplayCtrlVar.IsEmpty);
         }
 
         [Fact]
