@@ -89,11 +89,18 @@ namespace Hmi.Tests
                 var basic = Find<AlarmBar_BasicPage>(form);
                 Field<RadioButton>(basic, "rdoTimeSort").Checked = false;
                 Field<RadioButton>(basic, "rdoTimeReverse").Checked = true;
+                // The control ID panel shows the new control's name; its description and a column title are set.
+                var desc = Field<ControlDescPanel>(basic, "controlDescPanel1");
+                Assert.Equal(bar.CtrlName, Field<TextBox>(desc, "txtCtrlId").Text);
+                desc.CtrlDesc = "bar one";
+                Field<DataGridView>(basic, "dgvPros").Rows[0].Cells["标题"].Value = "No";
                 UnitsDisplayTests.OkButton(form).PerformClick();
             }));
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(bar);
-            var back = UnitsDisplayTests.SaveAndReopen(prj, winNo).shapes.OfType<AlarmBarControl>().Single();
-            Assert.Equal(1, ((AlarmBarUnit)back.GetDisplayPropertyUnit()).SortMode);
+            var back = (AlarmBarUnit)UnitsDisplayTests.SaveAndReopen(prj, winNo).shapes.OfType<AlarmBarControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(1, back.SortMode);
+            Assert.Equal("bar one", back.CtrlDescription);
+            Assert.Equal("No", back.MultiLanConfig[0].Describe);
         }
 
         [Fact]

@@ -126,7 +126,6 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
         /// <summary>
         /// 描述
         /// </summary>
-        [JsonIgnore]
         public string Describe { get; set; }
         /// <summary>
         /// 设置，设置按钮的显示文本

@@ -41,6 +41,7 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             // item.
             BaseBindSouce();
             //数据绑定                  
+            controlDescPanel1.SetCtrlIdAndDesc(alarmBarUnit);
             (cmbFromGroup.InputBox as ComboBox).Text = alarmBarUnit.GroupScopeFrom.ToString();
             (cmbToGroup.InputBox as ComboBox).Text = alarmBarUnit.GroupScopeTo.ToString();
             chkUseMultiLan.Checked = alarmBarUnit.IsUseMultiLanguage;
@@ -200,6 +201,7 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
         {
             // The check only warns; saving goes on regardless.
             JudgeIsSetMulTiLan();
+            alarmBarUnit.CtrlDescription = controlDescPanel1.CtrlDesc;
             // Throws if the text is not a whole number.
             alarmBarUnit.GroupScopeFrom = int.Parse(cmbFromGroup.XJInputValue);
             alarmBarUnit.GroupScopeTo = int.Parse(cmbToGroup.XJInputValue);
