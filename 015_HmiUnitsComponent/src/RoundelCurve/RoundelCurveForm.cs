@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
+using Hmi.Project.Control;
+using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.UI.Forms;
@@ -36,6 +39,8 @@ namespace Hmi.Units.Component.RoundelCurve
             dgvChannels.Columns.Add(new DataGridViewTextBoxColumn { Name = "MaxValue", HeaderText = LanguageHelper.Ins.GetValueFromText("最大值"), DataPropertyName = "MaxValue" });
             dgvChannels.Columns.Add(new DataGridViewTextBoxColumn { Name = "MinValue", HeaderText = LanguageHelper.Ins.GetValueFromText("最小值"), DataPropertyName = "MinValue" });
             Load += Form_load;
+            nudSimpleGroup.ValueChanged += nudSimple_ValueChanged;
+            nudSimpleNo.ValueChanged += nudSimple_ValueChanged;
             updatePropertyDel = del;
             SetBtnApplyEnable(!isoncreat);
             if (!isoncreat)
@@ -61,7 +66,7 @@ namespace Hmi.Units.Component.RoundelCurve
             btnStopShow.Text = PartHelper.InitRegButtonName(unit.StopShowVID, ref stopShowVarInfo, 1);
             chkStopShow.Checked = !unit.StopShowVID.IsEmpty;
             btnStopShow.Enabled = chkStopShow.Checked;
-            dgvChannels.DataSource = unit.ViewList;
+            BuildViewList();
             chkTimeScale.Checked = unit.B_TimeScale;
             nudTimeScaleNum.Value = Clamp(nudTimeScaleNum, unit.TimeScaleNum);
             cbcpTimeScaleColor.Color = ConvertHelper.IntToColor(unit.TimeScaleColor);
@@ -72,6 +77,30 @@ namespace Hmi.Units.Component.RoundelCurve
             nudFloatSit.Value = Clamp(nudFloatSit, unit.FloatSit);
             securityPanel.SetSecureProperty(unit.Perm);
             locationPanel.SetControlSize(unit);
+        }
+
+        private void nudSimple_ValueChanged(object sender, EventArgs e)
+        {
+            // Form_load sets the group and then the number; the list is built once both are set.
+            if (dgvChannels.DataSource != null)
+                BuildViewList();
+        }
+
+        /// <summary>
+        /// 通道：所选采样组与编号的各通道（采样组连续地址设置下的那些），已有的通道设置按位置保留
+        /// </summary>
+        private void BuildViewList()
+        {
+            DataSimpleUnit sampleUnit = ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Find(t => t.SimpleGroupName == (int)nudSimpleGroup.Value && t.SimpleGroupNo == (int)nudSimpleNo.Value);
+            var channels = sampleUnit == null ? new SimpleChannel[0] : sampleUnit.ChannelSetLst.FindAll(t => t.IsContinue == sampleUnit.IsContinueAddr).ToArray();
+            unit.ViewList = channels.Select((sm, i) =>
+            {
+                ChannelInfo ch = unit.ViewList != null && i < unit.ViewList.Length ? unit.ViewList[i] : new ChannelInfo();
+                ch.Channel = sm.Channel;
+                ch.Describe = sm.Describe;
+                return ch;
+            }).ToArray();
+            dgvChannels.DataSource = unit.ViewList;
         }
 
         /// <summary>

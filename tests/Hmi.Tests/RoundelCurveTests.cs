@@ -1,0 +1,66 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.Project.Control;
+using Hmi.Project.Units.Data;
+using Hmi.UI;
+using Hmi.Units.Component.RoundelCurve;
+using Xunit;
+using static Hmi.Tests.UnitsDisplayTests;
+
+namespace Hmi.Tests
+{
+    /// <summary>
+    /// 015, issue 24: the round chart's channel tab lists the chosen sampling group's channels.
+    /// </summary>
+    public class RoundelCurveTests
+    {
+        [Fact]
+        public void TheChannelTabListsTheChosenGroupsChannelsAndTheirSettingsAreKept()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int winNo);
+            var group = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 1 });
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 2 });
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(group);
+            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+
+            bool refused = false, stayedOpen = false;
+            Assert.True(WithDialogs(() => Click(ctrl), form =>
+            {
+                if (!(form is RoundelCurveForm))
+                {
+                    refused = form.Visible;
+                    form.Close();
+                    return;
+                }
+                Field<NumericUpDown>(form, "nudSimpleGroup").Value = 1;
+                Field<NumericUpDown>(form, "nudSimpleNo").Value = 1;
+                var grid = Field<DataGridView>(form, "dgvChannels");
+                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Channel"].Value));
+                // A used channel whose maximum is not above its minimum is refused.
+                grid.Rows[1].Cells["IsUse"].Value = true;
+                grid.Rows[1].Cells["MaxValue"].Value = 0d;
+                OkButton(form).PerformClick();
+                stayedOpen = form.DialogResult == DialogResult.None;
+                grid.Rows[1].Cells["MaxValue"].Value = 50d;
+                OkButton(form).PerformClick();
+            }));
+            Assert.True(refused && stayedOpen);
+
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
+            var back = (RoundelCurveUnit)SaveAndReopen(prj, winNo).shapes.OfType<RoundelCurveControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(2, back.ViewList.Length);
+            Assert.True(back.ViewList[1].IsUse);
+            Assert.Equal(50d, back.ViewList[1].MaxValue);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+    }
+}
