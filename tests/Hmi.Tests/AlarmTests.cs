@@ -84,6 +84,7 @@ namespace Hmi.Tests
             Assert.Equal(typeof(AlarmBarCmd), UnitsDisplayTests.ToolBoxCommand("AlarmBar"));
             var prj = UnitsDisplayTests.NewProject(out int winNo);
             var bar = UnitsDisplayTests.Place(winNo, () => new AlarmBarControl(System.Drawing.Size.Empty));
+            string idShown = null;
             Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(bar), form =>
             {
                 var basic = Find<AlarmBar_BasicPage>(form);
@@ -91,11 +92,12 @@ namespace Hmi.Tests
                 Field<RadioButton>(basic, "rdoTimeReverse").Checked = true;
                 // The control ID panel shows the new control's name; its description and a column title are set.
                 var desc = Field<ControlDescPanel>(basic, "controlDescPanel1");
-                Assert.Equal(bar.CtrlName, Field<TextBox>(desc, "txtCtrlId").Text);
+                idShown = Field<TextBox>(desc, "txtCtrlId").Text;
                 desc.CtrlDesc = "bar one";
                 Field<DataGridView>(basic, "dgvPros").Rows[0].Cells["标题"].Value = "No";
                 UnitsDisplayTests.OkButton(form).PerformClick();
             }));
+            Assert.Equal(bar.CtrlName, idShown);
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(bar);
             var back = (AlarmBarUnit)UnitsDisplayTests.SaveAndReopen(prj, winNo).shapes.OfType<AlarmBarControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(1, back.SortMode);

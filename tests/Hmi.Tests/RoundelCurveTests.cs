@@ -29,6 +29,8 @@ namespace Hmi.Tests
             var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
 
             bool refused = false, stayedOpen = false;
+            object[] channels = null;
+            System.Exception error = null;
             Assert.True(WithDialogs(() => Click(ctrl), form =>
             {
                 if (!(form is RoundelCurveForm))
@@ -37,18 +39,28 @@ namespace Hmi.Tests
                     form.Close();
                     return;
                 }
-                Field<NumericUpDown>(form, "nudSimpleGroup").Value = 1;
-                Field<NumericUpDown>(form, "nudSimpleNo").Value = 1;
-                var grid = Field<DataGridView>(form, "dgvChannels");
-                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Channel"].Value));
-                // A used channel whose maximum is not above its minimum is refused.
-                grid.Rows[1].Cells["IsUse"].Value = true;
-                grid.Rows[1].Cells["MaxValue"].Value = 0d;
-                OkButton(form).PerformClick();
-                stayedOpen = form.DialogResult == DialogResult.None;
-                grid.Rows[1].Cells["MaxValue"].Value = 50d;
-                OkButton(form).PerformClick();
+                try
+                {
+                    Field<NumericUpDown>(form, "nudSimpleGroup").Value = 1;
+                    Field<NumericUpDown>(form, "nudSimpleNo").Value = 1;
+                    var grid = Field<DataGridView>(form, "dgvChannels");
+                    channels = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Channel"].Value).ToArray();
+                    // A used channel whose maximum is not above its minimum is refused.
+                    grid.Rows[1].Cells["IsUse"].Value = true;
+                    grid.Rows[1].Cells["MaxValue"].Value = 0d;
+                    OkButton(form).PerformClick();
+                    stayedOpen = form.DialogResult == DialogResult.None;
+                    grid.Rows[1].Cells["MaxValue"].Value = 50d;
+                    OkButton(form).PerformClick();
+                }
+                catch (System.Exception ex)
+                {
+                    error = ex;
+                    form.Close();
+                }
             }));
+            Assert.Null(error);
+            Assert.Equal(new object[] { 1, 2 }, channels);
             Assert.True(refused && stayedOpen);
 
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);

@@ -29,20 +29,30 @@ namespace Hmi.Tests
             // Placing opens the dialog: two items are added, the second shown under a coil with logic 1;
             // a logic that is no number is refused, and OK keeps the shape.
             bool refused = false;
+            System.Exception error = null;
             Assert.True(WithDialogs(() => Click(ctrl), form =>
             {
-                var grid = Control<DataGridView>(form, "dgvScrollText");
-                Control<Button>(form, "btnAdd").PerformClick();
-                Control<Button>(form, "btnAdd").PerformClick();
-                grid.CurrentCell = grid.Rows[1].Cells["colLogic"];
-                grid.Rows[1].Cells["colDisplayCtrl"].Value = LanguageHelper.Ins.GetValueFromText("受线圈控制");
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "x";
-                OkButton(form).PerformClick();
-                refused = form.DialogResult == DialogResult.None;
-                grid.EditingControl.Text = "1";
-                OkButton(form).PerformClick();
+                try
+                {
+                    var grid = Control<DataGridView>(form, "dgvScrollText");
+                    Control<Button>(form, "btnAdd").PerformClick();
+                    Control<Button>(form, "btnAdd").PerformClick();
+                    grid.CurrentCell = grid.Rows[1].Cells["colLogic"];
+                    grid.Rows[1].Cells["colDisplayCtrl"].Value = LanguageHelper.Ins.GetValueFromText("受线圈控制");
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "x";
+                    OkButton(form).PerformClick();
+                    refused = form.DialogResult == DialogResult.None;
+                    grid.EditingControl.Text = "1";
+                    OkButton(form).PerformClick();
+                }
+                catch (System.Exception ex)
+                {
+                    error = ex;
+                    form.Close();
+                }
             }));
+            Assert.Null(error);
             Assert.True(refused);
 
             var unit = (ScrollingTextUnit)ctrl.GetDisplayPropertyUnit();
