@@ -1,4 +1,5 @@
 using Hmi.Project.Units;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 
@@ -51,6 +52,10 @@ namespace Hmi.Project
             new PageTypeInfo("", 125001),
         };
 
+        /// <summary>
+        /// 各类型的画面表；读入的表换掉新建的空表，不接在其后
+        /// </summary>
+        [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
         public List<SortedList<int, HMIWindow>> Screens = NewScreens();
 
         public HmiGlobalWindow GlobalWindow = new HmiGlobalWindow();

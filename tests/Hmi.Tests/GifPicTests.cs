@@ -72,10 +72,13 @@ namespace Hmi.Tests
             Assert.Equal(Color.Red.ToArgb(), first.GetPixel(90, 80).ToArgb());
 
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(pic);
-            var page = SaveAndReopen(prj, winNo);
-            var back = (GGifPicUnit)page.shapes.OfType<GGifPicControl>().Single().GetDisplayPropertyUnit();
+            var reopened = SaveAndOpen(prj);
+            var back = (GGifPicUnit)reopened.Pages.Screens[0][winNo].shapes.OfType<GGifPicControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(gif, back.GifPath);
-            Assert.Equal(item.Key, back.ResIdRefs.Single().KeyVal);
+            Assert.Same(reopened.Resources.Reses[item.Key], back.ResIdRefs.Single().Item);
+            // The reopened project saves again (保存 after 打开工程).
+            ProjectControl.SetInstance(reopened);
+            SaveAndOpen(reopened);
         }
     }
 }

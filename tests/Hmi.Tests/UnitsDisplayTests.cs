@@ -109,6 +109,11 @@ namespace Hmi.Tests
 
         internal static HMIWindow SaveAndReopen(HMIProject prj, int winNo)
         {
+            return SaveAndOpen(prj).Pages.Screens[(int)ProjectPages.PageType.UserScreen][winNo];
+        }
+
+        internal static HMIProject SaveAndOpen(HMIProject prj)
+        {
             var pm = ProjectManager.Ins;
             var file = Path.Combine(Path.GetTempPath(), "hmi-units-" + Guid.NewGuid().ToString("N") + ".xjp");
             Assert.True(pm.Save(prj, file));
