@@ -284,10 +284,12 @@ namespace Hmi.Tests
             var user = new UiMain.User { File = "model.xjp" };
             bool clicked = false, labelAdded = false;
             List<string> devs = null, labels = null;
+            string model = null;
             Action<Form> answer = f =>
             {
                 if (f is Hmi.Units.Component.SystemSetFrm)
                 {
+                    model = ((ComboBox)Find(f, c => c.Name == "cmbModel")).Text; // 显示器 → 型号
                     var page = Find(f, c => c is Hmi.UI.Forms.General.NewProject.Prj.DeviceSelectPage);
                     ((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
                     var ports = (TreeView)Find(page, c => c is TreeView);
@@ -323,6 +325,7 @@ namespace Hmi.Tests
                 labels = prj.PortVarsInfo.UserDefineDatavarLabels.Keys.ToList(); });
 
             Assert.True(labelAdded);
+            Assert.Equal("TS3-700-E", model);
             Assert.Contains(devs, d => d.StartsWith("COM1:"));
             Assert.Equal(new[] { "Speed" }, labels);
         }

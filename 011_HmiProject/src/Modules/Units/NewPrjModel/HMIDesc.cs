@@ -9,7 +9,7 @@ namespace Hmi.Project.Modules.Units.NewPrjModel
     public class HMIDesc
     {
         public int ID;
-        public string ScreenModel = string.Empty;
+        public string ScreenModel { get; set; } = string.Empty;
         public string ScreenSize = string.Empty;
         public int Width = 800;
         public int Height = 480;
