@@ -318,9 +318,9 @@ namespace Hmi.UI
             // Convert.ToSingle returns 0 for a null SelectedItem, and the floor below then raises
             // it to 4.
             css.Fonts.Size = Convert.ToSingle(cmbSize.SelectedItem);
-            // The floor matches the smallest entry in the size list. In Px projects that is 4 px
+            // The floor matches the smallest entry in the size list. In Pt projects that is 4 px
             // converted to points; otherwise it is 4.
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Px)
+            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 if (css.Fonts.Size < ConvertHelper.PxToPt(4f))
                 {
@@ -513,7 +513,7 @@ namespace Hmi.UI
 
             //初始化文字大小
             List<float> fontSize = new List<float>();
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Px)
+            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 for (int i = 4; i < 401; i++)
                 {

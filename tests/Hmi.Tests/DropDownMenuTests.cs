@@ -63,6 +63,8 @@ namespace Hmi.Tests
             var menu = (DropDownMenuControl)UnitsDisplayTests.Place(winNo, () => new DropDownMenuControl(new Size(216, 133)), default(OBVITECInterfaceMethod));
             Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(menu), form =>
             {
+                // The font check on OK asks about a font that lacks the items' texts (none of 微软雅黑 here).
+                if (!(form is DropDownMenuForm)) { form.Close(); return; }
                 ((ComboBox)Field(form, "cmbMenuNum")).SelectedItem = 7;
                 ((RadioButton)Field(form, "rbCmd")).Checked = true;
                 UnitsDisplayTests.OkButton(form).PerformClick();

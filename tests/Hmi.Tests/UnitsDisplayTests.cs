@@ -12,6 +12,7 @@ using Hmi.Project.Control;
 using Hmi.Project.Units;
 using Hmi.UI;
 using Hmi.Units.Component.GraphicScale;
+using Hmi.Units.Component.StaticString;
 using Xunit;
 
 namespace Hmi.Tests
@@ -120,7 +121,7 @@ namespace Hmi.Tests
             pm.FModule.Close();
             pm.FModule.Open(file);
             HMIBaseTool.Ins.Env.TemporaryPrjPath = pm.FModule.WorkPlacePath;
-            return pm.Load(pm.FModule.WorkPlacePath).Pages.Screens[(int)ProjectPages.PageType.UserScreen][winNo];
+            return pm.Load(pm.FModule.WorkPlacePath);
         }
 
         [Fact]
@@ -181,6 +182,33 @@ namespace Hmi.Tests
             var settings = new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto };
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(new Hmi.Units.Component.Dashboard.DashboardData { NormalRingWidth = 7 }, settings);
             Assert.Equal(7, Newtonsoft.Json.JsonConvert.DeserializeObject<Hmi.Units.Component.Dashboard.DashboardData>(json, settings).NormalRingWidth);
+        }
+
+        [Fact]
+        public void StaticTextDialogReopensWithItsTextAndSizeAfterSaveAndOpen()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int winNo);
+            var text = Place(winNo, () => new StaticStringControl(new Size(60, 25)));
+            Func<Form, ComboBox> size = form => (ComboBox)typeof(StringStylePanel).GetField("cmbSize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(FunctionKeyTests.Find<StringStylePanel>(form, "stringPanel"));
+            // Placing opens the dialog: the text and the size (in a pixel-unit project, whole pixels) are set, then OK.
+            Assert.True(WithDialogs(() => Click(text), form =>
+            {
+                FunctionKeyTests.Find<MultiLanguagePanel>(form, "multiLangsPanel").SetString(0, "Hello2");
+                size(form).SelectedItem = 20f;
+                OkButton(form).PerformClick();
+            }));
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(text);
+            string shown = null, shownSize = null;
+            WithDialogs(() => { SaveAndReopen(prj, winNo).shapes.OfType<StaticStringControl>().Single().OnDoubleClick(); return 0; }, form =>
+            {
+                shown = FunctionKeyTests.Find<MultiLanguagePanel>(form, "multiLangsPanel").GetString();
+                shownSize = size(form).Text;
+                form.Close();
+            });
+            Assert.Equal("Hello2", shown);
+            Assert.Equal("20", shownSize);
         }
     }
 }

@@ -6,16 +6,11 @@ namespace Hmi.Project.Res
 {
     /// <summary>
     /// 控件的文本：手动输入的各状态文本 ManualTxts，或文本符号表中的一行（TableNo, RowNo），
-    /// 或文本状态标签 LabelName。DefaultText 为各语言的默认文本。
+    /// 或文本状态标签 LabelName。DefaultText 即 ManualTxts。
     /// </summary>
     [Serializable]
     public class StringRes
     {
-        /// <summary>
-        /// 语言数
-        /// </summary>
-        public const int LanguageCount = 8;
-
         public short TableNo = -1;
         public short RowNo = -1;
         public string LabelName = string.Empty;
@@ -29,7 +24,16 @@ namespace Hmi.Project.Res
         public bool IsLabelUsed;
         public bool IsTextVisble = true;
         public string[] ManualTxts;
-        public string[] DefaultText;
+
+        /// <summary>
+        /// 各状态的默认文本：与 ManualTxts 同一数组
+        /// </summary>
+        [JsonIgnore]
+        public string[] DefaultText
+        {
+            get { return ManualTxts; }
+            set { ManualTxts = value; }
+        }
 
         public StringRes() : this(1)
         {
@@ -41,7 +45,6 @@ namespace Hmi.Project.Res
         public StringRes(int count)
         {
             ManualTxts = Enumerable.Repeat(string.Empty, Math.Max(count, 0)).ToArray();
-            DefaultText = Enumerable.Repeat(string.Empty, LanguageCount).ToArray();
         }
 
         public StringRes(string text) : this(new string[] { text })
@@ -49,12 +52,11 @@ namespace Hmi.Project.Res
         }
 
         /// <summary>
-        /// 各状态的文本，第一个也作为各语言的默认文本
+        /// 各状态的文本
         /// </summary>
         public StringRes(string[] texts)
         {
             ManualTxts = (string[])texts.Clone();
-            DefaultText = Enumerable.Repeat(texts.Length > 0 ? texts[0] : string.Empty, LanguageCount).ToArray();
         }
 
         public static StringRes CreateInstance(bool isStringUsed)
@@ -77,13 +79,12 @@ namespace Hmi.Project.Res
             get
             {
                 return !IsStringUsed && !IsLabelUsed
-                    && (ManualTxts == null || ManualTxts.All(string.IsNullOrEmpty))
-                    && (DefaultText == null || DefaultText.All(string.IsNullOrEmpty));
+                    && (ManualTxts == null || ManualTxts.All(string.IsNullOrEmpty));
             }
         }
 
         /// <summary>
-        /// 第 index 种语言的默认文本（callers show its first string）；index 为负或超出时取第一种
+        /// 第 index 个默认文本（callers show its first string）；index 为负或超出时取第一个
         /// </summary>
         public string[] FindStringByIndex(int index)
         {
