@@ -238,6 +238,43 @@ namespace Hmi.Units.Component
 			}
 		}
 
+		/// <summary>
+		/// 地址按钮：显示变量（type 同 InitControlByVar），选定的变量放在按钮的 Tag 中
+		/// </summary>
+		public static void InitAddrButton(Button btn, Hmi.Project.Var.DataVarIdRef varIdRef, int type)
+		{
+			Hmi.Project.Var.DataVarInfo varInfo = null;
+			InitControlByVar(varIdRef, ref varInfo, type, btn);
+			btn.Tag = varInfo;
+		}
+
+		/// <summary>
+		/// 动作对话框的第 row 行（从 0 起）：左边标签（可无），右边控件
+		/// </summary>
+		public static T AddRow<T>(Form form, string label, T ctrl, int row) where T : Control
+		{
+			int y = 12 + 28 * row;
+			if (label != null)
+			{
+				form.Controls.Add(new Label { Text = label, Location = new System.Drawing.Point(6, y + 3), AutoSize = true });
+			}
+			ctrl.Location = new System.Drawing.Point(110, y);
+			ctrl.Width = 250;
+			form.Controls.Add(ctrl);
+			return ctrl;
+		}
+
+		/// <summary>
+		/// 单击地址按钮：打开地址对话框，位变量仍选位地址
+		/// </summary>
+		public static void AddrButton_Click(object sender, EventArgs e)
+		{
+			Button btn = (Button)sender;
+			Hmi.Project.Var.DataVarInfo varInfo = (Hmi.Project.Var.DataVarInfo)btn.Tag;
+			SetControlByVar(ref varInfo, varInfo.DataType == (short)VarDataTypes.Bit ? 1 : 0, btn);
+			btn.Tag = varInfo;
+		}
+
 		public static Hmi.Project.Var.DataVarInfo[] GetVarInfos(int count, Hmi.Project.Var.DataVarInfo varInfo)
 		{
 			// A count of zero or a null varInfo gives null, not an empty array. Callers must check

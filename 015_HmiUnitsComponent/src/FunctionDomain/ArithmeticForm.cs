@@ -5,56 +5,28 @@ namespace Hmi.Units.Component.FunctionDomain
 {
     public partial class ArithmeticForm : UI.Forms.HMIBaseForm
     {
+        private readonly ArithmeticFunc arithmeticFunc;
+
         public ArithmeticForm(ArithmeticFunc arithmeticFunc)
         {
             InitializeComponent();
-
+            this.arithmeticFunc = arithmeticFunc;
         }
 
         private void ArithmeticForm_Load(object sender, EventArgs e)
         {
+            panel.InitPanel(arithmeticFunc);
         }
 
 
         /// <summary>
-        /// The destination and source 1 are always required. Source 2 and the operator are required
-        /// only in radMath mode, and the formula only in radCalc mode. Only the first missing field
-        /// is reported, and base.OnOk is not reached.
+        /// The panel keeps its own rules (no zero divisor, upper limit above lower) while it is
+        /// edited, so OK writes it back as it stands.
         /// </summary>
         protected override void OnOk()
         {
-            if (string.IsNullOrWhiteSpace(tbDestPar.Text))
-            {
-                string msg = "变量不能为空!";
-                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(tbSourcePar1.Text))
-            {
-                string msg = @""" 与之比较的根数1 """ + "值不能为空";
-                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (radMath.Checked && string.IsNullOrWhiteSpace(tbSourcePar2.Text))
-            {
-                string msg = @""" 与之比较的根数2 "" 的值不能为空";
-                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            if (radMath.Checked && string.IsNullOrWhiteSpace(tbCalcGenHao.Text))
-            {
-                string msg = @""" 与之比较的根数2 """+ "的值不能为空";
-                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            if (radCalc.Checked && string.IsNullOrWhiteSpace(tbCalcFormula.Text))
-            {
-                string msg = @""" 与之比较的根数2 """+ "的值不能为空";
-                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
             base.OnOk();
+            panel.OnOk(arithmeticFunc);
         }
 
 

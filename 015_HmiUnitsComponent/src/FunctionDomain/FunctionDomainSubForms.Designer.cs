@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace Hmi.Units.Component.FunctionDomain
 {
     partial class ArithmeticForm
@@ -6,38 +8,15 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.radMath = new System.Windows.Forms.RadioButton { Name = "radMath", Text = "四则运算", Location = new System.Drawing.Point(6, 12), AutoSize = true };
-            this.Controls.Add(this.radMath);
-            this.radCalc = new System.Windows.Forms.RadioButton { Name = "radCalc", Text = "公式", Location = new System.Drawing.Point(6, 40), AutoSize = true };
-            this.Controls.Add(this.radCalc);
-            this.tbDestPar = new System.Windows.Forms.TextBox { Name = "tbDestPar", Location = new System.Drawing.Point(110, 68), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "目标", Location = new System.Drawing.Point(6, 71), AutoSize = true });
-            this.Controls.Add(this.tbDestPar);
-            this.tbSourcePar1 = new System.Windows.Forms.TextBox { Name = "tbSourcePar1", Location = new System.Drawing.Point(110, 96), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "源数1", Location = new System.Drawing.Point(6, 99), AutoSize = true });
-            this.Controls.Add(this.tbSourcePar1);
-            this.tbCalcGenHao = new System.Windows.Forms.TextBox { Name = "tbCalcGenHao", Location = new System.Drawing.Point(110, 124), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "运算符", Location = new System.Drawing.Point(6, 127), AutoSize = true });
-            this.Controls.Add(this.tbCalcGenHao);
-            this.tbSourcePar2 = new System.Windows.Forms.TextBox { Name = "tbSourcePar2", Location = new System.Drawing.Point(110, 152), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "源数2", Location = new System.Drawing.Point(6, 155), AutoSize = true });
-            this.Controls.Add(this.tbSourcePar2);
-            this.tbCalcFormula = new System.Windows.Forms.TextBox { Name = "tbCalcFormula", Location = new System.Drawing.Point(110, 180), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "公式", Location = new System.Drawing.Point(6, 183), AutoSize = true });
-            this.Controls.Add(this.tbCalcFormula);
-            this.ClientSize = new System.Drawing.Size(374, 256);
+            this.panel = new Hmi.Units.Component.FunctionKey.ArithmeticPanel { Dock = DockStyle.Fill };
+            this.Controls.Add(this.panel);
+            this.ClientSize = new System.Drawing.Size(475, 424);
             this.Name = "ArithmeticForm";
             this.Text = "四则运算";
             this.Load += new System.EventHandler(this.ArithmeticForm_Load);
         }
 
-        private System.Windows.Forms.RadioButton radMath;
-        private System.Windows.Forms.RadioButton radCalc;
-        private System.Windows.Forms.TextBox tbDestPar;
-        private System.Windows.Forms.TextBox tbSourcePar1;
-        private System.Windows.Forms.TextBox tbCalcGenHao;
-        private System.Windows.Forms.TextBox tbSourcePar2;
-        private System.Windows.Forms.TextBox tbCalcFormula;
+        private Hmi.Units.Component.FunctionKey.ArithmeticPanel panel;
     }
 
     partial class CloseScreenForm
@@ -46,16 +25,17 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbWindow = new System.Windows.Forms.TextBox { Name = "tbWindow", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "画面", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbWindow);
-            this.ClientSize = new System.Drawing.Size(374, 88);
+            this.cmbAction = PartHelper.AddRow(this, "动作", new ComboBox { Name = "cmbAction", DropDownStyle = ComboBoxStyle.DropDownList }, 0);
+            this.cmbAction.Items.AddRange(new object[] { "关闭窗口", "关闭所有窗口" });
+            this.tbWindow = PartHelper.AddRow(this, "画面", new NumericUpDown { Name = "tbWindow", Maximum = 65535 }, 1);
+            this.ClientSize = new System.Drawing.Size(374, 116);
             this.Name = "CloseScreenForm";
             this.Text = "关闭窗口";
             this.Load += new System.EventHandler(this.CloseWinForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbWindow;
+        private ComboBox cmbAction;
+        private NumericUpDown tbWindow;
     }
 
     partial class ExportCSVForm
@@ -64,20 +44,19 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbCSVPath = new System.Windows.Forms.TextBox { Name = "tbCSVPath", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "CSV路径", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbCSVPath);
-            this.tbDataBlock = new System.Windows.Forms.TextBox { Name = "tbDataBlock", Location = new System.Drawing.Point(110, 40), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "数据块", Location = new System.Drawing.Point(6, 43), AutoSize = true });
-            this.Controls.Add(this.tbDataBlock);
-            this.ClientSize = new System.Drawing.Size(374, 116);
+            this.tbCSVPath = PartHelper.AddRow(this, "CSV路径", new TextBox { Name = "tbCSVPath" }, 0);
+            this.tbDataBlock = PartHelper.AddRow(this, "数据块", new Button { Name = "tbDataBlock" }, 1);
+            this.tbDataBlock.Click += PartHelper.AddrButton_Click;
+            this.txtDataSize = PartHelper.AddRow(this, "数量", new NumericUpDown { Name = "txtDataSize", Maximum = 65535 }, 2);
+            this.ClientSize = new System.Drawing.Size(374, 144);
             this.Name = "ExportCSVForm";
             this.Text = "导出CSV";
             this.Load += new System.EventHandler(this.ExportCSVForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbCSVPath;
-        private System.Windows.Forms.TextBox tbDataBlock;
+        private TextBox tbCSVPath;
+        private Button tbDataBlock;
+        private NumericUpDown txtDataSize;
     }
 
     partial class ImportCSVForm
@@ -86,20 +65,19 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbCSVPath = new System.Windows.Forms.TextBox { Name = "tbCSVPath", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "CSV路径", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbCSVPath);
-            this.tbDataBlock = new System.Windows.Forms.TextBox { Name = "tbDataBlock", Location = new System.Drawing.Point(110, 40), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "数据块", Location = new System.Drawing.Point(6, 43), AutoSize = true });
-            this.Controls.Add(this.tbDataBlock);
-            this.ClientSize = new System.Drawing.Size(374, 116);
+            this.tbCSVPath = PartHelper.AddRow(this, "CSV路径", new TextBox { Name = "tbCSVPath" }, 0);
+            this.tbDataBlock = PartHelper.AddRow(this, "数据块", new Button { Name = "tbDataBlock" }, 1);
+            this.tbDataBlock.Click += PartHelper.AddrButton_Click;
+            this.txtDataSize = PartHelper.AddRow(this, "数量", new NumericUpDown { Name = "txtDataSize", Maximum = 65535 }, 2);
+            this.ClientSize = new System.Drawing.Size(374, 144);
             this.Name = "ImportCSVForm";
             this.Text = "导入CSV";
             this.Load += new System.EventHandler(this.ImportCSVForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbCSVPath;
-        private System.Windows.Forms.TextBox tbDataBlock;
+        private TextBox tbCSVPath;
+        private Button tbDataBlock;
+        private NumericUpDown txtDataSize;
     }
 
     partial class OpenWinForm
@@ -108,29 +86,28 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbWindow = new System.Windows.Forms.TextBox { Name = "tbWindow", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "画面", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbWindow);
-            this.ClientSize = new System.Drawing.Size(374, 88);
+            this.cmbAction = PartHelper.AddRow(this, "动作", new ComboBox { Name = "cmbAction", DropDownStyle = ComboBoxStyle.DropDownList }, 0);
+            this.cmbAction.Items.AddRange(new object[] { "切换窗口", "弹出窗口", "返回上一窗口" });
+            this.tbWindow = PartHelper.AddRow(this, "画面", new NumericUpDown { Name = "tbWindow", Maximum = 65535 }, 1);
+            this.chkPsw = PartHelper.AddRow(this, null, new CheckBox { Name = "chkPsw", Text = "使用密码" }, 2);
+            this.ClientSize = new System.Drawing.Size(374, 144);
             this.Name = "OpenWinForm";
             this.Text = "调用窗口";
             this.Load += new System.EventHandler(this.OpenWinForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbWindow;
+        private ComboBox cmbAction;
+        private NumericUpDown tbWindow;
+        private CheckBox chkPsw;
     }
 
     partial class PrintScreenForm
     {
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.CheckBox chkReportForm;
-        private System.Windows.Forms.TextBox tbReportFormNo;
-        private System.Windows.Forms.TextBox tbReportForm;
-        private System.Windows.Forms.CheckBox chkRecipe;
-        private System.Windows.Forms.TextBox tbRecipeForm;
-        private System.Windows.Forms.CheckBox chkScreen;
-        private System.Windows.Forms.TextBox tbWindow;
+        private CheckBox chkScreen;
+        private NumericUpDown tbWindow;
+        private Button btnScreenVar;
     }
 
     partial class SendDataForm
@@ -139,16 +116,23 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbDataBlock = new System.Windows.Forms.TextBox { Name = "tbDataBlock", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "数据块", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbDataBlock);
-            this.ClientSize = new System.Drawing.Size(374, 88);
+            this.cmbSendType = PartHelper.AddRow(this, "数据类型", new ComboBox { Name = "cmbSendType", DropDownStyle = ComboBoxStyle.DropDownList }, 0);
+            this.cmbSendType.Items.AddRange(new object[] { "字", "位" });
+            this.tbDataBlock = PartHelper.AddRow(this, "数据块", new Button { Name = "tbDataBlock" }, 1);
+            this.tbDataBlock.Click += PartHelper.AddrButton_Click;
+            this.btnDst = PartHelper.AddRow(this, "目标地址", new Button { Name = "btnDst" }, 2);
+            this.btnDst.Click += PartHelper.AddrButton_Click;
+            this.txtRegNum = PartHelper.AddRow(this, "数量", new NumericUpDown { Name = "txtRegNum", Maximum = 65535 }, 3);
+            this.ClientSize = new System.Drawing.Size(374, 172);
             this.Name = "SendDataForm";
             this.Text = "数据传输";
             this.Load += new System.EventHandler(this.SendDataForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbDataBlock;
+        private ComboBox cmbSendType;
+        private Button tbDataBlock;
+        private Button btnDst;
+        private NumericUpDown txtRegNum;
     }
 
     partial class SetCoilForm
@@ -157,20 +141,18 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbAddress = new System.Windows.Forms.TextBox { Name = "tbAddress", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "地址", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbAddress);
-            this.tbVal = new System.Windows.Forms.TextBox { Name = "tbVal", Location = new System.Drawing.Point(110, 40), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "值", Location = new System.Drawing.Point(6, 43), AutoSize = true });
-            this.Controls.Add(this.tbVal);
+            this.tbAddress = PartHelper.AddRow(this, "地址", new Button { Name = "tbAddress" }, 0);
+            this.tbAddress.Click += PartHelper.AddrButton_Click;
+            this.tbVal = PartHelper.AddRow(this, "值", new ComboBox { Name = "tbVal", DropDownStyle = ComboBoxStyle.DropDownList }, 1);
+            this.tbVal.Items.AddRange(new object[] { "置ON", "置OFF", "取反" });
             this.ClientSize = new System.Drawing.Size(374, 116);
             this.Name = "SetCoilForm";
             this.Text = "设置线圈";
             this.Load += new System.EventHandler(this.CoilSetForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbAddress;
-        private System.Windows.Forms.TextBox tbVal;
+        private Button tbAddress;
+        private ComboBox tbVal;
     }
 
     partial class SwitchScreenForm
@@ -179,11 +161,19 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.ClientSize = new System.Drawing.Size(374, 60);
+            this.cmbAction = PartHelper.AddRow(this, "动作", new ComboBox { Name = "cmbAction", DropDownStyle = ComboBoxStyle.DropDownList }, 0);
+            this.cmbAction.Items.AddRange(new object[] { "起始画面", "前幅画面", "指定画面" });
+            this.tbWindow = PartHelper.AddRow(this, "画面", new NumericUpDown { Name = "tbWindow", Maximum = 65535 }, 1);
+            this.chkPsw = PartHelper.AddRow(this, null, new CheckBox { Name = "chkPsw", Text = "使用密码" }, 2);
+            this.ClientSize = new System.Drawing.Size(374, 144);
             this.Name = "SwitchScreenForm";
             this.Text = "画面切换";
             this.Load += new System.EventHandler(this.SwitchScreenForm_Load);
         }
+
+        private ComboBox cmbAction;
+        private NumericUpDown tbWindow;
+        private CheckBox chkPsw;
     }
 
     partial class UpLoadRecipeForm
@@ -192,15 +182,16 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void InitializeComponent()
         {
-            this.tbRecipeCode = new System.Windows.Forms.TextBox { Name = "tbRecipeCode", Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(250, 21) };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "配方登录地址", Location = new System.Drawing.Point(6, 15), AutoSize = true });
-            this.Controls.Add(this.tbRecipeCode);
-            this.ClientSize = new System.Drawing.Size(374, 88);
+            this.tbRecipeName = PartHelper.AddRow(this, "配方名称", new TextBox { Name = "tbRecipeName" }, 0);
+            this.tbRecipeCode = PartHelper.AddRow(this, "配方登录地址", new Button { Name = "tbRecipeCode" }, 1);
+            this.tbRecipeCode.Click += PartHelper.AddrButton_Click;
+            this.ClientSize = new System.Drawing.Size(374, 116);
             this.Name = "UpLoadRecipeForm";
             this.Text = "上传配方";
             this.Load += new System.EventHandler(this.upLoadRecipeForm_Load);
         }
 
-        private System.Windows.Forms.TextBox tbRecipeCode;
+        private TextBox tbRecipeName;
+        private Button tbRecipeCode;
     }
 }

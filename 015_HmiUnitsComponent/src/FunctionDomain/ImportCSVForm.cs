@@ -5,14 +5,19 @@ namespace Hmi.Units.Component.FunctionDomain
 {
     public partial class ImportCSVForm : UI.Forms.HMIBaseForm
     {
+        private readonly ImportCSVFunc importFunc;
+
         public ImportCSVForm(ImportCSVFunc importFunc)
         {
             InitializeComponent();
-
+            this.importFunc = importFunc;
         }
 
         private void ImportCSVForm_Load(object sender, EventArgs e)
         {
+            tbCSVPath.Text = importFunc.NameType.Name;
+            PartHelper.InitAddrButton(tbDataBlock, importFunc.OrgVarIdRef, 0);
+            txtDataSize.Value = importFunc.DataSize;
         }
 
 
@@ -26,15 +31,21 @@ namespace Hmi.Units.Component.FunctionDomain
             {
                 string msg = "需要导入的数据块列表不能为空";
                 MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
                 return;
             }
             if (string.IsNullOrWhiteSpace(tbCSVPath.Text))
             {
                 string msg = "导入地址不能为空";
                 MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
                 return;
             }
             base.OnOk();
+            importFunc.NameType.Name = tbCSVPath.Text;
+            importFunc.OrgVarIdRef.VarInfo = (Hmi.Project.Var.DataVarInfo)tbDataBlock.Tag;
+            importFunc.DataSize = (int)txtDataSize.Value;
+            importFunc.SetTitle();
         }
 
 

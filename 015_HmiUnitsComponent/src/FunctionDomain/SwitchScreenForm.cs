@@ -5,14 +5,19 @@ namespace Hmi.Units.Component.FunctionDomain
 {
     public partial class SwitchScreenForm : UI.Forms.HMIBaseForm
     {
+        private readonly SwitchScreenFunc switchFunc;
+
         public SwitchScreenForm(SwitchScreenFunc switchFunc)
         {
             InitializeComponent();
-
+            this.switchFunc = switchFunc;
         }
 
         private void SwitchScreenForm_Load(object sender, EventArgs e)
         {
+            cmbAction.SelectedIndex = switchFunc.Action;
+            tbWindow.Value = switchFunc.WinNo;
+            chkPsw.Checked = switchFunc.PswUsed;
         }
 
 
@@ -22,6 +27,10 @@ namespace Hmi.Units.Component.FunctionDomain
         protected override void OnOk()
         {
             base.OnOk();
+            switchFunc.Action = cmbAction.SelectedIndex;
+            switchFunc.WinNo = (int)tbWindow.Value;
+            switchFunc.PswUsed = chkPsw.Checked;
+            switchFunc.SetTitle();
         }
 
 

@@ -8,14 +8,18 @@ namespace Hmi.Units.Component.FunctionDomain
     /// </summary>
     public partial class UpLoadRecipeForm : UI.Forms.HMIBaseForm
     {
+        private readonly UpLoadRecipeFunc upLoadRecipeFunc;
+
         public UpLoadRecipeForm(UpLoadRecipeFunc upLoadRecipeFunc)
         {
             InitializeComponent();
-
+            this.upLoadRecipeFunc = upLoadRecipeFunc;
         }
 
         private void upLoadRecipeForm_Load(object sender, EventArgs e)
         {
+            tbRecipeName.Text = upLoadRecipeFunc.RecipeName;
+            PartHelper.InitAddrButton(tbRecipeCode, upLoadRecipeFunc.RecipeVarIdRef, 0);
         }
 
 
@@ -29,9 +33,13 @@ namespace Hmi.Units.Component.FunctionDomain
             {
                 string msg = "配方登录地址不能为空";
                 MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText(msg), "发送数据参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
                 return;
             }
             base.OnOk();
+            upLoadRecipeFunc.RecipeName = tbRecipeName.Text;
+            upLoadRecipeFunc.RecipeVarIdRef.VarInfo = (Hmi.Project.Var.DataVarInfo)tbRecipeCode.Tag;
+            upLoadRecipeFunc.SetTitle();
         }
 
 

@@ -22,9 +22,27 @@ namespace Hmi.Units.Component.FunctionKey
 
             Func = func;
         }
-        void DownLoadRecipeKeyForm_Load(object sender, EventArgs e){}
+        void DownLoadRecipeKeyForm_Load(object sender, EventArgs e)
+        {
+            tbRecipeName.Text = Func.RecipeName;
+            PartHelper.InitAddrButton(btnRecipe, Func.RecipeVarIdRef, 0);
+        }
 
-        protected override void OnOk(){}
+        /// <summary>
+        /// The recipe to download must be named; on failure the dialog stays open without saving.
+        /// </summary>
+        protected override void OnOk()
+        {
+            if (string.IsNullOrWhiteSpace(tbRecipeName.Text))
+            {
+                MessageBox.Show(Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText("配方名称不能为空"), "下载配方参数异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
+                return;
+            }
+            Func.RecipeName = tbRecipeName.Text;
+            Func.RecipeVarIdRef.VarInfo = (Hmi.Project.Var.DataVarInfo)btnRecipe.Tag;
+            Func.SetTitle();
+        }
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
@@ -33,13 +51,21 @@ namespace Hmi.Units.Component.FunctionKey
         private void InitializeComponent()
         {
             this.SuspendLayout();
+            this.tbRecipeName = PartHelper.AddRow(this, "配方名称", new TextBox { Name = "tbRecipeName" }, 0);
+            this.btnRecipe = PartHelper.AddRow(this, "配方地址", new Button { Name = "btnRecipe" }, 1);
+            this.btnRecipe.Click += PartHelper.AddrButton_Click;
             //
             // DownLoadRecipeKeyForm
             //
+            this.ClientSize = new System.Drawing.Size(374, 116);
+            this.Text = "下载配方";
             this.Name = "DownLoadRecipeKeyForm";
             this.ResumeLayout(false);
 
         }
+
+        private TextBox tbRecipeName;
+        private Button btnRecipe;
 
     }
 }

@@ -150,10 +150,10 @@ namespace Hmi.Units.Component.FunctionKey
 
         private void InitializeComponent()
         {
-            this.TxtPath = new System.Windows.Forms.TextBox { Location = new System.Drawing.Point(80, 12), Size = new System.Drawing.Size(280, 21), Name = "TxtPath" };
-            this.Controls.Add(new System.Windows.Forms.Label { Text = "路径", Location = new System.Drawing.Point(6, 15), AutoSize = true });
+            this.TxtPath = new System.Windows.Forms.TextBox { Location = new System.Drawing.Point(110, 96), Size = new System.Drawing.Size(250, 21), Name = "TxtPath" };
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "路径", Location = new System.Drawing.Point(6, 99), AutoSize = true });
             this.Controls.Add(this.TxtPath);
-            this.ClientSize = new System.Drawing.Size(374, 90);
+            this.ClientSize = new System.Drawing.Size(374, 172);
             this.Name = "OpenWinKeyForm";
             this.Text = "调用窗口";
             this.Load += new System.EventHandler(this.OpenWinKeyForm_Load);

@@ -271,9 +271,9 @@ namespace Hmi.Units.Component.FunctionKey
         }
     }
 
-    public partial class OpenWinKeyForm : HMIBaseForm
+    public partial class OpenWinKeyForm : Hmi.Units.Component.FunctionDomain.OpenWinForm
     {
-        public OpenWinKeyForm(OpenWinKeyFunc func)
+        public OpenWinKeyForm(OpenWinKeyFunc func) : base(func)
         {
             InitializeComponent();
             this.func = func;
@@ -294,6 +294,10 @@ namespace Hmi.Units.Component.FunctionKey
 
         protected override void OnOk()
         {
+            // The window settings first; a refused one keeps the dialog open.
+            base.OnOk();
+            if (DialogResult == DialogResult.None)
+                return;
             // Both are written back when either differs; nothing is stored from an unchanged
             // dialog.
             if ((ogMacro != func.FunctionList) || listenerPath != this.TxtPath.Text)

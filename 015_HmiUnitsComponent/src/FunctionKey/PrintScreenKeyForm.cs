@@ -7,12 +7,12 @@ using Hmi.Project.Enums;
 namespace Hmi.Units.Component.FunctionKey
 {
     /// <summary>打印屏幕功能按键</summary>
-    public class PrintScreenKeyForm : Hmi.UI.Forms.HMIBaseForm
+    public class PrintScreenKeyForm : Hmi.Units.Component.FunctionDomain.PrintScreenForm
     {
         /// <summary>The function this dialog edits.</summary>
         public PrintScreenKeyFunc Func { get; set; }
 
-        public PrintScreenKeyForm(PrintScreenKeyFunc func)
+        public PrintScreenKeyForm(PrintScreenKeyFunc func) : base(func)
         {
             InitializeComponent();
 
@@ -23,8 +23,6 @@ namespace Hmi.Units.Component.FunctionKey
             Func = func;
         }
         void PrintScreenKeyForm_Load(object sender, EventArgs e){}
-
-        protected override void OnOk(){}
 
         protected override void Dispose(bool disposing)
         {

@@ -7,7 +7,7 @@ using Hmi.Project.Enums;
 namespace Hmi.Units.Component.FunctionKey
 {
     /// <summary>数据发送功能按键</summary>
-    public class SendDataKeyForm : Hmi.UI.Forms.HMIBaseForm
+    public class SendDataKeyForm : Hmi.Units.Component.FunctionDomain.SendDataForm
     {
         /// <summary>
         /// Func is set after subscribing to Load. That order is harmless because Load fires on the
@@ -16,7 +16,7 @@ namespace Hmi.Units.Component.FunctionKey
         /// <summary>The function this dialog edits.</summary>
         public SendDataKeyFunc Func { get; set; }
 
-        public SendDataKeyForm(SendDataKeyFunc func)
+        public SendDataKeyForm(SendDataKeyFunc func) : base(func)
         {
             InitializeComponent();
 
@@ -25,8 +25,6 @@ namespace Hmi.Units.Component.FunctionKey
             Func = func;
         }
 		void SendDataKeyForm_Load(object sender, EventArgs e){}	
-
-        protected override void OnOk(){}
 
         protected override void OnCancel(){}
 

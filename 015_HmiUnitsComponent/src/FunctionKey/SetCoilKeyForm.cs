@@ -7,12 +7,12 @@ using Hmi.Project.Enums;
 namespace Hmi.Units.Component.FunctionKey
 {
     /// <summary>线圈操作功能按钮</summary>
-    public class SetCoilKeyForm : Hmi.UI.Forms.HMIBaseForm
+    public class SetCoilKeyForm : Hmi.Units.Component.FunctionDomain.SetCoilForm
     {
         /// <summary>The function this dialog edits.</summary>
         public SetCoilKeyFunc Func { get; set; }
 
-        public SetCoilKeyForm(SetCoilKeyFunc func)
+        public SetCoilKeyForm(SetCoilKeyFunc func) : base(func)
         {
             InitializeComponent();
 
@@ -23,8 +23,6 @@ namespace Hmi.Units.Component.FunctionKey
             Func = func;
         }
 		void SetCoilKeyForm_Load(object sender, EventArgs e){}	
-
-        protected override void OnOk(){}
 
         protected override void Dispose(bool disposing)
         {

@@ -7,12 +7,12 @@ using Hmi.Project.Enums;
 namespace Hmi.Units.Component.FunctionKey
 {
     /// <summary>画面切换功能按键</summary>
-    public class SwitchScreenKeyForm : Hmi.UI.Forms.HMIBaseForm
+    public class SwitchScreenKeyForm : Hmi.Units.Component.FunctionDomain.SwitchScreenForm
     {
         /// <summary>The function this dialog edits.</summary>
         public SwitchScreenKeyFunc Func { get; set; }
 
-        public SwitchScreenKeyForm(SwitchScreenKeyFunc func)
+        public SwitchScreenKeyForm(SwitchScreenKeyFunc func) : base(func)
         {
             InitializeComponent();
 
@@ -23,8 +23,6 @@ namespace Hmi.Units.Component.FunctionKey
             Func = func;
         }
 		void SwitchScreenKeyForm_Load(object sender, EventArgs e){}	
-
-        protected override void OnOk(){}
 
         protected override void Dispose(bool disposing)
         {
