@@ -628,7 +628,8 @@ namespace Hmi.Units.Component.FunctionDomain
             // 
             // btnDown
             // 
-            this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnDown.BackColor = System.Drawing.Color.White;
             this.btnDown.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnDown.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -644,7 +645,8 @@ namespace Hmi.Units.Component.FunctionDomain
             // 
             // btnUp
             // 
-            this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnUp.BackColor = System.Drawing.Color.White;
             this.btnUp.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnUp.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -660,7 +662,8 @@ namespace Hmi.Units.Component.FunctionDomain
             // 
             // btnDel
             // 
-            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnDel.BackColor = System.Drawing.Color.White;
             this.btnDel.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnDel.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -676,7 +679,8 @@ namespace Hmi.Units.Component.FunctionDomain
             // 
             // btnAdd
             // 
-            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAdd.BackColor = System.Drawing.Color.White;
             this.btnAdd.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnAdd.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;

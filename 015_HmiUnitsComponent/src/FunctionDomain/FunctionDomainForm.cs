@@ -131,9 +131,10 @@ namespace Hmi.Units.Component.FunctionDomain
             // 触发条件
             cmbTrigger.SelectedIndex = functionDomainUnit.TriggerCond;
             // 定时间隔时间
+            // The limit is 86,400,000 in the box's own units; it is set first, so the stored
+            // interval is held to it rather than to the type's own range.
+            txtTime.SetMaxAndMin(24 * 60 * 60 * 1000d, 0d);
             txtTime.Number = functionDomainUnit.Timing / 100;
-            // The limit is 86,400,000 in the box's own units.
-            txtTime.SetMaxAndMin(24 * 60 * 60 * 1000, 0);
             // 数值逻辑条件
             PartHelper.InitControlByVar(functionDomainUnit.NumericLogicCondVarIdRef, ref numericLogicConditionVarInfo, 0, btnNumericLogicCondition);
             // NumericUpDown.Value throws when it is set outside Minimum..Maximum. So Maximum is

@@ -194,7 +194,8 @@ namespace Hmi.Units.Component.FunctionKey
             // 
             // btnDown
             // 
-            this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
             this.btnDown.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnDown.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -210,7 +211,8 @@ namespace Hmi.Units.Component.FunctionKey
             // 
             // btnUp
             // 
-            this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
             this.btnUp.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnUp.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -226,7 +228,8 @@ namespace Hmi.Units.Component.FunctionKey
             // 
             // btnDel
             // 
-            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnDel.BackColor = System.Drawing.Color.Transparent;
             this.btnDel.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnDel.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -242,7 +245,8 @@ namespace Hmi.Units.Component.FunctionKey
             // 
             // btnAdd
             // 
-            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAdd.BackColor = System.Drawing.Color.Transparent;
             this.btnAdd.FlatAppearance.BorderColor = System.Drawing.Color.Gray;
             this.btnAdd.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
