@@ -16,14 +16,13 @@ namespace Hmi.Tests
     public class FunctionDomainTests
     {
         [Fact]
-        public void FunctionDomainFromTheToolBoxKeepsItsModeAndQueueAndItsSubDialogRefusesAnEmptyDataBlock()
+        public void FunctionDomainFromTheToolBoxKeepsItsModeAndQueueWithItsSubDialogsSetting()
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             Assert.Equal(typeof(FunctionDomainCmd), UnitsDisplayTests.ToolBoxCommand("FunctionDomain"));
             var prj = UnitsDisplayTests.NewProject(out int winNo);
             var domain = (FunctionDomainControl)UnitsDisplayTests.Place(winNo, () => new FunctionDomainControl(new Size(40, 18)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.CreateFromMenuBarClick);
             var click = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
-            int refusals = 0;
 
             bool placed = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(domain), form =>
             {
@@ -42,25 +41,82 @@ namespace Hmi.Tests
                 }
                 else if (form is SendDataForm)
                 {
-                    // OK with no data block is refused with a message, and the dialog stays open.
-                    UnitsDisplayTests.OkButton(form).PerformClick();
-                    FunctionKeyTests.Find<TextBox>(form, "tbDataBlock").Text = "D1";
+                    FunctionKeyTests.Find<NumericUpDown>(form, "txtRegNum").Value = 4;
                     UnitsDisplayTests.OkButton(form).PerformClick();
                 }
                 else
-                {
-                    refusals++;
                     form.Close();
-                }
             });
 
             Assert.True(placed);
-            Assert.Equal(1, refusals);
             Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(domain);
             var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
             var unit = (FunctionDomainUnit)page.shapes.OfType<FunctionDomainControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(1, unit.ActionMode);
             Assert.Equal(new[] { "SendData" }, unit.FuncReses.Select(f => f.Name));
+            Assert.Equal(4, ((SendDataFunc)unit.FuncReses[0]).RegNum);
+        }
+
+        [Fact]
+        public void FunctionDomainSubDialogsKeepTheirFunctionsAndTheIntervalAndAnEmptyCsvPathIsRefused()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            var domain = (FunctionDomainControl)UnitsDisplayTests.Place(winNo, () => new FunctionDomainControl(new Size(40, 18)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.CreateFromMenuBarClick);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            bool stayedOpen = false;
+            int addTop = -1;
+
+            var boxes = FunctionKeyTests.PlaceClosingBoxes(domain, form =>
+            {
+                T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+                if (form is FunctionDomainForm)
+                {
+                    Find<RadioButton>("rdoTiming").Checked = true;
+                    Find<DigitalInputBox>("txtTime").Number = 25;
+                    Find<TabControl>("tabFunctionDomain").SelectedIndex = 1;
+                    addTop = Find<Button>("btnAdd").Top;
+                    var sel = Find<ListBox>("lstSel");
+                    foreach (var f in new[] { "SetCoil", "ExportCSVdata" })
+                    {
+                        Find<ListBox>("lstFuncs").SelectedItem = f;
+                        FunctionKeyTests.Raise(Find<Button>("btnAdd"), "OnMouseClick", click);
+                        sel.SelectedIndex = sel.Items.Count - 1;
+                        FunctionKeyTests.Raise(sel, "OnMouseDoubleClick", click);
+                    }
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+                else if (form is SetCoilForm)
+                {
+                    Find<ComboBox>("tbVal").SelectedIndex = 2;
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+                else if (form is ExportCSVForm)
+                {
+                    Find<TextBox>("tbCSVPath").Text = "";
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                    // A dialog closes on any result but None.
+                    stayedOpen = form.DialogResult == DialogResult.None;
+                    Find<TextBox>("tbCSVPath").Text = "out.csv";
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+            });
+
+            Assert.Contains("异常", boxes);
+            Assert.True(stayedOpen);
+            Assert.True(addTop >= 0);
+            var unit = (FunctionDomainUnit)FunctionKeyTests.Reopened(prj, winNo, domain).GetDisplayPropertyUnit();
+            Assert.Equal(2500, unit.Timing);
+            Assert.Equal(2, ((SetCoilFunc)unit.FuncReses[0]).Opt);
+            Assert.Equal("out.csv", ((ExportCSVFunc)unit.FuncReses[1]).NameType.Name);
+            // The dialog opened again shows the interval kept.
+            double interval = -1;
+            UnitsDisplayTests.WithDialogs(() => new FunctionDomainForm(unit, null, false).ShowDialog(), form =>
+            {
+                interval = ((DigitalInputBox)form.Controls.Find("txtTime", true).Single()).Number;
+                form.Close();
+            });
+            Assert.Equal(25, interval);
         }
     }
 }

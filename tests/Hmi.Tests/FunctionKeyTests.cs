@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -24,6 +25,31 @@ namespace Hmi.Tests
         internal static void Raise(Control control, string on, EventArgs args)
         {
             typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>Puts the control on its page, saves and reopens the project: the control read back.</summary>
+        internal static T Reopened<T>(Hmi.Project.HMIProject prj, int winNo, T ctrl) where T : BaseSelectedControl
+        {
+            Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            return page.shapes.OfType<T>().Single();
+        }
+
+        /// <summary>Places the control, its dialogs run by step; message boxes are closed, their titles returned.</summary>
+        internal static List<string> PlaceClosingBoxes(BaseSelectedControl ctrl, Action<Form> step)
+        {
+            var boxes = new List<string>();
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(ctrl), form =>
+            {
+                if (form is Hmi.UI.Forms.HMIBaseForm)
+                    step(form);
+                else
+                {
+                    boxes.Add(form.Text);
+                    form.Close();
+                }
+            }));
+            return boxes;
         }
 
         [Fact]
@@ -79,6 +105,60 @@ namespace Hmi.Tests
             // Press and release (0, 1) offer only constant, add and subtract.
             UnitsDisplayTests.WithDialogs(() => new SetDataKeyForm(func, 0).ShowDialog(), form => UnitsDisplayTests.OkButton(form).PerformClick());
             Assert.Equal(2, func.Opt);
+        }
+
+        [Fact]
+        public void FunctionKeySubDialogsKeepTheirFunctionsAndARecipeWithoutANameIsRefused()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            var key = (FunctionKeyControl)UnitsDisplayTests.Place(winNo, () => new FunctionKeyControl(new Size(60, 42)), OBVITECInterfaceMethod.MOUSE);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            bool stayedOpen = false;
+
+            var boxes = PlaceClosingBoxes(key, form =>
+            {
+                T In<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+                if (form is FunctionKeyForm)
+                {
+                    var sel = Find<ListBox>(form, "lstSel");
+                    foreach (var f in new[] { Funcs.SetCoil, Funcs.DownloadRecipe, Funcs.OpenWin })
+                    {
+                        Find<ListBox>(form, "lstFuncs").SelectedItem = f;
+                        Raise(Find<Button>(form, "btnAdd"), "OnMouseClick", click);
+                        sel.SelectedIndex = sel.Items.Count - 1;
+                        Raise(sel, "OnMouseDoubleClick", click);
+                    }
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+                else if (form is SetCoilKeyForm)
+                {
+                    In<ComboBox>("tbVal").SelectedIndex = 2;
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+                else if (form is DownLoadRecipeKeyForm)
+                {
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                    // A dialog closes on any result but None.
+                    stayedOpen = form.DialogResult == DialogResult.None;
+                    In<TextBox>("tbRecipeName").Text = "r1";
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+                else if (form is OpenWinKeyForm)
+                {
+                    In<ComboBox>("cmbAction").SelectedIndex = 1;
+                    In<NumericUpDown>("tbWindow").Value = 3;
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                }
+            });
+
+            Assert.Contains("下载配方参数异常", boxes);
+            Assert.True(stayedOpen);
+            var unit = (FunctionKeyUnit)Reopened(prj, winNo, key).GetDisplayPropertyUnit();
+            Assert.Equal(2, ((SetCoilKeyFunc)unit.PressStates[0]).Opt);
+            Assert.Equal("r1", ((DownLoadRecipeKeyFunc)unit.PressStates[1]).RecipeName);
+            var open = (OpenWinKeyFunc)unit.PressStates[2];
+            Assert.Equal(new[] { 1, 3 }, new[] { open.Action, open.PopUpWinNo });
         }
     }
 }
