@@ -73,7 +73,10 @@ namespace Hmi.Tests
                 if (form is FunctionDomainForm)
                 {
                     Find<RadioButton>("rdoTiming").Checked = true;
-                    Find<DigitalInputBox>("txtTime").Number = 25;
+                    // Typed, as the user does: the interval is a plain decimal number.
+                    var time = Find<DigitalInputBox>("txtTime");
+                    time.Text = "25";
+                    FunctionKeyTests.Raise(time, "OnLostFocus", System.EventArgs.Empty);
                     Find<TabControl>("tabFunctionDomain").SelectedIndex = 1;
                     addTop = Find<Button>("btnAdd").Top;
                     var sel = Find<ListBox>("lstSel");
