@@ -132,14 +132,16 @@ namespace Hmi.BaseTool
         }
     
         /// <summary>
-        /// A version text such as "2.1.3" as one comparable number, two decimal digits a part
-        /// (20103); parts that are not numbers count 0.
+        /// A version text such as "2.1.3" (or "2.1.3.240102A") as one comparable number on the
+        /// project format's scale, Major·10000 + Minor·100 + Build (20103); a fourth part is not
+        /// counted, missing parts and parts that are not numbers count 0.
         /// </summary>
         public static int GetAppVersion(string version)
         {
+            var parts = (version ?? string.Empty).TrimStart('V', 'v').Split('.');
             int result = 0;
-            foreach (var part in (version ?? string.Empty).TrimStart('V', 'v').Split('.'))
-                result = result * 100 + (int.TryParse(part, out int n) ? n % 100 : 0);
+            for (int i = 0; i < 3; i++)
+                result = result * 100 + (i < parts.Length && int.TryParse(parts[i], out int n) ? n % 100 : 0);
             return result;
         }
 
