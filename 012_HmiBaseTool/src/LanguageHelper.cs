@@ -131,8 +131,12 @@ namespace Hmi.BaseTool
             HandledCommonCtrText(control);
         }
 
+        /// <summary>
+        /// A browser control has no text of its own (its Text setter throws): it is left alone.
+        /// </summary>
         public void HandledCommonCtrText(Control control)
         {
+            if (control is WebBrowserBase) return;
             control.Text = GetValueFromText(control.Text);
         }
 
