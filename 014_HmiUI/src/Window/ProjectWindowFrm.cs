@@ -377,6 +377,9 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
             //这样获取到的不一定是编号正确的，应该用waitPastePage中的WINID
             newNo = waitPastePage.WinId;
+            // The pasted page goes into the project, marked changed so that Save writes it, as an added page does.
+            PrjService.PageSvc.AddWindow(waitPastePage, newNo);
+            Core.HMICore.Ins.ProjectManager.RegisterChangedPage(newNo, false);
 
             AddExsitWorkbetchSubNode(waitPastePage, tvwProject, cmsWindowOpt, idx);
 
@@ -439,10 +442,9 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             // 处理公共图形
             if (idx == 0)
             { 
-                // This reads the first user window, so at least one user window has to exist when
-                // pasting into category 0.
+                // The shared shapes are read from the first user window; a project without one has none.
                 var commonWindow = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserWindow);
-                var commonShapeList = commonWindow.First().shapes.Where(t => t.IsPublic);
+                var commonShapeList = commonWindow.FirstOrDefault()?.shapes.Where(t => t.IsPublic);
                 if (commonShapeList != null && commonShapeList.Count() > 0)
                 {
                     // 将共享图形添加到新页面中
