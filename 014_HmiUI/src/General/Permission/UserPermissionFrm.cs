@@ -12,7 +12,7 @@ namespace Hmi.UI.General.Permission
     {
         private UserPermissionManager pmsManager = new UserPermissionManager();
         /// <summary>
-        /// Set by any click on a data cell. OnOk writes to the database only when it is true.
+        /// Set by any click on a data cell, by 添加 and by 删除. OnOk writes to the database only when it is true.
         /// </summary>
         private bool modified;
         public UserPermissionFrm()
@@ -212,6 +212,7 @@ namespace Hmi.UI.General.Permission
             // The row goes into the grid only. PermissionList picks it up when CoverSql rebuilds
             // from the grid.
             this.dataGridView1.Rows.Add(curRow);
+            modified = true;
         }
 
         private void _btnRmvPms_Click(object sender, EventArgs e)
@@ -230,6 +231,7 @@ namespace Hmi.UI.General.Permission
                     // aligned.
                     pmsManager.PermissionList.RemoveAt(dRow.Index);
                     this.dataGridView1.Rows.Remove(dRow);
+                    modified = true;
                 }
             }
         }
