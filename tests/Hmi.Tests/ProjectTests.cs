@@ -22,14 +22,14 @@ namespace Hmi.Tests
     public class ProjectTests
     {
         /// <summary>
-        /// The project code finds its data at BaseDirectory + "HMI\\..." (the picture library at "source\\..."), which under the test host
+        /// The project code finds its data at BaseDirectory + "HMI\\..." (the picture library at "source\\...", the macro template at "template/..."), which under the test host
         /// lacks the trailing '/', so the data is copied where those paths then point.
         /// </summary>
         static ProjectTests()
         {
             var b = AppDomain.CurrentDomain.BaseDirectory;
             if (b.EndsWith("/")) return;
-            foreach (var dir in new[] { "HMI", "source" })
+            foreach (var dir in new[] { "HMI", "source", "template" })
             foreach (var file in Directory.GetFiles(Path.Combine(b, dir), "*", SearchOption.AllDirectories))
             {
                 var target = b + dir + file.Substring(Path.Combine(b, dir).Length);
@@ -134,6 +134,14 @@ namespace Hmi.Tests
             Assert.Equal(3, ProjectManager.Ins.ReadVersionFromFile(context));
             File.WriteAllText(context, "not json");
             Assert.Throws<Exception>(() => ProjectManager.Ins.ReadVersionFromFile(context));
+        }
+
+        [Fact]
+        public void AppVersionIsOnTheFormatScaleAndNotOlderThanTheNewestFormat()
+        {
+            // Major·10000 + Minor·100 + Build, as opening compares ProjectInfo.FmtVer (20300 = 2.3.0).
+            Assert.Equal(20305, ConvertHelper.GetAppVersion("2.3.5.251229A"));
+            Assert.True(ConvertHelper.GetAppVersion(Hmi.Core.ConstValue.AppVersion) >= 20300);
         }
 
         [Fact]

@@ -283,10 +283,10 @@ namespace Hmi.Tests
     [Collection("main window")]
     public class UiProjectModelTests
     {
-        static Control Find(Control c, Func<Control, bool> f) =>
+        internal static Control Find(Control c, Func<Control, bool> f) =>
             f(c) ? c : c.Controls.Cast<Control>().Select(x => Find(x, f)).FirstOrDefault(x => x != null);
 
-        static void Ok(Form f) => ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+        internal static void Ok(Form f) => ((Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
 
         [Fact]
         public void DeviceAndLabelDefinedFromTheProjectTreeComeBackAfterSaveAndOpen()
@@ -543,6 +543,119 @@ namespace Hmi.Tests
             Assert.Equal(2, nodes.Count);
             Assert.EndsWith("-Buzzer0", nodes[0]);
             Assert.Equal(new[] { "Buzzer0" }, selected);
+        }
+    }
+
+    /// <summary>A macro added from the project tree opens in its editor; the project holding it is saved, closed and opened again.</summary>
+    [Collection("main window")]
+    public class UiMacroTests
+    {
+        [Fact]
+        public void MacroAddedFromTheTreeOpensInItsEditorAndItsProjectOpensAgain()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            Func<MainForm, TreeNode> sources = main => UiMain.Tree(main).Nodes[0].Nodes.Cast<TreeNode>()
+                .SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "源文件");
+            List<string> macros = null;
+            string context = null, reopenedContext = null;
+            Func<string> add1 = () => Hmi.Project.Control.ProjectControl.Instance.ProjectMacrosControl.GetMacro("Add1", 1).Context;
+            UiMain.RunMain(dialog =>
+            {
+                if (dialog is Hmi.UI.Widget.Control.SettingForms.Macros.MacrosPropertyFrm)
+                {
+                    dialog.Controls.OfType<TextBox>().First().Text = "Add1";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+                else if (dialog is Hmi.UI.Forms.Macros.FunctionBlockForm) { user.Seen.Add(dialog.GetType().Name); dialog.Close(); }
+                else user.Answer(dialog);
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = sources(main);
+                tree.SelectedNode.ContextMenuStrip.Items["btnMacroAdd"].PerformClick(); },
+            main => { var node = sources(main).Nodes[0]; context = add1();
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(UiMain.Tree(main), new object[] { new MouseEventArgs(MouseButtons.Left, 2, node.Bounds.X + 5, node.Bounds.Y + 5, 0) }); },
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { macros = sources(main).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList(); reopenedContext = add1(); });
+
+            Assert.Contains("FunctionBlockForm", user.Seen);
+            Assert.Equal(new[] { "Add1" }, macros);
+            // The new macro starts from the template; a project of this version is not converted again when opened.
+            Assert.Contains("int Add1()", context);
+            Assert.Equal(context, reopenedContext);
+        }
+    }
+
+    /// <summary>A page with a control copied and pasted in the project tree of a new project (no user window), then saved, closed and opened.</summary>
+    [Collection("main window")]
+    public class UiPagePasteTests
+    {
+        [Fact]
+        public void PagePastedInANewProjectIsSavedAndOpenedWithItsControl()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            List<string> reopened = null;
+            int shapes = -1;
+            UiMain.RunMain(dialog =>
+            {
+                if (dialog is Hmi.UI.Forms.HMIBaseForm && !(dialog is PageProperty)) UiProjectModelTests.Ok(dialog);
+                else user.Answer(dialog);
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Place(new Hmi.Units.Component.GraphicRect.GraphicRectCmd(), 300, 200),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                tree.SelectedNode.ContextMenuStrip.Items["btnCopyPage"].PerformClick();
+                user.PageName = "Copy"; tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                tree.SelectedNode.ContextMenuStrip.Items["btnPastePage"].PerformClick(); },
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => { reopened = UiMain.Pages(main);
+                shapes = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindow(2).shapes.Count; });
+
+            Assert.Equal(new[] { "[00001]Start", "[00002]Copy" }, reopened);
+            Assert.Equal(1, shapes);
+        }
+    }
+
+    /// <summary>User permissions (工具 → 用户权限管理): users added, saved with the project, read again after it is opened, one removed.</summary>
+    [Collection("main window")]
+    public class UiUserPermissionTests
+    {
+        [Fact]
+        public void UsersAddedOrRemovedAreKeptInTheProjectAndReadAgainAfterItIsOpened()
+        {
+            var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
+            var answered = new List<Form>();
+            int rowsAfterOpen = -1;
+            UiMain.RunMain(dialog =>
+            {
+                if (!(dialog is Hmi.UI.General.Permission.UserPermissionFrm)) { user.Answer(dialog); return; }
+                if (answered.Contains(dialog)) return;
+                answered.Add(dialog);
+                var grid = (DataGridView)UiProjectModelTests.Find(dialog, c => c is DataGridView);
+                Func<string, Button> button = text => (Button)UiProjectModelTests.Find(dialog, c => c is Button && c.Text == text);
+                if (answered.Count == 1)
+                    for (int i = 0; i < 3; i++) button("添加").PerformClick();
+                else
+                {
+                    rowsAfterOpen = grid.Rows.Count;
+                    if (rowsAfterOpen == 3) { grid.CurrentCell = grid.Rows[2].Cells[1]; button("删除").PerformClick(); }
+                }
+                // OK asks to confirm after this answer returns, so that its message box is answered too.
+                dialog.BeginInvoke((Action)(() => UiProjectModelTests.Ok(dialog)));
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => UiMain.Click(main, "工具", "usrpms"),
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => UiMain.Click(main, "工具", "usrpms"));
+
+            Assert.Equal(3, rowsAfterOpen);
+            Assert.Equal(new[] { "user1", "user2" }, ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Uname));
         }
     }
 }
