@@ -831,14 +831,14 @@ namespace Hmi.Units.Component
 		}
 
 		/// <summary>
-		/// 获取字符串中的数字，如 "a12b3" 得 123；空串得 -1
+		/// 获取字符串中的数字，如 "a12b3" 得 123，"第-1组" 得 -1；空串得 -1
 		/// </summary>
 		public static int GetIntInString(this string str)
 		{
 			int strInt = -1;
 			if (!string.IsNullOrEmpty(str))
 			{
-				strInt = int.Parse(System.Text.RegularExpressions.Regex.Replace(str, @"[^0-9]+", ""));
+				strInt = int.Parse(System.Text.RegularExpressions.Regex.Replace(str, @"[^0-9-]+", ""));
 			}
 			return strInt;
 		}

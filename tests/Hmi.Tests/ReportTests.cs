@@ -37,20 +37,31 @@ namespace Hmi.Tests
             Assert.Single(messages);
 
             var sample = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
-            sample.ChannelSetLst.Add(new SimpleChannel { Channel = 1, ChannelName = "温度", SimpleGroupName = 1, SimpleGroupNo = 1, ChannelVarId = new DataVarIdRef { VarInfo = DataVarInfo.WordVar(0) } });
+            for (int ch = 1; ch <= 2; ch++)
+                sample.ChannelSetLst.Add(new SimpleChannel { Channel = ch, ChannelName = "温度" + ch, SimpleGroupName = 1, SimpleGroupNo = 1, ChannelVarId = new DataVarIdRef { VarInfo = DataVarInfo.WordVar(ch) } });
             ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(sample);
             var report = (ReportControl)Place(winNo, () => new ReportControl(new Size(400, 200)));
             Assert.True(WithDialogs(() => Click(report), form =>
             {
                 ((NumericUpDown)typeof(ReportFrm).GetField("nudMaxRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Value = 50;
+                ((CheckBox)typeof(ReportFrm).GetField("chkAutoRowColWidth", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Checked = true;
                 OkButton(form).PerformClick();
             }));
 
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(report);
-            var back = (ReportUnit)SaveAndReopen(prj, winNo).shapes.OfType<ReportControl>().Single().GetDisplayPropertyUnit();
+            var reopened = SaveAndReopen(prj, winNo).shapes.OfType<ReportControl>().Single();
+            var back = (ReportUnit)reopened.GetDisplayPropertyUnit();
             Assert.Equal(50, back.MaxRows);
             Assert.Equal(1, back.SimpleGroupName);
-            Assert.Equal(new[] { "序号", "时间", "日期", "通道1" }, back.TableAttributes.Select(t => t.Project));
+            Assert.Equal(new[] { "序号", "时间", "日期", "通道1", "通道2" }, back.TableAttributes.Select(t => t.Project));
+            // The reopened report's dialog opens again on its group and number.
+            string[] shown = null;
+            WithDialogs(() => { reopened.OnDoubleClick(); return 0; }, form =>
+            {
+                shown = new[] { "cmbSimpleGroup", "cmbSimpleNo" }.Select(n => ((ComboBox)typeof(ReportFrm).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Text).ToArray();
+                form.Close();
+            });
+            Assert.Equal(new[] { "第1组", "1" }, shown);
         }
 
         [Fact]

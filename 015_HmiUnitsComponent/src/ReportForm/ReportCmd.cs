@@ -15,9 +15,8 @@ namespace Hmi.Units.Component.ReportForm
     {
         public void MenuClick(object sender, EventArgs e)
         {
-            // Every new report starts at this fixed 80 by 30 default size.
-            Size rcSize = new Size(80, 30);
-            ReportControl report = new ReportControl(rcSize);
+            // An empty size makes the report take its default size from UnitsConvert.xml.
+            ReportControl report = new ReportControl(Size.Empty);
 
             HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(report, OBVITECInterfaceMethod.Click);
 

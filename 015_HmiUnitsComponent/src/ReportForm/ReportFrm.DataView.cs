@@ -130,10 +130,10 @@ namespace Hmi.Units.Component.ReportForm
                 break;
               case "日期":
                 // The format pattern itself stands in for a sample date when measuring.
-                textOtherWidth = PartHelper.GetTextSize(graphics, cmbDateFormat.SelectedItem.ToString(), chanelStyle.Fonts.Name, chanelStyle.Fonts.Size).Width;
+                textOtherWidth = PartHelper.GetTextSize(graphics, cmbDateFormat.Items[isLoading ? reportUnit.DateFormat : cmbDateFormat.SelectedIndex].ToString(), chanelStyle.Fonts.Name, chanelStyle.Fonts.Size).Width;
                 break;
               case "时间":
-                textOtherWidth = PartHelper.GetTextSize(graphics, cmbTimeFormat.SelectedItem.ToString(), chanelStyle.Fonts.Name, chanelStyle.Fonts.Size).Width;
+                textOtherWidth = PartHelper.GetTextSize(graphics, cmbTimeFormat.Items[isLoading ? reportUnit.TimeFormat : cmbTimeFormat.SelectedIndex].ToString(), chanelStyle.Fonts.Name, chanelStyle.Fonts.Size).Width;
                 break;
               default:
                 // A column whose channel is not in the visible channel list keeps its current
