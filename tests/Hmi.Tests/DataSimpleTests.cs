@@ -24,20 +24,20 @@ namespace Hmi.Tests
         {
             HMIProject prj = UnitsDisplayTests.NewProject(out _);
             prj.projectDevice.Devs[0] = Hmi.Project.Modules.PrjDev.LocalDev();
-            int refused = -1;
+            int refused = -1, modifyRows = -1;
             Exception error = null;
             var messages = new List<string>();
             using (var list = new DataSimpleFrm(ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig(), -1, null))
             {
                 list.Show();
                 var closer = new Timer { Interval = 300 };
-                bool handled = false;
+                var handled = new HashSet<Form>();
                 closer.Tick += (s, e) =>
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
                         var cfg = open as DataSimpleConfigFrm;
-                        if (cfg != null && handled) continue;
+                        if (cfg != null && !handled.Add(cfg)) continue;
                         if (cfg == null)
                         {
                             // The refusal's message box (and any other).
@@ -45,16 +45,24 @@ namespace Hmi.Tests
                             open.Close();
                             continue;
                         }
-                        handled = true;
+                        bool modify = handled.Count > 1;
                         // Run outside the tick, so that the tick can close the refusal's message box.
                         cfg.BeginInvoke((Action)(() =>
                         {
                         try
                         {
-                            // OK without a channel is refused; with one it closes.
+                            if (modify)
+                            {
+                                // 修改 shows the group's channels.
+                                modifyRows = Field<DataGridView>(cfg, "SimpleChanelSetdgv").RowCount;
+                                cfg.Close();
+                                return;
+                            }
+                            // OK without a channel is refused; with two it closes.
                             Field<Button>(cfg, "btnOk").PerformClick();
                             refused = (int)cfg.DialogResult;
                             Field<TabControl>(cfg, "tabControl1").SelectedIndex = 1;
+                            Field<Button>(cfg, "btnAddChanel").PerformClick();
                             Field<Button>(cfg, "btnAddChanel").PerformClick();
                             Field<Button>(cfg, "btnOk").PerformClick();
                         }
@@ -67,13 +75,15 @@ namespace Hmi.Tests
                     }
                 };
                 closer.Start();
-                Field<Button>(list, "btnAddGroup").PerformClick();
+                // With no group name yet, 添加 makes the first one.
                 Field<Button>(list, "btnAddVar").PerformClick();
+                Field<Button>(list, "btnModifyVar").PerformClick();
                 Field<Button>(list, "btnOk").PerformClick();
                 closer.Stop();
             }
             Assert.Null(error);
             Assert.Equal((int)DialogResult.None, refused);
+            Assert.Equal(2, modifyRows);
             Assert.Single(messages);
 
             var file = Path.Combine(Path.GetTempPath(), "hmi-simple-" + Guid.NewGuid().ToString("N") + ".xjp");
@@ -86,7 +96,7 @@ namespace Hmi.Tests
             Assert.Equal("第1组", back.EditGroupNames.Single().FixNo);
             Assert.Equal(1, unit.SimpleGroupName);
             Assert.Equal(1, unit.SimpleGroupNo);
-            Assert.Equal(1, unit.ChannelSetLst.Single().SimpleGroupNo);
+            Assert.Equal(new[] { 1, 1 }, unit.ChannelSetLst.Select(c => c.SimpleGroupName));
         }
 
         [Fact]

@@ -195,10 +195,13 @@ namespace Hmi.Units.Component.DataHandle
                 // 0.
                 VarDataTypes type = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), rinfo.DataType);
                 string regName = string.Empty; 
-                // On this early return the grid keeps the null DataSource set above and is not
-                // rebound.
+                // Without continuous addresses there is nothing to chain: the grid shows the
+                // channels of the mode the box shows again.
                 if (chkContinueAddr.Checked == false || ContAddrChanel.Count == 0)
+                {
+                    LoadChannelLst();
                     return;
+                }
                 
                 var item = ContAddrChanel[0].VarInfo;
                    

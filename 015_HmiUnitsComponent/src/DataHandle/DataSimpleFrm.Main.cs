@@ -112,6 +112,8 @@ namespace Hmi.Units.Component.DataHandle
         {
             DataSimpleUnit current = SimpleInfodgv.CurrentRow == null ? null : groupUnits[SimpleInfodgv.CurrentRow.Index];
             if ((insert || modify) && current == null) return;
+            // A sampling group belongs to a group name: with none chosen, one is added first.
+            if (cmbSimpleGroup.SelectedIndex < 0) AddSampleGroup(null, EventArgs.Empty);
             SimpleConfig.SimpleGroupName = cmbSimpleGroup.SelectedIndex < 0 ? string.Empty : cmbSimpleGroup.Text;
             SimpleConfig.InsertFlag = insert;
             SimpleConfig.ModifyFlag = modify;
