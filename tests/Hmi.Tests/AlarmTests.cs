@@ -78,6 +78,32 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void AlarmGridOffersNoNewRowAndSortsOnlyOnAColumnHeaderClick()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            var config = new AlarmConfig { EditAlarmGroup = new List<string> { "A", "B" } };
+            foreach (int[] alarm in new[] { new[] { 0, 5 }, new[] { 0, 3 }, new[] { 1, 4 } })
+                config.ConfigInfoLst.Add(new ConfigInfo { AlarmGroupNo = alarm[0], AlarmVarID = alarm[1] });
+            using (var frm = new AlarmLoginFrm(config))
+            {
+                frm.Show();
+                var grid = Field<DataGridView>(frm, "Alarmdgv");
+                Assert.Equal(2, grid.RowCount);
+                int col = grid.Columns["AlarmVarID"].Index;
+                grid.CurrentCell = grid[col, 1];
+                Raise(grid, "OnClick", System.EventArgs.Empty);
+                Assert.Equal(new[] { 5, 3, 4 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
+                Raise(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new[] { 3, 4, 5 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
+            }
+        }
+
+        private static void Raise(Control control, string on, System.EventArgs e)
+        {
+            typeof(DataGridView).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
         public void AlarmBarFromTheToolBoxKeepsItsPagesSettingsInTheSavedPage()
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);

@@ -53,6 +53,7 @@ namespace Hmi.Units.Component.Alarm
             this.Alarmdgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Alarmdgv.Name = "Alarmdgv";
             this.Alarmdgv.ContextMenuStrip = this.cmstAlarmGrp;
+            this.Alarmdgv.AllowUserToAddRows = false;
             this.left_dgv.Controls.Add(this.Alarmdgv);
             this.left_dgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.left_dgv.Name = "left_dgv";

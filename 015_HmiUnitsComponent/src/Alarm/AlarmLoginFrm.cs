@@ -118,7 +118,7 @@ namespace Hmi.Units.Component.Alarm
          Alarmdgv.CellValueChanged += Alarmdgv_CellValueChanged;
          Alarmdgv.CellMouseDoubleClick += Alarmdgv_CellMouseDoubleClick;
          Alarmdgv.CurrentCellDirtyStateChanged += Alarmdgv_CurrentCellDirtyStateChanged;
-         Alarmdgv.Click += Alarmdgv_Click;
+         Alarmdgv.ColumnHeaderMouseClick += Alarmdgv_Click;
       }
       /// <summary>
       /// 报警组ComBox事件
@@ -226,11 +226,9 @@ namespace Hmi.Units.Component.Alarm
       /// </summary>
       /// <param name="sender"></param>
       /// <param name="e"></param>
-      private void Alarmdgv_Click(object sender, EventArgs e)
+      private void Alarmdgv_Click(object sender, DataGridViewCellMouseEventArgs e)
       {
-         // Any click on the grid, not only on a header, may trigger a sort by the current cell's
-         // column.
-         AlarmGroupSort();
+         AlarmGroupSort(e.ColumnIndex);
       }
       /// <summary>
       /// 报警初始化
@@ -716,7 +714,7 @@ namespace Hmi.Units.Component.Alarm
       /// <summary>
       /// 处理DataGridView每一行报警组的排序
       /// </summary>
-      private void AlarmGroupSort()
+      private void AlarmGroupSort(int column)
       {
          if (Alarmdgv.CurrentCell == null)
          {
@@ -727,12 +725,12 @@ namespace Hmi.Units.Component.Alarm
          {
             return;
          }
-         // Sorting runs only when the current cell's column differs from the last sorted one.
+         // Sorting runs only when the clicked column differs from the last sorted one.
          // Clicking the same column again does nothing, and _GroupAscFlag is readonly, so the
          // order is always ascending.
-         if (AlarmGroupPostion != Alarmdgv.CurrentCell.ColumnIndex)
+         if (AlarmGroupPostion != column)
          {
-            AlarmGroupPostion = Alarmdgv.CurrentCell.ColumnIndex;
+            AlarmGroupPostion = column;
             _alarmConfig.AlarmGroupSort(AlarmGroupPostion, _GroupAscFlag);
             RefreahDgv();
          }

@@ -90,12 +90,14 @@ namespace Hmi.Project.Modules.Units.Alarm
 
         /// <summary>
         /// Sorts the alarm list by the grid column at this index: column 0 is the check column, the
-        /// others are ConfigInfo's properties in order, compared as text.
+        /// others are ConfigInfo's properties in order, less the lists (the grid makes no column of
+        /// a list), compared as text.
         /// </summary>
         public void AlarmGroupSort(int column, SortOrder order)
         {
-            PropertyDescriptorCollection props = TypeDescriptor.GetProperties(typeof(ConfigInfo));
-            if (column < 1 || column > props.Count)
+            PropertyDescriptor[] props = TypeDescriptor.GetProperties(typeof(ConfigInfo)).Cast<PropertyDescriptor>()
+                .Where(p => !typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType)).ToArray();
+            if (column < 1 || column > props.Length)
                 return;
             PropertyDescriptor prop = props[column - 1];
             Func<ConfigInfo, string> key = c => Convert.ToString(prop.GetValue(c));
