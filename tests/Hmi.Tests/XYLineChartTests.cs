@@ -14,7 +14,7 @@ namespace Hmi.Tests
     public class XYLineChartTests
     {
         [Fact]
-        public void XYLineChartFromTheToolBoxRefusesAZeroWidthAndKeepsItsChannelsInTheSavedPage()
+        public void XYLineChartFromTheToolBoxRefusesANarrowWidthAndKeepsItsSizeNameAndChannelsInTheSavedPage()
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             Assert.Equal(typeof(XYLineChartCmd), ToolBoxCommand("XYLineChart"));
@@ -34,10 +34,11 @@ namespace Hmi.Tests
                 }
                 T Find<T>(string name) => (T)(object)form.Controls.Find(name, true).Single();
                 var width = Find<NumericUpDown>("nudchartW");
-                // A chart with no width is refused (a message box) and the dialog stays open.
-                width.Value = 0;
+                // A chart narrower than its scales need is refused (a message box) and the dialog stays open.
+                width.Value = 50;
                 OkButton(form).PerformClick();
-                width.Value = 400;
+                width.Value = 300;
+                Find<RichTextBox>("rtbName").Text = "Flow";
                 // The first channel's line set before the count grows is kept with it.
                 Find<ComboBox>("cmbLineSize").SelectedIndex = 2;
                 Find<NumericUpDown>("nudChanelNum").Value = 3;
@@ -48,6 +49,7 @@ namespace Hmi.Tests
             Assert.True(placed && refused);
             Assert.Equal(3, rows);
             var unit = (XYLineChartUnit)chart.GetDisplayPropertyUnit();
+            Assert.Equal(300, chart.Size.Width);
             Assert.Equal(new[] { 1, 2, 3 }, unit.DataChanels.Select(c => c.Index));
             Assert.Equal(3, unit.DataChanels[0].LineSize);
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(chart);
@@ -55,6 +57,7 @@ namespace Hmi.Tests
             Assert.Equal(3, back.ChanelNum);
             Assert.Equal(3, back.DataChanels.Length);
             Assert.Equal(3, back.DataChanels[0].LineSize);
+            Assert.Equal("Flow", back.ChartName);
         }
     }
 }

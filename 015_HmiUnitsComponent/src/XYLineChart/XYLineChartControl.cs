@@ -160,19 +160,27 @@ namespace Hmi.Units.Component.XYLineChart
         /// <param name="rectangle"></param>
         public override void CacuMinSize(Rectangle rectangle)
         {
+            CacuMinSize(this.uintConfig);
+        }
+
+        /// <summary>
+        /// The minimum size of the unit given, which can be the dialog's copy.
+        /// </summary>
+        public static void CacuMinSize(XYLineChartUnit uintConfig)
+        {
             //初始化最小尺寸
-            this.uintConfig.MinSize = new Size(90, 70);
+            uintConfig.MinSize = new Size(90, 70);
         
             //y轴最大字符数字符串
-            string YScaleMarkContent =  "".PadRight(this.uintConfig.YScaleMarkAct,'0') +"."+ "".PadRight(this.uintConfig.YScaleMarkBct,'0');
+            string YScaleMarkContent =  "".PadRight(uintConfig.YScaleMarkAct,'0') +"."+ "".PadRight(uintConfig.YScaleMarkBct,'0');
             YScaleMarkContent = YScaleMarkContent.TrimEnd('.');
-            if (this.uintConfig.YScaleMarkShowNumber == 2)
+            if (uintConfig.YScaleMarkShowNumber == 2)
                 YScaleMarkContent = YScaleMarkContent + "%";
     
             //x轴最大字符数字符串
-            string XScaleMarkContent ="".PadRight(this.uintConfig.XScaleMarkAct,'0') +"."+ "".PadRight(this.uintConfig.XScaleMarkBct,'0');
+            string XScaleMarkContent ="".PadRight(uintConfig.XScaleMarkAct,'0') +"."+ "".PadRight(uintConfig.XScaleMarkBct,'0');
             XScaleMarkContent = XScaleMarkContent.TrimEnd('.');
-            if (this.uintConfig.XScaleMarkShowNumber == 2)
+            if (uintConfig.XScaleMarkShowNumber == 2)
                 XScaleMarkContent = XScaleMarkContent +"%";
         
             // This uses the same measuring scheme as CalculateDrawInfo, and the two must stay in
@@ -181,29 +189,29 @@ namespace Hmi.Units.Component.XYLineChart
             int gap = 0;//刻度值和图形图框的间隙
             
             //计算y轴刻度尺显示内容的最大宽度
-            int maxYScaleWidth = HmiRenderHelper.GetWidth(gt, YScaleMarkContent, this.uintConfig.YScaleMarkFont, this.uintConfig.YScaleMarkSize);
-            int maxYScaleHeight = HmiRenderHelper.GetHeight(gt, this.uintConfig.YScaleMarkFont, this.uintConfig.YScaleMarkSize);
+            int maxYScaleWidth = HmiRenderHelper.GetWidth(gt, YScaleMarkContent, uintConfig.YScaleMarkFont, uintConfig.YScaleMarkSize);
+            int maxYScaleHeight = HmiRenderHelper.GetHeight(gt, uintConfig.YScaleMarkFont, uintConfig.YScaleMarkSize);
 
             //计算x轴刻度尺显示内容的最大宽度
-            int maxXScaleWidth = HmiRenderHelper.GetWidth(gt, XScaleMarkContent, this.uintConfig.XScaleMarkFont, this.uintConfig.XScaleMarkSize);
-            int maxXScaleHeight = HmiRenderHelper.GetHeight(gt, this.uintConfig.XScaleMarkFont, this.uintConfig.XScaleMarkSize);
+            int maxXScaleWidth = HmiRenderHelper.GetWidth(gt, XScaleMarkContent, uintConfig.XScaleMarkFont, uintConfig.XScaleMarkSize);
+            int maxXScaleHeight = HmiRenderHelper.GetHeight(gt, uintConfig.XScaleMarkFont, uintConfig.XScaleMarkSize);
 
             //曲线控件整体的最小宽度
-            int minWidth = this.uintConfig.YPrimaryScaleLen + maxYScaleWidth + maxXScaleWidth;
+            int minWidth = uintConfig.YPrimaryScaleLen + maxYScaleWidth + maxXScaleWidth;
             //曲线控件整体的最小高度
-            int minHeight = maxXScaleHeight + this.uintConfig.XPrimaryScaleLen + gap + maxYScaleHeight;
+            int minHeight = maxXScaleHeight + uintConfig.XPrimaryScaleLen + gap + maxYScaleHeight;
 
             {
                 // Never shrinks below the 90 by 70 floor set above; the minimum only grows when
                 // the labels and ticks need more room.
                 if (minWidth > 90)
                 {
-                    this.uintConfig.MinSize.Width = minWidth;
+                    uintConfig.MinSize.Width = minWidth;
                 }
     
                 if (minHeight > 70)
                 {
-                    this.uintConfig.MinSize.Height = minHeight;
+                    uintConfig.MinSize.Height = minHeight;
                 }
             }
         }

@@ -1541,6 +1541,7 @@ public partial class XYLineChartForm : HMIBaseForm
     {
         landeText.Text = XYLineChart.CtrlName;
         rtbDes.Text = XYLineChart.CtrlDescription;
+        rtbName.Text = XYLineChart.ChartName;
         DataType.Items.AddRange(Enum.GetNames(typeof(DataTypes)));
         DataName.DataPropertyName = "Index";
         DataName.ReadOnly = true;
@@ -1770,6 +1771,7 @@ public partial class XYLineChartForm : HMIBaseForm
     /// </summary>
     private bool CheckWidth()
     {
+        XYLineChartControl.CacuMinSize(XYLineChart);
         if (nudchartW.Value >= XYLineChart.MinSize.Width) return true;
         MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("宽度不能小于{0}"), XYLineChart.MinSize.Width));
         return false;
@@ -1786,6 +1788,9 @@ public partial class XYLineChartForm : HMIBaseForm
         XYLineChart.X = (int)nudchartX.Value;
         XYLineChart.Y = (int)nudchartY.Value;
         XYLineChart.Width = (int)nudchartW.Value;
+        // The canvas sizes the control by the unit's Size.
+        XYLineChart.Size.Width = XYLineChart.Width;
+        XYLineChart.ChartName = rtbName.Text;
         base.OnOk();
     }
 

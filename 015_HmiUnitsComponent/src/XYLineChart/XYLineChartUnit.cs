@@ -114,6 +114,11 @@ namespace Hmi.Units.Component.XYLineChart
         private int yScaleMarkColor = ConvertHelper.ColorToInt(System.Drawing.Color.Black);       // 型号：XY折线图 图形参数_坐标刻度_Y刻度标记字体颜色
         private XYDrawPosition drawPosition = new XYDrawPosition();               // 型号：XY折线图 图形参数_图形坐标位置
 
+        /// <summary>
+        /// 名称: the chart's name, typed on the dialog's first page.
+        /// </summary>
+        public string ChartName { get; set; } = string.Empty;
+
 
         /// <summary>
         /// Builds the channel and reference-line arrays from the count defaults in effect at
