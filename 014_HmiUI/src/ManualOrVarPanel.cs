@@ -33,9 +33,10 @@ namespace Hmi.UI
             chkVar.CheckedChanged += ChkVar_CheckedChanged;
             btnVar.MouseClick += BtnVar_MouseClick;
             txtManual.KeyUp += TxtManual_KeyUp;
-            txtManual.Leave += (sender, e) => ValueChanged?.Invoke(this, e);
-            // Moving focus away makes the text box raise Leave, so merely moving the mouse out
-            // commits the typed value.
+            // LostFocus, not Leave: the box takes the typed value in its OnLostFocus, which comes
+            // after Leave on Tab. Moving the mouse out or Enter moves the focus away, which commits
+            // the typed value.
+            txtManual.LostFocus += (sender, e) => ValueChanged?.Invoke(this, e);
             txtManual.MouseLeave += (sender, e) => pnlVar.Focus();
             btnVar.AutoEllipsis = true;
         }
@@ -248,7 +249,7 @@ namespace Hmi.UI
         {
             if (e.KeyCode == Keys.Enter)
             {
-                ValueChanged?.Invoke(this, e);
+                pnlVar.Focus();
             }
         }
 

@@ -108,6 +108,37 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void ArithmeticOperandsTypedAndLeftWithTabAreKeptAndAZeroDivisorIsRefused()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            var func = new ArithmeticKeyFunc((int)Funcs.Arithmetic);
+            var boxes = new List<string>();
+            UnitsDisplayTests.WithDialogs(() => new ArithmeticKeyForm(func).ShowDialog(), form =>
+            {
+                if (!(form is ArithmeticKeyForm))
+                {
+                    boxes.Add(form.Text);
+                    form.Close();
+                    return;
+                }
+                // Typed, then left with Tab as the user does.
+                void Type(string panel, string text)
+                {
+                    var box = form.Controls.Find(panel, true).Single().Controls.Find("txtManual", true).Single();
+                    box.Focus();
+                    box.Text = text;
+                    typeof(ContainerControl).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+                }
+                ((RadioButton)form.Controls.Find("rdoDivide", true).Single()).Checked = true;
+                Type("movPanelLeft", "5");
+                Type("movPanelRight", "0");
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            });
+            Assert.Equal(new[] { 5d, 1d }, new[] { func.LeftVal.Value.Num, func.RightVal.Value.Num });
+            Assert.Equal(new[] { "警告" }, boxes);
+        }
+
+        [Fact]
         public void FunctionKeySubDialogsKeepTheirFunctionsAndARecipeWithoutANameIsRefused()
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);

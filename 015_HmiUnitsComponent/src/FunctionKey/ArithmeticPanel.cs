@@ -189,12 +189,12 @@ namespace Hmi.Units.Component.FunctionKey
                     if (rdoDivide.Checked && tmpMovRight.Num == 0)
                     {
                         // A right constant of 0 under divide is refused with a warning and the
-                        // panel is reset to 1.
+                        // panel and tmpMovRight are reset to 1.
                         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("被除数不能置0"),
                                             LanguageHelper.Ins.GetValueFromText("警告"),
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Warning);
-                        movPanelRight.NumVal = 1;
+                        movPanelRight.NumVal = tmpMovRight.Num = 1;
                     }
                     SetViewPanel(tmpMovLeft, tmpMovRight);
                     break;
