@@ -122,7 +122,7 @@ namespace Hmi.Units.Component.ChineseInput
             dvRead.RegCountChanged += DvRead_RegCountChanged;
             dvRead.SelectedTypeChanged += DvRead_SelectedTypeChanged;
 
-            PartHelper.CheckCodeSys(dvRead, cmbRule);
+            PartHelper.CheckCodeSys(dvRead, cmbRule, true);
         }
 
         private void GetObjectModule()
@@ -183,7 +183,7 @@ namespace Hmi.Units.Component.ChineseInput
         {
             imgPanel.SetString(SetFmtstr(), null);
 
-            PartHelper.CheckCodeSys(dvRead, cmbRule);
+            PartHelper.CheckCodeSys(dvRead, cmbRule, true);
         }
 
         private void SetInputModule()
