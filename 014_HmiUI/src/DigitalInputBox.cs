@@ -319,7 +319,7 @@ namespace Hmi.UI
 
             switch (type)
             {
-                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.BCD_8Bit:
                     byte ub;
                     // A string of '9's parsed as hexadecimal gives the largest value whose hex
                     // digits are all decimal digits, e.g. numLen 2 gives 0x99 = 153. When the
@@ -331,7 +331,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 2), System.Globalization.NumberStyles.HexNumber);
                     minValue = (byte)0;
                     break;
-                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.BCD_16Bit:
                     ushort us;
                     if (ushort.TryParse(new string('9', numLen), System.Globalization.NumberStyles.HexNumber, null, out us))
                         maxValue = us;
@@ -339,7 +339,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 4), System.Globalization.NumberStyles.HexNumber);
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.BCD_32Bit:
                     uint ui;
                     if (uint.TryParse(new string('9', numLen), System.Globalization.NumberStyles.HexNumber, null, out ui))
                         maxValue = ui;
@@ -347,7 +347,7 @@ namespace Hmi.UI
                         maxValue = int.Parse(new string('9', 8), System.Globalization.NumberStyles.HexNumber);
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.Unsigned_64Bit:
+                case DigitalTypes.BCD_64Bit:
                     ulong ul;
                     // Only a shorter length is parsed here; at full width the bound comes from
                     // ConstValueBase so that a full-length string of '9's is never parsed into
@@ -444,8 +444,8 @@ namespace Hmi.UI
                         minValue = ConstValueBase.SignedMinValue;
                     }
                     break;
-                case DigitalTypes.BCD_8Bit:
-                    // BCD limits are decimal: numLen 4 gives 9999 read as a plain decimal number,
+                case DigitalTypes.Unsigned_8Bit:
+                    // Unsigned limits are decimal: numLen 4 gives 9999 read as a plain decimal number,
                     // not as hexadecimal.
                     if (numLen < numericLen)
                         maxValue = byte.Parse(new string('9', numLen));
@@ -453,21 +453,21 @@ namespace Hmi.UI
                         maxValue = (byte)0xFF;
                     minValue = (byte)0;
                     break;
-                case DigitalTypes.BCD_16Bit:
+                case DigitalTypes.Unsigned_16Bit:
                     if (numLen < numericLen)
                         maxValue = ushort.Parse(new string('9', numLen));
                     else
                         maxValue = (ushort)0xFFFF;
                     minValue = (ushort)0;
                     break;
-                case DigitalTypes.BCD_32Bit:
+                case DigitalTypes.Unsigned_32Bit:
                     if (numLen < numericLen)
                         maxValue = uint.Parse(new string('9', numLen));
                     else
                         maxValue = uint.MaxValue;
                     minValue = (uint)0;
                     break;
-                case DigitalTypes.BCD_64Bit:
+                case DigitalTypes.Unsigned_64Bit:
                     if (numLen < numericLen)
                         maxValue = ulong.Parse(new string('9', numLen));
                     else
@@ -528,11 +528,11 @@ namespace Hmi.UI
 
             switch (supportType)
             {
-                case DigitalTypes.Unsigned_8Bit:
-                case DigitalTypes.Unsigned_16Bit:
-                case DigitalTypes.Unsigned_32Bit:
-                case DigitalTypes.Unsigned_64Bit:
-                    // UInt types are stored as hex whose digits are read as decimal; any A–F digit
+                case DigitalTypes.BCD_8Bit:
+                case DigitalTypes.BCD_16Bit:
+                case DigitalTypes.BCD_32Bit:
+                case DigitalTypes.BCD_64Bit:
+                    // BCD values are stored as hex whose digits are read as decimal; any A–F digit
                     // means the value can't be written that way, so it is shown as '*' of the same
                     // length.
                     Text = ((ulong)number).ToString("X");
@@ -559,10 +559,10 @@ namespace Hmi.UI
                     }
                     this.Text = ConvertHelper.StringFormat((long)number, decimalNum);
                     break;
-                case DigitalTypes.BCD_8Bit:
-                case DigitalTypes.BCD_16Bit:
-                case DigitalTypes.BCD_32Bit:
-                case DigitalTypes.BCD_64Bit:
+                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.Unsigned_64Bit:
                     if (number > (long)number)
                     {
                         number = Math.Round(number, 0);
@@ -621,7 +621,7 @@ namespace Hmi.UI
             }
             switch (supportType)
             {
-                case DigitalTypes.Unsigned_8Bit:
+                case DigitalTypes.BCD_8Bit:
                 case DigitalTypes.Hex_8Bit:
                     byte ui1;
                     if (byte.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui1))
@@ -629,7 +629,7 @@ namespace Hmi.UI
                         value = ui1;
                     }
                     break;
-                case DigitalTypes.Unsigned_16Bit:
+                case DigitalTypes.BCD_16Bit:
                 case DigitalTypes.Hex_16Bit:
                     ushort ui2;
                     if (ushort.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui2))
@@ -637,7 +637,7 @@ namespace Hmi.UI
                         value = ui2;
                     }
                     break;
-                case DigitalTypes.Unsigned_32Bit:
+                case DigitalTypes.BCD_32Bit:
                 case DigitalTypes.Hex_32Bit:
                     uint ui4;
                     if (uint.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui4))
@@ -645,7 +645,7 @@ namespace Hmi.UI
                         value = ui4;
                     }
                     break;
-                case DigitalTypes.Unsigned_64Bit:
+                case DigitalTypes.BCD_64Bit:
                 case DigitalTypes.Hex_64Bit:
                     ulong ui8;
                     if (ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out ui8))

@@ -14,7 +14,7 @@ namespace Hmi.Units.Component.SwipeInput
             components = new System.ComponentModel.Container();
             tabControl1 = new TabControl { Dock = DockStyle.Fill };
             ctrlDescPanel = new ControlDescPanel { Width = 500 };
-            dvRead = new GeneralAddrPanel { Dock = DockStyle.Fill };
+            dvRead = new GeneralAddrPanel { Dock = DockStyle.Fill, DataTypeAttributes = "Byte,Word,DWord,DDWord" };
             groupBox1 = new GroupBox { Text = "读取地址", Size = new Size(500, 100) };
             groupBox1.Controls.Add(dvRead);
             labMin = new Label { Text = "最小值", AutoSize = true };
