@@ -40,7 +40,9 @@ namespace Hmi.BaseTool.Json
             busy = true;
             try
             {
-                JsonSerializer.Create(settings).Serialize(writer, value);
+                // Written as object, so the value's own $type goes with it: a member declared as a
+                // base type (a trigger's TrigVar) reads back as the kind it was.
+                JsonSerializer.Create(settings).Serialize(writer, value, typeof(object));
             }
             finally
             {
