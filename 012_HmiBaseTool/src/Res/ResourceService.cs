@@ -28,8 +28,9 @@ namespace Hmi.BaseTool.Res
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap GetIcon(string iconPath, int width, int height)
         {
-            // The program's picture store loads it, or gives a blank of that size.
-            return HMIService.Resource.GetIcon(iconPath, width, height);
+            // The program's picture store loads it, or gives a blank of that size; the caller gets
+            // its own copy, which it may dispose (the video player does after each draw).
+            return new Bitmap(HMIService.Resource.GetIcon(iconPath, width, height));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

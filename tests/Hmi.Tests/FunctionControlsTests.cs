@@ -1,0 +1,86 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hmi.BaseTool;
+using Hmi.OBVITEC.Core.Comm;
+using Hmi.Project;
+using Hmi.Project.Control;
+using Hmi.Project.Modules.Enums;
+using Hmi.Project.Var.Trig;
+using Hmi.UI;
+using Hmi.UI.Service.Sqlite;
+using Hmi.Units.Component.BackLight;
+using Hmi.Units.Component.VideoPlayer;
+using Xunit;
+
+namespace Hmi.Tests
+{
+    /// <summary>015, issue 25: the backlight and the video player (功能控件) as the tool box joins them.</summary>
+    public class FunctionControlsTests
+    {
+        // As at start, once: a second load would give the kinds' Config fields new, unread
+        // configs (the player takes its size from its Config).
+        static FunctionControlsTests()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void BackLightKeepsItsBitTriggerThroughSaveAndOpen()
+        {
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            // As BackLightCmd makes and hands it on.
+            var light = (BackLightControl)UnitsDisplayTests.Place(winNo, () => new BackLightControl(new Size(40, 18)), OBVITECInterfaceMethod.AddIN);
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(light), form =>
+            {
+                // A bit trigger, LB70 when OFF.
+                var trig = Field<TrigVarPanel>(form, "trigVarPanel");
+                Field<RadioButton>(trig, "rdoBit").Checked = true;
+                Field<GeneralAddrPanel>(trig, "addrPanel").GetAddrInfo(false).Addr = 70;
+                Field<ComboBox>(trig, "cmbOpt").SelectedIndex = 1;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(light);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            var back = Assert.IsType<TrigByteVar>(((BackLightUnit)page.shapes.OfType<BackLightControl>().Single().GetDisplayPropertyUnit()).TrigVar);
+            Assert.Equal(70, back.VarIdRef.VarInfo.Addr);
+            Assert.Equal(1, back.ActStat);
+        }
+
+        [Fact]
+        public void VideoPlayerIsPlacedAndSetOnAProjectOfAPanelWithVideo()
+        {
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            // The model the new-project wizard offers, with the features its OK gives the project.
+            new ScreenSeriesHelper();
+            prj.Setting.SelSeries = ScreenSeriesHelper.GetHmiDescs().Single(d => d.ScreenModel == "TS5D-1000-E");
+            prj.Setting.Features = new ProjectDataBase().GetFeatureByModel(prj.Setting.SelSeries.ScreenModel);
+            // The tool box shows the player (VIDEO) and VideoPlayerCmd places it (ShowVideoCtl).
+            Assert.True(ProjectControl.Instance.ProjectSettingControl.ContainFeature(HMIFeature.VIDEO));
+            Assert.True(ProjectControl.Instance.ProjectSettingControl.ContainFeature(HMIFeature.ShowVideoCtl));
+            var player = (VideoPlayerControl)UnitsDisplayTests.Place(winNo, () => new VideoPlayerControl(Size.Empty));
+            Assert.False(player.IsUpToMaximum());
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(player), form =>
+            {
+                // Played from a U disk folder, in a loop.
+                Field<RadioButton>(form, "rdoUDisk").Checked = true;
+                Field<TextBox>(form, "txtVedioDir").Text = "videos";
+                Field<ComboBox>(form, "cmbPlayerMode").SelectedIndex = 3;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(player);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            var back = (VideoPlayerUnit)page.shapes.OfType<VideoPlayerControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(1, back.VedioType);
+            Assert.Equal("videos", back.VedioPath);
+            Assert.Equal(3, back.PlayMode);
+            Assert.Equal(new Size(320, 240), new Size(back.Width, back.Height));
+        }
+    }
+}
