@@ -3,7 +3,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.OBVITEC.Core.Comm;
+using Hmi.Project.Enums;
 using Hmi.UI;
+using Hmi.Units.Component.ChineseInput;
+using Hmi.Units.Component.DigitalInput;
 using Hmi.Units.Component.KeyBtn;
 using Xunit;
 
@@ -52,6 +55,58 @@ namespace Hmi.Tests
             ProjectControlPage(winNo).shapes.Add(key);
             var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
             Assert.Equal(0x41, ((KeyBtnUnit)page.shapes.OfType<KeyBtnControl>().Single().GetDisplayPropertyUnit()).AsciiNum);
+        }
+
+        [Fact]
+        public void ChineseInputOffersTheChineseRulesAndKeepsUnicodeWithSwappedBytes()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            // As ChineseInputCmd makes and hands it on.
+            var input = (ChineseInputControl)UnitsDisplayTests.Place(winNo, () => new ChineseInputControl(new Size(80, 30)), OBVITECInterfaceMethod.Interface);
+            string box = null;
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(input), form =>
+            {
+                if (!(form is ChineseInputForm))
+                {
+                    box = form.Text;
+                    form.Close();
+                    return;
+                }
+                // The rules of a Chinese text (CodeRuleCN): OK parses the combo's text as one.
+                FunctionKeyTests.Find<ComboBox>(form, "cmbRule").SelectedItem = CodeRuleCN.Unicode;
+                FunctionKeyTests.Find<CheckBox>(form, "chkReverse").Checked = true;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+                if (form.Visible) form.Close();
+            }));
+            Assert.Null(box);
+            ProjectControlPage(winNo).shapes.Add(input);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), b => b.Close());
+            var back = (ChineseInputUnit)page.shapes.OfType<ChineseInputControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(CodeRuleCN.Unicode, back.Rule);
+            Assert.Equal(1, back.ByteConversion);
+        }
+
+        [Fact]
+        public void NumberInputKeepsDecimalPlacesTypedOverTheBox()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            // As DigitalInputCmd makes and hands it on.
+            var input = (DigitalInputControl)UnitsDisplayTests.Place(winNo, () => new DigitalInputControl(new Size(80, 30)));
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(input), form =>
+            {
+                // A digit typed over the box's text, which Mono's box takes for its own refresh
+                // and does not read; the focus then leaves for OK.
+                var decimals = FunctionKeyTests.Find<NumericUpDown>(form, "nudDecimal");
+                decimals.Text = "1";
+                FunctionKeyTests.Raise(decimals, "OnLostFocus", System.EventArgs.Empty);
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            Assert.Equal(1, ((DigitalInputUnit)input.GetDisplayPropertyUnit()).Accuracy.Bct);
+            ProjectControlPage(winNo).shapes.Add(input);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), b => b.Close());
+            Assert.Equal(1, ((DigitalInputUnit)page.shapes.OfType<DigitalInputControl>().Single().GetDisplayPropertyUnit()).Accuracy.Bct);
         }
 
         private static Hmi.Project.Units.HMIWindow ProjectControlPage(int winNo)

@@ -830,6 +830,12 @@ namespace Hmi.Units.Component.DigitalInput
             {
                 nud.ActiveControl.Text = nud.Value.ToString();
             }
+            // Under Mono a digit typed over the whole text can be taken for the box's own refresh
+            // and never read into Value, so the typed number is set here.
+            else if (decimal.TryParse(nud.Text, out decimal typed))
+            {
+                PartHelper.SetNudValue(nud, typed);
+            }
         }
 
         /// <summary>
