@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -5,6 +6,7 @@ using Hmi.BaseTool;
 using Hmi.OBVITEC.Core.Comm;
 using Hmi.Project.Enums;
 using Hmi.UI;
+using Hmi.Units.Component.ChineseDisplay;
 using Hmi.Units.Component.ChineseInput;
 using Hmi.Units.Component.DigitalInput;
 using Hmi.Units.Component.KeyBtn;
@@ -58,33 +60,39 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void ChineseInputOffersTheChineseRulesAndKeepsUnicodeWithSwappedBytes()
+        public void ChineseInputAndDisplayOfferTheChineseRulesAndKeepUnicodeWithSwappedBytes()
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             var prj = UnitsDisplayTests.NewProject(out int winNo);
-            // As ChineseInputCmd makes and hands it on.
-            var input = (ChineseInputControl)UnitsDisplayTests.Place(winNo, () => new ChineseInputControl(new Size(80, 30)), OBVITECInterfaceMethod.Interface);
-            string box = null;
-            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(input), form =>
+            // As ChineseInputCmd and ChineseDisplayCmd make and hand them on.
+            foreach (var make in new Func<BaseSelectedControl>[] { () => new ChineseInputControl(new Size(80, 30)), () => new ChineseDisplayControl(new Size(80, 30)) })
             {
-                if (!(form is ChineseInputForm))
+                var ctrl = UnitsDisplayTests.Place(winNo, make, OBVITECInterfaceMethod.Interface);
+                string box = null;
+                Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(ctrl), form =>
                 {
-                    box = form.Text;
-                    form.Close();
-                    return;
-                }
-                // The rules of a Chinese text (CodeRuleCN): OK parses the combo's text as one.
-                FunctionKeyTests.Find<ComboBox>(form, "cmbRule").SelectedItem = CodeRuleCN.Unicode;
-                FunctionKeyTests.Find<CheckBox>(form, "chkReverse").Checked = true;
-                UnitsDisplayTests.OkButton(form).PerformClick();
-                if (form.Visible) form.Close();
-            }));
-            Assert.Null(box);
-            ProjectControlPage(winNo).shapes.Add(input);
+                    if (!(form is ChineseInputForm) && !(form is ChineseDisplayForm))
+                    {
+                        box = form.Text;
+                        form.Close();
+                        return;
+                    }
+                    // The rules of a Chinese text (CodeRuleCN): OK parses the combo's text as one.
+                    FunctionKeyTests.Find<ComboBox>(form, "cmbRule").SelectedItem = CodeRuleCN.Unicode;
+                    FunctionKeyTests.Find<CheckBox>(form, "chkReverse").Checked = true;
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                    if (form.Visible) form.Close();
+                }));
+                Assert.Null(box);
+                ProjectControlPage(winNo).shapes.Add(ctrl);
+            }
             var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), b => b.Close());
             var back = (ChineseInputUnit)page.shapes.OfType<ChineseInputControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(CodeRuleCN.Unicode, back.Rule);
             Assert.Equal(1, back.ByteConversion);
+            var shown = (ChineseDisplayUnit)page.shapes.OfType<ChineseDisplayControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(CodeRuleCN.Unicode, shown.Rule);
+            Assert.Equal(1, shown.ByteConversion);
         }
 
         [Fact]

@@ -117,7 +117,7 @@ namespace Hmi.Units.Component.ChineseDisplay
             // 绑定读地址变化改变事件
             dvRead.RegCountChanged += DvRead_RegCountChanged;
             dvRead.SelectedTypeChanged += DvRead_SelectedTypeChanged;
-            PartHelper.CheckCodeSys(this.dvRead, this.cmbRule);
+            PartHelper.CheckCodeSys(this.dvRead, this.cmbRule, true);
         }
 
         private void GetObjectModule()
@@ -151,7 +151,7 @@ namespace Hmi.Units.Component.ChineseDisplay
         private void DvRead_SelectedTypeChanged(object sender, EventArgs e)
         {
             this.imgPanel.SetString(this.SetFmtStr());
-            PartHelper.CheckCodeSys(this.dvRead, this.cmbRule);
+            PartHelper.CheckCodeSys(this.dvRead, this.cmbRule, true);
         }
 
         private string SetFmtStr()
