@@ -625,21 +625,41 @@ namespace Hmi.Tests
     public class UiUserPermissionTests
     {
         [Fact]
-        public void UsersAddedOrRemovedAreKeptInTheProjectAndReadAgainAfterItIsOpened()
+        public void UsersAddedRemovedOrSwitchedOnAreKeptInTheProjectAndAClosedProjectIsNotAskedAboutAgain()
         {
             var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
             var answered = new List<Form>();
-            int rowsAfterOpen = -1;
+            int rowsAfterOpen = -1, saveQuestions = 0;
+            var textsShown = new List<bool>();
+            List<bool> enabled = null;
             UiMain.RunMain(dialog =>
             {
+                var no = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                if (no != null) { saveQuestions++; no.PerformClick(); return; }
                 if (!(dialog is Hmi.UI.General.Permission.UserPermissionFrm)) { user.Answer(dialog); return; }
                 if (answered.Contains(dialog)) return;
                 answered.Add(dialog);
                 var grid = (DataGridView)UiProjectModelTests.Find(dialog, c => c is DataGridView);
                 Func<string, Button> button = text => (Button)UiProjectModelTests.Find(dialog, c => c is Button && c.Text == text);
                 if (answered.Count == 1)
+                {
                     for (int i = 0; i < 3; i++) button("添加").PerformClick();
-                else
+                    // Dark pixels inside a button's border are its text.
+                    foreach (var b in new[] { "添加", "删除", "保存到数据库", "从数据库还原" }.Select(button))
+                        using (var image = new System.Drawing.Bitmap(b.Width, b.Height))
+                        {
+                            b.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+                            textsShown.Add(Enumerable.Range(4, b.Width - 8).Any(x => Enumerable.Range(4, b.Height - 8).Any(y => image.GetPixel(x, y).GetBrightness() < 0.4)));
+                        }
+                }
+                else if (answered.Count == 2)
+                {
+                    // Only user2's status, chosen in its combo box.
+                    grid.CurrentCell = grid.Rows[1].Cells[2];
+                    grid.BeginEdit(true);
+                    if (grid.EditingControl is ComboBox status) status.SelectedItem = "on";
+                }
+                else if (answered.Count == 3)
                 {
                     rowsAfterOpen = grid.Rows.Count;
                     if (rowsAfterOpen == 3) { grid.CurrentCell = grid.Rows[2].Cells[1]; button("删除").PerformClick(); }
@@ -650,10 +670,16 @@ namespace Hmi.Tests
             main => UiMain.Click(main, "文件", "NewProject"),
             main => UiMain.Click(main, "工具", "usrpms"),
             main => UiMain.Click(main, "文件", "SaveProject"),
-            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "工具", "usrpms"),
+            // The status is kept in the project, which is changed: closing asks to save it (No), opening asks no more.
+            main => { enabled = ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Enable).ToList();
+                UiMain.Click(main, "编辑", "Close"); },
             main => UiMain.Click(main, "文件", "OpenProject"),
             main => UiMain.Click(main, "工具", "usrpms"));
 
+            Assert.Equal(new[] { true, true, true, true }, textsShown);
+            Assert.Equal(new[] { false, true, false }, enabled);
+            Assert.Equal(1, saveQuestions);
             Assert.Equal(3, rowsAfterOpen);
             Assert.Equal(new[] { "user1", "user2" }, ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Uname));
         }

@@ -12,7 +12,7 @@ namespace Hmi.UI.General.Permission
     {
         private UserPermissionManager pmsManager = new UserPermissionManager();
         /// <summary>
-        /// Set by any click on a data cell, by 添加 and by 删除. OnOk writes to the database only when it is true.
+        /// Set by any click on a data cell, by a changed cell value, by 添加 and by 删除. OnOk writes to the database only when it is true.
         /// </summary>
         private bool modified;
         public UserPermissionFrm()
@@ -131,11 +131,14 @@ namespace Hmi.UI.General.Permission
         {
             //加载框出现出界
             dataGridView1.DataError += (object sender1, DataGridViewDataErrorEventArgs e1) => { };
+            // Mono makes the grid's BindingContext when a 状态 cell is first edited and ends that edit blank: make it now.
+            dataGridView1.BindingContext = BindingContext;
             modified = false;
             Reload();
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.CurrentCellDirtyStateChanged += new EventHandler(dataGridView1_CurrentCellDirtyStateChanged);
             dataGridView1.CellContentClick += new DataGridViewCellEventHandler(dataGridView1_CellContentClick);
+            dataGridView1.CellValueChanged += (object sender1, DataGridViewCellEventArgs e1) => modified = true;
         }
 
         private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -238,6 +241,8 @@ namespace Hmi.UI.General.Permission
 
         protected override void OnOk()
         {
+            // Mono's combo box cell keeps a chosen 状态 in its editing control until the edit ends.
+            dataGridView1.EndEdit();
             if (modified)
             {
                 CoverSql();

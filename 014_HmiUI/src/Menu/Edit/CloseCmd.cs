@@ -36,6 +36,7 @@ namespace Hmi.UI.Menu.Edit
             {
                 HMICore.Ins.Frame.Events.OnProjectClose?.Invoke(this, new Frame.AppEvents.ProjectEventArgs(HMICore.Ins.Project, ((HMIProject_V3)UIHelper.Ins.Project).Setting.IsEncrypt));
             }
+            UIHelper.Ins.Project = null; // closed: the next open or new asks no more about it
             Hmi.BaseTool.GCHelper.GCManual();
         }
     }
