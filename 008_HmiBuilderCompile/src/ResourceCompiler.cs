@@ -37,7 +37,7 @@ namespace Hmi.Builder.Compile
         /// </summary>
         public void LangResourceCompiler(HMIProject prj)
         {
-            File.WriteAllLines(ProjectPath.Instance.GetGeneratedPath("Language.h"), prj.LanguagerInfo.GetType().GetFields().Select(f => f.Name + "=" + f.GetValue(prj.LanguagerInfo)));
+            File.WriteAllLines(ProjectPath.Instance.GetGeneratedPath("Language.h"), prj.LanguagerInfo.LanguageDisplayForLowerComputer.Select(p => p.Key + "=" + p.Value));
             OutPutEvent?.Invoke(this, new BuildEventLog(BuiderType.PrjBuilder) { MessageType = BuildEventType.Message, Message = "Language.h" });
         }
 

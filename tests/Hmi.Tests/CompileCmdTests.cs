@@ -35,6 +35,7 @@ namespace Hmi.Tests
             project.Info.Path = file;
             HMICore.Ins.Project = project;
             Hmi.Project.Control.ProjectControl.SetInstance(project);
+            Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.FillLanguageForLC(project); // as opening does
             // A control made by an earlier test leaves a Windows Forms context on this thread, which
             // no message loop pumps here: the compile's awaits would post their ends there.
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
@@ -86,6 +87,28 @@ namespace Hmi.Tests
             Assert.True(File.Exists(Path.Combine(download, "0_Page.bin")));
             Assert.True(File.Exists(Path.Combine(download, "Hmi.bin")) && File.Exists(Path.Combine(download, "HmiDownloadFile.acc")));
             Assert.Equal(new[] { 30, 50 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2] });
+        }
+
+        [Fact]
+        public void CompileOnTheFileMenuAndToolStripCompilesTheOpenProject()
+        {
+            File.WriteAllText(file, "");
+
+            new Hmi.UI.Menu.File.ProCompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.Contains(output, l => l.StartsWith("编译耗时"));
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(file), "Compile", "Download", "Hmi.bin")));
+        }
+
+        [Fact]
+        public void LanguageHHoldsThePanelTextsOfTheProject()
+        {
+            File.WriteAllText(file, "");
+
+            new CompileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "DongleEjectText=未检测到加密狗，程序运行两小时后自动退出", "DongleTip=提示" },
+                File.ReadAllLines(Path.Combine(Path.GetDirectoryName(file), "Compile", "Generated", "Language.h")));
         }
 
         [Fact]
