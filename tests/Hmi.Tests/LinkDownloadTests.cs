@@ -170,11 +170,19 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void DiagnoseMenuEntryPutsThePanelInDiagnoseMode()
+        public void DiagnoseMenuEntryPutsThePanelInDiagnoseModeAndReportsIt()
         {
+            Hmi.Frame.IFrame saved = Hmi.Core.HMICore.Ins.Frame;
+            Hmi.Core.HMICore.Ins.Frame = new Hmi.Frame.FrameWork();
+            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+            Hmi.Core.HMICore.Ins.Frame.Events.AddOutputWinLogEvent += shown.Add;
             RemoteLoader("1234");
             ClickMenu("Diagnose");
+            RemoteLoader("9999");
+            ClickMenu("Diagnose");
+            Hmi.Core.HMICore.Ins.Frame = saved;
             Assert.Equal(new byte[] { CmdDefine.WD_DIAGNOSE_HMI }, panel.Commands);
+            Assert.Equal(new[] { "诊断成功", "诊断失败" }, shown);
         }
 
         [Fact]
@@ -205,6 +213,7 @@ namespace Hmi.Tests
             open.Info.Path = project;
             Hmi.Core.HMICore.Ins.Project = open;
             Hmi.Project.Control.ProjectControl.SetInstance(open);
+            Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.FillLanguageForLC(open); // as opening does
             string output = project + ".out";
             Hmi.Tool.Service.PathService.SimulateSourcePath = output;
             RemoteLoader("1234");

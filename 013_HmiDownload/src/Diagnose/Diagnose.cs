@@ -22,7 +22,11 @@ namespace Hmi.Download.Diagnose
         public void MenuClick(object sender, EventArgs e)
         {
             // Puts the panel into diagnose mode over the way of downloading and the address asked.
-            Hmi.Download.Menu.UpDownLoadForm.Ask(false)?.SendCommand(CmdEnum.DiagnoseMode);
+            BaseUpDownLoad loader = Hmi.Download.Menu.UpDownLoadForm.Ask(false);
+            if (loader != null)
+            {
+                Hmi.Download.Menu.UpDownLoadForm.Report(loader.SendCommand(CmdEnum.DiagnoseMode).evReault ? "诊断成功" : "诊断失败");
+            }
         }
     }
 }
