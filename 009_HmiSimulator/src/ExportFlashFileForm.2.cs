@@ -62,11 +62,20 @@ namespace Hmi.Simulator
             Ipublish publish = new SimulatorPublish(ps, pi);
             string path = txtPath.Text.Trim();
             publish.Solve(path);
-            CompileResultCode res = await publish.ToFile(path);
+            CompileResultCode res = CompileResultCode.FAIL;
+            string failure = "请先编译工程。";
+            try
+            {
+                res = await publish.ToFile(path);
+            }
+            catch (Exception ex)
+            {
+                failure = ex.Message;
+            }
             btnExport.Enabled = true;
             if (res != CompileResultCode.OK)
             {
-                MessageBox.Show("导出失败！请先编译工程。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("导出失败！" + failure, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             MessageBox.Show("导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -126,6 +126,24 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void ExportFlashFileToAFolderThatDoesNotExistShowsWhyItFailed()
+        {
+            WriteCompiledFiles();
+            string file = Path.Combine(root, "none", "flash.bin");
+            var messages = new System.Collections.Generic.List<string>();
+            using (CloseDialogsAfter<ExportFlashFileForm>(form =>
+            {
+                form.Controls.Find("txtPath", true)[0].Text = file;
+                ((System.Windows.Forms.Button)form.Controls.Find("btnExport", true)[0]).PerformClick();
+            }, messages))
+                new ExportFlashFileCmd().MenuClick(null, EventArgs.Empty);
+
+            Assert.StartsWith("导出失败！", Assert.Single(messages));
+            Assert.Contains(file, messages[0]);
+            Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
+        }
+
+        [Fact]
         public void ExportPcRuntimeWritesTheRuntimeItsSystemFilesAndTheScreenBundle()
         {
             WriteCompiledFiles();
@@ -162,21 +180,28 @@ namespace Hmi.Tests
         /// Until the dialog closes: fills and clicks the dialog of type T once, closes any other
         /// window (the message boxes).
         /// </summary>
-        private static System.Windows.Forms.Timer CloseDialogsAfter<T>(Action<T> fill) where T : System.Windows.Forms.Form
+        private static System.Windows.Forms.Timer CloseDialogsAfter<T>(Action<T> fill, System.Collections.Generic.List<string> messages = null) where T : System.Windows.Forms.Form
         {
             bool filled = false;
+            int waited = 0;
             var closer = new System.Windows.Forms.Timer { Interval = 200 };
             closer.Tick += (s, e) =>
             {
                 foreach (var open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
                 {
                     if (!(open is T))
+                    {
+                        // Mono's message box keeps its text in this field.
+                        messages?.Add((string)open.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(open));
                         open.Close();
+                    }
                     else if (!filled)
                     {
                         filled = true;
                         fill((T)open);
                     }
+                    else if (messages?.Count > 0 || ++waited > 25)
+                        open.Close();
                 }
             };
             closer.Start();
