@@ -47,7 +47,7 @@ namespace Hmi.BaseTool
 
 		private object _dataSource;
 
-		private string _displayMember;
+		private string _displayMember = "";
 
 		private string _valuemember;
 
@@ -451,8 +451,6 @@ namespace Hmi.BaseTool
 			}
 		}
 
-		public new event EventHandler DropDown;
-
 		public new event EventHandler DropDownClosed;
 
 		public new event EventHandler SelectedValueChanged;
@@ -623,7 +621,8 @@ namespace Hmi.BaseTool
 		{
 			get
 			{
-				return this.Items[this.SelectedIndex];
+				// Null when the list has no item at the index (an empty list), as a ComboBox's.
+				return this.SelectedIndex < 0 || this.SelectedIndex >= this.Items.Count ? null : this.Items[this.SelectedIndex];
 			}
 			set
 			{

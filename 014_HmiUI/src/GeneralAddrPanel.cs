@@ -159,7 +159,7 @@ namespace Hmi.UI
         public bool IsShowCodeSysDevice { get; set; }
 
         /// <summary>A device label must be an array.</summary>
-        public bool IsLabelArray { get; set; } = true;
+        public bool IsLabelArray { get; set; }
 
         /// <summary>String labels may be chosen.</summary>
         public bool IsSupportChar { get; set; } = true;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using Microsoft.Data.Sqlite;
 using Hmi.LabelImport;
@@ -224,6 +226,86 @@ namespace Hmi.Tests
             page.OnOK();
             Assert.Equal((short)VarDataTypes.Bit, prj.PortVarsInfo.UserDefineDatavarLabels["启动"].DataVar.DataType);
             Assert.Equal(1, prj.PortVarsInfo.UserDefineDatavarLabels["Speed"].DataVar.DevId);
+        }
+
+        /// <summary>
+        /// Opens the address dialog of the panel as its button does, picks the device (null: keeps the
+        /// one shown), drops the label list down (its label picker, closed again) and presses OK;
+        /// the other forms that opened on the way are listed in closed.
+        /// </summary>
+        private static DataVarInfo Pick(Hmi.UI.GeneralAddrPanel panel, PrjDev dev, List<string> closed)
+        {
+            bool answered = false;
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                    {
+                        if (!(f is Hmi.Units.CommUI.SettingForms.SetAddress.SetAddressInfo)) { closed.Add(f.GetType().Name); f.Close(); }
+                        else if (!answered)
+                        {
+                            answered = true;
+                            // After this tick returns, so that the timer answers the forms it opens too.
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                try
+                                {
+                                    var devices = (System.Windows.Forms.ComboBox)f.Controls.Find("cmbDevice", true)[0];
+                                    if (dev != null) devices.SelectedIndex = devices.Items.Cast<PrjDev>().ToList().FindIndex(d => d.ID == dev.ID);
+                                    var labels = (System.Windows.Forms.ComboBox)f.Controls.Find("cmbRegister", true)[0];
+                                    labels.DroppedDown = true;
+                                    labels.DroppedDown = false;
+                                }
+                                finally
+                                {
+                                    ((System.Windows.Forms.Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+                                }
+                            }));
+                        }
+                    }
+                };
+                answer.Start();
+                typeof(Hmi.UI.GeneralAddrPanel).GetMethod("BtnAddr_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, EventArgs.Empty });
+            }
+            return panel.GetAddrInfo();
+        }
+
+        [Fact]
+        public void ImportedOmronAndXdPouLabelsArePickedInTheAddressDialog()
+        {
+            DeviceRegisters(903, "Peltaro_XD_Test", ("M", 0, 7999), ("D", 0, 7999));
+            var prj = HMIProject.New("");
+            var nj = new PrjDev { ID = 1, DbID = 60, ProtocolId = "OmronEIP", DeviceType = 2, DevName = "NJ", CommName = "Net1" };
+            var xd = new PrjDev { ID = 2, DbID = 903, ProtocolId = "Peltaro_XD_TCP_POU", DeviceType = 9, DevName = "XD", CommName = "Net1" };
+            prj.projectDevice.Devs[1] = nj;
+            prj.projectDevice.Devs[2] = xd;
+            var page = new DeviceSelectPage(prj);
+            var tags = new List<OmronEIPLabel>();
+            LabelImportController.GetImport(LabelProductType.OmronEIP).LoadLabelList(Export("Name\tNotes\tDataType\tAddress\tComment\nStart\t\tBOOL\t\t\nLevel\t\tINT\t\t\n"), nj, ref tags);
+            var pous = new List<PouLabel>();
+            LabelImportController.GetImport(LabelProductType.Peltaro_XD_TCP_POU).LoadLabelList(Export(Logic), xd, ref pous);
+            page.AddLabelsTemp(tags, nj);
+            page.AddLabelsTemp(pous, xd);
+            page.OnOK();
+            Hmi.Core.HMICore.Ins.Project = prj;
+            Hmi.Project.Control.ProjectControl.SetInstance(prj);
+            var closed = new List<string>();
+            var lamp = new Hmi.UI.GeneralAddrPanel { DataTypeAttributes = "Bit" };
+            try
+            {
+                Assert.Equal("Start", Pick(lamp, nj, closed).UsedLabelName);
+                Assert.Equal("Level", Pick(new Hmi.UI.GeneralAddrPanel { DataTypeAttributes = "Word,DWord" }, nj, closed).UsedLabelName);
+                var run = Pick(lamp, xd, closed);
+                Assert.Equal(("Run", 10, LabelUsedType.UsedPouLabel), (run.UsedLabelName, run.Addr, run.UsedLabelType));
+                Assert.Equal("Run", Pick(lamp, null, closed).UsedLabelName);
+                Assert.Equal(new[] { "OMRONEIP", "OMRONEIP", "PouSelectPanel", "PouSelectPanel" }, closed);
+            }
+            finally
+            {
+                Hmi.Project.Control.ProjectControl.RemoveInstance();
+                Hmi.Core.HMICore.Ins.Project = null;
+            }
         }
 
         [Fact]

@@ -141,7 +141,8 @@ namespace Hmi.LabelImport.Pou
 
         /// <summary>
         /// A variable with elements becomes a node of their labels; one without gets its variable
-        /// on the device register its map address names (none when the type or register is unknown).
+        /// on the device register its map address names, bound by its node path as a POU label (none
+        /// when the type or register is unknown).
         /// </summary>
         public PouLabel GetPouLabel(string parentPath, HMIMonVariable hMIMonVariable, PrjDev prjDev)
         {
@@ -165,6 +166,11 @@ namespace Hmi.LabelImport.Pou
             else
             {
                 label.DataVarInfo = GetNewDataVar(hMIMonVariable.Type, prjDev, hMIMonVariable.MapAddress);
+                if (label.DataVarInfo != null)
+                {
+                    label.DataVarInfo.UsedLabelName = label.NodePath;
+                    label.DataVarInfo.UsedLabelType = LabelUsedType.UsedPouLabel;
+                }
             }
             return label;
         }

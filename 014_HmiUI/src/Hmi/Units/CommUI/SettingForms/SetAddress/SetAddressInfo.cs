@@ -608,7 +608,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 && cmbDevice.SelectedItem is PrjDev dev)
             {
                 var ws = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(UsedLabelName);
-                if (dev.IsPeltaroXDXC && ws.DataVar.DataType > (short)VarDataTypes.Bit && !varInfo.IsBool)
+                if (dev.IsPeltaroXDXC && ws?.DataVar.DataType > (short)VarDataTypes.Bit && !varInfo.IsBool)
                 {
                     CmbRegister_SelectedValueChanged(cmbRegister, EventArgs.Empty);
                     if (cmbOffset.DataSource != null)
@@ -894,7 +894,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 }
                 else if (dev.IsOmronEIP)
                 {
-                    dl = ProjectControl.Instance.ProjectPortVarControl.GetFirstOmronVarLabel(varType * 2 /*0, 2, 4*/, dev.ID);
+                    dl = ProjectControl.Instance.ProjectPortVarControl.GetFirstOmronVarLabel(dev.ID, varType == 1 ? 1 : 2); // the mode cmbReg_DropDown lists
                 }
                 else if (dev.IsXDPOU)
                 {
