@@ -22,12 +22,14 @@ namespace Hmi.Units.Component
 
         /// <summary>
         /// Rebuilds the project's global user list and userDT.Users from the grid's bound rows, so
-        /// both end up in grid order with the same count; anything not in the grid is dropped.
+        /// both end up in grid order with the same count; anything not in the grid is dropped. A user
+        /// keeps the on/off (Enable) that 用户权限管理 gave its name.
         /// </summary>
         private void GetUserPermits()
         {
             var userPermits = ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
             userPermits.Clear();
+            var enabled = userDT.Users.Where(u => u.Enable).Select(u => u.Uname).ToList();
             userDT.Users.Clear();
             var bindingSource = dgvPermission.DataSource as BindingSource;
             for (int i = 0; i < bindingSource.Count; i++)
@@ -51,7 +53,7 @@ namespace Hmi.Units.Component
                 }
 
                 userPermits.Add(item);
-                userDT.Users.Add(new UserItem(item.UserName, item.PreSetPwd, item.Region, item.FlagVar));
+                userDT.Users.Add(new UserItem(item.UserName, item.PreSetPwd, item.Region, item.FlagVar) { Enable = enabled.Contains(item.UserName) });
             }
         }
 

@@ -620,7 +620,7 @@ namespace Hmi.Tests
         }
     }
 
-    /// <summary>User permissions (工具 → 用户权限管理): users added, saved with the project, read again after it is opened, one removed.</summary>
+    /// <summary>User permissions (工具 → 用户权限管理): users added, shown and added to in system settings (工程 → 属性), saved with the project, read again after it is opened, one removed.</summary>
     [Collection("main window")]
     public class UiUserPermissionTests
     {
@@ -632,17 +632,34 @@ namespace Hmi.Tests
             int rowsAfterOpen = -1, saveQuestions = 0;
             var textsShown = new List<bool>();
             List<bool> enabled = null;
+            List<string> firstShown = null, inSettings = null, afterSettings = null;
+            Action<MainForm> settings = main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0];
+                tree.Nodes[0].ContextMenuStrip.Items["tsProjectProperty"].PerformClick(); };
             UiMain.RunMain(dialog =>
             {
                 var no = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
                 if (no != null) { saveQuestions++; no.PerformClick(); return; }
+                if (dialog is Hmi.Units.Component.UserPermissionSetFrm) { dialog.Controls.OfType<TextBox>().First().Text = "op5"; ((Button)dialog.AcceptButton).PerformClick(); return; }
+                if (dialog is Hmi.Units.Component.SystemSetFrm)
+                {
+                    var users = (DataGridView)UiProjectModelTests.Find(dialog, c => c.Name == "dgvPermission");
+                    var rows = ((BindingSource)users.DataSource).Cast<Hmi.Project.Units.UserPermit>().Select(u => u.UserName).ToList();
+                    if (inSettings != null) { if (rows.Count > inSettings.Count) UiProjectModelTests.Ok(dialog); return; }
+                    inSettings = rows;
+                    ((TabControl)users.Parent.Parent.Parent).SelectedTab = (TabPage)users.Parent.Parent;
+                    // Its user dialog opens after this answer returns, so that it is answered too.
+                    dialog.BeginInvoke((Action)((Button)UiProjectModelTests.Find(dialog, c => c.Name == "btnAdd")).PerformClick);
+                    return;
+                }
                 if (!(dialog is Hmi.UI.General.Permission.UserPermissionFrm)) { user.Answer(dialog); return; }
                 if (answered.Contains(dialog)) return;
                 answered.Add(dialog);
                 var grid = (DataGridView)UiProjectModelTests.Find(dialog, c => c is DataGridView);
                 Func<string, Button> button = text => (Button)UiProjectModelTests.Find(dialog, c => c is Button && c.Text == text);
+                var names = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToList();
                 if (answered.Count == 1)
                 {
+                    firstShown = names;
                     for (int i = 0; i < 3; i++) button("添加").PerformClick();
                     // Dark pixels inside a button's border are its text.
                     foreach (var b in new[] { "添加", "删除", "保存到数据库", "从数据库还原" }.Select(button))
@@ -654,6 +671,7 @@ namespace Hmi.Tests
                 }
                 else if (answered.Count == 2)
                 {
+                    afterSettings = names;
                     // Only user2's status, chosen in its combo box.
                     grid.CurrentCell = grid.Rows[1].Cells[2];
                     grid.BeginEdit(true);
@@ -662,15 +680,18 @@ namespace Hmi.Tests
                 else if (answered.Count == 3)
                 {
                     rowsAfterOpen = grid.Rows.Count;
-                    if (rowsAfterOpen == 3) { grid.CurrentCell = grid.Rows[2].Cells[1]; button("删除").PerformClick(); }
+                    if (rowsAfterOpen == 5) { grid.CurrentCell = grid.Rows[2].Cells[1]; button("删除").PerformClick(); }
                 }
                 // OK asks to confirm after this answer returns, so that its message box is answered too.
                 dialog.BeginInvoke((Action)(() => UiProjectModelTests.Ok(dialog)));
             },
             main => UiMain.Click(main, "文件", "NewProject"),
             main => UiMain.Click(main, "工具", "usrpms"),
+            settings,
             main => UiMain.Click(main, "文件", "SaveProject"),
             main => UiMain.Click(main, "工具", "usrpms"),
+            // System settings' OK again keeps the users and their status.
+            settings,
             // The status is kept in the project, which is changed: closing asks to save it (No), opening asks no more.
             main => { enabled = ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Enable).ToList();
                 UiMain.Click(main, "编辑", "Close"); },
@@ -678,10 +699,15 @@ namespace Hmi.Tests
             main => UiMain.Click(main, "工具", "usrpms"));
 
             Assert.Equal(new[] { true, true, true, true }, textsShown);
-            Assert.Equal(new[] { false, true, false }, enabled);
+            // A new project shows system settings' default user in both dialogs; both edit one list.
+            Assert.Equal(new[] { "admin" }, firstShown);
+            Assert.Equal(new[] { "admin", "user2", "user3", "user4" }, inSettings);
+            Assert.Equal(new[] { "admin", "user2", "user3", "user4", "op5" }, afterSettings);
+            Assert.Equal(new[] { false, true, false, false, false }, enabled);
             Assert.Equal(1, saveQuestions);
-            Assert.Equal(3, rowsAfterOpen);
-            Assert.Equal(new[] { "user1", "user2" }, ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Uname));
+            Assert.Equal(5, rowsAfterOpen);
+            Assert.Equal(new[] { "admin", "user2", "user4", "op5" }, ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Uname));
+            Assert.Equal(new[] { "admin", "user2", "user4", "op5" }, Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits.Select(u => u.UserName));
         }
     }
 }
