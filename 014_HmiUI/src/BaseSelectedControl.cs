@@ -929,6 +929,7 @@ namespace Hmi.UI
             base.OnAdd();
             //在这个函数里边不应该做任何因移动而引起的处理操作,因为粘贴的时候也会调用此函数
             StringManager.Ins.Update(ResGroupInfo.Stringreses, this.CtrlName, this.WinNo);
+            UpdateChange(); // a paste from a cut or an undone delete changes its page, as OnCopyed does
         }
         /// <summary>
         /// 控件删除时调用
@@ -965,6 +966,7 @@ namespace Hmi.UI
             {
                 DelUnUsedRes(ResGroupInfo);
             }
+            UpdateChange(); // a delete or cut changes its page, as placing or moving a shape does
         }
 
         public override void DisposeProperty(BaseProperty property)

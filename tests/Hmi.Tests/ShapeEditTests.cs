@@ -83,6 +83,32 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void DeleteAndCutAloneAreSaved()
+        {
+            var prj = NewProject(out int first);
+            int second = ProjectControl.Instance.ProjectPagesControl.GetNextNo(ProjectPages.PageType.UserScreen);
+            Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(new HMIWindow { WinName = "Second" }, second));
+            var page = Show(first);
+            var core = HMIApp.Ins.CurObvitec.ObvitecCore;
+            var kept = Rectangle(first);
+            var deleted = Rectangle(first);
+            var cut = Rectangle(first);
+            SaveAndOpen(prj); // both pages saved; the delete and the cut below are their only changes
+
+            Select(deleted);
+            core.Key_Delete();
+            Select(cut);
+            core.Key_CtrX();
+            Show(second);
+            core.Key_CtrV();
+            Assert.Equal(new[] { kept }, page.shapes);
+
+            var back = SaveAndOpen(prj).Pages.Screens[(int)ProjectPages.PageType.UserScreen];
+            Assert.Equal(new[] { kept.CtrlName }, back[first].shapes.Select(s => s.CtrlName));
+            Assert.Equal(second, back[second].shapes.OfType<GRectangleControl>().Single().WinNo);
+        }
+
+        [Fact]
         public void LockedShapeDoesNotMoveAndIsStillLockedAfterReopening()
         {
             var prj = NewProject(out int winNo);

@@ -167,10 +167,10 @@ namespace Hmi.Tests
     public class UiProjectFileTests
     {
         [Fact]
-        public void NewProjectShowsItsPagesAndSavedOrSavedAsClosedAndOpenedFromTheMenusKeepsThem()
+        public void NewProjectShowsItsPagesAndSavedOrSavedAsClosedAndOpenedFromTheMenusKeepsThemAndADeletedPageStaysGone()
         {
             var user = new UiMain.User { PageName = "Start", File = "demo.xjp" };
-            List<string> created = null, closed = null, reopened = null, savedAs = null, docs = null;
+            List<string> created = null, closed = null, reopened = null, savedAs = null, docs = null, deleted = null;
             string doc = null, reopenedDoc = null, uuid = null;
             UiMain.RunMain(user.Answer,
             main => UiMain.Click(main, "文件", "NewProject"),
@@ -191,7 +191,15 @@ namespace Hmi.Tests
                 docs = main.DockPanel.Documents.Cast<Form>().Select(d => d.Text).ToList();
                 UiMain.Click(main, "编辑", "Close");
                 user.File = "other.xjp"; UiMain.Click(main, "文件", "OpenProject"); },
-            main => savedAs = UiMain.Pages(main));
+            main => { savedAs = UiMain.Pages(main);
+                // A page with no open tab, deleted from its node's menu, stays gone.
+                var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[1];
+                Assert.Null(main.FindDoc(tree.SelectedNode.Text));
+                tree.SelectedNode.ContextMenuStrip.Items["btndelPage"].PerformClick(); },
+            main => UiMain.Click(main, "文件", "SaveProject"),
+            main => UiMain.Click(main, "编辑", "Close"),
+            main => UiMain.Click(main, "文件", "OpenProject"),
+            main => deleted = UiMain.Pages(main));
 
             // A new project has no page: the tree asks for the first and opens it.
             Assert.Equal(new[] { "[00001]Start" }, created);
@@ -201,6 +209,7 @@ namespace Hmi.Tests
             Assert.Equal("[00001]Start", reopenedDoc);
             Assert.Equal(new[] { "[00001]Start", "[00002]Second" }, docs);
             Assert.Equal(reopened, savedAs);
+            Assert.Equal(new[] { "[00001]Start" }, deleted);
             // Each opening has an id of its own, which copied shapes carry.
             Assert.NotNull(uuid);
             Assert.NotEqual(uuid, Hmi.OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID);

@@ -182,7 +182,7 @@ namespace Hmi.Frame
 
         public void CloseDoc(BDockContent doc)
         {
-            doc.Close();
+            doc?.Close(); // a page with no open tab has no document (ProjectWindowFrm.RemoveWorkbench)
         }
 
         public void CloseAllDocs()
