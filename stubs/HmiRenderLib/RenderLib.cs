@@ -142,19 +142,13 @@ namespace HmiRenderLib
 
         /// <summary>
         /// The codes by type number (one-dimensional, then two-dimensional): the content each can
-        /// carry, its length range and step, and whether its last digit is the EAN/UPC check digit.
+        /// carry, its length range and step, and whether its last digit is the EAN13 check digit.
         /// </summary>
         static readonly (string content, int min, int max, int step, bool check)[] oneDimCodes =
         {
             (@"[\x00-\x7F]*", 1, 80, 1, false),          // Code128: all of ASCII
             (@"[0-9A-Za-z \-.$/+%]*", 1, 80, 1, false),   // Code39 (* is its start and stop)
-            (@"[\x00-\x7F]*", 1, 80, 1, false),          // Code93
             ("[0-9]*", 13, 13, 1, true),                 // EAN13
-            ("[0-9]*", 8, 8, 1, true),                   // EAN8
-            ("[0-9]*", 12, 12, 1, true),                 // UPCA
-            ("[01][0-9]*", 8, 8, 1, false),              // UPCE: number system 0 or 1, six digits, check digit
-            (@"[0-9\-$:/.+]*", 1, 80, 1, false),         // Codabar (A-D are its start and stop)
-            ("[0-9]*", 2, 80, 2, false),                 // ITF: digits in pairs
         }, twoDimCodes =
         {
             (".*", 1, 2953, 1, false),                   // QRCode: up to 2953 bytes (UTF-8)

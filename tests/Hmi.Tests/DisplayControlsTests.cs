@@ -26,7 +26,7 @@ namespace Hmi.Tests
     {
         static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
 
-        static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        internal static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
@@ -121,6 +121,32 @@ namespace Hmi.Tests
             });
             var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(new object[] { 0, OneDimensionCodeType.Code39, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
+        }
+
+        [Fact]
+        public void BarCodeOffersOnlyTheKindsItsCheckKnows()
+        {
+            Start(out int winNo);
+            var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
+            var check = typeof(BarCodeForm).GetMethod("CheckStringInput", BindingFlags.NonPublic | BindingFlags.Instance);
+            var unknown = new List<object>();
+            WithDialogs(() => Click(code), form =>
+            {
+                // Each kind offered in either list is checked by the dialog's own content check.
+                var kinds = (ComboBox)Find(form, "cboBarCodeType");
+                foreach (var dimension in new[] { "rdbOneDimension", "rdbTwoDimension" })
+                {
+                    ((RadioButton)Find(form, dimension)).Checked = true;
+                    foreach (var kind in kinds.Items.Cast<object>().ToList())
+                    {
+                        kinds.SelectedItem = kind;
+                        if ((string)check.Invoke(form, new object[] { false }) == Hmi.BaseTool.LanguageHelper.Ins.GetValueFromText("位置二维码种类"))
+                            unknown.Add(kind);
+                    }
+                }
+                form.Close();
+            });
+            Assert.Empty(unknown);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -81,6 +82,44 @@ namespace Hmi.Tests
             Assert.Equal("videos", back.VedioPath);
             Assert.Equal(3, back.PlayMode);
             Assert.Equal(new Size(320, 240), new Size(back.Width, back.Height));
+        }
+
+        [Fact]
+        public void VideoPlayerOnTheHmiImportsAVideoFile()
+        {
+            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            new ScreenSeriesHelper();
+            prj.Setting.SelSeries = ScreenSeriesHelper.GetHmiDescs().Single(d => d.ScreenModel == "TS5D-1000-E");
+            prj.Setting.Features = new ProjectDataBase().GetFeatureByModel(prj.Setting.SelSeries.ScreenModel);
+            var file = Path.Combine(Path.GetTempPath(), "hmi-video-" + System.Guid.NewGuid().ToString("N") + ".mp4");
+            File.WriteAllBytes(file, new byte[] { 0, 0, 0, 8, (byte)'f', (byte)'t', (byte)'y', (byte)'p' });
+            var player = (VideoPlayerControl)UnitsDisplayTests.Place(winNo, () => new VideoPlayerControl(Size.Empty));
+            System.Exception error = null;
+            bool placed = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(player), form =>
+            {
+                if (form is VideoPlayerForm)
+                {
+                    // 导入 on the HMI source opens the file dialog, which is given the video.
+                    Field<RadioButton>(form, "rdoHMI").Checked = true;
+                    try { Field<Button>(form, "btnImport").PerformClick(); }
+                    catch (System.Exception ex) { error = ex; }
+                    UnitsDisplayTests.OkButton(form).PerformClick();
+                    if (form.Visible) form.Close();
+                    return;
+                }
+                // Mono's file dialog: its file name box and its Open button; anything else is closed.
+                var name = DisplayControlsTests.All(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) { form.Close(); return; }
+                name.Text = file;
+                DisplayControlsTests.All(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "打开").PerformClick();
+            });
+            Assert.Null(error);
+            Assert.True(placed);
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(player);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            var back = (VideoPlayerUnit)page.shapes.OfType<VideoPlayerControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(0, back.VedioType);
+            Assert.False(back.VideoRes.IsEmpty);
         }
     }
 }

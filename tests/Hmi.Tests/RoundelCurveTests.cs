@@ -70,6 +70,42 @@ namespace Hmi.Tests
             Assert.Equal(50d, back.ViewList[1].MaxValue);
         }
 
+        [Fact]
+        public void NumbersTypedOverTheSampleBoxesAndTheChannelsDescriptionsAreKept()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int winNo);
+            var group = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 1 });
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 2 });
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(group);
+            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+            Assert.True(WithDialogs(() => Click(ctrl), form =>
+            {
+                // 1 typed over each box's first 0, which Mono's box takes for its own refresh; the focus then leaves.
+                foreach (var name in new[] { "nudSimpleGroup", "nudSimpleNo" })
+                {
+                    Field<NumericUpDown>(form, name).Text = "1";
+                    FunctionKeyTests.Raise(Field<NumericUpDown>(form, name), "OnLostFocus", System.EventArgs.Empty);
+                }
+                var grid = Field<DataGridView>(form, "dgvChannels");
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells["Describe"].Value = "ch" + row.Cells["Channel"].Value;
+                OkButton(form).PerformClick();
+            }));
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(ctrl);
+            var reopened = SaveAndReopen(prj, winNo).shapes.OfType<RoundelCurveControl>().Single();
+            Assert.Equal(1, ((RoundelCurveUnit)reopened.GetDisplayPropertyUnit()).SimpleNo);
+            // The reopened chart's dialog shows the descriptions typed.
+            object[] shown = null;
+            WithDialogs(() => { reopened.OnDoubleClick(); return 0; }, form =>
+            {
+                shown = Field<DataGridView>(form, "dgvChannels").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Describe"].Value).ToArray();
+                form.Close();
+            });
+            Assert.Equal(new object[] { "ch1", "ch2" }, shown);
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

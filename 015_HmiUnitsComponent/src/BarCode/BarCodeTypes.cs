@@ -7,13 +7,7 @@ namespace Hmi.Units.Component.BarCode
     {
         Code128,
         Code39,
-        Code93,
         EAN13,
-        EAN8,
-        UPCA,
-        UPCE,
-        Codabar,
-        ITF,
     }
 
     /// <summary>

@@ -41,6 +41,10 @@ namespace Hmi.Units.Component.RoundelCurve
             Load += Form_load;
             nudSimpleGroup.ValueChanged += nudSimple_ValueChanged;
             nudSimpleNo.ValueChanged += nudSimple_ValueChanged;
+            // Under Mono a box still showing its first 0 takes the first number typed over it for its
+            // own refresh and never reads it into Value, so the typed number is set on leaving it.
+            foreach (var nud in new[] { nudSimpleGroup, nudSimpleNo, nudStartSit, nudInnerPercent, nudFloatSit })
+                nud.LostFocus += (sender, e) => { if (decimal.TryParse(((NumericUpDown)sender).Text, out decimal typed)) PartHelper.SetNudValue((NumericUpDown)sender, typed); };
             updatePropertyDel = del;
             SetBtnApplyEnable(!isoncreat);
             if (!isoncreat)
@@ -97,7 +101,7 @@ namespace Hmi.Units.Component.RoundelCurve
             {
                 ChannelInfo ch = unit.ViewList != null && i < unit.ViewList.Length ? unit.ViewList[i] : new ChannelInfo();
                 ch.Channel = sm.Channel;
-                ch.Describe = sm.Describe;
+                ch.Describe = string.IsNullOrEmpty(ch.Describe) ? sm.Describe : ch.Describe;
                 return ch;
             }).ToArray();
             dgvChannels.DataSource = unit.ViewList;

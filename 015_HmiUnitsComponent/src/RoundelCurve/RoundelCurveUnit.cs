@@ -331,9 +331,9 @@ namespace Hmi.Units.Component.RoundelCurve
         }
     }
     /// <summary>
-    /// Per-channel settings for the round curve chart. Channel, Addr, DataType, DataFotmat, WordNum
-    /// and Describe are marked JsonIgnore, so they are never saved. After loading they hold their
-    /// field defaults: channel 1, address "PSW0", null strings and 0 words. The style settings and
+    /// Per-channel settings for the round curve chart. Channel, Addr, DataType, DataFotmat and WordNum
+    /// are marked JsonIgnore, so they are never saved. After loading they hold their field defaults:
+    /// channel 1, address "PSW0", null strings and 0 words. The description, the style settings and
     /// value limits are saved.
     /// </summary>
     [Serializable()]
@@ -399,7 +399,6 @@ namespace Hmi.Units.Component.RoundelCurve
 
         private String describe;             // 型号：LineChart_ChanelInfo_Describe
 
-        [JsonIgnore]
         public String Describe
         {
             get

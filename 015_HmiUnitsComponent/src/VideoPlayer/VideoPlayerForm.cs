@@ -360,7 +360,7 @@ namespace Hmi.Units.Component.VideoPlayer
             {
                 OpenFileDialog dialog = new OpenFileDialog()
                 {
-                    Filter = ConstValueBase.VedioFilters,
+                    Filter = "Video|" + ConstValueBase.VedioFilters.Replace(',', ';'),
                     Title = LanguageHelper.Ins.GetValueFromText("打开文件"),
                 };
                 if (dialog.ShowDialog() == DialogResult.OK)
