@@ -31,9 +31,21 @@ namespace Hmi.Tests
             string path = Path.Combine(Path.GetTempPath(), "halm-alarms");
             // What AlarmLoginLocator finds by name and runs; the dialog is the one it opens.
             Assert.NotNull(ReflectHelper.CreateInstance<IMenuCommand>("Hmi.Units.Component", "Hmi.Units.Component.Alarm.AlarmLoginCmd"));
-            using (var form = new AlarmLoginFrm(ProjectControl.Instance.ProjectAlarmControl.GetAlarmConfig()))
+            var config = ProjectControl.Instance.ProjectAlarmControl.GetAlarmConfig();
+            config.EditAlarmGroup = new List<string> { "Group0", "Group1" };
+            using (var form = new AlarmLoginFrm(config))
             {
                 form.Show();
+                // Both groups renamed as 编辑报警组 does.
+                foreach (AlarmGrp group in config.SystemAlarmLst)
+                {
+                    using (var edit = new AlarmGrp(group, form, config))
+                    {
+                        edit.Show();
+                        edit.Controls.OfType<TextBox>().Single().Text = "grp" + group.Id;
+                        UnitsDisplayTests.OkButton(edit).PerformClick();
+                    }
+                }
                 Field<CheckBox>(form, "StoragePosPanel").Checked = false;
                 Field<TextBox>(form, "StoragePos_TB").Text = path;
                 Field<CheckBox>(form, "chkSavelimit").Checked = false;
@@ -49,6 +61,9 @@ namespace Hmi.Tests
             Assert.Equal(StoragePosMode.Project, back.StoragePosMode);
             Assert.Equal(path, back.StoragePos);
             Assert.False(back.IsFileSaveLimit);
+            Assert.Equal(new[] { "grp0", "grp1" }, back.EditAlarmGroup);
+            // A new project, whose list is empty, reopens with the default groups.
+            Assert.Equal("Group254", UnitsDisplayTests.SaveAndOpen(UnitsDisplayTests.NewProject(out _)).Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty.EditAlarmGroup.Last());
         }
 
         [Fact]
@@ -147,6 +162,36 @@ namespace Hmi.Tests
             Assert.Equal(1, back.TriCondition);
             Assert.Equal("过温", back.Res.DefaultText[0]);
             Assert.Equal(7, back.ReadAddress.VarInfo.Addr);
+        }
+
+        [Fact]
+        public void ImportingAFileThatRepeatsAGroupNumberIsRefusedWithAMessage()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            var alarm = new ConfigInfo { AlarmGroupNo = 3, AlarmGroupName = "G3", TriCondition = 1, ReadAddress = new DataVarIdRef(DataVarInfo.BitVar(0, 7, -1, true)) };
+            string file = Path.Combine(Path.GetTempPath(), "halm-" + System.Guid.NewGuid().ToString("N") + ".xlsx");
+            UnitsDisplayTests.WithDialogs(() => { AlarmExportExcel.ExportAlarmInfo(new List<ConfigInfo> { alarm, alarm }, file); return 0; }, box => box.Close());
+            var config = new AlarmConfig();
+            var messages = new List<string>();
+            using (var frm = new AlarmLoginFrm(config))
+            {
+                frm.Show();
+                // 导入: the file dialog gets the file's name; the message box that follows is read and closed.
+                UnitsDisplayTests.WithDialogs(() => typeof(AlarmLoginFrm).GetMethod("ImportAlarmLst", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null }), dialog =>
+                {
+                    var name = dialog.Controls.OfType<ComboBox>().SingleOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null)
+                    {
+                        messages.Add(Field<string>(dialog, "msgbox_text"));
+                        dialog.Close();
+                        return;
+                    }
+                    name.Text = file;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+            }
+            Assert.Contains("序号重复", messages.Single());
+            Assert.Empty(config.ConfigInfoLst);
         }
 
         private static T Find<T>(Control parent) where T : Control

@@ -41,12 +41,27 @@ namespace Hmi.Tests
                 sample.ChannelSetLst.Add(new SimpleChannel { Channel = ch, ChannelName = "温度" + ch, SimpleGroupName = 1, SimpleGroupNo = 1, ChannelVarId = new DataVarIdRef { VarInfo = DataVarInfo.WordVar(ch) } });
             ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(sample);
             var report = (ReportControl)Place(winNo, () => new ReportControl(new Size(400, 200)));
+            bool stuck = false;
             Assert.True(WithDialogs(() => Click(report), form =>
             {
-                ((NumericUpDown)typeof(ReportFrm).GetField("nudMaxRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Value = 50;
-                ((CheckBox)typeof(ReportFrm).GetField("chkAutoRowColWidth", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Checked = true;
+                T Field<T>(string name) => (T)typeof(ReportFrm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Field<NumericUpDown>("nudMaxRow").Value = 50;
+                Field<CheckBox>("chkAutoRowColWidth").Checked = true;
+                Field<ControlDescPanel>("CtrlDesc").CtrlDesc = "rep1";
+                // Two column titles typed on the 列 tab; leaving the cell ends its edit.
+                Field<TabControl>("tabReport").SelectedIndex = 1;
+                var titles = Field<DataGridView>("TableTitleLst");
+                foreach (int row in new[] { 3, 4 })
+                {
+                    titles.CurrentCell = titles[1, row];
+                    titles.BeginEdit(true);
+                    titles.EditingControl.Text = "col" + row;
+                    titles.CurrentCell = titles[0, row];
+                    stuck |= titles.IsCurrentCellInEditMode;
+                }
                 OkButton(form).PerformClick();
             }));
+            Assert.False(stuck);
 
             ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(report);
             var reopened = SaveAndReopen(prj, winNo).shapes.OfType<ReportControl>().Single();
@@ -54,6 +69,8 @@ namespace Hmi.Tests
             Assert.Equal(50, back.MaxRows);
             Assert.Equal(1, back.SimpleGroupName);
             Assert.Equal(new[] { "序号", "时间", "日期", "通道1", "通道2" }, back.TableAttributes.Select(t => t.Project));
+            Assert.Equal(new[] { "col3", "col4" }, back.TableAttributes.Skip(3).Select(t => t.TitleDescribe.DefaultText[0]));
+            Assert.Equal("rep1", back.CtrlDescription);
             // The reopened report's dialog opens again on its group and number.
             string[] shown = null;
             WithDialogs(() => { reopened.OnDoubleClick(); return 0; }, form =>

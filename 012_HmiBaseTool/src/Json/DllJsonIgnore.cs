@@ -34,7 +34,7 @@ namespace Hmi.BaseTool.Json
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             reader.Skip();
-            // Null, which the loader fills in (e.g. the default alarm groups); a value type can't
+            // Null, which the loader fills in (e.g. the default sampling groups); a value type can't
             // take null and gets its default.
             return objectType.IsValueType ? Activator.CreateInstance(objectType) : null;
         }

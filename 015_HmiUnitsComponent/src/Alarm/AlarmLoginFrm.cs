@@ -659,7 +659,15 @@ namespace Hmi.Units.Component.Alarm
       /// <param name="e"></param>
       private void ImportAlarmLst(object sender, EventArgs e)
       {
-         using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel|*.xlsx" }) if (dlg.ShowDialog() == DialogResult.OK) AlarmExportExcel.ImportAlarmConfig(dlg.FileName)?.ForEach(_alarmConfig.ConfigInfoLst.Add);
+         // A file the import refuses (a repeated group name and number…) is told as a message.
+         try
+         {
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel|*.xlsx" }) if (dlg.ShowDialog() == DialogResult.OK) AlarmExportExcel.ImportAlarmConfig(dlg.FileName)?.ForEach(_alarmConfig.ConfigInfoLst.Add);
+         }
+         catch (Exception ex)
+         {
+            MessageBox.Show(ex.Message);
+         }
          // Import changes ConfigInfoLst, so the grid is rebuilt from it afterwards.
          RefreahDgv();
       }

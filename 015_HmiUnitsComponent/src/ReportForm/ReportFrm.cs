@@ -95,6 +95,7 @@ namespace Hmi.Units.Component.ReportForm
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("请设置数据采样数据"));
                 return;
             }
+            reportUnit.CtrlDescription = CtrlDesc.CtrlDesc;
             reportUnit.SimpleGroupName = PartHelper.GetIntInString(cmbSimpleGroup.Text);
             reportUnit.SimpleGroupNo = int.Parse(cmbSimpleNo.Text);
             reportUnit.IsAutoRowColWidth = chkAutoRowColWidth.Checked;

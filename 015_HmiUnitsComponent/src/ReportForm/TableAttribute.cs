@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Globalization;
 using Hmi.Project.Res;
 using Newtonsoft.Json;
 
@@ -63,6 +65,7 @@ namespace Hmi.Units.Component.ReportForm
         public int Channel { get; set; }
 
         private StringRes _Res;
+        [TypeConverter(typeof(TitleConverter))]
         public StringRes TitleDescribe
         {
             // Created on first read, so callers such as ReportUnit.IsUseMultiLan can use the title
@@ -81,6 +84,24 @@ namespace Hmi.Units.Component.ReportForm
 
         public TableAttribute()
         {
+        }
+
+        /// <summary>
+        /// Makes a title typed in the dialog's 列 grid a StringRes, as its CellParsing does: Mono's
+        /// grid raises no CellParsing and parses through the bound property's converter, so without
+        /// it the typed title failed to parse and its cell stayed in edit.
+        /// </summary>
+        private class TitleConverter : TypeConverter
+        {
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+            {
+                return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+            }
+
+            public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+            {
+                return value is string text ? new StringRes(text) : base.ConvertFrom(context, culture, value);
+            }
         }
     }
 }

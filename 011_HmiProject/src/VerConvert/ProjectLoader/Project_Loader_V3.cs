@@ -363,10 +363,10 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 // loading state.
                 HMIBaseTool.Ins.IsLoadingPrj = false;
                 //由于不能更改videm版本兼容数据，喊问题则采用此补救办法
-                if (prj.Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty.EditAlarmGroup == null)
+                if (prj.Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty.EditAlarmGroup == null || prj.Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty.EditAlarmGroup.Count == 0)
                 {
-                    // A missing alarm group list is filled with 255 names, Group0 through
-                    // Group254.
+                    // A missing alarm group list, or a new project's empty one, is filled with 255
+                    // names, Group0 through Group254.
                     prj.Pages.GlobalWindow.AlarmLogin.AlarmConfigProperty.EditAlarmGroup = new List<string>();
                     for (int i = 0; i < 255; i++)
                     {

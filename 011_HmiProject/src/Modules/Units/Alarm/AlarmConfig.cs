@@ -99,7 +99,6 @@ namespace Hmi.Project.Modules.Units.Alarm
         /// <summary>
         /// 组名
         /// </summary>
-        [JsonConverter(typeof(DllJsonIgnore))]
         public List<string> EditAlarmGroup
         {
             get { return _EditAlarmGroup; }
