@@ -1572,6 +1572,9 @@ namespace Hmi.UI
 
         public override void OnCheck(bool isCrossProcess = false)
         {
+            // A pasted control comes from the clipboard's JSON, which keeps a resource reference's
+            // key but not its item: the item is the project's, as at load.
+            Hmi.Project.VerConvert.ProjectLoader.Project_Loader_V3.ForeachClassProperties(Property, ProjectControl.Instance.Project);
             InitVarManagerListVal(ResGroupInfo, CtrlUnit);
             foreach (var item in ResGroupInfo.Vars)
             {
@@ -1598,6 +1601,21 @@ namespace Hmi.UI
                 newshape.PublicId = -1;
             }
             copyedShape.InitVarManagerListVal(copyedShape.ResGroupInfo, copyedShape.CtrlUnit);
+            // The copy gets resource items of its own on the same files, as a placed control has (a
+            // picture dialog replaces its control's item in the project).
+            var resources = ProjectControl.Instance.ProjectResourceControl.ResourceDAO;
+            foreach (var res in copyedShape.ResGroupInfo.Reses)
+            {
+                var item = resources.GetResourceItem(res)?.Clone();
+                var file = resources.GetOriginalFile(item?.FileHash);
+                if (file == null)
+                {
+                    continue;
+                }
+                file.RefCount += 1;
+                resources.SelectedProjectResources.Reses.Add(item.Key, item);
+                res.Item = item;
+            }
             StringManager.Ins.Update(ResGroupInfo.Stringreses, copyedShape.CtrlName, copyedShape.WinNo);
             foreach (var item in ResGroupInfo.Vars)
             {

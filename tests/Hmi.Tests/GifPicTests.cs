@@ -22,7 +22,69 @@ namespace Hmi.Tests
             DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             Assert.Equal(typeof(GraphicGifPicCmd), ToolBoxCommand("GraphicGifPic"));
             Assert.Equal("Pic", GGifPicControl.Config.Prefix);
-            // A two-frame GIF (red, then blue), 500 ms a frame.
+            var gif = TwoFrameGif();
+            var prj = NewProject(out int winNo);
+            var pic = PlacePicture(winNo, gif);
+            Assert.Equal("Pic0", pic.CtrlName);
+            var unit = (GGifPicUnit)pic.GetDisplayPropertyUnit();
+            Assert.Equal(gif, unit.GifPath);
+            Assert.Equal(new[] { 500, 500 }, unit.DelayTime);
+            var item = Assert.IsType<GifProjectResourceItem>(unit.ResIdRefs.Single().Item);
+            Assert.NotNull(item.GifConfig);
+            // The canvas draws the GIF's first frame at the control's size.
+            var first = (Bitmap)pic.GetImg();
+            Assert.Equal(new Size(180, 160), first.Size);
+            Assert.Equal(Color.Red.ToArgb(), first.GetPixel(90, 80).ToArgb());
+
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(pic);
+            var reopened = SaveAndOpen(prj);
+            var back = (GGifPicUnit)reopened.Pages.Screens[0][winNo].shapes.OfType<GGifPicControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(gif, back.GifPath);
+            Assert.Same(reopened.Resources.Reses[item.Key], back.ResIdRefs.Single().Item);
+            // The reopened project saves again (保存 after 打开工程).
+            ProjectControl.SetInstance(reopened);
+            SaveAndOpen(reopened);
+        }
+
+        /// <summary>Issue 30: a copied and a cut picture are pasted with their picture (on another page too), undone, and saved.</summary>
+        [Fact]
+        public void CopiedAndCutPicturesArePastedWithTheirPictureAndSaved()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int first);
+            int second = ProjectControl.Instance.ProjectPagesControl.GetNextNo(Hmi.Project.ProjectPages.PageType.UserScreen);
+            Assert.True(ProjectControl.Instance.ProjectPagesControl.AddWindow(new Hmi.Project.Units.HMIWindow { WinName = "Second" }, second));
+            var page = ShapeEditTests.Show(first);
+            var pic = PlacePicture(first, TwoFrameGif());
+            var item = ((GGifPicUnit)pic.GetDisplayPropertyUnit()).ResIdRefs.Single().Item;
+            var core = HMIApp.Ins.CurObvitec.ObvitecCore;
+            ShapeEditTests.Select(pic);
+            core.Key_CtrC();
+            core.Key_CtrV();
+            var copy = page.shapes.OfType<GGifPicControl>().Single(s => s != pic);
+            // The copy's picture is an item of its own on the same file (its dialog replaces it alone).
+            var own = ((GGifPicUnit)copy.GetDisplayPropertyUnit()).ResIdRefs.Single();
+            Assert.NotEqual(item.Key, own.KeyVal);
+            Assert.Equal(item.FileHash, ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(own).FileHash);
+            ShapeEditTests.Select(copy);
+            core.Key_CtrX();
+            var other = ShapeEditTests.Show(second);
+            core.Key_CtrV();
+            var moved = other.shapes.OfType<GGifPicControl>().Single();
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)moved.GetImg()).GetPixel(90, 80).ToArgb());
+            core.ObvitecEvent.MenuEnableEvent = delegate { }; // the main window sets it in the program
+            core.Key_CtrZ();
+            Assert.Empty(other.shapes);
+            core.Key_CtrY();
+
+            var pages = SaveAndOpen(prj).Pages.Screens[(int)Hmi.Project.ProjectPages.PageType.UserScreen];
+            foreach (var back in new[] { pages[first], pages[second] }.Select(w => w.shapes.OfType<GGifPicControl>().Single()))
+                Assert.Equal(item.FileHash, ((GGifPicUnit)back.GetDisplayPropertyUnit()).ResIdRefs.Single().Item.FileHash);
+        }
+
+        /// <summary>A two-frame GIF (red, then blue), 500 ms a frame.</summary>
+        private static string TwoFrameGif()
+        {
             var gif = Path.Combine(Path.GetTempPath(), "hmi-gif-" + System.Guid.NewGuid().ToString("N") + ".gif");
             var encoder = new AnimatedGifEncoder();
             encoder.Start(gif);
@@ -35,13 +97,16 @@ namespace Hmi.Tests
                 encoder.AddFrame(frame, 0);
             }
             encoder.Finish();
+            return gif;
+        }
 
-            var prj = NewProject(out int winNo);
+        /// <summary>A GIF picture placed from the tool box on the shown page, its dialog given the GIF.</summary>
+        private static GGifPicControl PlacePicture(int winNo, string gif)
+        {
             // The services the main window's start hands the dialogs (the colour picker's icon).
             if (!(Hmi.BaseTool.HMIService.ServiceProvider is Hmi.BaseTool.HMIServiceProvider))
                 Hmi.BaseTool.HMIService.ServiceProvider = new Hmi.BaseTool.HMIServiceProvider(Hmi.BaseTool.HMIService.ServiceProvider);
             var pic = (GGifPicControl)Place(winNo, () => new GGifPicControl(new Size(180, 160)));
-            Assert.Equal("Pic0", pic.CtrlName);
             var boxes = new List<string>();
             // Placing opens the dialog: a picture that does not exist is refused, then the GIF is taken.
             bool placed = WithDialogs(() => Click(pic), form =>
@@ -61,24 +126,7 @@ namespace Hmi.Tests
 
             Assert.True(placed);
             Assert.Single(boxes);
-            var unit = (GGifPicUnit)pic.GetDisplayPropertyUnit();
-            Assert.Equal(gif, unit.GifPath);
-            Assert.Equal(new[] { 500, 500 }, unit.DelayTime);
-            var item = Assert.IsType<GifProjectResourceItem>(unit.ResIdRefs.Single().Item);
-            Assert.NotNull(item.GifConfig);
-            // The canvas draws the GIF's first frame at the control's size.
-            var first = (Bitmap)pic.GetImg();
-            Assert.Equal(new Size(180, 160), first.Size);
-            Assert.Equal(Color.Red.ToArgb(), first.GetPixel(90, 80).ToArgb());
-
-            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(pic);
-            var reopened = SaveAndOpen(prj);
-            var back = (GGifPicUnit)reopened.Pages.Screens[0][winNo].shapes.OfType<GGifPicControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(gif, back.GifPath);
-            Assert.Same(reopened.Resources.Reses[item.Key], back.ResIdRefs.Single().Item);
-            // The reopened project saves again (保存 after 打开工程).
-            ProjectControl.SetInstance(reopened);
-            SaveAndOpen(reopened);
+            return pic;
         }
     }
 }

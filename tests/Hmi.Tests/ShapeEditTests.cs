@@ -29,7 +29,7 @@ namespace Hmi.Tests
         }
 
         /// <summary>Shows the page in the page view, as its window does.</summary>
-        private static HMIWindow Show(int winNo)
+        internal static HMIWindow Show(int winNo)
         {
             var win = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo);
             HMIApp.Ins.CurObvitec.ObvitecId = winNo;
@@ -52,7 +52,7 @@ namespace Hmi.Tests
             return rect;
         }
 
-        private static void Select(BaseSelectedControl shape)
+        internal static void Select(BaseSelectedControl shape)
         {
             HMIApp.Ins.CurObvitec.ObvitecCore.SelectCtrl(new System.Collections.Generic.List<Hmi.OBVITEC.Core.Shape.BaseShape> { shape });
         }
