@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hmi.BaseTool;
+using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Units.Data;
 using Hmi.UI;
@@ -20,13 +21,7 @@ namespace Hmi.Tests
         [Fact]
         public void TheChannelTabListsTheChosenGroupsChannelsAndTheirSettingsAreKept()
         {
-            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
-            var prj = NewProject(out int winNo);
-            var group = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
-            group.ChannelSetLst.Add(new SimpleChannel { Channel = 1 });
-            group.ChannelSetLst.Add(new SimpleChannel { Channel = 2 });
-            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(group);
-            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+            var ctrl = PlaceWithTwoChannelGroup(out var prj, out int winNo);
 
             bool refused = false, stayedOpen = false;
             object[] channels = null;
@@ -73,13 +68,7 @@ namespace Hmi.Tests
         [Fact]
         public void NumbersTypedOverTheSampleBoxesAndTheChannelsDescriptionsAreKept()
         {
-            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
-            var prj = NewProject(out int winNo);
-            var group = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
-            group.ChannelSetLst.Add(new SimpleChannel { Channel = 1 });
-            group.ChannelSetLst.Add(new SimpleChannel { Channel = 2 });
-            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(group);
-            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+            var ctrl = PlaceWithTwoChannelGroup(out var prj, out int winNo);
             Assert.True(WithDialogs(() => Click(ctrl), form =>
             {
                 // 1 typed over each box's first 0, which Mono's box takes for its own refresh; the focus then leaves.
@@ -104,6 +93,19 @@ namespace Hmi.Tests
                 form.Close();
             });
             Assert.Equal(new object[] { "ch1", "ch2" }, shown);
+        }
+
+        /// <summary>A new project with sampling group 1/1 of channels 1 and 2, and a chart placed.</summary>
+        private static BaseSelectedControl PlaceWithTwoChannelGroup(out HMIProject prj, out int winNo)
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            prj = NewProject(out winNo);
+            var group = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 1 });
+            group.ChannelSetLst.Add(new SimpleChannel { Channel = 2 });
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(group);
+            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+            return ctrl;
         }
 
         private static T Field<T>(object form, string name)
