@@ -198,7 +198,9 @@ namespace Hmi.Tests
                     else if (!filled)
                     {
                         filled = true;
-                        fill((T)open);
+                        // Out of the tick: Mono fires no tick while one runs, so a message box the
+                        // click shows at once would not be closed.
+                        open.BeginInvoke((Action)(() => fill((T)open)));
                     }
                     else if (messages?.Count > 0 || ++waited > 25)
                         open.Close();
