@@ -976,7 +976,7 @@ namespace Hmi.UI
 
             LoggingService.Info($"删除{(property as BaseDisplayUnit).CtrlName}资源");
 
-            DelUnUsedRes(ResGroupInfo);
+            DelUnUsedRes(groupResource);
         }
 
         public override ShapeCopyClass CreatCopyClass()
@@ -1825,12 +1825,27 @@ namespace Hmi.UI
             }
         }
         /// <summary>
-        /// Gives the control's resources back to the project, which drops a picture file once no
-        /// control uses it any more (ProjectResourceControl.Remove counts the users).
+        /// Gives back to the project those of the given resources that no control on any page uses
+        /// any more (a property dropped from the undo history may share its pictures with the one
+        /// shown); the project drops a picture file once no resource uses it.
         /// </summary>
         private void DelUnUsedRes(ResGroupInfo resGroup)
         {
-            ProjectControl.Instance.ProjectResourceControl.Remove(resGroup.Reses);
+            var used = new HashSet<string>();
+            foreach (var shape in ProjectControl.Instance.ProjectPagesControl.EnumlateAllShape())
+            {
+                foreach (var control in (shape as UnionShape)?.shapes.OfType<BaseSelectedControl>() ?? new[] { shape as BaseSelectedControl })
+                {
+                    if (control == null) continue;
+                    var inUse = new ResGroupInfo();
+                    AddResAndVars(inUse, control.CtrlUnit);
+                    used.UnionWith(inUse.Reses.Where(r => r != null).Select(r => r.KeyVal));
+                }
+            }
+            foreach (var res in resGroup.Reses.Where(r => r != null && !r.IsEmpty && !used.Contains(r.KeyVal)))
+            {
+                ProjectControl.Instance.ProjectResourceControl.Remove(res.KeyVal);
+            }
         }
 
         public void RemoveResCache()

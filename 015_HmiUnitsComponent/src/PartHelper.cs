@@ -1022,7 +1022,7 @@ namespace Hmi.Units.Component
 		}
 
 		/// <summary>
-		/// GIF 图片部件的资源：path 不为空时把该文件（替换旧资源）加为 resIdRef 的资源，图片配置取部件大小；
+		/// GIF 图片部件的资源：path 不为空时把该文件加为 resIdRef 的资源（旧资源留给撤销，命令移出历史时才释放），图片配置取部件大小；
 		/// 动图资源补上动图配置（旧版本保存的没有）；按旧大小缓存的首帧清掉，下次绘制按部件大小重画
 		/// </summary>
 		public static void SetGifResourceItem(GGifPicUnit unit, ResIdRef resIdRef, string path, GifConfig.PictureFormat format)
@@ -1030,7 +1030,6 @@ namespace Hmi.Units.Component
 			var resources = ProjectControl.Instance.ProjectResourceControl;
 			if (!string.IsNullOrEmpty(path))
 			{
-				resources.Remove(resIdRef.KeyVal);
 				resources.AddImageRes(path, resources.CreateConfig(path, unit.Size), resIdRef);
 			}
 			if (resIdRef.Item is GifProjectResourceItem gif && gif.GifConfig == null)

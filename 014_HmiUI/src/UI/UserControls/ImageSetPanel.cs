@@ -154,7 +154,9 @@ namespace Hmi.UI.UI.UserControls
 
         /// <summary>
         /// Stores the pictures chosen into the project's resources, sized to the control, and
-        /// removes those taken away. False, with a message, when a status needs a picture and has none.
+        /// empties the statuses whose picture was taken away. Pictures replaced or taken away stay in
+        /// the project for undo; they are released when the change leaves the undo history.
+        /// False, with a message, when a status needs a picture and has none.
         /// </summary>
         public bool OnOk(int width, int height)
         {
@@ -169,16 +171,12 @@ namespace Hmi.UI.UI.UserControls
                 if (status.Pending != null)
                 {
                     status.Pending.Size = new Size(width, height);
-                    if (status.Key == null || status.Key.IsEmpty)
-                        status.Key = resources.AddImageRes(status.Pending.Path, status.Pending);
-                    else
-                        resources.ChangeImageRes(ref status.Key, status.Pending.Path, status.Pending);
+                    status.Key = resources.AddImageRes(status.Pending.Path, status.Pending);
                     status.Pending = null;
                 }
                 else if (status.Removed && status.Key != null && !status.Key.IsEmpty)
                 {
-                    resources.Remove(status.Key);
-                    status.Key.Clear();
+                    status.Key = new ResIdRef();
                 }
             }
             return true;
