@@ -9,9 +9,11 @@ using Hmi.Project;
 using Hmi.Project.Control;
 using Hmi.Project.Units;
 using Hmi.UI;
+using Hmi.UI.UI.UserControls;
 using Hmi.Units.Component.BarCode;
 using Hmi.Units.Component.DynamicPictures;
 using Hmi.Units.Component.GraphicBar;
+using Hmi.Units.Component.PilotLamp;
 using Hmi.Units.Component.VarString;
 using Xunit;
 using static Hmi.Tests.UnitsDisplayTests;
@@ -186,6 +188,57 @@ namespace Hmi.Tests
                 form => ((Hmi.UI.DigitalInputBox)Find(form, "numTxtMinValue")).Number = 20);
             var back = (GBar)Reopen(prj, winNo, bar).shapes.OfType<BarControl>().Single().GetDisplayPropertyUnit();
             Assert.Equal(20.0, back.MinValue);
+        }
+
+        /// <summary>
+        /// Issue 34: a pilot lamp's change that keeps its pictures, undone and dropped by a move,
+        /// leaves them in the project; a picture taken anew from the gallery (ImageSetPanel) and
+        /// undone is the first again, which the project holds and saves.
+        /// </summary>
+        [Fact]
+        public void PilotLampKeepsItsPictureThroughUndoneChangesAndSaves()
+        {
+            // The services the main window's start hands the dialogs (the gallery's icons).
+            if (!(Hmi.BaseTool.HMIService.ServiceProvider is Hmi.BaseTool.HMIServiceProvider))
+                Hmi.BaseTool.HMIService.ServiceProvider = new Hmi.BaseTool.HMIServiceProvider(Hmi.BaseTool.HMIService.ServiceProvider);
+            var prj = Start(out int winNo);
+            ShapeEditTests.Show(winNo);
+            var lamp = Place(winNo, () => new PilotLampControl(new Size(60, 60)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.NONE);
+            // 选择图片 for the statuses given opens the gallery, whose OK takes the picture shown.
+            Func<int[], Action<Form>> pictures = statuses => form =>
+            {
+                if (form is PilotLampFrm)
+                {
+                    var panel = Field<ImageSetPanel>(form, "imgPanel");
+                    Control page = panel;
+                    while (!(page is TabPage)) page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page; // 外观, where the pictures are
+                    foreach (int status in statuses)
+                    {
+                        panel.Status = status;
+                        Field<Button>(panel, "btnSelect").PerformClick();
+                    }
+                }
+                OkButton(form).PerformClick();
+            };
+            Assert.True(WithDialogs(() => Click(lamp), pictures(new[] { 0, 1 })));
+            Func<string> current = () => ((PilotLampUnit)lamp.Property).StatusKeys[0].KeyVal;
+            string first = current();
+            var core = HMIApp.Ins.CurObvitec.ObvitecCore;
+            core.ObvitecEvent.MenuEnableEvent = delegate { }; // the main window sets it in the program
+            DoubleClick(lamp, pictures(new int[0]));
+            core.Key_CtrZ();
+            ShapeEditTests.Select(lamp);
+            core.Key_Right();
+            Assert.True(prj.Resources.Reses.ContainsKey(first));
+
+            DoubleClick(lamp, pictures(new[] { 0 }));
+            Assert.NotEqual(first, current());
+            core.Key_CtrZ();
+            Assert.Equal(first, current());
+            Assert.True(prj.Resources.Reses.ContainsKey(first));
+            var back = (PilotLampUnit)SaveAndReopen(prj, winNo).shapes.OfType<PilotLampControl>().Single().Property;
+            Assert.NotNull(back.StatusKeys[0].Item);
         }
     }
 }

@@ -82,6 +82,45 @@ namespace Hmi.Tests
                 Assert.Equal(item.FileHash, ((GGifPicUnit)back.GetDisplayPropertyUnit()).ResIdRefs.Single().Item.FileHash);
         }
 
+        /// <summary>
+        /// Issue 34: a picture given anew in the dialog and undone is the first again, which the
+        /// project still holds; a move then drops the undone change and gives back its picture alone.
+        /// </summary>
+        [Fact]
+        public void PictureGivenAnewAndUndoneKeepsTheFirstThroughAMoveAndASave()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int winNo);
+            ShapeEditTests.Show(winNo);
+            var pic = PlacePicture(winNo, TwoFrameGif());
+            System.Func<ResIdRef> current = () => ((GGifPicUnit)pic.GetDisplayPropertyUnit()).ResIdRefs.Single();
+            var first = current().Item;
+            var png = Path.Combine(Path.GetTempPath(), "hmi-png-" + System.Guid.NewGuid().ToString("N") + ".png");
+            using (var blue = new Bitmap(64, 64))
+            {
+                using (var g = Graphics.FromImage(blue)) g.Clear(Color.Blue);
+                blue.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            var boxes = new List<string>();
+            DoubleClick(pic, GivePicture(png, boxes));
+            Assert.Empty(boxes);
+            string second = current().KeyVal;
+            Assert.NotEqual(first.Key, second);
+            var core = HMIApp.Ins.CurObvitec.ObvitecCore;
+            core.ObvitecEvent.MenuEnableEvent = delegate { }; // the main window sets it in the program
+            core.Key_CtrZ();
+            Assert.Equal(first.Key, current().KeyVal);
+            Assert.True(prj.Resources.Reses.ContainsKey(first.Key));
+
+            ShapeEditTests.Select(pic);
+            core.Key_Right();
+            Assert.Equal(first.Key, current().KeyVal);
+            Assert.True(prj.Resources.Reses.ContainsKey(first.Key));
+            Assert.False(prj.Resources.Reses.ContainsKey(second));
+            var back = SaveAndOpen(prj).Pages.Screens[0][winNo].shapes.OfType<GGifPicControl>().Single();
+            Assert.Equal(first.FileHash, ((GGifPicUnit)back.GetDisplayPropertyUnit()).ResIdRefs.Single().Item.FileHash);
+        }
+
         /// <summary>A two-frame GIF (red, then blue), 500 ms a frame.</summary>
         private static string TwoFrameGif()
         {
@@ -109,7 +148,19 @@ namespace Hmi.Tests
             var pic = (GGifPicControl)Place(winNo, () => new GGifPicControl(new Size(180, 160)));
             var boxes = new List<string>();
             // Placing opens the dialog: a picture that does not exist is refused, then the GIF is taken.
-            bool placed = WithDialogs(() => Click(pic), form =>
+            Assert.True(WithDialogs(() => Click(pic), form =>
+            {
+                (form as GGifPicForm)?.selectPicAfterOk(gif + ".missing");
+                GivePicture(gif, boxes)(form);
+            }));
+            Assert.Single(boxes);
+            return pic;
+        }
+
+        /// <summary>The step that gives the picture's dialog the file and closes it with OK; message boxes are closed, their titles kept.</summary>
+        private static System.Action<Form> GivePicture(string file, List<string> boxes)
+        {
+            return form =>
             {
                 var dialog = form as GGifPicForm;
                 if (dialog == null)
@@ -117,16 +168,12 @@ namespace Hmi.Tests
                     if (!(form is Hmi.Units.Component.Graphic.GraphicGifPic.ProgressFrm)) { boxes.Add(form.Text); form.Close(); }
                     return;
                 }
-                dialog.selectPicAfterOk(gif + ".missing");
-                dialog.selectPicAfterOk(gif);
                 var worker = (System.ComponentModel.BackgroundWorker)typeof(GGifPicForm).GetField("backgroundWorker1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
                 while (worker.IsBusy || !dialog.isFinish) Application.DoEvents();
+                dialog.selectPicAfterOk(file);
+                while (worker.IsBusy || !dialog.isFinish) Application.DoEvents();
                 OkButton(form).PerformClick();
-            });
-
-            Assert.True(placed);
-            Assert.Single(boxes);
-            return pic;
+            };
         }
     }
 }

@@ -91,6 +91,19 @@ namespace Hmi.Tests
             return kernel.GetAllShapes().Contains(ctrl);
         }
 
+        /// <summary>
+        /// A double click on the placed control: its dialog, run by step, with the address preview
+        /// the start docks in the main window (OK renews the control's lines there).
+        /// </summary>
+        internal static void DoubleClick(BaseSelectedControl ctrl, Action<Form> step)
+        {
+            var saved = Hmi.Core.HMICore.Ins.Frame;
+            Hmi.Core.HMICore.Ins.Frame = new Hmi.Frame.FrameWork();
+            Hmi.Core.HMICore.Ins.Frame.IMainForm.AddWindow(new Hmi.UI.Window.AddressFrm());
+            try { WithDialogs(() => { ctrl.OnDoubleClick(); return 0; }, step); }
+            finally { Hmi.Core.HMICore.Ins.Frame = saved; }
+        }
+
         internal static HMIProject NewProject(out int winNo)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProjectTests).TypeHandle);
