@@ -1826,13 +1826,15 @@ namespace Hmi.UI
         }
         /// <summary>
         /// Gives back to the project those of the given resources that no control on any page uses
-        /// any more (a property dropped from the undo history may share its pictures with the one
-        /// shown); the project drops a picture file once no resource uses it.
+        /// any more, nor this control when a property of it is dropped from the undo history (it may
+        /// share its pictures with the one shown, also while a delete of the control can be undone);
+        /// the project drops a picture file once no resource uses it.
         /// </summary>
         private void DelUnUsedRes(ResGroupInfo resGroup)
         {
             var used = new HashSet<string>();
-            foreach (var shape in ProjectControl.Instance.ProjectPagesControl.EnumlateAllShape())
+            var shapes = ProjectControl.Instance.ProjectPagesControl.EnumlateAllShape();
+            foreach (var shape in resGroup == ResGroupInfo ? shapes : shapes.Append(this))
             {
                 foreach (var control in (shape as UnionShape)?.shapes.OfType<BaseSelectedControl>() ?? new[] { shape as BaseSelectedControl })
                 {
