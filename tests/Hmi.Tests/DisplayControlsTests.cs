@@ -192,7 +192,8 @@ namespace Hmi.Tests
 
         /// <summary>
         /// Issue 34: a pilot lamp's change that keeps its pictures, undone and dropped by a move,
-        /// leaves them in the project; a picture taken anew from the gallery (ImageSetPanel) and
+        /// leaves them in the project, as it does when it falls out of the history while the lamp's
+        /// delete can still be undone; a picture taken anew from the gallery (ImageSetPanel) and
         /// undone is the first again, which the project holds and saves.
         /// </summary>
         [Fact]
@@ -230,6 +231,21 @@ namespace Hmi.Tests
             core.Key_CtrZ();
             ShapeEditTests.Select(lamp);
             core.Key_Right();
+            Assert.True(prj.Resources.Reses.ContainsKey(first));
+            // Such a change falls out of a history of one step (on the redo of the lamp's delete)
+            // while the delete can still be undone.
+            var history = core.GetSelection().Layer.UndoMgr;
+            var limit = history.GetType().GetField("maxHistoryCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            object steps = limit.GetValue(history);
+            history.Clear();
+            DoubleClick(lamp, pictures(new int[0]));
+            ShapeEditTests.Select(lamp);
+            core.Key_Delete();
+            core.Key_CtrZ();
+            limit.SetValue(history, 1);
+            core.Key_CtrY();
+            limit.SetValue(history, steps);
+            core.Key_CtrZ();
             Assert.True(prj.Resources.Reses.ContainsKey(first));
 
             DoubleClick(lamp, pictures(new[] { 0 }));
