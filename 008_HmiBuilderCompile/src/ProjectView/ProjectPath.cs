@@ -49,7 +49,8 @@ namespace Hmi.Builder.Compile
         public string ReportMaxNumberFile => GetGeneratedPath("ReportMaxNumber.txt");
         public string ChTaskJsonFile => GetGeneratedPath("ChannelTasks.json");
         public string RandTriggerJsonFile => GetGeneratedPath("RandTrigger.json");
-        public void SaveProject(HMIProject prj) => Hmi.Project.ProjectManager.Ins.Save(prj, prj.Info.Path);
+        // The save clears and refills each control's variable lists, which the shape file tasks still running read.
+        public void SaveProject(HMIProject prj) { TaskScheduler.WaitAll(); Hmi.Project.ProjectManager.Ins.Save(prj, prj.Info.Path); }
         public void MakeBottomShapeStyle() { }
         public bool CreationMD5InfoFiles(PathSearchHandling? path)
         {
