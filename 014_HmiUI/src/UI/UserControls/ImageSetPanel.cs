@@ -91,12 +91,15 @@ namespace Hmi.UI.UI.UserControls
             Init(new[] { key }, used);
         }
 
-        /// <summary>One status a key; used false shows them all without a picture.</summary>
+        /// <summary>
+        /// One status a key; each status shows the picture its key has. used is the caller's "the
+        /// control has its pictures" and takes none away: only 取消图片 or a new picture does.
+        /// </summary>
         public void Init(ResIdRef[] keys, bool used)
         {
             statuses.Clear();
             foreach (var key in keys)
-                statuses.Add(new StatusImage { Key = key, Removed = !used });
+                statuses.Add(new StatusImage { Key = key });
             RefreshStatusList(0);
         }
 
