@@ -2715,24 +2715,29 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 {
                     return;
                 }
-                initMethod.Invoke(shape, null);
-                ResGroupInfo resGroupInfo = shapeType.GetProperty("ResGroupInfo").GetValue(shape) as ResGroupInfo;
-                foreach (ResIdRef resIdRef in resGroupInfo.Reses)
+                // The canvas's repaint clears and refills these lists under the shape's lockResObj
+                // (CallInitVarManagerList); the save reads them under the same lock.
+                lock (initMethod.DeclaringType.GetField("lockResObj", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shape))
                 {
-                    if (resIdRef.IsEmpty)
+                    initMethod.Invoke(shape, null);
+                    ResGroupInfo resGroupInfo = shapeType.GetProperty("ResGroupInfo").GetValue(shape) as ResGroupInfo;
+                    foreach (ResIdRef resIdRef in resGroupInfo.Reses)
                     {
-                        continue;
-                    }
-                    ProjectResourceItem item = resIdRef.Item;
-                    // Only hashes known in Resources.OriginalFiles are collected. An item with an
-                    // unknown hash gets no file.
-                    if (!string.IsNullOrEmpty(item.FileHash) && Resources.OriginalFiles.ContainsKey(item.FileHash))
-                    {
-                        OriginalFile originalFile = Resources.OriginalFiles[item.FileHash];
-                        string filePath = HMIBaseTool.Ins.Env.TemporaryPrjPath + "\\" + resourceDirectioryName + "\\OriginalFiles\\" + originalFile.Hash + originalFileLastName;
-                        if (!JsonDic.ContainsKey(filePath))
+                        if (resIdRef.IsEmpty)
                         {
-                            JsonDic.Add(filePath, Resources.OriginalFiles[item.FileHash]);
+                            continue;
+                        }
+                        ProjectResourceItem item = resIdRef.Item;
+                        // Only hashes known in Resources.OriginalFiles are collected. An item with an
+                        // unknown hash gets no file.
+                        if (!string.IsNullOrEmpty(item.FileHash) && Resources.OriginalFiles.ContainsKey(item.FileHash))
+                        {
+                            OriginalFile originalFile = Resources.OriginalFiles[item.FileHash];
+                            string filePath = HMIBaseTool.Ins.Env.TemporaryPrjPath + "\\" + resourceDirectioryName + "\\OriginalFiles\\" + originalFile.Hash + originalFileLastName;
+                            if (!JsonDic.ContainsKey(filePath))
+                            {
+                                JsonDic.Add(filePath, Resources.OriginalFiles[item.FileHash]);
+                            }
                         }
                     }
                 }
