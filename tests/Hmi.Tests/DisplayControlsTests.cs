@@ -194,7 +194,8 @@ namespace Hmi.Tests
         /// Issue 34: a pilot lamp's change that keeps its pictures, undone and dropped by a move,
         /// leaves them in the project, as it does when it falls out of the history while the lamp's
         /// delete can still be undone; a picture taken anew from the gallery (ImageSetPanel) and
-        /// undone is the first again, which the project holds and saves.
+        /// undone is the first again, which the project holds and saves. Issue 37: the lamp has a
+        /// picture on one state only, which a 确定 that changes no picture keeps.
         /// </summary>
         [Fact]
         public void PilotLampKeepsItsPictureThroughUndoneChangesAndSaves()
@@ -208,6 +209,11 @@ namespace Hmi.Tests
             // 选择图片 for the statuses given opens the gallery, whose OK takes the picture shown.
             Func<int[], Action<Form>> pictures = statuses => form =>
             {
+                if (form.GetType().Name == "MessageBoxForm") // the font check of a state not shown: 微软雅黑 isn't on this machine
+                {
+                    form.DialogResult = DialogResult.No;
+                    return;
+                }
                 if (form is PilotLampFrm)
                 {
                     var panel = Field<ImageSetPanel>(form, "imgPanel");
@@ -222,12 +228,13 @@ namespace Hmi.Tests
                 }
                 OkButton(form).PerformClick();
             };
-            Assert.True(WithDialogs(() => Click(lamp), pictures(new[] { 0, 1 })));
+            Assert.True(WithDialogs(() => Click(lamp), pictures(new[] { 0 })));
             Func<string> current = () => ((PilotLampUnit)lamp.Property).StatusKeys[0].KeyVal;
             string first = current();
             var core = HMIApp.Ins.CurObvitec.ObvitecCore;
             core.ObvitecEvent.MenuEnableEvent = delegate { }; // the main window sets it in the program
             DoubleClick(lamp, pictures(new int[0]));
+            Assert.Equal(first, current());
             core.Key_CtrZ();
             ShapeEditTests.Select(lamp);
             core.Key_Right();
