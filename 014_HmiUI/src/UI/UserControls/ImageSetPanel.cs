@@ -60,11 +60,11 @@ namespace Hmi.UI.UI.UserControls
             btnCancel.Click += BtnCancel_Click;
         }
 
-        /// <summary>The selected status; -1 when none.</summary>
+        /// <summary>The selected status; -1 when none. The callers' -1 (the background) keeps the status shown.</summary>
         public int Status
         {
             get { return lstStatus.SelectedIndex; }
-            set { if (value < lstStatus.Items.Count) lstStatus.SelectedIndex = value; }
+            set { if (value >= 0 && value < lstStatus.Items.Count) lstStatus.SelectedIndex = value; }
         }
 
         public string CtrlName { get; set; }
