@@ -79,8 +79,8 @@ namespace Hmi.LabelImport.Mitsubishi
             }
             string usedregname = softRegisterAddrnum[0];
             // The digit run may be empty, and Convert.ToInt32 throws on an empty string instead of
-            // returning zero.
-            int registerIndex = Convert.ToInt32(softRegisterAddrnum[1]);
+            // returning zero, so an empty run is taken as zero here.
+            int registerIndex = softRegisterAddrnum[1].Length == 0 ? 0 : Convert.ToInt32(softRegisterAddrnum[1]);
             if (usedregname.Length == 0 || registerIndex <= 0)
             {
                 return null;
@@ -93,11 +93,12 @@ namespace Hmi.LabelImport.Mitsubishi
             //缓存已经查询的结果
             List<Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo> source;
             //如果缓存中包含
-            if (RegInfoBuff.ContainsKey(usedregname))
+            string cacheKey = selecteddev.Guid.ToString() + "|" + usedregname;
+            if (RegInfoBuff.ContainsKey(cacheKey))
             {
-                // The cache is static and keyed only by register name, not by device, so a second
-                // device reuses the first device's list for the same name.
-                source = RegInfoBuff[usedregname];
+                // The cache is static and keyed by device and register name, so each device keeps
+                // its own list for the same name.
+                source = RegInfoBuff[cacheKey];
             }
             else
             {
@@ -107,9 +108,9 @@ namespace Hmi.LabelImport.Mitsubishi
                 // outside it, so two callers may both query, and the first add wins.
                 lock (RegInfoBuff)
                 {
-                    if (!RegInfoBuff.ContainsKey(usedregname))
+                    if (!RegInfoBuff.ContainsKey(cacheKey))
                     {
-                        RegInfoBuff.Add(usedregname, source);
+                        RegInfoBuff.Add(cacheKey, source);
                     }
                 }
             }
@@ -336,10 +337,14 @@ namespace Hmi.LabelImport.Mitsubishi
                 return null;
             }
             string usedregname = softRegisterAddrnum[0];
-            int registerIndex = Convert.ToInt32(softRegisterAddrnum[1]);
-            // Enum.Parse throws on any type name not in GXWork3LabelDataType, and this happens
+            int registerIndex = softRegisterAddrnum[1].Length == 0 ? 0 : Convert.ToInt32(softRegisterAddrnum[1]);
+            // A type name not in GXWork3LabelDataType skips the label, and this happens
             // before the register checks below.
-            var GX3LabelDataType = (GXWork3LabelDataType)Enum.Parse(typeof(GXWork3LabelDataType), DataType);
+            GXWork3LabelDataType GX3LabelDataType;
+            if (!Enum.TryParse(DataType, out GX3LabelDataType))
+            {
+                return null;
+            }
 
             if (usedregname.Length == 0 || registerIndex <= 0)
             {
@@ -351,9 +356,10 @@ namespace Hmi.LabelImport.Mitsubishi
             //缓存已经查询的结果
             List<Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo> source;
             //如果缓存中包含
-            if (RegInfoBuff.ContainsKey(usedregname))
+            string cacheKey = selecteddev.Guid.ToString() + "|" + usedregname;
+            if (RegInfoBuff.ContainsKey(cacheKey))
             {
-                source = RegInfoBuff[usedregname];
+                source = RegInfoBuff[cacheKey];
             }
             else
             {
@@ -361,9 +367,9 @@ namespace Hmi.LabelImport.Mitsubishi
                 source = projectDataBase.GetOuterDeviceRegInfo(selecteddev.Guid.ToString(), usedregname);
                 lock (RegInfoBuff)
                 {
-                    if (!RegInfoBuff.ContainsKey(usedregname))
+                    if (!RegInfoBuff.ContainsKey(cacheKey))
                     {
-                        RegInfoBuff.Add(usedregname, source);
+                        RegInfoBuff.Add(cacheKey, source);
                     }
                 }
             }
@@ -392,9 +398,9 @@ namespace Hmi.LabelImport.Mitsubishi
             }
             else
             {
-                // The lookbehind lists the accepted prefixes; "%RT" is not one of them, so timer
-                // registers never match here.
-                regex_find = new System.Text.RegularExpressions.Regex(@"(?<=%RW|%RX|%RD|%RB|%RC|%RAT|%RS)\d{1,}$");
+                // The lookbehind lists the accepted prefixes, including "%RT" for timer
+                // registers.
+                regex_find = new System.Text.RegularExpressions.Regex(@"(?<=%RW|%RX|%RD|%RB|%RC|%RAT|%RS|%RT)\d{1,}$");
             }
 
             // skipNum is the number of consecutive registers the type spans, and dtlength scales
