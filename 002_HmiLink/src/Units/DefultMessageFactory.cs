@@ -20,13 +20,12 @@ namespace Hmi.Link.Units
         public ILinkMessage CreatRequestMessage<T>(byte functionCode, ushort commandNumber, T message) where T : IMessage
         {
             // The protobuf body comes after a 7-byte prefix (6 header bytes plus the function
-            // code), but the array is sized with the 10-byte MbapLength.
+            // code), the layout DeserializeResponseMessage reads; the frame has no length field.
             byte[] ProtocolDataUnit = message.ToByteArray();
 
-            // Example: a 20-byte body gives a 30-byte frame. The body fills bytes 7-26, which
-            // leaves bytes 27-29 as zero.
-            byte[] array = new byte[ProtocolDataUnit.Length + LinkConstValue.MbapLength];
-            // The length counts every byte after the first 6. For a 30-byte frame it is 24.
+            // Example: a 20-byte body gives a 27-byte frame. The body fills bytes 7-26.
+            byte[] array = new byte[ProtocolDataUnit.Length + 7];
+            // The length counts every byte after the first 6, but its header bytes 6-9 are not sent.
             uint num = (uint)(array.Length - 6);
             HmiLinkMBAP mBAP = default(HmiLinkMBAP);
             mBAP.TransactionId = 0;
@@ -37,13 +36,11 @@ namespace Hmi.Link.Units
             mBAP.ByteLength = (ushort)num;
             byte[] mbapFrame = HmiLinkMBAP.GetMbapFrame(mBAP);
 
-            Array.Copy(mbapFrame, 0, array, 0, mbapFrame.Length);
+            // Only the first 6 header bytes are sent; the function code takes byte 6.
+            Array.Copy(mbapFrame, 0, array, 0, 6);
 
-            // Written after the header copy, so the function code always wins over the length
-            // bytes at offset 6.
-            DataConvertUtility.SetDataBytes((uint)functionCode, array, 6);
+            array[6] = functionCode;
 
-            // Must run last so the body overwrites whatever SetDataBytes put beyond byte 6.
             Array.Copy(ProtocolDataUnit, 0, array, 7, ProtocolDataUnit.Length);
 
             // Transaction id is always 0, so replies cannot be matched to requests by id.
