@@ -76,7 +76,7 @@ namespace Hmi.UI
                 {
                     Name = name1,
 
-                    DisplayName = item1.ToString(),
+                    DisplayName = displayName.ToString(),
                 };
 
                 // The child key is Item1 plus "2", so "Open" becomes "Open2".
@@ -89,7 +89,7 @@ namespace Hmi.UI
 
                 // The first row for a Name decides its top item, and later rows with the same Name
                 // only add children. Example: rows (navFile, New) then (navFile, Open) give one
-                // top item shown as "New" that holds New2 and Open2.
+                // top item shown with the first row's DisplayName that holds New2 and Open2.
                 if (!navDic.ContainsKey(name.ToString()))
                 {
                     navDic.Add(name.ToString(), toolItem);
