@@ -39,7 +39,7 @@ namespace Hmi.Link.V2.Beans {
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { global::Hmi.Link.V2.Beans.LinkSysInfoReflection.Descriptor, global::Hmi.Link.V2.Beans.MQTTConfigReflection.Descriptor, global::Hmi.Link.V2.Beans.NetConfigReflection.Descriptor, global::Hmi.Link.V2.Beans.VncConfigReflection.Descriptor, global::Hmi.Link.V2.Beans.TransConfigReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.LinkProject), global::Hmi.Link.V2.Beans.LinkProject.Parser, new[]{ "NetCnf", "VncCnf", "TransCnf", "MqttCenterCnf" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.LinkProject), global::Hmi.Link.V2.Beans.LinkProject.Parser, new[]{ "NetCnf", "VncCnf", "TransCnf", "MqttCnf" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.LinkProjectWithHMIInfo), global::Hmi.Link.V2.Beans.LinkProjectWithHMIInfo.Parser, new[]{ "SysInfo", "Prj", "DevInfo" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.SysDevInterItem), global::Hmi.Link.V2.Beans.SysDevInterItem.Parser, new[]{ "Tolerance", "ConnType" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.LinkDevInfo), global::Hmi.Link.V2.Beans.LinkDevInfo.Parser, new[]{ "CurDevId", "Items" }, null, null, null, null),
