@@ -39,7 +39,7 @@ namespace Hmi.Link.V2.Beans {
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.TransConfig), global::Hmi.Link.V2.Beans.TransConfig.Parser, new[]{ "SerialTrans", "NsTrans" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.TransConfig), global::Hmi.Link.V2.Beans.TransConfig.Parser, new[]{ "SerialTrans", "NetTrans" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.SerialTransParamter), global::Hmi.Link.V2.Beans.SerialTransParamter.Parser, new[]{ "Com1Port", "Com2Port" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.SerialParamter), global::Hmi.Link.V2.Beans.SerialParamter.Parser, new[]{ "PortName", "BaudRate", "DataBits", "VerityType", "StopBits", "UseCom" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Hmi.Link.V2.Beans.NetTransParamter), global::Hmi.Link.V2.Beans.NetTransParamter.Parser, new[]{ "LinkTimeOut", "SingleTimeOut", "AccessType", "UseCom" }, null, null, null, null)
