@@ -213,6 +213,8 @@ namespace Hmi.Link.V2
                     while (true)
                     {
                         var respPackage = this.WaitResp(seqid);
+                        if (respPackage == null)
+                            break;
 
                         if (respPackage != null)
                         {
@@ -255,20 +257,23 @@ namespace Hmi.Link.V2
                 manualResets.Remove($"hmi/cc/v0/{this.uuid}/");
             }
             MemoryStream ms = new MemoryStream();
-            if (buff.TryGetValue($"hmi/cc/v0/{this.uuid}/", out List<byte> list))
+            lock (buff)
             {
-                ms.Write(list.ToArray(), 0, list.Count);
+                if (buff.TryGetValue($"hmi/cc/v0/{this.uuid}/", out List<byte> list))
+                {
+                    ms.Write(list.ToArray(), 0, list.Count);
 
-                Thread thread = new Thread(new ThreadStart(() => { proto.ResolvePackage(ms.ToArray()); }));
-                thread.Start();
+                    Thread thread = new Thread(new ThreadStart(() => { proto.ResolvePackage(ms.ToArray()); }));
+                    thread.Start();
 
-                buff.Remove($"hmi/cc/v0/{this.uuid}/");
+                    buff.Remove($"hmi/cc/v0/{this.uuid}/");
+                }
             }
 
             object resp;
 
-
-            while (true)
+            DateTime deadline = DateTime.Now.AddMilliseconds(timeout);
+            while (DateTime.Now < deadline)
             {
                 if (RespFactoryRepository.Instance().GetAndRemove(seqid, out resp))
                 {
@@ -295,6 +300,7 @@ namespace Hmi.Link.V2
 
                 Thread.Sleep(100);
             }
+            return null;
         }
 
 
@@ -303,16 +309,19 @@ namespace Hmi.Link.V2
             if (e.Topic == null || !buffLock.ContainsKey(e.Topic))
                 return;
 
-            if (!buff.ContainsKey(e.Topic))
+            lock (buff)
             {
-                buff.Add(e.Topic, new List<byte>());
-                buff[e.Topic].AddRange(e.Message);
-                if (manualResets.TryGetValue(e.Topic, out ManualResetEvent reset))
-                    reset.Set();
-            }
-            else
-            {
-                buff[e.Topic].AddRange(e.Message);
+                if (!buff.ContainsKey(e.Topic))
+                {
+                    buff.Add(e.Topic, new List<byte>());
+                    buff[e.Topic].AddRange(e.Message);
+                    if (manualResets.TryGetValue(e.Topic, out ManualResetEvent reset))
+                        reset.Set();
+                }
+                else
+                {
+                    buff[e.Topic].AddRange(e.Message);
+                }
             }
         }
 
@@ -349,7 +358,7 @@ namespace Hmi.Link.V2
                 return;
 
             publishTopic.Add(topicHead);
-            receiveTopic.Add(topicBody);
+            receiveTopic.Add(topicHead + topicBody);
 
             var qosLevels = new byte[receiveTopic.Count];
             for (int i = 0; i < qosLevels.Length; i++)
