@@ -26,6 +26,10 @@ namespace Hmi.Link.V2
         public byte[] ToBytes()
         {
             // req must implement IMessage, or the cast throws InvalidCastException.
+            if (req == null)
+            {
+                return new byte[0];
+            }
             var data = ((IMessage)req).ToByteArray();
             return data;
         }
