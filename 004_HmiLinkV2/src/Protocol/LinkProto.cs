@@ -83,9 +83,9 @@ namespace Hmi.Link.V2.Protocol
                 header.DataLen = 0;
             }
 
-            // Keeps bits 8 to 15 of id_. Ids 1 to 255 give 0, 256 gives 0x100, and bits above 15
-            // are cut off by the ushort cast.
-            header.SeqID = (ushort)(id_ & 0xffff00);
+            // Keeps bits 0 to 15 of id_, so each id maps to its own sequence id until it wraps
+            // after 0xffff.
+            header.SeqID = (ushort)(id_ & 0xffff);
             header.Ver = 1;
             header.Mark = 1;
             header.Cmd = cmd;
