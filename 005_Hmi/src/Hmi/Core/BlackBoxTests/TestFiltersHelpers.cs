@@ -57,9 +57,9 @@ namespace HMI.Core.BlackBoxTests
                 return result;
             }
 
-            // Device types merge by intersection, unlike the other overloads, so MFC400s (1) &
-            // IFC400 (2) gives Unknown (0), which then filters out every device.
-            result = result.Value & b.Value;
+            // Device types merge by union, like the other overloads, so MFC400s (1) |
+            // IFC400 (2) gives 3, which accepts either device.
+            result = result.Value | b.Value;
             return result;
         }
 
