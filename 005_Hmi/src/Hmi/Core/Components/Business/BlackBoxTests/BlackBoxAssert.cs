@@ -115,9 +115,8 @@ namespace HMI.Core.Components.Business.BlackBoxTests
                                     T t2,
                                     string assertMessage = "")
         {
-            // Throws NullReferenceException instead of an assertion when t1 is null, and the
-            // parameterless exception carries neither a message nor assertMessage.
-            if (!t1.Equals(t2))
+            // The parameterless exception carries neither a message nor assertMessage.
+            if (!EqualityComparer<T>.Default.Equals(t1, t2))
             {
                 throw new BlackBoxAssertionException();
             }
