@@ -203,6 +203,7 @@ namespace HMI.Core.Components.Business.StateMachine
         public void Stop()
         {
             IsStopped = true;
+            Clock?.Stop();
         }
 
         /// <summary>
@@ -228,6 +229,9 @@ namespace HMI.Core.Components.Business.StateMachine
         /// </summary>
         private void OnClockTick(object sender, EventArgs e)
         {
+            if (IsStopped)
+                return;
+
             if (CurrentState == null)
             {
                 throw new Exception("The current state of the state machine shall never be null!");
