@@ -355,7 +355,7 @@ namespace HMI.Core.Components
             {
                 foreach (var registeredObserver in observers)
                 {
-                    T target = (T)registeredObserver;
+                    IServiceObserver target = registeredObserver;
                     // Each observer is notified on its own pool thread, with no ordering and no
                     // waiting for completion. notify must not throw: an unhandled exception on a
                     // pool thread terminates the process in .NET Framework.
