@@ -58,14 +58,14 @@ namespace HMI.Core.ContractGeneration {
 			// NotSupportedException, and so does the ITextResource slot under every other
 			// converter.
 			EnumFieldConverter<string>.EqualityComparer<ITextResource>.ConvertFrom = x => { throw new NotSupportedException(); };
-			// Unlike the Convert slots, these parsers use the current culture. A text that Convert
-			// reads on one machine can fail here on a machine whose decimal separator differs.
-			EnumFieldConverter<string>.EqualityComparer<byte>.ConvertFrom = x => byte.Parse(x);
-			EnumFieldConverter<string>.EqualityComparer<Int16>.ConvertFrom = x => Int16.Parse(x);
-			EnumFieldConverter<string>.EqualityComparer<Int32>.ConvertFrom = x => Int32.Parse(x);
-			EnumFieldConverter<string>.EqualityComparer<double>.ConvertFrom = x => double.Parse(x);
-			EnumFieldConverter<string>.EqualityComparer<float>.ConvertFrom = x => float.Parse(x);
-			EnumFieldConverter<string>.EqualityComparer<decimal>.ConvertFrom = x => decimal.Parse(x);
+			// Like the Convert slots, these parsers use the invariant culture, so a text that
+			// Convert reads on one machine reads the same way on any other.
+			EnumFieldConverter<string>.EqualityComparer<byte>.ConvertFrom = x => byte.Parse(x, CultureInfo.InvariantCulture);
+			EnumFieldConverter<string>.EqualityComparer<Int16>.ConvertFrom = x => Int16.Parse(x, CultureInfo.InvariantCulture);
+			EnumFieldConverter<string>.EqualityComparer<Int32>.ConvertFrom = x => Int32.Parse(x, CultureInfo.InvariantCulture);
+			EnumFieldConverter<string>.EqualityComparer<double>.ConvertFrom = x => double.Parse(x, CultureInfo.InvariantCulture);
+			EnumFieldConverter<string>.EqualityComparer<float>.ConvertFrom = x => float.Parse(x, CultureInfo.InvariantCulture);
+			EnumFieldConverter<string>.EqualityComparer<decimal>.ConvertFrom = x => decimal.Parse(x, CultureInfo.InvariantCulture);
 			EnumFieldConverter<string>.EqualityComparer<bool>.ConvertFrom = x => bool.Parse(x);
 			// Localized text is not read here. The returned resource calls the values getter each
 			// time its Value is read, so the text follows the current language and the id and
