@@ -22,9 +22,16 @@ namespace HMI.Core.DeviceAccess
                 devCom.ReadAsync(request, (d, status) =>
                 {
                     // Bytes are copied only on success, and data must be at least as long as the
-                    // returned array or CopyTo throws ArgumentException inside the callback.
-                    if (status == RequestStatus.Success)
-                        d.CopyTo(data, 0);
+                    // returned array or CopyTo throws, which faults the returned task.
+                    try
+                    {
+                        if (status == RequestStatus.Success)
+                            d.CopyTo(data, 0);
+                    }
+                    catch (Exception ex)
+                    {
+                        tcs.TrySetException(ex);
+                    }
                     // Without this guard, a callback invoked a second time would make SetResult
                     // throw InvalidOperationException. The first status wins.
                     if (!tcs.Task.IsCompleted)
@@ -104,6 +111,7 @@ namespace HMI.Core.DeviceAccess
             {
                 // create local transaction
                 var transactionId = Guid.Empty;
+                var completed = false;
                 log.Debug(TextResourceLoader.GetText("textReadingPluginId", "en", out _)+arguments?.FirstOrDefault()?.CommunicationId+TextResourceLoader.GetText("textandArgumentIdBefore", "en", out _)+ arguments?.FirstOrDefault()?.Id);
                 // The callback removes the id that this call returns, so an id put into
                 // transactionIds below is taken out again when the request completes.
@@ -118,7 +126,11 @@ namespace HMI.Core.DeviceAccess
                         log.Debug(string.Format(TextResourceLoader.GetText("textDeviceCommunication", "en", out _), result, arguments?.FirstOrDefault()?.CommunicationId, arguments?.FirstOrDefault()?.Id));
                     }
                     // remove transaction id from the list of active transactions (if exists)
-                    transactionIds?.Remove(transactionId);
+                    lock (_myLock)
+                    {
+                        completed = true;
+                        transactionIds?.Remove(transactionId);
+                    }
                     // HACK #11496: look, lets pretend arguments are in a dictionary. we need to analyze the individual
                     // argument results and forward to the arguments passed in so they are correct again.
                     arguments.WriteArgumentResults(completedArguments);
@@ -126,7 +138,8 @@ namespace HMI.Core.DeviceAccess
                         tcs.SetResult(result);
                 }, maxAge, pluginId, forceValidate);
                 // add transaction id to the list of active transactions (if exists)
-                transactionIds?.Add(transactionId);
+                if (!completed)
+                    transactionIds?.Add(transactionId);
             }
             // return task and void lock context
             return tcs.Task;
@@ -162,6 +175,7 @@ namespace HMI.Core.DeviceAccess
             {
                 // create local transaction
                 var transactionId = Guid.Empty;
+                var completed = false;
                 transactionId = devCom.WriteAsync(arguments, (completedArguments, result) =>
                 {
                     if (result == RequestStatus.Serverstate)
@@ -169,7 +183,11 @@ namespace HMI.Core.DeviceAccess
                         log.Debug(TextResourceLoader.GetText("textDeviceCommunicationDisabled", "en", out _) + arguments?.FirstOrDefault()?.Id);
                     }
                     // remove transaction id from the list of active transactions (if exists)
-                    transactionIds?.Remove(transactionId);
+                    lock (_myLock)
+                    {
+                        completed = true;
+                        transactionIds?.Remove(transactionId);
+                    }
                     // HACK #11496: look, lets pretend arguments are in a dictionary. we need to analyze the individual
                     // argument results and forward to the arguments passed in so they are correct again.
                     arguments.ToArray().WriteArgumentResults(completedArguments);
@@ -177,7 +195,8 @@ namespace HMI.Core.DeviceAccess
                         tcs.SetResult(result);
                 }, pluginId, forceValidate);
                 // add transaction id to the list of active transactions (if exists)
-                transactionIds?.Add(transactionId);
+                if (!completed)
+                    transactionIds?.Add(transactionId);
             }
             // return task and void lock context
             return tcs.Task;
@@ -401,8 +420,8 @@ namespace HMI.Core.DeviceAccess
 
         /// <summary>
         /// One static lock is shared by every device communication instance and by the
-        /// ReadAllAsync, ReadAsync and WriteAsync helpers that take it. It covers only issuing the
-        /// request; callbacks run outside it.
+        /// ReadAllAsync, ReadAsync and WriteAsync helpers that take it. It covers issuing the
+        /// request and the removal of completed transaction ids; the rest of each callback runs outside it.
         /// </summary>
         static object _myLock = new object();
     }
