@@ -229,10 +229,8 @@ namespace HMI.Core.Plugins
             // When no text resource manager exists, the text table supplies the current language.
             // One of the two must be non-null.
             string currentLanguage = textResourceManager == null ? Context.TextTable.CurrentLanguage : Context.TextResourceManager.CurrentLanguage;
-            // Only the length is compared, so a null language or one with a different length falls
-            // back to the text table's value. For example, "en" replacing "de" passes, but "en-US"
-            // replacing "de" falls back.
-            if (language == null || currentLanguage.Length != language.Length)
+            // A null language falls back to the text table's value.
+            if (language == null)
             {
                 Logger.Warn("Language is changing to a different language than previous, usually only indicative of a failed dependency injection context resolution.", "HandleLanguageChange", 184);
                 language = Context.TextTable.CurrentLanguage;
