@@ -77,10 +77,10 @@ namespace Hmi.Core.Tool.Files
             {
                 // Any parse or type error is swallowed by the empty catch, and whatever rows were
                 // built so far are returned.
-                ArrayList arrayList = JsonConvert.DeserializeObject<ArrayList>(json);
+                List<Dictionary<string, object>> arrayList = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
                 if (arrayList.Count > 0)
                 {
-                    // Each element must deserialize to Dictionary<string, object>, or the cast
+                    // Each element must deserialize to Dictionary<string, object>, or deserialization
                     // throws into that catch.
                     foreach (Dictionary<string, object> dictionary in arrayList)
                     {
