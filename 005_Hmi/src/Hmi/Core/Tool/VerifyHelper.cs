@@ -104,9 +104,9 @@ namespace Hmi.Core.Tool
         /// </summary>
         public static TResult GetValue<TResult>(string value, dynamic maxNum, dynamic minNum, int bct = 0) where TResult : struct
         {
-            if (bct > 0)
+            if (bct > 0 && !string.IsNullOrEmpty(value))
             {
-                // Indexing value[0] throws on an empty string when bct > 0.
+                // Empty input skips the shift and fails the parse below.
                 var vm = value[0] == '-';
                 if (vm)
                 {
@@ -273,7 +273,7 @@ namespace Hmi.Core.Tool
             {
                 // The pattern has no start anchor, so only the trailing characters must be octal;
                 // Convert below rejects any other non-octal digits.
-                if (!Regex.IsMatch(octValue, @"([0-7])+$") || octValue.Length > bitNum / 4)//位太长
+                if (!Regex.IsMatch(octValue, @"([0-7])+$") || octValue.Length > (custom ? (bitNum + 2) / 3 : bitNum / 4))//位太长
                 {
                     throw new InvalidCastException(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！"));
                 }
@@ -282,7 +282,7 @@ namespace Hmi.Core.Tool
                 {
                     // The 8-bit case parses to a signed byte, so "377" gives -1.
                     case 8: temp = Convert.ToSByte(octValue, 8); break;
-                    case 16: temp = Convert.ToInt16(octValue, 8); break;
+                    case 16: temp = Convert.ToUInt16(octValue, 8); break;
                     case 32: temp = Convert.ToInt32(octValue, 8); break;
                     case 64: temp = Convert.ToInt64(octValue, 8); break;
                 }
