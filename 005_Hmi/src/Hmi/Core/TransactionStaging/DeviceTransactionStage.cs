@@ -24,15 +24,15 @@ namespace HMI.Core.TransactionStaging
         {
             IsCommitting = true;
 
-            for (int i = 0; i < transactions.Count; i++)
+            for (int i = 0; i < committing.Length; i++)
             {
                 try
                 {
-                    Log(string.Format("Commit ({0})", transactions[i]));
-                    await transactions[i].Commit();
+                    Log(string.Format("Commit ({0})", committing[i]));
+                    await committing[i].Commit();
 
                     if (TransactionCommited != null)
-                        TransactionCommited(this, transactions[i]);
+                        TransactionCommited(this, committing[i]);
                 }
                 catch (OperationCanceledException e)
                 {
@@ -45,6 +45,7 @@ namespace HMI.Core.TransactionStaging
         }
 
         private List<ITransaction> transactions = new List<ITransaction>();
+        private ITransaction[] committing = new ITransaction[0];
         public bool IsEmpty
         {
             get
@@ -184,16 +185,17 @@ namespace HMI.Core.TransactionStaging
             if (PreCommitTransactions != null)
                 PreCommitTransactions(this, EventArgs.Empty);
 
-            // Entries are committed on a pool thread, while Add and Remove touch the same list
-            // from the caller without a lock.
+            // Entries are committed on a pool thread from a copy of the list, so Add and Remove
+            // may touch the list from the caller.
+            committing = transactions.ToArray();
             await Task.Run(CommitAll);
 
             if (PostCommitTransactions != null)
                 PostCommitTransactions(this, EventArgs.Empty);
 
-            // The queue is cleared only after every entry has been tried, including cancelled
-            // ones.
-            transactions.Clear();
+            // Only the entries that were tried, including cancelled ones, are removed once every
+            // one has been tried.
+            transactions.RemoveAll(t => Array.Exists(committing, c => ReferenceEquals(c, t)));
 
             OnStageChanged();
         }
