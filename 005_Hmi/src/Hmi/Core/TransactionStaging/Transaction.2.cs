@@ -69,9 +69,17 @@ namespace HMI.Core.TransactionStaging
         /// <returns>the asynchronous task of the transaction</returns>
         public override async Task Commit()
         {
-            // An exception from the action leaves the source pending; on success it completes with
+            // An exception from the action faults the source; on success it completes with
             // null, since there is no result.
-            await Action();
+            try
+            {
+                await Action();
+            }
+            catch (Exception exception)
+            {
+                TaskCompletionSource.TrySetException(exception);
+                throw;
+            }
             // TrySetResult keeps a prior cancellation instead of throwing.
             TaskCompletionSource.TrySetResult(null);
         }
