@@ -79,10 +79,19 @@ namespace HMI.Core.TransactionStaging
         /// <returns>the asynchronous task of the transaction</returns>
         public virtual async Task Commit()
 		{
-			// If the action throws, the exception propagates out of Commit and the source is left
-			// pending rather than faulted. A null Action, as left by the id-only constructor,
+			// If the action throws, the source is faulted with the exception and the exception
+			// still propagates out of Commit. A null Action, as left by the id-only constructor,
 			// throws here.
-			T result = await Action();
+			T result;
+			try
+			{
+				result = await Action();
+			}
+			catch (Exception e)
+			{
+				TaskCompletionSource.TrySetException(e);
+				throw;
+			}
 			// TrySetResult returns false instead of throwing when the source was already
 			// cancelled, so a cancel that races a commit keeps the cancelled state.
 			TaskCompletionSource.TrySetResult(result);
