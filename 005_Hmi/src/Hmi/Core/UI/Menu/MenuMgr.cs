@@ -14,6 +14,7 @@ namespace Hmi.Core.UI.Menu
     public class MenuMgr
     {
         static MenuTree menuTree;
+        private static bool openPrjEncrypted;
         static MenuMgr()
         {
             menuTree = new MenuTree();
@@ -46,6 +47,7 @@ namespace Hmi.Core.UI.Menu
         //打开工程
         public static void MenuPrjOpen(bool IsEncryptPrj = false)
         {
+            openPrjEncrypted = IsEncryptPrj;
             // An encrypted project gets its menus disabled as a subtree first; only the run item
             // is then re-enabled. The order matters because disabling "sys.prj" also covers
             // "sys.prj.run".
@@ -155,7 +157,7 @@ namespace Hmi.Core.UI.Menu
         {        
             if (!MenuMgr.GetMenuState())
             {
-                MenuMgr.MenuPrjOpen();
+                MenuMgr.MenuPrjOpen(openPrjEncrypted);
             }
         }
 
