@@ -25,7 +25,7 @@ namespace HMI.Core.Utils
 
 		private Thread thread;
 		private AutoResetEvent autoEvent = new AutoResetEvent(false);
-		private bool stopped = true;
+		private bool stopped = false;
 		
 		/// <summary>
 		/// ждать завершения задачи, мс
@@ -200,7 +200,7 @@ namespace HMI.Core.Utils
 				throw new ArgumentNullException("Не указан метод обработки события");
 			}
 
-			// The queue accepts nothing before the thread has started or after Stop was requested,
+			// The queue accepts nothing after the thread has finished or after Stop was requested,
 			// and returns false instead of throwing.
 			if (stopped || stop)
 			{
