@@ -29,9 +29,9 @@ namespace HMI.Core.Utils
                 // The input task is not cancelled on timeout; it keeps running and its result is
                 // discarded.
                 var firstTask = await Task.WhenAny(tsk, timeoutTask);
-                // tsk.Result only runs after tsk has completed, so it does not block; a faulted
-                // tsk rethrows here wrapped in AggregateException.
-                result = firstTask == timeoutTask ? failResult : tsk.Result;
+                // tsk is only awaited after it has completed, so it does not block; a faulted
+                // tsk rethrows its exception here.
+                result = firstTask == timeoutTask ? failResult : await tsk;
             }
             catch (TaskCanceledException e)
             {
