@@ -1,6 +1,7 @@
 using HMI.Core.Properties;
 using LogLibrary;
 using System.Resources;
+using System.Linq;
 
 namespace HMI.Core.Utils
 {
@@ -48,9 +49,9 @@ namespace HMI.Core.Utils
 
             try
             {
-                // Only the first character of the build segment is read, so "3.12.45" gives build
-                // 4. An empty remainder throws.
-                var seg = electronicRevision.Substring(0, 1);
+                // All leading digits of the build segment are read, so "3.12.45" gives build
+                // 45. An empty remainder throws.
+                var seg = new string(electronicRevision.TakeWhile(char.IsDigit).ToArray());
                 build = int.Parse(seg);    
             }
             catch (System.Exception ex)
