@@ -53,8 +53,8 @@ namespace HMI.Core.Utils
             var typestr = reader.GetAttribute("type");
             // This moves past the wrapper start element to the serialized payload.
             reader.Read();
-            // Only the marker "isnull" ends reading early here.
-            if (typestr == "isnull")
+            // The null markers "true" and "isnull" end reading early here.
+            if (typestr == "true" || typestr == "isnull")
             {
                 return;
             }
