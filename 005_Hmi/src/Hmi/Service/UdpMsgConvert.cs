@@ -144,8 +144,18 @@ namespace Hmi.Service
                 // Newlines and tabs are removed before deserializing.
                 string jsonstr = Encoding.UTF8.GetString(Value.Skip(16).Take(Value.Length - 16).ToArray())
                     .Replace("\n", "").Replace("\t", "");
-                ScanMessage result = JsonConvert.DeserializeObject<ScanMessage>(jsonstr);
-                HmiInfo info = result.HmiInfo;
+                ScanMessage result;
+                try
+                {
+                    result = JsonConvert.DeserializeObject<ScanMessage>(jsonstr);
+                }
+                catch (JsonException er)
+                {
+                    LoggingService.Error(nameof(UdpMsgConvert) + "->" + nameof(ParseModelNew) + "->" + "JSON解析失败: " + er.Message);
+                    return null;
+                }
+                HmiInfo info = result?.HmiInfo;
+                if (info == null) return null;
                 message.LocalName = info.LocalName;
                 message.DeviceType = info.DeviceType;
                 message.Workmode = info.Workmode;
