@@ -47,11 +47,13 @@ namespace Hmi.UI.Model
                        //名称空间：HMIProgram.InitPlugin   一定要加上这个，如果不加上这两个dll中这个类就没办法区分了。获取到的只是databaseDev这个.dll中的 。通讯.dll中的类就获取不到了
                        //但是在方法执行的时候可以执行通讯和非通讯的两个类（databaseDev  和  通讯这个.dll）
                 {
-                    // Only the "cmd" text is used here, looked up in the given assembly.
+                    // The "cmd" text is looked up in the given assembly, first qualified with the
+                    // "namespace" text, then as given.
                     // Assembly.CreateInstance needs the full type name and gives null when the
                     // type is not found, and the cast gives null when the type is not an
                     // IMenuCommand.
-                    Cmd = ass.CreateInstance(node.Attributes["cmd"].InnerText) as IMenuCommand;
+                    Cmd = (ass.CreateInstance(node.Attributes["namespace"].InnerText + "." + node.Attributes["cmd"].InnerText)
+                        ?? ass.CreateInstance(node.Attributes["cmd"].InnerText)) as IMenuCommand;
                 }
             }
 
