@@ -171,7 +171,7 @@ namespace Hmi.Informationize.MQTT
                 //bit
                 this.generalAddrPanel.DataTypeAttributes = "Bit";
             }
-            else if (rdbBitMode.Checked)
+            else if (rdbWordMode.Checked)
             {
                 this.generalAddrPanel.DataTypeAttributes = "Byte,Word,DWord,DDWord";
             }
