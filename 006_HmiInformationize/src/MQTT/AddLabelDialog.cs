@@ -6,7 +6,7 @@ namespace Hmi.Informationize.MQTT
     /// Any remaining reference to this form raises a compiler warning carrying this message.
     /// </summary>
     [Obsolete("此窗体已经废弃，改用AddPublishlabelDialog")]
-    public class AddLabelDialog : Hmi.UI.Forms.HMIBaseForm
+    public partial class AddLabelDialog : Hmi.UI.Forms.HMIBaseForm
     {
 
         /// <summary>
@@ -84,16 +84,6 @@ namespace Hmi.Informationize.MQTT
     
 
         #region Windows 窗体设计器生成的代码
-
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-
-        }
-
 
         /// <summary>
         /// 设计器支持所需的方法 - 不要修改
