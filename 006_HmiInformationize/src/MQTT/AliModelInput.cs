@@ -40,7 +40,14 @@ namespace Hmi.Informationize.MQTT
         /// </summary>
         private void btnInputText_Click(object sender, EventArgs e)
         {
-            ParseFromString(textJson.Text);
+            try
+            {
+                ParseFromString(textJson.Text);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             // Kept so the caller can read the raw text back through JsonText.
             jsonText = textJson.Text;
             if (ModelInfos.Count != 0)
@@ -94,7 +101,14 @@ namespace Hmi.Informationize.MQTT
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            ParseFromString(textJson.Text);
+            try
+            {
+                ParseFromString(textJson.Text);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             jsonText = textJson.Text;
             if (ModelInfos.Count != 0)
             {
