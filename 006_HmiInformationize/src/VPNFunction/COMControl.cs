@@ -184,7 +184,10 @@ namespace Hmi.Informationize.VPNFunction
 			{
 				CboCOM2PortName.Items.Add(portNames[i].Trim());
 			}
-			CboCOM2PortName.SelectedIndex = 0;
+			if (CboCOM2PortName.Items.Count > 0)
+			{
+				CboCOM2PortName.SelectedIndex = 0;
+			}
 			CboCOM2Databit.SelectedIndex = 0;
 			CboCOM2Parity.SelectedIndex = 0;
 			CboCOM2StopBit.SelectedIndex = 0;
@@ -271,8 +274,7 @@ namespace Hmi.Informationize.VPNFunction
 		}
 
 		/// <summary>
-		/// Only name, baud rate and stop bits are copied; data bits and parity keep their defaults
-		/// of 0 and None.
+		/// Name, baud rate, data bits, parity and stop bits are copied from the COM1 selections.
 		/// </summary>
 		internal PortConfig GetLocalPortConfig()
 		{
@@ -280,6 +282,8 @@ namespace Hmi.Informationize.VPNFunction
 			{
 				PortName = CboCOM1PortName.SelectedItem.ToString().Trim(),
 				BaudRate = int.Parse(CboCOM1Baudrate.SelectedItem.ToString().Trim()),
+				DataBits = int.Parse(CboCOM1Databit.SelectedItem.ToString().Trim()),
+				Parity = (Parity)Enum.Parse(typeof(Parity), CboCOM1Parity.SelectedItem.ToString().Trim()),
 				StopBits = (StopBits)Enum.Parse(typeof(StopBits), CboCOM1StopBit.SelectedItem.ToString().Trim())
 			};
 			return result;
