@@ -77,12 +77,14 @@ namespace Hmi.Informationize.VPNFunction
             try
             {
                 CloseHandlePort(flag);
+                CloseTcpConnect(flag);
                 if (virComConfigStatuses[flag].dtp != null)
                 {
                     // An existing process for this flag fires StatusTipChange before it is
                     // replaced.
                     CloseTip(ip);
                 }
+                CloseTransmission(flag);
                 virComConfigStatuses[flag].isStop = false;
                 virComConfigStatuses[flag].dtp = new DataTransportProcess(Maditor, true);
                 if (com.PortName == "*")
@@ -117,13 +119,14 @@ namespace Hmi.Informationize.VPNFunction
         private void CreateVirComPair(PortConfig com, string anotherName, int flag, CancellationTokenSource cancellationTokenSource)
         {
             CancellationToken cancellationToken = cancellationTokenSource.Token;
+            DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
             Task.Factory.StartNew(delegate
             {
                 while (!cancellationToken.IsCancellationRequested && !virComConfigStatuses[flag].isStop)
                 {
                     try
                     {
-                        if (virComConfigStatuses[flag].dtp == null)
+                        if (virComConfigStatuses[flag].dtp == null || virComConfigStatuses[flag].dtp != dtp)
                         {
                             break;
                         }
@@ -138,7 +141,10 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        CloseTransmission(flag);
+                        if (virComConfigStatuses[flag].dtp == dtp)
+                        {
+                            CloseTransmission(flag);
+                        }
                         break;
                     }
                 }
@@ -255,9 +261,19 @@ namespace Hmi.Informationize.VPNFunction
                 iPEndPoint = RemoteConnectionHelper.MakeFlagIPEndPoint(ip, flag);
 
                 TcpClient client = new TcpClient();
-                client.Connect(iPEndPoint);
+                try
+                {
+                    client.Connect(iPEndPoint);
+                }
+                catch
+                {
+                    client.Close();
+                    CancleTcpListener(flag);
+                    throw;
+                }
                 virComConfigStatuses[flag].dtp.Socket1 = client;
                 virComConfigStatuses[flag].dtp.IPEndPoint = iPEndPoint;
+                DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
                 Task.Factory.StartNew(delegate
                 {
                     try
@@ -277,15 +293,21 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        virComConfigStatuses[flag].dtp.Close();
-                        CloseTcpConnect(flag);
-                        CloseTransmission();
+                        if (virComConfigStatuses[flag].dtp == dtp)
+                        {
+                            virComConfigStatuses[flag].dtp.Close();
+                            CloseTcpConnect(flag);
+                            CloseTransmission(flag);
+                        }
                     }
                     finally
                     {
                         // The listener is stopped after one accept, whether it succeeded or
                         // failed, so only one inbound peer is taken.
-                        CancleTcpListener(flag);
+                        if (virComConfigStatuses[flag].tcpListener == tcpListener)
+                        {
+                            CancleTcpListener(flag);
+                        }
                     }
                 }, cancellationTokenSource.Token);
             }
@@ -297,13 +319,14 @@ namespace Hmi.Informationize.VPNFunction
         /// </summary>
         private void StartTransmissionTask(int flag)
         {
+            DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
             Task.Factory.StartNew(delegate
             {
                 while (!virComConfigStatuses[flag].isStop)
                 {
                     try
                     {
-                        if (virComConfigStatuses[flag].dtp == null)
+                        if (virComConfigStatuses[flag].dtp == null || virComConfigStatuses[flag].dtp != dtp)
                         {
                             break;
                         }
@@ -319,9 +342,12 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        virComConfigStatuses[flag].dtp.Close();
-                        CloseTcpConnect(flag);
-                        CloseTransmission();
+                        if (virComConfigStatuses[flag].dtp == dtp)
+                        {
+                            virComConfigStatuses[flag].dtp.Close();
+                            CloseTcpConnect(flag);
+                            CloseTransmission(flag);
+                        }
                         break;
                     }
                 }
