@@ -649,6 +649,15 @@ namespace Hmi.Informationize.VPNFunction
             // TransCnf is replaced only after every point above has been read.
             TransCnf = tsCnf;
 
+            // The child controls are created on the first refresh that stores a config; Init
+            // refreshes and displays it itself. Within Init they exist already, so it runs once.
+            if (null == comControl)
+            {
+                iniflag = true;
+                Init();
+                return;
+            }
+
             // 显示配置
             this.DisPlayView(tsCnf);
         }
@@ -679,7 +688,7 @@ namespace Hmi.Informationize.VPNFunction
         public void CloseFunction()
         {
             // vpnControl exists only after Init has run.
-            vpnControl.CloseFunction();
+            vpnControl?.CloseFunction();
         }
 
         /// <summary>
