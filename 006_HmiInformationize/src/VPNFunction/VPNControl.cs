@@ -672,8 +672,12 @@ namespace Hmi.Informationize.VPNFunction
                         SysMessageBox.Show("切换成功,请点击⌄箭头下方的下载配置按钮完成下载！");
             BtnVpn.BeginInvoke(new Action(() =>
             {
-                // Only _btnState is reset; the button's Text and Enabled are not changed here.
+                // _btnState is reset; if no disconnect was sent, no connection event follows, so the button is restored here.
                 BtnState = false;
+                if (!"关闭vpn".Equals(preStatus))
+                {
+                    SetBtnState(false);
+                }
             }));
         }
 
