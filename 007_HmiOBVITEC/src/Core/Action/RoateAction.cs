@@ -222,7 +222,10 @@ namespace Hmi.OBVITEC.Core.Action
             // in place before UpdateRoate receives it.
             var newProp = ObjectClone.DeepClone(Sel.SelShapeList[0].Property);
             Sel.MShape.IsVisible = false;
-            newProp.RotateAngle = (float)(360 - (angle));
+            if (Sel.SelShapeList[0].EnableRoate())
+            {
+                newProp.RotateAngle = (float)(360 - (angle));
+            }
             Sel.SelShapeList[0].UpdateRoate(newProp);
             Sel.SelShapeList[0].OnRoate();
 
