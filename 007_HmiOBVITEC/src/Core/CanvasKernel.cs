@@ -1385,7 +1385,7 @@ namespace Hmi.OBVITEC.Core
         /// </summary>
         public void LayerUpElement()
         {
-            if (layer.MasterShapes.Count < 1 && this.selection.SelShapeList.Count != 1)
+            if (layer.MasterShapes.Count < 1 || this.selection.SelShapeList.Count < 1)
             {
                 return;
             }
@@ -1400,7 +1400,7 @@ namespace Hmi.OBVITEC.Core
         /// </summary>
         public void LayerDownElement()
         {
-            if (layer.MasterShapes.Count < 1 && this.selection.SelShapeList.Count != 1)
+            if (layer.MasterShapes.Count < 1 || this.selection.SelShapeList.Count < 1)
             {
                 return;
             }
