@@ -71,6 +71,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                 }
                 // GetHbitmap makes a new GDI object that the caller must release.
                 IntPtr res = bmp.GetHbitmap();
+                bmp.Dispose();
                 return res;
             }
             catch (Exception ex)
@@ -92,6 +93,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                 if (bmp != null)
                 {
                     g.DrawImage(bmp, clipRect, clipRect, GraphicsUnit.Pixel);
+                    bmp.Dispose();
                 }
             }
             catch (Exception ex)
