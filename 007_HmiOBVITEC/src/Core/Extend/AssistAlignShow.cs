@@ -391,9 +391,9 @@ namespace Hmi.OBVITEC.Core.Extend
 
                 alignInfo.MousePos.X = newpos.X;
                 alignInfo.AlignPos.X = mrect.X + offsize.X;
-                // X adds to the accumulated offset, while Y at the matching step overwrites it.
-                // The release distance is therefore computed differently on the two axes.
-                alignInfo.OffSize.X += offsize.X;
+                // X overwrites the stored offset, as Y does at the matching step.
+                // The release distance is therefore computed the same way on both axes.
+                alignInfo.OffSize.X = offsize.X;
                 alignInfo.FlagX = true;
                 result = true;
             }
