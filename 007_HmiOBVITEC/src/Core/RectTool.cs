@@ -89,16 +89,16 @@ namespace Hmi.OBVITEC.Core
             }
             if (rect.Right > boundary.Right)
             {
-                // This uses the original rect.Width and the already-clamped X, so after a left
-                // clamp the right overhang is measured from the new left edge.
-                rectSize.Width -= (changeSize ? rectLocation.X + rect.Width - boundary.Right : 0);
+                // This uses the current width and the already-clamped X, so after a left clamp
+                // the right overhang is still measured from the original right edge.
+                rectSize.Width -= (changeSize ? rectLocation.X + rectSize.Width - boundary.Right : 0);
                 // The extra -1 leaves the right edge one pixel inside boundary.Right. Example:
                 // boundary 0..100, width 30 gives X = 69.
                 rectLocation.X = boundary.Right - rectSize.Width - 1;
             }
             if (rect.Bottom > boundary.Bottom)
             {
-                rectSize.Height -= (changeSize ? rectLocation.Y + rect.Height - boundary.Bottom : 0);
+                rectSize.Height -= (changeSize ? rectLocation.Y + rectSize.Height - boundary.Bottom : 0);
                 rectLocation.Y = boundary.Bottom - rectSize.Height - 1;
             }
             rect.Location = rectLocation;
