@@ -722,9 +722,10 @@ namespace Hmi.OBVITEC.Core.UndoRedo
                 }
 
                 this.obvitecShapes.RemoveAll(it => shapes.Contains(it));
-                for (int i = 0; i < this.shapes.Count; i++)
+                var order = Enumerable.Range(0, this.shapes.Count).OrderBy(k => this.lastIndexs[k]).ToList();
+                for (int i = 0; i < order.Count; i++)
                 {
-                    this.obvitecShapes.Insert(this.lastIndexs[i], shapes[i]);
+                    this.obvitecShapes.Insert(this.lastIndexs[order[i]], shapes[order[i]]);
                 }
 
                 UndoRedoMgr.TopAndBottomWinHandler?.Invoke(this.obvitecShapes.ToList());
@@ -734,7 +735,7 @@ namespace Hmi.OBVITEC.Core.UndoRedo
             public override void Excute()
             {
                 // Indexes are recorded on every run, in the order of the shapes list. Undo
-                // reinserts in that same order, so earlier indexes are placed first.
+                // reinserts in ascending index order, so earlier indexes are placed first.
                 lastIndexs = new List<int>(shapes.Count);
                 for (int i = 0; i < shapes.Count; i++)
                 {
