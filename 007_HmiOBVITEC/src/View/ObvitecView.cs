@@ -503,7 +503,7 @@ namespace Hmi.OBVITEC.View
             Rectangle rect = Rectangle.Empty;
             Rectangle rect_cv = Rectangle.Empty;
             rect.Location = canvasKernel.ViewContainer.Location;
-            rect.Size = canvasKernel.ViewContainer.Size;
+            rect.Size = canvasKernel.ViewContainer.Parent.ClientSize;
             rect_cv.Location = canvasKernel.ViewContainer.Location;
             rect_cv.Size = canvasKernel.ViewContainer.Size;
             if (rect.Contains(rect_cv))
