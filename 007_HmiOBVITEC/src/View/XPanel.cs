@@ -96,7 +96,7 @@ namespace Hmi.OBVITEC.View
                 case WM_MOUSEWHEEL:
                 case WM_MOUSEHWHEEL:
                     //低16位是按键状态
-                    if (0x08 == LOWBYTE(LOWORD((uint)(msg.WParam.ToInt32()))))
+                    if (0x08 == LOWBYTE(LOWORD(unchecked((uint)(msg.WParam.ToInt64())))))
                     {
                         //按住Ctrl键时不滚动
                         return;
