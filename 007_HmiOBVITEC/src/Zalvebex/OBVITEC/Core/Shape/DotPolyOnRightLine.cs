@@ -95,8 +95,10 @@ namespace Hmi.OBVITEC.Core.Shape
         public override void Refresh(Selection Sel)
         {
             if (!ObvitecConfig.EnableDimensionShow) return;
-            // Repaints from the first point, not the last one.
-            Sel.DrawTool.Invalidate(RectTool.ExternalInflate(RectTool.GetUnsignedRectangle(GetPoints()[0].X, GetPoints()[0].Y, curPoint.X, curPoint.Y), pensize));
+            if (0 == points.Count) return;
+            // Repaints from the last point to the cursor.
+            Point lastPoint = points[points.Count - 1];
+            Sel.DrawTool.Invalidate(RectTool.ExternalInflate(RectTool.GetUnsignedRectangle(lastPoint.X, lastPoint.Y, curPoint.X, curPoint.Y), pensize));
         }
 
         public override void EndDraw(Selection Sel)
