@@ -15,8 +15,8 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
 
         public override bool Handle(bool lastresult)
         {
-            // Routes through CheckCallMacros, which always returns true, so lastresult is dropped
-            // and the result is always a pass.
+            // Routes through CheckCallMacros, which always returns true, so the result
+            // follows lastresult.
             return CheckMacros(lastresult);
         }
 
@@ -28,7 +28,7 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
         /// <returns></returns>
         private bool CheckMacros(bool lastresult)
         {
-            return CheckCallMacros();
+            return CheckCallMacros() && lastresult;
         }
 
         /// <summary>
