@@ -20,8 +20,14 @@ namespace Hmi.Builder.Compile
              if (flag)
                 return;
             flag = true;
-            CompileCaller.CallCompile();
-             flag = false;
+            try
+            {
+                CompileCaller.CallCompile();
+            }
+            finally
+            {
+                flag = false;
+            }
         }
     }
 }
