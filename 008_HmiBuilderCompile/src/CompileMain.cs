@@ -851,10 +851,10 @@ namespace Hmi.Builder.Compile
                         var remoteDev = prjDev as PrjDevRemoteP2P;
                         var localDev = prj.CommDevsHolder.GetPrjDev(varidRef.P2PAddrMapping_RemoteDev) as PrjDevLocalP2P;
 
-                        if (localDev.ID < remoteDev.ID)//对端ID大于本地站号
+                        if (localDev.ID > remoteDev.ID)//本地站号大于对端ID
                         {
-                            varidRef.P2PAddrMapping_Dev = remoteDev.Description;
-                            varidRef.P2PAddrMapping_RemoteDev = localDev.Description;
+                            varidRef.P2PAddrMapping_Dev = localDev.Description;
+                            varidRef.P2PAddrMapping_RemoteDev = remoteDev.Description;
                             varidRef.P2PAddrMapping_Area = varidRef.P2PAddrMapping_RemoteArea;
                             varidRef.P2PAddrMapping_Register = varidRef.P2PAddrMapping_RemoteRgister;
                             varidRef.P2PAddrMapping_RemoteArea = (ShapeP2PArea)varidRef.IndirectRefZhRsVarId.RuntimeAddress.nArea;
@@ -950,7 +950,7 @@ namespace Hmi.Builder.Compile
             foreach (var screen in prj.ScreenUnit.AllScreens)
             {
                 var ppts = screen.GetAllPPTShapesIncludeSubScreenPPts;
-                var tmpindex = index;
+                short tmpindex = 0;
                 foreach (var ppt in ppts)
                 {
                     BinaryDataWorker.AddSaveFile(new PPTShapeSaveInfo(ppt, tmpindex), ProjectPath.Instance.GetGenerateSavePath(ppt), prj.GenerateScreenBmpSaveFormat);
@@ -1415,7 +1415,7 @@ namespace Hmi.Builder.Compile
 
                 // Paths starting with $ that are shared by fewer than 256 elements have their node
                 // name changed to "$$$", with the original name kept in LabelName.
-                if (ipg.NodeName.Contains("$") && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
+                if (ipg.NodeName.Contains("$") && item.CodesysAddress2 != null && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
                 {
                     info.LabelName = (string)ipg.NodeName.Clone();
                     ipg.NodeName = "$$$";
