@@ -30,20 +30,20 @@ namespace Hmi.Builder.Compile
         {
             this.InitializeComponent();
 
-            // Each worker run only sleeps for 3 seconds and sets no Result. Unboxing e.Result then
-            // fails in the completed handler.
+            // Each worker run only sleeps for 3 seconds and sets no Result. The completed handler
+            // then keeps the current progress value.
             this.backgroundWorker1.DoWork += (o, e) => Thread.Sleep(3000);
             this.backgroundWorker1.RunWorkerCompleted += (o, e) =>
             {
                 // ReSharper disable once PossibleInvalidOperationException
-                var result = (float)e.Result;
+                var result = e.Result is float ? (float)e.Result : this.progressBar1.Value;
                 // The window closes once the progress value reaches the maximum. Otherwise it
                 // updates the bar and starts the worker again.
                 if (result >= this.progressBar1.Maximum)
                     this.Close();
                 else
                 {
-                    this.CompilePrograssbar((float)e.Result, this.progressBar1.Maximum);
+                    this.CompilePrograssbar(result, this.progressBar1.Maximum);
                     this.backgroundWorker1.RunWorkerAsync();
                 }
             };
