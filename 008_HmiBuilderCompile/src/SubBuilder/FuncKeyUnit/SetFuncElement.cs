@@ -82,8 +82,8 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                 wordcount = cstvarInfo.DataCount.ToString();
             }
             int unionDevIndex = cstvarInfo.StationNo;
-            // A station number of -1 means no device was chosen. The first device in the list is
-            // used in the generated call, and the variable itself is updated as well.
+            // A station number of -1 means no device was chosen. The station picked by
+            // FillStationNumber is stored in the variable and used in the generated call.
             if (unionDevIndex == -1)
             {
                 List<Hmi.Project.Modules.PrjDev> prjDevs = ModulesManager.Prj.Devices.ToList();
@@ -93,10 +93,10 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                 if (prjDevs.Count > 0)
                 {
                     unionDevIndex = prjDevs[0].StationNo;
-                    // This may store a different station than unionDevIndex, because
-                    // FillStationNumber prefers the first device of Type 0. Here unionDevIndex
-                    // always comes from the first entry.
+                    // FillStationNumber prefers the first device of Type 0, so unionDevIndex is
+                    // read back from the variable to keep both the same.
                     FillStationNumber(cstvarInfo);
+                    unionDevIndex = cstvarInfo.StationNo;
                 }
             }
             int dType;
