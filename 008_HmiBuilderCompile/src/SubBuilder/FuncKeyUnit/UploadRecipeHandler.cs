@@ -52,7 +52,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
         {
             int index = 1;
             string str = "";
-            // index is counted up once per item, but it never appears in the output.
+            // index is counted up once per item and is written as the item number of each entry.
             recipeItems.ForEach((t) =>
             {
                 string recipeItemNum = "";
@@ -123,11 +123,9 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                         {
                             realStr = "BOOL";
                         }
-                        // Each entry holds the previous entry of the same item in its fourth
-                        // field, so the string grows with every variable. Example: the first
-                        // variable gives R/2,True,WORD,,1,5; the next one carries that whole text
-                        // inside it.
-                        string tempStr = $"{t.Name}/{(int)dataVarInfo.DataVarAttribute},{t.Save},{realStr},{recipeItemNum},{dataVarInfo.StationNo},{dataVarInfo.VarTagIndex}";
+                        // Each entry holds the item number in its fourth field. Example: a
+                        // variable of the first item gives R/2,True,WORD,1,1,5.
+                        string tempStr = $"{t.Name}/{(int)dataVarInfo.DataVarAttribute},{t.Save},{realStr},{index},{dataVarInfo.StationNo},{dataVarInfo.VarTagIndex}";
                         recipeItemNum = tempStr;
                         str += tempStr + ";";
                     }
