@@ -53,7 +53,7 @@ namespace Hmi.Simulator
         }
 
         /// <summary>
-        /// Export order matters: the target folder is wiped and recreated, then the runtime, device
+        /// Export order matters: the target folder is created if missing, then the runtime, device
         /// drivers and System folder are copied before the screen bundle is compiled into it.
         /// </summary>
         private async void BtnExport_Click(object sender, EventArgs e)
@@ -80,8 +80,9 @@ MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
                     // Declining the overwrite leaves the existing folder untouched; accepting
-                    // deletes it recursively with all its contents.
-                    Directory.Delete(runs, true);
+                    // removes only the previous screen bundle; other contents stay.
+                    string oldBundle = Path.Combine(runs, "screenbundle.bin");
+                    if (File.Exists(oldBundle)) File.Delete(oldBundle);
                 }
                 else
                 {
