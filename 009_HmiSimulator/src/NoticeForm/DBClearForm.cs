@@ -72,7 +72,8 @@ namespace Hmi.Simulator.NoticeForm
         }
         void DBClearForm_Closing(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
+            if (this.DialogResult != DialogResult.OK)
+                this.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>
