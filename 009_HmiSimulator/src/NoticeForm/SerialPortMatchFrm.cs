@@ -125,7 +125,7 @@ namespace Hmi.Simulator.NoticeForm
             {
                 return "";
             }
-            string localPort = this.lsbLocalPort.SelectedItem.ToString().Split(' ')[0];
+            string localPort = this.lsbLocalPort.SelectedItem.ToString().Replace(" ", "");
             localPort = localPort.Substring(3, localPort.Length - 3);
             string devPort = this.lsbDevPort.SelectedItem.ToString().Split(' ')[0];
             return (localPort + "," + devPort);
@@ -159,9 +159,9 @@ namespace Hmi.Simulator.NoticeForm
                     List<short> exsitCom = new List<short>();
                     for (int i = 0; i < this.lsbLocalPort.Items.Count; i++)
                     {
-                        // Takes the number after "int". Split(' ') yields an empty element between
-                        // the two spaces, so index 1 is empty and ToInt16 throws on it.
-                        string item = this.lsbLocalPort.Items[i].ToString().Split(' ')[1];
+                        // Takes the number after "int". Empty elements between the two spaces
+                        // are dropped by the split, so index 1 holds the number.
+                        string item = this.lsbLocalPort.Items[i].ToString().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
                         exsitCom.Add(System.Convert.ToInt16(item));
                     }
                     if ((this.lstConfig.Items != null) && (this.lstConfig.Items.Count > 0))
