@@ -23,7 +23,7 @@ namespace Hmi.Simulator.NoticeForm
         /// </summary>
         private static readonly string ConfigFilePath = "PortConfiguration.xml";
 
-        private List<string> Configinfo;
+        private List<string> Configinfo = new List<string>();
         /// <summary>
         /// The project port numbers that must all be covered by the mapping; it must be set before
         /// CheckAndLoadConfigFile runs.
@@ -89,7 +89,7 @@ namespace Hmi.Simulator.NoticeForm
         private void LoadConfig()
         {
             this.Configinfo = Tools.Deserialization(FileHelper.FileRead(ConfigFilePath));
-            if(this.Configinfo == null) return;
+            if(this.Configinfo == null) { this.Configinfo = new List<string>(); return; }
             // The flag entry has the form "SaveLastPage=true" or "SaveLastPage=false"; only the
             // value after '=' is compared.
             if(this.Configinfo.Exists(t => (!String.IsNullOrEmpty(t) && t.Contains("SaveLastPage=") && t.Split('=')[1] == "true")))
@@ -123,6 +123,7 @@ namespace Hmi.Simulator.NoticeForm
             }
 
             this.lstConfig.Items.Add(PortConfig);
+            this.Configinfo.Add(PortConfig);
             if (CheckAndLoadConfigFile())
             {
                 this.chkSavePage.Checked = true;
@@ -169,7 +170,7 @@ namespace Hmi.Simulator.NoticeForm
             {
                 return null;
             }
-            string localPort = this.lsbLocalPort.SelectedItem.ToString().Split(' ')[0];
+            string localPort = this.lsbLocalPort.SelectedItem.ToString().Replace(" ", "");
             // Strips the three-character "int" prefix. Split(' ') takes the text before the first
             // space, so the prefix cannot be left on the device half.
             localPort = localPort.Substring(3, localPort.Length - 3);
@@ -202,21 +203,20 @@ namespace Hmi.Simulator.NoticeForm
         }
         /// <summary>
         /// Keeps exactly one SaveLastPage entry. Before the new one is added, empty entries and any
-        /// earlier entry with the same value are removed.
+        /// earlier SaveLastPage entry are removed.
         /// </summary>
         private void SaveConfigInfo(List<string> configinfo)
         {
             this.Configinfo = configinfo;
             if (this.chkSavePage.Checked)
             {
-                // Only the entry with the same value is removed. A stale "=false" entry survives a
-                // switch to true, and the reverse is also true.
-                this.Configinfo.RemoveAll(t=>String.IsNullOrEmpty(t) || t.Contains("SaveLastPage=true"));
+                // Every earlier SaveLastPage entry is removed, whatever its value.
+                this.Configinfo.RemoveAll(t=>String.IsNullOrEmpty(t) || t.Contains("SaveLastPage="));
                 this.Configinfo.Add("SaveLastPage=true");
             }
             else
             {                
-                this.Configinfo.RemoveAll(t => String.IsNullOrEmpty(t) || t.Contains("SaveLastPage=false"));
+                this.Configinfo.RemoveAll(t => String.IsNullOrEmpty(t) || t.Contains("SaveLastPage="));
                 this.Configinfo.Add("SaveLastPage=false");
             }
             if (this.Configinfo.Count > 0)
