@@ -288,11 +288,13 @@ namespace Hmi.Project.Control.DataTableControl
         }
 
         /// <summary>
-        /// Changes UsedNum only and leaves RecipeLen as it is. A later Del subtracts the new value.
+        /// Changes UsedNum and adjusts RecipeLen by the difference. A later Del subtracts the new value.
         /// </summary>
         public void SetItemUsedNum(int id, int usednum) //使用内存大小
         {
-            Get(id).UsedNum = usednum;
+            var item = Get(id);
+            SelectedTable.RecipeLen += usednum - item.UsedNum;
+            item.UsedNum = usednum;
         }
 
         public void SetItemIntegerNum(int id, int intnum) //整数部分长度
