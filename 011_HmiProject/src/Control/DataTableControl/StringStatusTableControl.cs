@@ -93,13 +93,12 @@ namespace Hmi.Project.Control.DataTableControl
 
         public void SetStatusItemAttributes(System.Predicate<StringStatusItem> predicate, string[] attributeNames, object[] values)
         {
-            // The counter is passed to GetItem as an Id. Items are reached only when their Ids run
-            // 0..Count-1, and the predicate gets null for an Id that is absent.
+            // The counter indexes the list by position, so every item is offered to the predicate.
             for (int i = 0; i < Get().Count; i++)
             {
-                if (predicate(GetItem(i)))
+                if (predicate(Get()[i]))
                 {
-                    ControlHelper.SetObjectAttributes(GetItem(i), attributeNames, values);
+                    ControlHelper.SetObjectAttributes(Get()[i], attributeNames, values);
                 }
             }
         }
@@ -108,9 +107,9 @@ namespace Hmi.Project.Control.DataTableControl
         {
             for (int i = 0; i < Get().Count; i++)
             {
-                if (predicate(GetItem(i)))
+                if (predicate(Get()[i]))
                 {
-                    ControlHelper.SetObjectAttribute(GetItem(i), attributeName, value);
+                    ControlHelper.SetObjectAttribute(Get()[i], attributeName, value);
                 }
             }
         }
