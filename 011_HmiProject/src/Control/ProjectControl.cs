@@ -511,8 +511,9 @@ namespace Hmi.Project.Control
         /// <param name="property">目标对象</param>
         public static void AddVarsRemoveNull(List<DataVarIdRef> varidrefs, object property)
         {
-            // Only refs met directly at this level are checked with IsEmpty. Nested elements and
-            // members go through AddVars, which adds empty refs as well.
+            // Only refs met directly at this level, or as elements of a list passed in, are checked
+            // with IsEmpty. Other nested elements and members go through AddVars, which adds empty
+            // refs as well.
             if (property == null)
             {
                 return;
@@ -541,7 +542,7 @@ namespace Hmi.Project.Control
                         {
                             return;
                         }
-                        AddVars(varidrefs, obj);
+                        AddVarsRemoveNull(varidrefs, obj);
                     }
                 }
                 return;
