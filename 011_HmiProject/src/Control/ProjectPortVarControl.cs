@@ -81,6 +81,11 @@ namespace Hmi.Project.Control
 
             if (updatemode == 0)
             {
+                if (newNameOrDescription != beforelabelname && ProjectPortVarDAO.ContainsUserLabelName(newNameOrDescription))
+                {
+                    resultMessage = LanguageHelper.Ins.GetValueFromText("不能建立重复名字的标签");
+                    return false;
+                }
                 List<LabelRefMessage> lbMessages = ProjectPortVarDAO.GetLabelRefMessage(beforelabelname, -1);
                 // Only a null reference list counts as unused. Any non-null list, even an empty
                 // one, blocks register-type and data-type changes.
@@ -132,9 +137,8 @@ namespace Hmi.Project.Control
                     }                      
                 }
 
-                // The old key is removed before the label is renamed and re-added. If the new name
-                // already exists, Dictionary.Add throws, and the references above have already
-                // been renamed by then.
+                // The old key is removed before the label is renamed and re-added. A new name that
+                // another label already uses was rejected above.
                 Dictionary<string, DataVarLabel> dicAllDataVarLabel = ProjectPortVarDAO.GetAllUserLabelDic();
                 dicAllDataVarLabel.Remove(beforelabelname);
                 dataVarLabel.LabelName = newNameOrDescription;
@@ -1241,9 +1245,9 @@ namespace Hmi.Project.Control
                                 VarDataTypes type = (VarDataTypes)varInfo.DataType;
                                 int num = ProjectPortVarDAO.GetTypeLens(type);
                                 int offset = varInfo.Addr2 + offsetNumber;
-                                if (offset >= num)
+                                if (offset >= num || offset < 0)
                                 {
-                                    var nextlabel = codelabel.ParentNode.GetNextLabel(codelabel.NodeName, offset / num);
+                                    var nextlabel = codelabel.ParentNode.GetNextLabel(codelabel.NodeName, offset >= 0 ? offset / num : (offset + 1 - num) / num);
                                     if (nextlabel?.VarInfo != null)
                                     {
                                         varInfo.UsedLabelName = nextlabel.VarInfo.LabelName;
@@ -1251,7 +1255,7 @@ namespace Hmi.Project.Control
                                     }
                                     // The remainder is taken even when no next label is found, so
                                     // in that case the position wraps within the same label.
-                                    offset %= num;
+                                    offset = ((offset % num) + num) % num;
                                 }
 
                                 varInfo.Addr2 = offset;
@@ -1266,7 +1270,7 @@ namespace Hmi.Project.Control
                     if (!String.IsNullOrWhiteSpace(varInfo.UsedLabelName) && offsetNumber != 0)
                     {
                         var lbl = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varInfo.UsedLabelName);
-                        if (segmentNumber == 1 && !varInfo.IsBool)
+                        if (segmentNumber == 1 && !varInfo.IsBool && lbl != null)
                         {
                             Int16 type = lbl.DataVar.DataType;
 
@@ -1350,9 +1354,14 @@ namespace Hmi.Project.Control
                                 // The word address stops at the register maximum rather than
                                 // wrapping or failing.
                                 int maxaddr = ProjectControl.Instance.ProjectPortVarControl.GetRegMaxAddr(varInfo.DBId, varInfo.RegType);
+                                int minaddr = ProjectControl.Instance.ProjectPortVarControl.GetRegMinAddr(varInfo.DBId, varInfo.RegType);
                                 if (varInfo.Addr + offsetNumber > maxaddr)
                                 {
                                     varInfo.Addr = maxaddr;
+                                }
+                                else if (varInfo.Addr + offsetNumber < minaddr)
+                                {
+                                    varInfo.Addr = minaddr;
                                 }
                                 else
                                 {
@@ -1681,7 +1690,7 @@ namespace Hmi.Project.Control
                     dataVarInfoB.Count == dataVarInfoA.Count &&
                     dataVarInfoB.DataType == dataVarInfoA.DataType &&
                     dataVarInfoB.DataFmt == dataVarInfoA.DataFmt &&
-                    dataVarInfoB.OffsetDataVar == dataVarInfoA.OffsetDataVar);
+                    (dataVarInfoB.OffsetDataVar == dataVarInfoA.OffsetDataVar || CompareDataVarsInfo(dataVarInfoA.OffsetDataVar, dataVarInfoB.OffsetDataVar)));
             }
         }
 
@@ -2033,15 +2042,15 @@ namespace Hmi.Project.Control
 
                         if (userlabel == null)
                         {
-                            if (userlabel.IsBit)
+                            if (varInfo.DataType == 1)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);//保留addr是后面排错用的
                             }
-                            else if (userlabel.IsByte)
+                            else if (varInfo.DataType > 1 && varInfo.DataType < 32)
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (userlabel.IsString)
+                            else if (varInfo.DataType >= 32)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
@@ -2107,8 +2116,8 @@ namespace Hmi.Project.Control
                                     {
                                         currentNodename = source.MaxRange;
                                     }
-                                    varInfo.UsedLabelName = $"{source.NodeName}[{currentNodename}]";
-                                    varInfo.Addr = startnodename;
+                                    dataVars[i].UsedLabelName = $"{source.NodeName}[{currentNodename}]";
+                                    dataVars[i].Addr = currentNodename;
                                 }
                             }
                             else
@@ -2121,15 +2130,15 @@ namespace Hmi.Project.Control
                         }
                         else
                         {
-                            if (lbl.IsBit)
+                            if (varInfo.DataType == 1)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);
                             }
-                            else if (lbl.IsByte)
+                            else if (varInfo.DataType > 1 && varInfo.DataType < 32)
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (lbl.IsString)
+                            else if (varInfo.DataType >= 32)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
