@@ -737,7 +737,7 @@ namespace Hmi.Project.Control
                         // Pattern is cast straight to a GDI+ HatchStyle value.
                         brush = new System.Drawing.Drawing2D.HatchBrush((System.Drawing.Drawing2D.HatchStyle)cfg.FillLayer.Pattern, cfg.FillLayer.PatternColor);
                     }
-                    brush.Dispose();
+                    brush?.Dispose();
                 }
             }
 
