@@ -331,7 +331,7 @@ namespace Hmi.Project.DAO
 
             //复制变量可能使用到了偏移变量,在复制偏移变量
             DataVarId offsetvid = curvar.OffsetVarID;
-            if (!offsetvid.IsNull)
+            if (!offsetvid.IsNull && GetDataVar(offsetvid) != null)
             {
                 // The offset variable is cloned as well, so the copy does not share it with the
                 // source. The clone takes the target window and control name.
