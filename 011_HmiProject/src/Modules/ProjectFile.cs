@@ -320,7 +320,7 @@ namespace Hmi.Project.Modules
                             {
                                 Directory.CreateDirectory(directory);
                             }
-                            fileInfo.CopyTo(Path.Combine(directory, fileInfo.Name), true);
+                            fileInfo.CopyTo(Path.Combine(directory, Path.GetFileName(item.DownloadPath)), true);
                         }
                     }
                     else
