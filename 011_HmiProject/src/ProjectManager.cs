@@ -51,6 +51,8 @@ namespace Hmi.Project
             {
                 ChangedPages.Clear();
                 HMIBaseTool.Ins.RaisePropertyChanged -= BaseToolPageChanged;
+                try
+                {
                 var version = LoadVersion(dir);
                 if (version <= 0) return null;
                 var loader = Project_Loader.Instance.GetLoaderByVersion(version);    
@@ -68,9 +70,13 @@ namespace Hmi.Project
                         }
                     }
                 }
-                HMIBaseTool.Ins.RaisePropertyChanged += BaseToolPageChanged;
                 GCHelper.GCManual();
                 return prj as HMIProject;
+                }
+                finally
+                {
+                    HMIBaseTool.Ins.RaisePropertyChanged += BaseToolPageChanged;
+                }
             }
         }
 
