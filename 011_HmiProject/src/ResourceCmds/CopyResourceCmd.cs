@@ -128,6 +128,7 @@ namespace Hmi.Project.ResourceCmds
                                     originalfile.RefCount += 1;
                                     ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses.Remove(projectResourceItem.Key);
                                     ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Remove(originalFile.Hash);
+                                    item.Value.Iscache = false;
                                     HMIService.Logging.Info("重做拷贝资源命令:Key:" + oryprojectresourceitem.Key + ",Hash:" + originalfile.Hash + ",\r\n                                                        Item已经存在,原始文件已经存在");
 
                                 }
@@ -215,6 +216,7 @@ namespace Hmi.Project.ResourceCmds
                                     originalFile.RefCount += 1;
                                     HMIService.Logging.Info("执行拷贝资源命令,原始Key:" + oldReses[i].KeyVal + ",新Key" + resIdRefs[i].KeyVal + ",\r\n                                                    原始资源已经被移除，从缓存区中拷贝。使用缓存区中的OriginalFile");
                                 }
+                                idrefAndKeyDic.Add(new HelpKeyValuePair(resIdRefs[i], new DeleteHelpStruct() { Key = resIdRefs[i].KeyVal }));
                                 
                             }
                         }
