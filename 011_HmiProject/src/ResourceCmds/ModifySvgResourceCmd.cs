@@ -137,7 +137,10 @@ namespace Hmi.Project.ResourceCmds
                                         }
 
                                         oldOrigferenceOgl.RefCount--;
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                        if (oldOrigferenceBuff.Hash != oldOrigferenceOgl.Hash)
+                                        {
+                                            ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                        }
                                         Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:SVG=>SVG,修改前原始文件引用数<=1,修改后的原始文件已经存在，使用现有。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
                                             + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
                                     }
@@ -314,6 +317,13 @@ namespace Hmi.Project.ResourceCmds
                     Hmi.BaseTool.HMIService.Logging.Info("撤销修改svg资源命令:只修改图层");
                     return;
                 }
+                else if (modifyMode == 2)
+                {
+                    oldItem.ImageConfig.Size = oldItemclone.ImageConfig.Size;
+
+                    oldItem.Invalid();
+                    return;
+                }
                 else if (modifyMode == 1)
                 {
                     // After Excute this is the file of the new picture, which the item currently
@@ -345,6 +355,10 @@ namespace Hmi.Project.ResourceCmds
                                     tmpToadd.RefCount++;
                                 }
 
+                                if (oldOrigferenceOgl.Hash == oldItem.FileHash)
+                                {
+                                    oldOrigferenceOgl.RefCount++;
+                                }
                                 oldItem.Invalid();
                                 Hmi.BaseTool.HMIService.Logging.Info("撤销修改svg资源命令:SVG<=SVG,修改前原始文件引用数>=1,\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
                                            + OldoriginalFileClone.Hash + "NewHash:" + oldOrigferenceOgl.Hash);
