@@ -1121,7 +1121,7 @@ namespace Hmi.Project.Var
             }
             // A child is removed only when it is a leaf and at most one token is left. Parent
             // nodes are descended into and never removed as a whole.
-            if (XLabel.subLabels.Count == 0 && nodes.Count <= 1)
+            if (XLabel.SubLabels.Count == 0 && nodes.Count <= 1)
             {
                 SubLabels.Remove(XLabel);
                 return;
@@ -1345,16 +1345,16 @@ namespace Hmi.Project.Var
             {
                 return null;
             }
-            // The offset moves through the flat index. The result is clamped to the first
-            // dimension's span from MinRange and MaxRange, not to the total number of elements.
+            // The offset moves through the flat index. The result is clamped to the total number
+            // of elements over all Ranges.
             int index = IndexOfArray(currentNode) + offsetNum;
             if (index < 0)
             {
                 index = 0;
             }
-            else if (index > (MaxRange - MinRange))
+            else if (index > Ranges.Aggregate(1, (t, r) => t * (r.MaxRange - r.MinRange + 1)) - 1)
             {
-                index = MaxRange - MinRange;
+                index = Ranges.Aggregate(1, (t, r) => t * (r.MaxRange - r.MinRange + 1)) - 1;
             }
             CodeSysVarLabel label = SubLabels[0].Clone(SubLabels[0].NodeName, CalcNodeName(index));
             if (label.VarInfo == null && label.IsString)
