@@ -289,7 +289,8 @@ namespace Hmi.Project.VerConvert.ProjectLoader
 
                     obj = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(szTemp1, new Newtonsoft.Json.JsonSerializerSettings
                     {
-                        TypeNameHandling = TypeNameHandling.Auto
+                        TypeNameHandling = TypeNameHandling.Auto,
+                        SerializationBinder = new ProjectTypeBinder()
                     });
                 }
             }
@@ -387,6 +388,30 @@ namespace Hmi.Project.VerConvert.ProjectLoader
         public HMIProject LoadContext(string path)
         {
             return null;
+        }
+
+        internal sealed class ProjectTypeBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = base.BindToType(assemblyName, typeName);
+                if (!IsAllowed(type))
+                    throw new JsonSerializationException("Type not allowed: " + typeName);
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray) return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && !type.GetGenericArguments().All(IsAllowed)) return false;
+                // The project's own types, and the framework's values, strings and generic collections
+                // of allowed types (the pages hold a BindingList of WriteInPlcDevice).
+                bool framework = type.Assembly.GlobalAssemblyCache || type.Assembly == typeof(object).Assembly;
+                return !framework || type.IsValueType || type == typeof(string)
+                    || type.Namespace == "System.Collections.Generic"
+                    || type.Namespace == "System.Collections.ObjectModel"
+                    || type.IsGenericType && typeof(System.Collections.IEnumerable).IsAssignableFrom(type);
+            }
         }
 
         [Serializable]
