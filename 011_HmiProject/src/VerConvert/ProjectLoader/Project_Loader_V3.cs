@@ -190,7 +190,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 }
 
                 //二次开发机型描述兼容
-                if (prj.Setting.SelSeries.HmiPortDesc.NetDesc.ContainsKey("Net0"))
+                if (desc != null && prj.Setting.SelSeries.HmiPortDesc.NetDesc.ContainsKey("Net0"))
                 {
                     // Descriptions that still use the "Net0" key take their network entries from
                     // the database description.
@@ -1110,13 +1110,22 @@ namespace Hmi.Project.VerConvert.ProjectLoader
 
             // Only changed or missing page files are written, and files for removed pages are
             // deleted.
-            SerializePageScreens(prj.Pages.Screens, "PageScreens");
+            bool pagesSaved = true;
+            try
+            {
+                SerializePageScreens(prj.Pages.Screens, "PageScreens");
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Error(ex.ToString());
+                pagesSaved = false;
+            }
 
             //保存画面属性
             PagesGroup pagesGroup = new PagesGroup(prj);
             SerializeSingeFile("PagesGroup", "Pages", pagesGroup);
 
-            return true;
+            return pagesSaved;
         }
 
         private void DelDicArray(CodeSysVarLabel label)
@@ -1224,6 +1233,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 // Labels from files without Ranges get one range built from MinRange and MaxRange.
                 if (label.Ranges == null || label.Ranges.Count == 0)
                 {
+                    label.Ranges = label.Ranges ?? new List<RangeDef>();
                     label.Ranges.Add(new RangeDef() { MaxRange = label.MaxRange, MinRange = label.MinRange });
                 }
             }
@@ -2097,7 +2107,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                                     {
                                         for (int i = 0; i < varIdRef.Count; i++)
                                         {
-                                            ForeachClassProperties(varIdRef[i], prj);
+                                            ForeEachHandleCodeSysVarInfo(varIdRef[i], prj);
                                         }
                                     }
                                 }
@@ -2302,9 +2312,8 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                         LoggingService.Info($"保存页面 {window.WinId} (变更:{changedPages.Contains(window.WinId)}, 存在:{fileExists})");
                         SerializeWithStream(window, filePath);
                         // The page is unregistered once SerializeWithStream returns. That method
-                        // logs and swallows its own exceptions, so this line runs whether or not
-                        // the file was written. A second save in a row writes nothing for this
-                        // page.
+                        // rethrows its exceptions, so this line runs only when the file was
+                        // written. A second save in a row writes nothing for a written page.
                         ProjectManager.Ins.UnRegisterChangedPage(window.WinId);
                     }
                 }
@@ -2408,11 +2417,12 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown. Nothing returned to the caller shows that
-                // the page was not written.
+                // Errors are logged and rethrown, so the caller sees that the page was not
+                // written.
                 LoggingService.Error($"序列化失败: {path}, {ex.Message}");
                 // 清理可能存在的临时文件
                 try { File.Delete(tempPath); } catch (Exception e) { LoggingService.Error(e.StackTrace); }
+                throw;
             }
         }
 
@@ -2681,11 +2691,14 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     return;
                 }
                 OriginalFile unicodeFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(unicodeTextHash);
-                if (unicodeFile != null && !JsonDic.ContainsKey(unicodeTextHash))
+                if (unicodeFile != null)
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.AppendFormat("{0}\\{1}\\OriginalFiles\\{2}{3}", HMIBaseTool.Ins.Env.TemporaryPrjPath, resourceDirectioryName, unicodeTextHash, originalFileLastName);
-                    JsonDic.Add(sb.ToString(), unicodeFile);
+                    if (!JsonDic.ContainsKey(sb.ToString()))
+                    {
+                        JsonDic.Add(sb.ToString(), unicodeFile);
+                    }
                 }
             }
 
