@@ -16,6 +16,8 @@ namespace Hmi.BaseTool
         public static byte[] Encrypt(byte[] array, string key)
         {
             var keyArray = Encoding.UTF8.GetBytes(key);
+            if (keyArray.Length > 32)
+                Array.Resize(ref keyArray, 32);
             var rijndaelCipher = new RijndaelManaged
             {
                 Key = keyArray,
@@ -43,6 +45,8 @@ namespace Hmi.BaseTool
         public static byte[] Decrypt(byte[] array, string key)
         {
             var keyArray = Encoding.UTF8.GetBytes(key);
+            if (keyArray.Length > 32)
+                Array.Resize(ref keyArray, 32);
             var rijndaelCipher = new RijndaelManaged
             {
                 Key = keyArray,
