@@ -100,9 +100,9 @@ namespace Hmi.BaseTool
 				ForeColor = Color.White,
 				Dock = DockStyle.Fill
 			};
-			((Panel)this.DropDownControl).Padding = new Padding(0);
-			((Panel)this.DropDownControl).Margin = new Padding(0);
-			((Panel)this.DropDownControl).Controls.Add(this.panel);
+			((Panel)this.m_dropDownCtrl).Padding = new Padding(0);
+			((Panel)this.m_dropDownCtrl).Margin = new Padding(0);
+			((Panel)this.m_dropDownCtrl).Controls.Add(this.panel);
 			this.panel.ItemDataBind += delegate(object index)
 			{
 				// An object DataSource takes priority; otherwise the index goes through the Items
@@ -189,16 +189,28 @@ namespace Hmi.BaseTool
 		{
 			this.panel.Hide();
 			this.OnDropDownClosed(new EventArgs());
+			if (this.DropDownClosed != null)
+			{
+				this.DropDownClosed(this, EventArgs.Empty);
+			}
 		}
 
 		public void RaiseSelectedValueChangedEvent()
 		{
 			this.OnSelectedValueChanged(new EventArgs());
+			if (this.SelectedValueChanged != null)
+			{
+				this.SelectedValueChanged(this, EventArgs.Empty);
+			}
 		}
 
 		public void RaiseSelectedIndexChangedEvent()
 		{
 			this.OnSelectedIndexChanged(new EventArgs());
+			if (this.SelectedIndexChanged != null)
+			{
+				this.SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void CustomComboBox_KeyDown(object sender, KeyEventArgs e)
@@ -244,7 +256,7 @@ namespace Hmi.BaseTool
 			this.AutoDropDown();
 			// RaiseDropDownEvent returns false when the flag is already set, so a repeated open
 			// leaves the flag true and does not raise DropDown again.
-			this.m_bDroppedDown = this.RaiseDropDownEvent();
+			this.m_bDroppedDown |= this.RaiseDropDownEvent();
 		}
 
 		public virtual void HideDropDown()
@@ -352,7 +364,7 @@ namespace Hmi.BaseTool
 				this.DropDownControl = this.panel.Parent;
 			}
 			Size popupControlBaseSize = base.Size;
-			if (Enumerable.Count<string>(this.panel.InternalList) > 0)
+			if (this.panel.InternalList != null && Enumerable.Count<string>(this.panel.InternalList) > 0)
 			{
 				if (this.panel.InternalList.Count <= 7)
 				{
@@ -376,7 +388,7 @@ namespace Hmi.BaseTool
 			// Reads the base ComboBox value, not the panel's MaxItemsToShow that the new
 			// MaxDropDownItems property exposes.
 			int maxDropDownItems = base.MaxDropDownItems;
-			int num = Enumerable.Count<string>(this.panel.InternalList);
+			int num = (this.panel.InternalList == null) ? 0 : Enumerable.Count<string>(this.panel.InternalList);
 			if (num <= maxDropDownItems)
 			{
 				flag = false;
