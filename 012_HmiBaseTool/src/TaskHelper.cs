@@ -48,7 +48,7 @@ namespace Hmi.BaseTool
                 //多线程中互锁
                 lock (_lockTaskObj)
                 {
-                    if (_current >= _maxNum)
+                    while (_current >= _maxNum)
                         AutoResetEvent.WaitOne();
                     Interlocked.Increment(ref _current);
                 }
@@ -64,7 +64,7 @@ namespace Hmi.BaseTool
                 {
                     lock (_lockTaskObj)
                     {
-                        if (_current != 0)
+                        while (_current != 0)
                             AutoResetEvent.WaitOne();
                         t.RunSynchronously();
                     }
