@@ -23,7 +23,6 @@ namespace Hmi.BaseTool
                     switch (i)
                     {
                         case 0:
-                            return "-" + builder.ToString();
                         case 1:
                         case 2:
                         case 3://unmber is 01 02 03 because of bigend
@@ -34,7 +33,7 @@ namespace Hmi.BaseTool
 
                         default:
                             {
-                                builder.Append("0");
+                                builder.Append("00");
                                 break;
                             }
                     }
@@ -43,7 +42,7 @@ namespace Hmi.BaseTool
 
                 else
                 {
-                    builder.Append(Convert.ToString(guidArray[i], 16));
+                    builder.Append(guidArray[i].ToString("x2"));
                 }
             }
 
