@@ -72,8 +72,9 @@ namespace Hmi.BaseTool
                 var xmlNodeList = node.SelectNodes(propertyInfo.Name);
                 if (null == xmlNodeList) continue;
                 var targetType = propertyInfo.PropertyType.GenericTypeArguments.FirstOrDefault();
-                var method = typeof(XmlSerialHelper).GetMethod(nameof(LoadUserDef));
-                var newMethod = method.MakeGenericMethod(typeof(T), targetType);
+                if (null == targetType) continue;
+                var method = typeof(XmlSerialHelper).GetMethod(nameof(LoadArray));
+                var newMethod = method.MakeGenericMethod(targetType);
                 var tList = newMethod.Invoke(null, new object[] { xmlNodeList });
                 SetValue(ref t, propertyInfo.Name, tList);
             }
