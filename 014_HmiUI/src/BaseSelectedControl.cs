@@ -265,11 +265,18 @@ namespace Hmi.UI
         /// <returns>json格式的字符串</returns>
         protected virtual string ToJsonExceptVarAndRes()
         {
+            List<Action> restores = new List<Action>();
             foreach (var item in ResGroupInfo.Vars)
             {
+                var varRef = item;
+                var varId = item.VarID;
+                restores.Add(() => varRef.VarID = varId);
                 item.VarID = DataVarId.NullID;
                 if (!item.IsEmpty)
                 {
+                    var varInfo = item.VarInfo;
+                    var ctrlOrder = varInfo.CtrlOrder;
+                    restores.Add(() => varInfo.CtrlOrder = ctrlOrder);
                     item.VarInfo.CtrlOrder = 0;
                 }
             }
@@ -278,20 +285,31 @@ namespace Hmi.UI
             {
                 if (item.Item != null)
                 {
+                    var resItem = item.Item;
+                    var resKey = resItem.Key;
+                    restores.Add(() => resItem.Key = resKey);
                     item.Item.Key = string.Empty;
                 }
                 reses.Add(item.Item);
                 item.Clear();
             }
             bool isRecord = Property.IsRecord;
+            var minSize = Property.MinSize;
+            var maxSize = Property.MaxSize;
             Property.IsRecord = false;
             Property.MinSize = Size.Empty;
             Property.MaxSize = Size.Empty;
             string json = JsonConvert.SerializeObject(Property);
             Property.IsRecord = isRecord;
+            Property.MinSize = minSize;
+            Property.MaxSize = maxSize;
             for (int i = 0; i < ResGroupInfo.Reses.Count; i++)
             {
                 ResGroupInfo.Reses[i].Item = reses[i];
+            }
+            foreach (var restore in restores)
+            {
+                restore();
             }
             return json;
         }
@@ -1619,7 +1637,7 @@ namespace Hmi.UI
                 res.Item = item;
             }
             StringManager.Ins.Update(ResGroupInfo.Stringreses, copyedShape.CtrlName, copyedShape.WinNo);
-            foreach (var item in ResGroupInfo.Vars)
+            foreach (var item in copyedShape.ResGroupInfo.Vars)
             {
                 if (item.IsEmpty)
                 {
