@@ -49,8 +49,8 @@ namespace Hmi.UI
             InitializeComponent();
         }
         /// <summary>
-        /// Only this designer overload sets up the drop-down; the parameterless constructor leaves
-        /// dropDownPanel null, so opening the drop-down would then fail.
+        /// Only this designer overload sets up the drop-down here; with the parameterless
+        /// constructor the drop-down panel is built on the first click instead.
         /// </summary>
         public ComboBoxExAlignStyle(System.ComponentModel.IContainer containerControl) : this()
         {
@@ -145,6 +145,11 @@ namespace Hmi.UI
             }
             else
             {
+                if (dropDownPanel == null)
+                {
+                    DrawDropDownPanel();
+                    DrawAlignmentPanel();
+                }
                 //添加Item
                 ToolStripControlHost host = new ToolStripControlHost(dropDownPanel) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
                 // The host is rebuilt on every open, so old items are cleared first or a second
