@@ -43,6 +43,8 @@ namespace Hmi.UI
         public ComboBoxFrequency() : base()
         {
             InitializeComponent();
+            this.DrawMode = DrawMode.OwnerDrawVariable;
+            this.DropDownStyle = ComboBoxStyle.DropDownList;
         }
         public ComboBoxFrequency(IContainer container) : this()
         {
