@@ -38,7 +38,7 @@ namespace Hmi.UI
         private Color boardColor = Color.Black;       //边框黑色
         #endregion
 
-        public ComboBoxImageStyle() : base() { }
+        public ComboBoxImageStyle() : this(null) { }
         #region 属性
         /// <summary>
         /// The linear cell index minus one gives the HatchStyle; e.g. row 1, col 2 gives 2+6-1 = 7.
@@ -66,9 +66,9 @@ namespace Hmi.UI
         public Color SelectColor { get => selectColor; set => selectColor = value; }
         public Color BoardColor { get => boardColor; set => boardColor = value; }
         #endregion
-        public ComboBoxImageStyle(System.ComponentModel.IContainer containerControl) : this()
+        public ComboBoxImageStyle(System.ComponentModel.IContainer containerControl) : base()
         {
-            containerControl.Add(this);
+            containerControl?.Add(this);
             rowCount = 9;
             colCount = 6;
             // A one-pixel native list keeps the built-in list hidden behind the custom panel.
