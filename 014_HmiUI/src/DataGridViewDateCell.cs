@@ -30,7 +30,7 @@ namespace Hmi.UI
             ctl.MaxDate = maxDate;
             // An empty cell opens the editor at the current time, which is what DefaultNewRowValue
             // returns.
-            if (this.Value == null)
+            if (this.Value == null || this.Value == DBNull.Value)
             {
                 ctl.Value = (DateTime)this.DefaultNewRowValue;
             }
