@@ -28,7 +28,7 @@ namespace Hmi.UI
             TimeEditingControl ctl = DataGridView.EditingControl as TimeEditingControl;
             ctl.MinDate = minDate;
             ctl.MaxDate = maxDate;
-            if (this.Value == null)
+            if (this.Value == null || this.Value == DBNull.Value)
             {
                 ctl.Value = (DateTime)this.DefaultNewRowValue;
             }
