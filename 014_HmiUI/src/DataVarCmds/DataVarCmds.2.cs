@@ -224,13 +224,13 @@ namespace Hmi.UI.DataVarCmds
                 // the offset created by Excute is removed.
                 if (OldDatavarHasOffset)
                 {
-                    OldDatavarInfo.OffsetVarID = ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(OldDatavarInfo.OffsetVarID, OldOffsetDatavarInfo);
+                    OldDatavarInfo.OffsetVarID = ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(NewDatavarInfo.OffsetVarID, OldOffsetDatavarInfo);
                 }
                 else
                 {
                     ProjectControl.Instance.ProjectPortVarControl.RemoveDataVar(NewDatavarInfo.OffsetVarID);
                 }
-                ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(idRef.VarID, OldDatavarInfo);
+                idRef.VarID = ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(idRef.VarID, OldDatavarInfo);
             }
             else
             {
@@ -240,7 +240,7 @@ namespace Hmi.UI.DataVarCmds
                     // into OldDatavarInfo before that object is restored.
                     OldDatavarInfo.OffsetVarID = ProjectControl.Instance.ProjectPortVarControl.AddDataVar(OldOffsetDatavarInfo);
                 }
-                ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(idRef.VarID, OldDatavarInfo);
+                idRef.VarID = ProjectControl.Instance.ProjectPortVarControl.UpdateDataVar(idRef.VarID, OldDatavarInfo);
             }
             if (GlobalAction.Ins.ExpandVarInfoEvent != null)
                 GlobalAction.Ins.ExpandVarInfoEvent();
@@ -383,7 +383,7 @@ namespace Hmi.UI.DataVarCmds
         {
             foreach(var item in this.idrefAndInfoDic )
             {
-                if (!item.Value.DataVarInfo.OffsetVarID.IsNull)
+                if (this.offsetDatavrDic.ContainsKey(item.Value.DataVarInfo))
                 {
                     if (this.offsetDatavrDic.ContainsKey(item.Value.DataVarInfo))
                     {
