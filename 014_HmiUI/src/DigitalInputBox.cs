@@ -577,6 +577,10 @@ namespace Hmi.UI
                     // search.
                     for (; i < 15; i++)
                     {
+                        if (Math.Abs(number * Math.Pow(10, i)) >= long.MaxValue)
+                        {
+                            break;
+                        }
                         decimal dnum = Convert.ToDecimal(number) * Convert.ToDecimal(Math.Pow(10, i));
                         if (dnum == (long)dnum)
                         {
