@@ -51,7 +51,7 @@ namespace Hmi.UI
                     if (uint.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out uintTemp))
                         maxValue = uintTemp;
                     else
-                        maxValue = int.Parse("99999999", System.Globalization.NumberStyles.HexNumber);
+                        maxValue = uint.Parse("99999999", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
                 case DigitalTypes.BCD_64Bit://代表无符号64位整型
@@ -60,7 +60,7 @@ namespace Hmi.UI
                     if (ulong.TryParse(new string('9', numAdd), System.Globalization.NumberStyles.HexNumber, null, out ulongTemp))
                         maxValue = ulongTemp;
                     else
-                        maxValue = int.Parse("9999999999999999", System.Globalization.NumberStyles.HexNumber);
+                        maxValue = ulong.Parse("9999999999999999", System.Globalization.NumberStyles.HexNumber);
                     minValue = 0;
                     break;
                 case DigitalTypes.Hex_8Bit://代表16进制的无符号8位整型
@@ -247,7 +247,7 @@ namespace Hmi.UI
                         }
                         // With act=3 and bct=2, "999.99" is parsed and rounded to 2 places, giving
                         // 999.99, and the lower limit becomes -999.99.
-                        maxValue = Math.Round(Convert.ToDouble(floatTemp), bct);
+                        maxValue = Math.Round(Convert.ToDouble(floatTemp), Math.Max(bct, 0));
                         minValue = (dynamic)maxValue * (-1);
 
                     }
@@ -271,7 +271,7 @@ namespace Hmi.UI
                                 bct = 15;
                             doubleTemp = doubleTemp + "." + new string('9', bct);
                         }
-                        maxValue = Math.Round(Convert.ToDouble(doubleTemp), bct);
+                        maxValue = Math.Round(Convert.ToDouble(doubleTemp), Math.Max(bct, 0));
                         minValue = (dynamic)maxValue * (-1);
                     }
                     else
