@@ -90,6 +90,10 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
 
             int parentIndex = _showLabels.IndexOf(parent);
 
+            int count = Math.Max(0, parent.MaxRange - parent.MinRange + 1);
+            foreach (var label in _showLabels.Where(x => x.ParentIndex > parentIndex))
+                label.ParentIndex += count;
+
             for (int i = parent.MinRange; i <= parent.MaxRange; i++)
             {
                 Project.Var.OmronEIPLabel omronEIPLabel = new Project.Var.OmronEIPLabel();
@@ -117,7 +121,9 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
             if (index < 0 || index >= _showLabels.Count)
                 return;
 
-            _showLabels.RemoveAll(x => x.ParentIndex == index);
+            int removed = _showLabels.RemoveAll(x => x.ParentIndex == index);
+            foreach (var label in _showLabels.Where(x => x.ParentIndex > index))
+                label.ParentIndex -= removed;
         }
 
         private string getSpace(int level)
