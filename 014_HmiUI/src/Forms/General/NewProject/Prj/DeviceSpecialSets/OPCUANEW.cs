@@ -51,10 +51,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
             ResetIsExp(root);
             // Builds _totals, the fully expanded tree used for searching, off the UI thread.
             // _SearchInited is set when it is done.
-            new Task(() =>
+            _searchTask = new Task(() =>
                {
                    SetSearchSource();
-               }).Start();
+               });
+            _searchTask.Start();
             //只是第一次展示的设备列表，故直接添加即可
             _showLabels.AddRange(root.SubLabels);
 
@@ -158,9 +159,9 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         private void RemoveSub(CodeSysVarLabel sub)
         {
             ((DatGridExpand)sub).IsExp = false;
-            // Rows are matched to children by NodeName, so any shown row with a child's name is
+            // Rows are matched to children by reference, so only this node's own children are
             // removed. The recursion then removes grandchildren too.
-            _showLabels.RemoveAll(x => sub.SubLabels.FirstOrDefault(y => y.NodeName == x.NodeName) != null);
+            _showLabels.RemoveAll(x => sub.SubLabels.Any(y => ReferenceEquals(y, x)));
             sub.SubLabels.ForEach(x => RemoveSub(x));
         }
         /// <summary>
@@ -299,6 +300,8 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
             dataGridViewNode.CurrentCell = dataGridViewNode.Rows[_selectedIndex].Cells[0];
             dataGridViewNode.CurrentRow.Selected = true;
 
+            if (_showLabels[_selectedIndex].SubLabels.Count == 0)
+                SelectedValue = _showLabels[_selectedIndex];
             txtLabel.Text = _showLabels[_selectedIndex].VarInfo?.LabelName;
         }
 
@@ -392,11 +395,18 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
 
         private void Search_TextChanged(object sender, EventArgs e)
         {
-            // Keeps the UI thread polling every 50 ms until the background build of _totals has
-            // finished.
-            while (!_SearchInited)
+            // Until the background build of _totals has finished, the search is run again once
+            // it completes.
+            if (!_SearchInited)
             {
-                System.Threading.Thread.Sleep(50);
+                _searchTask.ContinueWith(t =>
+                {
+                    if (t.Status == TaskStatus.RanToCompletion && !IsDisposed)
+                        Search_TextChanged(sender, e);
+                    else if (t.IsFaulted)
+                        LoggingService.Error("codesys搜索列表加载出错", t.Exception);
+                }, TaskScheduler.FromCurrentSynchronizationContext());
+                return;
             }
             string searchValue = txtSearch.Text.Trim();
             // Searching filters the fully expanded _totals, so matches at any depth show up
@@ -405,6 +415,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         }
         private List<CodeSysVarLabel> _totals = new List<CodeSysVarLabel>();
         private bool _SearchInited = false;
+        private Task _searchTask;
 
         private void SetSearchSource()
         {
