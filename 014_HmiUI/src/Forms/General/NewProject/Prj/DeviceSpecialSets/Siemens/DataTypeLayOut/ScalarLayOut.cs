@@ -81,9 +81,8 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
 
                             if (i < SubLayouts.Count - 1)
                             {
-                                // The member after this one is read without a null check, although
-                                // the current member is checked.
-                                if (!SubLayouts[i + 1].Value.IsBit)
+                                // The member after this one may be null, like the current member.
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit)
                                 {
                                     // Pads to an even byte only when the next member is not a bit
                                     // and either this member is an array or struct, or the next
@@ -120,7 +119,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                                 // Closes the part-filled bit byte before a non-bit member.
                                 // Example: three bools then a Word use byte 0, then padding to 2,
                                 // so the struct is 4 bytes.
-                                if (!SubLayouts[i + 1].Value.IsBit) //下一个不是位变量时加一个字节
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit) //下一个不是位变量时加一个字节
                                 {
                                     iBytesCounter++;
 
@@ -202,10 +201,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                             // A nested array moves the offset by its whole computed size, not by
                             // the labels it returned.
                             byteoffset += structmemberLayOut.OccupiedByteCount;
+                            bitOffset = 0;
                             //人项目要求2字节整数的起点须为偶数，布置时保持偶数
                             if (i < SubLayouts.Count - 1)
                             {
-                                if (!SubLayouts[i + 1].Value.IsBit)
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit)
                                 {
                                     if (byteoffset % 2 != 0)
                                     {
@@ -236,10 +236,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                             // Nested struct sizes come from OccupiedByteCount, so that getter and
                             // this method have to agree.
                             byteoffset += structmemberLayOut.OccupiedByteCount;
+                            bitOffset = 0;
                             //人项目要求2字节整数的起点须为偶数，布置时保持偶数
                             if (i < SubLayouts.Count - 1)
                             {
-                                if (!SubLayouts[i + 1].Value.IsBit)
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit)
                                 {
                                     if (byteoffset % 2 != 0)
                                     {
@@ -283,7 +284,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                             //按字进行对齐
                             if (i < SubLayouts.Count - 1)
                             {
-                                if (!SubLayouts[i + 1].Value.IsBit)
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit)
                                 {
                                     if (byteoffset % 2 != 0)
                                     {
@@ -318,7 +319,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                             //布尔类型，加完后只在最后需要的时候加上字节偏移，位偏移始终从零开始计算
                             if (i < SubLayouts.Count - 1)
                             {
-                                if (!SubLayouts[i + 1].Value.IsBit)
+                                if (SubLayouts[i + 1].Value != null && !SubLayouts[i + 1].Value.IsBit)
                                 {
                                     // As in OccupiedByteCount, the part-filled bit byte is skipped
                                     // before a following non-bit member.
@@ -414,9 +415,8 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
     {
         public Time_Of_DayLayOut()
         {
-            // The name starts with a zero-width space (U+200B), so a plain "Time_Of_Day" compare
-            // will not match it.
-            this.DataTypeName = "\u200BTime_Of_Day";
+            // The name is compared as plain "Time_Of_Day".
+            this.DataTypeName = "Time_Of_Day";
             OccupiedByteCount = 4;
             IsBit = false;
             MatchedVarDatatype = VarDataTypes.DWord;
