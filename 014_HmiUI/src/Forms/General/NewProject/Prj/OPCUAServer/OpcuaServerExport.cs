@@ -238,7 +238,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                         {
                             string groupPath = GetGroupParh(levelGroups, i);
 
-                            if (!nodes.ContainsKey(true.ToString().ToLower() + "_" + (i + 1).ToString() + "_" + ConstConfig.OSRootNodeName + "|" + groupPath))
+                            if (!nodes.ContainsKey(true.ToString().ToLower() + "_" + (i + 2).ToString() + "_" + ConstConfig.OSRootNodeName + "|" + groupPath))
                             {
                                 //群组不存在 则新增
                                 OpcuaServerTreeNodeBase groupNode = new OpcuaServerTreeNodeBase(isGroup: true);
