@@ -151,7 +151,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                     {
                         if (ixnotia.Name.StartsWith("xmlns:"))
                         {
-                            nameSpace.AddNamespace(ixnotia.Name, ixnotia.InnerXml);
+                            nameSpace.AddNamespace(ixnotia.LocalName, ixnotia.InnerXml);
                         }
                     }
                     // The default namespace gets the prefix nsUrl, which XPath queries must use.
