@@ -754,6 +754,11 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 return false;
             }
             var fileInfo = new FileInfo(projectPath);
+            if (!fileInfo.Exists)
+            {
+                message = $"{LanguageHelper.Ins.GetValueFromText("文件夹")}{projectPath}{LanguageHelper.Ins.GetValueFromText("不存在,打开失败。")}";
+                return false;
+            }
             if (fileInfo.Length <= 0)
             {
                 message = LanguageHelper.Ins.GetValueFromText("文件为空!");
@@ -1076,6 +1081,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                                 if (union.shapes.Count == 0)
                                 {
                                     win.shapes.RemoveAt(j);
+                                    continue;
                                 }
                                 else if (union.shapes.Count == 1)
                                 {
@@ -1497,7 +1503,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                     {
                         string ctrlName = varIdRef.VarInfo.CtrlName;
                         ushort WinNo = varIdRef.VarInfo.WinNo;
-                        varIdRef.VarInfo = label.DataVar;
+                        varIdRef.VarInfo = label.DataVar.Clone();
                         varIdRef.VarInfo.CtrlName = ctrlName;
                         varIdRef.VarInfo.WinNo = WinNo;
                         varIdRef.VarInfo.UsedLabelType = LabelUsedType.UsedSystemLabel;
