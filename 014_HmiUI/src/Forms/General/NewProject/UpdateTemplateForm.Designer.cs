@@ -40,7 +40,7 @@ namespace Hmi.UI.Forms.General.NewProject
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 81F));
-            this.tableLayoutPanel1.Controls.Add(this.btnCancel, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.btnCancel, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.lblMessage, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.btnOk, 0, 2);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
