@@ -60,7 +60,11 @@ namespace Hmi.UI.Forms.General.ResourceForm
         private void StoppedEvent(object sender, StoppedEventArgs e)
         {
             // Resources are released before listeners are told, so a handler may call Play again
-            // at once.
+            // at once. A notification from an earlier device is ignored while a newer one plays.
+            if (wout != null && !ReferenceEquals(sender, wout))
+            {
+                return;
+            }
             Stop();
             PlaybackStopped?.Invoke(sender, e);
         }
