@@ -150,7 +150,7 @@ namespace Hmi.UI.Forms.General.ResourceForm
             // are added, so that Nodes[0] below is the first node in sorted order.
             tvDir.TreeViewNodeSorter = new NodeSorter();//树排序
             //已配置，选中配置文件中的节点，未配置选中第一个节点
-            tvDir.SelectedNode = GetDefaultNode(tvDir.Nodes[0]);
+            tvDir.SelectedNode = GetDefaultNode(tvDir.Nodes.Count > 0 ? tvDir.Nodes[0] : null);
             if (tvDir.SelectedNode != null)
             {
                 LoadPicView(di.FullName + tvDir.SelectedNode.FullPath);
@@ -560,6 +560,8 @@ namespace Hmi.UI.Forms.General.ResourceForm
         /// <param name="e"></param>
         private void BtnDelDir_Click(object sender, EventArgs e)
         {
+            if (tvDir.SelectedNode != null)
+                folderPath = ConstValueBase.SourcePath + tvDir.SelectedNode.FullPath;
             if (Directory.Exists(folderPath) && tvDir.SelectedNode != null)
             {
                 try
