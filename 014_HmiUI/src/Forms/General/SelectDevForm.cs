@@ -235,6 +235,7 @@ namespace Hmi.UI.Forms.General
             this.btnOK.Size = new Size(85, 26);
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "应用";
+            this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.UseVisualStyleBackColor = true;
             // 
             // ID
@@ -307,6 +308,7 @@ namespace Hmi.UI.Forms.General
             this.button1.Size = new Size(85, 26);
             this.button1.TabIndex = 17;
             this.button1.Text = "全部应用";
+            this.button1.DialogResult = DialogResult.Yes;
             this.button1.UseVisualStyleBackColor = true;
             // 
             // SelectDevForm
