@@ -219,6 +219,8 @@ namespace Hmi.UI.Forms
         {
             // Retry is only provisional, because the base OnCancel replaces it with Cancel.
             this.DialogResult = DialogResult.Retry;
+            //代理执行子窗口的取消事件
+            OnCancelEvent?.Invoke();
             OnCancel();
         }
 
