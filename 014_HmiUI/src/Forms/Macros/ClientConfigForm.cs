@@ -354,7 +354,8 @@ namespace Hmi.UI.Forms.Macros
             // BindingSource. Clients deleted in the dialog disappear from the project.
             foreach (var item in bindingSource.DataSource as List<MacroClientParam>)
             {
-                item.IP = string.Join(".", txtIP.GetIPV());
+                if (ReferenceEquals(item, lstServer.SelectedItem))
+                    item.IP = string.Join(".", txtIP.GetIPV());
                 if (!item.IPAddr.IsEmpty)
                 {
                     // Every register reference kept by a client has IsAllowCompile turned off
