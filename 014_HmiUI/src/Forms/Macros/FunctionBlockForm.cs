@@ -223,6 +223,13 @@ namespace Hmi.UI.Forms.Macros
                 //保存的时候, 并不会更新 tvwMacros中的函数的(prjMacro对象的) context、password, 固在更换selectednode时, 会把里面的值更新进去，如果没有，则可能出现一些情况：
                 //在onedit加载的时候就属性就发生改变, 则此处系统保存的时候会把, 由于没有更新, 那么保存出取的是初始的属性值
                 int index = e.Node.Parent.Index;
+                for (int c = 0; c < tvwMacros.Nodes[0].Nodes.Count; c++)
+                {
+                    foreach (TreeNode tn in tvwMacros.Nodes[0].Nodes[c].Nodes)
+                    {
+                        if (tn.Tag == prjMacro) index = c;
+                    }
+                }
                 foreach (TreeNode tn in tvwMacros.Nodes[0].Nodes[index].Nodes)
                 {
                     if(tn.Text == prjMacro.Name)
@@ -262,7 +269,7 @@ namespace Hmi.UI.Forms.Macros
                 }
                 else
                 {
-                    return;
+                    txtEditorScript.Text = string.Empty;
                 }
             }
             txtEditorScript.Enabled = !prjMacro.IsEncrypt;
@@ -454,12 +461,12 @@ namespace Hmi.UI.Forms.Macros
                             tn.ContextMenuStrip = cmsMacroOpt;
                         }
                         tvwMacros.SelectedNode = tn;
-                        txtEditorScript.Text = macro.Context;
+                        txtEditorScript.Text = macro.IsEncrypt ? string.Empty : macro.Context;
                         var MainForm = HMICore.Ins.Frame.IMainForm.GetWin<IWinProject>();
                         MainForm.UpdateFunction(tn.Text, macro, selType);
                         prjMacro = macro;
                     }
-                    txtEditorScript.Enabled = true;
+                    txtEditorScript.Enabled = prjMacro != null && !prjMacro.IsEncrypt;
                     txtEditorScript.Refresh();
                 }
             }
