@@ -76,9 +76,9 @@ namespace Hmi.UI.Forms.Macros
             }
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat("_T(\"{0}\"), ***, {1}", device.DevName, nudCount.Value);
-            // Timeout comes before frame interval. Both are appended only while the read controls
-            // are visible, which the constructor allows only for "COMReceive".
-            if (nudTimeOut.Visible && nudTimeBytes.Visible)
+            // Timeout comes before frame interval. Both are appended only for "COMReceive",
+            // the function for which the constructor shows the read controls.
+            if (funcName == "COMReceive")
             {
                 sb.AppendFormat(", {0}, {1}", nudTimeOut.Value, nudTimeBytes.Value);
             }
