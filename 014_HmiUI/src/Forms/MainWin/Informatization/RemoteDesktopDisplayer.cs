@@ -44,7 +44,7 @@ namespace Hmi.UI.Forms.MainWin.Informatization
 
         protected void ConnectionLost(object sender, EventArgs e)
         {
-            if (!remoteDesktop.IsConnected)
+            if (remoteDesktop.IsConnected)
                 return;
             MessageBox.Show(this, "Lost Connection to Host.", "Connection Lost", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
