@@ -86,9 +86,8 @@ namespace Hmi.UI.Forms.MainWin.OutLine
         private void PicLock_Click(object sender, EventArgs e)
         {
             if (HMIApp.Ins.CurObvitec == null) return;
-            // The undo manager is taken once from the screen open at the first click and reused
-            // afterwards.
-            if (undoRedoMgr == null)
+            // The undo manager is taken from the screen that is open at each click.
+            if (HMIApp.Ins.CurObvitec != null)
             {
                 undoRedoMgr = HMIApp.Ins.CurObvitec.ObvitecCore.selection.Layer.UndoMgr;
             }
@@ -142,7 +141,7 @@ namespace Hmi.UI.Forms.MainWin.OutLine
         /// </summary>
         private void LockShapeClick(ButtonItemClickEventArgs e)
         {
-            if (undoRedoMgr == null)
+            if (HMIApp.Ins.CurObvitec != null)
             {
                 undoRedoMgr = HMIApp.Ins.CurObvitec.ObvitecCore.selection.Layer.UndoMgr;
             }
@@ -186,7 +185,7 @@ namespace Hmi.UI.Forms.MainWin.OutLine
         private void PicHide_Click(object sender, EventArgs e)
         {
             if (HMIApp.Ins.CurObvitec == null) return;
-            if (undoRedoMgr == null)
+            if (HMIApp.Ins.CurObvitec != null)
             {
                 undoRedoMgr = HMIApp.Ins.CurObvitec.ObvitecCore.selection.Layer.UndoMgr;
             }
@@ -202,13 +201,13 @@ namespace Hmi.UI.Forms.MainWin.OutLine
                 //修改所有图控件隐藏状态
                 foreach (BaseShape shape in shapes)
                 {
-                    shape.IsHide = showState;
+                    shape.IsHide = !showState;
                     UnionShape union = shape as UnionShape;
                     if (union != null)
                     {
                         for (int i = 0; i < union.shapes.Count; i++)
                         {
-                            union.shapes[i].IsHide = showState;
+                            union.shapes[i].IsHide = !showState;
                         }
                     }
                 }
@@ -236,7 +235,7 @@ namespace Hmi.UI.Forms.MainWin.OutLine
         /// </summary>
         private void HideShapeClick(ButtonItemClickEventArgs e)
         {
-            if (undoRedoMgr == null)
+            if (HMIApp.Ins.CurObvitec != null)
             {
                 undoRedoMgr = HMIApp.Ins.CurObvitec.ObvitecCore.GetSelection().Layer.UndoMgr;
             }
@@ -323,7 +322,7 @@ namespace Hmi.UI.Forms.MainWin.OutLine
                     BaseShape sp = item.Nodes.Count > 0 ? GetBaseShapeByNode(item.Nodes[0]) : GetBaseShapeByNode(item);
                     if (sp == null) continue;
                     sps.Add(sp);
-                    // Kept for the cut command, which removes these nodes. Only a left click
+                    // Kept as the nodes of the last left click. Only a left click
                     // refreshes this list.
                     selCustomTreeNodes.Add(item as CustomTreeNode);
                 }
@@ -717,12 +716,8 @@ namespace Hmi.UI.Forms.MainWin.OutLine
         private void BtnCutShape_Click(object sender, EventArgs e)
         {
             HMIApp.Ins.CurObvitec.ObvitecCore.Key_CtrX();
-            // Only the nodes from the last left click are removed, while the cut itself acts on
-            // the canvas selection.
-            foreach (var item in selCustomTreeNodes)
-            {
-                item.Remove();
-            }
+            // The outline is rebuilt from the shapes left on the canvas after the cut.
+            UpdateOutLine();
         }
 
         private void BtnDelShape_Click(object sender, EventArgs e)
@@ -737,9 +732,9 @@ namespace Hmi.UI.Forms.MainWin.OutLine
             if (tvCustom.SelectedNodes[0].Level == 1)
             {
                 var index = tvCustom.SelectedNodes[0].Index;
-                // The second '-' segment is the control name. For a group "组合-n" it yields "n",
+                // The text after the first '-' is the control name. For a group "组合-n" it yields "n",
                 // which matches no shape, so the group search below runs.
-                var ctrlName = tvCustom.SelectedNodes[0].Text.Split('-')[1]; //控件名称
+                var ctrlName = tvCustom.SelectedNodes[0].Text.Substring(tvCustom.SelectedNodes[0].Text.IndexOf('-') + 1); //控件名称
                 var shapeList = HMIApp.Ins.CurObvitec.ObvitecCore.GetAllShapes();
 
                 if (index < shapeList.Count)
@@ -750,11 +745,11 @@ namespace Hmi.UI.Forms.MainWin.OutLine
                     {
                         List<string> ctrlNames = new List<string>();
 
-                        foreach (var item in tvCustom.SelectedNodes[0].Nodes)
+                        foreach (TreeNode item in tvCustom.SelectedNodes[0].Nodes)
                         {
-                            // TreeNode.ToString() returns "TreeNode: " plus the text, and the part
-                            // after the dash is still the child's control name.
-                            ctrlNames.Add(item.ToString().Split('-')[1]);
+                            // As for the group's own node, the text after the first '-' is the
+                            // child's control name.
+                            ctrlNames.Add(item.Text.Substring(item.Text.IndexOf('-') + 1));
                         }
 
                          // Groups are found as shapes with a null CtrlName whose child names equal
