@@ -96,8 +96,8 @@ namespace Hmi.UI.General.Permission
             _rowPerPage = _dgDataList.Height / _dgDataList.Rows.GetRowsHeight(DataGridViewElementStates.None);
             //! 防止当权限数量小于每页容纳容量的情况出现越界
             _rowPerPage = _rowPerPage > _pmsCount ? _pmsCount : _rowPerPage;
-            // Whole pages plus one, e.g. 32 permissions at 10 rows per page gives 4 pages.
-            _pageCount = _pmsCount / _rowPerPage + 1;
+            // Whole pages rounded up, e.g. 32 permissions at 10 rows per page gives 4 pages.
+            _pageCount = _rowPerPage > 0 ? (_pmsCount + _rowPerPage - 1) / _rowPerPage : 0;
 
             //添加事件
             _dgDataList.CurrentCellDirtyStateChanged += new EventHandler(dataGridView1_CurrentCellDirtyStateChanged);
@@ -118,7 +118,7 @@ namespace Hmi.UI.General.Permission
             _maxIndex = (_stIndex + _rowPerPage) < _pmsCount ? (_stIndex + _rowPerPage) : _pmsCount;
 
             //! 添加表格项
-            for (int i = _stIndex; i <= _maxIndex; i++)
+            for (int i = _stIndex; i < _maxIndex; i++)
             {
                 DataGridViewTextBoxCell pmsNumber = new DataGridViewTextBoxCell();
                 pmsNumber.Value = (i + 1).ToString();
