@@ -66,9 +66,10 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                     ProjectDataBase projectDataBase = new ProjectDataBase();
                     List<PrjDev> prjPointDevices = ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices();
 
-                    // Each row is fixed at i + 2 rather than a running counter, so a label that is
-                    // skipped leaves its row empty. The import stops reading at the first row
-                    // whose first cell is empty.
+                    // Each row is fixed at i + 2 rather than a running counter, so labels without a
+                    // named device are removed first to leave no empty row. The import stops
+                    // reading at the first row whose first cell is empty.
+                    dataVarLabels = dataVarLabels.Where(l => prjPointDevices.Find(x => x.ID == l.DataVar.DevId) is PrjDev d && !string.IsNullOrEmpty(d.DevName)).ToList();
                     for (int i = 0; i < dataVarLabels.Count; i++)
                     {
                         PrjDev prjDev = prjPointDevices.Find(x => x.ID == dataVarLabels[i].DataVar.DevId);
@@ -286,9 +287,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             devicename = worksheet.Cells[row, 11].Value.ToString().Trim();
                             deviecType = worksheet.Cells[row, 12].Value.ToString().Trim();
 
-                            // The offset device is matched on DevName and DevType, not on their CE
-                            // forms as for the main device.
-                            prjDev = prjPointDevices.Find(x => x.DevName.Equals(devicename) && x.DevType.Equals(deviecType));
+                            // The offset device is matched on the CE forms written by the export,
+                            // or on DevName and DevType.
+                            prjDev = prjPointDevices.Find(x => (x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviecType)) || (x.DevName.Equals(devicename) && x.DevType.Equals(deviecType)));
                             if (prjDev == null)
                             {
                                 if (!errDeviecType.Contains(devicename)) errDeviecType.Add(devicename);
