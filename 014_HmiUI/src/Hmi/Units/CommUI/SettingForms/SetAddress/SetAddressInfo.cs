@@ -1359,7 +1359,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 int num;
                 if (Enum.TryParse(cmbStrType.Text, out type) && int.TryParse(txtRegCnt.Text, out num))
                 {
-                    regAddr.SetDataType((int)type, num);
+                    regAddr.SetDataType((int)type * 32, num);
                 }
 
             }
