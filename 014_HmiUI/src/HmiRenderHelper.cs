@@ -252,7 +252,7 @@ namespace Hmi.UI
             // the existing handle is reused.
             if (info.Flag != 0 || control.RenderHlp.CtrPtr == IntPtr.Zero)
             {
-                json = Encoding.UTF8.GetBytes(control.ToJson()); //json:是指向的是托管内存，渲染完会被CLR收回．
+                json = Encoding.UTF8.GetBytes(control.ToJson() + "\0"); //json:是指向的是托管内存，渲染完会被CLR收回．
             }
 
             // Until ReleaseHdc, other calls on this Graphics are not allowed.
