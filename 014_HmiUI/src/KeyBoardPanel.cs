@@ -177,8 +177,13 @@ namespace Hmi.UI
 
         private bool CanUsedAsKeypad(HMIWindow win)
         {
-            // Only windows flagged UsedAsKeypad qualify. A null window never does.
-            if (win == null || !((HMIWindow_V2)win).UsedAsKeypad)
+            return CanUsedAsKeypad(win, true);
+        }
+
+        private bool CanUsedAsKeypad(HMIWindow win, bool requireKeypadFlag)
+        {
+            // Keypad windows must be flagged UsedAsKeypad; template windows need not be. A null window never qualifies.
+            if (win == null || (requireKeypadFlag && !((HMIWindow_V2)win).UsedAsKeypad))
             {
                 return false;
             }
@@ -223,7 +228,7 @@ namespace Hmi.UI
                 .GetWindowByNo(((HMIWindow_V2)win).Tempelement.TopWinId);
                 if (topWin != null)
                 {
-                    if (!CanUsedAsKeypad(topWin))
+                    if (!CanUsedAsKeypad(topWin, false))
                     {
                         return false;
                     }
@@ -235,7 +240,7 @@ namespace Hmi.UI
                 .GetWindowByNo(((HMIWindow_V2)win).Tempelement.BottomWinId);
                 if (bootomWin != null)
                 {
-                    if (!CanUsedAsKeypad(bootomWin))
+                    if (!CanUsedAsKeypad(bootomWin, false))
                         return false;
                 }
             }
@@ -288,7 +293,7 @@ namespace Hmi.UI
         // 启用键盘页面更新
         private void ChkPadUsed_CheckedChanged(object sender, EventArgs e)
         {
-            this.chkLmtDisplay.Visible = chkPadUsed.Checked;
+            this.chkLmtDisplay.Visible = chkPadUsed.Checked && this.UpperAndLowerLimitDisplayed;
             this.lblKeypadId.Visible = chkPadUsed.Checked;
             this.cmbKeypadId.Visible = chkPadUsed.Checked;
             this.lblKeypadPos.Visible = chkPadUsed.Checked;
