@@ -274,9 +274,10 @@ namespace Hmi.UI
                         langindex = cmbLanguage.SelectedIndex;
                     }
                     // Each status entry holds one language array per state. This picks column
-                    // langindex from each state's array and stops at the number of manual states.
+                    // langindex from each state's array, falling back to the first language, then
+                    // empty, and stops at the number of manual states.
                     // The result can be shorter if the entry has fewer states.
-                    return data.Langs.Select(n => n[langindex]).Take(manualTxts.Count).ToArray();
+                    return data.Langs.Select(n => n.Length > langindex ? n[langindex] : (n.Length > 0 ? n[0] : string.Empty)).Take(manualTxts.Count).ToArray();
                 }
             }
             else
@@ -654,9 +655,10 @@ namespace Hmi.UI
         //更改内容
         private void ViewPanel_ValueUpdated(object sender, EventArgs e)
         {
-            // Every edit in the view overwrites the current state's manual text. status must index
-            // an existing entry here.
-            manualTxts[status] = this.viewPanel.TxtShown;
+            // Every edit in the view overwrites the current state's manual text. An edit made
+            // while status is past the list is not stored.
+            if (status >= 0 && status < manualTxts.Count)
+                manualTxts[status] = this.viewPanel.TxtShown;
             this.ValueUpdated?.Invoke(sender, e);
         }
         //新增或编辑按钮
