@@ -105,8 +105,11 @@ namespace Hmi.UI
             }
             else
             {
+                varInfo = null;
                 btnVar.Text = string.Empty;
             }
+            txtNum.SetSupportType(type, act, bct);
+            txtNum.Number = (nov.Num);
             // The register is stored before the box is ticked, so the CheckedChanged handler finds
             // it and does not open the address dialog.
             chkVar.Checked = !nov.VarIdRef.IsEmpty;
@@ -114,8 +117,6 @@ namespace Hmi.UI
             // value. This refreshes the enabled states and also raises ValueChanged during
             // initialisation.
             ChkVar_CheckedChanged(chkVar, EventArgs.Empty);
-            txtNum.SetSupportType(type, act, bct);
-            txtNum.Number = (nov.Num);
         }
 
         public void InitNumOrVarPanel(double num, DataVarIdRef varIdRef, DigitalTypes type)
@@ -127,6 +128,7 @@ namespace Hmi.UI
             }
             else
             {
+                varInfo = null;
                 btnVar.Text = string.Empty;
             }
             txtNum.SetSupportType(type, -1, -1);
