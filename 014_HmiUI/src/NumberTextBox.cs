@@ -254,7 +254,7 @@ namespace Hmi.UI
                 TextBox tb = sender as TextBox;
                 if (tb.Text == "")
                 {
-                    tb.Text = "0.";
+                    tb.Text = "0";
                     tb.Select(tb.Text.Length, 0);
                     bRe = true;
                 }
