@@ -288,9 +288,8 @@ namespace Hmi.UI
             }
             else
             {
-                // A square unit takes its size from the clip rectangle rather than the control
-                // width.
-                unitFrameWidth = unitFrameHeight = e.ClipRectangle.Width * 4 / 5;
+                // A square unit takes its size from the control width.
+                unitFrameWidth = unitFrameHeight = this.Width * 4 / 5;
             }
             if (preUnitRate > 1)
             {
