@@ -278,9 +278,11 @@ namespace Hmi.UI
                         {
                             StringBuilder cmdValues = new StringBuilder(); 
                             cmdValues.Append("INSERT INTO '" + xjRecipeTable.RecipeTag + "'(");
+                            command.Parameters.Clear();
 
                             foreach (var p in param[i])
                             {
+                                if (p == null) continue;
                                 // Values are bound in the order added and matched to the '?'
                                 // placeholders by position, so both loops must walk param[i] in
                                 // the same order.
@@ -291,7 +293,7 @@ namespace Hmi.UI
                             cmdValues.Append(") VALUES (");
                             foreach (var p in param[i])
                             {
-                                cmdValues.Append("?,");
+                                if (p != null) cmdValues.Append("?,");
                             }
                             cmdValues.Remove(cmdValues.Length - 1, 1);
                             cmdValues.Append(")");
