@@ -3,6 +3,7 @@ using Hmi.Project;
 using Hmi.Project.DataTables;
 using Hmi.Project.Units.Resource;
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -15,6 +16,25 @@ namespace Hmi.UI
     public class RenderResourceApiImpl : HmiRenderHelper.IResourceApi
     {
         private HMIProject prj => UIHelper.Ins.Project;
+
+        // Bitmap data handed to the native renderer stays pinned, one buffer per key.
+        private readonly Dictionary<string, GCHandle> pinnedDatas = new Dictionary<string, GCHandle>();
+
+        private IntPtr PinData(string key, byte[] datas)
+        {
+            if (datas.Length == 0) return IntPtr.Zero;
+            lock (pinnedDatas)
+            {
+                if (pinnedDatas.TryGetValue(key, out var old))
+                {
+                    if (ReferenceEquals(old.Target, datas)) return old.AddrOfPinnedObject();
+                    old.Free();
+                }
+                GCHandle h = GCHandle.Alloc(datas, GCHandleType.Pinned);
+                pinnedDatas[key] = h;
+                return h.AddrOfPinnedObject();
+            }
+        }
         public IntPtr GetFileByIdxFunc(int idx, ref HmiRenderHelper.FileInfo fileInfo)
         {
             throw new NotSupportedException();
@@ -84,11 +104,7 @@ namespace Hmi.UI
                     imgInfo.dep = bmp.Dep;
                     if (datas != null)
                     {
-                        fixed (byte* p = datas)
-                        {
-                            IntPtr bmpPtr = new IntPtr(p);
-                            return bmpPtr;
-                        }
+                        return PinData(key, datas);
                     }
                 }               
                 //返回
