@@ -49,6 +49,7 @@ namespace Hmi.UI
         {
             FontFactory localFontFactory = FontFactory.getInstance();
             FileInputStream localFileInputStream = null;
+            FileOutputStream localFileOutputStream = null;
             try
             {
                 localFileInputStream = new FileInputStream(paramFile1);
@@ -111,7 +112,7 @@ namespace Hmi.UI
                     ((Subsetter)localObject).setRemoveTables(localObject1);
                     localFont2 = ((Subsetter)localObject).subset().build();
                 }
-                localObject = new FileOutputStream(paramFile2);
+                localObject = localFileOutputStream = new FileOutputStream(paramFile2);
                 // woff is tested before eot, so if both are true the file is written as WOFF. If
                 // neither is true, it is written as a plain sfnt font.
                 if (woff)
@@ -151,6 +152,10 @@ namespace Hmi.UI
                 if (localFileInputStream != null)
                 {
                     localFileInputStream.close();
+                }
+                if (localFileOutputStream != null)
+                {
+                    localFileOutputStream.close();
                 }
             }
         }
