@@ -306,7 +306,7 @@ namespace Hmi.UI
         {
             this.isFontFixed = isFontFixed;
             if (isFontFixed)
-                cmbFont.Text = "微软雅黑";
+                cmbFont.SelectedValue = "微软雅黑";
             cmbFont.Enabled = !isFontFixed;
         }
 
@@ -315,9 +315,10 @@ namespace Hmi.UI
             StringStyle css = new StringStyle();
 
             css.Fonts.Name = GetFontName();
-            // Convert.ToSingle returns 0 for a null SelectedItem, and the floor below then raises
-            // it to 4.
-            css.Fonts.Size = Convert.ToSingle(cmbSize.SelectedItem);
+            // The shown text is used when it parses. Otherwise Convert.ToSingle returns 0 for a
+            // null SelectedItem, and the floor below then raises it to 4.
+            float shownSize;
+            css.Fonts.Size = float.TryParse(cmbSize.Text, out shownSize) ? shownSize : Convert.ToSingle(cmbSize.SelectedItem);
             // The floor matches the smallest entry in the size list. In Pt projects that is 4 px
             // converted to points; otherwise it is 4.
             if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
@@ -403,14 +404,8 @@ namespace Hmi.UI
         /// <param name="style"></param>
         private void SetFontStyle(FontStyle style)
         {
-            if ((style & FontStyle.Underline) == FontStyle.Underline)
-            {
-                chkUnderLine.Checked = true;
-            }
-            if ((style & FontStyle.Strikeout) == FontStyle.Strikeout)
-            {
-                chkDelLine.Checked = true;
-            }
+            chkUnderLine.Checked = (style & FontStyle.Underline) == FontStyle.Underline;
+            chkDelLine.Checked = (style & FontStyle.Strikeout) == FontStyle.Strikeout;
         }
         private FontStyle GetFontStyle()
         {
@@ -584,6 +579,7 @@ namespace Hmi.UI
                 string preFontStyle = cmbFontStyle.Text;
                 BindingFontStyles(cmbFont.SelectedValue?.ToString());
                 var index = fontStyles.IndexOf(preFontStyle);
+                if (index >= 0) cmbFontStyle.SelectedIndex = index;
                 cmbFontStyle.Font = new Font(cmbFont.SelectedValue?.ToString(), 9, GetFontStyle());
             }
 
