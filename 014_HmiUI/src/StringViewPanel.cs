@@ -31,7 +31,7 @@ namespace Hmi.UI
             {
                 // Every LF becomes CRLF for the TextBox. Without returns, all CR and LF are then
                 // stripped, so the text is one line.
-                txtShown = Regex.Replace(value, @"\n", newLineSymbolLinux);
+                txtShown = Regex.Replace(value, @"\r?\n", newLineSymbolLinux);
                 if (!acceptReturns)
                 {
                     txtShown = txtShown.Replace("\r", "")?.Replace("\n", "");
@@ -128,6 +128,7 @@ namespace Hmi.UI
                                 break;
                             }
                         }
+                        if (linesCount < 0) break;
                     }
                     TxtShown = str.ToString();
                 }
