@@ -58,8 +58,8 @@ namespace Hmi.UI.UI.CustomControls
                     this.Items.Clear();
                 }
                 this.Items.AddRange(listNew.ToArray());
-                // The drop-down is sized to show every match without scrolling.
-                MaxDropDownItems = listNew.Count;
+                // The drop-down is sized to show every match, up to the 100 items the control allows.
+                MaxDropDownItems = Math.Min(listNew.Count, 100);
                 listNew.Clear();
             }
 
@@ -151,7 +151,7 @@ namespace Hmi.UI.UI.CustomControls
         string preString = "";
         /// <summary>
         /// Also runs on DropDownClosed. Text not in the list is replaced by the last accepted
-        /// value, or by the first entry if there is none; an empty list makes listOnit[0] throw.
+        /// value, or by the first entry if there is none; an empty list leaves the text as it is.
         /// </summary>
         private void this_LostFocus(object sender, EventArgs e)
         {
@@ -160,7 +160,10 @@ namespace Hmi.UI.UI.CustomControls
             {
                 if (!listOnit.Contains(preString))
                 {
-                    Text = listOnit[0];
+                    if (listOnit.Count > 0)
+                    {
+                        Text = listOnit[0];
+                    }
                 }
                 else
                 {
