@@ -32,9 +32,9 @@ namespace Hmi.UI.UI.CustomControls
             }
             set
             {
-                // A value that already has "\r\n" would become "\r\r\n", and a null value throws
-                // here.
-                base.Text = value.Replace("\n", "\r\n");
+                // A value that already has "\r\n" would become "\r\r\n"; a null value clears
+                // the box.
+                base.Text = value == null ? null : value.Replace("\n", "\r\n");
             }
         }
 
