@@ -97,7 +97,7 @@ namespace Hmi.UI.UI.CustomControls
                 text = displayText;
             }
                 bool exceeded = false;
-            using (System.Drawing.Graphics g = new Control().CreateGraphics())
+            using (System.Drawing.Graphics g = Owner.CreateGraphics())
             {
                 int width = HmiRenderHelper.GetWidth(g, text, Owner.Font.Name, Owner.Font.Size);
                 // The tooltip only appears when the measured text is wider than the combo box, so
