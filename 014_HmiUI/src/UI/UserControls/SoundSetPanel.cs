@@ -99,7 +99,7 @@ namespace Hmi.UI.UI.UserControls
         {
             if (btnSound.ClientRectangle.Contains(e.Location))
             {
-                using (Graphics g = this.CreateGraphics())
+                using (Graphics g = btnSound.CreateGraphics())
                 {
                     Brush forebrush = new SolidBrush(Color.White);
                     Brush backbrush = new SolidBrush(Color.Gray);
