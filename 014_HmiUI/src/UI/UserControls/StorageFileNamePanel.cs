@@ -47,6 +47,7 @@ namespace Hmi.UI.UI.UserControls
             else rdoFileFix.Checked = true;
 
             txtFileName.Text = name;
+            originFileName = name;
 
             if (!nameVarIdRef.IsEmpty) nameVarInfo = nameVarIdRef.VarInfo;
             // With nothing loaded, default to StringVar(0) so the button always shows a register
