@@ -77,13 +77,16 @@ namespace Hmi.UI.UserControls
             // A flags value prints as its member names joined by commas, so each name is replayed
             // separately as a button click.
             string[] deStyleStrs = style.ToString().Split(',');
+            btnBorderOuter.BackColor = SystemColors.Window;
+            btnBorderHorizontal.BackColor = SystemColors.Window;
+            btnBorderInner.BackColor = SystemColors.Window;
+            btnBorderVertical.BackColor = SystemColors.Window;
             foreach(var styleStr in deStyleStrs)
             {
                 if (Enum.TryParse(styleStr, out GridStyleEnum deStyle))
                 {
-                    // Each replayed click runs the same toggle logic as a user click, so the
-                    // result depends on which buttons are already lit, and the host is notified
-                    // once per name.
+                    // Each replayed click runs the same toggle logic as a user click, starting
+                    // from all buttons cleared, and the host is notified once per name.
                     switch (deStyle)
                     {
                         // This case only matches when the enum has a single member whose value is
