@@ -51,6 +51,10 @@ namespace Hmi.UI
             // changing the message.
             if (Shown)
             {
+                if (manualResetEvent != null)
+                {
+                    manualResetEvent.Set();
+                }
                 return; // 已经显示，不再重复显示
             }
             if (FrmWaiting == null)
@@ -131,6 +135,7 @@ namespace Hmi.UI
                 // The task starts before the dialog opens because showing the dialog blocks this
                 // thread; started afterwards, the work would only run once the dialog had been
                 // dismissed.
+                ManualResetEvent shownEvent = new ManualResetEvent(false);
                 Task task = Task.Run(() => 
                 {
                     try
@@ -146,10 +151,11 @@ namespace Hmi.UI
                     }
                     finally
                     {
+                        shownEvent.WaitOne();
                         CloseWaittingForm(); //执行完之后都要关闭窗口
                     }              
                 });
-                ShowWaittingForm(message);  //在启动线程之后再开启等待窗口，干扰不到执行方法线程，但计时的线程会堵塞
+                ShowWaittingForm(message, shownEvent);  //在启动线程之后再开启等待窗口，干扰不到执行方法线程，但计时的线程会堵塞
                 return task;
             }
 
@@ -200,6 +206,7 @@ namespace Hmi.UI
             // against each other.
             lock (lockobj3)
             {               
+                ManualResetEvent shownEvent = new ManualResetEvent(false);
                 var task = Task.Run<T2>(() =>
                 {
                     try
@@ -214,10 +221,11 @@ namespace Hmi.UI
                     }
                     finally
                     {                       
+                        shownEvent.WaitOne();
                         CloseWaittingForm(); //执行完之后都要关闭窗口
                     }
                 });
-                ShowWaittingForm(message);  //在启动线程之后再开启等待窗口，干扰不到执行方法线程，但计时的线程会堵塞
+                ShowWaittingForm(message, shownEvent);  //在启动线程之后再开启等待窗口，干扰不到执行方法线程，但计时的线程会堵塞
                 return task;
             }
         }
