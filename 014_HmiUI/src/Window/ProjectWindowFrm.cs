@@ -1993,7 +1993,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                 //如果是首页则不允许直接删除
                 if (isForce)
                 {
-                    var pageList = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserWindow);
+                    var pageList = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserWindow).Where(t => t.WinId != tempWin.WinId).ToList();
                     if (pageList.Count == 0)
                     {
                         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("用户页面不能为空"), LanguageHelper.Ins.GetValueFromText("警告"),
@@ -2519,6 +2519,10 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                             selectNode.ImageIndex -= 2;
                             selectNode.SelectedImageIndex -= 2;
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                 }
                 else
@@ -2666,8 +2670,9 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             var curMacro = ProjectControl.Instance.ProjectMacrosControl.GetMacro(key, type);
             if (curMacro == null)
                 return;
-            // The usage list is cleared on the macro object before it is put on the clipboard, so
+            // The usage list is cleared on a copy of the macro before it is put on the clipboard, so
             // a pasted macro starts with no control references.
+            curMacro = SerializableHelper.DeepCopyByBinary(curMacro);
             curMacro.UsedCtrls.Clear();
             try
             {
