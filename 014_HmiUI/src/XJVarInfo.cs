@@ -83,6 +83,7 @@ namespace Hmi.UI
             this.InitializeComponent();
             LanguageHelper.Ins.SetControlLaunguage(this);
             checkStyle = new CheckBox();
+            (checkStyle as CheckBox).CheckedChanged += new System.EventHandler(this.ChkVar_CheckedChanged);
             InitRegisterEvent();
             SetControlStyle();
             btnVar.AutoEllipsis = true;
@@ -134,7 +135,7 @@ namespace Hmi.UI
         public void SetTitle(string title)
         {
             if (title != null)
-                this.lbDesc = title;
+                this.XJSelectBoxDesc = title;
         }
         /// <summary>
         /// winno -1 means the current window. Unchecked clears the references instead of writing.
@@ -497,8 +498,8 @@ namespace Hmi.UI
             switch (checkControl)
             {
                 case CheckControl.CheckBox:
-                    // Only controls made here get ChkVar_CheckedChanged, which keeps the button's
-                    // visibility in step with the check.
+                    // Controls made here and in the constructor get ChkVar_CheckedChanged, which
+                    // keeps the button's visibility in step with the check.
                     this.checkStyle = new CheckBox();
                     (checkStyle as CheckBox).CheckedChanged += new System.EventHandler(this.ChkVar_CheckedChanged);
                     break;
