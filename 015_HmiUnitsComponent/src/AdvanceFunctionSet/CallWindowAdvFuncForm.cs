@@ -119,15 +119,13 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
 
         protected override void OnOk()
         {
-            this.CallWindowAdvFunction.CallWindowMode = this.GetCallWindowMode();
-            this.CallWindowAdvFunction.FunctionType = Project.Units.AdvanceFunction.AdvanceFunctionType.CallWindow;
-            this.CallWindowAdvFunction.WindowNumber = this.GetWindowNumber();
-            this.CallWindowAdvFunction.IsShowPasswordWindow = chkOpenPasswordWindow.Checked;
+            int callWindowMode = this.GetCallWindowMode();
+            int windowNumber = this.GetWindowNumber();
             // Convert.ToInt32 turns a null SelectedValue into 0, so an empty selection fails this
             // check. Returning to the previous window needs no number.
-            if (this.CallWindowAdvFunction.CallWindowMode == 0 || this.CallWindowAdvFunction.CallWindowMode == 1)
+            if (callWindowMode == 0 || callWindowMode == 1)
             {
-                if (this.CallWindowAdvFunction.WindowNumber <= 0)
+                if (windowNumber <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show(BaseTool.LanguageHelper.Ins.GetValueFromText("请选择一个用户窗体"));
                     // None keeps the modal dialog open so a window can still be picked.
@@ -135,6 +133,10 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
                     return;
                 }
             }
+            this.CallWindowAdvFunction.CallWindowMode = callWindowMode;
+            this.CallWindowAdvFunction.FunctionType = Project.Units.AdvanceFunction.AdvanceFunctionType.CallWindow;
+            this.CallWindowAdvFunction.WindowNumber = windowNumber;
+            this.CallWindowAdvFunction.IsShowPasswordWindow = chkOpenPasswordWindow.Checked;
             // Trigger settings are read only after validation has passed.
             advanceFunctionTrigPanel1.GetTrig();
             base.OnOk();
