@@ -98,7 +98,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                     string regName0 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(configs[i].ReadAddress.VarInfo);
                     DataVarInfo infoVar0 = ProjectControl.Instance.ProjectPortVarControl.GetDataVarInfoByID(configs[i].ReadAddress);
                     var dev0 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(infoVar0.DevId);
-                    s.Cells[i + 2, 5].Value = dev0.DevNameCE;//设备
+                    s.Cells[i + 2, 5].Value = dev0.DevName;//设备
                     strList.Append(infoVar0 == null ? "null" : infoVar0.UsedLabelType.ToString());
                     // Label-based variables write the label name and manual addresses write the
                     // register name; ParseLabel reads the label name back from this column.
