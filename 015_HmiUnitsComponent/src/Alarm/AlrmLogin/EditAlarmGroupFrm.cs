@@ -48,7 +48,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                 {
                     DgvGroup.Rows[index].Cells[3].Value = "不允许组确认";
                 }
-                DgvGroup.Rows[index].Cells[3].ValueType = typeof(int);
+                DgvGroup.Rows[index].Cells[3].ValueType = typeof(string);
                 DgvGroup.Rows[index].Cells[4].Value = group.OopId;
                 DgvGroup.Rows[index].Cells[4].ValueType = typeof(int);
                 // Area names are joined with commas; a group with no areas shows an empty string.
