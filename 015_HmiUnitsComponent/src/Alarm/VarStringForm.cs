@@ -782,7 +782,7 @@ namespace Hmi.Units.Component.Alarm
                         break;
                     // 其他类型
                     default:
-                        res = Convert.ToSingle(e.Value.ToString());
+                        res = Convert.ToDouble(e.Value.ToString());
                         break;
                 }
                 stringItems[e.RowIndex].SrcId = res;
