@@ -18,6 +18,7 @@ namespace Hmi.Units.Component.BarCode
     public class BarCodeForm : HMIBaseForm
     {
         private BarCodeUnit barCode;
+        private bool okPassed;
         private TabControl tabControl1;
         private TabPage tbpDisplay;
         private TabPage tbpSecurity;
@@ -99,6 +100,7 @@ namespace Hmi.Units.Component.BarCode
             // OnOk may set a closing result. Resetting it to None keeps the dialog open after
             // Apply.
             DialogResult = System.Windows.Forms.DialogResult.None;
+            if (!okPassed) return;
             updatePropertyDel(BarCode, 0);
             // The unit already passed to updatePropertyDel is left alone. Later edits in this
             // dialog go to a deep copy.
@@ -112,6 +114,7 @@ namespace Hmi.Units.Component.BarCode
 
         protected override void OnOk()
         {
+            okPassed = false;
             //验证
             if (this.rdbConstValue.Checked)
             {
@@ -172,6 +175,7 @@ namespace Hmi.Units.Component.BarCode
             GetDisplayModule();
             GetSecurityModule();
             GetPositionModule();
+            okPassed = true;
             base.OnOk();
         }
 
