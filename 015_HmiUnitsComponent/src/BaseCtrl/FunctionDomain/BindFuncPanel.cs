@@ -59,6 +59,7 @@ namespace Hmi.Units.Component.BaseCtrl.FunctionDomain
             else
                 functionCallFuncs.Add(new BindingList<FunctionCallFunc>(releaseFuncs));
             // Raises SelectedIndexChanged, which binds the press list to lstFunc.
+            cmbAction.SelectedIndex = -1;
             cmbAction.SelectedIndex = 0;
         }
 
