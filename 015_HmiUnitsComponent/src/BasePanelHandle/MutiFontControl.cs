@@ -22,7 +22,7 @@ namespace Hmi.Units.Component.BasePanelHandle
         private StringStylePanel _stylePanel;
         private ImageSetPanel _imgPanel;
         private StringStyle _css;
-        private int _currentIndex;
+        private int _currentIndex = -1;
         private Label _labMuti;
         private ComboBox _cmbMutiLauChoice;
         private int _currentStatus;
@@ -269,7 +269,8 @@ namespace Hmi.Units.Component.BasePanelHandle
                 // A deep clone is changed, so the edited _css stays as it is until the dialog is
                 // confirmed.
                 StringStyle oldStyle = ObjectClone.DeepClone(_css);
-                oldStyle.MutiStyles[_currentIndex] = newStyle;
+                if (_currentIndex >= 0 && oldStyle.MutiStyles != null && oldStyle.MutiStyles.Count > _currentIndex)
+                    oldStyle.MutiStyles[_currentIndex] = newStyle;
                 return oldStyle;
             }
             return newStyle;
