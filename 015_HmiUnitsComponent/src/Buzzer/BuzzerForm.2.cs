@@ -54,10 +54,6 @@ namespace Hmi.Units.Component.Buzzer
             InitializeComponent();
             Buzzer = buzzer;
             updatePropertyDel = del;
-            if (isoncreat == false)
-            {
-                this.Load -= Form_load;
-            }
         }
         /// <summary>
         /// 窗体装载函数
@@ -119,8 +115,8 @@ namespace Hmi.Units.Component.Buzzer
 
             buzzer.IsModified();
             SetTab(buzzer, this.tabControl_main);
-            // Queued on a thread-pool thread; Apply returns without closing the dialog.
-            updatePropertyDel.BeginInvoke(buzzer, null, null);
+            // Runs on the UI thread; Apply returns without closing the dialog.
+            updatePropertyDel(buzzer);
         }
 
         /// <summary>
