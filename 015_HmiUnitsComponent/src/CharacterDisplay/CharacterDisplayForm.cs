@@ -230,8 +230,6 @@ namespace Hmi.Units.Component.CharacterDisplay
 				CharacterDisplayObject.DefaultChild.DefaultValue = (CharacterDisplayObject.DefaultChild.DataFormat.Contains("Float") ? "0.0" : DefaultNumberFormatter.GetDftNum (CharacterDisplayObject.DefaultChild.DataFormat));
 				CharacterDisplayObject.DefaultChild.HmiDefaultValue = CharacterDisplayObject.DefaultChild.DefaultValue;
 			}
-			CharacterDisplayObject.DefaultChild.DefaultValue = "";
-			CharacterDisplayObject.DefaultChild.HmiDefaultValue = "";
 		}
 		
 
