@@ -38,12 +38,9 @@ namespace Hmi.Units.Component.CharacterInput
         	
         private void CharacterInputForm_Load(object sender, EventArgs e)
 		{
-			// Each off-then-on toggle forces CheckedChanged, so the dependent states and limits
-			// are recomputed.
-			RdoBitVar.Checked = false;
-			RdoBitVar.Checked = true;												
-			ChkPsw.Checked = false;
-			ChkPsw.Checked = true;												    
+			// The CheckedChanged handlers are called directly with the stored values, so the
+			// dependent states and limits are recomputed.
+			RdoBitVar_CheckedChanged (null, null);
 			ChkPsw_CheckedChanged (null, null);
 
 			// Remove-then-add keeps one subscription per handler if Load runs again.
@@ -159,14 +156,15 @@ namespace Hmi.Units.Component.CharacterInput
 		}
 
 		/// <summary>
-		/// Every item is painted with the display name of the unit's current FmtStr, in blue at the
-		/// item's top-left corner. The unit's FmtStr must be non-null.
+		/// Every item is painted with the display name of its own format, or of the unit's current
+		/// FmtStr when there is no item index, in blue at the item's top-left corner. The unit's
+		/// FmtStr must be non-null.
 		/// </summary>
 		private void CmbRule_DrawItem(object sender, DrawItemEventArgs e) {
 			e.DrawBackground ();
 			e.PaintOverride ();
 			e.DrawFocusRectangle();
-			string labelTest = FontManager.GetDataFormatName (CharacterInputObject.FmtStr);
+			string labelTest = FontManager.GetDataFormatName (e.Index >= 0 ? (CmbRule.Items[e.Index] as ComboBoxInfo).StrValue : CharacterInputObject.FmtStr);
 			e.Graphics.DrawString (labelTest,CmbRule.Font,Brushes.Blue,e.Bounds.Left,e.Bounds.Top);
 
 		}
