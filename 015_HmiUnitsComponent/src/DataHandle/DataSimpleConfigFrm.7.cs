@@ -60,7 +60,7 @@ namespace Hmi.Units.Component.DataHandle
 
                         ContAddrChanel[i].VarInfo.DevId = daVarLabel.DataVar.DevId;
                         ContAddrChanel[i].VarInfo.StaNo = daVarLabel.DataVar.StaNo;
-                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > 32 ? (short)32 : setRegInfo.DataType;
+                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > 32 ? (short)32 : daVarLabel.DataVar.DataType;
 
                         ContAddrChanel[i].VarInfo.DataFmt = daVarLabel.DataVar.DataFmt;
 
