@@ -78,11 +78,6 @@ namespace Hmi.Units.Component.DataHandle
             {
                 this.SimpleInfodgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
-            for (int j = 0; j < SimpleInfodgv.Rows.Count; j++)
-            {
-                SimpleInfodgv.Rows[j].ErrorText = "";
-            }
-
             for (int i = 0; i < SimpleInfodgv.Rows.Count; i++)
             {
                 if (SimpleInfodgv.Rows[i].ErrorText != "")
@@ -91,14 +86,19 @@ namespace Hmi.Units.Component.DataHandle
                     return;
                 }
             }
-            // References are rebuilt and removed variables dropped before the delete check, so a
-            // false result from that check returns after both steps have already run.
-            this.UpdateVarIdRefs();
-            this.DeleteVarInfos();
+
+            for (int j = 0; j < SimpleInfodgv.Rows.Count; j++)
+            {
+                SimpleInfodgv.Rows[j].ErrorText = "";
+            }
+            // The delete check runs first, so a false result returns before references are
+            // rebuilt and removed variables dropped.
             if (!this.DeleteAllowDeleteEqCheck())
             {
                 return;
             }
+            this.UpdateVarIdRefs();
+            this.DeleteVarInfos();
             //编辑 翻页列表 
             var newSelect = new List<TableSourceAdapt<int, List<KeyValuePair<int, DataSimpleUnit>>>>()
             {
@@ -607,14 +607,14 @@ namespace Hmi.Units.Component.DataHandle
                 {
                     for (int i = 0; i < selects.Length; i++)
                     {
-                        // Selected indexes are used directly as keys in the group's dictionary.
-                        var dt = dicSimpleKinds[SelectGroupNameNo][selects[i]];
+                        // Selected indexes plus one are used as keys, since the group's keys start at 1.
+                        var dt = dicSimpleKinds[SelectGroupNameNo][selects[i] + 1];
                         var obj = CommandFactory_Create.CrateCmdByDeleteVarInfo(dt, ListOpType.None);
                         // One delete command per removed unit is collected here and executed after
                         // the main command.
                         CmdColl.Add(obj);
                         //delete any element will cause next key - 1
-                        dicSimpleKinds[SelectGroupNameNo].Remove(selects[i]);
+                        dicSimpleKinds[SelectGroupNameNo].Remove(selects[i] + 1);
                     }
                     foreach (var item in dicSimpleKinds[SelectGroupNameNo].ToList())
                     {
@@ -626,10 +626,10 @@ namespace Hmi.Units.Component.DataHandle
                 },
                 OperateUnDo =(value)=>
                 {
-                    dicSimpleKinds.Clear();
+                    dicSimpleKinds[SelectGroupNameNo] = new Dictionary<int, DataSimpleUnit>();
                     foreach (var item in value)
                     {
-                        dicSimpleKinds.Add(item.Key, item.Value);
+                        dicSimpleKinds[SelectGroupNameNo].Add(item.Key, item.Value);
                     };
                 }
             };
@@ -679,18 +679,18 @@ namespace Hmi.Units.Component.DataHandle
                         // Each pasted unit gets a fresh variable ID, so it does not share one with
                         // its source.
                         DBVarManager.NewVarID((item.SampleChannel as SimpleChannel).VarID, this.UndoRedoManager.EditManager.ModelEditHandler);
-                        // The new key is the group's highest key plus one; Max on an empty group
-                        // throws, so the group needs at least one entry.
-                        dicSimpleKinds[SelectGroupNameNo].Add(dicSimpleKinds[SelectGroupNameNo].Keys.Max() + 1, item);
+                        // The new key is the group's highest key plus one; an empty group starts
+                        // at key 1.
+                        dicSimpleKinds[SelectGroupNameNo].Add(dicSimpleKinds[SelectGroupNameNo].Keys.DefaultIfEmpty(0).Max() + 1, item);
                     }
                     dtaSourceSimpleInfo.DataSource = GetSimpleUnits();
                 },
                 OperateUnDo = (value) =>
                 {
-                    dicSimpleKinds.Clear();
+                    dicSimpleKinds[SelectGroupNameNo] = new Dictionary<int, DataSimpleUnit>();
                     foreach (var item in value)
                     {
-                        dicSimpleKinds.Add(item.Key, item.Value);
+                        dicSimpleKinds[SelectGroupNameNo].Add(item.Key, item.Value);
                     }
                 }
             };
@@ -1060,8 +1060,8 @@ namespace Hmi.Units.Component.DataHandle
         {
             if (e.RowIndex > -1 && e.ColumnIndex > -1)
             {
-                // Scrolling sets this flag to false. Once false, clicks only commit the edit and
-                // the detail panel is not refreshed.
+                // Scrolling sets this flag to false. The next click then only commits the edit,
+                // does not refresh the detail panel, and sets the flag back to true.
                 if (this.AlloownClickShowSampleInfoGB)
                 {
                     (sender as DataGridView).CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -1070,6 +1070,7 @@ namespace Hmi.Units.Component.DataHandle
                 else
                 {
                     this.SimpleInfodgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    this.AlloownClickShowSampleInfoGB = true;
                 }
             }
         }
@@ -1264,7 +1265,7 @@ namespace Hmi.Units.Component.DataHandle
                 }
             }
             // References are reset against the previous RefInfos under the current Scent.
-            DBVarManager.ResetVarRefs(this.GetNewRefInfos(), this.RefInfos, this.Scent);
+            DBVarManager.ResetVarRefs(newVarInfos, this.RefInfos, this.Scent);
         }
     }
 }
