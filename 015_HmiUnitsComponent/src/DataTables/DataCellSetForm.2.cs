@@ -115,8 +115,8 @@ namespace Hmi.Units.Component.DataTables
             string controlName = DataCellObject[0].ParamVarItems["ControlName"].StringValue;
             string errCode = string.Empty;
             VariableItem varItem;
-            // The count is taken before new cells are appended, so the settings loop below writes
-            // only to the first dataCellCont entries.
+            // The count is taken once, and the settings loop below writes to the first
+            // dataCellCont entries.
             int dataCellCont = DataCellObject.Count;
             if (dataCellCont < 1)
             {
@@ -165,15 +165,15 @@ namespace Hmi.Units.Component.DataTables
                         ctrlHeight = controlName.Equals("") ? DataCellUnit.GRID_CODEBAR_HEIGHT : DataCellUnit.GRID_CONTROL_HEIGHT;
                     }
 
-                    // The new cell is appended at the end of the list, and the entry at cnt keeps
-                    // its place.
+                    // The new cell replaces the entry at cnt in the list.
                     DataCellUnit dataCellUnit = new DataCellUnit(DataCellObject[cnt].Name, ptX, ptY, ctrlWidth, ctrlHeight);
                     dataCellUnit.ParamVarItems["ControlWidth"].VarValue.Value = ctrlWidth;
                     dataCellUnit.ParamVarItems["ControlHeight"].VarValue.Value = ctrlHeight;
-                    DataCellObject.Add(dataCellUnit);
+                    DataCellObject[cnt] = dataCellUnit;
                 }
             }
 
+            VarValue addrOrigin = dvAddr.Value != null ? dvAddr.Value.GetAsVarValue() : null;
             for (int cnt = 0; cnt < dataCellCont; cnt++)
             {
                 //Fill Type 설정
@@ -204,6 +204,7 @@ namespace Hmi.Units.Component.DataTables
                         //기존에 Offset 만 입력되면 Y 디바이스로 설정이 되어있고 읽을 수 없었던것을
                         //포맷을 확인하여 D 디바이스로 설정되어있으면 그대로 읽을 수 있도록 변경
                         VarValue oldVar = DataCellObject[cnt].OutputVariable.Address.GetAsVarValue();
+                        dvAddr.Value.FillValue(addrOrigin);
                         VarValue newVar = dvAddr.Value.GetAsVarValue();
 
                         for (int cluster = 0; cluster < VarValue.MAX_DATA_ELEMENT_COUNT; cluster++)
