@@ -175,7 +175,7 @@ namespace Hmi.Units.Component.DataTables
                     }
                     else if (rc0 < rc1)
                     {
-                        int length = (rc1 - rc0) * cc1;
+                        int length = (rc1 - rc0) * cc0;
                         // Entries added here are null. The continuous branch fills nulls in; this
                         // branch leaves them as they are.
                         this.dataTableUnit.DataCells.AddRange(new DataCellUnit[length]);
@@ -409,7 +409,7 @@ namespace Hmi.Units.Component.DataTables
                 // share of Width.
                 foreach (TableColAttr column in dataTableUnit.ColAttrs)
                 {
-                    column.Percent = column.ColWidth / dataTableUnit.Width;
+                    column.Percent = (float)column.ColWidth / dataTableUnit.Width;
                 }
 
                 dataTableUnit.Height = dataTableUnit.TitleHeight + dataTableUnit.ColTitleHeight;
@@ -626,7 +626,7 @@ namespace Hmi.Units.Component.DataTables
             if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
                 CodeSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId);
-                if (label.ParentNode?.IsArrayOrString ?? false)
+                if (label?.ParentNode?.IsArrayOrString ?? false)
                 {
                     // From Addr up to MaxRange inclusive: MaxRange 9 and Addr 4 allow 6.
                     this.xjNudRegNum.XJMaxValue = label.ParentNode.MaxRange - varInfo.Addr + 1;
