@@ -500,14 +500,14 @@ namespace Hmi.Units.Component.DataTables
             {
                 // String rows show "-" in the numeric columns 2, 5 and 6. Numeric rows show "-" in
                 // the string columns 7 and 8.
-                if ((int)contents[e.RowIndex].DataType > StringDataTypeStart)
+                if ((int)contents[e.RowIndex].DataType >= StringDataTypeStart)
                 {
                     e.Value = "-";
                 }
             }
             else if (e.ColumnIndex == 5 || e.ColumnIndex == 6)
             {
-                if ((int)contents[e.RowIndex].DataType > StringDataTypeStart)
+                if ((int)contents[e.RowIndex].DataType >= StringDataTypeStart)
                 {
                     e.Value = "-";
                 }
@@ -567,7 +567,7 @@ namespace Hmi.Units.Component.DataTables
 
             DataContentItem item = contents[e.RowIndex];
             // String rows cannot edit column 2.
-            if ((int)item.DataType > StringDataTypeStart)
+            if ((int)item.DataType >= StringDataTypeStart)
             {
                 if (e.ColumnIndex == 2)
                 {
