@@ -431,7 +431,7 @@ namespace Hmi.Units.Component.DataTables
                     colAttrs[0] = new BindingList<TableColAttr>(TableColAttr.Init(dataTableUnit.ColumnCnt, true));
                     for (int i = 0; i < colAttrs[0].Count; i++)
                     {
-                        colAttrs[0][1].Displayed = isOpenFirst;
+                        colAttrs[0][i].Displayed = isOpenFirst;
                     }
                 }
                 else
