@@ -289,7 +289,7 @@ namespace Hmi.Units.Component.DigitalDisplay
             // The integer digit maximum is the type's total digit length minus the decimal digits,
             // never below 1. If NumericLen gives 5 and there are 2 decimals, the maximum is 3.
             // With 6 decimals it would be -1, which becomes 1.
-            int tempIntegerMax = this.numericLen - tempDecimal;
+            int tempIntegerMax = this.numericLen - Math.Min(tempDecimal, ConvertHelper.DecimalLen(numeric[0], numeric[1]));
             if (tempIntegerMax < 1) tempIntegerMax = 1;
 
             if (tempInteger > tempIntegerMax)
