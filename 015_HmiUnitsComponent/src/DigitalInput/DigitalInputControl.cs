@@ -119,8 +119,8 @@ namespace Hmi.Units.Component.DigitalInput {
                     }
                 }
             }
-            // The key image is resized to the requested size, not to the clamped one.
-            ProjectControl.Instance.ProjectResourceControl.ResizeImage(uintConfig.Key, size);
+            // The key image is resized to the clamped size.
+            ProjectControl.Instance.ProjectResourceControl.ResizeImage(uintConfig.Key, new Size(uintConfig.Width, uintConfig.Height));
             base.OnSizeChanged(size);
         }
 
