@@ -296,7 +296,7 @@ namespace Hmi.Units.Component.DigitalInput
             {
                 this.digitalInputUnit.WriteVar = dvWrite.GetAddr();
             }
-            else
+            else if (!chkRWDiff.Checked)
             {
                 this.digitalInputUnit.WriteVar = this.digitalInputUnit.ReadVar.DeepClone();
             }
