@@ -288,6 +288,27 @@ namespace Hmi.Tests
             Assert.False(transmission.Connected);
             transmission.CloseTransmission();
         }
+
+        [Fact]
+        public void AForwardThatFailedStartsOnceThePanelIsThere()
+        {
+            DefObj.Ip = "127.0.0.2";
+            DefObj.PortForIEDataTransfers = FreePort();
+            PortTransmissionHelper transmission = new PortTransmissionHelper(null);
+            Assert.False(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 0, new CancellationTokenSource()));
+            TcpListener panelSerial = new TcpListener(IPAddress.Loopback, DefObj.PortForIEDataTransfers);
+            panelSerial.Start();
+            try
+            {
+                Assert.True(transmission.StartPortTrans(new PortConfig { PortName = "*" }, null, "127.0.0.1", 0, new CancellationTokenSource()));
+                Assert.True(transmission.Connected);
+            }
+            finally
+            {
+                transmission.CloseTransmission();
+                panelSerial.Stop();
+            }
+        }
     }
 
     /// <summary>
