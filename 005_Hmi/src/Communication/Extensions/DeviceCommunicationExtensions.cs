@@ -209,6 +209,7 @@ namespace Communication.Extensions
                 // This is assigned from the read call's return value before the id is added to the
                 // caller's list.
                 Guid tId = Guid.Empty;
+                bool done = false;
 
                 // read the argument from device
                 logger.Debug("DeviceCommunication.ReadAsync() sent. CommunicationId: " + arguments.FirstOrDefault()?.CommunicationId + " Id: " + arguments.FirstOrDefault()?.Id, "DeviceCommunicationExtensions.cs", 87, "Communication.Extensions");
@@ -226,7 +227,11 @@ namespace Communication.Extensions
                     }
                     
                     //remove transactionId from transactionIds list
-                    transactionIds?.Remove(tId);                   
+                    lock (readWriteLockObject)
+                    {
+                        done = true;
+                        transactionIds?.Remove(tId);
+                    }
 
                     // update value of arguments 
                     UpdateArguments(arguments, result, status);
@@ -241,7 +246,8 @@ namespace Communication.Extensions
                 }, maxAge, pluginId, forceValidate);
 
                 // if not empty fill transaction-id list
-                transactionIds?.Add(tId);
+                if (!done)
+                    transactionIds?.Add(tId);
             }
 
             return tcs.Task;
@@ -271,9 +277,16 @@ namespace Communication.Extensions
                     {
                         // The received bytes are copied into the caller's buffer starting at index
                         // 0. The buffer must be at least as long as the received data or CopyTo
-                        // throws inside the callback. On any other status the buffer is left
+                        // throws, which faults the task. On any other status the buffer is left
                         // unchanged.
-                        requestData.CopyTo(data, 0);
+                        try
+                        {
+                            requestData.CopyTo(data, 0);
+                        }
+                        catch (Exception ex)
+                        {
+                            completed.TrySetException(ex);
+                        }
                     }
 
                     if (completed.Task.IsCompleted == false)
@@ -325,6 +338,7 @@ namespace Communication.Extensions
                 // Like the read path, this holds the id returned by WriteAsync, which is added to
                 // the list once the call returns.
                 Guid tId = Guid.Empty;
+                bool done = false;
 
                 // write the argument to device
                 tId = devCom.WriteAsync(arguments, (result, status) =>
@@ -335,7 +349,11 @@ namespace Communication.Extensions
                     }
                     
                     //remove transactionId from transactionIds list
-                    transactionIds?.Remove(tId);
+                    lock (readWriteLockObject)
+                    {
+                        done = true;
+                        transactionIds?.Remove(tId);
+                    }
 
                     // update value of arguments 
                     UpdateArguments(arguments.ToArray(), result, status);
@@ -347,7 +365,8 @@ namespace Communication.Extensions
                 }, pluginId, forceValidate);
 
                 // if not empty fill transaction-id list
-                transactionIds?.Add(tId);
+                if (!done)
+                    transactionIds?.Add(tId);
             }
 
             return tcs.Task;
