@@ -132,12 +132,14 @@ namespace Hmi.UI.Menu
             {
                 if (node.Attributes["namespace"] != null && !string.IsNullOrEmpty(node.Attributes["namespace"].InnerText))
                 {
-                    // With an assembly, "cmd" must be a full type name in that assembly; a type
-                    // that does not implement IMenuCommand gives a null Cmd.
+                    // With an assembly, "cmd" is looked up in that assembly, first qualified with the
+                    // "namespace" text, then as given; a type that does not implement IMenuCommand
+                    // gives a null Cmd.
                     if (ass==null)
                         item.Cmd = ReflectHelper.CreateInstance<Hmi.Frame.Comm.IMenuCommand>(node.Attributes["namespace"].InnerText, node.Attributes["cmd"].InnerText);
                     else
-                        item.Cmd = ass.CreateInstance(node.Attributes["cmd"].InnerText) as Hmi.Frame.Comm.IMenuCommand;
+                        item.Cmd = (ass.CreateInstance(node.Attributes["namespace"].InnerText + "." + node.Attributes["cmd"].InnerText)
+                            ?? ass.CreateInstance(node.Attributes["cmd"].InnerText)) as Hmi.Frame.Comm.IMenuCommand;
                 }
             }
             #endregion
