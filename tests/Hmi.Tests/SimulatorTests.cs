@@ -146,6 +146,30 @@ namespace Hmi.Tests
         [Fact]
         public void ExportPcRuntimeWritesTheRuntimeItsSystemFilesAndTheScreenBundle()
         {
+            string runs = Path.Combine(root, "Out", "Run");
+            ExportPcRuntime(runs);
+            Assert.True(File.Exists(Path.Combine(runs, "Run.exe")));
+            Assert.True(File.Exists(Path.Combine(runs, "System", "sys.cfg")));
+            Assert.True(File.Exists(Path.Combine(runs, "screenbundle.bin")));
+        }
+
+        [Fact]
+        public void ExportPcRuntimeOverAnExistingFolderKeepsTheOtherFilesInIt()
+        {
+            string runs = Path.Combine(root, "Out");
+            Directory.CreateDirectory(runs);
+            File.WriteAllText(Path.Combine(runs, "notes.txt"), "mine");
+            // Yes to "Run目录已存在，是否覆盖".
+            ExportPcRuntime(runs, System.Windows.Forms.DialogResult.Yes);
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(runs, "notes.txt")));
+            Assert.True(File.Exists(Path.Combine(runs, "screenbundle.bin")));
+        }
+
+        /// <summary>
+        /// 导出运行程序 of a new project into the folder runs (the dialog is given runs\Run).
+        /// </summary>
+        private void ExportPcRuntime(string runs, System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.None)
+        {
             WriteCompiledFiles();
             var project = Hmi.Project.HMIProject.New("p");
             project.Info.Path = Path.Combine(prj, "p.xjp");
@@ -155,7 +179,7 @@ namespace Hmi.Tests
             Directory.CreateDirectory(Path.Combine(root, "Internal", "System"));
             File.WriteAllText(Path.Combine(root, "Internal", "System", "sys.cfg"), "");
             Directory.CreateDirectory(Path.Combine(root, "Work"));
-            string runs = Path.Combine(root, "Out", "Run"), cwd = Environment.CurrentDirectory;
+            string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Path.Combine(root, "Work");
             try
             {
@@ -163,7 +187,7 @@ namespace Hmi.Tests
                 {
                     form.Controls.Find("txtFolder", true)[0].Text = Path.Combine(runs, "Run");
                     ((System.Windows.Forms.Button)form.Controls.Find("btnExport", true)[0]).PerformClick();
-                }))
+                }, answer: answer))
                     new ExportScadaCmd().MenuClick(null, EventArgs.Empty);
             }
             finally
@@ -171,16 +195,13 @@ namespace Hmi.Tests
                 Environment.CurrentDirectory = cwd;
                 Hmi.Core.HMICore.Ins.Project = null;
             }
-            Assert.True(File.Exists(Path.Combine(runs, "Run.exe")));
-            Assert.True(File.Exists(Path.Combine(runs, "System", "sys.cfg")));
-            Assert.True(File.Exists(Path.Combine(runs, "screenbundle.bin")));
         }
 
         /// <summary>
         /// Until the dialog closes: fills and clicks the dialog of type T once, closes any other
         /// window (the message boxes).
         /// </summary>
-        private static System.Windows.Forms.Timer CloseDialogsAfter<T>(Action<T> fill, System.Collections.Generic.List<string> messages = null) where T : System.Windows.Forms.Form
+        private static System.Windows.Forms.Timer CloseDialogsAfter<T>(Action<T> fill, System.Collections.Generic.List<string> messages = null, System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.None) where T : System.Windows.Forms.Form
         {
             bool filled = false;
             int waited = 0;
@@ -193,7 +214,10 @@ namespace Hmi.Tests
                     {
                         // Mono's message box keeps its text in this field.
                         messages?.Add((string)open.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(open));
-                        open.Close();
+                        if (answer != System.Windows.Forms.DialogResult.None)
+                            open.DialogResult = answer;
+                        else
+                            open.Close();
                     }
                     else if (!filled)
                     {
