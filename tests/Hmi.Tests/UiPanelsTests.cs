@@ -44,6 +44,17 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void FloatNumberBoxShowsAValueBeyondTheLongRange()
+        {
+            // Limits as wide as a float's let it hold more than a long: 1e20 is shown, not an overflow.
+            var box = new DigitalInputBox();
+            box.SetSupportType(DigitalTypes.Float_32Bit);
+            box.SetMaxAndMin(float.MaxValue, float.MinValue);
+            box.Number = 1e20;
+            Assert.Equal(1e20, double.Parse(box.Text));
+        }
+
+        [Fact]
         public void SecurityPageKeepsOneOfConfirmAndKeyDelay()
         {
             // Each control dialog loads its security settings into the panel and takes them back
