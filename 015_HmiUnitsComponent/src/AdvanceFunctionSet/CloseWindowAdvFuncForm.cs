@@ -69,20 +69,22 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
 
         protected override void OnOk()
         {
-            this.CloseWindowAdvFunction.CloseWindowMode = this.GetCloseWindowMode();
+            int closeWindowMode = this.GetCloseWindowMode();
             // The number is saved even for close-all. Convert.ToInt32 maps no selection to 0.
-            this.CloseWindowAdvFunction.AssignCloseWindowNumber = Convert.ToInt32((xjInputWindowNumber.InputBox as System.Windows.Forms.ComboBox).SelectedValue);
-            if (this.CloseWindowAdvFunction.CloseWindowMode == 1)
+            int assignCloseWindowNumber = Convert.ToInt32((xjInputWindowNumber.InputBox as System.Windows.Forms.ComboBox).SelectedValue);
+            if (closeWindowMode == 1)
             {
                 // Only closing a chosen window needs a positive number. DialogResult None below
                 // keeps the dialog open.
-                if (this.CloseWindowAdvFunction.AssignCloseWindowNumber <= 0)
+                if (assignCloseWindowNumber <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show(BaseTool.LanguageHelper.Ins.GetValueFromText("请选择一个用户窗体"));
                     this.DialogResult = System.Windows.Forms.DialogResult.None;
                     return;
                 }
             }
+            this.CloseWindowAdvFunction.CloseWindowMode = closeWindowMode;
+            this.CloseWindowAdvFunction.AssignCloseWindowNumber = assignCloseWindowNumber;
             advanceFunctionTrigPanel1.GetTrig();
             base.OnOk();
         }
