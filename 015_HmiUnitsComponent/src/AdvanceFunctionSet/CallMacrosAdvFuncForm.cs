@@ -78,14 +78,15 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
     /// </summary>
     protected override void OnOk()
     {
-      CallMacroAdvFunction.MacroName = (xjInputSystemMacros.InputBox as ComboBox).SelectedIndex == -1 ? string.Empty : (xjInputSystemMacros.InputBox as ComboBox).SelectedItem.ToString();
-      if (CallMacroAdvFunction.MacroName == string.Empty)
+      string macroName = (xjInputSystemMacros.InputBox as ComboBox).SelectedIndex == -1 ? string.Empty : (xjInputSystemMacros.InputBox as ComboBox).SelectedItem.ToString();
+      if (macroName == string.Empty)
       {
         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("请选择一个函数"));
         // None keeps the dialog open so the user can still pick a macro.
         DialogResult = DialogResult.None;
         return;
       }
+      CallMacroAdvFunction.MacroName = macroName;
       // Trigger settings are read back only once a macro has been picked.
       advanceFunctionTrigPanel1.GetTrig();
       base.OnOk();
