@@ -86,8 +86,8 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
     }
     protected override void OnOk()
     {
-      CallSystemCmdFunction.CommandName = (xjInputSystemMacros.InputBox as ComboBox).SelectedIndex == -1 ? string.Empty : (xjInputSystemMacros.InputBox as ComboBox).SelectedItem.ToString();
-      if (CallSystemCmdFunction.CommandName == string.Empty)
+      string commandName = (xjInputSystemMacros.InputBox as ComboBox).SelectedIndex == -1 ? string.Empty : (xjInputSystemMacros.InputBox as ComboBox).SelectedItem.ToString();
+      if (commandName == string.Empty)
       {
         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("请选择一个命令"));
         // None keeps the dialog open until a command is picked. The trigger is read only after
@@ -95,6 +95,7 @@ namespace Hmi.Units.Component.AdvanceFunctionSet
         DialogResult = DialogResult.None;
         return;
       }
+      CallSystemCmdFunction.CommandName = commandName;
       advanceFunctionTrigPanel1.GetTrig();
       base.OnOk();
     }
