@@ -703,7 +703,7 @@ namespace Hmi.Units.Component.Alarm
                         break;
                     // 其他类型
                     default:
-                        res = Convert.ToSingle(temp.Value.ToString());
+                        res = Convert.ToDouble(temp.Value.ToString());
                         break;
                 }
                 stringItems[temp.RowIndex].SrcId = res;
