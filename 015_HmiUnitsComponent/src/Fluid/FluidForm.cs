@@ -56,13 +56,6 @@ namespace Hmi.Units.Component.Fluid
             InitializeComponent();
             FluidValue = data;
             updatePropertyDel = del;
-            if (isoncreat == false)
-            {
-                // Designer-wired handlers such as Form_load are attached in InitializeComponent,
-                // so this only has effect after it. Without Form_load the controls keep their
-                // designer values when the dialog opens.
-                this.Load -= Form_load;
-            }
         }
 
         /// <summary>
