@@ -56,10 +56,6 @@ namespace Hmi.Units.Component.GraphicArc
 
             arc = gArc;
             updatePropertyDel = del;
-            if (isoncreat == false)
-            {
-                this.Load -= Form_load;
-            }
 
         }
 
