@@ -49,10 +49,6 @@ namespace Hmi.Units.Component.GraphicCircle
             InitializeComponent();
             Cir = gCir;
             UpdatePropertyDel = del;
-            if (isoncreat == false)
-            {
-                this.Load -= Form_load;
-            }
 
         }
         /// <summary>
