@@ -94,7 +94,7 @@ namespace Hmi.Units.Component.Keypad
             foreach (var key in keypadUnit.Keys)
             {
                 if (!key.IsEmpty)
-                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(key, size);
+                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(key, new Size(keypadUnit.Width, keypadUnit.Height));
             }
             base.OnSizeChanged(size);
         }
