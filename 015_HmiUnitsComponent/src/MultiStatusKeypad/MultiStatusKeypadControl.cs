@@ -152,8 +152,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
         protected override void OnSizeChanged(Size size)
         {
             // The minimum size is computed first so that the width and height stored below never
-            // fall under the text size. The images are resized to the requested size, not to the
-            // clamped one.
+            // fall under the text size. The images are resized to the clamped size.
             CacuMinSize(Rect);
             multiStatusKeypadUnit.Width = Math.Max(size.Width, multiStatusKeypadUnit.MinSize.Width);
             multiStatusKeypadUnit.Height = Math.Max(size.Height, multiStatusKeypadUnit.MinSize.Height);
@@ -161,11 +160,11 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             {
                 if (!multiStatusKeypadUnit.Actions[i].Key.IsEmpty)
                     ProjectControl.Instance.ProjectResourceControl.ResizeImage(
-                        multiStatusKeypadUnit.Actions[i].Key, size);
+                        multiStatusKeypadUnit.Actions[i].Key, new Size(multiStatusKeypadUnit.Width, multiStatusKeypadUnit.Height));
             }
             if (!multiStatusKeypadUnit.ErrAction.Key.IsEmpty)
                 ProjectControl.Instance.ProjectResourceControl.ResizeImage(
-                    multiStatusKeypadUnit.ErrAction.Key, size);
+                    multiStatusKeypadUnit.ErrAction.Key, new Size(multiStatusKeypadUnit.Width, multiStatusKeypadUnit.Height));
             base.OnSizeChanged(size);
         }
         /// <summary>
