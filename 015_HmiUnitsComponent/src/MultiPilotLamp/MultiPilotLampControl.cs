@@ -139,7 +139,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             CacuMinSize(Rect);
             // The unit is never stored smaller than MinSize. For example, a requested width of 40
             // with a minimum width of 52 stores 52. The pictures below are resized to the
-            // requested size.
+            // clamped size.
             multiPilotLampUnit.Width = Math.Max(size.Width, multiPilotLampUnit.MinSize.Width);
             multiPilotLampUnit.Height = Math.Max(size.Height, multiPilotLampUnit.MinSize.Height);
 
@@ -147,13 +147,13 @@ namespace Hmi.Units.Component.MultiPilotLamp
             {
                 if (!multiPilotLampUnit.StateConds[i].Key.IsEmpty)
                 {
-                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(multiPilotLampUnit.StateConds[i].Key, size);
+                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(multiPilotLampUnit.StateConds[i].Key, new Size(multiPilotLampUnit.Width, multiPilotLampUnit.Height));
                 }
             }
 
             if (!multiPilotLampUnit.ErrState.Key.IsEmpty)
             {
-                ProjectControl.Instance.ProjectResourceControl.ResizeImage(multiPilotLampUnit.ErrState.Key, size);
+                ProjectControl.Instance.ProjectResourceControl.ResizeImage(multiPilotLampUnit.ErrState.Key, new Size(multiPilotLampUnit.Width, multiPilotLampUnit.Height));
             }
             
 
