@@ -132,9 +132,8 @@ namespace Hmi.Units.Component.PilotLampBtn
                 {
                     continue;
                 }
-                // Each non-empty status image is resized to the requested size, not the clamped
-                // one.
-                ProjectControl.Instance.ProjectResourceControl.ResizeImage(pilotLampBtnUnit.StatusKeys[i], size);
+                // Each non-empty status image is resized to the clamped size.
+                ProjectControl.Instance.ProjectResourceControl.ResizeImage(pilotLampBtnUnit.StatusKeys[i], new Size(pilotLampBtnUnit.Width, pilotLampBtnUnit.Height));
             }
             base.OnSizeChanged(size);
         }
