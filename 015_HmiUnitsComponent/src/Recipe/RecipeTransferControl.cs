@@ -140,7 +140,7 @@ namespace Hmi.Units.Component.Recipe
             {
                 if (recipeTransferUnit.Keys[i].IsEmpty)
                     continue;
-                ProjectControl.Instance.ProjectResourceControl.ResizeImage(recipeTransferUnit.Keys[i], size);
+                ProjectControl.Instance.ProjectResourceControl.ResizeImage(recipeTransferUnit.Keys[i], new Size(recipeTransferUnit.Width, recipeTransferUnit.Height));
             }
             base.OnSizeChanged(size);
         }
