@@ -175,7 +175,7 @@ namespace Hmi.Units.Component.KeyBtn
 				if (this.keyBtnUnit.Keys[i].IsEmpty)
 					continue;
 
-				ProjectControl.Instance.ProjectResourceControl.ResizeImage(this.keyBtnUnit.Keys[i], size);
+				ProjectControl.Instance.ProjectResourceControl.ResizeImage(this.keyBtnUnit.Keys[i], new Size(this.keyBtnUnit.Width, this.keyBtnUnit.Height));
 			}
 
 			base.OnSizeChanged(size);
