@@ -97,7 +97,7 @@ namespace Hmi.Units.Component.FunctionKey
             foreach (var key in unit.Keys)
             {
                 if (!key.IsEmpty)
-                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(key, size);
+                    ProjectControl.Instance.ProjectResourceControl.ResizeImage(key, new Size(unit.Width, unit.Height));
             }
             base.OnSizeChanged(size);
         }
