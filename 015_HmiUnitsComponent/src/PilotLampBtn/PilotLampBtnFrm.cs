@@ -153,13 +153,12 @@ namespace Hmi.Units.Component.PilotLampBtn
             {
                 pilotLampBtnUnit.StatusVar = dvRead.GetAddr();
             }
-            // Whenever the write address is not separately accepted, it becomes a copy of the read
-            // address.
+            // With a shared address, the write address becomes a copy of the read address.
             if (chkRwDiff.Checked && dvWrite.OnOK(pilotLampBtnUnit.CtrlName, -10))
             {
                 pilotLampBtnUnit.WriteVar = dvWrite.GetAddr();
             }
-            else
+            else if (!chkRwDiff.Checked)
             {
                 pilotLampBtnUnit.WriteVar = pilotLampBtnUnit.StatusVar.DeepClone();
             }
