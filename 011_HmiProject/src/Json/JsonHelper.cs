@@ -17,6 +17,7 @@ namespace Hmi.Json
             var s = serializer ?? JsonSerializer.Create(new JsonSerializerSettings()
             {
                 TypeNameHandling = TypeNameHandling.Auto,
+                SerializationBinder = new Hmi.Project.VerConvert.ProjectLoader.Project_Loader_V2.ProjectTypeBinder(),
                 Formatting = Formatting.Indented,
             });
             if (jsonConverter != null)
