@@ -15,6 +15,7 @@ namespace Hmi.BaseTool.Json
         private static readonly JsonSerializerSettings settings = new JsonSerializerSettings()
         {
             TypeNameHandling = TypeNameHandling.Auto,
+            SerializationBinder = new Hmi.Project.VerConvert.ProjectLoader.Project_Loader_V2.ProjectTypeBinder(),
         };
 
         public override bool CanConvert(Type objectType)
