@@ -1983,15 +1983,15 @@ namespace Hmi.Project.Control
                         Var.CodeSysVarLabel codeLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId);
                         if (codeLabel == null || codeLabel.ParentNode == null)
                         {
-                            if (codeLabel.VarInfo.IsBit)
+                            if (codeLabel?.VarInfo?.IsBit ?? varInfo.DataType == 1)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);//保留addr是后面排错用的
                             }
-                            else if (codeLabel.VarInfo.IsByte)
+                            else if (codeLabel?.VarInfo?.IsByte ?? (varInfo.DataType > 1 && varInfo.DataType < 32))
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (codeLabel.VarInfo.IsString)
+                            else if (codeLabel?.VarInfo?.IsString ?? varInfo.DataType >= 32)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
