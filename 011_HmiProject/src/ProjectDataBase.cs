@@ -162,11 +162,11 @@ namespace Hmi.Project
                     MaxAddr = Convert.ToInt64(dr["max_addr"]),
                     MinAddr = Convert.ToInt32(dr["min_addr"])
                 };
-                if (dr["BaseAddress"] != null)
+                if (dr["BaseAddress"] != DBNull.Value)
                 {
                     deviceRegInfo.AddrBaseNum = Convert.ToInt32(dr["BaseAddress"]);
                 }
-                if (dr["BaseAddress1"] != null)
+                if (dr["BaseAddress1"] != DBNull.Value)
                 {
                     deviceRegInfo.SlaveAddrBaseNum = Convert.ToInt32(dr["BaseAddress1"]);
                 }
@@ -197,11 +197,11 @@ namespace Hmi.Project
                         MaxAddr = Convert.ToInt64(dr["max_addr"]),
                         MinAddr = Convert.ToInt32(dr["min_addr"])
                     };
-                    if (dr["BaseAddress"] != null)
+                    if (dr["BaseAddress"] != DBNull.Value)
                     {
                         deviceRegInfo.AddrBaseNum = Convert.ToInt32(dr["BaseAddress"]);
                     }
-                    if (dr["BaseAddress1"] != null)
+                    if (dr["BaseAddress1"] != DBNull.Value)
                     {
                         deviceRegInfo.SlaveAddrBaseNum = Convert.ToInt32(dr["BaseAddress1"]);
                     }
@@ -271,11 +271,11 @@ namespace Hmi.Project
                     MaxAddr=Convert.ToInt32(dr["max_addr"]),
                     MinAddr=Convert.ToInt32(dr["min_addr"])
                 };
-                if (dr["BaseAddress"]!=null)
+                if (dr["BaseAddress"]!=DBNull.Value)
                 {
                     deviceRegInfo.AddrBaseNum = Convert.ToInt32(dr["BaseAddress"]);
                 }
-                if (dr["BaseAddress1"] != null)
+                if (dr["BaseAddress1"] != DBNull.Value)
                 {
                     deviceRegInfo.SlaveAddrBaseNum = Convert.ToInt32(dr["BaseAddress1"]);
                 }
