@@ -131,7 +131,7 @@ namespace Hmi.Project
         {
             lock (lockSaveobj)
             {
-                Project_Loader.Instance.CurrentProjectLoader.Save(project, path);
+                bool saved = Project_Loader.Instance.CurrentProjectLoader.Save(project, path);
                 try
                 {
                     FModule.Save(path);
@@ -142,7 +142,7 @@ namespace Hmi.Project
                     LoggingService.Error("保存文件出错", ex);
                     return false;
                 }
-                return true;
+                return saved;
             }
         }
         /// <summary>
