@@ -186,6 +186,21 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void RenamingAUserLabelToTheNameOfAnotherIsRefusedAndKeepsBoth()
+        {
+            // As the label dialog renames one (ChangeLabelAttribute, mode 0).
+            ProjectControl.SetInstance(HMIProject.New(""));
+            var labels = ProjectControl.Instance.ProjectPortVarControl;
+            Assert.True(labels.AddNewUserLabel(out _, new DataVarLabel("A", DataVarInfo.WordVar(1))));
+            Assert.True(labels.AddNewUserLabel(out _, new DataVarLabel("B", DataVarInfo.WordVar(2))));
+
+            Assert.False(labels.ChangeLabelAttribute("A", "B", out string message, 0));
+            Assert.NotEmpty(message);
+            Assert.Equal(1, labels.GetUserLabelByName("A").DataVar.Addr);
+            Assert.Equal(2, labels.GetUserLabelByName("B").DataVar.Addr);
+        }
+
+        [Fact]
         public void SameFileIsStoredOnceAndGoesWithItsLastReference()
         {
             var root = TempDir();
