@@ -67,7 +67,7 @@ namespace Hmi.Informationize.Helpers
 
         public override void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var work = e.Result as WorkResult;
+            var work = e.Cancelled ? null : e.Result as WorkResult;
             try
             {
                 if (e.Cancelled)
