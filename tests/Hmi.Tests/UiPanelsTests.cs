@@ -107,6 +107,16 @@ namespace Hmi.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void TextPreviewKeepsTheLineBreaksOfTextHandedBackToIt()
+        {
+            // Text typed in the preview comes back with CRLF breaks, as a reopened dialog hands it in.
+            var panel = new StringViewPanel();
+            panel.TxtShown = "a\nb";
+            panel.TxtShown = panel.TxtShown;
+            Assert.Equal("a\r\nb", panel.TxtShown);
+        }
     }
 
     /// <summary>File → New with a Mitsubishi FX5U over Ethernet and its labels, and the OPC UA server's variables exported.</summary>
