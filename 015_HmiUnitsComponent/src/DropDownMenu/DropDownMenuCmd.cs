@@ -264,7 +264,8 @@ namespace Hmi.Units.Component.DropDownMenu
             int wvalue = 0;
             int havlue = 0;
             // The Graphics is used only for text measurement and is disposed before returning.
-            Graphics g = new System.Windows.Forms.Control().CreateGraphics();
+            System.Windows.Forms.Control measureHost = new System.Windows.Forms.Control();
+            Graphics g = measureHost.CreateGraphics();
             if (uintConfig.ContentMode == 0)
             {
                 // Each item is measured with the style at the same index, so MenuStyle must be at
@@ -299,6 +300,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 }
             }
             g.Dispose();
+            measureHost.Dispose();
             // The widest text and tallest line are padded by a factor of 1.6; for example, a 20 px
             // line height becomes 32.
             return new Size((int)(wvalue * 1.6), (int)(havlue * 1.6));
@@ -311,7 +313,8 @@ namespace Hmi.Units.Component.DropDownMenu
         //计算坐标值
         public void CalculateDrawInfo(DropDownMenuUnit uintConfig)
         {
-            Graphics g = new System.Windows.Forms.Control().CreateGraphics();
+            System.Windows.Forms.Control measureHost = new System.Windows.Forms.Control();
+            Graphics g = measureHost.CreateGraphics();
             CoordinatePoint startpoint = new CoordinatePoint();
             if (uintConfig.MenuMode == 0)
             {
@@ -418,6 +421,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 }
             }
             g.Dispose();
+            measureHost.Dispose();
             UpdateRender();
         }
 
@@ -451,7 +455,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 // All user names are joined into one string so their glyphs are collected with the
                 // first style.
                 string username = String.Concat(userinfo.Select(n => n.UserName));
-                if (!string.IsNullOrEmpty(username))
+                if (!string.IsNullOrEmpty(username) && uintConfig.MenuStyle.Length > 0)
                 {
                     FontHelper.FontManager(fonts, username, uintConfig.MenuStyle[0]);
                 }
