@@ -80,7 +80,7 @@ namespace Hmi.Units.Component.DropDownMenu
                     newstr.DefaultText[0] = PartHelper.ConvertValue(seedvalue, digitalType, dotNum);
                     // Inserting before the error row keeps it last; after the insert, Count - 2 is
                     // the new row.
-                    tempInfo.Insert(tempInfo.Count - 1, new MenuContontLst(tempInfo[tempInfo.Count - 2].Index + 1, seedvalue, newstr));
+                    tempInfo.Insert(tempInfo.Count - 1, new MenuContontLst(tempInfo.Count > 1 ? tempInfo[tempInfo.Count - 2].Index + 1 : 0, seedvalue, newstr));
                     // CheckRange may change seedvalue through ref, so the display text can differ
                     // from the stored Value.
                     result = PartHelper.CheckRange(ref seedvalue, digitalType);
@@ -100,7 +100,7 @@ namespace Hmi.Units.Component.DropDownMenu
                     tempInfo.RemoveAt(tempInfo.Count - 2);
                     tempStyle.RemoveAt(tempStyle.Count - 2);
                 }
-                tempInfo[tempInfo.Count - 1].Index = tempInfo[tempInfo.Count - 2].Index + 1 + "(error)";
+                tempInfo[tempInfo.Count - 1].Index = tempInfo.Count > 1 ? tempInfo[tempInfo.Count - 2].Index + 1 + "(error)" : "0(error)";
             }
             // 重置索引符号
             List<string> lstDContent = new List<string>();
