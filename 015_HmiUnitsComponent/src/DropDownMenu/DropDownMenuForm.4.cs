@@ -431,7 +431,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 }
             }
             cmbIndexMark.DataSource = xxx;
-            cmbIndexMark.SelectedIndex = 0;
+            if (xxx.Count > 0) cmbIndexMark.SelectedIndex = 0;
 
 
             // The font panel is enabled only when at least one style exists, and it loads the
