@@ -70,11 +70,10 @@ namespace Hmi.Units.Component.DropDownMenu
                     }
                 }
             }
-            else
+            else if (resImgCfgs[0] != null)
             {
-                if (resImgCfgs[0] == null)
-                    return;
-                // In single-image mode the image covers the whole rectangle.
+                // In single-image mode the image covers the whole rectangle. A missing image
+                // leaves it out; the colours and styles below are written all the same.
                 resImgCfgs[0].Size = localPanel.GetRectangle().Size;
 
                 if (ProjectControl.Instance.ProjectResourceControl.IsModify(resImgCfgs[0], dropDownMenu.PicKey[0]))
@@ -117,6 +116,8 @@ namespace Hmi.Units.Component.DropDownMenu
         {
             // Needs a valid selected index. Each entry gets its own deep clone, so a later edit to
             // one entry does not change the others.
+            if (cmbIndexMark.SelectedIndex < 0 || cmbIndexMark.SelectedIndex >= tempStyle.Count)
+                return;
             StringStyle style = tempStyle[cmbIndexMark.SelectedIndex];
             for (int i = 0; i < tempStyle.Count; i++)
             {
@@ -171,12 +172,15 @@ namespace Hmi.Units.Component.DropDownMenu
                     }
                     var oriConfig = ProjectControl.Instance.ProjectResourceControl.GetResImageConfig(key);
                     // A missing image falls back to the default key at the same index. If that is
-                    // missing too, nothing is added for this slot.
+                    // missing too, a null placeholder is added for this slot.
                     if (oriConfig == null)
                     {
                         oriConfig = ProjectControl.Instance.ProjectResourceControl.GetResImageConfig(picKeyDefault[i]);
                         if (oriConfig == null)
+                        {
+                            resImgCfgs.Add(null);
                             continue;
+                        }
                     }
                     var newConfig = ResImageConfig.Clone(oriConfig);
                     // Slot 2 holds the background. It spans the rectangle width and one text line
@@ -229,7 +233,10 @@ namespace Hmi.Units.Component.DropDownMenu
                 {
                     oriConfig = ProjectControl.Instance.ProjectResourceControl.GetResImageConfig(picKeyQDefault);
                     if (oriConfig == null)
+                    {
+                        resImgCfgs.Add(null);
                         return;
+                    }
                 }
 
                 var newConfig = ResImageConfig.Clone(oriConfig);
