@@ -32,9 +32,9 @@ namespace Hmi.Units.Component.DropDownMenu
 
                     for (int i = 0; i < resImgCfgs.Count; i++)
                     {
-                        // A null entry keeps no size and is skipped. Only the first entry is
-                        // checked for null before drawing, so entries 1 and 2 are read as they
-                        // are.
+                        // A null entry keeps no size and is skipped. Drawing below also
+                        // requires entries 1 and 2 to be non-null, so nothing is drawn
+                        // when either is null.
                         if (resImgCfgs[i] == null) continue;
                         // This loop writes sizes back into the config entries themselves. The
                         // GetImage calls below read those sizes, so the loop must run before any
@@ -77,7 +77,7 @@ namespace Hmi.Units.Component.DropDownMenu
 
                     // With fewer than three entries the sizes are still updated above, but nothing
                     // is drawn.
-                    if (resImgCfgs.Count == 3)
+                    if (resImgCfgs.Count == 3 && resImgCfgs[1] != null && resImgCfgs[2] != null)
                     {
                         // Design size of one row. Each row gets 80% of the box width and 80% of
                         // half the box height, since two rows share the height.
