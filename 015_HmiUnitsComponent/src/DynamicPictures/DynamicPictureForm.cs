@@ -163,7 +163,7 @@ namespace Hmi.Units.Component.DynamicPictures
             SoloveBitmapFormats.AddRange(SerializableHelper.DeepCopyByBinary(gDnSettings.ImageFmtList));
 
             LoadBitmap();
-            if (gDnSettings.ImageFmtList.Count > 0)
+            if (lstBxPictures.Items.Count > 0)
             {
                 this.lstBxPictures.SelectedIndex = 0;
             }
@@ -212,14 +212,20 @@ namespace Hmi.Units.Component.DynamicPictures
             foreach (ResIdRef item in gDnSettings.OriginalImages)
             {
                 ProjectResourceItem resitem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(item);
-                // Only resources that resolve to BmpProjectResourceItem are loaded. Other entries
-                // are skipped and get no bitmap.
-                if (resitem is BmpProjectResourceItem)
+                // Only resources that resolve to BmpProjectResourceItem with an original file are
+                // loaded. Other entries are dropped with their format and one list row, so the
+                // lists stay index-aligned.
+                BmpProjectResourceItem bmpResItem = resitem as BmpProjectResourceItem;
+                OriginalFile originalImageFile = bmpResItem == null ? null : ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(bmpResItem.FileHash);
+                if (originalImageFile != null)
                 {
-                    BmpProjectResourceItem bmpResItem = resitem as BmpProjectResourceItem;
-                    OriginalFile originalImageFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(bmpResItem.FileHash);
                     Bitmap bitmap = PartHelper.GetBitmapFromData(originalImageFile.FileData);
                     OriginalBitmaps.Add(bitmap);
+                }
+                else if (SoloveBitmapFormats.Count > OriginalBitmaps.Count)
+                {
+                    SoloveBitmapFormats.RemoveAt(OriginalBitmaps.Count);
+                    lstBxPictures.Items.RemoveAt(lstBxPictures.Items.Count - 1);
                 }
             }
         }
