@@ -772,9 +772,19 @@ namespace Hmi.Units.Component.Fluid
 
             //应用设置
             Rectangle ex = CacuExpand(InitRect());
-            // ChangePositionAndSize works on fluid, not fluidTemp, so this preview can change the
-            // edited element's position, size and EXBackForeStage.
+            // ChangePositionAndSize works on fluid, not fluidTemp, so the edited element's
+            // position, size and EXBackForeStage are put back after it runs.
+            var keepLeft = this.fluid.Left;
+            var keepTop = this.fluid.Top;
+            var keepWidth = this.fluid.Width;
+            var keepHeight = this.fluid.Height;
+            var keepStage = this.fluid.EXBackForeStage;
             ChangePositionAndSize(ex);
+            this.fluid.Left = keepLeft;
+            this.fluid.Top = keepTop;
+            this.fluid.Width = keepWidth;
+            this.fluid.Height = keepHeight;
+            this.fluid.EXBackForeStage = keepStage;
             // The bitmap is enlarged by the label rectangle so the label fits.
             Image image = new Bitmap(fluidTemp.Width + ex.Width, fluidTemp.Height + ex.Height);
             using (Graphics et = Graphics.FromImage(image))
