@@ -203,8 +203,8 @@ namespace Hmi.Units.Component.FunctionDomain
 
         private void BtnTimeDisplay_Click(object sender, EventArgs e)
         {
-            // Uses the entry selected in lstSel rather than chkTimeDisplay.Tag.
-            var showForm = new ShowTimeAttributeForm((FunctionDomainObject.Functions[lstSel.SelectedIndex]) as ShowTimeAttributeFunc);
+            // Uses the time-attribute function kept in chkTimeDisplay.Tag by UpdateUsedCtrl.
+            var showForm = new ShowTimeAttributeForm(chkTimeDisplay.Tag as ShowTimeAttributeFunc);
             showForm.ShowDialog(this);
         }
 
