@@ -69,7 +69,7 @@ namespace Hmi.Units.Component.FunctionDomain
                     // control named "c1" with text "01 Delay" gives the site "c1;Delay".
                     if (caption.Split(' ').Length > 1)
                         caption = caption.Split(' ')[1];
-                    var site = alternationCtrl.Controls[0].Name + ";" + caption;
+                    var site = (alternationCtrl?.Controls[0].Name ?? "") + ";" + caption;
                     transInfo = new HmiMenuFrm.PublicDataCommonFormInfo(1, site);
                     
                     HmiMenuFrm hmimenufrm = new HmiMenuFrm(transInfo);
