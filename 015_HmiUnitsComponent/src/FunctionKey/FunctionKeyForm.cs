@@ -583,6 +583,11 @@ namespace Hmi.Units.Component.FunctionKey
             OnOk();
             this.updatePropertyDel?.Invoke(functionKeyUnit, 0);//更新占位块的大小
             functionKeyUnit = ObjectClone.DeepClone(functionKeyUnit);
+            styles = functionKeyUnit.Csses;
+            _muti.SetStyle(styles[status], status);
+            BindFuncReses((int)ButtonState.Up, functionKeyUnit.PressStates.ToList());
+            BindFuncReses((int)ButtonState.Down, functionKeyUnit.ReleaseStates);
+            CmbAction_SelectedIndexChanged(cmbAction, EventArgs.Empty);
             // Invalidates the new bounds so the resized key is redrawn.
             rect = new Rectangle(functionKeyUnit.X, functionKeyUnit.Y, functionKeyUnit.Width, functionKeyUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
