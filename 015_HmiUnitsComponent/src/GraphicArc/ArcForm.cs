@@ -231,8 +231,8 @@ namespace Hmi.Units.Component.GraphicArc {
                     numBxCenterX.DigitValue += offx;
                     numBxCenterY.DigitValue += offy;
                 }
-                // This keeps the computed rect, not the panel's adjusted one.
-                oldRect = rect;
+                // This keeps the panel's adjusted rectangle, not the computed one.
+                oldRect = re;
             }
             generalShortLinePanel1.SetLine( sp,true, 8 );
         }
@@ -482,7 +482,7 @@ namespace Hmi.Units.Component.GraphicArc {
                     numBxCenterX.DigitValue += offx1;
                     numBxCenterY.DigitValue += offy1;
                 }
-                // Unlike CacuRect, this keeps the panel's adjusted rectangle.
+                // As in CacuRect, this keeps the panel's adjusted rectangle.
                 oldRect = re;
             }
 
