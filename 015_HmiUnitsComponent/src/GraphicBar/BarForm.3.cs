@@ -297,7 +297,7 @@ namespace Hmi.Units.Component.GraphicBar
                 return null;
             try
             {
-                using (FileStream fs = new FileStream(path, FileMode.Open))
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     SvgDocument svgDoc = SvgDocument.Open<SvgDocument>(fs);
                     // Setting the document size makes the SVG render at the requested size rather
