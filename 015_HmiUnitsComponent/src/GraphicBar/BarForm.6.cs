@@ -111,10 +111,11 @@ namespace Hmi.Units.Component.GraphicBar
         {
             var bmp = new Bitmap(10, 10);
             Graphics gh = Graphics.FromImage(bmp);
-            var type = Type.GetType("System.Drawing.Graphics");
+            var type = typeof(System.Drawing.Graphics);
             var index = e.Index;
             var bounds = e.Bounds;
             FieldInfo[] fields = type.GetFields();
+            if (index < 0 || index >= fields.Length) return;
             String strText = fields[index].Name;
             gh.DrawString(strText, Font, new SolidBrush(Color.Black), bounds);
         }
@@ -343,14 +344,15 @@ namespace Hmi.Units.Component.GraphicBar
                 viewbox.Width = h;
             }
             // Matrix(-1, 0, 0, -1, dx, dy) turns the drawing 180 degrees and maps (x, y) to (dx -
-            // x, dy - y). For 270 the origin lands at (height, 0).
+            // x, dy - y). For 90 and 270 a quarter-turn matrix is used; for 270 the origin lands
+            // at (0, height).
             if (rotateAngle == 270)
             {
-                g.MultiplyTransform(new Matrix(-1, 0, 0, -1, height, 0));
+                g.MultiplyTransform(new Matrix(0, -1, 1, 0, 0, height));
             }
             else if (rotateAngle == 90)
             {
-                g.MultiplyTransform(new Matrix(-1, 0, 0, -1, 0, width));
+                g.MultiplyTransform(new Matrix(0, 1, -1, 0, width, 0));
             }
             else
             {
@@ -569,7 +571,7 @@ namespace Hmi.Units.Component.GraphicBar
                     }
                     DrawBar(g, imgWidth, imgHeight, imgX, imgY);
                 }
-                else if (normalBarRb.Checked)
+                else if (userbarRb.Checked)
                 {
                     imgWidth = pcbPreview.Width - 6;
                     imgHeight = pcbPreview.Height - 6;
@@ -641,6 +643,7 @@ namespace Hmi.Units.Component.GraphicBar
                 SvgDocument svgdoc = SvgDocument.Open(Path.Combine(Environment.CurrentDirectory, selectedbarpath));
 
                 Bitmap bitmap = new Bitmap(previewRectangle.Width, previewRectangle.Height);
+                Graphics target = g;
                 // From here g draws into bitmap, not into the Graphics passed in.
                 g = Graphics.FromImage(bitmap);
 
@@ -655,6 +658,7 @@ namespace Hmi.Units.Component.GraphicBar
                 LinearGradientBrush maskbrush = new LinearGradientBrush(new Rectangle(3, 3, previewRectangle.Width, previewRectangle.Height), ShadeModeBeginColor, ShadeModeEndColor, GradientDirection, true);
                 var maskRectangle = CaculateMaskRectangle((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, maskpath)));
                 g.FillRectangle(maskbrush, maskRectangle);
+                target.DrawImage(bitmap, 0, 0);
 
                 //合并渐变、svg图层，形成显示图层
                 var result = Hmi.DrawBitmaps.CombinationBitmap.CreateBarBitmap((Bitmap)pcbPreview.Image, ((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, maskpath))));
