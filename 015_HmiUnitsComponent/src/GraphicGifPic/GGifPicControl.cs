@@ -359,8 +359,8 @@ namespace Hmi.Units.Component.GraphicGifPic
         /// </summary>
         public void OnCompile()
         {
-            // Compiling does nothing when there is neither a path nor a resource reference.
-            if (String.IsNullOrEmpty(this.uintConfig.GifPath) && (uintConfig.ResIdRefs == null || uintConfig.ResIdRefs.Count == 0))
+            // Compiling does nothing when there is no resource reference, even with a path set.
+            if (uintConfig.ResIdRefs == null || uintConfig.ResIdRefs.Count == 0)
                 return;
             var format = GetFormat();
             PartHelper.SetGifResourceItem(uintConfig, uintConfig.ResIdRefs[0], null, format);
