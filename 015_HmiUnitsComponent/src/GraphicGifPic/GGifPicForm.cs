@@ -541,7 +541,7 @@ namespace Hmi.Units.Component.GraphicGifPic
             }
             // The format comes from the extension. Only .gif/.GIF and .svg/.SVG are recognised,
             // and everything else, including jpg and bmp, is stored as PNG.
-            if (!string.IsNullOrEmpty(gifPath))
+            if (!string.IsNullOrEmpty(gifPath) && resIdRefs.Count > 0)
             {
                 if (gifPath.EndsWith(".gif") || gifPath.EndsWith(".GIF"))
                 {
