@@ -495,7 +495,7 @@ namespace Hmi.Units.Component.GraphicRect
                         if (xlen == 0 && ylen > 0)
                         {
                             lengthx = 0;
-                            lengthy = len * Math.Sin(rad - rotateRad);
+                            lengthy = len * Math.Sin(piRad - rotateRad);
                             s.Height = (int)(s.Height - lengthy);
                             p.Y = (int)(p.Y + lengthy);
                         }
@@ -714,7 +714,7 @@ namespace Hmi.Units.Component.GraphicRect
                         if (xlen == 0 && ylen > 0)
                         {
                             lengthx = 0;
-                            lengthy = len * Math.Sin(rad - rotateRad);
+                            lengthy = len * Math.Sin(piRad - rotateRad);
                             s.Height = (int)(s.Height + lengthy);
                         }
                         if (ylen == 0 && xlen < 0)
