@@ -93,17 +93,18 @@ namespace Hmi.Units.Component.GraphicTable
             {
                 // Even split with the remainder handed out one pixel at a time. Every row before
                 // the last gets Height / Row, plus one pixel depending on its index and on how the
-                // remainder Height % Row compares with half of Row. colUseH is set back to the
-                // remainder on every pass. Example: Height 100, Row 3 gives 33 with remainder 1,
-                // so the rows come out as 34, 33, 33.
+                // remainder Height % Row compares with half of Row. colUseH starts at the
+                // remainder and counts down as the pixels are handed out. Example: Height 100,
+                // Row 3 gives 33 with remainder 1, so the rows come out as 34, 33, 33.
                 int lasth = 0;
+                int colUseH = 0;
                 //均匀分配行高
                 for (int i = 0; i < uintConfig.Row; i++)
                 {
                     uintConfig.TableRows[i].Width = uintConfig.Width;
                     int hpre = uintConfig.Height / uintConfig.Row;
                     int nexth = uintConfig.Height % uintConfig.Row;
-                    int colUseH = nexth;
+                    if (i == 0) colUseH = nexth;
                     if (i != uintConfig.Row - 1)
                     {
                         if (colUseH < uintConfig.Row * 0.5 && colUseH >= 1)
@@ -185,13 +186,14 @@ namespace Hmi.Units.Component.GraphicTable
             {
                 // Same even split as the rows, applied to Width and Col.
                 int lastw = 0;
+                int colUseH = 0;
                 //均匀分配列宽
                 for (int i = 0; i < uintConfig.Col; i++)
                 {
                     uintConfig.TableCols[i].Height = uintConfig.Height;
                     int hpre = uintConfig.Width / uintConfig.Col;
                     int nexth = uintConfig.Width % uintConfig.Col;
-                    int colUseH = nexth;
+                    if (i == 0) colUseH = nexth;
                     if (i != uintConfig.Col - 1)
                     {
                         if (colUseH < uintConfig.Col * 0.5 && colUseH >= 1)
