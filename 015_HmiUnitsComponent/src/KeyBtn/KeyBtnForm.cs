@@ -152,7 +152,7 @@ namespace Hmi.Units.Component.KeyBtn
 
             //保存格式集合
             _mutiFont.OnOK(tmpCsses, chkTextVisible.Checked);
-            keyBtnUnit.Csses = tmpCsses;
+            keyBtnUnit.Csses = tmpCsses.DeepCopyByBinary();
 
             //保存文本大小
             if (!keyBtnUnit.Txt.IsTextVisble)
