@@ -127,7 +127,7 @@ namespace Hmi.Units.Component.Keypad
 
             // This fills tmpCsses before it replaces the unit's styles.
             _mutiFont.OnOK(tmpCsses, chkTextVisible.Checked);
-            this.keypadUnit.Css = tmpCsses;
+            this.keypadUnit.Css = SerializableHelper.DeepCopyByBinary(tmpCsses);
 
             // The text and styles must already be stored, because the minimum size is measured
             // from them.
