@@ -933,7 +933,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
                 // After the loop, index statusCnt is the error state again. Its Id is renumbered
                 // to follow the last normal state.
                 stateConds[statusCnt].Id = statusCnt;
-                dgvConds.Rows[statusCnt - 1].Selected = true;
+                dgvConds.CurrentCell = dgvConds.Rows[statusCnt - 1].Cells[0];
                 dgvConds.FirstDisplayedScrollingRowIndex = statusCnt - 1;
             }
             else if (inc < 0)
