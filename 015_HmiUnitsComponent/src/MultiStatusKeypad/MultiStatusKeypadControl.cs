@@ -344,6 +344,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                         txt.ManualTxts[i] = dispUnit.Txt.ManualTxts[i];
                 }
                 txt.LabelName = dispUnit.Txt.LabelName;
+                txt.IsTextVisble = dispUnit.Txt.IsTextVisble;
                 dispUnit.Txt = txt;
             }
             base.OnCrossProcessCopyed(shapeCopyClass, flag);
