@@ -463,7 +463,7 @@ namespace Hmi.Units.Component.OperationRecord
         /// <summary>
         /// 获取界面值
         /// </summary>
-        private void GetUnit()
+        private bool GetUnit()
         {
             // At least one column must be checked.
             if (operationRecordDisplayUnit.DisplayItems.Where(t => t.Ischecked).Count() == 0)
@@ -471,7 +471,7 @@ namespace Hmi.Units.Component.OperationRecord
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("操作记录列为空，请选择显示数据列"),
                     LanguageHelper.Ins.GetValueFromText("警告"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 DialogResult = DialogResult.None;
-                return;
+                return false;
             }
             // Only checked rows are checked here. In multi-language mode a row needs a string
             // resource; otherwise it needs non-empty title text. All problems are reported
@@ -490,23 +490,23 @@ namespace Hmi.Units.Component.OperationRecord
                     builder.AppendFormat("{0} {1}\r\n", recordDisplayItem.ItemName, LanguageHelper.Ins.GetValueFromText("行未设置标题"));
                 }
             }
-            // Nothing in the unit has been written yet, so a failed check leaves it unchanged.
+            // Only the grid list, which is edited in place, has changed in the unit so far; a failed
+            // check writes nothing else.
             if (builder.Length > 0)
             {
                 MessageBox.Show(builder.ToString(), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 DialogResult = DialogResult.None;
-                return;
+                return false;
             }
 
             operationRecordDisplayUnit.CtrlDescription = controlDescPanel.CtrlDesc;
             operationRecordDisplayUnit.UseMultiLanguage = chkUseMultiLanguage.Checked;
             operationRecordDisplayUnit.IsAutoColumnSpacing = chkAutoColumnSpace.Checked;
             operationRecordDisplayUnit.DisplayItems = source.DataSource as List<RecordDisplayItem>;
-            // Widths are recomputed with the styles still stored in the unit, before the new
-            // styles are read back below.
+            // Widths are recomputed with the styles currently shown in the style control.
             if (chkAutoColumnSpace.Checked)
             {
-                UpdateAdaptColumnWidths(operationRecordDisplayUnit.ColTitleStringStyle, operationRecordDisplayUnit.RecordItemStringStyle);
+                UpdateAdaptColumnWidths(tableStringStyle.GetStyle(1), tableStringStyle.GetStyle(2));
             }
             PartHelper.UpdateReses(operationRecordDisplayUnit.DisplayItems.Select(t => t.DescriptionRes).ToList(), operationRecordDisplayUnit.CtrlName, operationRecordDisplayUnit.WinNo);
 
@@ -605,14 +605,15 @@ namespace Hmi.Units.Component.OperationRecord
             {
                 operationRecordDisplayUnit.MaxSize.Width = 0;
             }
-
+            return true;
         }
 
         protected override void OnApply()
         {
-            // OnOk validates and writes the unit. Setting DialogResult to None afterwards keeps
-            // the dialog open after a successful Apply as well.
-            OnOk();
+            // GetUnit validates and writes the unit; a failed check applies nothing. Setting
+            // DialogResult to None afterwards keeps the dialog open after a successful Apply as well.
+            if (!GetUnit())
+                return;
             DialogResult = DialogResult.None;
             updatePropertyDel(operationRecordDisplayUnit, 0);
             // The form goes on with the object returned by DeepClone rather than the one just
