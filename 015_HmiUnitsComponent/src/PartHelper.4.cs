@@ -396,9 +396,9 @@ namespace Hmi.Units.Component {
             string[] typeStr = type.ToString().Split(new char[] {
                         '_'});
             // Takes the part of the enum name after the first underscore as the width and the part
-            // before it as the base, so names without an underscore throw at typeStr[1] and land
-            // in the catch.
-            string lenStr = (typeStr[1] == "8Bit") ? "Byte" : ((typeStr[1] == "16Bit") ? "Word" : ((typeStr[1] == "32Bit") ? "DWord" : "DDWord"));
+            // before it as the base; names without an underscore get an empty width.
+            string widthStr = (typeStr.Length > 1) ? typeStr[1] : string.Empty;
+            string lenStr = (widthStr == "8Bit") ? "Byte" : ((widthStr == "16Bit") ? "Word" : ((widthStr == "32Bit") ? "DWord" : "DDWord"));
             string baseStr = typeStr[0];
             if ((bct == -1) && baseStr.Equals("Float")) {
                 string[] strs2 = MathHelper.ToDoubleString(value).Split(new char[] {
