@@ -476,7 +476,7 @@ namespace Hmi.Units.Component
 							Hmi.Project.Var.CodeSysVarLabel varLabel = codeSys.ParentNode.GetNextLabel(codeSys.NodeName, i);
 							if (varLabel != null)
 							{
-								infos[i] = varLabel.VarInfo.DataVar;
+								infos[i] = varLabel.VarInfo.DataVar.DeepClone<DataVarInfo>();
 								infos[i].UsedLabelName = varLabel.VarInfo.LabelName;
 								infos[i].Addr2 = varInfo.Addr2;
 							}
@@ -516,8 +516,8 @@ namespace Hmi.Units.Component
 						int idx = addr + i;
 						if (idx < 0) idx = 0;
 						else if (idx > eipLabel.MaxRange) idx = eipLabel.MaxRange;
-						varInfo.UsedLabelName = string.Format("{0}[{1}]", eipLabel.NodeName, idx);
-						varInfo.Addr = addr;
+						infos[i].UsedLabelName = string.Format("{0}[{1}]", eipLabel.NodeName, idx);
+						infos[i].Addr = idx;
 					}
 				}
 				else
