@@ -194,7 +194,7 @@ namespace Hmi.Units.Component.PieChart
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
             if (uintConfig.ReadVar.Any(t => t.VarInfo?.UsedLabelType == Project.Var.LabelUsedType.UsedUserLabel))
             {
-                var label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
+                var label = this.uintConfig.ReadVar[0].VarInfo == null ? null : ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
                              this.uintConfig.ReadVar[0].VarInfo.UsedLabelName);
                 if (label?.DataVar.Addr2 >= 0)
                 {
