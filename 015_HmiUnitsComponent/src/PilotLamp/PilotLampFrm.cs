@@ -125,7 +125,7 @@ namespace Hmi.Units.Component.PilotLamp
             }
 
             _mutiFont.OnOK(tmpStyles, chkTextVisible.Checked);
-            pilotLampUnit.Csses = tmpStyles;
+            pilotLampUnit.Csses = SerializableHelper.DeepCopyByBinary(tmpStyles);
             // This tests the flag in the text resource that multiLangsPanel returned, not the
             // checkbox.
             if (!pilotLampUnit.Txt.IsTextVisble)
