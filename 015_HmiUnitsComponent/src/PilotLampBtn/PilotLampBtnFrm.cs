@@ -193,7 +193,7 @@ namespace Hmi.Units.Component.PilotLampBtn
 
             // Csses must be final before the text is measured below.
             _muti.OnOK(tmpCsses, chkTextVisible.Checked);
-            pilotLampBtnUnit.Csses = tmpCsses;
+            pilotLampBtnUnit.Csses = tmpCsses.DeepCopyByBinary();
 
             if (!pilotLampBtnUnit.Txt.IsTextVisble)
             {
