@@ -181,10 +181,10 @@ namespace Hmi.Units.Component.PrintSetting
                     rdbUsedPrinterType_CheckedChanged(rdbUseSerialPrinter, new EventArgs());
                     break;
             }
-            (xjcboPrinterBrand.InputBox as ComboBox).SelectedIndex = brands.FindIndex(x => x == PrintSetUnit.PrinterBrand);
-            (xjcboPrinterModule.InputBox as ComboBox).SelectedIndex = outerPrinters.FindIndex(x => x.ModuleName == PrintSetUnit.PrinterModule);
-            (xjcboUSBPaperSize.InputBox as ComboBox).SelectedIndex = (int)Enum.Parse(PrintSetUnit.PaperSize.GetType(), PrintSetUnit.PaperSize.ToString());
-            (xjcboNetPaperSize.InputBox as ComboBox).SelectedIndex = (int)Enum.Parse(PrintSetUnit.PaperSize.GetType(), PrintSetUnit.PaperSize.ToString());
+            (xjcboPrinterBrand.InputBox as ComboBox).SelectedIndex = brands?.FindIndex(x => x == PrintSetUnit.PrinterBrand) ?? -1;
+            (xjcboPrinterModule.InputBox as ComboBox).SelectedIndex = outerPrinters?.FindIndex(x => x.ModuleName == PrintSetUnit.PrinterModule) ?? -1;
+            (xjcboUSBPaperSize.InputBox as ComboBox).SelectedIndex = (xjcboUSBPaperSize.InputBox as ComboBox).FindStringExact(PrintSetUnit.PaperSize.ToString());
+            (xjcboNetPaperSize.InputBox as ComboBox).SelectedIndex = (xjcboNetPaperSize.InputBox as ComboBox).FindStringExact(PrintSetUnit.PaperSize.ToString());
             ipInput.SetIpValue(PrintSetUnit.IpAddress);
             (xjTxtNetPort.InputBox as NumericUpDown).Value = PrintSetUnit.NetPort;
             (xjcboComNumber.InputBox as ComboBox).SelectedIndex = comName.FindIndex(x => x == PrintSetUnit.ComName);
