@@ -105,7 +105,7 @@ namespace Hmi.Units.Component.Recipe
 
             // 多国语言与字体
             _mutiFont.OnOK(tmpCsses, chkTextVisible.Checked);
-            recipeEditUnit.Csses = tmpCsses;
+            recipeEditUnit.Csses = SerializableHelper.DeepCopyByBinary(tmpCsses);
             // 最小尺寸为文字尺寸
             using (Graphics g = CreateGraphics())
             {
