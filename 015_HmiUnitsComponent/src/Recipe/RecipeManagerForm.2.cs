@@ -107,11 +107,27 @@ namespace Hmi.Units.Component.Recipe
         /// <returns></returns>
         private DataTable CreateRecipeTable(bool isImport = false)
         {
-            // Every value row written below also needs the group and address columns (配方组名称, 设备名称
-            // and so on), not only the seven added here.
+            // Every value row written below fills the group and address columns (配方组名称, 设备名称
+            // and so on) as well as the element columns. The address columns stay empty for a group
+            // without an external address, and import reads an empty cell as "", so they are text.
             DataTable dt = new DataTable("配方组");
 
             dt.Columns.Add("序号", typeof(int));
+            dt.Columns.Add("配方组名称", typeof(string));
+            dt.Columns.Add("配方数据量", typeof(int));
+            dt.Columns.Add("使用外部地址", typeof(bool));
+            dt.Columns.Add("设备名称", typeof(string));
+            dt.Columns.Add("寄存器名称", typeof(string));
+            dt.Columns.Add("寄存器地址", typeof(string));
+            dt.Columns.Add("字节数", typeof(string));
+            dt.Columns.Add("数据类型", typeof(string));
+            dt.Columns.Add("数据格式", typeof(string));
+            dt.Columns.Add("间接指定设备", typeof(string));
+            dt.Columns.Add("间接指定寄存器", typeof(string));
+            dt.Columns.Add("间接指定地址", typeof(string));
+            dt.Columns.Add("间接指定字节数", typeof(string));
+            dt.Columns.Add("间接指定数据类型", typeof(string));
+            dt.Columns.Add("间接指定数据格式", typeof(string));
             dt.Columns.Add("元素名称", typeof(string));
             dt.Columns.Add("元素类型", typeof(string));
             dt.Columns.Add("元素格式", typeof(string));
