@@ -46,7 +46,7 @@ namespace Hmi.Units.Component.Recipe {
                 // 1, 4 integer digits and 0 decimals.
                 if (oldType == "Byte" || oldType == "Word") {
                     int addLen = Convert.ToInt32(txtRecipeLen.Text);
-                    addLen--;
+                    addLen -= Convert.ToInt32(dgvElement[4, index].Value);
                     MessageBox.Show(oldType + LanguageHelper.Ins.GetValueFromText("类型不支持Float格式"), LanguageHelper.Ins.GetValueFromText("警告"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgvElement[2, index].Value = "DWord";
                     dgvElement[4, index].Value = 1;
@@ -156,6 +156,7 @@ namespace Hmi.Units.Component.Recipe {
                     {
                         MessageBox.Show(name + LanguageHelper.Ins.GetValueFromText("元素名称不能与配方表列名相同"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         dgvElement.CancelEdit();
+                        return;
                     }
                     // Names are compared without regard to case. A single match is allowed only if
                     // it is the row being edited, which relies on Id equalling the row index.
@@ -164,6 +165,7 @@ namespace Hmi.Units.Component.Recipe {
                     {
                         MessageBox.Show(name + LanguageHelper.Ins.GetValueFromText("元素名称已存在"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         dgvElement.CancelEdit();
+                        return;
                     }
                     tmpTitle[rowIndex] = name;
                 }
