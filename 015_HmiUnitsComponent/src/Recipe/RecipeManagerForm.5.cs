@@ -197,11 +197,11 @@ namespace Hmi.Units.Component.Recipe
                             sbyte max_Int8Value = 127;
                             if (numLen < item.NumericLen)
                             {
-                                // Signed ranges are symmetric when digit-limited. IntegerNum 2 and
-                                // DecimalNum 1 give numLen 3, so the range is -999..999. Raw 1234
-                                // clamps to 999 and displays as 99.9. A digit count that overflows
-                                // sbyte (three nines is 999) makes Parse throw.
-                                max_Int8Value = sbyte.Parse(new string('9', numLen));
+                                // Signed ranges are symmetric when digit-limited. IntegerNum 1 and
+                                // DecimalNum 1 give numLen 2, so the range is -99..99. Raw 123
+                                // clamps to 99 and displays as 9.9. A digit count that exceeds
+                                // sbyte (three nines is 999) is capped at 127.
+                                max_Int8Value = (sbyte)Math.Min(sbyte.MaxValue, long.Parse(new string('9', numLen)));
                                 min_Int8Value = (sbyte)(max_Int8Value * -1);
                             }
 
@@ -222,7 +222,7 @@ namespace Hmi.Units.Component.Recipe
                             short max_Int16Value = 32767;
                             if (numLen < item.NumericLen)
                             {
-                                max_Int16Value = short.Parse(new string('9', numLen));
+                                max_Int16Value = (short)Math.Min(short.MaxValue, long.Parse(new string('9', numLen)));
                                 min_Int16Value = (short)(max_Int16Value * -1);
                             }
 
