@@ -456,8 +456,8 @@ namespace Hmi.Units.Component.Recipe
                     index = i;
                 //注意递减
                 length -= dataSource[i].UsedNum;
+                tmpTitle.Remove(dataSource[i].Id);
                 dataSource.RemoveAt(i);
-                tmpTitle.Remove(i);
                 nDelNums--;
             }
 
@@ -755,11 +755,9 @@ namespace Hmi.Units.Component.Recipe
                     dt.Rows.Add(row);
                 }
 
-                // Existing tables are cleared only after the sheet has been read, so a missing
-                // sheet or file leaves them untouched.
-                if (recipeCovered)
-                    recipeTbs.Clear();
-                var tables = new List<RecipeTable>(recipeTbs);
+                // In overwrite mode the list starts empty and replaces the existing tables only at
+                // the end, so a missing sheet or file leaves them untouched.
+                var tables = recipeCovered ? new List<RecipeTable>() : new List<RecipeTable>(recipeTbs);
                 //解析配方表
                 foreach (DataRow item in dt.Rows)
                 {
