@@ -108,8 +108,11 @@ namespace Hmi.Units.Component.Recipe
 
             // baseHeight uses the heights from before this resize, so title and header keep their
             // share. Example: title 30, header 20, rows 10×15 gives 200; a new height of 300 gives
-            // title 45 and header 30. Needs at least one column and PerPageRowCount above zero.
-            double baseHeight = uintConfig.TitleHeight + uintConfig.ColTitleHeight + uintConfig.RecipeColAttrs[0].Height * uintConfig.PerPageRowCount;
+            // title 45 and header 30. With no columns the current Height is used instead. Needs
+            // PerPageRowCount above zero.
+            double baseHeight = uintConfig.RecipeColAttrs.Count > 0
+                ? uintConfig.TitleHeight + uintConfig.ColTitleHeight + uintConfig.RecipeColAttrs[0].Height * uintConfig.PerPageRowCount
+                : uintConfig.Height;
             if (uintConfig.TitleUsed)
             {
                 var percent = uintConfig.TitleHeight / baseHeight;
