@@ -175,9 +175,9 @@ namespace Hmi.Units.Component.Recipe {
                 // expected at the top. With both checked and 7 rows, offset is 2 and 5 rows are
                 // removed at index 2.
                 int offset = 0;
-                if (chkSerialNo.Checked)
+                if (tableList.Any(t => t.Title == "序号"))
                     offset++;
-                if (chkRowTitle.Checked)
+                if (tableList.Any(t => t.Title == "名称"))
                     offset++;
                 for (int i = 0; i < recipeList.Count; i++)
                     recipeList[i].Show = false;
