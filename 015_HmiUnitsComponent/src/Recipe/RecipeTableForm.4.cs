@@ -12,7 +12,7 @@ using Hmi.UI.Forms;
 
 namespace Hmi.Units.Component.Recipe
 {
-    public class RecipeTableForm : HMIBaseForm
+    public partial class RecipeTableForm : HMIBaseForm
     {
         public RecipeTableUnit RecipeTableObject { get; set; }
         public RecipeTableForm(RecipeTableUnit recipeTableUnit, UpdatePropertyDel updateHandler, bool isOnCreate) { }
@@ -60,7 +60,7 @@ namespace Hmi.Units.Component.Recipe
                 foreach (var key in colAttrs.Keys.ToList())
                 {
                     // All keys end up pointing to one shared column attribute collection.
-                    colAttrs[key] = col1.Value;
+                    form.RecipeBufferDic.RecipeDict.ColumnAttrDict[key] = col1.Value;
                 }
             }
         }
