@@ -384,7 +384,7 @@ namespace Hmi.Units.Component.Recipe {
                     // order. When there are fewer values, the exception is swallowed and that
                     // column keeps its title.
                     for (int i = 0; i < attrs.Count - 2; i++) {
-                        if (!string.IsNullOrEmpty(attrs.Find(m => m.Id == i).Title)) {
+                        if (!string.IsNullOrEmpty(attrs.Find(m => m.Id == i)?.Title)) {
                             try {
                                 attrs.Find(m => m.Id == i).Title = form.tmpTitle.Values.ToList()[i];
                                 attrs.Find(m => m.Id == i).Desc.ManualTxts[0] = form.tmpTitle.Values.ToList()[i];
