@@ -299,13 +299,16 @@ namespace Hmi.Units.Component.Recipe
             {
                 PartHelper.UpdateRecipeCountOfWString(recipeTransferUnit.RecipeId, recipeTransferUnit.PlcVarIdRef);
             }
-            // Syncs the stored count with the recipe. When the counts differ, PlcVarIdRef.VarInfo
-            // must be set.
+            // Syncs the stored count with the recipe. When the counts differ and PlcVarIdRef.VarInfo
+            // is set, its count is updated too.
             int count = PartHelper.GetRecipeCount(recipeTransferUnit.RecipeId, recipeTransferUnit.PlcVarIdRef);
             if (recipeTransferUnit.RecipeCount != count)
             {
                 recipeTransferUnit.RecipeCount = count;
-                recipeTransferUnit.PlcVarIdRef.VarInfo.Count = count;
+                if (recipeTransferUnit.PlcVarIdRef?.VarInfo != null)
+                {
+                    recipeTransferUnit.PlcVarIdRef.VarInfo.Count = count;
+                }
             }
             // Without a Graphics, only the count is checked; the method returns before the text,
             // size and framing steps.
@@ -340,9 +343,12 @@ namespace Hmi.Units.Component.Recipe
                 }
             }
 
-            // Framing is disallowed whenever this point is reached, so PlcVarIdRef.VarInfo must
-            // not be null here.
-            recipeTransferUnit.PlcVarIdRef.VarInfo.IsAllowFraming = false;
+            // Framing is disallowed whenever this point is reached and PlcVarIdRef.VarInfo is
+            // set.
+            if (recipeTransferUnit.PlcVarIdRef?.VarInfo != null)
+            {
+                recipeTransferUnit.PlcVarIdRef.VarInfo.IsAllowFraming = false;
+            }
         }
 
         public override void OnCheck(bool isCrossProcess = false)
