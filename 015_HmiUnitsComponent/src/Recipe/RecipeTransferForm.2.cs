@@ -101,7 +101,7 @@ namespace Hmi.Units.Component.Recipe
         {
             OnApply();
 
-            if (DialogResult == DialogResult.OK)
+            if (DialogResult == DialogResult.None)
                 DialogResult = DialogResult.OK;
         }
 
@@ -198,11 +198,10 @@ namespace Hmi.Units.Component.Recipe
             {
                 //로컬 수신 및 로그 출력
                 string pathDirectory ="";
-                // txtFilePath must not be empty, because Substring(0, 1) throws on empty text.
                 // Text starting with "2" is used without the Recipe folder prefix.
                 if (chkPathByTime.Checked)
                 {
-                    pathDirectory = (txtFilePath.Text.Substring(0, 1) != "2") ? ("" + @"..\Recipe\") : "";
+                    pathDirectory = (!txtFilePath.Text.StartsWith("2", StringComparison.Ordinal)) ? ("" + @"..\Recipe\") : "";
                     // Date folders are not zero-padded, and the folder name is appended once more
                     // after the date. For example, "Rcp" in May on the 3rd gives
                     // ..\Recipe\Rcp\<year>\5\3\Rcp\.
@@ -210,7 +209,7 @@ namespace Hmi.Units.Component.Recipe
             
                 }
                 else
-                    pathDirectory = (txtFilePath.Text.Substring(0, 1) != "2") ? (Directory.GetCurrentDirectory() + @"\..\Recipe\") : "";
+                    pathDirectory = (!txtFilePath.Text.StartsWith("2", StringComparison.Ordinal)) ? (Directory.GetCurrentDirectory() + @"\..\Recipe\") : "";
                 pathDirectory = pathDirectory + txtFilePath.Text + @"\";
                 string unit = RecipeTransferObject.Name;
                 if (cmbRecipe.SelectedItem != null)
@@ -226,8 +225,8 @@ namespace Hmi.Units.Component.Recipe
             }
             else if (rdoLocalSend.Checked)
             {
-                // Same non-empty precondition as local receive. Sending never adds date folders.
-                string pathDirectory = (txtFilePath.Text.Substring(0, 1) != "2") ? (Directory.GetCurrentDirectory() + @"\..\Recipe\") : "";
+                // Same folder rule as local receive. Sending never adds date folders.
+                string pathDirectory = (!txtFilePath.Text.StartsWith("2", StringComparison.Ordinal)) ? (Directory.GetCurrentDirectory() + @"\..\Recipe\") : "";
                 pathDirectory = pathDirectory + txtFilePath.Text + @"\";
                 string unit = RecipeTransferObject.Name;
                 if (cmbRecipe.SelectedItem != null)
