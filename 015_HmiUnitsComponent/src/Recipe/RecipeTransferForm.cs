@@ -234,7 +234,7 @@ namespace Hmi.Units.Component.Recipe
                 this.recipeTransferUnit.PlcVarIdRef = dvPlc.GetAddr();
             }
 
-            if (chkRecipeVar.Checked)
+            if (chkRecipeVar.Checked && this.recipeIdVarInfo != null)
             {
                 this.recipeIdVarInfo.CtrlName = this.recipeTransferUnit.CtrlName;
                 this.recipeIdVarInfo.WinNo = (ushort)this.recipeTransferUnit.WinNo;
@@ -326,10 +326,13 @@ namespace Hmi.Units.Component.Recipe
 
             this.updateHandler?.Invoke(recipeTransferUnit, 0);
 
-            // From here on the dialog edits a deep clone, so the object just handed to
-            // updateHandler is not touched by later Apply or OK clicks; a caller reading
-            // RecipeTransferObject after Apply gets the clone.
+            // From here on the dialog edits a deep clone and a copy of its styles, which the font
+            // panel is pointed at, so the object just handed to updateHandler is not touched by
+            // later edits or Apply or OK clicks; a caller reading RecipeTransferObject after Apply
+            // gets the clone.
             recipeTransferUnit = ObjectClone.DeepClone(recipeTransferUnit);
+            this.tmpStyles = SerializableHelper.DeepCopyByBinary(recipeTransferUnit.Css);
+            _mutiFont.SetStyle(this.tmpStyles[this.status], this.status);
             rect = new Rectangle(recipeTransferUnit.X, recipeTransferUnit.Y, recipeTransferUnit.Width, recipeTransferUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
 
