@@ -262,8 +262,8 @@ namespace Hmi.Units.Component.ReportForm
                     #region 刷新数据集
                     if (name == -1 && group == -1)
                     {
-                        cmbSimpleNo.Text = reportUnit.SimpleGroupNo.ToString();
                         cmbSimpleGroup.Text = string.Format(CEGroup, reportUnit.SimpleGroupName);
+                        cmbSimpleNo.Text = reportUnit.SimpleGroupNo.ToString();
                     }
 
                     List<ReportChannel> list = reportUnit.ReportChannelLst.FindAll(t =>
@@ -364,7 +364,7 @@ namespace Hmi.Units.Component.ReportForm
                                                 PartHelper.GetIntInString(cmbSimpleGroup.Text) && t.SimpleGroupNo == Int32.Parse(cmbSimpleNo.Text.ToString()));
                 // Only channels whose IsContinue matches the sample unit's IsContinueAddr are
                 // shown.
-                List<SimpleChannel> viewChannels = ds.ChannelSetLst.FindAll(t => t.IsContinue == ds.IsContinueAddr);
+                List<SimpleChannel> viewChannels = ds == null ? new List<SimpleChannel>() : ds.ChannelSetLst.FindAll(t => t.IsContinue == ds.IsContinueAddr);
                 if (allSampleUnit.Count == 0)
                 {
                     reportUnit.ReportChannelLst.Clear();
