@@ -455,6 +455,8 @@ namespace Hmi.Units.Component.ReportForm
 
 
         }
+        private readonly HashSet<StringStyle> mutiHookedStyles = new HashSet<StringStyle>();
+
         /// <summary>
         /// Fills item 0 of the matching combo with a snapshot of the style. Element titles are told
         /// from channel titles by comparing references.
@@ -470,7 +472,8 @@ namespace Hmi.Units.Component.ReportForm
             {
                 name = ProjectLanguageHelper.GetLanguage("Channel_Title");
             }
-            css.StyleUpdated += x => { InitMuti(css); };
+            if (mutiHookedStyles.Add(css))
+                css.StyleUpdated += x => { InitMuti(css); };
 
             css.UpdateStyleView = false;
             MutiTitleStyle muti = new MutiTitleStyle();
@@ -815,7 +818,7 @@ namespace Hmi.Units.Component.ReportForm
                             else
                             {
                                 (baseQuery as DateListVarQuery).StringVarValue.Reset();
-                                (baseQuery as DateListVarQuery).StringVarValue.IDValue = "&&&" + ReportUnit.SearchUnitData.IndexSelDateStr;
+                                (baseQuery as DateListVarQuery).StringVarValue.IDValue = "&&&" + txtSearchDateDiscribe.Text;
                             }
                         }
                         else if (baseQuery is DateRangeVarQuery)
@@ -836,7 +839,7 @@ namespace Hmi.Units.Component.ReportForm
                             else
                             {
                                 (baseQuery as DateRangeVarQuery).StringVarValue.Reset();
-                                (baseQuery as DateRangeVarQuery).StringVarValue.IDValue = "&&&" + ReportUnit.SearchUnitData.IndexSelDateStr;
+                                (baseQuery as DateRangeVarQuery).StringVarValue.IDValue = "&&&" + txtSearchDateDiscribe.Text;
                             }
 
                         }
@@ -920,9 +923,9 @@ namespace Hmi.Units.Component.ReportForm
             ReportUnit.SearchUnitData.IndexPeriodType = cmbSearchPeroid.SelectedIndex == 1 ? (int)BaseQuery.EnmPeriodOption.Numeric : (int)BaseQuery.EnmPeriodOption.DigitalCollection;
             // Convert.ToInt32 on a decimal rounds half to even: 2.5 gives 2 and 3.5 gives 4.
             ReportUnit.SearchUnitData.IntervalTime = Convert.ToInt32(txtSearchIntervalTime.Value);
-            // Combo index 3 stores mode 1, index 4 stores mode 2, and indices 0, 1 and 2 store
+            // Combo index 2 stores mode 1, indices 3 and 4 store mode 2, and indices 0 and 1 store
             // mode 0. The interval is kept only for index 1; every other index stores -1.
-            ReportUnit.SearchUnitData.IndexSearchMode = cbSearchType.SelectedIndex == 3 ? 1 : (cbSearchType.SelectedIndex == 4 ? 2 : 0);
+            ReportUnit.SearchUnitData.IndexSearchMode = cbSearchType.SelectedIndex == 2 ? 1 : ((cbSearchType.SelectedIndex == 3 || cbSearchType.SelectedIndex == 4) ? 2 : 0);
             ReportUnit.SearchUnitData.QueryInterval = cbSearchType.SelectedIndex == 1 ? (int)nudReferTimeInterval.Value : -1;
             ReportUnit.SearchUnitData.IndexSelDateStr = txtSearchDateDiscribe.Text;
             ReportUnit.SearchUnitData.IndexPeriodStr = txtSearchPeriodDescribe.Text;
@@ -989,7 +992,7 @@ namespace Hmi.Units.Component.ReportForm
             {
                 // Choosing region control moves the choice to the no-colour report, locks out
                 // multi-colour and writes the type to the unit at once.
-                if (ReportUnit.AlarmReportType == 1 && rdoAlarmViewMuchColor.Checked)
+                if (rdoAlarmViewMuchColor.Checked)
                 {
                     rdoAlarmViewMuchColor.Checked = false;
                     rdoAlarmViewNoColor.Checked = true;
@@ -1882,7 +1885,7 @@ namespace Hmi.Units.Component.ReportForm
             // Nothing moves without a selected cell, from the last row, or from a row beyond
             // SampleView.List.
             if (i == ntr - 1) return;
-            if (i > SampleView.List.Count - 1) return;
+            if (SampleView != null && i > SampleView.List.Count - 1) return;
 
             if (ItemDataSample.Count == ReportUnit.AttributeLstDgv.Count)
             {
