@@ -177,8 +177,10 @@ namespace Hmi.Units.Component.ReportForm
         {
           MessageBox.Show(LanguageHelper.Ins.GetValueFromText("控件列宽之和超过控件最大宽度，将重新分配"));
           int selectGroup = PartHelper.GetIntInString(cmbSimpleGroup.Text);
-          // This parse throws if the sample number box is empty or not a number.
-          int selectSampleNo = int.Parse(cmbSimpleNo.Text);
+          // An empty or non-numeric sample number box gives -1, as GetIntInString gives for the
+          // group box.
+          int selectSampleNo;
+          if (!int.TryParse(cmbSimpleNo.Text, out selectSampleNo)) selectSampleNo = -1;
           ReportControl.ReSetColWidthByCtrlWidth(reportUnit, selectGroup, selectSampleNo, rectangle.Width);
           TableTitleLst.Refresh();
         }
@@ -897,8 +899,8 @@ namespace Hmi.Units.Component.ReportForm
       if (e.Value == null) return;
       if (e.ColumnIndex == 1)
       {
-        StringRes strRes = new StringRes();
-        // Typed text is stored as the default text of a new StringRes.
+        StringRes strRes = TableTitleLst[e.ColumnIndex, e.RowIndex].Value as StringRes ?? new StringRes();
+        // Typed text is stored as the default text of the cell's StringRes, or of a new one.
         strRes.DefaultText[0] = e.Value.ToString();
         TableTitleLst[e.ColumnIndex, e.RowIndex].Value = strRes;
       }

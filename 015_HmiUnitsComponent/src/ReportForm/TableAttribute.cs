@@ -78,7 +78,14 @@ namespace Hmi.Units.Component.ReportForm
             }
             set
             {
-                _Res = value;
+                // A title typed in the grid changes only the default text, so the title's other
+                // texts and its string table row stay.
+                if (!(value is TypedTitle))
+                    _Res = value;
+                else if (TitleDescribe.Count > 0)
+                    _Res.DefaultText[0] = value.DefaultText[0];
+                else
+                    _Res.DefaultText = value.DefaultText;
             }
         }
 
@@ -100,7 +107,14 @@ namespace Hmi.Units.Component.ReportForm
 
             public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
             {
-                return value is string text ? new StringRes(text) : base.ConvertFrom(context, culture, value);
+                return value is string text ? new TypedTitle(text) : base.ConvertFrom(context, culture, value);
+            }
+        }
+
+        private class TypedTitle : StringRes
+        {
+            public TypedTitle(string text) : base(text)
+            {
             }
         }
     }
