@@ -257,13 +257,22 @@ namespace Hmi.Units.Component.RoundelCurve
             // The key is group and number joined by ':' and the whole unit travels as the value,
             // so the receiving process can rebuild the group; OnCrossProcessCopyed reads this
             // pair.
-            copyClass.DataSamples = new KeyValuePair<string, object>(simpleUnit.SimpleGroup + ":" + simpleUnit.SimpleGroupNo, simpleUnit);
+            if (simpleUnit != null)
+            {
+                copyClass.DataSamples = new KeyValuePair<string, object>(simpleUnit.SimpleGroup + ":" + simpleUnit.SimpleGroupNo, simpleUnit);
+            }
 
             return copyClass;
         }
 
         public override void OnCrossProcessCopyed(ShapeCopyClass shapeCopyClass, int flag = 0)
         {
+            // A chart copied without a matching sample group brings no group to rebuild.
+            if (shapeCopyClass.DataSamples.Value == null)
+            {
+                base.OnCrossProcessCopyed(shapeCopyClass, flag);
+                return;
+            }
             string simpleSet = shapeCopyClass.DataSamples.Key;
             DataSimpleUnit simpleUnit = shapeCopyClass.DataSamples.Value as DataSimpleUnit;
 
