@@ -709,7 +709,11 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                     // same id out of windowsMessages, so the Find below would return no entry for
                     // it.
                     if (this.NormalSearchBuff[index].Value.WinNo == 25900)
+                    {
+                        // The entry is also dropped from the buffer so row indices keep matching it.
+                        this.NormalSearchBuff.RemoveAt(index--);
                         continue;
+                    }
                     DataRow dr = table.NewRow();
                     // Every WinNo reaching this point needs an entry in windowsMessages. That list
                     // is built once when the dialog opens.
@@ -901,8 +905,8 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
         /// <returns></returns>
         private DataTable SearchCodeSysLabel()
         {
-            // Device tag search. POU devices are looked up by POU node, all others through the
-            // CODESYS tree, where a hit must also carry VarInfo.
+            // Device tag search. POU devices are looked up by POU node, Omron devices by Omron
+            // label, all others through the CODESYS tree, where a hit must also carry VarInfo.
             currentSearchType = 3;
             var dr = cmbDevice.SelectedItem as PrjDev;
             int devDbId = dr.DbID;
@@ -917,6 +921,10 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 if (dr.IsXDPOU)
                 {
                     isFind = ProjectControl.Instance.ProjectPortVarControl.GetPouLabelByNode(regName, dr.ID) != null;
+                }
+                else if (dr.IsOmronEIP)
+                {
+                    isFind = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(regName, dr.ID) != null;
                 }
                 else
                 {
@@ -1188,8 +1196,8 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
         /// <summary>
         /// Collects the replace target from the replace controls. Device ids and the register type
         /// must fit in a short, because Convert.ToInt16 throws OverflowException above that range.
-        /// The address box text must parse as an integer. In offset mode, addr is 0 and isOffset
-        /// with offsetnumber carries the change.
+        /// The address is the one the address box parsed from its text. In offset mode, addr is 0
+        /// and isOffset with offsetnumber carries the change.
         /// </summary>
         private ReplaceMessageStruct GetReplaceMessage()
         {
@@ -1199,7 +1207,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             msg.regtype = Convert.ToInt16(this.cmbRegReplace.SelectedValue);
             // The fixed address is read from the address box; the spinner is read only in offset
             // mode.
-            msg.addr = chkAddressOffset.Checked ? 0 : Convert.ToInt32(this.txtRegAddrReplace.Text);
+            msg.addr = chkAddressOffset.Checked ? 0 : (int)this.txtRegAddrReplace.Address;
             var prjDev = cboReplaceDevice.SelectedItem as PrjDev;
             msg.stano = prjDev == null ? (short)0 : prjDev.StaNo;
             if (chkAddressOffset.Checked)
