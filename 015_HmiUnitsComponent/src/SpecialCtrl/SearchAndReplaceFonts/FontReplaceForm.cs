@@ -619,6 +619,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
             for (int i = 0; i < fonts.Count; i++)
             {
                 if (!fonts[i].IsChecked || !(fonts[i].Shape is BaseSelectedControl sc)) continue;
+                List<int> changedStyles = new List<int>();
                 if (fonts[i].Css.MultiStyleUsed)
                 {
                     // Only the 8 multi-style entries whose name equals searchFontName exactly are
@@ -628,6 +629,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                         if (fonts[i].Css.MutiStyles[j].Fonts.Name == searchFontName)
                         {
                             fonts[i].Css.MutiStyles[j].Fonts.Name = toFontName;
+                            changedStyles.Add(j);
                         }
                     }
                 }
@@ -646,6 +648,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                     warnings.Add(warn);
                     // 字体没法替换就是不兼容，恢复成原来的字体样式
                     fonts[i].Css.Fonts.Name = searchFontName;
+                    foreach (int k in changedStyles) fonts[i].Css.MutiStyles[k].Fonts.Name = searchFontName;
                     continue;
                 }
 
@@ -820,6 +823,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                 List<int> cannotFontIndexes = new List<int>();
                 for (int i = 0; i < kv.Value.Count; i++)
                 {
+                    List<int> changedStyles = new List<int>();
                     if (kv.Value[i].Css.MultiStyleUsed)
                     {
                         for (int j = 0; j < 8; j++)
@@ -827,6 +831,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                             if (kv.Value[i].Css.MutiStyles[j].Fonts.Name == searchFontName)
                             {
                                 kv.Value[i].Css.MutiStyles[j].Fonts.Name = toFontName;
+                                changedStyles.Add(j);
                             }
                         }
                     }
@@ -845,6 +850,7 @@ namespace Hmi.Units.Component.SpecialCtrl.SearchAndReplaceFonts
                         warnings.Add(warn);
                         // 字体没法替换就是不兼容，恢复成原来的字体样式
                         kv.Value[i].Css.Fonts.Name = searchFontName;
+                        foreach (int k in changedStyles) kv.Value[i].Css.MutiStyles[k].Fonts.Name = searchFontName;
                         cannotFontIndexes.Add(i);
                         continue;
                     }
