@@ -86,7 +86,7 @@ namespace Hmi.Units.Component.StaticString
             PartHelper.UpdateRes(staticStringUnit.Txt, staticStringUnit.CtrlName, staticStringUnit.WinNo);
 
             _mutiFont.OnOK(_tempStyle);
-            staticStringUnit.Css = _tempStyle;
+            staticStringUnit.Css = _tempStyle.DeepCopyByBinary();
             FontHelper.VerifyFont(staticStringUnit.Txt, staticStringUnit.Css);
             PartHelper.UpdateRes(staticStringUnit.Txt, staticStringUnit.CtrlName, staticStringUnit.WinNo);
             staticStringUnit.Border = borderPanel.GetBorderProperty();
