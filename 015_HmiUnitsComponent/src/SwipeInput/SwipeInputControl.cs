@@ -680,7 +680,8 @@ namespace Hmi.Units.Component.SwipeInput
             // Works on the unit passed in, which is not always this control's own: the property
             // dialog passes its edited copy before it is applied. Rebuilds the rail start, origin
             // and label positions from that unit's bounds and part sizes.
-            Graphics g = new System.Windows.Forms.Control().CreateGraphics();
+            System.Windows.Forms.Control gCtrl = new System.Windows.Forms.Control();
+            Graphics g = gCtrl.CreateGraphics();
 
             Size scaleSize = CacuScaleSize(uintConfig);
 
@@ -918,6 +919,9 @@ namespace Hmi.Units.Component.SwipeInput
                 scaleinfo.Height = height;
                 uintConfig.DrawPosition.ScaleInfo.Add(scaleinfo);
             }
+
+            g.Dispose();
+            gCtrl.Dispose();
 
             // The render refresh comes only after all draw info has been rebuilt.
             base.UpdateRender();
