@@ -214,7 +214,10 @@ namespace Hmi.Units.Component.SwipeInput
             int oldH = oldRect.Height;
             // When the panel size has not changed since the last pass, nothing is rescaled.
             if (oldW == newW && oldH == newH)
+            {
+                isCacuFromWH = false;
                 return;
+            }
             Size size;
             if (chbShowScale.Checked)
             {
@@ -379,7 +382,7 @@ namespace Hmi.Units.Component.SwipeInput
                 swipeInput.MinSize = new Size(wMin, hMin);
             }
             localPanel.MinWidth = swipeInput.MinSize.Width;
-            localPanel.Height = swipeInput.MinSize.Height;
+            localPanel.MinHeight = swipeInput.MinSize.Height;
         }
         void GetContent(out string content, out int width, out int height)
         {
