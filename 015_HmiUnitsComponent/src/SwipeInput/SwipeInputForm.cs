@@ -525,9 +525,9 @@ namespace Hmi.Units.Component.SwipeInput
             double tempOutMax = 0.0;//最大值
             double tempOutMin = 0.0;//最小值
             PartHelper.GetRange(ref tempOutMax, ref tempOutMin, temptDigitalTypes);
-            // Compares after converting to decimal; a double larger than decimal can represent
-            // throws in Convert.ToDecimal before this comparison is reached.
-            this.nudMInScale.Maximum = Convert.ToDecimal(tempOutMax) > Decimal.MaxValue ? Decimal.MaxValue : Convert.ToDecimal(tempOutMax);
+            // Compares as double before converting, so a type range wider than decimal is capped
+            // at Decimal.MaxValue instead of overflowing the conversion.
+            this.nudMInScale.Maximum = tempOutMax >= (double)Decimal.MaxValue ? Decimal.MaxValue : Convert.ToDecimal(tempOutMax);
 
             this.CacuControlWH();
         }
