@@ -419,8 +419,9 @@ namespace Hmi.Units.Component.SwipeInput
         public void CacuExpandOff(Int32 dir,bool showScale,  bool showMark, bool showPer, Int32 act, Int32 bct, StringStyle markStyle, StringStyle perStyle, out Int32 width,out Int32 height,out String content)
         {
             // A throwaway Control supplies a Graphics for text measurement. Each call creates a
-            // new control and context.
-            System.Drawing.Graphics g = new Control().CreateGraphics();
+            // new control and context and disposes both at the end.
+            Control ctl = new Control();
+            System.Drawing.Graphics g = ctl.CreateGraphics();
             if (showMark)
             {
                 // act integer zeros, a point, then bct decimal zeros. For act 4 and bct 2 this
@@ -443,6 +444,8 @@ namespace Hmi.Units.Component.SwipeInput
                 width = 0;
                 height = 0;
             }
+            g.Dispose();
+            ctl.Dispose();
         }
         /// <summary>
         /// 计算外围边界
