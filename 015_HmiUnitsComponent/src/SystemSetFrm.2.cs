@@ -179,7 +179,7 @@ namespace Hmi.Units.Component
                             // GB2312 text is counted at 3 per character here and other encodings
                             // at 2. For example, Count 9 under GB2312 gives 3 characters.
                             int num = unit.ReadVar.VarInfo.Count / (unit.Rule == CodeRuleCN.GB2312 ? 3 : 2);
-                            if (num == 0)
+                            if (num == 0 || string.IsNullOrEmpty(unit.Text))
                             {
                                 unit.Text = string.Empty;
                             }
@@ -373,9 +373,10 @@ namespace Hmi.Units.Component
                                 // kept.
                                 if (union.shapes.Count == 0)
                                 {
-                                    // The index is not advanced here: the following i++ skips one
-                                    // entry after the removal.
+                                    // continue skips the i++, because the next shape has moved
+                                    // into slot i.
                                     page.shapes.RemoveAt(i);
+                                    continue;
                                 }
                                 else if (union.shapes.Count == 1)
                                 {
@@ -565,7 +566,7 @@ namespace Hmi.Units.Component
 
             var prjPoints = ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices();
             //查处不兼容通信PLC
-            prjPoints = prjPoints.Skip(1).Where(t => (coms.ContainsKey(t.CommName) && coms[t.CommName].IsEmpty) || (nets.ContainsKey(t.CommName) && nets[t.CommName].IsEmpty)).ToList();
+            prjPoints = prjPoints.Skip(1).Where(t => !string.IsNullOrEmpty(t.CommName) && ((coms.ContainsKey(t.CommName) && coms[t.CommName].IsEmpty) || (nets.ContainsKey(t.CommName) && nets[t.CommName].IsEmpty))).ToList();
             if (!((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries.IsSupportCodeSys)
             {
                 // Union adds the CodeSys and OPC UA server devices when the model lacks those
@@ -690,10 +691,10 @@ namespace Hmi.Units.Component
                 int oldHeight = win.pageConfig.cfg.CtxHeight;
                 int changWidth = 0;
                 int changHeight = 0;
-                // For dir 0 and 1 the longer side becomes the width. For dir 2 and 3 the shorter
+                // For dir 0 and 2 the longer side becomes the width. For dir 1 and 3 the shorter
                 // side becomes the width. For example, 800x480 stays 800x480 in the first case and
                 // becomes 480x800 in the second.
-                if (dir / 2 == 0)
+                if (dir % 2 == 0)
                 {
                     //水平
                     changWidth = oldWidth > oldHeight ? oldWidth : oldHeight;
