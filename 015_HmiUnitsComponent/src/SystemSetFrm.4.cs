@@ -44,7 +44,7 @@ namespace Hmi.Units.Component
             // MaxReciveLength of -1 marks that the length is read from a register instead of being
             // a fixed count. SetScannerConfig keeps this pairing: exactly one of ReciveLengthAddr
             // and MaxReciveLength is -1.
-            chkReadLenVar.Checked = scannerconfig.MaxReciveLength != -1;
+            chkReadLenVar.Checked = scannerconfig.MaxReciveLength == -1;
             // This runs even when the value is -1. Whether that is accepted depends on the Minimum
             // of numReadLen.
             numReadLen.Value = scannerconfig.MaxReciveLength;
@@ -423,8 +423,10 @@ namespace Hmi.Units.Component
         // 扫码枪状态字提示
         void LblStatusDesc_MouseClick(object sender, MouseEventArgs e)
         {
-            // int.Parse throws if the status address box is empty.
-            int addr = int.Parse(tbxStatusAddr.Text);
+            // Nothing is shown if the status address box is empty or not a number.
+            int addr;
+            if (!int.TryParse(tbxStatusAddr.Text, out addr))
+                return;
             // The status word covers five consecutive PSW registers starting at the entered
             // address. For example, 100 lists PSW100 to PSW104.
             string[] str = new string[]
