@@ -53,7 +53,10 @@ namespace Hmi.Units.Component
             // and the model list must be filled before config.Model is applied below.
             CmbPrinterType_SelectedIndexChanged(this, EventArgs.Empty);
             cmbPrinterModel.SelectedIndex = config.Model;
-            cmbPortType.SelectedIndex = config.UartParam.PortType;
+            if (config.UartParam.PortType < ports.Count)
+            {
+                cmbPortType.SelectedIndex = config.UartParam.PortType;
+            }
             cmbBaud.Text = config.UartParam.Baud.ToString();
             cmbParityBit.SelectedIndex = config.UartParam.Parity;
             cmbDataBit.Text = config.UartParam.DataBits.ToString();
