@@ -93,8 +93,10 @@ namespace Hmi.Units.Component
             }
             systemSetUnit.VNCPwd = txtPwd.Text;
             systemSetUnit.IsRemoteCommFlag = chkTeleCommunication.Checked;
-            // int.Parse throws if the port text is empty or not a number; nothing here guards it.
-            systemSetUnit.RemoteCommPort = int.Parse(cmbRemotePort.Text);
+            // An empty or non-numeric port text keeps the stored port.
+            int remotePort;
+            if (int.TryParse(cmbRemotePort.Text, out remotePort))
+                systemSetUnit.RemoteCommPort = remotePort;
             systemSetUnit.SafePattern = cmbSafePattern.Text;
             systemSetUnit.Serverdomain = cmbDomainName.Text;
             systemSetUnit.ServerIp = txtserverip.GetIpValue();
