@@ -234,7 +234,7 @@ namespace Hmi.Units.Component
             if (!verifyFinished) return;
             verifyFinished = false;
             int deviceNum;
-            if (int.TryParse(txtDeviceNum.Text, out deviceNum))
+            if (int.TryParse(txtDeviceNum.Text, out deviceNum) && deviceNum >= 0)
             {
                 if (deviceNum > 1024)
                 {
