@@ -18,6 +18,7 @@ namespace Hmi.Units.Component.Timer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TimerForm(TimerUnit timerUnit, UpdatePropertyDel del, bool isoncreat)
         {
+            this.Timer = timerUnit;
             InitializeComponent();
             // Must follow InitializeComponent, because it assigns Text on controls that
             // InitializeComponent sets up; calling it first would dereference fields that are not
