@@ -282,15 +282,18 @@ namespace Hmi.Units.Component.TrendChart
             else return false;
         }
         /// <summary>
-        /// The sample group travels with the copy under a "group:number" key, so a paste in another
-        /// editor instance can recreate the group.
+        /// The sample group travels with the copy under a "group:name:number" key, so a paste in
+        /// another editor instance can recreate the group.
         /// </summary>
         public override ShapeCopyClass CreatCopyClass()
         {
             ShapeCopyClass nowcopter = base.CreatCopyClass();
             SimpleConfig simpleConfig = ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig();
             DataSimpleUnit sampleUnit = simpleConfig.DataSimpleUintsLst.Find(t => (t.SimpleGroupName == this.uintConfig.SimpleGroup) && (t.SimpleGroupNo == this.uintConfig.SimpleNo));
-            nowcopter.DataSamples = new KeyValuePair<string, object>(sampleUnit.SimpleGroup + ":" + sampleUnit.SimpleGroupNo, sampleUnit);
+            if (sampleUnit != null)
+            {
+                nowcopter.DataSamples = new KeyValuePair<string, object>(sampleUnit.SimpleGroup + ":" + sampleUnit.SimpleGroupNo, sampleUnit);
+            }
             return nowcopter;
         }
         /// <summary>
@@ -302,6 +305,8 @@ namespace Hmi.Units.Component.TrendChart
         {
             string key = shapeCopyClass.DataSamples.Key;
             DataSimpleUnit loadsampleUnit = shapeCopyClass.DataSamples.Value as DataSimpleUnit;
+            // A chart copied without its sample group carries no key (see CreatCopyClass).
+            if (loadsampleUnit == null) { base.OnCrossProcessCopyed(shapeCopyClass, flag); return; }
             PartHelper.HandleDataSimple(key, loadsampleUnit);
             var strNames = key.Split(':');
             int groupOld = PartHelper.GetIntInString(strNames[0]);
