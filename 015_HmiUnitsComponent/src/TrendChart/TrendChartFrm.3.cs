@@ -446,8 +446,8 @@ namespace Hmi.Units.Component.TrendChart
             //坐标轴范围数据格式
             if (rdochannelvalue.Checked)
             {
-                int channel = int.Parse(cmbUseChannel.Text);
-                var choiseChannel = trendChartUnit.ChannelViewLst.Find(t => t.SimpleGroupName == trendChartUnit.SimpleGroup && t.SimpleGroupNo == trendChartUnit.SimpleNo && t.Channel == channel);
+                int channel;
+                var choiseChannel = int.TryParse(cmbUseChannel.Text, out channel) ? trendChartUnit.ChannelViewLst.Find(t => t.SimpleGroupName == trendChartUnit.SimpleGroup && t.SimpleGroupNo == trendChartUnit.SimpleNo && t.Channel == channel) : null;
                 if (choiseChannel != null)
                 {
                     PartHelper.MaxMinWhenIntDecChange(dibScaleMax, dibScaleMin, (int)nudIntegerNum.Value, (int)nudDecimalNum.Value);
@@ -478,8 +478,8 @@ namespace Hmi.Units.Component.TrendChart
             //坐标轴范围数据格式
             if (rdochannelvalue.Checked)
             {
-                int channel = int.Parse(cmbUseChannel.Text);
-                var choiseChannel = trendChartUnit.ChannelViewLst.Find(t => t.SimpleGroupName == trendChartUnit.SimpleGroup && t.SimpleGroupNo == trendChartUnit.SimpleNo && t.Channel == channel);
+                int channel;
+                var choiseChannel = int.TryParse(cmbUseChannel.Text, out channel) ? trendChartUnit.ChannelViewLst.Find(t => t.SimpleGroupName == trendChartUnit.SimpleGroup && t.SimpleGroupNo == trendChartUnit.SimpleNo && t.Channel == channel) : null;
                 if (choiseChannel != null)
                 {
                     // NudDecChange runs first, so the range boxes are reformatted with the digit
