@@ -508,9 +508,9 @@ namespace Hmi.Units.Component.TrendChart
                 int dateWidth = HmiRenderHelper.GetWidth(graphics, dateOrTime, XScaleStyle.Fonts.Name, XScaleStyle.Fonts.Size);
                 int dateHeight = HmiRenderHelper.GetHeight(graphics, XScaleStyle.Fonts.Name, XScaleStyle.Fonts.Size);
 
-                // This checks for a backslash followed by n, not for a newline. Because the label
-                // is joined with "\n", textHeight here stays one line high, unlike in CacuMinSize.
-                int textHeight = dateOrTime.Contains("\\n") ? dateHeight * 2 : dateHeight;
+                // A newline in the label means two text lines, so the height is doubled, as in
+                // CacuMinSize.
+                int textHeight = dateOrTime.Contains("\n") ? dateHeight * 2 : dateHeight;
                 // With per-channel scales, the label area is the total width of all channels'
                 // labels, capped at 80% of the width left after the tick marks. For example, Width
                 // 300 and YMainScaleLen 10 give a cap of 232.
