@@ -118,17 +118,17 @@ namespace Hmi.Units.Component.Valve
                 // stale one.
                 uintConfig.InnerRect = new Rectangle();
                 var resImg = ProjectControl.Instance.ProjectResourceControl.GetResImageConfig(uintConfig.Key[1]);
-                if (resImg == null) return;
+                if (resImg == null) { base.OnSizeChanged(size); return; }
                 // Works on a copy so the stored image configuration keeps its own size.
                 var res = Project.Units.Resource.ResImageConfig.Clone(resImg);  //不改变原始大小       
-                if (string.IsNullOrEmpty(res.Path) || !File.Exists(res.Path)) return;
+                if (string.IsNullOrEmpty(res.Path) || !File.Exists(res.Path)) { base.OnSizeChanged(size); return; }
                 var idx = res.Path.LastIndexOf(".");
                 var path = res.Path.Substring(0, idx);
                 // A companion vector image sits beside the second image with the same name plus
                 // "_DrawRect.svg"; e.g. "pic.bmp" gives "pic_DrawRect.svg". A path with no dot
                 // makes LastIndexOf return -1 and Substring throw.
                 var targetPath = path + "_DrawRect.svg";    //用Draw的宽高的比较
-                if (string.IsNullOrEmpty(targetPath) || !File.Exists(targetPath)) return;
+                if (string.IsNullOrEmpty(targetPath) || !File.Exists(targetPath)) { base.OnSizeChanged(size); return; }
                 var svgdoc = Svg.SvgDocument.Open(Path.GetFullPath(targetPath));
                 // The vector image is drawn at the second image's size so the inner area lines up
                 // with it.
@@ -137,8 +137,8 @@ namespace Hmi.Units.Component.Valve
                 var drawRect = HMIService.Reses.Draw(svgdoc, resImg.Size.Width, resImg.Size.Height);
                 uintConfig.InnerRect = BarForm.CaculateMaskRectangle(drawRect);
             }
-            // Reached only when the inner area was computed; any early return skips the base
-            // handler.
+            // Reached when the inner area was computed; each early return calls the base
+            // handler itself.
             base.OnSizeChanged(size);
         }
 
