@@ -34,7 +34,10 @@ namespace Hmi.Units.Component.VarString
             this.tbxMask.Text = varStringUnit.DataMask;
             this.tbxEnumText.Text = varStringUnit.EnumString;
             this.dvRead.DataNode = varStringUnit.ReadNode;
-            this.dvRead.DataNode = varStringUnit.TestDataNode;
+            if (null == this.dvRead.DataNode)
+            {
+                this.dvRead.DataNode = varStringUnit.TestDataNode;
+            }
             // nudToPrecision is enabled and loaded only when the node type is one of
             // HmiUtil.IntegerTypes. Any exception in this block, such as DataDecimals out of
             // range, is swallowed and construction continues.
