@@ -293,6 +293,7 @@ namespace Hmi.Units.Component.VideoPlayer
             this.tlpVedioClip.ColumnStyles[3].Width = this.rdoHMI.Checked ? 30 : 0;
             // Column 3 holds the import button. Its width is 30 for HMI and 0 otherwise.
             this.btnImport.Visible = this.rdoHMI.Checked;
+            this.txtVedioFile.Enabled = !this.rdoHMI.Checked;
 
             if (this.rdoHMI.Checked)
             {
@@ -344,8 +345,8 @@ namespace Hmi.Units.Component.VideoPlayer
                     return false;
                 }
                 string ext = System.IO.Path.GetExtension(path);
-                // The comparison is case-sensitive, so ".MP4" is rejected.
-                if (!ext.Equals(".mp4"))
+                // The comparison ignores case, so ".MP4" is accepted.
+                if (!ext.Equals(".mp4", StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show(LanguageHelper.Ins.GetValueFromText("仅支持mp4格式文件"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
