@@ -76,9 +76,10 @@ namespace Hmi.Units.Component.XYLineChart
             {
                 if (size.IsEmpty)
                 {
-                    // An empty size falls back to the configured default. Note that the unit's
-                    // Width and Height below still take the original, empty size.
-                    Size = Config.Size;
+                    // An empty size falls back to the configured default, and the unit's
+                    // Width and Height below take that default size as well.
+                    size = Config.Size;
+                    Size = size;
                 }
             }
             this.uintConfig.Width = size.Width;
