@@ -72,11 +72,15 @@ namespace Hmi.Units.Component.XYTrendChart
         {
             cmbColorScale.Color = ConvertHelper.IntToColor(scaleUnit.ScaleStyle.ScaleColor);
             nudMainScaleNum.Value = scaleUnit.ScaleStyle.MainScaleNum;
+            nudMainScaleLen.ValueChanged -= NudMainScaleLen_ValueChanged;
+            nudSubScaleLen.ValueChanged -= NudSubScaleLen_ValueChanged;
             nudMainScaleLen.Value = scaleUnit.ScaleStyle.MainScaleLen;
 
             chkSubUsed.Checked = scaleUnit.ScaleStyle.SubScaleUsed;
             nudSubScaleNum.Value = scaleUnit.ScaleStyle.SubScaleNum;
             nudSubScaleLen.Value = scaleUnit.ScaleStyle.SubScaleLen;
+            nudMainScaleLen.ValueChanged += NudMainScaleLen_ValueChanged;
+            nudSubScaleLen.ValueChanged += NudSubScaleLen_ValueChanged;
 
             chkMarkUsed.Checked = scaleUnit.MarkUsed;
             // 0 means no label, 1 means number, and any other value means percent. GetScaleUnit
