@@ -385,20 +385,19 @@ namespace Hmi.Units.Component.XYTrendChart
         }
 
         /// <summary>
-        /// Styles are matched by their untranslated Chinese Desc keys. GetStringStyle sets Desc
-        /// from the translated text, so this matching depends on that translation leaving the key
-        /// unchanged.
+        /// Styles are matched by their untranslated Chinese Desc keys or by the translated text
+        /// that GetStringStyle sets as Desc.
         /// </summary>
         public override void SetStringStyle(List<StringStyle> styles)
         {
             if (styles == null) return;
             foreach (var css in styles)
             {
-                if (css.Desc == "X轴文本")
+                if (css.Desc == "X轴文本" || css.Desc == LanguageHelper.Ins.GetValueFromText("X轴文本"))
                 {
                     uintConfig.XAsixScale.MarkStyle.MarkCss = css;
                 }
-                else if (css.Desc == "Y轴文本")
+                else if (css.Desc == "Y轴文本" || css.Desc == LanguageHelper.Ins.GetValueFromText("Y轴文本"))
                 {
                     uintConfig.YAsixScale.MarkStyle.MarkCss = css;
                 }
