@@ -176,6 +176,7 @@ namespace Hmi.Units.Component.Keypad
             // The handler keeps the saved object, and the form goes on editing a clone so later
             // edits cannot change what was already applied.
             keypadUnit = keypadUnit.DeepClone();
+            this.bindFuncPanel.SetFuncPanel(keypadUnit.PressFuncs, keypadUnit.ReleaseFuncs);
             
             Rectangle newRect = new Rectangle(keypadUnit.X, keypadUnit.Y, keypadUnit.Width, keypadUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(newRect);
