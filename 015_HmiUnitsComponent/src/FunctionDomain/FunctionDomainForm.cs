@@ -304,6 +304,8 @@ namespace Hmi.Units.Component.FunctionDomain
             // After applying, the dialog keeps working on a deep copy. Later edits then do not
             // change the object just passed to updatePropertyDel.
             functionDomainUnit = ObjectClone.DeepClone<FunctionDomainUnit>(functionDomainUnit);
+            actionFuncs = new BindingList<BaseFuncRes>(functionDomainUnit.FuncReses.ToList());
+            lstSel.DataSource = actionFuncs;
             var newRect = new Rectangle(functionDomainUnit.X, functionDomainUnit.Y,
                 functionDomainUnit.Width, functionDomainUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(newRect);
