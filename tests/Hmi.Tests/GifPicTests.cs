@@ -121,6 +121,34 @@ namespace Hmi.Tests
             Assert.Equal(first.FileHash, ((GGifPicUnit)back.GetDisplayPropertyUnit()).ResIdRefs.Single().Item.FileHash);
         }
 
+        /// <summary>
+        /// Issue 42: a new picture given an empty file, which loads no image, is placed without a
+        /// picture, and its dialog's OK does not fail on the emptied reference list.
+        /// </summary>
+        [Fact]
+        public void NewPictureGivenAnEmptyFileIsPlacedWithoutAPicture()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(Hmi.BaseTool.HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            NewProject(out int winNo);
+            ShapeEditTests.Show(winNo);
+            var empty = Path.Combine(Path.GetTempPath(), "hmi-empty-" + System.Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(empty, new byte[0]);
+            if (!(Hmi.BaseTool.HMIService.ServiceProvider is Hmi.BaseTool.HMIServiceProvider))
+                Hmi.BaseTool.HMIService.ServiceProvider = new Hmi.BaseTool.HMIServiceProvider(Hmi.BaseTool.HMIService.ServiceProvider);
+            var pic = (GGifPicControl)Place(winNo, () => new GGifPicControl(new Size(180, 160)));
+            var boxes = new List<string>();
+            System.Exception failed = null;
+            WithDialogs(() => Click(pic), form =>
+            {
+                try { GivePicture(empty, boxes)(form); }
+                catch (System.Exception e) { failed = e; form.Close(); }
+            });
+            Assert.Null(failed);
+            var unit = (GGifPicUnit)pic.GetDisplayPropertyUnit();
+            Assert.Equal(empty, unit.GifPath);
+            Assert.Empty(unit.ResIdRefs);
+        }
+
         /// <summary>A two-frame GIF (red, then blue), 500 ms a frame.</summary>
         private static string TwoFrameGif()
         {
