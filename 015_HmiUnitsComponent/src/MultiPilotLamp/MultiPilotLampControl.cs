@@ -308,7 +308,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
             // first reference.
             if (multiPilotLampUnit.ReadVarRefs.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.UsedUserLabel))
             {
-                var label = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(multiPilotLampUnit.ReadVarRefs[0].VarInfo.UsedLabelName);
+                var label = multiPilotLampUnit.ReadVarRefs[0].VarInfo == null ? null : ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(multiPilotLampUnit.ReadVarRefs[0].VarInfo.UsedLabelName);
                 // When the label's Addr2 is non-negative, the addresses are not shifted. RawAddr
                 // is just set to the current Addr.
                 if (label?.DataVar.Addr2 >= 0)
