@@ -344,10 +344,9 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 multiStatusKeypadUnit.Y - 10, multiStatusKeypadUnit.Width + 20, multiStatusKeypadUnit.Height + 20);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             OnOk();
-            updatePropertyDel?.Invoke(multiStatusKeypadUnit, 0);
-            // After the update the dialog works on a deep copy. Later edits then do not change the
-            // object handed to updatePropertyDel until the next Apply.
-            multiStatusKeypadUnit = multiStatusKeypadUnit.DeepClone();
+            // The update handler gets a deep copy: bActions and the font panel keep working on
+            // this unit's state actions, so later edits do not change the object handed over.
+            updatePropertyDel?.Invoke(multiStatusKeypadUnit.DeepClone(), 0);
             rect = new Rectangle(multiStatusKeypadUnit.X, multiStatusKeypadUnit.Y, multiStatusKeypadUnit.Width, multiStatusKeypadUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             SetBtnApplyEnable(false);
