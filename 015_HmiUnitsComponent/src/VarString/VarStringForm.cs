@@ -161,8 +161,8 @@ namespace Hmi.Units.Component.VarString
             Rectangle druwRect = new Rectangle(varStringUnit.X - 10, varStringUnit.Y - 10, varStringUnit.Width + 20, varStringUnit.Height + 20);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(druwRect);
             OnOk();
-            updatePropertyDel?.Invoke(this.varStringUnit);
-            varStringUnit = varStringUnit.DeepClone();
+            // A deep copy is handed over, because the grid keeps editing this unit's string items.
+            updatePropertyDel?.Invoke(this.varStringUnit.DeepClone());
             //Invalidate刷新新控件区域
             druwRect = new Rectangle(varStringUnit.X, varStringUnit.Y, varStringUnit.Width, varStringUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(druwRect);
