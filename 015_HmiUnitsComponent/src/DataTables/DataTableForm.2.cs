@@ -437,10 +437,9 @@ namespace Hmi.Units.Component.DataTables
             Rectangle rect = new Rectangle(this.dataTableUnit.X - 10, this.dataTableUnit.Y - 10, this.dataTableUnit.Width + 20, this.dataTableUnit.Height + 20);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             this.OnOk();
-            this.updatePropertyDel?.Invoke(this.dataTableUnit, 0);
-            // Further edits in the dialog work on the DeepClone result, not the object passed to
-            // updatePropertyDel.
-            this.dataTableUnit = ObjectClone.DeepClone<DataTableUnit>(this.dataTableUnit);
+            // A deep copy is passed to updatePropertyDel: the style panel and the row-name grid keep
+            // working on this unit's objects, so further edits do not change the object passed on.
+            this.updatePropertyDel?.Invoke(ObjectClone.DeepClone<DataTableUnit>(this.dataTableUnit), 0);
             rect = new Rectangle(this.dataTableUnit.X, this.dataTableUnit.Y, this.dataTableUnit.Width, this.dataTableUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             this.SetBtnApplyEnable(false);
