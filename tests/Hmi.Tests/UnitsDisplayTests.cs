@@ -223,5 +223,31 @@ namespace Hmi.Tests
             Assert.Equal("Hello2", shown);
             Assert.Equal("20", shownSize);
         }
+
+        [Fact]
+        public void StaticTextKeepsTheAppliedFontWhenLaterEditsAreCancelled()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            var prj = NewProject(out int winNo);
+            var text = Place(winNo, () => new StaticStringControl(new Size(60, 25)));
+            Func<Form, ComboBox> size = form => (ComboBox)typeof(StringStylePanel).GetField("cmbSize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(FunctionKeyTests.Find<StringStylePanel>(form, "stringPanel"));
+            Func<Form, string, Button> button = (form, name) => (Button)typeof(Hmi.UI.Forms.HMIBaseForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            Assert.True(WithDialogs(() => Click(text), form => OkButton(form).PerformClick()));
+            // 应用 with size 20, then size 30 and 取消: the label keeps 20.
+            DoubleClick(text, form =>
+            {
+                if (!(form is StaticStringForm))
+                {
+                    form.DialogResult = DialogResult.No; // a font check box
+                    return;
+                }
+                size(form).SelectedItem = 20f;
+                button(form, "btnApply").PerformClick();
+                size(form).SelectedItem = 30f;
+                button(form, "btnCancel").PerformClick();
+            });
+            Assert.Equal(20f, ((StaticStringUnit)text.GetDisplayPropertyUnit()).Css.Fonts.Size);
+        }
     }
 }
