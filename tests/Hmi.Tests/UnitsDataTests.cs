@@ -273,5 +273,19 @@ namespace Hmi.Tests
             Assert.Equal("COM1", back.ComName);
             Assert.Equal(new[] { 127, 0, 0, 1 }, back.IpAddress);
         }
+
+        [Fact]
+        public void PrintSettingsOpenOnAPanelWithoutASerialPort()
+        {
+            NewProject(out _);
+            // The saved printer is the default serial one, which this panel cannot offer.
+            Assert.Empty(ProjectControl.Instance.ProjectSettingControl.GetDesc().HmiPortDesc.ComDesc);
+            Assert.Equal(0, ProjectControl.Instance.ProjectPagesControl.GetPrintSetUnit().PrinterType);
+            using (var form = new PrintSettingForm())
+            {
+                form.Show();
+                Assert.False(Field<RadioButton>(form, "rdbUseSerialPrinter").Checked);
+            }
+        }
     }
 }
