@@ -163,6 +163,41 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void RecipesExportedByTheManagerImportBackAndAWorkbookWithoutDataKeepsThem()
+        {
+            NewProject(out var root);
+            var path = Path.Combine(root, "recipes.xlsx");
+            using (var form = new RecipeManagerForm("", -1))
+            {
+                form.Show();
+                Field<Button>(form, "btnAddRecipe").PerformClick();
+                Field<TabControl>(form, "tabRecipe").SelectedIndex = 1;
+                Field<ToolStripButton>(form, "tsBtnRecipeAdd").PerformClick();
+                Func<string, object[], object> call = (name, args) => typeof(RecipeManagerForm)
+                    .GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                var covered = typeof(RecipeManagerForm).GetField("recipeCovered", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)call("ExportToExcel", new[] { path, call("CreateRecipeTable", new object[] { false }) }));
+
+                // Overwrite mode: the workbook's group, element and data row replace the form's.
+                covered.SetValue(form, true);
+                Assert.True((bool)call("ImportFromExcel", new[] { path, call("CreateRecipeTable", new object[] { true }) }));
+                var group = Field<System.ComponentModel.BindingList<RecipeTable>>(form, "recipeTbs").Single();
+                Assert.Single(group.Get());
+                Assert.Single(group.Get(0).RecipeData);
+
+                // Without its data sheet the import fails and the groups stay.
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(path)))
+                {
+                    package.Workbook.Worksheets.Delete(2);
+                    package.Save();
+                }
+                covered.SetValue(form, true);
+                Assert.False((bool)call("ImportFromExcel", new[] { path, call("CreateRecipeTable", new object[] { true }) }));
+                Assert.Single(Field<System.ComponentModel.BindingList<RecipeTable>>(form, "recipeTbs"));
+            }
+        }
+
+        [Fact]
         public void AddressSearchFindsTheControlsUsingARegisterAndRefusesAnUpsideDownRange()
         {
             NewProject(out _);
