@@ -149,9 +149,8 @@ namespace Hmi.Units.Component.Recipe {
                                 if (numericlen < item.NumericLen) {
                                     // The limit is numericlen nines, with the negative of that as
                                     // the minimum. For example, 2 digits give -99 to 99. A run of
-                                    // nines too large for the type makes Parse overflow, and that
-                                    // exception lands in the catch at the end.
-                                    maxvalue = sbyte.Parse(new string('9', numericlen));
+                                    // nines too large for the type is capped at its maximum.
+                                    maxvalue = (sbyte)Math.Min(sbyte.MaxValue, long.Parse(new string('9', numericlen)));
                                     minvalue = (sbyte)(-1 * maxvalue);
                                 }
                                 sbyte integer32value = VerifyHelper.GetValue<sbyte>(value, maxvalue, minvalue, item.DecimalNum);
@@ -172,7 +171,7 @@ namespace Hmi.Units.Component.Recipe {
                                 short minvalue = -32768;
                                 short maxvalue = 32767;
                                 if (numericlen < item.NumericLen) {
-                                    maxvalue = short.Parse(new string('9', numericlen));
+                                    maxvalue = (short)Math.Min(short.MaxValue, long.Parse(new string('9', numericlen)));
                                     minvalue = (short)(-1 * maxvalue);
                                 }
                                 short integer32value = VerifyHelper.GetValue<short>(value, maxvalue, minvalue, item.DecimalNum);
