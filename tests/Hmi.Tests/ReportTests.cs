@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.Project.Control;
+using Hmi.Project.Res;
 using Hmi.Project.Units.Data;
 using Hmi.Project.Var;
 using Hmi.UI;
@@ -92,6 +93,39 @@ namespace Hmi.Tests
             // A width below 0 takes the control's own.
             ReportControl.ReSetColWidthByCtrlWidth(unit, 1, 1, -1);
             Assert.Equal(new[] { 100, 200, 20 }, unit.TableAttributes.Select(t => t.ColSpace));
+        }
+    }
+
+    /// <summary>
+    /// A column title typed over in the report dialog. A class of its own: a second InitConfig in
+    /// one host leaves ReportControl.Config a default that the file never fills.
+    /// </summary>
+    public class ReportTitleTests
+    {
+        [Fact]
+        public void TypingOverAColumnTitleKeepsItsOtherLanguagesText()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            NewProject(out int winNo);
+            var sample = new DataSimpleUnit { SimpleGroupName = 1, SimpleGroupNo = 1 };
+            sample.ChannelSetLst.Add(new SimpleChannel { Channel = 1, ChannelName = "温度1", SimpleGroupName = 1, SimpleGroupNo = 1, ChannelVarId = new DataVarIdRef { VarInfo = DataVarInfo.WordVar(1) } });
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(sample);
+            var report = (ReportControl)Place(winNo, () => new ReportControl(new Size(400, 200)));
+            Assert.True(WithDialogs(() => Click(report), form =>
+            {
+                T Field<T>(string name) => (T)typeof(ReportFrm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                // The channel column's title has a second language's text.
+                Field<ReportUnit>("reportUnit").TableAttributes[3].TitleDescribe = new StringRes(new[] { "t", "t-en" });
+                Field<TabControl>("tabReport").SelectedIndex = 1;
+                var titles = Field<DataGridView>("TableTitleLst");
+                titles.CurrentCell = titles[1, 3];
+                titles.BeginEdit(true);
+                titles.EditingControl.Text = "col3";
+                titles.CurrentCell = titles[0, 3];
+                OkButton(form).PerformClick();
+            }));
+            var title = ((ReportUnit)report.GetDisplayPropertyUnit()).TableAttributes[3].TitleDescribe;
+            Assert.Equal(new[] { "col3", "t-en" }, title.DefaultText);
         }
     }
 }
