@@ -95,6 +95,17 @@ namespace Hmi.Tests
             Assert.Equal(new object[] { "ch1", "ch2" }, shown);
         }
 
+        [Fact]
+        public void AChartWhoseSampleGroupIsGoneIsCopiedAndPastedIntoAnotherProject()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            NewProject(out int winNo);
+            var ctrl = Place(winNo, () => new RoundelCurveControl(new Size(230, 230)), Hmi.OBVITEC.Core.Comm.OBVITECInterfaceMethod.AttachMouse);
+            var copy = ctrl.CreatCopyClass();
+            copy.BaseShape.OnCrossProcessCopyed(copy);
+            Assert.Null(copy.DataSamples.Key);
+        }
+
         /// <summary>A new project with sampling group 1/1 of channels 1 and 2, and a chart placed.</summary>
         private static BaseSelectedControl PlaceWithTwoChannelGroup(out HMIProject prj, out int winNo)
         {
