@@ -71,4 +71,39 @@ namespace Hmi.Tests
             Assert.Equal(1, back.SimpleGroup);
         }
     }
+
+    /// <summary>
+    /// The trend chart copied (Ctrl+C) and pasted in another editor. A class of its own: a second
+    /// InitConfig in one host leaves TrendChartControl.Config a default that the file never fills.
+    /// </summary>
+    public class TrendChartCopyTests
+    {
+        [Fact]
+        public void TrendChartIsCopiedAndPastedInAnotherEditorWithOrWithoutItsSamplingGroup()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            NewProject(out int winNo);
+            var chart = Place(winNo, () =>
+            {
+                var made = new TrendChartControl(new Size(450, 200));
+                var unit = (TrendChartUnit)made.GetDisplayPropertyUnit();
+                unit.SimpleGroup = unit.SimpleNo = 1;
+                return made;
+            });
+            // Its sampling group was deleted: the copy carries none.
+            var copy = chart.CreatCopyClass();
+            Assert.Null(copy.DataSamples.Key);
+            copy.BaseShape.OnCrossProcessCopyed(copy);
+
+            // With the group (named as the sampling dialog names it), the copy carries it.
+            ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig().DataSimpleUintsLst.Add(new DataSimpleUnit
+            {
+                SimpleGroupName = 1, SimpleGroupNo = 1, SimpleGroup = "G1:Pumps"
+            });
+            copy = chart.CreatCopyClass();
+            Assert.Equal("G1:Pumps:1", copy.DataSamples.Key);
+            copy.BaseShape.OnCrossProcessCopyed(copy);
+            Assert.Equal(1, ((TrendChartUnit)chart.GetDisplayPropertyUnit()).SimpleGroup);
+        }
+    }
 }
