@@ -350,6 +350,28 @@ namespace Hmi.Tests
         }
     }
 
+    /// <summary>The bar code scanner's settings (工程 → 属性) confirmed as they were shown.</summary>
+    [Collection("main window")]
+    public class UiScannerSettingsTests
+    {
+        [Fact]
+        public void ScannerWithAFixedReadLengthKeepsItWhenTheSettingsAreConfirmed()
+        {
+            var user = new UiMain.User();
+            Hmi.Project.Units.ScannerConfig kept = null;
+            UiMain.RunMain(f => { if (f is Hmi.Units.Component.SystemSetFrm) UiProjectModelTests.Ok(f); else user.Answer(f); },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => Hmi.Project.Control.ProjectControl.Instance.ProjectScannerControl.SetScannerConfig(new Hmi.Project.Units.ScannerConfig
+                { ScannerUsed = true, UsedCom = "COM1", MaxReciveLength = 100, ReciveLengthAddr = -1 }),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0];
+                tree.Nodes[0].ContextMenuStrip.Items["tsProjectProperty"].PerformClick(); },
+            main => kept = Hmi.Project.Control.ProjectControl.Instance.ProjectScannerControl.GetScannerConfig());
+
+            Assert.Equal(100, kept.MaxReciveLength);
+            Assert.Equal(-1, kept.ReciveLengthAddr);
+        }
+    }
+
     /// <summary>A version-2 project, made by hand and packed as the program packs one, opened from the File menu.</summary>
     [Collection("main window")]
     public class UiOldVersionTests
