@@ -87,22 +87,47 @@ namespace Hmi.Tests
         [Fact]
         public void VideoPlayerOnTheHmiImportsAVideoFile()
         {
-            var prj = UnitsDisplayTests.NewProject(out int winNo);
+            var prj = ImportVideoOnTheHmi("hmi-video-", ".mp4", out int winNo, out var player, out bool placed, out var error);
+            Assert.Null(error);
+            Assert.True(placed);
+            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(player);
+            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
+            var back = (VideoPlayerUnit)page.shapes.OfType<VideoPlayerControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(0, back.VedioType);
+            Assert.False(back.VideoRes.IsEmpty);
+        }
+
+        [Fact]
+        public void VideoPlayerOnTheHmiTakesAnUpperCaseMp4File()
+        {
+            // A camera's name: the extension in capitals.
+            ImportVideoOnTheHmi("HMI-VIDEO-", ".MP4", out _, out var player, out bool placed, out _);
+            Assert.True(placed);
+            Assert.False(((VideoPlayerUnit)player.GetDisplayPropertyUnit()).VideoRes.IsEmpty);
+        }
+
+        /// <summary>
+        /// Places a player on a TS5D-1000-E page and, on the HMI source, imports a new video file
+        /// named with the given prefix and extension through 导入 and the file dialog, then OK.
+        /// </summary>
+        private static HMIProject ImportVideoOnTheHmi(string prefix, string extension, out int winNo, out VideoPlayerControl player, out bool placed, out System.Exception error)
+        {
+            var prj = UnitsDisplayTests.NewProject(out winNo);
             new ScreenSeriesHelper();
             prj.Setting.SelSeries = ScreenSeriesHelper.GetHmiDescs().Single(d => d.ScreenModel == "TS5D-1000-E");
             prj.Setting.Features = new ProjectDataBase().GetFeatureByModel(prj.Setting.SelSeries.ScreenModel);
-            var file = Path.Combine(Path.GetTempPath(), "hmi-video-" + System.Guid.NewGuid().ToString("N") + ".mp4");
+            var file = Path.Combine(Path.GetTempPath(), prefix + System.Guid.NewGuid().ToString("N") + extension);
             File.WriteAllBytes(file, new byte[] { 0, 0, 0, 8, (byte)'f', (byte)'t', (byte)'y', (byte)'p' });
-            var player = (VideoPlayerControl)UnitsDisplayTests.Place(winNo, () => new VideoPlayerControl(Size.Empty));
-            System.Exception error = null;
-            bool placed = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(player), form =>
+            var made = (VideoPlayerControl)UnitsDisplayTests.Place(winNo, () => new VideoPlayerControl(Size.Empty));
+            System.Exception thrown = null;
+            placed = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(made), form =>
             {
                 if (form is VideoPlayerForm)
                 {
                     // 导入 on the HMI source opens the file dialog, which is given the video.
                     Field<RadioButton>(form, "rdoHMI").Checked = true;
                     try { Field<Button>(form, "btnImport").PerformClick(); }
-                    catch (System.Exception ex) { error = ex; }
+                    catch (System.Exception ex) { thrown = ex; }
                     UnitsDisplayTests.OkButton(form).PerformClick();
                     if (form.Visible) form.Close();
                     return;
@@ -113,13 +138,9 @@ namespace Hmi.Tests
                 name.Text = file;
                 DisplayControlsTests.All(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "打开").PerformClick();
             });
-            Assert.Null(error);
-            Assert.True(placed);
-            ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo).shapes.Add(player);
-            var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), box => box.Close());
-            var back = (VideoPlayerUnit)page.shapes.OfType<VideoPlayerControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(0, back.VedioType);
-            Assert.False(back.VideoRes.IsEmpty);
+            player = made;
+            error = thrown;
+            return prj;
         }
     }
 }
