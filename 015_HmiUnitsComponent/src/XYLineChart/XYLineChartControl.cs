@@ -185,8 +185,9 @@ namespace Hmi.Units.Component.XYLineChart
                 XScaleMarkContent = XScaleMarkContent +"%";
         
             // This uses the same measuring scheme as CalculateDrawInfo, and the two must stay in
-            // step. The Graphics here is never disposed.
-            Graphics gt = new Control().CreateGraphics();
+            // step. The Control and its Graphics are disposed at the end.
+            Control ctl = new Control();
+            Graphics gt = ctl.CreateGraphics();
             int gap = 0;//刻度值和图形图框的间隙
             
             //计算y轴刻度尺显示内容的最大宽度
@@ -215,6 +216,8 @@ namespace Hmi.Units.Component.XYLineChart
                     uintConfig.MinSize.Height = minHeight;
                 }
             }
+            gt.Dispose();
+            ctl.Dispose();
         }
     
         /// <summary>
@@ -238,7 +241,8 @@ namespace Hmi.Units.Component.XYLineChart
             // A throwaway Control is created only to get a Graphics for measuring text. That
             // Graphics is disposed at the end of this method, but not if an exception is thrown
             // before then.
-            Graphics gt = new Control().CreateGraphics();
+            Control ctl = new Control();
+            Graphics gt = ctl.CreateGraphics();
             int gap = 0;//刻度值和图形图框的间隙
             // The gap is always 0 here, so ScrollHeight and the gap terms in the formulas below
             // have no effect at present.
@@ -315,6 +319,7 @@ namespace Hmi.Units.Component.XYLineChart
             // reads a half-built tick list.
             base.UpdateRender();
             gt.Dispose();
+            ctl.Dispose();
         }
     
         /// <summary>
