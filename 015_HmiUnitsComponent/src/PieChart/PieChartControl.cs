@@ -140,7 +140,8 @@ namespace Hmi.Units.Component.PieChart
         public override void CacuMinSize(Rectangle rectangle)
         {
             // The temporary Control only supplies a Graphics for measuring text.
-            Graphics g = new Control().CreateGraphics();
+            Control ctl = new Control();
+            Graphics g = ctl.CreateGraphics();
 
             Size textSize;
             // Mod 0 reserves a fixed 10x10. Mod 1 measures "32." followed by Bct+Act zeros; for
@@ -171,6 +172,7 @@ namespace Hmi.Units.Component.PieChart
             }
             this.uintConfig.MinSize = textSize;
             g.Dispose();
+            ctl.Dispose();
         }
         public override void OnFontManager(Dictionary<string, string> fonts)
         {
