@@ -162,15 +162,16 @@ namespace Hmi.Units.Component.TrendChart
             {
                 return;
             }
-            // Styles are matched by the literal Desc text. Any other style is ignored here, but
+            // Styles are matched by the literal Desc text or by the translated text that
+            // GetStringStyle sets as Desc. Any other style is ignored here, but
             // the full list still goes to the base handler.
             foreach (StringStyle style in styles)
             {
-                if (style.Desc == "X轴文本")
+                if (style.Desc == "X轴文本" || style.Desc == LanguageHelper.Ins.GetValueFromText("X轴文本"))
                 {
                     this.uintConfig.XScaleStyle = style;
                 }
-                else if (style.Desc == "Y轴文本")
+                else if (style.Desc == "Y轴文本" || style.Desc == LanguageHelper.Ins.GetValueFromText("Y轴文本"))
                 {
                     this.uintConfig.YScaleStyle = style;
                 }
