@@ -85,12 +85,13 @@ namespace Hmi.Units.Component.RoundelCurve
             {
                 if (size.IsEmpty)
                 {
-                    this.Size = RoundelCurveControl.Config.Size;
+                    size = RoundelCurveControl.Config.Size;
+                    this.Size = size;
                 }
             }
 
-            // The unit records the size as passed, so an empty size stores 0 by 0 here even when
-            // the default size was applied to the control.
+            // The unit records the size after the default was applied, so an empty size stores the
+            // default size here.
             uintConfig.Width = size.Width;
             uintConfig.Height = size.Height;
         }
