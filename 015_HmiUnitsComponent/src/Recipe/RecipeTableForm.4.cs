@@ -149,7 +149,7 @@ namespace Hmi.Units.Component.Recipe
 
         private void GrpFocus_paint(object sender, PaintEventArgs e) { }
 
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing) { base.Dispose(disposing); }
 
         private void InitializeComponent() { }
     }
