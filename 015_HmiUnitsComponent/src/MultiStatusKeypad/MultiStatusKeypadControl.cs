@@ -284,7 +284,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             // looks at all of them.
             if (multiStatusKeypadUnit.Vars.Any(t => t.VarInfo?.UsedLabelType == LabelUsedType.UsedUserLabel))
             {
-                DataVarLabel varLabel =
+                DataVarLabel varLabel = multiStatusKeypadUnit.Vars[0].VarInfo == null ? null :
                     ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(
                         multiStatusKeypadUnit.Vars[0].VarInfo.UsedLabelName);
                 // If that label exists with Addr2 >= 0, or the copy stays within the same segment,
