@@ -10,6 +10,8 @@ using Hmi.Units.Component.ChineseDisplay;
 using Hmi.Units.Component.ChineseInput;
 using Hmi.Units.Component.DigitalInput;
 using Hmi.Units.Component.KeyBtn;
+using Hmi.Units.Component.MultiStatusKeypad;
+using Hmi.Project.Var;
 using Xunit;
 
 namespace Hmi.Tests
@@ -115,6 +117,21 @@ namespace Hmi.Tests
             ProjectControlPage(winNo).shapes.Add(input);
             var page = UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.SaveAndReopen(prj, winNo), b => b.Close());
             Assert.Equal(1, ((DigitalInputUnit)page.shapes.OfType<DigitalInputControl>().Single().GetDisplayPropertyUnit()).Accuracy.Bct);
+        }
+
+        [Fact]
+        public void WordModeMultiStatusKeyOnAUserLabelIsCopied()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            UnitsDisplayTests.NewProject(out int winNo);
+            var key = UnitsDisplayTests.Place(winNo, () => new MultiStatusKeypadControl(new Size(80, 40)));
+            // Word mode, as the dialog leaves it: empty bit references, the word one at Vars[BitNum].
+            var unit = (MultiStatusKeypadUnit)key.GetDisplayPropertyUnit();
+            unit.DataVarType = 1;
+            Hmi.Project.Control.ProjectControl.Instance.ProjectPortVarControl.AddNewUserLabel(out _, new DataVarLabel("Speed", new DataVarInfo()));
+            unit.Vars[unit.BitNum].VarInfo = new DataVarInfo { UsedLabelType = LabelUsedType.UsedUserLabel, UsedLabelName = "Speed" };
+            key.OnCopyed(key, 0, 0, winNo, true);
+            Assert.Equal("Speed", unit.Vars[unit.BitNum].VarInfo.UsedLabelName);
         }
 
         private static Hmi.Project.Units.HMIWindow ProjectControlPage(int winNo)
