@@ -246,6 +246,7 @@ namespace Hmi.Units.Component.PilotLampBtn
 
             //避免引用赋值不更新
             pilotLampBtnUnit = pilotLampBtnUnit.DeepClone();
+            bindFuncPanel.SetFuncPanel(pilotLampBtnUnit.PressFuncs, pilotLampBtnUnit.ReleaseFuncs);
 
             // The new bounds are drawn without padding, using the values OnOk has just committed.
             var newRect = new Rectangle(pilotLampBtnUnit.X, pilotLampBtnUnit.Y, pilotLampBtnUnit.Width, pilotLampBtnUnit.Height);
