@@ -392,11 +392,10 @@ namespace Hmi.Units.Component.MultiPilotLamp
                 multiPilotLampUnit.Height + 20);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             OnOk();
-            updatePropertyDel?.Invoke(multiPilotLampUnit, 0);
-            // After the update handler has received the object, the form continues on the
-            // DeepClone result. Later edits then go to that object rather than the one just passed
-            // on.
-            multiPilotLampUnit = ObjectClone.DeepClone(multiPilotLampUnit);
+            // The update handler gets a deep copy: the condition grid and the font panel keep
+            // working on this unit's state conditions, so later edits do not change the object
+            // passed on.
+            updatePropertyDel?.Invoke(ObjectClone.DeepClone(multiPilotLampUnit), 0);
             rect = new Rectangle(multiPilotLampUnit.X, multiPilotLampUnit.Y, multiPilotLampUnit.Width, multiPilotLampUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rect);
             SetBtnApplyEnable(false);
