@@ -323,10 +323,9 @@ namespace Hmi.Units.Component.Recipe {
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rec);
 
             this.OnOk();
-            this.updatePropertyDel?.Invoke(recipeTableUnit, 0);
-            // The unit handed to the delegate is left as is; the form goes on editing its own deep
-            // copy.
-            this.recipeTableUnit = this.recipeTableUnit.DeepClone<RecipeTableUnit>();
+            // A deep copy is handed to the delegate: the style panel and the column grid keep
+            // working on this unit's styles and column attributes, so later edits leave it as is.
+            this.updatePropertyDel?.Invoke(this.recipeTableUnit.DeepClone<RecipeTableUnit>(), 0);
             rec = new Rectangle(recipeTableUnit.X, recipeTableUnit.Y, recipeTableUnit.Width, recipeTableUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(rec);
 
