@@ -214,14 +214,14 @@ namespace Hmi.Units.Component.DropDownMenu
             Rectangle invalidateRangle = new Rectangle(this.DropDownMenu.X - 10, this.DropDownMenu.Y - 10, this.DropDownMenu.Width + 20, this.DropDownMenu.Height + 20);
             Hmi.UI.HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(invalidateRangle);
             this.OnOk();
-            this.updatePropertyDel(this.DropDownMenu, 0);
+            // A deep copy is passed to updatePropertyDel: the menu grid keeps working on this
+            // unit's entries, so later edits do not change the instance passed on.
+            DropDownMenuUnit applied = ObjectClone.DeepClone<DropDownMenuUnit>(this.DropDownMenu);
+            this.updatePropertyDel(applied, 0);
             if (this.ctrl != null)
             {
-                this.ctrl.CalculateDrawInfo(this.dropDownMenu);
+                this.ctrl.CalculateDrawInfo(applied);
             }
-            // The dialog switches to a deep copy so later edits do not change the instance just
-            // passed to updatePropertyDel.
-            this.dropDownMenu = ObjectClone.DeepClone<DropDownMenuUnit>(this.DropDownMenu);
             // The new bounds are invalidated after the change so the element is redrawn at its new
             // size.
             invalidateRangle = new Rectangle(this.DropDownMenu.X, this.DropDownMenu.Y, this.DropDownMenu.Width, this.DropDownMenu.Height);
