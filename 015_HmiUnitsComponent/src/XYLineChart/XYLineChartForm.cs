@@ -1800,9 +1800,9 @@ public partial class XYLineChartForm : HMIBaseForm
         if (!CheckWidth()) return;
         OnOk();
         ctrl?.CalculateDrawInfo(XYLineChart);
-        updatePropertyDel?.Invoke(XYLineChart, 0);
-        // After the delegate has received this instance, the dialog works on a deep copy.
-        XYLineChart = ObjectClone.DeepClone(XYLineChart);
+        // The delegate gets a deep copy: the channel and reference line grids keep working on
+        // this unit's arrays, so later edits do not change the object handed over.
+        updatePropertyDel?.Invoke(ObjectClone.DeepClone(XYLineChart), 0);
         SetBtnApplyEnable(false);
     }
 }
