@@ -151,10 +151,9 @@ namespace Hmi.Units.Component.XYTrendChart
 
             OnOk();
 
-            updatePropertyDel?.Invoke(xyTrendChartUnit, 0);
-            // After the delegate has received this instance, the dialog works on a deep copy, so
-            // later edits do not change the object already handed over.
-            xyTrendChartUnit = Hmi.OBVITEC.Core.Tool.ObjectClone.DeepClone<XYTrendChartUnit>(xyTrendChartUnit);
+            // The delegate gets a deep copy: the channel and reference grids keep working on this
+            // unit's items, so later edits do not change the object already handed over.
+            updatePropertyDel?.Invoke(Hmi.OBVITEC.Core.Tool.ObjectClone.DeepClone<XYTrendChartUnit>(xyTrendChartUnit), 0);
             //刷新新图形
             r = new Rectangle(xyTrendChartUnit.X, xyTrendChartUnit.Y, xyTrendChartUnit.Width, xyTrendChartUnit.Height);
             HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(r);
