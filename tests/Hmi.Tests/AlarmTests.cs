@@ -20,7 +20,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 9: the alarm registration dialog (工具 → 报警登录, and the locator that finds it by name).
+    /// The alarm registration dialog (工具 → 报警登录, and the locator that finds it by name).
     /// </summary>
     public class AlarmTests
     {

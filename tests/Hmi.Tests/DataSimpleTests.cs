@@ -15,7 +15,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 9: data sampling (工具 → 数据采样, DataSimpleCmd): the group list and the sampling dialog.
+    /// Data sampling (工具 → 数据采样, DataSimpleCmd): the group list and the sampling dialog.
     /// </summary>
     public class DataSimpleTests
     {

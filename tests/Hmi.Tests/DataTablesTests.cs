@@ -11,7 +11,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 9: the data table kind as the tool box joins it.</summary>
+    /// <summary>The data table kind as the tool box joins it.</summary>
     public class DataTablesTests
     {
         [Fact]

@@ -21,7 +21,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 24: display kinds placed from the tool box, set in their dialogs, saved and reopened
+    /// Display kinds placed from the tool box, set in their dialogs, saved and reopened
     /// (dynamic pictures, bar code, string display, bar graph).
     /// </summary>
     public class DisplayControlsTests
@@ -191,10 +191,10 @@ namespace Hmi.Tests
         }
 
         /// <summary>
-        /// Issue 34: a pilot lamp's change that keeps its pictures, undone and dropped by a move,
+        /// A pilot lamp's change that keeps its pictures, undone and dropped by a move,
         /// leaves them in the project, as it does when it falls out of the history while the lamp's
         /// delete can still be undone; a picture taken anew from the gallery (ImageSetPanel) and
-        /// undone is the first again, which the project holds and saves. Issue 37: the lamp has a
+        /// undone is the first again, which the project holds and saves. The lamp has a
         /// picture on one state only, which a 确定 that changes no picture keeps.
         /// </summary>
         [Fact]

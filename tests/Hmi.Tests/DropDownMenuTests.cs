@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 8: the drop-down menu as the tool box joins it.</summary>
+    /// <summary>The drop-down menu as the tool box joins it.</summary>
     public class DropDownMenuTests
     {
         [Fact]

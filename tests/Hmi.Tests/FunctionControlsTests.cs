@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 25: the backlight and the video player (功能控件) as the tool box joins them.</summary>
+    /// <summary>The backlight and the video player (功能控件) as the tool box joins them.</summary>
     public class FunctionControlsTests
     {
         // As at start, once: a second load would give the kinds' Config fields new, unread

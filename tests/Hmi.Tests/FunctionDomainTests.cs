@@ -11,7 +11,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 8: the function domain as the tool box joins it, its action mode and function queue.
+    /// The function domain as the tool box joins it, its action mode and function queue.
     /// </summary>
     public class FunctionDomainTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 8: the function key as the tool box joins it, its function queues and their sub-dialogs.
+    /// The function key as the tool box joins it, its function queues and their sub-dialogs.
     /// </summary>
     public class FunctionKeyTests
     {

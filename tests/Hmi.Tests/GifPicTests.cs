@@ -13,7 +13,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 7: the GIF picture kind as the tool box joins it.</summary>
+    /// <summary>The GIF picture kind as the tool box joins it.</summary>
     public class GifPicTests
     {
         [Fact]
@@ -46,7 +46,7 @@ namespace Hmi.Tests
             SaveAndOpen(reopened);
         }
 
-        /// <summary>Issue 30: a copied and a cut picture are pasted with their picture (on another page too), undone, and saved.</summary>
+        /// <summary>A copied and a cut picture are pasted with their picture (on another page too), undone, and saved.</summary>
         [Fact]
         public void CopiedAndCutPicturesArePastedWithTheirPictureAndSaved()
         {
@@ -83,7 +83,7 @@ namespace Hmi.Tests
         }
 
         /// <summary>
-        /// Issue 34: a picture given anew in the dialog and undone is the first again, which the
+        /// A picture given anew in the dialog and undone is the first again, which the
         /// project still holds; a move then drops the undone change and gives back its picture alone.
         /// </summary>
         [Fact]
@@ -122,7 +122,7 @@ namespace Hmi.Tests
         }
 
         /// <summary>
-        /// Issue 42: a new picture given an empty file, which loads no image, is placed without a
+        /// A new picture given an empty file, which loads no image, is placed without a
         /// picture, and its dialog's OK does not fail on the emptied reference list.
         /// </summary>
         [Fact]

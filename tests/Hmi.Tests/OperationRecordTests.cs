@@ -12,7 +12,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 9: the operation record settings (工具 → 操作记录, 操作记录打印) and its display kind.
+    /// The operation record settings (工具 → 操作记录, 操作记录打印) and its display kind.
     /// </summary>
     public class OperationRecordTests
     {

@@ -14,7 +14,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 9: the report kind as the tool box joins it.</summary>
+    /// <summary>The report kind as the tool box joins it.</summary>
     public class ReportTests
     {
         [Fact]

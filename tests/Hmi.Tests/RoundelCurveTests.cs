@@ -14,7 +14,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 24: the round chart's channel tab lists the chosen sampling group's channels.
+    /// The round chart's channel tab lists the chosen sampling group's channels.
     /// </summary>
     public class RoundelCurveTests
     {

@@ -13,7 +13,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 7: the scrolling text kind as the tool box joins it.
+    /// The scrolling text kind as the tool box joins it.
     /// </summary>
     public class ScrollingTextTests
     {

@@ -17,7 +17,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// Issue 23: placed shapes edited on the page view (copy, cut and paste, lock, turn), and what
+    /// Placed shapes edited on the page view (copy, cut and paste, lock, turn), and what
     /// the edit changes kept in the saved project.
     /// </summary>
     public class ShapeEditTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 8: the swipe input as the tool box joins it.</summary>
+    /// <summary>The swipe input as the tool box joins it.</summary>
     public class SwipeInputTests
     {
         [Fact]

@@ -14,7 +14,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 9: the trend chart as the tool box joins it; its dialog needs a data sampling group.
+    /// The trend chart as the tool box joins it; its dialog needs a data sampling group.
     /// </summary>
     public class TrendChartTests
     {

@@ -19,7 +19,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// The editor's windows and commands (014, 1 of 2) and the rules they rest on.
+    /// The editor's windows and commands (014) and the rules they rest on.
     /// </summary>
     public class UiCommandTests
     {

@@ -25,7 +25,7 @@ using Xunit;
 
 namespace Hmi.Tests
 {
-    /// <summary>The rules the shared panels and widgets of the control dialogs hold (014, 2 of 2).</summary>
+    /// <summary>The rules the shared panels and widgets of the control dialogs hold (014).</summary>
     public class UiPanelsTests
     {
         [Fact]

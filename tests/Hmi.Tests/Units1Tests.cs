@@ -11,7 +11,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 7: the shared pieces of the control kinds (registration defaults, bar masks, GIF pictures).
+    /// The shared pieces of the control kinds (registration defaults, bar masks, GIF pictures).
     /// </summary>
     public class Units1Tests
     {

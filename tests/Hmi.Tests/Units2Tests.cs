@@ -16,7 +16,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 8: the input, key and operation kinds (units and the function list).
+    /// The input, key and operation kinds (units and the function list).
     /// </summary>
     public class Units2Tests
     {

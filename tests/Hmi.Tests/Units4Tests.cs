@@ -17,7 +17,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 10: the informationize command through its menu entry in UnitsConvert.xml, and
+    /// The informationize command through its menu entry in UnitsConvert.xml, and
     /// the rules the system settings and recipe dialogs rest on.
     /// </summary>
     public class Units4Tests

@@ -27,7 +27,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issues 9 and 10: the data kinds (print area, recipe edit and transfer) as the tool box
+    /// The data kinds (print area, recipe edit and transfer) as the tool box
     /// joins them, and the rules the recipe and print setting dialogs rest on.
     /// </summary>
     public class UnitsDataTests

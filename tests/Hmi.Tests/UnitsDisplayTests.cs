@@ -18,7 +18,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 7: the drawing and display kinds as the tool box joins them (UnitsConvert.xml's
+    /// The drawing and display kinds as the tool box joins them (UnitsConvert.xml's
     /// command, the registered defaults, the control and its dialog, the saved page).
     /// </summary>
     public class UnitsDisplayTests

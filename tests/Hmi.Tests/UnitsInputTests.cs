@@ -17,7 +17,7 @@ using Xunit;
 namespace Hmi.Tests
 {
     /// <summary>
-    /// 015, issue 8: the input, key and operation kinds as the tool box joins them.
+    /// The input, key and operation kinds as the tool box joins them.
     /// </summary>
     public class UnitsInputTests
     {

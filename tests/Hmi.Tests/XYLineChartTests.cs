@@ -10,7 +10,7 @@ using static Hmi.Tests.UnitsDisplayTests;
 
 namespace Hmi.Tests
 {
-    /// <summary>015, issue 9: the XY line chart kind as the tool box joins it.</summary>
+    /// <summary>The XY line chart kind as the tool box joins it.</summary>
     public class XYLineChartTests
     {
         [Fact]
