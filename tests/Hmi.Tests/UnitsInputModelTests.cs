@@ -18,7 +18,7 @@ namespace Hmi.Tests
     /// <summary>
     /// The input, key and operation kinds (units and the function list).
     /// </summary>
-    public class Units2Tests
+    public class UnitsInputModelTests
     {
         [Fact]
         public void FunctionNumbersAreTheCompilersElements()
@@ -41,7 +41,7 @@ namespace Hmi.Tests
             Assert.Equal(0x123456, copy.MapBgColor);
 
             // Saved as a display unit, reopened with its own type and settings.
-            string path = Path.Combine(Path.GetTempPath(), "Units2Tests_" + Guid.NewGuid().ToString("N") + ".json");
+            string path = Path.Combine(Path.GetTempPath(), "UnitsInputModelTests_" + Guid.NewGuid().ToString("N") + ".json");
             try
             {
                 var json = new JsonHelper();

@@ -13,7 +13,7 @@ namespace Hmi.Tests
     /// <summary>
     /// The shared pieces of the control kinds (registration defaults, bar masks, GIF pictures).
     /// </summary>
-    public class Units1Tests
+    public class UnitsSharedTests
     {
         [ControlDefConfig("RegisteredKind", typeof(RegisteredKind), typeof(BaseDefCtrlConfig))]
         public class RegisteredKind
@@ -25,7 +25,7 @@ namespace Hmi.Tests
         public void KindsAreRegisteredWithTheirStaticConfig()
         {
             var registered = new System.Collections.Generic.Dictionary<string, BaseDefCtrlConfig>();
-            ControlDefConfigAttribute.RegisterAll(typeof(Units1Tests).Assembly, registered.Add);
+            ControlDefConfigAttribute.RegisterAll(typeof(UnitsSharedTests).Assembly, registered.Add);
             Assert.Same(RegisteredKind.Config, registered["RegisteredKind"]);
             Assert.NotNull(RegisteredKind.Config);
         }

@@ -20,7 +20,7 @@ namespace Hmi.Tests
     /// The informationize command through its menu entry in UnitsConvert.xml, and
     /// the rules the system settings and recipe dialogs rest on.
     /// </summary>
-    public class Units4Tests
+    public class UnitsToolMenuTests
     {
         private static IMenuCommand MenuCommand(string name)
         {
