@@ -45,7 +45,7 @@ namespace Hmi.Units.Component.FunctionKey
         protected string name = string.Empty;
 
         /// <summary>
-        /// What the function key's sub-dialogs (FunctionKeyForm.3) store: the function list and the listener path.
+        /// What the function key's sub-dialogs (FunctionKeySubForms) store: the function list and the listener path.
         /// </summary>
         public string FunctionList;
         public string listenerPath;
