@@ -226,13 +226,13 @@ namespace Hmi.UI
             {
                 // Requires the current project to be an HMIProject_V3. Otherwise the 'as' cast
                 // yields null and the member access throws.
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrStatusDT.Get(res.LabelName);
+                var item = UIHelper.Ins.Project.DataTables.StrStatusDT.Get(res.LabelName);
                 if (item != null)
                     return true;
             }
             else if (res.TableNo >= 0 && res.RowNo >= 0)
             {
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrLabelDT.Get((int)res.TableNo, (int)res.RowNo);
+                var item = UIHelper.Ins.Project.DataTables.StrLabelDT.Get(res.TableNo, res.RowNo);
                 if (item != null)
                     return true;
             }
@@ -252,7 +252,7 @@ namespace Hmi.UI
             StringBuilder txt = new StringBuilder();
             if (!string.IsNullOrEmpty(res.LabelName))
             {
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrStatusDT.Get(res.LabelName);
+                var item = UIHelper.Ins.Project.DataTables.StrStatusDT.Get(res.LabelName);
                 if (item != null)//变量控制
                 {
                     // Status-table text is looked up as Langs[state][index]. With no state given
@@ -278,7 +278,7 @@ namespace Hmi.UI
             }
             else if (res.TableNo >= 0 && res.RowNo >= 0)
             {
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrLabelDT.Get((int)res.TableNo, (int)res.RowNo);
+                var item = UIHelper.Ins.Project.DataTables.StrLabelDT.Get(res.TableNo, res.RowNo);
                 if (item != null)
                 {
                     // Label-table text depends only on the language index; state is ignored.
@@ -316,7 +316,7 @@ namespace Hmi.UI
             StringBuilder txt = new StringBuilder();
             if (!string.IsNullOrEmpty(res.LabelName))
             {
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrStatusDT.Get(res.LabelName);
+                var item = UIHelper.Ins.Project.DataTables.StrStatusDT.Get(res.LabelName);
                 if (item != null)//变量控制
                 {
                     // With a valid state, every language of that state is gathered. Otherwise
@@ -365,7 +365,7 @@ namespace Hmi.UI
             }
             else if (res.TableNo >= 0 && res.RowNo >= 0)//文本符号表
             {
-                var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrLabelDT.Get((int)res.TableNo, (int)res.RowNo);
+                var item = UIHelper.Ins.Project.DataTables.StrLabelDT.Get(res.TableNo, res.RowNo);
                 if (item != null)//变量控制
                 {
                     foreach (var text in item.Langs)
@@ -423,7 +423,7 @@ namespace Hmi.UI
             cppath.AppendFormat("{0}.ttf", ttfName);
             // Cropped fonts go to the temporary path, under a folder named by the project's
             // MD5Str, in its Font subfolder.
-            string ttfPathCut = ConstValueBase.TemporaryPath + (UIHelper.Ins.Project as HMIProject_V3).Info.MD5Str;
+            string ttfPathCut = ConstValueBase.TemporaryPath + UIHelper.Ins.Project.Info.MD5Str;
             ttfPathCut += @"\Font\" + cppath.ToString();
 
             //字体文件不存在返回空字符串
@@ -448,7 +448,7 @@ namespace Hmi.UI
                 return string.Empty;
             SfntlyFontHelper sfHelper = new SfntlyFontHelper();
             //ttf字体裁剪路径
-            string folderPath = ConstValueBase.TemporaryPath + (UIHelper.Ins.Project as HMIProject_V3).Info.MD5Str + @"\Font\";
+            string folderPath = ConstValueBase.TemporaryPath + UIHelper.Ins.Project.Info.MD5Str + @"\Font\";
             // The Font folder is created before the font file is checked, so it can exist even
             // when nothing is written to it.
             if (!Directory.Exists(folderPath))
@@ -818,7 +818,7 @@ namespace Hmi.UI
                     {
                         if (res.IsStringUsed)
                         {
-                            var item = (UIHelper.Ins.Project as HMIProject_V3).DataTables.StrLabelDT.Get((int)res.TableNo, (int)res.RowNo);
+                            var item = UIHelper.Ins.Project.DataTables.StrLabelDT.Get(res.TableNo, res.RowNo);
                             // Langs[i] uses the same position as MutiStyles[i], so each label row
                             // needs at least as many language entries as there are language
                             // styles. Only label-table resources marked IsStringUsed are checked

@@ -21,7 +21,7 @@ namespace Hmi.UI
                     if (item is BaseSelectedControl)
                     {
                         BaseSelectedControl cs = item as BaseSelectedControl;
-                        ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Macros.RemoveUsedCtrls(cs.CtrlName, cs.WinNo);
+                        UIHelper.Ins.Project.Macros.RemoveUsedCtrls(cs.CtrlName, cs.WinNo);
                         Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.DelWinUsedCtrl(cs.CtrlName, cs.WinNo);
                     }
                 }
@@ -29,14 +29,14 @@ namespace Hmi.UI
             }
             else if (shape is BaseSelectedControl) {
                 var cs= shape as BaseSelectedControl;
-                ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Macros.RemoveUsedCtrls(cs.CtrlName, cs.WinNo);
+                UIHelper.Ins.Project.Macros.RemoveUsedCtrls(cs.CtrlName, cs.WinNo);
                 Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.DelWinUsedCtrl(cs.CtrlName, cs.WinNo);
             }
         }
 
         public void Copy(string oldName, int oldWinno, string newName, int newWinno)
         {
-            ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Macros.CopyUsedCtrls(newName, newWinno, oldName, oldWinno);
+            UIHelper.Ins.Project.Macros.CopyUsedCtrls(newName, newWinno, oldName, oldWinno);
             Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.CopyWinUsedCtrl(oldName, oldWinno, newName, newWinno);
         }
     }

@@ -334,7 +334,7 @@ namespace Hmi.UI
         private static int GetSize(float size)
         {
             // Throws InvalidCastException if the current project is not an HMIProject_V3.
-            if (((HMIProject_V3)UIHelper.Ins.Project).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
+            if (UIHelper.Ins.Project.Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 return (int)ConvertHelper.PtToPx(size);
             }

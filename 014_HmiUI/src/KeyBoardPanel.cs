@@ -96,11 +96,11 @@ namespace Hmi.UI
                 // Type 1 keeps only keypad windows whose name contains "Asc", and every other type
                 // keeps only those without it. The filter narrows the list built in the
                 // constructor.
-                hmiWindows = hmiWindows.FindAll(t => ((HMIWindow_V2)t).WinName.Contains("Asc"));
+                hmiWindows = hmiWindows.FindAll(t => t.WinName.Contains("Asc"));
             }
             else
             {
-                hmiWindows = hmiWindows.FindAll(t => !((HMIWindow_V2)t).WinName.Contains("Asc"));
+                hmiWindows = hmiWindows.FindAll(t => !t.WinName.Contains("Asc"));
             }
 
             // The bound list replaces the designer's fixed items, and SelectedValue becomes the
@@ -112,7 +112,7 @@ namespace Hmi.UI
             // The handler is attached after DataSource is set, so the selection change caused by
             // binding itself raises no message box or KeyBoardUsedChanged.
             cmbKeypadId.SelectedIndexChanged += CmbKeypadId_SelectedIndexChanged;
-            var keyIndex = hmiWindows.FindIndex(t => ((HMIWindow_V2)t).WinId == method.KeypadRes.KeyPadIdx);
+            var keyIndex = hmiWindows.FindIndex(t => t.WinId == method.KeypadRes.KeyPadIdx);
             // FindIndex gives -1 when the stored keypad id is not among the allowed windows, and
             // the default selection is then kept.
             if (keyIndex > -1 && keyIndex < cmbKeypadId.Items.Count)
@@ -171,7 +171,7 @@ namespace Hmi.UI
                     hmiWindows.Add(win);
                 }
 
-                LoggingService.Info(string.Join(", ", hmiWindows.Select(t => ((HMIWindow_V2)t).WinId)));
+                LoggingService.Info(string.Join(", ", hmiWindows.Select(t => t.WinId)));
             }
         }
 
@@ -183,13 +183,13 @@ namespace Hmi.UI
         private bool CanUsedAsKeypad(HMIWindow win, bool requireKeypadFlag)
         {
             // Keypad windows must be flagged UsedAsKeypad; template windows need not be. A null window never qualifies.
-            if (win == null || (requireKeypadFlag && !((HMIWindow_V2)win).UsedAsKeypad))
+            if (win == null || (requireKeypadFlag && !win.UsedAsKeypad))
             {
                 return false;
             }
 
             // 条件 1内部有相机或视频元素，不可使用
-            var haveCustomShape = ((HMIWindow_V2)win).shapes
+            var haveCustomShape = win.shapes
                 .Find(shape =>
                 {
                     // Only the direct children of a union shape are inspected.
@@ -222,10 +222,10 @@ namespace Hmi.UI
             }
 
             // 条件2 父子窗口关系不能带有视频元素
-            if (((HMIWindow_V2)win).Tempelement.TopWinId > 0)
+            if (win.Tempelement.TopWinId > 0)
             {
                 var topWin = ProjectControl.Instance.ProjectPagesControl
-                .GetWindowByNo(((HMIWindow_V2)win).Tempelement.TopWinId);
+                .GetWindowByNo(win.Tempelement.TopWinId);
                 if (topWin != null)
                 {
                     if (!CanUsedAsKeypad(topWin, false))
@@ -234,10 +234,10 @@ namespace Hmi.UI
                     }
                 }
             }
-            if (((HMIWindow_V2)win).Tempelement.BottomWinId > 0)
+            if (win.Tempelement.BottomWinId > 0)
             {
                 var bootomWin = ProjectControl.Instance.ProjectPagesControl
-                .GetWindowByNo(((HMIWindow_V2)win).Tempelement.BottomWinId);
+                .GetWindowByNo(win.Tempelement.BottomWinId);
                 if (bootomWin != null)
                 {
                     if (!CanUsedAsKeypad(bootomWin, false))
@@ -269,7 +269,7 @@ namespace Hmi.UI
             if (chkLmtDisplay.Checked && !cmbKeypadId.Text.EndsWith("UL"))
             {
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("无法使用没有上下限的键盘"), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                cmbKeypadId.SelectedIndex = hmiWindows.FindIndex(t => ((HMIWindow_V2)t).WinName.EndsWith("UL"));
+                cmbKeypadId.SelectedIndex = hmiWindows.FindIndex(t => t.WinName.EndsWith("UL"));
             }
             else if (!chkLmtDisplay.Checked && cmbKeypadId.Text.Contains("UL"))
             {
@@ -277,7 +277,7 @@ namespace Hmi.UI
                 // If no window qualifies, the rejected selection stays.
                 for (int i = 0; i < hmiWindows.Count; i++)
                 {
-                    if (!((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("UL") && !((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("U") && !((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("L"))
+                    if (!hmiWindows[i].WinName.EndsWith("UL") && !hmiWindows[i].WinName.EndsWith("U") && !hmiWindows[i].WinName.EndsWith("L"))
                     {
                         cmbKeypadId.SelectedIndex = i;
                         break;
@@ -309,13 +309,13 @@ namespace Hmi.UI
             // SelectedIndex change still runs that handler.
             if (chkLmtDisplay.Checked && !cmbKeypadId.Text.EndsWith("UL"))
             {
-                cmbKeypadId.SelectedIndex = hmiWindows.FindIndex(t => ((HMIWindow_V2)t).WinName.EndsWith("UL"));
+                cmbKeypadId.SelectedIndex = hmiWindows.FindIndex(t => t.WinName.EndsWith("UL"));
             }
             else if (!chkLmtDisplay.Checked && cmbKeypadId.Text.Contains("UL"))
             {
                 for (int i = 0; i < hmiWindows.Count; i++)
                 {
-                    if (!((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("UL") && !((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("U") && !((HMIWindow_V2)hmiWindows[i]).WinName.EndsWith("L"))
+                    if (!hmiWindows[i].WinName.EndsWith("UL") && !hmiWindows[i].WinName.EndsWith("U") && !hmiWindows[i].WinName.EndsWith("L"))
                     {
                         cmbKeypadId.SelectedIndex = i;
                         break;

@@ -176,13 +176,13 @@ namespace Hmi.UI
             }
 
             //加载状态标签
-            this.LoadStatusDt(((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.Get(), res.LabelName);
+            this.LoadStatusDt(UIHelper.Ins.Project.DataTables.StrStatusDT.Get(), res.LabelName);
             // LoadStatusDt ticks the box whenever it has a list, so the saved flag must be applied
             // afterwards to win.
             this.chkStatusUsed.Checked = res.IsLabelUsed;
 
             //加载字符标签
-            this.LoadStringDt(((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.Get(), res.TableNo, res.RowNo);
+            this.LoadStringDt(UIHelper.Ins.Project.DataTables.StrLabelDT.Get(), res.TableNo, res.RowNo);
             // Same order as above: the saved flag replaces the tick that LoadStringDt set.
             this.chkStringUsed.Checked = res.IsStringUsed;
 
@@ -262,7 +262,7 @@ namespace Hmi.UI
         {
             if (this.rdoLib.Checked && this.chkStatusUsed.Checked)
             {
-                var data = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.Get(this.currentStatus);
+                var data = UIHelper.Ins.Project.DataTables.StrStatusDT.Get(this.currentStatus);
                 // An unknown tag yields an array of nulls with one slot per manual state.
                 if (data == null) return new string[manualTxts.Count];
                 else
@@ -570,7 +570,7 @@ namespace Hmi.UI
             {
                 if (this.chkStringUsed.Checked)
                 {
-                    var node = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.Get(this.currentTable, this.currentRow);
+                    var node = UIHelper.Ins.Project.DataTables.StrLabelDT.Get(this.currentTable, this.currentRow);
                     if (node == null)
                     {
                         viewPanel.SetText(string.Empty);
@@ -602,7 +602,7 @@ namespace Hmi.UI
             {
                 if (this.chkStatusUsed.Checked)
                 {
-                    var node = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.Get(this.currentStatus);
+                    var node = UIHelper.Ins.Project.DataTables.StrStatusDT.Get(this.currentStatus);
                     if (node == null)
                     {
                         //默认文本文字
@@ -668,7 +668,7 @@ namespace Hmi.UI
             // dialog's choice is selected. With DataTableType.All a click does nothing.
             if (multiLanguageType == DataTableType.StringDt)
             {
-                Hmi.Project.DataTables.StringLabelDT dt = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT;
+                Hmi.Project.DataTables.StringLabelDT dt = UIHelper.Ins.Project.DataTables.StrLabelDT;
                 Hmi.UI.Forms.LabelStringForms.StringStatusForm dlg = new Forms.LabelStringForms.StringStatusForm(this.currentTable, this.currentRow);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
@@ -677,7 +677,7 @@ namespace Hmi.UI
             }
             else if (multiLanguageType == DataTableType.StatusDt)
             {
-                Hmi.Project.DataTables.StringStatusDT dt = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT;
+                Hmi.Project.DataTables.StringStatusDT dt = UIHelper.Ins.Project.DataTables.StrStatusDT;
                 Hmi.UI.Forms.LabelStringForms.StringStatusForm dlg = new Forms.LabelStringForms.StringStatusForm(this.currentStatus);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {

@@ -409,7 +409,7 @@ namespace Hmi.UI
         /// </summary>
         public void Copy(string oldName, int oldWinno, string newName, int newWinno)
         {
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
         }
         public void Remove(BaseShape shape)
         {
@@ -423,14 +423,14 @@ namespace Hmi.UI
                     if (s is BaseSelectedControl)
                     {
                         var c = s as BaseSelectedControl;
-                        ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.RemoveUsedCtrl(c.CtrlName, c.WinNo);
+                        UIHelper.Ins.Project.DataTables.XJRecipeDT.RemoveUsedCtrl(c.CtrlName, c.WinNo);
                     }
                 }
             }
             else if (shape is BaseSelectedControl)
             {
                 var c = shape as BaseSelectedControl;
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.RemoveUsedCtrl(c.CtrlName, c.WinNo);
+                UIHelper.Ins.Project.DataTables.XJRecipeDT.RemoveUsedCtrl(c.CtrlName, c.WinNo);
             }
         }
     }

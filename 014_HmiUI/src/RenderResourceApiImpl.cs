@@ -125,7 +125,7 @@ namespace Hmi.UI
         public void GetStringByIdFunc(int tableId, int idx, int state, int lang, IntPtr text)
         {
             // state is not used here; a label row holds one text per language.
-            StringLabelItem item = ((HMIProject_V3)prj).DataTables.StrLabelDT.Get(tableId, idx);
+            StringLabelItem item = prj.DataTables.StrLabelDT.Get(tableId, idx);
 
             // An unknown row or an out-of-range language writes an empty string, so the buffer
             // always receives something.
@@ -151,7 +151,7 @@ namespace Hmi.UI
         /// </summary>
         public int GetStringLenByIdFunc(int tableId, int idx, int state, int lang)
         {
-            StringLabelItem item = ((HMIProject_V3)prj).DataTables.StrLabelDT.Get(tableId, idx);
+            StringLabelItem item = prj.DataTables.StrLabelDT.Get(tableId, idx);
 
             if (item == null || lang < 0 || lang >= item.Langs.Length)
             {
@@ -177,7 +177,7 @@ namespace Hmi.UI
             var bs = new byte[60];
             Marshal.Copy(label, bs, 0, 60);
             var key = Encoding.UTF8.GetString(bs).Split('\0')[0];
-            StringStatusItem item = ((HMIProject_V3)prj).DataTables.StrStatusDT.Get(key);
+            StringStatusItem item = prj.DataTables.StrStatusDT.Get(key);
             // Status texts are indexed by state first, then by language.
             if (item == null || state < 0 || state >= item.Langs.Count || lang < 0 || lang >= item.Langs[state].Length)
             {
@@ -200,7 +200,7 @@ namespace Hmi.UI
             var bs = new byte[60];
             Marshal.Copy(label, bs, 0, 60);
             var key = Encoding.UTF8.GetString(bs).Split('\0')[0];
-            StringStatusItem item = ((HMIProject_V3)prj).DataTables.StrStatusDT.Get(key);
+            StringStatusItem item = prj.DataTables.StrStatusDT.Get(key);
 
             // Unlike the by-id length, a missing item returns the empty string's byte length.
             if (item == null || state < 0 || state >= item.Langs.Count || lang < 0 || lang >= item.Langs[state].Length)

@@ -211,7 +211,7 @@ namespace Hmi.UI
 
                 Debug.Assert(window != null, $"页面{to.WinNo}不存在");
                 //主要防止不全
-                ((HMIWindow_V2)window).shapes.ForEach((shape) =>
+                window.shapes.ForEach((shape) =>
                 {
                     if (shape is UnionShape union)
                     {

@@ -29,10 +29,10 @@ namespace Hmi.UI
                 if (sr == null) continue;
 
                 if (!string.IsNullOrEmpty(sr.LabelName))
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.AddUsedCtrl(sr.LabelName, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrStatusDT.AddUsedCtrl(sr.LabelName, ctrlName, winno);
 
                 if (sr.TableNo >= 0 && sr.RowNo >= 0)
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.AddUsedCtrl(sr.TableNo, sr.RowNo, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrLabelDT.AddUsedCtrl(sr.TableNo, sr.RowNo, ctrlName, winno);
 
             }
         }
@@ -43,17 +43,17 @@ namespace Hmi.UI
         /// </summary>
         public void Replace(List<StringRes> reses, string ctrlName, int winno, string oldName, int oldWinno)
         {
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(oldName, oldWinno);
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(oldName, oldWinno);
+            UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(oldName, oldWinno);
+            UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(oldName, oldWinno);
             foreach (var sr in reses)
             {
                 if (sr == null) continue;
 
                 if (!string.IsNullOrEmpty(sr.LabelName))
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.AddUsedCtrl(sr.LabelName, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrStatusDT.AddUsedCtrl(sr.LabelName, ctrlName, winno);
 
                 if (sr.TableNo >= 0 && sr.RowNo >= 0)
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.AddUsedCtrl(sr.TableNo, sr.RowNo, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrLabelDT.AddUsedCtrl(sr.TableNo, sr.RowNo, ctrlName, winno);
 
             }
         }
@@ -70,16 +70,16 @@ namespace Hmi.UI
                     if (bs is BaseSelectedControl)
                     {
                         var ctrl = bs as BaseSelectedControl;
-                        ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
-                        ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
+                        UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
+                        UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
                     }
                 }
             }
             else if (shape is BaseSelectedControl)
             {
                 var ctrl = shape as BaseSelectedControl;
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
+                UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
+                UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(ctrl.CtrlName, ctrl.WinNo);
             }
         }
 
@@ -88,8 +88,8 @@ namespace Hmi.UI
         /// </summary>
         public void Copy(string oldName, int oldWinno, string newName, int newWinno)
         {
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
+            UIHelper.Ins.Project.DataTables.StrStatusDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
+            UIHelper.Ins.Project.DataTables.StrLabelDT.CopyUsedCtrl(newName, newWinno, oldName, oldWinno);
         }
     }
 }

@@ -321,7 +321,7 @@ namespace Hmi.UI
             css.Fonts.Size = float.TryParse(cmbSize.Text, out shownSize) ? shownSize : Convert.ToSingle(cmbSize.SelectedItem);
             // The floor matches the smallest entry in the size list. In Pt projects that is 4 px
             // converted to points; otherwise it is 4.
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
+            if (UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 if (css.Fonts.Size < ConvertHelper.PxToPt(4f))
                 {
@@ -508,7 +508,7 @@ namespace Hmi.UI
 
             //初始化文字大小
             List<float> fontSize = new List<float>();
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
+            if (UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 for (int i = 4; i < 401; i++)
                 {

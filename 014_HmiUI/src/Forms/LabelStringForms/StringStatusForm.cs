@@ -52,7 +52,7 @@ namespace Hmi.UI.Forms.LabelStringForms
         private StringStatusForm(bool statusMode)
         {
             this.statusMode = statusMode;
-            var dataTables = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables;
+            var dataTables = UIHelper.Ins.Project.DataTables;
             labelDT = dataTables.StrLabelDT;
             statusDT = dataTables.StrStatusDT;
             Text = statusMode ? "状态库" : "文本库";

@@ -348,7 +348,7 @@ namespace Hmi.UI.Forms.Macros
             base.OnOk();
 
             var bindingSource = lstServer.DataSource as BindingSource;
-            (UIHelper.Ins.Project as HMIProject_V3).Macros.MacroClients.Clear();
+            UIHelper.Ins.Project.Macros.MacroClients.Clear();
 
             // The project list is rebuilt from the edited copy, which is the list behind the
             // BindingSource. Clients deleted in the dialog disappear from the project.
@@ -371,7 +371,7 @@ namespace Hmi.UI.Forms.Macros
                     item.Type.VarIdRef.VarInfo.IsAllowCompile = false;
                 }
 
-                (UIHelper.Ins.Project as HMIProject_V3).Macros.MacroClients.Add(item);
+                UIHelper.Ins.Project.Macros.MacroClients.Add(item);
             }
 
         }

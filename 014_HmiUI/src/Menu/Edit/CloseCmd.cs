@@ -34,7 +34,7 @@ namespace Hmi.UI.Menu.Edit
             // whether that project is encrypted.
             if (UIHelper.Ins.Project != null)
             {
-                HMICore.Ins.Frame.Events.OnProjectClose?.Invoke(this, new Frame.AppEvents.ProjectEventArgs(HMICore.Ins.Project, ((HMIProject_V3)UIHelper.Ins.Project).Setting.IsEncrypt));
+                HMICore.Ins.Frame.Events.OnProjectClose?.Invoke(this, new Frame.AppEvents.ProjectEventArgs(HMICore.Ins.Project, UIHelper.Ins.Project.Setting.IsEncrypt));
             }
             UIHelper.Ins.Project = null; // closed: the next open or new asks no more about it
             Hmi.BaseTool.GCHelper.GCManual();

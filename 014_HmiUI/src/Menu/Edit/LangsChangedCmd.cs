@@ -17,7 +17,7 @@ namespace Hmi.UI.Menu.Edit
             XJToolStripComboBox langC = sender as XJToolStripComboBox;
             if (short.TryParse(langC.Text, out short langNo))
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).Info.CurrentLangNo = langNo;
+                UIHelper.Ins.Project.Info.CurrentLangNo = langNo;
 
                 ToolStrip toolStrip = langC.Owner;
                 XJToolStripComboBox state = toolStrip.Items[4] as XJToolStripComboBox;

@@ -17,7 +17,7 @@ namespace Hmi.UI.Menu.Edit
             XJToolStripComboBox stateC = sender as XJToolStripComboBox;
             if (short.TryParse(stateC.Text, out short stateNo))
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).Info.CurrentStateNo = stateNo;
+                UIHelper.Ins.Project.Info.CurrentStateNo = stateNo;
 
                 ToolStrip toolStrip = stateC.Owner;
                 XJToolStripComboBox lang = toolStrip.Items[6] as XJToolStripComboBox;

@@ -20,7 +20,7 @@ namespace Hmi.UI.Menu.File
             bool isSaved = PrjHelper.Ins.SetSaveConfig(false);
             if (!isSaved)
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).Setting.PrjPwd = string.Empty;
+                UIHelper.Ins.Project.Setting.PrjPwd = string.Empty;
                 return;
             }
             // Saves behind a waiting form; async void means any exception goes to the UI context.

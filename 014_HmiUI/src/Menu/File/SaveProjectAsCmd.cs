@@ -24,7 +24,7 @@ namespace Hmi.UI.Menu.File
             if (HMIApp.Ins.CurObvitec != null)
             {
                 Hmi.Project.Units.HMIWindow window = ProjectControl.Instance.ProjectPagesControl.GetWindow(HMIApp.Ins.CurObvitec.ObvitecId);
-                HMICore.Ins.Frame.IMainForm.SetAppTitle(((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Info.PrjName + " - " + ((Hmi.Project.Units.HMIWindow_V2)window).WinName);
+                HMICore.Ins.Frame.IMainForm.SetAppTitle(UIHelper.Ins.Project.Info.PrjName + " - " + window.WinName);
             }
         }
     }

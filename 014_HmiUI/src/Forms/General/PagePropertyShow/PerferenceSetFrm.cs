@@ -180,13 +180,13 @@ namespace Hmi.UI.Forms.General.PagePropertyShow
                      UIHelper.Ins.ManualResetEventSlim,
                      () =>
                      {
-                         UIHelper.Ins.ProjectLockHelper.UnLock(((HMIProject_V3)UIHelper.Ins.Project).Info.Path);
+                         UIHelper.Ins.ProjectLockHelper.UnLock(UIHelper.Ins.Project.Info.Path);
                      },
                      () =>
                      {
-                         UIHelper.Ins.ProjectLockHelper.Lock(((HMIProject_V3)UIHelper.Ins.Project).Info.Path);
+                         UIHelper.Ins.ProjectLockHelper.Lock(UIHelper.Ins.Project.Info.Path);
                      },
-                     ((HMIProject_V3)UIHelper.Ins.Project).Info.Path);
+                     UIHelper.Ins.Project.Info.Path);
                 //开启定时备份
                 HMICore.Ins.ProjectManager.FModule.StartTimingSave(delay, b);
 

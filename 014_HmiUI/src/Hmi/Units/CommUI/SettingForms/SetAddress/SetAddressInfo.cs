@@ -1664,7 +1664,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     lType |= LabelVarType.Array;
                 }
 
-                var restChildForm = new OPCUANEW(((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo.CodeSysDic[dev.ID], (int)lType, selectedText);
+                var restChildForm = new OPCUANEW(UIHelper.Ins.Project.PortVarsInfo.CodeSysDic[dev.ID], (int)lType, selectedText);
                 if (restChildForm.ShowDialog() != DialogResult.OK)
                     return;
                 if (restChildForm.SelectedValue == null || restChildForm.SelectedValue.VarInfo == null)
@@ -1700,7 +1700,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 {
                     lType |= LabelVarType.Array;
                 }
-                var restChildForm = new PouSelectPanel(((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo.PouLabels[dev.ID], lType, selectedText);
+                var restChildForm = new PouSelectPanel(UIHelper.Ins.Project.PortVarsInfo.PouLabels[dev.ID], lType, selectedText);
                 if (restChildForm.ShowDialog() != DialogResult.OK)
                     return;
                 if (restChildForm.SelectedValue == null || restChildForm.SelectedValue.DataVarInfo == null)
