@@ -230,14 +230,14 @@ namespace Hmi.UI
                 {
                     List<float> fonts = new List<float>() { item.Fonts.Size };
 
-                    item.Fonts.Size = (float)ConvertHelper.PtToPx(item.Fonts.Size);
+                    item.Fonts.Size = ConvertHelper.PtToPx(item.Fonts.Size);
 
                     if (item.MutiStyles != null)
                         foreach (var mutiitem in item.MutiStyles)
                         {
                             fonts.Add(mutiitem.Fonts.Size);
 
-                            mutiitem.Fonts.Size = (float)ConvertHelper.PtToPx(mutiitem.Fonts.Size);
+                            mutiitem.Fonts.Size = ConvertHelper.PtToPx(mutiitem.Fonts.Size);
                         }
                     lists.Add(fonts);
                 }
@@ -1099,7 +1099,7 @@ namespace Hmi.UI
                     }
                     else
                     {
-                        item.Fonts.Size = (float)ConvertHelper.PtToPx(item.Fonts.Size);
+                        item.Fonts.Size = ConvertHelper.PtToPx(item.Fonts.Size);
                         if (item.Fonts.Size < 4)
                             item.Fonts.Size = 4;
                         else if (item.Fonts.Size > 400)
@@ -1107,7 +1107,7 @@ namespace Hmi.UI
                         if (item.MutiStyles != null)
                             foreach (var mutiItem in item.MutiStyles)
                             {
-                                mutiItem.Fonts.Size = (float)ConvertHelper.PtToPx(mutiItem.Fonts.Size);
+                                mutiItem.Fonts.Size = ConvertHelper.PtToPx(mutiItem.Fonts.Size);
                                 if (mutiItem.Fonts.Size < 4)
                                     mutiItem.Fonts.Size = 4;
                                 else if (mutiItem.Fonts.Size > 400)

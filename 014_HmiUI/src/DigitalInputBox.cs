@@ -400,7 +400,7 @@ namespace Hmi.UI
                         // range. The dynamic multiply makes the minimum an int rather than the
                         // parsed type.
                         maxValue = (sbyte.Parse(new string('9', numLen)));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -412,7 +412,7 @@ namespace Hmi.UI
                     if (numLen < numericLen)
                     {
                         maxValue = (short.Parse(new string('9', numLen)));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -424,7 +424,7 @@ namespace Hmi.UI
                     if (numLen < numericLen)
                     {
                         maxValue = (int.Parse(new string('9', numLen)));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -436,7 +436,7 @@ namespace Hmi.UI
                     if (numLen < numericLen)
                     {
                         maxValue = (long.Parse(new string('9', numLen)));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -486,7 +486,7 @@ namespace Hmi.UI
                             number += "." + new string('9', bct);
                         }
                         maxValue = MathHelper.ConvertoDouble(number);
-                        minValue = (dynamic)maxValue * -1;
+                        minValue = maxValue * -1;
                     }
                     else
                     {
@@ -504,7 +504,7 @@ namespace Hmi.UI
                             number += "." + new string('9', bct);
                         }
                         maxValue = MathHelper.ConvertoDouble(number);
-                        minValue = (dynamic)maxValue * -1;
+                        minValue = maxValue * -1;
                     }
                     else
                     {
@@ -524,7 +524,7 @@ namespace Hmi.UI
             // are boxed in the type's own integer or double type, so the comparison goes through
             // dynamic to work across them. The text shown and the stored number therefore always
             // reflect the clamped value, never the raw input.
-            number = (double)(value < (dynamic)minValue ? (dynamic)minValue : (value > (dynamic)maxValue ? (dynamic)maxValue : value));
+            number = (double)(value < minValue ? minValue : (value > maxValue ? maxValue : value));
 
             switch (supportType)
             {

@@ -31,14 +31,14 @@ namespace Hmi.UI
             }
         }
 
-        private dynamic maxValue = (UInt16)UInt16.MaxValue;
+        private dynamic maxValue = UInt16.MaxValue;
         [Browsable(false)]
         public dynamic MaxValue
         {
             get { return maxValue; }
         }
 
-        private dynamic minValue = (UInt16)UInt16.MinValue;
+        private dynamic minValue = UInt16.MinValue;
         [Browsable(false)]
         public dynamic MinValue
         {

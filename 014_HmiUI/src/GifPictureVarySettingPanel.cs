@@ -178,9 +178,8 @@ namespace Hmi.UI
 
         public void SetImageFmt(Hmi.Project.Format.ImageFormat imgFmt)
         {
-            // The object cast forces a reference null check. A null format leaves the panel
-            // unchanged.
-            if ((object)imgFmt == null) return;
+            // A null format leaves the panel unchanged.
+            if (imgFmt == null) return;
             // Setting Checked fires the CheckedChanged handlers only when the state actually
             // changes, so subscribers may get ValueChangedEvent while loading.
             this.ckbx_UseFadeout.Checked = imgFmt.UseFadeout;
@@ -188,7 +187,7 @@ namespace Hmi.UI
             this.comboBoxColorPicker.Color = ConvertHelper.IntToColor(imgFmt.FadeoutColor);
             // RotateAngle must lie within 0–359, the number box range, or this assignment throws
             // ArgumentOutOfRangeException.
-            this.numericUpDown.Value = (decimal)imgFmt.RotateAngle;
+            this.numericUpDown.Value = imgFmt.RotateAngle;
             this.rotatPt_RotatePecent.Value = imgFmt.RotateAngle;
             // The properties are assigned again because the change handlers do not run when a
             // control already holds the value.

@@ -320,13 +320,13 @@ namespace Hmi.UI
             }
             if (outerBorder.Size > 0)
             {
-                Pen pen = new Pen(ConvertHelper.IntToColor(outerBorder.Colors), (float)outerBorder.Size);
+                Pen pen = new Pen(ConvertHelper.IntToColor(outerBorder.Colors), outerBorder.Size);
                 pen.DashStyle = (DashStyle)outerBorder.Style;
                 e.Graphics.DrawRectangle(pen, rect);
             }
             if (haveRowBorder)
             {
-                Pen pen = new Pen(ConvertHelper.IntToColor(innerBorderRow.Colors), (float)innerBorderRow.Size);
+                Pen pen = new Pen(ConvertHelper.IntToColor(innerBorderRow.Colors), innerBorderRow.Size);
                 pen.DashStyle = (DashStyle)innerBorderRow.Style;
                 // isResetRowAndCol forces an even split and ignores the stored row heights.
                 if (this.isResetRowAndCol || EqualHeight)
@@ -354,7 +354,7 @@ namespace Hmi.UI
             }
             if (haveColBorder)
             {
-                Pen pen = new Pen(ConvertHelper.IntToColor(innerBorderCol.Colors), (float)innerBorderCol.Size);
+                Pen pen = new Pen(ConvertHelper.IntToColor(innerBorderCol.Colors), innerBorderCol.Size);
                 pen.DashStyle = (DashStyle)innerBorderCol.Style;
                 if (this.isResetRowAndCol || EqualWidth)
                 {

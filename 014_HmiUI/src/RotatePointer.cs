@@ -177,7 +177,7 @@ namespace Hmi.UI
             // angelA is the angle between the pointer axis and each base corner. cos = 40 / 41.2
             // gives about 14°. These lengths are set only in OnResize, so a call before the first
             // resize works from zero lengths.
-            double angelA = Math.Acos(((double)pointerShorterLength) / lengthB2C);
+            double angelA = Math.Acos(pointerShorterLength / lengthB2C);
 
             double lengthA2O = lengthA2C * Math.Cos(radiansAC);
             double heightA2O = lengthA2C * Math.Sin(radiansAC);

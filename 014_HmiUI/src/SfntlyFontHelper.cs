@@ -74,7 +74,7 @@ namespace Hmi.UI
                     // This subsetter renumbers glyph ids. The tables added to the set below are
                     // dropped from the result rather than carried over.
                     localObject = new RenumberingSubsetter(localFont2, localFontFactory);
-                    ((Subsetter)localObject).setCMaps((List)localArrayList, 1);
+                    ((Subsetter)localObject).setCMaps(localArrayList, 1);
                     // Collects the glyphs the source font needs to draw each character of
                     // subsetString.
                     List localObject1 = GlyphCoverage.getGlyphCoverage(localFont1, subsetString);
@@ -118,12 +118,12 @@ namespace Hmi.UI
                 if (woff)
                 {
                     WritableFontData localObject1 = new WoffWriter().convert(localFont2);
-                    ((ReadableFontData)localObject1).copyTo((OutputStream)localObject);
+                    localObject1.copyTo((OutputStream)localObject);
                 }
                 else if (eot)
                 {
                     WritableFontData localObject1 = new EOTWriter(mtx).convert(localFont2);
-                    ((ReadableFontData)localObject1).copyTo((OutputStream)localObject);
+                    localObject1.copyTo((OutputStream)localObject);
                 }
                 else
                 {

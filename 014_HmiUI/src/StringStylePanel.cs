@@ -281,7 +281,7 @@ namespace Hmi.UI
             //文字对齐
             cmbAlign.SetAlign(css.Align);
             //透明度
-            tkbAlpha.Value = (int)css.Alpha;
+            tkbAlpha.Value = css.Alpha;
             cmbFontStyle.Font = new Font(cmbFont.SelectedValue?.ToString(), 9, css.Style);
 
             // Reattach the handlers in the same set that was removed above, so no handler is left

@@ -216,7 +216,7 @@ namespace Hmi.UI
                 // 2 = 150.
                 var hAlign = css.Align / 4;
                 if (hAlign != 2) hAlign ^= 1;
-                rect.X += hAlign != 0 ? (rect.Width - (int)textSize.Width) / (3 - hAlign) : 1;
+                rect.X += hAlign != 0 ? (rect.Width - textSize.Width) / (3 - hAlign) : 1;
             }
             if (vScrollBar.Visible) { rect.Y = startPt.Y; }
             else
@@ -225,7 +225,7 @@ namespace Hmi.UI
                 // Align 6 gives vertical 2, so the text sits flush with the bottom.
                 var vAlign = css.Align % 4;
                 if (vAlign != 2) vAlign ^= 1;
-                rect.Y += vAlign != 0 ? (rect.Height - (int)textSize.Height) / (3 - vAlign) : 3;
+                rect.Y += vAlign != 0 ? (rect.Height - textSize.Height) / (3 - vAlign) : 3;
             }
             TextRenderer.DrawText(g, text, txtFont, rect.Location, ConvertHelper.IntToColor(css.Colors),
                 TextFormatFlags.NoPrefix);

@@ -133,8 +133,8 @@ namespace Hmi.UI.UserControls
             {
                 // Only the width increment is read back by the getter. When odd sizes are off,
                 // widths snap to multiples of 8 and heights to multiples of 2.
-                this.nudWidth.Increment = (decimal)(value ? 1 : 8);
-                this.nudHeight.Increment = (decimal)(value ? 1 : 2);
+                this.nudWidth.Increment = value ? 1 : 8;
+                this.nudHeight.Increment = value ? 1 : 2;
             }
         }
 

@@ -247,7 +247,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             var win = node.Tag as HMIWindow;
             // A binary deep copy lets the shape lists and top and bottom window links be cleared
             // without touching the page in the project.
-            var targetHmiWindow = SerializableHelper.DeepCopyByBinary(win) as HMIWindow;
+            var targetHmiWindow = SerializableHelper.DeepCopyByBinary(win);
             if (targetHmiWindow == null)
                 return;
             var copyHmiWindow = new List<ShapeCopyClass>();
@@ -2731,8 +2731,8 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         /// </summary>
         public int TreeNodeCompare(TreeNode x, TreeNode y)
         {
-            TreeNode compareNode1 = x as TreeNode;
-            TreeNode compareNode2 = y as TreeNode;
+            TreeNode compareNode1 = x;
+            TreeNode compareNode2 = y;
             return string.Compare(compareNode1.Text, compareNode2.Text);
         }
 

@@ -112,7 +112,7 @@ namespace Hmi.UI.Forms.Macros
             if (Enum.TryParse(dataType, out CodeSysTypes dataTypeEnum))
             {
                 // 返回字符串
-                this.funcStr = $"_T(\"{dev.DevName}\"), \"{this.cmbCodeSysLabels.SelectedItem.ToString()}\", {(this.nudCount.Visible ? this.nudCount.Value : 1)}, {(this.regType == 4 ? this.nudLength.Value : (decimal)(int)dataTypeEnum)}, ***);";
+                this.funcStr = $"_T(\"{dev.DevName}\"), \"{this.cmbCodeSysLabels.SelectedItem.ToString()}\", {(this.nudCount.Visible ? this.nudCount.Value : 1)}, {(this.regType == 4 ? this.nudLength.Value : (int)dataTypeEnum)}, ***);";
             }
         }
         /// <summary>

@@ -9,7 +9,7 @@ namespace Hmi.UI.Menu.View
         public void MenuClick(object sender, EventArgs e)
         {
             // Does nothing when there is no current screen or it is not a ObvitecView.
-            ObvitecView view = UIHelper.Ins.CurObvitec as ObvitecView;            
+            ObvitecView view = UIHelper.Ins.CurObvitec;            
             if (null != view)
             {
                 // The event is raised only when a handler is attached.

@@ -62,7 +62,7 @@ namespace Hmi.UI.Menu.View
                                     // The outline is shown in the same pane as the address
                                     // preview, so the address preview must be found before this
                                     // line.
-                                    frm.Show(((BDockContent)HMICore.Ins.Frame.IMainForm.FindToolWin("地址预览")).Pane, null);
+                                    frm.Show(HMICore.Ins.Frame.IMainForm.FindToolWin("地址预览").Pane, null);
                                     break;
                             }
                             // Brings every reset window back into view after its dock state

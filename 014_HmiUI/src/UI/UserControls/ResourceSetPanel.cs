@@ -55,7 +55,7 @@ namespace Hmi.UI.UI.UserControls
             // with it.
             this.cmbColorFill.SelectedColorChanged += (sender, e) =>
             {
-                ((ResImageLayer)this.config.FillLayer).BeginColor = this.cmbColorFill.Color;
+                this.config.FillLayer.BeginColor = this.cmbColorFill.Color;
                 if (this.SelectedStyleChanged != null)
                     this.SelectedStyleChanged(sender, e);
                 this.picReview.Refresh();
@@ -96,10 +96,10 @@ namespace Hmi.UI.UI.UserControls
 
             // The fill picker is only enabled when the fill layer has a layer name. Otherwise it
             // stays visible but disabled.
-            if (!string.IsNullOrEmpty(((ResImageLayer)this.config.FillLayer).LayerName))
+            if (!string.IsNullOrEmpty(this.config.FillLayer.LayerName))
             {
-                this.cmbColorFill.Color = ((ResImageLayer)this.config.FillLayer).BeginColor;
-                ((ResImageLayer)this.config.FillLayer).IsFillUsed = true;
+                this.cmbColorFill.Color = this.config.FillLayer.BeginColor;
+                this.config.FillLayer.IsFillUsed = true;
                 this.lblFill.Enabled = true;
                 this.cmbColorFill.Enabled = true;
             }

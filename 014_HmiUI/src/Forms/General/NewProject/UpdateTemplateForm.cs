@@ -182,12 +182,12 @@ namespace Hmi.UI.Forms.General.NewProject
         {
             foreach (var stringStyle in ctrl.GetStringStyle())
             {
-                stringStyle.Fonts.Size = (float)ConvertHelper.PtToPx(stringStyle.Fonts.Size);
+                stringStyle.Fonts.Size = ConvertHelper.PtToPx(stringStyle.Fonts.Size);
                 if (stringStyle.MutiStyles != null)
                 {
                     foreach (var multiStyle in stringStyle.MutiStyles)
                     {
-                        multiStyle.Fonts.Size = (float)ConvertHelper.PtToPx(multiStyle.Fonts.Size);
+                        multiStyle.Fonts.Size = ConvertHelper.PtToPx(multiStyle.Fonts.Size);
                     }
                 }
             }

@@ -849,7 +849,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
-                    var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, (int)varIdRef.VarInfo.DevId);
+                    var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, varIdRef.VarInfo.DevId);
                     if (varlabel != null && varlabel.IsWString)
                     {
                         varIdRef.VarInfo.CodesysCount = varIdRef.VarInfo.CodesysCount * 2 / 3;
@@ -1267,7 +1267,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (varIdRef.VarInfo.DevId > 0)
                 {
-                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varIdRef.VarInfo.DevId);
+                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varIdRef.VarInfo.DevId);
                     if (dev != null && dev.StaNo != varIdRef.VarInfo.StaNo)
                     {
                         varIdRef.VarInfo.StaNo = dev.StaNo;
@@ -1275,7 +1275,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (varIdRef.VarInfo.OffsetDataVar != null && varIdRef.VarInfo.OffsetDataVar.DevId > 0)
                 {
-                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varIdRef.VarInfo.OffsetDataVar.DevId);
+                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varIdRef.VarInfo.OffsetDataVar.DevId);
                     if (dev != null && dev.StaNo != varIdRef.VarInfo.OffsetDataVar.StaNo)
                     {
                         varIdRef.VarInfo.OffsetDataVar.StaNo = dev.StaNo;

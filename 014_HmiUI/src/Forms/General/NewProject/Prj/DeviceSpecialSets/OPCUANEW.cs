@@ -91,7 +91,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         /// <param name="label"></param>
         private void ResetIsExp(CodeSysVarLabel label)
         {
-            ((DatGridExpand)label).IsExp = false;
+            label.IsExp = false;
 
             if (label.SubLabels.Count > 0)
                 label.SubLabels.ForEach(x => ResetIsExp(x));
@@ -158,7 +158,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         /// <param name="sub"></param>
         private void RemoveSub(CodeSysVarLabel sub)
         {
-            ((DatGridExpand)sub).IsExp = false;
+            sub.IsExp = false;
             // Rows are matched to children by reference, so only this node's own children are
             // removed. The recursion then removes grandchildren too.
             _showLabels.RemoveAll(x => sub.SubLabels.Any(y => ReferenceEquals(y, x)));
@@ -172,7 +172,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         private void AddSub(CodeSysVarLabel sub, List<CodeSysVarLabel> labelList, bool expandAll = false, string searchText = "")
         {
             // Children get their parent's Level + 1; CellValueNeeded turns Level into indentation.
-            sub.SubLabels.ForEach(x => ((DatGridExpand)x).Level = ((DatGridExpand)sub).Level + 1);
+            sub.SubLabels.ForEach(x => x.Level = sub.Level + 1);
             int index = DescIndexOf(sub, labelList);
 
             var subLabels = sub.SubLabels.Where(x => SearchText(x, searchText));
@@ -181,7 +181,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
                 // Children go right after the parent row to keep tree order. IsExp is set only
                 // when at least one child passed the filter.
                 labelList.InsertRange(index + 1, subLabels);
-                ((DatGridExpand)sub).IsExp = true;
+                sub.IsExp = true;
             }
 
             if (expandAll)
@@ -383,10 +383,10 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
                         // "- " marks an open branch and "+ " a closed one, using the same next-row
                         // test as SelectNode.
                         var space = eve.RowIndex < _showLabels.Count - 1 && _showLabels[eve.RowIndex].SubLabels.FirstOrDefault(x => x.NodeName.Equals(_showLabels[eve.RowIndex + 1].NodeName)) != null ? "- " : "+ ";
-                        cellValue = getSpace(((DatGridExpand)_showLabels[eve.RowIndex]).Level) + space + cellValue;
+                        cellValue = getSpace(_showLabels[eve.RowIndex].Level) + space + cellValue;
                     }
                     else
-                        cellValue = getSpace(((DatGridExpand)_showLabels[eve.RowIndex]).Level + 2) + cellValue;
+                        cellValue = getSpace(_showLabels[eve.RowIndex].Level + 2) + cellValue;
                 }
 
                 eve.Value = cellValue;

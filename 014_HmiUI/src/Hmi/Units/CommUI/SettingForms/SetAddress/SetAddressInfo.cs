@@ -360,7 +360,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                         // type value, the same per-register factor the register path uses. With
                         // DataType 128 and 5 registers, Count becomes 2 * 5 = 10. A DataType below
                         // 64 gives a factor of 0 and so a Count of 0.
-                        int ind = (int)varInfo.DataType / 64;
+                        int ind = varInfo.DataType / 64;
                         varInfo.Count = (int)txtRegCnt.Value * ind;
                     }
                     if (cmbDevice.SelectedItem is PrjDev dev)
@@ -556,7 +556,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     txtRegCnt.Text = currentRegCnt.ToString();
                     cmbStrType.Text = ((VarDataTypes)type).ToString();
                 }
-                regAddr.SetDataType((int)varInfo.DataType, currentRegCnt);
+                regAddr.SetDataType(varInfo.DataType, currentRegCnt);
             }
             else if (labelUsedType == LabelUsedType.UsedUserLabel || labelUsedType == LabelUsedType.UsedPouLabel)
             {
@@ -569,7 +569,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                         // This is the same factor as in OnOk, used in reverse to recover the
                         // register count. The result is capped at txtRegCnt.Maximum because
                         // assigning a NumericUpDown value above Maximum throws.
-                        var ind = (int)varInfo.DataType / 64;
+                        var ind = varInfo.DataType / 64;
                         var cnt = varInfo.Count / ind;
                         cnt = cnt > (int)txtRegCnt.Maximum ? (int)txtRegCnt.Maximum : cnt;
                         txtRegCnt.Value = cnt;

@@ -116,7 +116,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             worksheet.Cells[i + 2, 18].Value = ((DigitalFmts)dataVarLabels[i].DataVar.OffsetDataVar.DataFmt).ToString();
                             // Column 19 is what the import uses to decide whether a row has an
                             // indirect address at all.
-                            worksheet.Cells[i + 2, 19].Value = ((DataVarInfo)dataVarLabels[i].DataVar.OffsetDataVar).UsedLabelType.ToString();
+                            worksheet.Cells[i + 2, 19].Value = dataVarLabels[i].DataVar.OffsetDataVar.UsedLabelType.ToString();
                         }
                     }
 
