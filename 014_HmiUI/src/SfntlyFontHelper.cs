@@ -45,93 +45,93 @@ namespace Hmi.UI
             }
         }
 
-        private void SubsetFontFile(string subsetString, File paramFile1, File paramFile2)
+        private void SubsetFontFile(string subsetString, File sourceFile, File targetFile)
         {
-            FontFactory localFontFactory = FontFactory.getInstance();
-            FileInputStream localFileInputStream = null;
-            FileOutputStream localFileOutputStream = null;
+            FontFactory fontFactory = FontFactory.getInstance();
+            FileInputStream inputStream = null;
+            FileOutputStream outputStream = null;
             try
             {
-                localFileInputStream = new FileInputStream(paramFile1);
+                inputStream = new FileInputStream(sourceFile);
 
                 // The whole source file is read into memory, and its length is cast to int.
-                byte[] arrayOfByte = new byte[(int)paramFile1.length()];
-                localFileInputStream.read(arrayOfByte);
-                Font[] arrayOfFont = null;
-                arrayOfFont = localFontFactory.loadFonts(arrayOfByte);
+                byte[] fontBytes = new byte[(int)sourceFile.length()];
+                inputStream.read(fontBytes);
+                Font[] fonts = null;
+                fonts = fontFactory.loadFonts(fontBytes);
                 // Only the first font is used. Any further fonts in a collection file are ignored.
-                Font localFont1 = arrayOfFont[0];
-                ArrayList localArrayList = new ArrayList();
+                Font sourceFont = fonts[0];
+                ArrayList cmapIds = new ArrayList();
                 // The result keeps only the Windows BMP cmap, so characters outside the Basic
                 // Multilingual Plane have no mapping in it.
-                localArrayList.add(CMapTable.CMapId.WINDOWS_BMP);
+                cmapIds.add(CMapTable.CMapId.WINDOWS_BMP);
                 Object localObject = null;
-                Font localFont2 = localFont1;
+                Font resultFont = sourceFont;
                 // A null subsetString skips subsetting, and the font is written out with only the
                 // optional steps below applied.
                 if (subsetString != null)
                 {
                     // This subsetter renumbers glyph ids. The tables added to the set below are
                     // dropped from the result rather than carried over.
-                    localObject = new RenumberingSubsetter(localFont2, localFontFactory);
-                    ((Subsetter)localObject).setCMaps(localArrayList, 1);
+                    localObject = new RenumberingSubsetter(resultFont, fontFactory);
+                    ((Subsetter)localObject).setCMaps(cmapIds, 1);
                     // Collects the glyphs the source font needs to draw each character of
                     // subsetString.
-                    List localObject1 = GlyphCoverage.getGlyphCoverage(localFont1, subsetString);
-                    ((Subsetter)localObject).setGlyphs(localObject1);
-                    HashSet localHashSet = new HashSet();
-                    localHashSet.add(Integer.valueOf(Tag.GDEF));
-                    localHashSet.add(Integer.valueOf(Tag.GPOS));
-                    localHashSet.add(Integer.valueOf(Tag.GSUB));
-                    localHashSet.add(Integer.valueOf(Tag.kern));
-                    localHashSet.add(Integer.valueOf(Tag.hdmx));
-                    localHashSet.add(Integer.valueOf(Tag.vmtx));
-                    localHashSet.add(Integer.valueOf(Tag.VDMX));
-                    localHashSet.add(Integer.valueOf(Tag.LTSH));
-                    localHashSet.add(Integer.valueOf(Tag.DSIG));
-                    localHashSet.add(Integer.valueOf(Tag.EBDT));
-                    localHashSet.add(Integer.valueOf(Tag.EBLC));
-                    localHashSet.add(Integer.valueOf(Tag.intValue(new byte[] { 109, 111, 114, 116 })));
-                    localHashSet.add(Integer.valueOf(Tag.intValue(new byte[] { 109, 111, 114, 120 })));
-                    ((Subsetter)localObject).setRemoveTables(localHashSet);
-                    localFont2 = ((Subsetter)localObject).subset().build();
+                    List glyphs = GlyphCoverage.getGlyphCoverage(sourceFont, subsetString);
+                    ((Subsetter)localObject).setGlyphs(glyphs);
+                    HashSet removeTables = new HashSet();
+                    removeTables.add(Integer.valueOf(Tag.GDEF));
+                    removeTables.add(Integer.valueOf(Tag.GPOS));
+                    removeTables.add(Integer.valueOf(Tag.GSUB));
+                    removeTables.add(Integer.valueOf(Tag.kern));
+                    removeTables.add(Integer.valueOf(Tag.hdmx));
+                    removeTables.add(Integer.valueOf(Tag.vmtx));
+                    removeTables.add(Integer.valueOf(Tag.VDMX));
+                    removeTables.add(Integer.valueOf(Tag.LTSH));
+                    removeTables.add(Integer.valueOf(Tag.DSIG));
+                    removeTables.add(Integer.valueOf(Tag.EBDT));
+                    removeTables.add(Integer.valueOf(Tag.EBLC));
+                    removeTables.add(Integer.valueOf(Tag.intValue(new byte[] { 109, 111, 114, 116 })));
+                    removeTables.add(Integer.valueOf(Tag.intValue(new byte[] { 109, 111, 114, 120 })));
+                    ((Subsetter)localObject).setRemoveTables(removeTables);
+                    resultFont = ((Subsetter)localObject).subset().build();
                 }
                 if (strip)
                 {
                     // Works on the output of the subset step when both steps run, so hints are
                     // stripped from the already reduced font.
-                    localObject = new HintStripper(localFont2, localFontFactory);
-                    HashSet localObject1 = new HashSet();
-                    ((Set)localObject1).add(Integer.valueOf(Tag.fpgm));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.prep));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.cvt));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.hdmx));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.VDMX));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.LTSH));
-                    ((Set)localObject1).add(Integer.valueOf(Tag.DSIG));
-                    ((Subsetter)localObject).setRemoveTables(localObject1);
-                    localFont2 = ((Subsetter)localObject).subset().build();
+                    localObject = new HintStripper(resultFont, fontFactory);
+                    HashSet removeTables = new HashSet();
+                    ((Set)removeTables).add(Integer.valueOf(Tag.fpgm));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.prep));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.cvt));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.hdmx));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.VDMX));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.LTSH));
+                    ((Set)removeTables).add(Integer.valueOf(Tag.DSIG));
+                    ((Subsetter)localObject).setRemoveTables(removeTables);
+                    resultFont = ((Subsetter)localObject).subset().build();
                 }
-                localObject = localFileOutputStream = new FileOutputStream(paramFile2);
+                localObject = outputStream = new FileOutputStream(targetFile);
                 // woff is tested before eot, so if both are true the file is written as WOFF. If
                 // neither is true, it is written as a plain sfnt font.
                 if (woff)
                 {
-                    WritableFontData localObject1 = new WoffWriter().convert(localFont2);
-                    localObject1.copyTo((OutputStream)localObject);
+                    WritableFontData fontData = new WoffWriter().convert(resultFont);
+                    fontData.copyTo((OutputStream)localObject);
                 }
                 else if (eot)
                 {
-                    WritableFontData localObject1 = new EOTWriter(mtx).convert(localFont2);
-                    localObject1.copyTo((OutputStream)localObject);
+                    WritableFontData fontData = new EOTWriter(mtx).convert(resultFont);
+                    fontData.copyTo((OutputStream)localObject);
                 }
                 else
                 {
-                    localFontFactory.serializeFont(localFont2, (OutputStream)localObject);
+                    fontFactory.serializeFont(resultFont, (OutputStream)localObject);
                 }
-                arrayOfByte = null;
+                fontBytes = null;
 
-                localArrayList = null;
+                cmapIds = null;
 
                 localObject = null;
 
@@ -146,16 +146,16 @@ namespace Hmi.UI
 
             {
 
-                localFontFactory = null;
+                fontFactory = null;
 
                 // The input stream is closed on both success and failure.
-                if (localFileInputStream != null)
+                if (inputStream != null)
                 {
-                    localFileInputStream.close();
+                    inputStream.close();
                 }
-                if (localFileOutputStream != null)
+                if (outputStream != null)
                 {
-                    localFileOutputStream.close();
+                    outputStream.close();
                 }
             }
         }
