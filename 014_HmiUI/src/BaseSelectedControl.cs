@@ -999,10 +999,10 @@ namespace Hmi.UI
 
         public override ShapeCopyClass CreatCopyClass()
         {
-            BaseSelectedControl obj = SerializableHelper.DeepCopyByBinary(this);
-            obj.InitVarManagerListVal(obj.ResGroupInfo, obj.CtrlUnit);
-            ShapeCopyClass copyClass = new ShapeCopyClass(obj);
-            foreach (var res in obj.ResGroupInfo.Reses)
+            BaseSelectedControl copy = SerializableHelper.DeepCopyByBinary(this);
+            copy.InitVarManagerListVal(copy.ResGroupInfo, copy.CtrlUnit);
+            ShapeCopyClass copyClass = new ShapeCopyClass(copy);
+            foreach (var res in copy.ResGroupInfo.Reses)
             {
 #if DEBUG
                 System.Diagnostics.Debug.Assert(res != null, $"控件{CtrlName},有资源属性，类型为ResIdRef为null");
@@ -1026,7 +1026,7 @@ namespace Hmi.UI
             copyClass.ProcessId = curProcess.Id;
             copyClass.OpenProjectUUid = OpenProjectUUIDStorer.OpenProjectUUID;
             copyClass.FontUnit = ProjectControl.Instance.ProjectInfoControl.GetFontUnit();
-            foreach (var item in obj.ResGroupInfo.Vars)
+            foreach (var item in copy.ResGroupInfo.Vars)
             {
                 if (item.IsEmpty)
                 {

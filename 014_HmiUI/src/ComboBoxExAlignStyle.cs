@@ -265,8 +265,8 @@ namespace Hmi.UI
             // hovered.
             if (e.Column == selectedCol && e.Row == selectedRow)
             {
-                SolidBrush brush1 = new SolidBrush(Color.LightSkyBlue);
-                e.Graphics.FillRectangle(brush1, CellBounds);
+                SolidBrush brush = new SolidBrush(Color.LightSkyBlue);
+                e.Graphics.FillRectangle(brush, CellBounds);
             }
             else if (e.Column == movableCol && e.Row == movableRow)
             {

@@ -55,12 +55,12 @@ namespace Hmi.UI
                 // Rounds to Degree places, then drops the sign when negatives are not allowed.
                 // Example: Degree 2, BInputNegative false, -3.456 gives -3.46 and then "3.46".
                 // Math.Round rounds halves to even, so 2.5 with Degree 0 gives 2.
-                double value2 = Math.Round((double)value, this.degree);
+                double rounded = Math.Round((double)value, this.degree);
                 if (!this.bInputNegative)
                 {
-                    value2 = Math.Abs(value2);
+                    rounded = Math.Abs(rounded);
                 }
-                this.Text = Convert.ToString(value2);
+                this.Text = Convert.ToString(rounded);
             }
         }
 

@@ -656,8 +656,8 @@ namespace Hmi.UI
                     cmbAlpha.Text = "100";
                     value = 100;
                 }
-                var value2 = tkbAlpha.Maximum * value / 100;
-                if (this.tkbAlpha.Value != value2) this.tkbAlpha.Value = value2;
+                var trackValue = tkbAlpha.Maximum * value / 100;
+                if (this.tkbAlpha.Value != trackValue) this.tkbAlpha.Value = trackValue;
                 // Rewriting the text moves the caret, so it is put back at the end for continued
                 // typing.
                 cmbAlpha.SelectionStart = cmbAlpha.Text.Length;

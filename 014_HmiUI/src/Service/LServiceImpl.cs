@@ -15,41 +15,41 @@ namespace Hmi.UI.Service
 
         public T GetService<T>()
         {
-            object obj;
+            object service;
 
             lock (this.defServiceDict)
             {
                 // A miss is cached too, even as null. A type with no attribute or no
                 // DefaultImplementation then returns default(T) on every later call without
                 // looking again.
-                if (!defServiceDict.TryGetValue(typeof(T), out obj))
+                if (!defServiceDict.TryGetValue(typeof(T), out service))
                 {
                     object[] atts = typeof(T).GetCustomAttributes(typeof(ProjectServiceAttribute), false);
                     if (atts.Length == 1)
                     {
-                        ProjectServiceAttribute ixnotia = (ProjectServiceAttribute)atts[0]; 
-                        if (ixnotia.DefaultImplementation != null)
+                        ProjectServiceAttribute attribute = (ProjectServiceAttribute)atts[0]; 
+                        if (attribute.DefaultImplementation != null)
                         {
-                            obj = Activator.CreateInstance(ixnotia.DefaultImplementation);
+                            service = Activator.CreateInstance(attribute.DefaultImplementation);
                         }
 
                         // Services that implement IProjectService receive the current project when
                         // they are created.
-                        if (obj != null && obj is IProjectService)
+                        if (service != null && service is IProjectService)
                         {
-                            (obj as IProjectService).SetProject(prj);
+                            (service as IProjectService).SetProject(prj);
                         }
                     }
-                    this.defServiceDict.Add(typeof(T), obj);
+                    this.defServiceDict.Add(typeof(T), service);
                 }
             }
             // A cached object that does not implement T throws on this cast.
-            if (obj == null)
+            if (service == null)
             {
                 return default(T);
             }
             else
-                return ((T)obj);
+                return ((T)service);
         }
 
         /// <summary>

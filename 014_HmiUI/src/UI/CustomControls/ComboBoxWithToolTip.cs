@@ -49,15 +49,15 @@ namespace Hmi.UI.UI.CustomControls
                 var p = type.GetProperty(this.DisplayMember);
                 for (int index = 0; index < listObj.Count; index++)
                 {
-                    object obj = listObj[index];
+                    object item = listObj[index];
                     string value = string.Empty;
                     if (p == null)
                     {
-                        value = obj.ToString();
+                        value = item.ToString();
                     }
                     else
                     {
-                        var valObj = p.GetValue(obj);
+                        var valObj = p.GetValue(item);
                         if (valObj != null)
                         {
                             value = valObj.ToString();

@@ -184,13 +184,13 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             }
         }       
 
-        private readonly object obj = new object();
+        private readonly object saveLock = new object();
 
         private bool SaveProjectWithoutWait()
         {
             try
             {
-                lock (obj)
+                lock (saveLock)
                 {
                     HMICore.Ins.IsSavingProject = true;
                     if (string.IsNullOrEmpty(path))
@@ -1024,15 +1024,15 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         {
                             var usedshapdic = win.shapes.Where(t => !string.IsNullOrEmpty(t.CtrlName)).GroupBy(t => t.CtrlName).ToDictionary(t => t.Key, t => t.ToList());
 
-                            foreach (var item3 in usedshapdic)
+                            foreach (var sameNameShapes in usedshapdic)
                             {
-                                if (item3.Value.Count == 1)
+                                if (sameNameShapes.Value.Count == 1)
                                 {
                                     continue;
                                 }
-                                for (int shIndex = 1; shIndex < item3.Value.Count; shIndex++)
+                                for (int shIndex = 1; shIndex < sameNameShapes.Value.Count; shIndex++)
                                 {
-                                    item3.Value[shIndex].OnCopyed(item3.Value[shIndex], 0, 0, win.WinId);
+                                    sameNameShapes.Value[shIndex].OnCopyed(sameNameShapes.Value[shIndex], 0, 0, win.WinId);
                                     Hmi.Project.ProjectManager.Ins.RegisterChangedPage(win.WinId, false);
                                 }
                             }

@@ -147,11 +147,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
                 nameSpace = new XmlNamespaceManager(xmlDocument.NameTable);
                 if (xmlDocument.ChildNodes[1].Attributes != null && xmlDocument.ChildNodes[1].Attributes.Count > 0)
                 {
-                    foreach (XmlAttribute ixnotia in xmlDocument.ChildNodes[1].Attributes)
+                    foreach (XmlAttribute attribute in xmlDocument.ChildNodes[1].Attributes)
                     {
-                        if (ixnotia.Name.StartsWith("xmlns:"))
+                        if (attribute.Name.StartsWith("xmlns:"))
                         {
-                            nameSpace.AddNamespace(ixnotia.LocalName, ixnotia.InnerXml);
+                            nameSpace.AddNamespace(attribute.LocalName, attribute.InnerXml);
                         }
                     }
                     // The default namespace gets the prefix nsUrl, which XPath queries must use.

@@ -493,8 +493,8 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     // load path and OnOk both undo this packing, so all three must change
                     // together.
                     varInfo.DataType = (short)((short)type * 32);
-                    int num = (short)type / 2;
-                    varInfo.Count = num * Convert.ToInt32(txtRegCnt.Text);
+                    int perRegister = (short)type / 2;
+                    varInfo.Count = perRegister * Convert.ToInt32(txtRegCnt.Text);
                 }
                 varInfo.DataFmt = (short)DigitalFmts.Default;
             }
@@ -549,10 +549,10 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     // registers. A per-register value of 0 is raised to 1 so the division cannot
                     // fail.
                     short type = (short)(varInfo.DataType / 32);
-                    int num = type / 2;
-                    if (num == 0)
-                        num = 1;
-                    currentRegCnt = varInfo.Count / num;
+                    int perRegister = type / 2;
+                    if (perRegister == 0)
+                        perRegister = 1;
+                    currentRegCnt = varInfo.Count / perRegister;
                     txtRegCnt.Text = currentRegCnt.ToString();
                     cmbStrType.Text = ((VarDataTypes)type).ToString();
                 }
@@ -953,7 +953,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     tlpBase.Controls.Remove(cmbOffset);
                     tlpBase.Controls.Add(cmbOffset, 2, 2);
                 }
-                int num = 1;
+                int dataType = 1;
                 int range = 1;
                 if (varType == 1) // 位类型
                 {
@@ -1043,7 +1043,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
 
                     if (Enum.TryParse(cmbType.Text, out VarDataTypes m))
                     {
-                        num = (int)m;
+                        dataType = (int)m;
                     }
                 }
                 else if (varType == 2) // 字符串类型
@@ -1061,9 +1061,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
 
                     if (Enum.TryParse(cmbStrType.Text, out VarDataTypes m))
                     {
-                        // num is passed to regAddr in the same packed form as DataType, that is,
+                        // dataType is passed to regAddr in the same packed form as DataType, that is,
                         // type value * 32.
-                        num = (int)m * 32;
+                        dataType = (int)m * 32;
                     }
 
                     if (int.TryParse(txtRegCnt.Text, out int j))
@@ -1073,7 +1073,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     txtRegCnt.Maximum = 256;
                 }
                 var dev = cmbDevice.SelectedItem as PrjDev;
-                regAddr.InitRegAndType(reg, num, range, dev);
+                regAddr.InitRegAndType(reg, dataType, range, dev);
                 txtFormat.Text = string.Format("[{0} : {1} - {2}]", LanguageHelper.Ins.GetValueFromText("范围"), reg.MinAddr, regAddr.MaxAddrShown);
                 // -1 means no pending address. Resetting it makes the saved address apply to one
                 // rebind only.
@@ -1356,10 +1356,10 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
             {
 
                 VarDataTypes type;
-                int num;
-                if (Enum.TryParse(cmbStrType.Text, out type) && int.TryParse(txtRegCnt.Text, out num))
+                int regCount;
+                if (Enum.TryParse(cmbStrType.Text, out type) && int.TryParse(txtRegCnt.Text, out regCount))
                 {
-                    regAddr.SetDataType((int)type * 32, num);
+                    regAddr.SetDataType((int)type * 32, regCount);
                 }
 
             }
@@ -1375,8 +1375,8 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
 
         private void TxtRegCnt_Validating(object sender, EventArgs e)
         {
-            int num;
-            if (int.TryParse(txtRegCnt.Text, out num))
+            int regCount;
+            if (int.TryParse(txtRegCnt.Text, out regCount))
             {
                 long addr = regAddr.Address;
                 var reg = cmbRegister.SelectedItem as OuterDeviceRegInfo;
@@ -1384,11 +1384,11 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                 if (reg != null && Enum.TryParse(reg.DataType, out rtype) && Enum.TryParse(cmbStrType.Text, out ctype))
                 {
                     // step is the number of raw registers one element of the chosen string type
-                    // occupies. The last address used is addr + num * step - 1. Example: addr 100,
-                    // step 2, num 5 ends at 109. If MaxAddress is 105, max is (105 - 100 + 1) / 2
+                    // occupies. The last address used is addr + regCount * step - 1. Example: addr 100,
+                    // step 2, regCount 5 ends at 109. If MaxAddress is 105, max is (105 - 100 + 1) / 2
                     // = 3.
                     int step = (int)ctype / (int)rtype;
-                    if (addr + num * step - 1 > regAddr.MaxAddress)
+                    if (addr + regCount * step - 1 > regAddr.MaxAddress)
                     {
                         int max = (int)(regAddr.MaxAddress - addr + 1) / step;
                         MessageBox.Show(LanguageHelper.Ins.GetValueFromText(string.Format("寄存器数范围[1 - {0}]", max)), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1398,8 +1398,8 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     }
                     else
                     {
-                        regAddr.SetDataType((short)ctype * 32, num);
-                        currentRegCnt = num;
+                        regAddr.SetDataType((short)ctype * 32, regCount);
+                        currentRegCnt = regCount;
                     }
                 }
             }

@@ -333,11 +333,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
                             XmlDocument xd = new XmlDocument();
                             xd.Load(filepath);
                             XmlNodeList xnl = xd.SelectNodes("/Document/SW.Types.PlcStruct/AttributeList/Interface");
-                            foreach (XmlNode item2 in xnl[0].ChildNodes[0].ChildNodes[0])
+                            foreach (XmlNode memberNode in xnl[0].ChildNodes[0].ChildNodes[0])
                             {
-                                itemName = item2.Attributes["Name"].Value;
-                                dataType = item2.Attributes["Datatype"].Value;
-                                IDataTypeLayOut subLayOut = GetTypeLayOutFromXmlNode(dataType, item2);
+                                itemName = memberNode.Attributes["Name"].Value;
+                                dataType = memberNode.Attributes["Datatype"].Value;
+                                IDataTypeLayOut subLayOut = GetTypeLayOutFromXmlNode(dataType, memberNode);
                                 if (subLayOut != null)
                                 {
                                     userDefineLayOut.SubLayouts.Add(new KeyValuePair<string, IDataTypeLayOut>(itemName, subLayOut));
