@@ -79,7 +79,6 @@ namespace Hmi.UI
         /// </summary>
         private int BitNum()
         {
-            int num = 0;
             string str = change.ToString();
             while (true)
             {
@@ -91,8 +90,7 @@ namespace Hmi.UI
                     break;
                 }
             }
-            num = str.Length - str.IndexOf('.') - 1;
-            return num;
+            return str.Length - str.IndexOf('.') - 1;
         }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

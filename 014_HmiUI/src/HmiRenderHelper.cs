@@ -223,8 +223,7 @@ namespace Hmi.UI
         {
             UTF8Encoding utf8 = new UTF8Encoding();
             byte[] utf8Bytes = utf8.GetBytes(text);
-            string utf8String = utf8.GetString(utf8Bytes);
-            return utf8String;
+            return utf8.GetString(utf8Bytes);
         }
 
         public static void Render(Graphics graphics, BaseSelectedControl control)

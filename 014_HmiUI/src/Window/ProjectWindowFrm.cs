@@ -2731,9 +2731,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         /// </summary>
         public int TreeNodeCompare(TreeNode x, TreeNode y)
         {
-            TreeNode compareNode1 = x;
-            TreeNode compareNode2 = y;
-            return string.Compare(compareNode1.Text, compareNode2.Text);
+            return string.Compare(x.Text, y.Text);
         }
 
         public void SortTreeNode(TreeNode curNode)

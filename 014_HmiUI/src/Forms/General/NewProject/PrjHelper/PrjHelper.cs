@@ -1461,8 +1461,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 {
                     JsonSerializer serializer = new JsonSerializer();
                     serializer.TypeNameHandling = TypeNameHandling.All;
-                    object obj = serializer.Deserialize(reader, typeof(T));
-                    t = (T)obj;
+                    t = (T)serializer.Deserialize(reader, typeof(T));
                 }
             }
             return t;

@@ -238,12 +238,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
         private bool SearchCompare(CodeSysVarLabel x, string searchValue="")
         {
             // Branches are kept whenever the text matches. Leaves must also fit _addrMode.
-            bool flag=    (searchValue.Length == 0
+            return (searchValue.Length == 0
                 || x.NodeName.IndexOf(searchValue, StringComparison.OrdinalIgnoreCase) >= 0
                 || x.VarInfo?.Description?.IndexOf(searchValue, StringComparison.OrdinalIgnoreCase) >= 0)
                     &&
                     ((x.SubLabels.Count == 0 && CheckDataLabelType(x.VarInfo)) || x.SubLabels.Count > 0);
-            return flag;
         }
 
         /// <summary>
