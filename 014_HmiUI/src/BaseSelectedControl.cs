@@ -222,7 +222,7 @@ namespace Hmi.UI
             unit.Height = Size.Height;
             unit.X = Position.X;
             unit.Y = Position.Y;
-            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == 1)
+            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Pt)
             {
                 List<StringStyle> list = GetStringStyle();
                 List<List<float>> lists = new List<List<float>>();
@@ -1077,7 +1077,7 @@ namespace Hmi.UI
                 bool isSizeChange = false;
                 foreach (var item in this.GetStringStyle())
                 {
-                    if (shapeCopyClass.FontUnit == 0)//px->pt
+                    if (shapeCopyClass.FontUnit == (int)HMIProjectFontUnitEnum.Px)//px->pt
                     {
                         item.Fonts.Size = ConvertHelper.PxToPt(item.Fonts.Size);
                         var minSize = ConvertHelper.PxToPt(4);

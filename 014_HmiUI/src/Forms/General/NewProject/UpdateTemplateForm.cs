@@ -98,7 +98,7 @@ namespace Hmi.UI.Forms.General.NewProject
 
                             // Unicode使用固定字体
                             if (ProjectControl.Instance.ProjectSystemSetControl.IsUnicodeUsed()
-                                || ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == 0)
+                                || ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Px)
                             {
                                 foreach (var shape in win.shapes)
                                 {
@@ -112,7 +112,7 @@ namespace Hmi.UI.Forms.General.NewProject
                                                 (baseShape as INeedFixedFont).SetFontFixed();
                                             }
 
-                                            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == 0 && baseShape is BaseSelectedControl)
+                                            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Px && baseShape is BaseSelectedControl)
                                             {
                                                 UpdateFontSize(baseShape as BaseSelectedControl);
                                             }
@@ -125,7 +125,7 @@ namespace Hmi.UI.Forms.General.NewProject
                                             (shape as INeedFixedFont).SetFontFixed();
                                         }
 
-                                        if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == 0 && shape is BaseSelectedControl)
+                                        if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Px && shape is BaseSelectedControl)
                                         {
                                             UpdateFontSize(shape as BaseSelectedControl);
                                         }
