@@ -222,7 +222,7 @@ namespace Hmi.UI
             unit.Height = Size.Height;
             unit.X = Position.X;
             unit.Y = Position.Y;
-            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == 1)
+            if (ProjectControl.Instance.ProjectInfoControl.GetFontUnit() == (int)HMIProjectFontUnitEnum.Pt)
             {
                 List<StringStyle> list = GetStringStyle();
                 List<List<float>> lists = new List<List<float>>();
@@ -230,14 +230,14 @@ namespace Hmi.UI
                 {
                     List<float> fonts = new List<float>() { item.Fonts.Size };
 
-                    item.Fonts.Size = (float)ConvertHelper.PtToPx(item.Fonts.Size);
+                    item.Fonts.Size = ConvertHelper.PtToPx(item.Fonts.Size);
 
                     if (item.MutiStyles != null)
                         foreach (var mutiitem in item.MutiStyles)
                         {
                             fonts.Add(mutiitem.Fonts.Size);
 
-                            mutiitem.Fonts.Size = (float)ConvertHelper.PtToPx(mutiitem.Fonts.Size);
+                            mutiitem.Fonts.Size = ConvertHelper.PtToPx(mutiitem.Fonts.Size);
                         }
                     lists.Add(fonts);
                 }
@@ -999,10 +999,10 @@ namespace Hmi.UI
 
         public override ShapeCopyClass CreatCopyClass()
         {
-            BaseSelectedControl obj = SerializableHelper.DeepCopyByBinary(this);
-            obj.InitVarManagerListVal(obj.ResGroupInfo, obj.CtrlUnit);
-            ShapeCopyClass copyClass = new ShapeCopyClass(obj);
-            foreach (var res in obj.ResGroupInfo.Reses)
+            BaseSelectedControl copy = SerializableHelper.DeepCopyByBinary(this);
+            copy.InitVarManagerListVal(copy.ResGroupInfo, copy.CtrlUnit);
+            ShapeCopyClass copyClass = new ShapeCopyClass(copy);
+            foreach (var res in copy.ResGroupInfo.Reses)
             {
 #if DEBUG
                 System.Diagnostics.Debug.Assert(res != null, $"控件{CtrlName},有资源属性，类型为ResIdRef为null");
@@ -1026,7 +1026,7 @@ namespace Hmi.UI
             copyClass.ProcessId = curProcess.Id;
             copyClass.OpenProjectUUid = OpenProjectUUIDStorer.OpenProjectUUID;
             copyClass.FontUnit = ProjectControl.Instance.ProjectInfoControl.GetFontUnit();
-            foreach (var item in obj.ResGroupInfo.Vars)
+            foreach (var item in copy.ResGroupInfo.Vars)
             {
                 if (item.IsEmpty)
                 {
@@ -1077,7 +1077,7 @@ namespace Hmi.UI
                 bool isSizeChange = false;
                 foreach (var item in this.GetStringStyle())
                 {
-                    if (shapeCopyClass.FontUnit == 0)//px->pt
+                    if (shapeCopyClass.FontUnit == (int)HMIProjectFontUnitEnum.Px)//px->pt
                     {
                         item.Fonts.Size = ConvertHelper.PxToPt(item.Fonts.Size);
                         var minSize = ConvertHelper.PxToPt(4);
@@ -1099,7 +1099,7 @@ namespace Hmi.UI
                     }
                     else
                     {
-                        item.Fonts.Size = (float)ConvertHelper.PtToPx(item.Fonts.Size);
+                        item.Fonts.Size = ConvertHelper.PtToPx(item.Fonts.Size);
                         if (item.Fonts.Size < 4)
                             item.Fonts.Size = 4;
                         else if (item.Fonts.Size > 400)
@@ -1107,7 +1107,7 @@ namespace Hmi.UI
                         if (item.MutiStyles != null)
                             foreach (var mutiItem in item.MutiStyles)
                             {
-                                mutiItem.Fonts.Size = (float)ConvertHelper.PtToPx(mutiItem.Fonts.Size);
+                                mutiItem.Fonts.Size = ConvertHelper.PtToPx(mutiItem.Fonts.Size);
                                 if (mutiItem.Fonts.Size < 4)
                                     mutiItem.Fonts.Size = 4;
                                 else if (mutiItem.Fonts.Size > 400)

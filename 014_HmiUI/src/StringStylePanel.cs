@@ -281,7 +281,7 @@ namespace Hmi.UI
             //文字对齐
             cmbAlign.SetAlign(css.Align);
             //透明度
-            tkbAlpha.Value = (int)css.Alpha;
+            tkbAlpha.Value = css.Alpha;
             cmbFontStyle.Font = new Font(cmbFont.SelectedValue?.ToString(), 9, css.Style);
 
             // Reattach the handlers in the same set that was removed above, so no handler is left
@@ -321,7 +321,7 @@ namespace Hmi.UI
             css.Fonts.Size = float.TryParse(cmbSize.Text, out shownSize) ? shownSize : Convert.ToSingle(cmbSize.SelectedItem);
             // The floor matches the smallest entry in the size list. In Pt projects that is 4 px
             // converted to points; otherwise it is 4.
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
+            if (UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 if (css.Fonts.Size < ConvertHelper.PxToPt(4f))
                 {
@@ -508,7 +508,7 @@ namespace Hmi.UI
 
             //初始化文字大小
             List<float> fontSize = new List<float>();
-            if (UIHelper.Ins.Project != null && (UIHelper.Ins.Project as HMIProject_V3).Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
+            if (UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.FontUnit == (int)HMIProjectFontUnitEnum.Pt)
             {
                 for (int i = 4; i < 401; i++)
                 {
@@ -656,8 +656,8 @@ namespace Hmi.UI
                     cmbAlpha.Text = "100";
                     value = 100;
                 }
-                var value2 = tkbAlpha.Maximum * value / 100;
-                if (this.tkbAlpha.Value != value2) this.tkbAlpha.Value = value2;
+                var trackValue = tkbAlpha.Maximum * value / 100;
+                if (this.tkbAlpha.Value != trackValue) this.tkbAlpha.Value = trackValue;
                 // Rewriting the text moves the caret, so it is put back at the end for continued
                 // typing.
                 cmbAlpha.SelectionStart = cmbAlpha.Text.Length;

@@ -184,13 +184,13 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
             }
         }       
 
-        private readonly object obj = new object();
+        private readonly object saveLock = new object();
 
         private bool SaveProjectWithoutWait()
         {
             try
             {
-                lock (obj)
+                lock (saveLock)
                 {
                     HMICore.Ins.IsSavingProject = true;
                     if (string.IsNullOrEmpty(path))
@@ -849,7 +849,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (HMIBaseTool.Ins.ConvertOPCUA && varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
-                    var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, (int)varIdRef.VarInfo.DevId);
+                    var varlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, varIdRef.VarInfo.DevId);
                     if (varlabel != null && varlabel.IsWString)
                     {
                         varIdRef.VarInfo.CodesysCount = varIdRef.VarInfo.CodesysCount * 2 / 3;
@@ -1024,15 +1024,15 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                         {
                             var usedshapdic = win.shapes.Where(t => !string.IsNullOrEmpty(t.CtrlName)).GroupBy(t => t.CtrlName).ToDictionary(t => t.Key, t => t.ToList());
 
-                            foreach (var item3 in usedshapdic)
+                            foreach (var sameNameShapes in usedshapdic)
                             {
-                                if (item3.Value.Count == 1)
+                                if (sameNameShapes.Value.Count == 1)
                                 {
                                     continue;
                                 }
-                                for (int shIndex = 1; shIndex < item3.Value.Count; shIndex++)
+                                for (int shIndex = 1; shIndex < sameNameShapes.Value.Count; shIndex++)
                                 {
-                                    item3.Value[shIndex].OnCopyed(item3.Value[shIndex], 0, 0, win.WinId);
+                                    sameNameShapes.Value[shIndex].OnCopyed(sameNameShapes.Value[shIndex], 0, 0, win.WinId);
                                     Hmi.Project.ProjectManager.Ins.RegisterChangedPage(win.WinId, false);
                                 }
                             }
@@ -1267,7 +1267,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (varIdRef.VarInfo.DevId > 0)
                 {
-                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varIdRef.VarInfo.DevId);
+                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varIdRef.VarInfo.DevId);
                     if (dev != null && dev.StaNo != varIdRef.VarInfo.StaNo)
                     {
                         varIdRef.VarInfo.StaNo = dev.StaNo;
@@ -1275,7 +1275,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 if (varIdRef.VarInfo.OffsetDataVar != null && varIdRef.VarInfo.OffsetDataVar.DevId > 0)
                 {
-                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varIdRef.VarInfo.OffsetDataVar.DevId);
+                    var dev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varIdRef.VarInfo.OffsetDataVar.DevId);
                     if (dev != null && dev.StaNo != varIdRef.VarInfo.OffsetDataVar.StaNo)
                     {
                         varIdRef.VarInfo.OffsetDataVar.StaNo = dev.StaNo;
@@ -1461,8 +1461,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 {
                     JsonSerializer serializer = new JsonSerializer();
                     serializer.TypeNameHandling = TypeNameHandling.All;
-                    object obj = serializer.Deserialize(reader, typeof(T));
-                    t = (T)obj;
+                    t = (T)serializer.Deserialize(reader, typeof(T));
                 }
             }
             return t;
