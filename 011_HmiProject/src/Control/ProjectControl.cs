@@ -325,15 +325,15 @@ namespace Hmi.Project.Control
                 {
                     return;
                 }
-                foreach(var obj in enuArray)
+                foreach(var element in enuArray)
                 {
-                    if(obj!=null)
+                    if(element!=null)
                     {
-                       if( obj.GetType().IsPrimitive)
+                       if( element.GetType().IsPrimitive)
                         {
                             return;
                         }
-                        AddVars(varidrefs, obj);
+                        AddVars(varidrefs, element);
                     }
                 }
                 return;
@@ -344,15 +344,15 @@ namespace Hmi.Project.Control
                 {
                     return;
                 }
-                foreach (var obj in enuArray.Values)
+                foreach (var element in enuArray.Values)
                 {
-                    if (obj != null)
+                    if (element != null)
                     {
-                        if (obj.GetType().IsPrimitive)
+                        if (element.GetType().IsPrimitive)
                         {
                             return;
                         }
-                        AddVars(varidrefs, obj);
+                        AddVars(varidrefs, element);
                     }
                 }
                 return;
@@ -400,23 +400,23 @@ namespace Hmi.Project.Control
                 {
                     if (item.PropertyType.IsArray || item.PropertyType.Name == typeof(List<>).Name || typeof(IEnumerable).IsAssignableFrom(item.PropertyType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IEnumerable;
+                            var ob = memberValue as IEnumerable;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob)
+                                foreach (var element in ob)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        if (item2.GetType().IsPrimitive)
+                                        if (element.GetType().IsPrimitive)
                                         {
                                             // A primitive element stops only this property's loop.
                                             // The next property is still walked.
                                             break;
                                         }
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -424,21 +424,21 @@ namespace Hmi.Project.Control
                     }
                     else if (typeof(IDictionary).IsAssignableFrom(item.PropertyType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IDictionary;
+                            var ob = memberValue as IDictionary;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob.Values)
+                                foreach (var element in ob.Values)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        if (item2.GetType().IsPrimitive)
+                                        if (element.GetType().IsPrimitive)
                                         {
                                             break;
                                         }
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -446,8 +446,8 @@ namespace Hmi.Project.Control
                     }
                     else
                     {
-                        var obj2 = item.GetValue(property);
-                        AddVars(varidrefs, obj2);
+                        var memberValue = item.GetValue(property);
+                        AddVars(varidrefs, memberValue);
                     }
                 }
             }
@@ -461,17 +461,17 @@ namespace Hmi.Project.Control
                 {
                     if (item.FieldType.IsArray || item.FieldType.Name == typeof(List<>).Name || typeof(IEnumerable).IsAssignableFrom(item.FieldType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IEnumerable;
+                            var ob = memberValue as IEnumerable;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob)
+                                foreach (var element in ob)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -479,17 +479,17 @@ namespace Hmi.Project.Control
                     }
                     else if (typeof(IDictionary).IsAssignableFrom(item.FieldType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IDictionary;
+                            var ob = memberValue as IDictionary;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob.Values)
+                                foreach (var element in ob.Values)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -497,8 +497,8 @@ namespace Hmi.Project.Control
                     }
                     else
                     {
-                        var obj2 = item.GetValue(property);
-                        AddVars(varidrefs, obj2);
+                        var memberValue = item.GetValue(property);
+                        AddVars(varidrefs, memberValue);
                     }
                 }
             }
@@ -534,15 +534,15 @@ namespace Hmi.Project.Control
                 {
                     return;
                 }
-                foreach (var obj in enuArray)
+                foreach (var element in enuArray)
                 {
-                    if (obj != null)
+                    if (element != null)
                     {
-                        if (obj.GetType().IsPrimitive)
+                        if (element.GetType().IsPrimitive)
                         {
                             return;
                         }
-                        AddVarsRemoveNull(varidrefs, obj);
+                        AddVarsRemoveNull(varidrefs, element);
                     }
                 }
                 return;
@@ -554,15 +554,15 @@ namespace Hmi.Project.Control
                 {
                     return;
                 }
-                foreach (var obj in enuArray.Values)
+                foreach (var element in enuArray.Values)
                 {
-                    if (obj != null)
+                    if (element != null)
                     {
-                        if (obj.GetType().IsPrimitive)
+                        if (element.GetType().IsPrimitive)
                         {
                             return;
                         }
-                        AddVars(varidrefs, obj);
+                        AddVars(varidrefs, element);
                     }
                 }
                 return;
@@ -611,21 +611,21 @@ namespace Hmi.Project.Control
                 {
                     if (item.PropertyType.IsArray || item.PropertyType.Name == typeof(List<>).Name || typeof(IEnumerable).IsAssignableFrom(item.PropertyType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IEnumerable;
+                            var ob = memberValue as IEnumerable;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob)
+                                foreach (var element in ob)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        if (item2.GetType().IsPrimitive)
+                                        if (element.GetType().IsPrimitive)
                                         {
                                             break;
                                         }
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -633,21 +633,21 @@ namespace Hmi.Project.Control
                     }
                     else if (typeof(IDictionary).IsAssignableFrom(item.PropertyType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IDictionary;
+                            var ob = memberValue as IDictionary;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob.Values)
+                                foreach (var element in ob.Values)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        if (item2.GetType().IsPrimitive)
+                                        if (element.GetType().IsPrimitive)
                                         {
                                             break;
                                         }
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -655,8 +655,8 @@ namespace Hmi.Project.Control
                     }
                     else
                     {
-                        var obj2 = item.GetValue(property);
-                        AddVars(varidrefs, obj2);
+                        var memberValue = item.GetValue(property);
+                        AddVars(varidrefs, memberValue);
                     }
                 }
             }
@@ -667,17 +667,17 @@ namespace Hmi.Project.Control
                 {
                     if (item.FieldType.IsArray || item.FieldType.Name == typeof(List<>).Name || typeof(IEnumerable).IsAssignableFrom(item.FieldType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IEnumerable;
+                            var ob = memberValue as IEnumerable;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob)
+                                foreach (var element in ob)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -685,17 +685,17 @@ namespace Hmi.Project.Control
                     }
                     else if (typeof(IDictionary).IsAssignableFrom(item.FieldType))
                     {
-                        var obj2 = item.GetValue(property);
-                        if (obj2 != null)
+                        var memberValue = item.GetValue(property);
+                        if (memberValue != null)
                         {
-                            var ob = obj2 as IDictionary;
+                            var ob = memberValue as IDictionary;
                             if (ob != null)
                             {
-                                foreach (var item2 in ob.Values)
+                                foreach (var element in ob.Values)
                                 {
-                                    if (item2 != null)
+                                    if (element != null)
                                     {
-                                        AddVars(varidrefs, item2);
+                                        AddVars(varidrefs, element);
                                     }
                                 }
                             }
@@ -703,8 +703,8 @@ namespace Hmi.Project.Control
                     }
                     else
                     {
-                        var obj2 = item.GetValue(property);
-                        AddVars(varidrefs, obj2);
+                        var memberValue = item.GetValue(property);
+                        AddVars(varidrefs, memberValue);
                     }
                 }
             }

@@ -1239,15 +1239,15 @@ namespace Hmi.Project.Control
                             else if (segmentNumber == 1)
                             {
                                 // For a CodeSys bit reference inside a word, Addr2 + offsetNumber
-                                // is split into whole elements and a remainder. With num = 16,
+                                // is split into whole elements and a remainder. With typeBits = 16,
                                 // Addr2 = 10 and offsetNumber = 9, the reference moves one array
                                 // element ahead and Addr2 becomes 3.
                                 VarDataTypes type = (VarDataTypes)varInfo.DataType;
-                                int num = ProjectPortVarDAO.GetTypeLens(type);
+                                int typeBits = ProjectPortVarDAO.GetTypeLens(type);
                                 int offset = varInfo.Addr2 + offsetNumber;
-                                if (offset >= num || offset < 0)
+                                if (offset >= typeBits || offset < 0)
                                 {
-                                    var nextlabel = codelabel.ParentNode.GetNextLabel(codelabel.NodeName, offset >= 0 ? offset / num : (offset + 1 - num) / num);
+                                    var nextlabel = codelabel.ParentNode.GetNextLabel(codelabel.NodeName, offset >= 0 ? offset / typeBits : (offset + 1 - typeBits) / typeBits);
                                     if (nextlabel?.VarInfo != null)
                                     {
                                         varInfo.UsedLabelName = nextlabel.VarInfo.LabelName;
@@ -1255,7 +1255,7 @@ namespace Hmi.Project.Control
                                     }
                                     // The remainder is taken even when no next label is found, so
                                     // in that case the position wraps within the same label.
-                                    offset = ((offset % num) + num) % num;
+                                    offset = ((offset % typeBits) + typeBits) % typeBits;
                                 }
 
                                 varInfo.Addr2 = offset;
@@ -1278,14 +1278,14 @@ namespace Hmi.Project.Control
                             // value even when no member has it, so GetTypeLens receives whatever
                             // the label stores.
                             VarDataTypes vtype = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), type.ToString());
-                            int num = ProjectPortVarDAO.GetTypeLens(vtype);
+                            int typeBits = ProjectPortVarDAO.GetTypeLens(vtype);
                             int offset = varInfo.Addr2 + offsetNumber;
-                            // The position is clamped to 0..num-1. For example, with num = 16,
+                            // The position is clamped to 0..typeBits-1. For example, with typeBits = 16,
                             // Addr2 = 10 and offset 9 the result is 15, not a carry into the next
                             // element.
-                            if (offset >= num - 1)
+                            if (offset >= typeBits - 1)
                             {
-                                varInfo.Addr2 = num - 1;
+                                varInfo.Addr2 = typeBits - 1;
                             }
                             else if (offset < 0)
                             {
@@ -1371,23 +1371,23 @@ namespace Hmi.Project.Control
                         }
                         else if (segmentNumber == 1)
                         {
-                            int num = 0;
+                            int typeBits = 0;
                             VarDataTypes type = VarDataTypes.Word;
                             if (IsPouWordRegBit(varInfo))
                             {
                                 // For Pou word-register bits, the position is limited by the width
                                 // of the referenced user label's type, not by the register. It is
-                                // clamped to 0..num-1 and never carries into another address.
+                                // clamped to 0..typeBits-1 and never carries into another address.
                                 OuterDeviceRegInfo dev = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo(varInfo.DBId, varInfo.RegType);
                                 var lbl = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(varInfo.UsedLabelName);
                                 Int16 usedLabelTypeNumber = lbl.DataVar.DataType;
 
                                 type = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), usedLabelTypeNumber.ToString());
-                                num = ProjectPortVarDAO.GetTypeLens(type);
+                                typeBits = ProjectPortVarDAO.GetTypeLens(type);
                                 int offset = varInfo.Addr2 + offsetNumber;
-                                if (offset >= num - 1)
+                                if (offset >= typeBits - 1)
                                 {
-                                    varInfo.Addr2 = num - 1;
+                                    varInfo.Addr2 = typeBits - 1;
                                 }
                                 else if (offset < 0)
                                 {
@@ -1412,18 +1412,18 @@ namespace Hmi.Project.Control
                                 // Enum.Parse throws ArgumentException for any other text, which
                                 // aborts the whole batch copy.
                                 type = (VarDataTypes)Enum.Parse(typeof(VarDataTypes), dev.DataType);
-                                num = ProjectPortVarDAO.GetTypeLens(type);
+                                typeBits = ProjectPortVarDAO.GetTypeLens(type);
                                 int offset =varInfo.Addr2 + offsetNumber;
                                 var devOfPoint = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varInfo.DevId);
                                 // 暂时只有sim 特别处理
                                 if (isNoCarryAllow && (devOfPoint.DbID == 2 || devOfPoint.DbID == 15))
                                 {
                                     // On these two device DB ids with isNoCarryAllow set, the
-                                    // position is clamped to 0..num-1 and the word address is
+                                    // position is clamped to 0..typeBits-1 and the word address is
                                     // never changed.
-                                    if (offset >= num - 1)
+                                    if (offset >= typeBits - 1)
                                     {
-                                        varInfo.Addr2 = num - 1;
+                                        varInfo.Addr2 = typeBits - 1;
                                     }
                                     else if (offset < 0)
                                     {
@@ -1435,21 +1435,21 @@ namespace Hmi.Project.Control
                                     }
                                 }
                                 //正数向后偏移
-                                else if (offset >= num)
+                                else if (offset >= typeBits)
                                 {
-                                    // Forward carry. With num = 16, Addr = 100 and offset = 20,
+                                    // Forward carry. With typeBits = 16, Addr = 100 and offset = 20,
                                     // mulaAdd = 1 and remainder = 4, so the result is address 101,
                                     // bit 4.
-                                    int mulaAdd = offset / num;
-                                    int remainder = offset % num;
+                                    int mulaAdd = offset / typeBits;
+                                    int remainder = offset % typeBits;
                                     //虽然此时int会溢出，但是实际上不会发生这种问题，least有限制
                                     long nextAddr = varInfo.Addr + mulaAdd;
                                     // If the carried address would pass the register's last
                                     // address, it stops at that address and takes the last
-                                    // position num - 1 instead of the remainder.
+                                    // position typeBits - 1 instead of the remainder.
                                     if (nextAddr > dev.GetAddrMax(true))
                                     {
-                                        offset = num - 1;
+                                        offset = typeBits - 1;
                                         nextAddr = dev.GetAddrMax(true);
                                     }
                                     else
@@ -1462,16 +1462,16 @@ namespace Hmi.Project.Control
                                 //负数向前偏移
                                 else if (offset < 0)
                                 {
-                                    // Backward carry with floor division. If GetTypeLens gives num
+                                    // Backward carry with floor division. If GetTypeLens gives typeBits
                                     // = 16 and offset = -3, mulaAdd = (-3 + 1 - 16) / 16 = -1 and
                                     // remainder = 13, so the reference lands on bit 13 of the
                                     // previous address. An offset of -17 gives mulaAdd = -2 and
                                     // remainder = 15.
-                                    int mulaAdd = (offset + 1 - num) / num;
-                                    // The double modulo keeps the remainder in 0..num-1 even
+                                    int mulaAdd = (offset + 1 - typeBits) / typeBits;
+                                    // The double modulo keeps the remainder in 0..typeBits-1 even
                                     // though C# % keeps the sign of the dividend. For example, -3
                                     // % 16 is -3, and (-3 + 16) % 16 = 13.
-                                    int remainder = ((offset % num) + num) % num;//c#没有取模 这里是按照java写的
+                                    int remainder = ((offset % typeBits) + typeBits) % typeBits;//c#没有取模 这里是按照java写的
                                     int nextaddr = varInfo.Addr + mulaAdd;
                                     // If the borrow would go below address 0, the reference is
                                     // pinned to address 0, bit 0, and the computed remainder is
@@ -1492,7 +1492,7 @@ namespace Hmi.Project.Control
 
                                 else
                                 {
-                                    // No carry is needed here because 0 <= offset < num, so only
+                                    // No carry is needed here because 0 <= offset < typeBits, so only
                                     // the position inside the same address changes.
                                     varInfo.Addr2 = Math.Max(offset, 0);
                                 }
@@ -1525,11 +1525,11 @@ namespace Hmi.Project.Control
                             }
                             // The number of register units the value spans, for example DataType 8
                             // on a register whose type value is 4 gives 2. The last start address
-                            // is then moved back by num - 1.
-                            int num = datatypeNum / buttomLimit;
-                            if (num > 0)
+                            // is then moved back by unitCount - 1.
+                            int unitCount = datatypeNum / buttomLimit;
+                            if (unitCount > 0)
                             {
-                                maxLimit -= num - 1;
+                                maxLimit -= unitCount - 1;
                             }
                         }
 
@@ -1906,29 +1906,29 @@ namespace Hmi.Project.Control
                                     datatypeNum = datatypeNum / 32;
                                 }
                                 // Reserves room at the end for multi-unit values. For example,
-                                // DataType 8 on a register type value 4 gives num 2, so maxAddr
+                                // DataType 8 on a register type value 4 gives unitCount 2, so maxAddr
                                 // drops by 1.
-                                int num = datatypeNum / (Int16)(int)vtype;
-                                if (num > 0)
+                                int unitCount = datatypeNum / (Int16)(int)vtype;
+                                if (unitCount > 0)
                                 {
-                                    maxAddr -= num - 1;
+                                    maxAddr -= unitCount - 1;
                                 }
 
                             }
-                            // Each element starts num1 addresses after the previous one. DataType
-                            // 4 on a register type value 2 gives num1 2, so a base address 100
+                            // Each element starts addrStep addresses after the previous one. DataType
+                            // 4 on a register type value 2 gives addrStep 2, so a base address 100
                             // yields 100, 102, 104 and so on, each capped at maxAddr.
-                            int num1 = varInfo.DataType / (Int16)(Int32)vtype;
-                            if (num1 == 0)
+                            int addrStep = varInfo.DataType / (Int16)(Int32)vtype;
+                            if (addrStep == 0)
                             {
-                                num1 = 1;
+                                addrStep = 1;
                             }
                             for (int i = 0; i < count; i++)
                             {
                                 dataVars[i] = varInfo.DeepClone();
                                 // Entries past the register end are all pinned to maxAddr rather
                                 // than dropped, so the array always has count elements.
-                                dataVars[i].Addr = Math.Min(dataVars[i].Addr + num1 * i, maxAddr);
+                                dataVars[i].Addr = Math.Min(dataVars[i].Addr + addrStep * i, maxAddr);
                             }
                         }
 

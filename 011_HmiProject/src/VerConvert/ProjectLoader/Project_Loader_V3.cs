@@ -67,37 +67,37 @@ namespace Hmi.Project.VerConvert.ProjectLoader
         public HMIProject LoadContext(string path)
         {
             HMIProject_V3 prj = NewProject() as HMIProject_V3;
-            ContextGroup obj = new ContextGroup(prj);
-            // LoadByJson replaces obj with the deserialized context. The ContextGroup built from
+            ContextGroup context = new ContextGroup(prj);
+            // LoadByJson replaces context with the deserialized one. The ContextGroup built from
             // prj above is discarded.
-            LoadByJson(ref obj, path + "\\ContextGroup\\Context");
+            LoadByJson(ref context, path + "\\ContextGroup\\Context");
             // The single CodeSysVarLabels tree is moved into CodeSysDic under the id of the first
             // CodeSys device, and the old field is cleared. If there is no such device, or the
             // dictionary already has that id, the tree stays where it is.
-            if (obj.PortVarsInfo.CodeSysVarLabels != null && obj.PortVarsInfo.CodeSysVarLabels.SubLabels.Count > 0)
+            if (context.PortVarsInfo.CodeSysVarLabels != null && context.PortVarsInfo.CodeSysVarLabels.SubLabels.Count > 0)
             {
-                var codeSysDev = obj.projectDevice.Devs.Values.FirstOrDefault(x => x.IsCodeSysDevice);
-                if (codeSysDev != null && !obj.PortVarsInfo.CodeSysDic.ContainsKey(codeSysDev.ID))
+                var codeSysDev = context.projectDevice.Devs.Values.FirstOrDefault(x => x.IsCodeSysDevice);
+                if (codeSysDev != null && !context.PortVarsInfo.CodeSysDic.ContainsKey(codeSysDev.ID))
                 {
-                    obj.PortVarsInfo.CodeSysDic.Add(codeSysDev.ID, obj.PortVarsInfo.CodeSysVarLabels);
-                    obj.PortVarsInfo.CodeSysVarLabels = null;
+                    context.PortVarsInfo.CodeSysDic.Add(codeSysDev.ID, context.PortVarsInfo.CodeSysVarLabels);
+                    context.PortVarsInfo.CodeSysVarLabels = null;
                 }
             }
             // A fixed address whose first byte is 0 is treated as unset. The interface is switched
             // to automatic and reset to its defaults.
-            if (obj.projectDevice.LocalNet.IpAddr[0] == 0 && !obj.projectDevice.LocalNet.IsAuto)
+            if (context.projectDevice.LocalNet.IpAddr[0] == 0 && !context.projectDevice.LocalNet.IsAuto)
             {
-                obj.projectDevice.LocalNet.IsAuto = true;
-                obj.projectDevice.LocalNet.SetDefault();
+                context.projectDevice.LocalNet.IsAuto = true;
+                context.projectDevice.LocalNet.SetDefault();
             }
             // Array, string and parent-path normalization runs on every CodeSysDic tree right
             // after loading. Save reverses part of it with DelDic before writing.
-            AppendDic(obj.PortVarsInfo.CodeSysDic);
-            prj.Info = obj.Info;
-            prj.DataTables = obj.DataTables;
+            AppendDic(context.PortVarsInfo.CodeSysDic);
+            prj.Info = context.Info;
+            prj.DataTables = context.DataTables;
             ConvertDataTable(prj.DataTables);
-            prj.Macros = obj.Macros;
-            prj.Setting = obj.Setting;
+            prj.Macros = context.Macros;
+            prj.Setting = context.Setting;
             // Model names containing the first literal are rewritten to the second. The exact-name
             // check below then sees the rewritten name.
             if (prj.Setting.SelSeries.ScreenModel.Contains("TS5L"))
@@ -115,21 +115,21 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             // LoadedEncrypt records the encryption flag as read from disk, before any edit can
             // change IsEncrypt.
             prj.Setting.LoadedEncrypt = prj.Setting.IsEncrypt;
-            prj.PortVarsInfo = obj.PortVarsInfo;
+            prj.PortVarsInfo = context.PortVarsInfo;
             // Every user-defined label is reset to NoUsedLabel with an empty name, whatever the
             // file contained.
-            VerifyUserLabels(obj.PortVarsInfo.UserDefineDatavarLabels);
-            prj.projectDevice = obj.projectDevice;
-            prj.SystemSet = obj.SystemSet;
+            VerifyUserLabels(context.PortVarsInfo.UserDefineDatavarLabels);
+            prj.projectDevice = context.projectDevice;
+            prj.SystemSet = context.SystemSet;
             // Files without scanner or extend sections deserialize these as null. Defaults are
             // created so later code does not meet null here.
-            prj.ScannerConfig = obj.ScannerConfig == null ?
+            prj.ScannerConfig = context.ScannerConfig == null ?
                                                           new ProjectScannerConfig() :
-                                                          obj.ScannerConfig;
+                                                          context.ScannerConfig;
 
-            prj.ExtendConfig = obj.ExtendConfig == null ?
+            prj.ExtendConfig = context.ExtendConfig == null ?
                                                        new ProjectExtendConfig() :
-                                                       obj.ExtendConfig;
+                                                       context.ExtendConfig;
             return prj as HMIProject;
         }
 
@@ -545,18 +545,18 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                         var channelSet = item.ChannelSetLst;
                         for (int j = 0; j < channelSet.Count; j++)
                         {
-                            SimpleChannel item2 = channelSet[j];
+                            SimpleChannel simpleChannel = channelSet[j];
 
-                            if (string.IsNullOrEmpty(item2.ChannelName))
+                            if (string.IsNullOrEmpty(simpleChannel.ChannelName))
                             {
                                 needModify = true;
 
                                 //创建名称
-                                string oldName = $"{LanguageHelper.Ins.GetValueFromText("通道")}{item2.Channel}";
+                                string oldName = $"{LanguageHelper.Ins.GetValueFromText("通道")}{simpleChannel.Channel}";
                                 string currentName = oldName;
                                 int idx2 = 0;
-                                // The candidate name is assigned to item2 before the search, so
-                                // the search always finds item2 itself. A count of 1 therefore
+                                // The candidate name is assigned to simpleChannel before the search, so
+                                // the search always finds simpleChannel itself. A count of 1 therefore
                                 // means no other channel uses the name. With the localized prefix
                                 // P and channel 3, the names tried are "P3", then "P3_1", "P3_2"
                                 // and so on. When the counter reaches int.MaxValue, the suffix is
@@ -565,13 +565,13 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                                 {
                                     if (idx2 == 0)
                                     {
-                                        item2.ChannelName = oldName;
+                                        simpleChannel.ChannelName = oldName;
                                     }
                                     else
                                     {
-                                        item2.ChannelName = $"{oldName}_{idx2}";
+                                        simpleChannel.ChannelName = $"{oldName}_{idx2}";
                                     }
-                                    currentName = item2.ChannelName;
+                                    currentName = simpleChannel.ChannelName;
 
                                     //获取所有与currentName同名的通道
                                     var list = channelSet.Where(n => n.ChannelName == currentName).ToList();
@@ -602,13 +602,13 @@ namespace Hmi.Project.VerConvert.ProjectLoader
 
 
                             //编译码平台旧的变量长度是2，需要兼容处理为1
-                            if (item2.ChannelVarId != null && item2.ChannelVarId.VarInfo != null &&
-                                item2.ChannelVarId.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel &&
-                                item2.ChannelVarId.VarInfo.DataType == DataTypeIndex.String &&
-                                item2.ChannelVarId.VarInfo.Count == 2)
+                            if (simpleChannel.ChannelVarId != null && simpleChannel.ChannelVarId.VarInfo != null &&
+                                simpleChannel.ChannelVarId.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel &&
+                                simpleChannel.ChannelVarId.VarInfo.DataType == DataTypeIndex.String &&
+                                simpleChannel.ChannelVarId.VarInfo.Count == 2)
                             {
-                                item2.ChannelVarId.VarInfo.Count = 1;
-                                item2.ChannelVarId.VarInfo.CodesysCount = 1;
+                                simpleChannel.ChannelVarId.VarInfo.Count = 1;
+                                simpleChannel.ChannelVarId.VarInfo.CodesysCount = 1;
                             }
                         }
                     }
@@ -724,17 +724,17 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 // The same normalization is applied to the rows of every string label table.
                 foreach (StringLabelTable item in prj.DataTables.StrLabelDT.StrLabelTBs)
                 {
-                    foreach (StringLabelItem item2 in item.Rows)
+                    foreach (StringLabelItem row in item.Rows)
                     {
-                        for (int i = 0; i < item2.Langs.Length; i++)
+                        for (int i = 0; i < row.Langs.Length; i++)
                         {
-                            if (item2.Langs[i] == null)
+                            if (row.Langs[i] == null)
                             {
-                                item2.Langs[i] = "";
+                                row.Langs[i] = "";
                             }
                             else
                             {
-                                item2.Langs[i] = Regex.Replace(item2.Langs[i], @"[\r]{1,}\n", m => "\n");
+                                row.Langs[i] = Regex.Replace(row.Langs[i], @"[\r]{1,}\n", m => "\n");
                             }
                         }
                     }
@@ -883,18 +883,18 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                         {
                             //创建一个List
                             Type ChannelAttributeType = ListViewInfo[0].GetType();
-                            object list1 = Activator.CreateInstance(typeof(List<>).MakeGenericType(ChannelAttributeType));
-                            MethodInfo listAddMethod = list1.GetType().GetMethod("Add");
+                            object newViewInfoList = Activator.CreateInstance(typeof(List<>).MakeGenericType(ChannelAttributeType));
+                            MethodInfo listAddMethod = newViewInfoList.GetType().GetMethod("Add");
 
                             //第一列序号不用修改
                             //第二列固定为日期
                             ChannelAttributeType.GetProperty("ChannelName").SetValue(ListViewInfo[0], LanguageHelper.Ins.GetValueFromText("日期"));
                             ChannelAttributeType.GetProperty("ViewPro").SetValue(ListViewInfo[0], "日期");
-                            listAddMethod.Invoke(list1, new object[] { ListViewInfo[0] });
+                            listAddMethod.Invoke(newViewInfoList, new object[] { ListViewInfo[0] });
                             //第三列固定为时间
                             ChannelAttributeType.GetProperty("ChannelName").SetValue(ListViewInfo[1], LanguageHelper.Ins.GetValueFromText("时间"));
                             ChannelAttributeType.GetProperty("ViewPro").SetValue(ListViewInfo[1], "时间");
-                            listAddMethod.Invoke(list1, new object[] { ListViewInfo[1] });
+                            listAddMethod.Invoke(newViewInfoList, new object[] { ListViewInfo[1] });
                             int idx = 2;
                             foreach (object chl in ListViewChanel)
                             {
@@ -914,13 +914,13 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                                     ChannelAttributeType.GetProperty("ChannelName").SetValue(chlNew, ChannelName);
                                     ChannelAttributeType.GetProperty("IsSelectPro").SetValue(chlNew, IsSelectPro);
                                     ChannelAttributeType.GetProperty("ContentDescribe").SetValue(chlNew, ChannelAttributeType.GetProperty("ContentDescribe").GetValue(chlinfo));
-                                    listAddMethod.Invoke(list1, new object[] { chlNew });
+                                    listAddMethod.Invoke(newViewInfoList, new object[] { chlNew });
                                     idx++;
                                 }
                             }
                             // The new list replaces ViewInfoLst as a whole. The rebuild alone does
                             // not set IsChanged.
-                            viewInfoLst_pro.SetValue(baseProperty, list1);
+                            viewInfoLst_pro.SetValue(baseProperty, newViewInfoList);
                         }
 
                     }
@@ -1290,20 +1290,20 @@ namespace Hmi.Project.VerConvert.ProjectLoader
         {
             // Builds the version-3 project from a version-2 one by taking over its sections by
             // reference. Nothing is migrated here.
-            HMIProject_V3 obj = NewProject() as HMIProject_V3;
+            HMIProject_V3 project = NewProject() as HMIProject_V3;
             HMIProject_V2 lastver = lastverobj as HMIProject_V2;
-            obj.Info = lastver.Info;
-            obj.DataTables = lastver.DataTables;
-            obj.Macros = lastver.Macros;
-            obj.Setting = lastver.Setting;
-            obj.PortVarsInfo = lastver.PortVarsInfo;
-            obj.Pages = lastver.Pages;
-            obj.projectDevice = lastver.projectDevice;
-            obj.SystemSet = lastver.SystemSet;
-            obj.Resources = lastver.Resources;
-            obj.CacheResource = lastver.CacheResource;
+            project.Info = lastver.Info;
+            project.DataTables = lastver.DataTables;
+            project.Macros = lastver.Macros;
+            project.Setting = lastver.Setting;
+            project.PortVarsInfo = lastver.PortVarsInfo;
+            project.Pages = lastver.Pages;
+            project.projectDevice = lastver.projectDevice;
+            project.SystemSet = lastver.SystemSet;
+            project.Resources = lastver.Resources;
+            project.CacheResource = lastver.CacheResource;
 
-            return obj;
+            return project;
         }
 
         public object NewProject()
@@ -1898,13 +1898,13 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                                 // walked.
                                 if (pType.FullName == "System.Collections.Generic.List`1[[Hmi.Units.Component.FunctionKey.BaseFuncRes, Hmi.Units.Component, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null]]")
                                 {
-                                    Type obj = p.GetValue(model, null) != null ? p.GetValue(model, null).GetType() : null;
-                                    if (obj != null)
+                                    Type listType = p.GetValue(model, null) != null ? p.GetValue(model, null).GetType() : null;
+                                    if (listType != null)
                                     {
-                                        int count = (int)obj.GetProperty("Count").GetValue(p.GetValue(model, null), null);
+                                        int count = (int)listType.GetProperty("Count").GetValue(p.GetValue(model, null), null);
                                         for (int i = 0; i < count; i++)
                                         {
-                                            ForeachClassProperties(obj.GetProperty("Item").GetValue(p.GetValue(model, null), new object[] { i }), prj);
+                                            ForeachClassProperties(listType.GetProperty("Item").GetValue(p.GetValue(model, null), new object[] { i }), prj);
                                         }
                                     }
                                 }
@@ -2219,13 +2219,13 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                                 }
                                 if (pType.FullName == "System.Collections.Generic.List`1[[Hmi.Units.Component.FunctionKey.BaseFuncRes, Hmi.Units.Component, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null]]")
                                 {
-                                    Type obj = p.GetValue(model, null) != null ? p.GetValue(model, null).GetType() : null;
-                                    if (obj != null)
+                                    Type listType = p.GetValue(model, null) != null ? p.GetValue(model, null).GetType() : null;
+                                    if (listType != null)
                                     {
-                                        int count = (int)obj.GetProperty("Count").GetValue(p.GetValue(model, null), null);
+                                        int count = (int)listType.GetProperty("Count").GetValue(p.GetValue(model, null), null);
                                         for (int i = 0; i < count; i++)
                                         {
-                                            ForeEachHandleCodeSysVarInfo(obj.GetProperty("Item").GetValue(p.GetValue(model, null), new object[] { i }), prj);
+                                            ForeEachHandleCodeSysVarInfo(listType.GetProperty("Item").GetValue(p.GetValue(model, null), new object[] { i }), prj);
                                         }
                                     }
                                 }
@@ -2500,16 +2500,16 @@ namespace Hmi.Project.VerConvert.ProjectLoader
 
             // Find returns the first screen list containing the id, and the indexer reads the
             // window from it.
-            var obj = prj.Pages.Screens.Find(x => x.Keys.Contains(winId))?[winId];
+            var window = prj.Pages.Screens.Find(x => x.Keys.Contains(winId))?[winId];
 
-            if (obj != null)
+            if (window != null)
             {
                 // 1=>保存画面objWin
-                string filePath = Path.Combine(dirPath, obj.WinId.ToString());
+                string filePath = Path.Combine(dirPath, window.WinId.ToString());
 
                 // This uses VersionJsonConvertrer, unlike SerializeWithStream, and writes straight
                 // to the page file without a temporary copy.
-                SaveByJsonUseVersionConverter(obj, filePath);
+                SaveByJsonUseVersionConverter(window, filePath);
 
                 // 2.保存资源
                 ResourceGroup resGroup = new ResourceGroup(prj);
@@ -2521,9 +2521,9 @@ namespace Hmi.Project.VerConvert.ProjectLoader
 
                 // The page is unregistered after the resources are saved. A later full save does
                 // not rewrite it unless it changes again.
-                ProjectManager.Ins.UnRegisterChangedPage(obj.WinId);
+                ProjectManager.Ins.UnRegisterChangedPage(window.WinId);
 
-                LoggingService.Info($"Save single page , ID:{obj.WinId}");
+                LoggingService.Info($"Save single page , ID:{window.WinId}");
             }
         }
 
