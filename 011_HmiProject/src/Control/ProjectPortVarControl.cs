@@ -1908,7 +1908,7 @@ namespace Hmi.Project.Control
                                 // Reserves room at the end for multi-unit values. For example,
                                 // DataType 8 on a register type value 4 gives unitCount 2, so maxAddr
                                 // drops by 1.
-                                int unitCount = datatypeNum / (Int16)(int)vtype;
+                                int unitCount = datatypeNum / (Int16)vtype;
                                 if (unitCount > 0)
                                 {
                                     maxAddr -= unitCount - 1;
@@ -1918,7 +1918,7 @@ namespace Hmi.Project.Control
                             // Each element starts addrStep addresses after the previous one. DataType
                             // 4 on a register type value 2 gives addrStep 2, so a base address 100
                             // yields 100, 102, 104 and so on, each capped at maxAddr.
-                            int addrStep = varInfo.DataType / (Int16)(Int32)vtype;
+                            int addrStep = varInfo.DataType / (Int16)vtype;
                             if (addrStep == 0)
                             {
                                 addrStep = 1;

@@ -297,9 +297,9 @@ namespace Hmi.OBVITEC.Core.UndoRedo
                     int index = this.obvitecShapes.FindIndex(sp =>
                     {
 
-                        if ((object)shape is UnionShape)
+                        if (shape is UnionShape)
                         {
-                            if ((object)sp is UnionShape) //两个都是联合体
+                            if (sp is UnionShape) //两个都是联合体
                             {
                                 UnionShape unionShape = shape as UnionShape;
                                 UnionShape spUnion = sp as UnionShape;
@@ -1558,7 +1558,7 @@ namespace Hmi.OBVITEC.Core.UndoRedo
                     removeres.Invoke(shape, new object[] { oldproperty });
                 }
 
-                if ((object)this.oldproperty is IMergeProperty)
+                if (this.oldproperty is IMergeProperty)
                 {
                     ((IMergeProperty)this.oldproperty).Merge(this.newproperty);
                 }
@@ -1689,7 +1689,7 @@ namespace Hmi.OBVITEC.Core.UndoRedo
                 // The current property object becomes the undo state on every run, so a redo after
                 // an undo stores the restored object.
                 oldproperty = shape.Property;
-                if ((object)this.oldproperty is IMergeProperty)
+                if (this.oldproperty is IMergeProperty)
                 {
                     ((IMergeProperty)this.oldproperty).Merge(this.newproperty);
                 }

@@ -122,7 +122,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
                 {
                     FileInfo info = new FileInfo(file);
-                    int lens = (int)(int)info.Length;
+                    int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
                     string szTemp1 = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
@@ -145,7 +145,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
                 {
                     FileInfo info = new FileInfo(file);
-                    int lens = (int)(int)info.Length;
+                    int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
                     string szTemp1 = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
@@ -164,7 +164,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
                 {
                     FileInfo info = new FileInfo(file);
-                    int lens = (int)(int)info.Length;
+                    int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
                     jsonStr = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
@@ -282,7 +282,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
                 {
                     FileInfo info = new FileInfo(file);
-                    int lens = (int)(int)info.Length;
+                    int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
                     string szTemp1 = Encoding.UTF8.GetString(fileBytes);
@@ -306,7 +306,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 using (BinaryReader binaryReader = new BinaryReader(fileStream))
                 {
                     FileInfo info = new FileInfo(file);
-                    int lens = (int)(int)info.Length;
+                    int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
                     string szTemp1 = Encoding.UTF8.GetString(fileBytes);
