@@ -96,20 +96,20 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                             + ConstConfig.SerializeConfigFileName;
             var info = new ManualSeializeInfo();
             SerializableHelper.DeserializeFromFile(ref info, fileID);
-            foreach (var item in info.HmiWindowCollection.GroupBy(t => t.Wintype))
+            foreach (var group in info.HmiWindowCollection.GroupBy(t => t.Wintype))
             {
                 var list = new SortedList<int, HMIWindow>();
                 int type = 0;
-                foreach (var item1 in item)
+                foreach (var winInfo in group)
                 {
 
-                    string fileID1 = HMIBaseTool.Ins.Env.TemporaryPrjPath + "\\SubSerialize\\"
-                                     + item1.WinId;
+                    string winFile = HMIBaseTool.Ins.Env.TemporaryPrjPath + "\\SubSerialize\\"
+                                     + winInfo.WinId;
 
-                    var obj = new HMIWindow();
-                    LoadByJsonUseVersionConverter(ref obj, fileID1);
-                    list.Add(item1.WinId, obj);
-                    type = item1.Wintype;
+                    var window = new HMIWindow();
+                    LoadByJsonUseVersionConverter(ref window, winFile);
+                    list.Add(winInfo.WinId, window);
+                    type = winInfo.Wintype;
                 }
                 prj.Pages.Screens[type] = list;
             }
@@ -125,9 +125,9 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
-                    string szTemp1 = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
+                    string json = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
 
-                    obj = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(szTemp1, new Newtonsoft.Json.JsonSerializerSettings
+                    obj = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json, new Newtonsoft.Json.JsonSerializerSettings
                     {
                         TypeNameHandling = TypeNameHandling.Auto
                     });
@@ -148,11 +148,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
-                    string szTemp1 = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
+                    string json = EncryptionStruct.ins.ReadBinaryFile(fileBytes, lens);
 
                     BaseTool.Json.VersionJsonConvertrer converter = new BaseTool.Json.VersionJsonConvertrer();
 
-                    obj = (T)JsonConvert.DeserializeObject(szTemp1, typeof(T), converter);
+                    obj = (T)JsonConvert.DeserializeObject(json, typeof(T), converter);
                 }
             }
         }
@@ -285,9 +285,9 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
-                    string szTemp1 = Encoding.UTF8.GetString(fileBytes);
+                    string json = Encoding.UTF8.GetString(fileBytes);
 
-                    obj = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(szTemp1, new Newtonsoft.Json.JsonSerializerSettings
+                    obj = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json, new Newtonsoft.Json.JsonSerializerSettings
                     {
                         TypeNameHandling = TypeNameHandling.Auto,
                         SerializationBinder = new ProjectTypeBinder()
@@ -309,11 +309,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     int lens = (int)info.Length;
                     byte[] fileBytes = new byte[lens];
                     fileBytes = binaryReader.ReadBytes(lens);
-                    string szTemp1 = Encoding.UTF8.GetString(fileBytes);
+                    string json = Encoding.UTF8.GetString(fileBytes);
 
                     BaseTool.Json.VersionJsonConvertrer converter = new BaseTool.Json.VersionJsonConvertrer();
 
-                    obj = (T)JsonConvert.DeserializeObject(szTemp1, typeof(T), converter);
+                    obj = (T)JsonConvert.DeserializeObject(json, typeof(T), converter);
                 }
             }
         }
@@ -340,14 +340,14 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 winlist.Add(objTemp);
             }
 
-            foreach (var item1 in winlist.GroupBy(t => t.WinType))
+            foreach (var group in winlist.GroupBy(t => t.WinType))
             {
                 var list = new SortedList<int, HMIWindow>();
                 int type = 0;
-                foreach (var item2 in item1)
+                foreach (var window in group)
                 {
-                    list.Add(item2.WinId, item2);
-                    type = (int)item2.WinType;
+                    list.Add(window.WinId, window);
+                    type = (int)window.WinType;
                 }
                 Screens[type] = list;
             }
@@ -361,7 +361,7 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             { Directory.CreateDirectory(contextDir); }
             var fileName1 = contextDir + "\\" + fileName;
             File.Delete(fileName1);
-            var result = SaveByJson<T>(obj, fileName1);
+            SaveByJson<T>(obj, fileName1);
 
         }
 
@@ -373,11 +373,11 @@ namespace Hmi.Project.VerConvert.ProjectLoader
             { Directory.CreateDirectory(Dir); }
             foreach (var item in Screens)
             {
-                foreach (HMIWindow item1 in item.Values)
+                foreach (HMIWindow window in item.Values)
                 {
-                    var fileName = Dir + "\\" + item1.WinId;
+                    var fileName = Dir + "\\" + window.WinId;
                     File.Delete(fileName);
-                    var result = SaveByJson<HMIWindow>(item1, fileName);
+                    SaveByJson<HMIWindow>(window, fileName);
                 }
             }
 
