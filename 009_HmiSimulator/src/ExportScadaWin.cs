@@ -179,22 +179,22 @@ MessageBoxButtons.YesNo);
         private bool CopyRunDirectory()
         {
             // Relative path, resolved against the current working directory.
-            string text = Path.Combine("..", "Assemblies", "Publish", "Simulator", "Run.exe");
-            string text2 = this.txtFolder.Text;
+            string runExePath = Path.Combine("..", "Assemblies", "Publish", "Simulator", "Run.exe");
+            string exportPath = this.txtFolder.Text;
             try
             {
-                if (!File.Exists(text))
+                if (!File.Exists(runExePath))
                 {
-                    MessageBox.Show("下载工具打包失败！未找到" + text, "提示");
+                    MessageBox.Show("下载工具打包失败！未找到" + runExePath, "提示");
                     return false;
                 }
-                File.Copy(text, Path.Combine(Path.GetDirectoryName(text2), "Run.exe"), true);
+                File.Copy(runExePath, Path.Combine(Path.GetDirectoryName(exportPath), "Run.exe"), true);
                 // The Chinese font file is optional and is copied only when it sits next to the
                 // runtime.
-                string text3 = Path.Combine(Path.GetDirectoryName(text), GlobalVariable.ChineseFontFile);
-                if (File.Exists(text3))
+                string fontPath = Path.Combine(Path.GetDirectoryName(runExePath), GlobalVariable.ChineseFontFile);
+                if (File.Exists(fontPath))
                 {
-                    File.Copy(text3, Path.Combine(Path.GetDirectoryName(text2), GlobalVariable.ChineseFontFile), true);
+                    File.Copy(fontPath, Path.Combine(Path.GetDirectoryName(exportPath), GlobalVariable.ChineseFontFile), true);
                 }
             }
             catch (Exception ex)

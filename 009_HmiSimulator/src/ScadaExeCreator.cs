@@ -35,20 +35,20 @@ namespace Hmi.Simulator
         /// </summary>
         private string CreatSourceCode()
         {
-            string text = string.Empty;
+            string driverCode = string.Empty;
             IEnumerable<PrjDev> source = from com in ProjectSetting.RenewInstance().GetCurrentPrj().Devices
                                          orderby com.controlNo
                                          select com;
-            text = "driDictionary.Add(1, new List<string>());\r\n";
+            driverCode = "driDictionary.Add(1, new List<string>());\r\n";
             IEnumerable<string> enumerable = from com in source
                                              where com.communicationType == 1
                                              select com.driverDllname;
-            foreach (string text2 in enumerable)
+            foreach (string driverDll in enumerable)
             {
-                text += "            driDictionary[1].Add(\"" + text2 + "\");\n";
+                driverCode += "            driDictionary[1].Add(\"" + driverDll + "\");\n";
             }
             // SourceCodeTemplate must be set before this is called.
-            return this.SourceCodeTemplate.Replace("##templet01##", text);
+            return this.SourceCodeTemplate.Replace("##templet01##", driverCode);
         }
 
     }

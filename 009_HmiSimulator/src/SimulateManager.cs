@@ -87,8 +87,8 @@ namespace Hmi.Simulator
             Process process = FindProcess(processName);
             if (process != null)
             {
-                bool flag = process.CloseMainWindow();
-                if (flag == false)
+                bool closeRequested = process.CloseMainWindow();
+                if (closeRequested == false)
                 {
                     process.Kill();
                 }
