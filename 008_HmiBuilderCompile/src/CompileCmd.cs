@@ -12,21 +12,21 @@ namespace Hmi.Builder.Compile
     /// </summary>
     public class CompileCmd : IMenuCommand
     {
-        private bool flag;
+        private bool isCompiling;
         public void MenuClick(object sender, EventArgs e)
         {
              // Blocks a second compile from a click that arrives while this one is still running
              // on the UI thread.
-             if (flag)
+             if (isCompiling)
                 return;
-            flag = true;
+            isCompiling = true;
             try
             {
                 CompileCaller.CallCompile();
             }
             finally
             {
-                flag = false;
+                isCompiling = false;
             }
         }
     }
