@@ -1069,8 +1069,8 @@ namespace Hmi.Project
                     foreach (var feature in allFeature.Except(showFeature).ToList())
                     {
                         HMIFeature HMIFeature;
-                        bool flag = Enum.TryParse(feature, out HMIFeature);
-                        if (flag && HMIFeature != HMIFeature.HF_NULL)
+                        bool parsed = Enum.TryParse(feature, out HMIFeature);
+                        if (parsed && HMIFeature != HMIFeature.HF_NULL)
                         {
                             HMISoftware.Add(HMIFeature);
                         }
@@ -1083,8 +1083,8 @@ namespace Hmi.Project
                     foreach (var feature in seriesFeature)
                     {
                         HMIFeature HMIFeature;
-                        bool flag = Enum.TryParse(feature, out HMIFeature);
-                        if (flag && HMIFeature != HMIFeature.HF_NULL)
+                        bool parsed = Enum.TryParse(feature, out HMIFeature);
+                        if (parsed && HMIFeature != HMIFeature.HF_NULL)
                         {
                             HMISoftware.Add(HMIFeature);
                         }

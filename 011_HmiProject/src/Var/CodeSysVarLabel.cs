@@ -476,8 +476,8 @@ namespace Hmi.Project.Var
                 sb.Clear();
                 for (int j = 0; j < ranges.Count; j++)
                 {
-                    int num = temp / sumArray[j];
-                    sb.Append((ranges[j].MinRange + num));
+                    int dimIndex = temp / sumArray[j];
+                    sb.Append((ranges[j].MinRange + dimIndex));
                     if (j != ranges.Count - 1)
                     {
                         sb.Append(",");

@@ -855,10 +855,10 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                     // Each channel's name is copied onto the chart's view entry with the same
                     // group, number and channel. Only these renames set IsChanged.
                     var ListViewChanel = ChannelViewLst.ToList().FindAll(t => (int)t.GetType().GetProperty("SimpleGroupName").GetValue(t) == simpleGroup && (int)t.GetType().GetProperty("SimpleGroupNo").GetValue(t) == simpleNo);
-                    for (int i2 = 0; i2 < channelSets.Count; i2++)
+                    for (int i = 0; i < channelSets.Count; i++)
                     {
-                        int channel = channelSets[i2].Channel;
-                        string ChannelName = channelSets[i2].ChannelName;
+                        int channel = channelSets[i].Channel;
+                        string ChannelName = channelSets[i].ChannelName;
 
                         var item = ListViewChanel.Find((t) => { return (int)t.GetType().GetProperty("Channel").GetValue(t) == channel; });
                         if (item != null && !object.Equals(ChannelName, item.GetType().GetProperty("ChannelName").GetValue(item)))
@@ -962,10 +962,10 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 if (dataSimple != null)
                 {
                     var channelSets = dataSimple.ChannelSetLst;
-                    for (int i2 = 0; i2 < channelSets.Count; i2++)
+                    for (int i = 0; i < channelSets.Count; i++)
                     {
-                        int channel = channelSets[i2].Channel;
-                        string ChannelName = channelSets[i2].ChannelName;
+                        int channel = channelSets[i].Channel;
+                        string ChannelName = channelSets[i].ChannelName;
 
                         object item = reportChannelLst.ToList().Find(t => (int)t.GetType().GetProperty("SimpleGroupName").GetValue(t) == simpleGroupName && (int)t.GetType().GetProperty("SimpleGroupNo").GetValue(t) == simpleGroupNo && (int)t.GetType().GetProperty("Channel").GetValue(t) == channel);
                         if (item != null && !object.Equals(ChannelName, item.GetType().GetProperty("ChannelName").GetValue(item)))
