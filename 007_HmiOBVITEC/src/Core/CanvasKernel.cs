@@ -1893,45 +1893,45 @@ namespace Hmi.OBVITEC.Core
                 return;
             }
             Rectangle raw = selection.SShape.Rect;
-            List<BaseShape> c = new List<BaseShape>();
-            c.AddRange(selection.SelShapeList);
+            List<BaseShape> sortedShapes = new List<BaseShape>();
+            sortedShapes.AddRange(selection.SelShapeList);
             //横坐标进行排序
-            c.Sort((left, right) => { return left.Rect.Location.X - right.Rect.Location.X; });
+            sortedShapes.Sort((left, right) => { return left.Rect.Location.X - right.Rect.Location.X; });
 
             int A = 0;//左上角图元和右下角图元的横坐标的距离
-            A = c[c.Count - 1].Rect.X - c[0].Rect.X;
-            A = A / (c.Count - 1);
+            A = sortedShapes[sortedShapes.Count - 1].Rect.X - sortedShapes[0].Rect.X;
+            A = A / (sortedShapes.Count - 1);
 
             //新的集合
-            List<Rectangle> newRects = new List<Rectangle>(c.Count);
+            List<Rectangle> newRects = new List<Rectangle>(sortedShapes.Count);
             //第一个图元的尺寸
-            newRects.Add(c[0].Rect);
+            newRects.Add(sortedShapes[0].Rect);
             // The column widths computed here are read into the local below but are not used in
             // the placement.
-            List<GTableUnit[]> newRowAndCol = CacuRowAndCol(1, c.Count - 1, true, false, new Rectangle(raw.X, raw.Y, raw.Width - c[c.Count - 1].Size.Width, raw.Height));
+            List<GTableUnit[]> newRowAndCol = CacuRowAndCol(1, sortedShapes.Count - 1, true, false, new Rectangle(raw.X, raw.Y, raw.Width - sortedShapes[sortedShapes.Count - 1].Size.Width, raw.Height));
             GTableUnit[] cols = newRowAndCol[1];
             int width = cols[0].Width;
 
             //cacu the Height and Width about Middle's control
-            for (int i = 1; i < c.Count - 1; i++)
+            for (int i = 1; i < sortedShapes.Count - 1; i++)
             {
                 // The first and last shapes stay fixed. Middle shape i moves to firstX +
                 // (boundsWidth − lastWidth)·i/(n − 1). For bounds 300 wide, a last shape 60 wide
                 // and 4 shapes, the lefts are x, x + 80, x + 160 and x + 240.
-                newRects.Add(new Rectangle((int)(c[0].Rect.Location.X + (raw.Width - c[c.Count - 1].Rect.Width) * 1.0 / (c.Count - 1) * i),
-                    c[i].Rect.Location.Y,
-                    c[i].Rect.Size.Width,
-                    c[i].Rect.Size.Height));
+                newRects.Add(new Rectangle((int)(sortedShapes[0].Rect.Location.X + (raw.Width - sortedShapes[sortedShapes.Count - 1].Rect.Width) * 1.0 / (sortedShapes.Count - 1) * i),
+                    sortedShapes[i].Rect.Location.Y,
+                    sortedShapes[i].Rect.Size.Width,
+                    sortedShapes[i].Rect.Size.Height));
             }
             //前面增加的图元个数，定义第一个图元和最后一个图元
-            newRects.Add(c[c.Count - 1].Rect);
+            newRects.Add(sortedShapes[sortedShapes.Count - 1].Rect);
 
             // newRects is in sorted order, but GetOffs pairs offsets with SelShapeList by index.
             // This loop puts the targets back into selection order.
             List<Rectangle> newRects2 = new List<Rectangle>(selection.SelShapeList.Count);
             for (int i = 0; i < selection.SelShapeList.Count; i++)
             {
-                int index = c.IndexOf(selection.SelShapeList[i]);
+                int index = sortedShapes.IndexOf(selection.SelShapeList[i]);
                 newRects2.Add(newRects[index]);
             }
             // Offsets rather than rectangles go to the undo manager, so only positions change and
@@ -1951,41 +1951,41 @@ namespace Hmi.OBVITEC.Core
                 return;
             }
             Rectangle raw = selection.SShape.Rect;
-            List<BaseShape> c = new List<BaseShape>();
-            c.AddRange(selection.SelShapeList);
+            List<BaseShape> sortedShapes = new List<BaseShape>();
+            sortedShapes.AddRange(selection.SelShapeList);
             //纵坐标进行排序
-            c.Sort((left, right) => { return left.Rect.Location.Y - right.Rect.Location.Y; });
+            sortedShapes.Sort((left, right) => { return left.Rect.Location.Y - right.Rect.Location.Y; });
 
 
             int A = 0;//上文图元和下文图元的纵坐标的距离
-            A = c[c.Count - 1].Rect.X - c[0].Rect.X;
-            A = A / (c.Count - 1);
+            A = sortedShapes[sortedShapes.Count - 1].Rect.X - sortedShapes[0].Rect.X;
+            A = A / (sortedShapes.Count - 1);
 
             //新的集合
-            List<Rectangle> newRects = new List<Rectangle>(c.Count);
+            List<Rectangle> newRects = new List<Rectangle>(sortedShapes.Count);
             //第一个图元的尺寸
-            newRects.Add(c[0].Rect);
-            List<GTableUnit[]> newRowAndCol = CacuRowAndCol(c.Count - 1, 1, false, true, new Rectangle(raw.X, raw.Y, raw.Width, raw.Height - c[c.Count - 1].Size.Height));
+            newRects.Add(sortedShapes[0].Rect);
+            List<GTableUnit[]> newRowAndCol = CacuRowAndCol(sortedShapes.Count - 1, 1, false, true, new Rectangle(raw.X, raw.Y, raw.Width, raw.Height - sortedShapes[sortedShapes.Count - 1].Size.Height));
             GTableUnit[] rows = newRowAndCol[0];
             int height = rows[0].Height;
 
             //cacu the Height and Width about Middle's control
-            for (int i = 1; i < c.Count - 1; i++)
+            for (int i = 1; i < sortedShapes.Count - 1; i++)
             {
                 // This is the vertical counterpart. Tops are spread from the first shape's top to
                 // the bounds bottom minus the last shape's height, truncated to whole pixels.
-                newRects.Add(new Rectangle(c[i].Rect.Location.X,
-                    (int)(c[0].Rect.Location.Y + (raw.Height - c[c.Count - 1].Rect.Height) * 1.0 / (c.Count - 1) * i),
-                    c[i].Rect.Size.Width,
-                    c[i].Rect.Size.Height));
+                newRects.Add(new Rectangle(sortedShapes[i].Rect.Location.X,
+                    (int)(sortedShapes[0].Rect.Location.Y + (raw.Height - sortedShapes[sortedShapes.Count - 1].Rect.Height) * 1.0 / (sortedShapes.Count - 1) * i),
+                    sortedShapes[i].Rect.Size.Width,
+                    sortedShapes[i].Rect.Size.Height));
             }
             //前面增加的图元个数，定义第一个图元和最后一个图元
-            newRects.Add(c[c.Count - 1].Rect);
+            newRects.Add(sortedShapes[sortedShapes.Count - 1].Rect);
 
             List<Rectangle> newRects2 = new List<Rectangle>(selection.SelShapeList.Count);
             for (int i = 0; i < selection.SelShapeList.Count; i++)
             {
-                int index = c.IndexOf(selection.SelShapeList[i]);
+                int index = sortedShapes.IndexOf(selection.SelShapeList[i]);
                 newRects2.Add(newRects[index]);
             }
             List<Point> offs = GetOffs(newRects2);
