@@ -162,7 +162,7 @@ namespace Hmi.OBVITEC.Core.Action
             Sel.DrawTool.Invalidate(Sel.InvalidateTmpMoveRect);
 
             //主要是处理再控件旋转操作时，界面刷新的问题。
-            int width = (int)Math.Ceiling(Math.Sqrt((double)Math.Pow(rect.Width, 2) + (double)Math.Pow(rect.Height, 2)));
+            int width = (int)Math.Ceiling(Math.Sqrt(Math.Pow(rect.Width, 2) + Math.Pow(rect.Height, 2)));
             int height = width;
             Rectangle rect2 = new Rectangle((int)(rect.X + 0.5 * rect.Width - 0.5 * width), (int)(rect.Y + 0.5 * rect.Height - 0.5 * height), width, height);
             rect2.Inflate(30, 30);
@@ -230,7 +230,7 @@ namespace Hmi.OBVITEC.Core.Action
             Sel.SelShapeList[0].OnRoate();
 
             //主要是处理再控件旋转操作时，界面刷新的问题。
-            int width = (int)Math.Ceiling(Math.Sqrt((double)Math.Pow(rect.Width, 2) + (double)Math.Pow(rect.Height, 2)));
+            int width = (int)Math.Ceiling(Math.Sqrt(Math.Pow(rect.Width, 2) + Math.Pow(rect.Height, 2)));
             int height = width;
             Rectangle rect2 = new Rectangle((int)(rect.X + 0.5 * rect.Width - 0.5 * width), (int)(rect.Y + 0.5 * rect.Height - 0.5 * height), width, height);
             rect2.Inflate(30, 30);
@@ -253,9 +253,9 @@ namespace Hmi.OBVITEC.Core.Action
             double y1 = (first.Y - cen.Y);
             x2 = (second.X - cen.X);
             double y2 = (second.Y - cen.Y);
-            double d1 = (double)(Math.Sqrt(x1 * x1 + y1 * y1));
-            double d2 = (double)(Math.Sqrt(x2 * x2 + y2 * y2));
-            double cross = x1 * x2 + y1 * y2;
+            double d1 = Math.Sqrt(x1 * x1 + y1 * y1);
+            double d2 = Math.Sqrt(x2 * x2 + y2 * y2);
+            double dot = x1 * x2 + y1 * y2;
             double d1d2 = d1 * d2;
             if (d1d2 == 0)
             {
@@ -266,8 +266,8 @@ namespace Hmi.OBVITEC.Core.Action
                 // The sign of the 2D cross product picks the side, so that Acos, which only covers
                 // 0 to 180, can be extended to the full circle.
                 var rv2 = (x1 * y2 - x2 * y1) < 0;
-                double a = (double)(Math.Acos(cross / d1d2));
-                return rv2 ? (360 - (a * 180 / 3.141592653589793)) : (a * 180 / 3.141592653589793);
+                double radians = Math.Acos(dot / d1d2);
+                return rv2 ? (360 - (radians * 180 / Math.PI)) : (radians * 180 / Math.PI);
             }
         }
 
