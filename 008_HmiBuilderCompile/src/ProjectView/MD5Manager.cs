@@ -21,10 +21,10 @@ namespace Hmi.Builder.Compile
             using (var stream = file.OpenRead())
             {
                 // One line a file: a later compile replaces the file's line.
-                var list = Path.Combine(folder, md5File);
-                var lines = File.Exists(list) ? File.ReadAllLines(list).Where(l => !l.StartsWith(file.Name + "=")).ToList() : new List<string>();
+                var digestListPath = Path.Combine(folder, md5File);
+                var lines = File.Exists(digestListPath) ? File.ReadAllLines(digestListPath).Where(l => !l.StartsWith(file.Name + "=")).ToList() : new List<string>();
                 lines.Add(file.Name + "=" + BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", ""));
-                File.WriteAllLines(list, lines);
+                File.WriteAllLines(digestListPath, lines);
             }
         }
     }
