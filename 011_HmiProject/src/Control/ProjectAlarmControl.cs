@@ -149,10 +149,10 @@ namespace Hmi.Project.Control
         {
             // An unknown group name does nothing and does not throw. A null config in the overload
             // below is handled the same way.
-            var a = GetConfigInfo(name);
-            if (a != null)
+            var config = GetConfigInfo(name);
+            if (config != null)
             {
-                ControlHelper.SetObjectAttribute(a, attributeName, value);
+                ControlHelper.SetObjectAttribute(config, attributeName, value);
             }
         }
 
