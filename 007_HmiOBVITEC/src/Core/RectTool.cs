@@ -17,8 +17,7 @@ namespace Hmi.OBVITEC.Core
         public static Size GetSize(Point pt1, Point pt2)
         {
             // Both differences are absolute, so the order of the two points does not matter.
-            Size size = new Size(Math.Abs(pt1.X - pt2.X), Math.Abs(pt1.Y - pt2.Y));
-            return size;
+            return new Size(Math.Abs(pt1.X - pt2.X), Math.Abs(pt1.Y - pt2.Y));
         }
 
         /// <summary>
@@ -210,8 +209,7 @@ namespace Hmi.OBVITEC.Core
         public static int GetRectArea(Rectangle rect)
         {
             // No overflow check; a very large width times height wraps around in int arithmetic.
-            int area = rect.Height * rect.Width;
-            return area;
+            return rect.Height * rect.Width;
         }
 
         /// <summary>
@@ -406,8 +404,7 @@ namespace Hmi.OBVITEC.Core
 
         public static Point GetCenter(Rectangle rec)
         {
-            Point center = new Point((int)(rec.X + 0.5 * rec.Width), (int)(rec.Y + 0.5 * rec.Height));
-            return center;
+            return new Point((int)(rec.X + 0.5 * rec.Width), (int)(rec.Y + 0.5 * rec.Height));
         }
 
         public static Point GetCenter(Point p1, Point p2)
@@ -462,8 +459,7 @@ namespace Hmi.OBVITEC.Core
             // rectangle keeps cen's width and height.
             Point center = new Point((int)(cen.X + cen.Width * 0.5), (int)(cen.Y + cen.Height * 0.5)); ;//目标区域中心点
             center = GetRotatePoint(cenRoate, center, angle);
-            Rectangle rect = new Rectangle((int)(center.X - cen.Width * 0.5), (int)(center.Y - cen.Height * 0.5), cen.Width, cen.Height);
-            return rect;
+            return new Rectangle((int)(center.X - cen.Width * 0.5), (int)(center.Y - cen.Height * 0.5), cen.Width, cen.Height);
         }
 
         /// <summary>
@@ -475,8 +471,7 @@ namespace Hmi.OBVITEC.Core
         /// <returns></returns>
         public static Rectangle GetMirrorRefreshRect(Rectangle cen, Rectangle cenRoate, int status)
         {
-            Rectangle rect = GetMirrorResultRect(cen, cenRoate, status);
-            return rect;
+            return GetMirrorResultRect(cen, cenRoate, status);
         }
 
         /// <summary>
@@ -513,8 +508,7 @@ namespace Hmi.OBVITEC.Core
                     op.Y = cenp.Y + (cenp.Y - op.Y);
                     break;
             }
-            Rectangle rect = new Rectangle((int)(op.X - newR.Width * 0.5), (int)(op.Y - newR.Height * 0.5), newR.Width, newR.Height);
-            return rect;
+            return new Rectangle((int)(op.X - newR.Width * 0.5), (int)(op.Y - newR.Height * 0.5), newR.Width, newR.Height);
         }
 
         #endregion 旋转矩阵

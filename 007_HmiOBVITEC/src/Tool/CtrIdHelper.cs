@@ -64,8 +64,7 @@ namespace Hmi.OBVITEC.Tool
                 if (ints[i] != uint.MaxValue)
                 {
                     //再判断是哪一位数没有使用
-                    int index = i * 32 + GetBitPos(ints[i]);
-                    return index;
+                    return i * 32 + GetBitPos(ints[i]);
                 }
             }
             return -1;

@@ -396,8 +396,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
             if (ht != null && ht.ContainsKey(oritationLocation))
             {
-                var shapes = ht[oritationLocation] as List<BaseShape>;
-                return shapes;
+                return ht[oritationLocation] as List<BaseShape>;
             }
             return null;
         }

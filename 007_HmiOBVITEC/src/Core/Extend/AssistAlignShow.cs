@@ -498,8 +498,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
             if (ht.ContainsKey(v))
             {
-                var shapes = ht[v] as List<BaseShape>;
-                return shapes;
+                return ht[v] as List<BaseShape>;
             }
             return null;
         }

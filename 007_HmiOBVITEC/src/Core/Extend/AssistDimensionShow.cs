@@ -135,8 +135,7 @@ namespace Hmi.OBVITEC.Core.Extend
             var result = new Point((int)(cen.X + cen.Width * 0.5), (int)(cen.Y + cen.Height * 0.5));
             result = RectTool.GetRotatePoint(cenRoate, result, angle);
             //转换回矩形
-            var newSelectionRect = new Rectangle((int)(result.X - cen.Width * 0.5), (int)(result.Y - cen.Height * 0.5), cen.Width, cen.Height);
-            return newSelectionRect;
+            return new Rectangle((int)(result.X - cen.Width * 0.5), (int)(result.Y - cen.Height * 0.5), cen.Width, cen.Height);
         }
         //在旋转中执行的方法
         void RefreshRectOnRoate(Point cen, Rectangle rect)
