@@ -187,8 +187,7 @@ namespace Hmi.Project.Control
             }
             // Empty refs from every source are removed here. The same ref found in several places
             // stays in the list several times.
-            var datavars = varIdRefs.FindAll(t => !t.IsEmpty);
-            return datavars;
+            return varIdRefs.FindAll(t => !t.IsEmpty);
         }
         /// <summary>
         /// 获取OPC UA Server的变量引用

@@ -639,8 +639,7 @@ namespace Hmi.Project.Control
         public List<OuterPrinter> GetPrinterModuleByBrandAndType(string printerBrand, int printertype)
         {
             var p = new ProjectDataBase();
-            var list = p.GetOuterPrintersByFactoryAndType(printerBrand, printertype);
-            return list;
+            return p.GetOuterPrintersByFactoryAndType(printerBrand, printertype);
         }
 
         //《IO菜单》

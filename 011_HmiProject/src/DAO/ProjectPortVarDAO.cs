@@ -506,8 +506,7 @@ namespace Hmi.Project.DAO
         {
             List<DataVarLabel> list = projectPortVarsInfo.UserDefineDatavarLabels.Values.ToList();
             // Matches on the DevId of each label's DataVar.
-            List<DataVarLabel> datavarIds = list.FindAll(t => t.DataVar.DevId == dev);
-            return datavarIds;
+            return list.FindAll(t => t.DataVar.DevId == dev);
         }
         /// <summary>
         /// 获取非系统使用的系统变量标签列表
