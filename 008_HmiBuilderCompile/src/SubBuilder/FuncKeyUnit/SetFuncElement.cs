@@ -77,7 +77,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
             string wordcount = "";
             // Only attribute 91 carries a word count. For every other attribute wordcount stays
             // empty, and the string read call gets an empty last argument.
-            if ((int)cstvarInfo.DataVarAttribute == 91)
+            if (cstvarInfo.DataVarAttribute == 91)
             {
                 wordcount = cstvarInfo.DataCount.ToString();
             }
@@ -108,30 +108,30 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                 // value outside 1 to 8 leaves the context empty.
                 case 1:
 
-                    value = "(void *)DevReadBitPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadBitPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 2:
 
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 3:
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 4:
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 5:
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 6:
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 7:
-                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + (int)cstvarInfo.DataVarAttribute + ",0)";
+                    value = "(void *)DevReadWordPtr(" + unionDevIndex.ToString() + "," + cstvarInfo.DataVarAttribute + ",0)";
                     break;
                 case 8:
 
-                    dType = (int)cstvarInfo.DataVarAttribute;
+                    dType = cstvarInfo.DataVarAttribute;
                     stationIndex = unionDevIndex;
                     // Example: station 2, attribute 91 and DataCount 10 give
                     // DevReadStrPrtUserDevCacheFirst(2,91,0,2,0,91,0,10).

@@ -65,29 +65,29 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                         // Maps the attribute code to a type name. Any code of 7 or more that is
                         // not listed becomes REAL, 3 is INT, 2 is WORD, and anything below 2 is
                         // BOOL.
-                        if ((int)dataVarInfo.DataVarAttribute >= 7)
+                        if (dataVarInfo.DataVarAttribute >= 7)
                         {
-                            if ((int)dataVarInfo.DataVarAttribute == 8)
+                            if (dataVarInfo.DataVarAttribute == 8)
                             {
                                 realStr = "STRING";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 9)
+                            else if (dataVarInfo.DataVarAttribute == 9)
                             {
                                 realStr = "CWORD";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 10)
+                            else if (dataVarInfo.DataVarAttribute == 10)
                             {
                                 realStr = "CDWORD";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 11)
+                            else if (dataVarInfo.DataVarAttribute == 11)
                             {
                                 realStr = "CDINT";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 12)
+                            else if (dataVarInfo.DataVarAttribute == 12)
                             {
                                 realStr = "CUDINT";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 13)
+                            else if (dataVarInfo.DataVarAttribute == 13)
                             {
                                 realStr = "CREAL";
                             }
@@ -96,17 +96,17 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                                 realStr = "REAL";
                             }
                         }
-                        else if ((int)dataVarInfo.DataVarAttribute >= 3)
+                        else if (dataVarInfo.DataVarAttribute >= 3)
                         {
-                            if ((int)dataVarInfo.DataVarAttribute == 4)
+                            if (dataVarInfo.DataVarAttribute == 4)
                             {
                                 realStr = "DWORD";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 5)
+                            else if (dataVarInfo.DataVarAttribute == 5)
                             {
                                 realStr = "DINT";
                             }
-                            else if ((int)dataVarInfo.DataVarAttribute == 6)
+                            else if (dataVarInfo.DataVarAttribute == 6)
                             {
                                 realStr = "UDINT";
                             }
@@ -115,7 +115,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                                 realStr = "INT";
                             }
                         }
-                        else if ((int)dataVarInfo.DataVarAttribute == 2)
+                        else if (dataVarInfo.DataVarAttribute == 2)
                         {
                             realStr = "WORD";
                         }
@@ -125,7 +125,7 @@ namespace Hmi.Builder.Compile.SubBuilder.FuncKeyUnit
                         }
                         // Each entry holds the item number in its fourth field. Example: a
                         // variable of the first item gives R/2,True,WORD,1,1,5.
-                        string tempStr = $"{t.Name}/{(int)dataVarInfo.DataVarAttribute},{t.Save},{realStr},{index},{dataVarInfo.StationNo},{dataVarInfo.VarTagIndex}";
+                        string tempStr = $"{t.Name}/{dataVarInfo.DataVarAttribute},{t.Save},{realStr},{index},{dataVarInfo.StationNo},{dataVarInfo.VarTagIndex}";
                         recipeItemNum = tempStr;
                         str += tempStr + ";";
                     }
