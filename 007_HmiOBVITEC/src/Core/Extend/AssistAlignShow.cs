@@ -17,18 +17,18 @@ namespace Hmi.OBVITEC.Core.Extend
 {
     /// <summary>
     /// Snaps a dragged shape to nearby edges of unselected shapes within absorbWeight pixels, then
-    /// shows the exactly aligned edges as red lines. xCoord and yCoord key left and top edges;
-    /// xCoord1 and yCoord1 key right and bottom edges.
+    /// shows the exactly aligned edges as red lines. leftEdges and topEdges key left and top edges;
+    /// rightEdges and bottomEdges key right and bottom edges.
     /// </summary>
     public class AssistAlignShow
     {
         private readonly int absorbWeight = 15;
         private readonly int penWidth = 2;
-        private Hashtable xCoord = new Hashtable();
-        private Hashtable xCoord1 = new Hashtable();
+        private Hashtable leftEdges = new Hashtable();
+        private Hashtable rightEdges = new Hashtable();
 
-        private Hashtable yCoord = new Hashtable();
-        private Hashtable yCoord1 = new Hashtable();
+        private Hashtable topEdges = new Hashtable();
+        private Hashtable bottomEdges = new Hashtable();
         private Selection sel;
         private Point startPoint;
         private Point lastPoint;
@@ -64,10 +64,10 @@ namespace Hmi.OBVITEC.Core.Extend
             // drag because other shapes may have moved since the last one.
             sel.DrawTool.AddAssistDraw(Draw);
 
-            xCoord.Clear();
-            yCoord.Clear();
-            xCoord1.Clear();
-            yCoord1.Clear();
+            leftEdges.Clear();
+            topEdges.Clear();
+            rightEdges.Clear();
+            bottomEdges.Clear();
 
             foreach (var item in sel.Layer.MasterShapes)
             {
@@ -182,17 +182,17 @@ namespace Hmi.OBVITEC.Core.Extend
         private void AddShapeX(int x, BaseShape item, bool isright = false)
         {
             if (isright)
-                _AddShape(x, item, xCoord1);
+                _AddShape(x, item, rightEdges);
             else
-                _AddShape(x, item, xCoord);
+                _AddShape(x, item, leftEdges);
         }
 
         private void AddShapeY(int y, BaseShape item, bool isbottom = false)
         {
             if (isbottom)
-                _AddShape(y, item, yCoord1);
+                _AddShape(y, item, bottomEdges);
             else
-                _AddShape(y, item, yCoord);
+                _AddShape(y, item, topEdges);
         }
 
         /// <summary>
@@ -236,17 +236,17 @@ namespace Hmi.OBVITEC.Core.Extend
         private List<BaseShape> GetShapeX(int x, int dir, bool isright)
         {
             if (isright)
-                return _GetShape(x, dir, xCoord1);
+                return _GetShape(x, dir, rightEdges);
             else
-                return _GetShape(x, dir, xCoord);
+                return _GetShape(x, dir, leftEdges);
         }
 
         private List<BaseShape> GetShapeY(int y, int dir, bool isbottom)
         {
             if (isbottom)
-                return _GetShape(y, dir, yCoord1);
+                return _GetShape(y, dir, bottomEdges);
             else
-                return _GetShape(y, dir, yCoord);
+                return _GetShape(y, dir, topEdges);
         }
 
         /// <summary>
@@ -493,8 +493,8 @@ namespace Hmi.OBVITEC.Core.Extend
             // The x tables hold vertical edges and the y tables horizontal ones. A right or bottom
             // edge is matched only against the same kind of edge on other shapes.
             Hashtable ht = isXCoord
-                ? (isrightorbottom ? xCoord1 : xCoord)
-                : (isrightorbottom ? yCoord1 : yCoord);
+                ? (isrightorbottom ? rightEdges : leftEdges)
+                : (isrightorbottom ? bottomEdges : topEdges);
 
             if (ht.ContainsKey(v))
             {
