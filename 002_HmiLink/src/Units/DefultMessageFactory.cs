@@ -24,24 +24,24 @@ namespace Hmi.Link.Units
             byte[] ProtocolDataUnit = message.ToByteArray();
 
             // Example: a 20-byte body gives a 27-byte frame. The body fills bytes 7-26.
-            byte[] array = new byte[ProtocolDataUnit.Length + 7];
+            byte[] frame = new byte[ProtocolDataUnit.Length + 7];
             // The length counts every byte after the first 6, but its header bytes 6-9 are not sent.
-            uint num = (uint)(array.Length - 6);
+            uint byteLength = (uint)(frame.Length - 6);
             HmiLinkMBAP mBAP = default(HmiLinkMBAP);
             mBAP.TransactionId = 0;
             mBAP.ProtocolVersion = LinkConstValue.Version;
             mBAP.ProtoMark = LinkConstValue.ProtoMark;
             mBAP.CommandNumber = commandNumber;
             // Narrowing to ushort drops the high bits once the frame is past 65541 bytes.
-            mBAP.ByteLength = (ushort)num;
+            mBAP.ByteLength = (ushort)byteLength;
             byte[] mbapFrame = HmiLinkMBAP.GetMbapFrame(mBAP);
 
             // Only the first 6 header bytes are sent; the function code takes byte 6.
-            Array.Copy(mbapFrame, 0, array, 0, 6);
+            Array.Copy(mbapFrame, 0, frame, 0, 6);
 
-            array[6] = functionCode;
+            frame[6] = functionCode;
 
-            Array.Copy(ProtocolDataUnit, 0, array, 7, ProtocolDataUnit.Length);
+            Array.Copy(ProtocolDataUnit, 0, frame, 7, ProtocolDataUnit.Length);
 
             // Transaction id is always 0, so replies cannot be matched to requests by id.
             HmiLinkMessage linkMessage = new HmiLinkMessage()
@@ -51,7 +51,7 @@ namespace Hmi.Link.Units
                 ProtoVersion=LinkConstValue.Version,
                 TransactionId=default(ushort)
             };
-            linkMessage.Initialize(array);
+            linkMessage.Initialize(frame);
 
             return linkMessage;
         }

@@ -41,16 +41,16 @@ namespace Hmi.Link.Units
         /// </summary>
         public static byte[] GetMbapFrame(HmiLinkMBAP mBAP)
         {
-            byte[] array = new byte[LinkConstValue.MbapLength];
-            DataConvertUtility.SetDataBytes((uint)mBAP.TransactionId, array, 0);
-            array[2] = mBAP.ProtocolVersion;
-            array[3] = mBAP.ProtoMark;
-            DataConvertUtility.SetDataBytes((uint)mBAP.CommandNumber, array, 4);
+            byte[] mbapFrame = new byte[LinkConstValue.MbapLength];
+            DataConvertUtility.SetDataBytes((uint)mBAP.TransactionId, mbapFrame, 0);
+            mbapFrame[2] = mBAP.ProtocolVersion;
+            mbapFrame[3] = mBAP.ProtoMark;
+            DataConvertUtility.SetDataBytes((uint)mBAP.CommandNumber, mbapFrame, 4);
             // This 4-byte length field ends at byte 9; the request factory then writes the
             // function code at byte 6, overwriting part of it. Written in the word order that
             // CreatNewByFrame reads it in.
-            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, array, 6, ByteOrderFormat.BigEndianCDAB);
-            return array;
+            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, mbapFrame, 6, ByteOrderFormat.BigEndianCDAB);
+            return mbapFrame;
         }
     }
 }
