@@ -29,8 +29,7 @@ namespace Hmi.Informationize.Helpers
         {
             // A report is ignored while already connected and the process checker is still
             // running.
-            bool flag = this.Connected && this.processChecker.IsBusy;
-            if (!flag)
+            if (!(this.Connected && this.processChecker.IsBusy))
             {
                 this.Connected = state;
                 // Waits for the log checker to finish, because RunWorkerAsync throws
@@ -38,8 +37,7 @@ namespace Hmi.Informationize.Helpers
                 while (this.logChecker.IsBusy)
                 {
                 }
-                bool flag2 = state;
-                if (flag2)
+                if (state)
                 {
                     this.logChecker.RunWorkerAsync();
                 }
@@ -56,8 +54,7 @@ namespace Hmi.Informationize.Helpers
         private void ProcessChecker_DoWork(object sender, DoWorkEventArgs e)
         {
             Thread.Sleep(800);
-            bool flag = !this.ExeIsStart;
-            if (flag)
+            if (!this.ExeIsStart)
             {
                 this.onConnectionChanged(false);
             }
@@ -73,13 +70,11 @@ namespace Hmi.Informationize.Helpers
         /// </summary>
         public void Connect(string ip, string port)
         {
-            bool flag = this.onConnectionChanged == null;
-            if (flag)
+            if (this.onConnectionChanged == null)
             {
                 this.onConnectionChanged += this.OnConnectionChanged;
             }
-            bool flag2 = this.onStatusChanged == null;
-            if (flag2)
+            if (this.onStatusChanged == null)
             {
                 this.onStatusChanged += this.OnStatesChange;
             }
@@ -93,8 +88,7 @@ namespace Hmi.Informationize.Helpers
                 {
                     return;
                 }
-                bool flag3 = !Directory.Exists(ConfigPath);
-                if (flag3)
+                if (!Directory.Exists(ConfigPath))
                 {
                     Directory.CreateDirectory(ConfigPath);
                 }
@@ -114,8 +108,7 @@ namespace Hmi.Informationize.Helpers
                 process.StartInfo.RedirectStandardInput = true;
                 process.StartInfo.RedirectStandardOutput = true;
                 // Stops a running log checker before the new process starts.
-                bool flag4 = this.logChecker.IsBusy && !this.logChecker.CancellationPending;
-                if (flag4)
+                if (this.logChecker.IsBusy && !this.logChecker.CancellationPending)
                 {
                     this.logChecker.CancelAsync();
                 }
@@ -124,14 +117,12 @@ namespace Hmi.Informationize.Helpers
                 // process checker whenever it has finished.
                 while (this.Connected)
                 {
-                    bool hasExited = process.HasExited;
-                    if (hasExited)
+                    if (process.HasExited)
                     {
                         this.Connected = false;
                         break;
                     }
-                    bool flag5 = !this.processChecker.IsBusy;
-                    if (flag5)
+                    if (!this.processChecker.IsBusy)
                     {
                         this.processChecker.RunWorkerAsync();
                     }
@@ -145,8 +136,7 @@ namespace Hmi.Informationize.Helpers
             finally
             {
                 this.Connected = false;
-                bool flag6 = process != null;
-                if (flag6)
+                if (process != null)
                 {
                     process.Dispose();
                 }

@@ -21,12 +21,10 @@ namespace Hmi.Informationize.Helpers
         {
             get
             {
-                object obj = lockobj;
                 ScanerHelper result;
-                lock (obj)
+                lock (lockobj)
                 {
-                    bool flag = ScanerHelper.instance == null;
-                    if (flag)
+                    if (ScanerHelper.instance == null)
                     {
                         ScanerHelper.instance = new ScanerHelper();
                     }
@@ -56,15 +54,13 @@ namespace Hmi.Informationize.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisposeUdpScan()
         {
-            bool flag = this.udpServiceManagerNew != null;
-            if (flag)
+            if (this.udpServiceManagerNew != null)
             {
                 this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
                 this.udpServiceManagerNew.Dispose();
                 this.udpServiceManagerNew = null;
             }
-            bool flag2 = this.udpServiceManagerOld != null;
-            if (flag2)
+            if (this.udpServiceManagerOld != null)
             {
                 this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
                 this.udpServiceManagerOld.Dispose();
@@ -91,8 +87,7 @@ namespace Hmi.Informationize.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisposeNew()
         {
-            bool flag = this.udpServiceManagerNew != null;
-            if (flag)
+            if (this.udpServiceManagerNew != null)
             {
                 this.udpServiceManagerNew.ViewUsedIPAddr -= this.ViewUsedIPAddr;
                 this.udpServiceManagerNew.Dispose();
@@ -119,8 +114,7 @@ namespace Hmi.Informationize.Helpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisposeOld()
         {
-            bool flag = this.udpServiceManagerOld != null;
-            if (flag)
+            if (this.udpServiceManagerOld != null)
             {
                 this.udpServiceManagerOld.ViewUsedIPAddr -= this.ViewUsedIPAddr;
                 this.udpServiceManagerOld.Dispose();
