@@ -202,12 +202,11 @@ namespace Hmi.Informationize.VPNFunction
 		{
 			List<string> list = new List<string>();
 			string[] portNames = SerialPort.GetPortNames();
-			string[] array = portNames;
-			foreach (string text in array)
+			foreach (string portName in portNames)
 			{
-				if (!text.Equals(CboCOM1PortName.SelectedItem.ToString()))
+				if (!portName.Equals(CboCOM1PortName.SelectedItem.ToString()))
 				{
-					list.Add(text);
+					list.Add(portName);
 				}
 			}
 			return list;
@@ -414,12 +413,12 @@ namespace Hmi.Informationize.VPNFunction
 				return;
 			}
 
-            var array = SerialPort.GetPortNames();
-            for (int i = 0; i < array.Length; i++)
+            var portNames = SerialPort.GetPortNames();
+            for (int i = 0; i < portNames.Length; i++)
             {
-                if (!array[i].Equals(CboCOM2PortName.SelectedItem.ToString().Trim()))
+                if (!portNames[i].Equals(CboCOM2PortName.SelectedItem.ToString().Trim()))
                 {
-                    CboCOM2PortName.SelectedItem = array[i];
+                    CboCOM2PortName.SelectedItem = portNames[i];
                     return;
                 }
             }

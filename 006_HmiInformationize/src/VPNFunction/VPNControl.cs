@@ -108,18 +108,18 @@ namespace Hmi.Informationize.VPNFunction
         /// </summary>
         private void TxtMask_LostFocus(object sender, EventArgs e)
         {
-            bool cc = TxtMaskCheck();
+            bool valid = TxtMaskCheck();
 
-            if (cc)
+            if (valid)
             {
-                cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
             }
-            if (cc)
+            if (valid)
             {
-                cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
             }
 
-            if (cc)
+            if (valid)
             {
                 var scUtil = new SubNetMaskUtil(txtMask.GetIpString());
                 try
@@ -142,18 +142,18 @@ namespace Hmi.Informationize.VPNFunction
 
         private void TxtVirtualNetSegment2_LostFocus(object sender, EventArgs e)
         {
-            var cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
-            if (cc)
+            var valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
+            if (valid)
             {
-                cc = TxtMaskCheck();
+                valid = TxtMaskCheck();
             }
 
-            if (cc)
+            if (valid)
             {
-                cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
             }
 
-            if (cc)
+            if (valid)
             {
                 string[] ss = txtVirtualNetSegment2.GetIpString().Split(new char[] { '.' });
                 if (ss.Length == 4 && Convert.ToInt32(ss[3]) > 253)
@@ -180,18 +180,18 @@ namespace Hmi.Informationize.VPNFunction
 
         private void TxtVirtualNetSegment_LostFocus(object sender, EventArgs e)
         {
-            bool cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
-            if (cc)
+            bool valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
+            if (valid)
             {
-                cc = TxtMaskCheck();
+                valid = TxtMaskCheck();
             }
 
-            if (cc)
+            if (valid)
             {
-                cc = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
             }
 
-            if (cc)
+            if (valid)
             {
                 SubNetMaskUtil sub = null;
                 if (!txtVirtualNetSegment2.GetIpString().Equals(txtVirtualNetSegment2.InitIp))
@@ -412,22 +412,22 @@ namespace Hmi.Informationize.VPNFunction
             {
                 // Mirror of the check above for the host box against the network box, remembered
                 // in preENetSegment.
-                string[] s1 = txtText.Split('.');
-                string[] s2 = txtVirtualNetSegment.GetIpString().Split('.');
-                int sameCondition1 = 0;
+                string[] hs = txtText.Split('.');
+                string[] vs = txtVirtualNetSegment.GetIpString().Split('.');
+                int sameCondition = 0;
 
-                if (s1.Length == 4 && s2.Length == 4)
+                if (hs.Length == 4 && vs.Length == 4)
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        if (Convert.ToInt32(s1[i]) != 0 && Convert.ToInt32(s2[i]) != 0)
+                        if (Convert.ToInt32(hs[i]) != 0 && Convert.ToInt32(vs[i]) != 0)
                         {
-                            sameCondition1++;
+                            sameCondition++;
                         }
                     }
                 }
 
-                if (sameCondition1 == 4)
+                if (sameCondition == 4)
                 {
                     preENetSegment = txtText;
                     ToastMessageBox.Show("虚拟网段地址和主机地址不能在同一网段!");
