@@ -384,16 +384,16 @@ namespace Hmi.BaseTool
 				popupControlBaseSize.Height = this.panel.Height;
 			}
 			this.DropDownControl.Size = popupControlBaseSize;
-			bool flag = true;
+			bool scroll = true;
 			// Reads the base ComboBox value, not the panel's MaxItemsToShow that the new
 			// MaxDropDownItems property exposes.
 			int maxDropDownItems = base.MaxDropDownItems;
-			int num = (this.panel.InternalList == null) ? 0 : Enumerable.Count<string>(this.panel.InternalList);
-			if (num <= maxDropDownItems)
+			int itemCount = (this.panel.InternalList == null) ? 0 : Enumerable.Count<string>(this.panel.InternalList);
+			if (itemCount <= maxDropDownItems)
 			{
-				flag = false;
+				scroll = false;
 			}
-			this.m_popupCtrl.SetDropDown(this, this.DropDownControl, flag, this.HasTip, this.ShowSearch);
+			this.m_popupCtrl.SetDropDown(this, this.DropDownControl, scroll, this.HasTip, this.ShowSearch);
 			this.m_popupCtrl.Show();
 		}
 

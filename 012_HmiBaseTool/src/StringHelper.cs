@@ -50,23 +50,23 @@ namespace Hmi.BaseTool
         public static int GetInteger(string str)
         {
 
-            int num = 0;
+            int value = 0;
             if (IsDigital(str))
             {
-                int.TryParse(str, out num);
+                int.TryParse(str, out value);
             }
-            return num;
+            return value;
         }
 
         public static bool IsInteger(string str)
         {
-            bool flag = false;
+            bool isInteger = false;
             if (IsDigital(str))
             {
-                int num = 0;
-                flag = int.TryParse(str, out num);
+                int value = 0;
+                isInteger = int.TryParse(str, out value);
             }
-            return flag;
+            return isInteger;
         }
         #endregion
 
@@ -120,43 +120,43 @@ namespace Hmi.BaseTool
 
         public static bool IsDigital(string str)
         {
-            bool flag;
+            bool isDigital;
 
             if (str == "-")
             {
-                flag = false;
+                isDigital = false;
             }
             else
             {
                 System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(str, _numMatch);
-                flag = match.Success;
+                isDigital = match.Success;
             }
-            return flag;
+            return isDigital;
         }
         #endregion
 
         #region 验证是否为正数
         public static bool IsPositive(string str)
         {
-            bool flag = IsDigital(str);
+            bool isPositive = IsDigital(str);
 
-            if (flag)
+            if (isPositive)
             {
-                int num = 0;
-                flag = int.TryParse(str, out num);
-                if (flag)
+                int value = 0;
+                isPositive = int.TryParse(str, out value);
+                if (isPositive)
                 {
-                    flag = (num > 0);
+                    isPositive = (value > 0);
                 }
             }
-            return flag;
+            return isPositive;
         }
         #endregion
 
         #region 验证是否为小数
         public static bool IsAllowDemical(ref string str)
         {
-            bool flag = false;
+            bool isDecimal = false;
             if (str.StartsWith("-"))
             {
                 str = str.Remove(0, 1);
@@ -164,7 +164,7 @@ namespace Hmi.BaseTool
             string[] strArray = str.Split(new char[] { '.' });
             if (strArray.Length == 2)
             {
-                flag = true;
+                isDecimal = true;
                 foreach (string s in strArray)
                 {
                     if (!IsDigital(s))
@@ -173,7 +173,7 @@ namespace Hmi.BaseTool
                     }
                 }
             }
-            return flag;
+            return isDecimal;
         }
         #endregion
 
@@ -208,10 +208,10 @@ namespace Hmi.BaseTool
                     }
                 }
                 ch = str[0];
-                int num = (((((((ch - '0') + (str[2] - '0')) + (str[4] - '0')) + (str[6] - '0')) + (str[8] - '0')) + (str[10] - '0')) + (str[12] - '0'));
+                int checksum = (((((((ch - '0') + (str[2] - '0')) + (str[4] - '0')) + (str[6] - '0')) + (str[8] - '0')) + (str[10] - '0')) + (str[12] - '0'));
                 ch = str[1];
-                num += (((((ch - '0') + (str[3] - '0')) + (str[5] - '0')) + (str[7] - '0')) + (str[9] - '0') + (str[11] - '0')) * 3;
-                if (0 == (num % 10))
+                checksum += (((((ch - '0') + (str[3] - '0')) + (str[5] - '0')) + (str[7] - '0')) + (str[9] - '0') + (str[11] - '0')) * 3;
+                if (0 == (checksum % 10))
                 {
                     return flag;
                 }
@@ -331,16 +331,14 @@ namespace Hmi.BaseTool
         public static bool IsSpecialChar(string str)
         {
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/-/=/+/[/]/\{/}/:/;/,/?]");
-            bool b1 = reg.IsMatch(str);
-            return b1;
+            return reg.IsMatch(str);
         }
         #endregion
         #region 验证是否有特殊字符除下划线和括号(暂时应用在变量和组的命名规则)
         public static bool IsSpecialCharWithoutUnderlineAndBracket(string str)
         {
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[~`!@#$%^*-+_=?/\\.|\'\;:\,<>\{}\[\]\(\)\s]");
-            bool b1 = reg.IsMatch(str);
-            return b1;
+            return reg.IsMatch(str);
         }
         #endregion
 
@@ -348,8 +346,7 @@ namespace Hmi.BaseTool
         public static bool IsSpecialCharSingleBracket(string str)
         {
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/-/=/+/[/]/\{/}/:/;/,/?]");
-            bool b1 = reg.IsMatch(str);
-            return b1;
+            return reg.IsMatch(str);
         }
         #endregion
 

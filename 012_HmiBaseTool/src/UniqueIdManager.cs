@@ -6,7 +6,7 @@ namespace Hmi.BaseTool
     public class UniqueIdManager
     {
         public int order;
-        private object obj;
+        private object syncRoot;
         public Stack<int> reserveIds;
         public UniqueIdManager()
             : this(0)
@@ -17,12 +17,12 @@ namespace Hmi.BaseTool
         {
             this.order = startId;
             this.reserveIds = new Stack<int>();
-            this.obj = new object();
+            this.syncRoot = new object();
         }
 
         public int GetId()
         {
-            lock (this.obj)
+            lock (this.syncRoot)
             {
                 if (reserveIds.Count > 0)
                 {
@@ -34,11 +34,11 @@ namespace Hmi.BaseTool
 
         public void RecycleId(int id)
         {
-            bool flag = false;
-            lock (this.obj)
+            bool alreadyReserved = false;
+            lock (this.syncRoot)
             {
-                flag = reserveIds.Contains(id);
-                if (!flag)
+                alreadyReserved = reserveIds.Contains(id);
+                if (!alreadyReserved)
                 {
                     this.reserveIds.Push(id);
                 }
