@@ -30,8 +30,7 @@ namespace Hmi.Link.V2
             {
                 return new byte[0];
             }
-            var data = ((IMessage)req).ToByteArray();
-            return data;
+            return ((IMessage)req).ToByteArray();
         }
 
         public T2 GetResp()

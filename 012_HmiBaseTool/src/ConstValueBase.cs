@@ -203,8 +203,7 @@ namespace Hmi.BaseTool
         {
             get
             {
-                var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"files\Diagnose\HRemoteAssit.xml");
-                return path;
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"files\Diagnose\HRemoteAssit.xml");
             }
         }
         static public string RemoteDownloadDescription { get { return "Remote Downloader !"; } }

@@ -462,8 +462,7 @@ namespace Hmi.BaseTool
             {
                 return true;
             }
-            var b = IsMatchMutiArray(str) || IsMatchMutiArrayNode(str) || IsMatchSingleArray(str);
-            return b;
+            return IsMatchMutiArray(str) || IsMatchMutiArrayNode(str) || IsMatchSingleArray(str);
         }
 
         /// <summary>
