@@ -49,7 +49,7 @@ namespace Hmi.Link.Units
             // This 4-byte length field ends at byte 9; the request factory then writes the
             // function code at byte 6, overwriting part of it. Written in the word order that
             // CreatNewByFrame reads it in.
-            DataConvertUtility.SetDataBytes((uint)mBAP.ByteLength, mbapFrame, 6, ByteOrderFormat.BigEndianCDAB);
+            DataConvertUtility.SetDataBytes(mBAP.ByteLength, mbapFrame, 6, ByteOrderFormat.BigEndianCDAB);
             return mbapFrame;
         }
     }
