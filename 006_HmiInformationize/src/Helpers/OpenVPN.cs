@@ -165,9 +165,9 @@ namespace Hmi.Informationize.Helpers
 
         private void CreatOpenVpnConfig(string ip, string port)
         {
-            string text = ConfigPath + ip + "-" + port + ".ovpn";
-            File.Copy(AppDomain.CurrentDomain.BaseDirectory + OpenVpnPath + "ovpnBase.ufp", text, true);
-            File.AppendAllText(text, string.Concat(new string[]
+            string configFile = ConfigPath + ip + "-" + port + ".ovpn";
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + OpenVpnPath + "ovpnBase.ufp", configFile, true);
+            File.AppendAllText(configFile, string.Concat(new string[]
             {
                 Environment.NewLine,
                 "remote ",

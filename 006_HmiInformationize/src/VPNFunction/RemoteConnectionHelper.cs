@@ -50,11 +50,11 @@ namespace Hmi.Informationize.VPNFunction
             return info.FindIndex(p => p.Split('-').Contains(portName));
         }
 
-        public static void DeletePortPair(int num)
+        public static void DeletePortPair(int pairIndex)
         {
-            if (num >= 0 && num < pairs.Count)
+            if (pairIndex >= 0 && pairIndex < pairs.Count)
             {
-                VirtualPortPairs.Delete(pairs[num].Split('-')[0]);
+                VirtualPortPairs.Delete(pairs[pairIndex].Split('-')[0]);
             }
         }
     }
