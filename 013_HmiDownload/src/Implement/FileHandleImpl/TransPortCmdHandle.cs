@@ -21,8 +21,8 @@ namespace Hmi.Download.Implement.FileHandleImpl
 		{
 			// The command (CmdLev2) goes with its info text; the panel's answer (CmdRec) comes back
 			// in paramater.Info.
-			byte[] text = System.Text.Encoding.UTF8.GetBytes(paramater.Info ?? ""), info = new byte[128];
-			System.Array.Copy(text, info, System.Math.Min(text.Length, info.Length));
+			byte[] infoBytes = System.Text.Encoding.UTF8.GetBytes(paramater.Info ?? ""), info = new byte[128];
+			System.Array.Copy(infoBytes, info, System.Math.Min(infoBytes.Length, info.Length));
 			CmdLev2 cmd = new CmdLev2 { cstart = ConstConfig.FrameStart, cmd = paramater.Cmd.ToString(), info = info, passwd = paramater.PassWord, cend = ConstConfig.FrameStart };
 			CommonProUnit recUnit = new CommonProUnit();
 			return DoRetry(conMode, NewUnit(TransCommand.SendCommand, paramater.PassWord, Hmi.Link.Helper.StuctToByte(cmd)), ref recUnit, paramater.Cmd) == (int)Error.OK
