@@ -100,9 +100,9 @@ namespace Hmi.BaseTool
 				ForeColor = Color.White,
 				Dock = DockStyle.Fill
 			};
-			((Panel)this.m_dropDownCtrl).Padding = new Padding(0);
-			((Panel)this.m_dropDownCtrl).Margin = new Padding(0);
-			((Panel)this.m_dropDownCtrl).Controls.Add(this.panel);
+			this.m_dropDownCtrl.Padding = new Padding(0);
+			this.m_dropDownCtrl.Margin = new Padding(0);
+			this.m_dropDownCtrl.Controls.Add(this.panel);
 			this.panel.ItemDataBind += delegate(object index)
 			{
 				// An object DataSource takes priority; otherwise the index goes through the Items
