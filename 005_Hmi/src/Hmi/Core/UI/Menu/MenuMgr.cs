@@ -164,10 +164,10 @@ namespace Hmi.Core.UI.Menu
         /// <summary>
         /// 是否开启信息菜单 (仅供主站启动使用)
         /// </summary>
-        /// <param name="flag"></param>
-        public static void SupportInformation(bool flag)
+        /// <param name="enable"></param>
+        public static void SupportInformation(bool enable)
         {
-            MenuMgr.MenuState("sys.prj.info", flag);
+            MenuMgr.MenuState("sys.prj.info", enable);
         }
     }
 }
