@@ -117,9 +117,9 @@ namespace Hmi.Link.V2
                 HandleLinkResultCode(LinkResult.LinkResultTopicHeadIsNull, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_SET, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_C);
                 return rp;
             }
-            var d = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
-            info_mate_res mate_res = d.PAYLOAD.ToCaseSimpleRET().MATE;
-            info_mate_res_version_mcu_bus verion_Mcu_Bus = d.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
+            var reply = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
+            info_mate_res mate_res = reply.PAYLOAD.ToCaseSimpleRET().MATE;
+            info_mate_res_version_mcu_bus verion_Mcu_Bus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
             // DevType is HMI_TYPE + 1, so wire value 0 becomes 1. ProType is 1 when VERSION_BOOT
             // is non-zero, else 0. Crc puts MCU_CRC in the upper 32 bits and VERSION_CRC in the
             // lower; for example 0x1 and 0x2 give 0x100000002. The cast to long must come before
@@ -157,9 +157,9 @@ namespace Hmi.Link.V2
             }
             // Same request and same field mapping as GetDeviceInfo, including the
             // SendSubDeviceInfoReq call.
-            var d = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
-            info_mate_res mate_res = d.PAYLOAD.ToCaseSimpleRET().MATE;
-            info_mate_res_version_mcu_bus verion_Mcu_Bus = d.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
+            var reply = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
+            info_mate_res mate_res = reply.PAYLOAD.ToCaseSimpleRET().MATE;
+            info_mate_res_version_mcu_bus verion_Mcu_Bus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
             rp = new AboxDeviceInfo()
             {
                 Bno = mate_res.VERSION_BUILD_NO,

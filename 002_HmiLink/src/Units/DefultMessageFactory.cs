@@ -97,11 +97,11 @@ namespace Hmi.Link.Units
         {
             // Byte 6 holds the function code; a frame shorter than 7 bytes throws
             // IndexOutOfRangeException.
-            byte b = messageframe[6];
+            byte functionCode = messageframe[6];
 
             // Replies whose function code has its high bit set, other than 128 itself, are turned
             // into exception responses.
-            if (IsExceptionFunctionCode(b))
+            if (IsExceptionFunctionCode(functionCode))
             {
                 SlaveExceptionResponse exceptionResponse = new SlaveExceptionResponse();
                 exceptionResponse.Initialize(messageframe);
@@ -111,7 +111,7 @@ namespace Hmi.Link.Units
 
             HmiLinkMessage linkMessage = new HmiLinkMessage
             {
-                FunctionCode = b,
+                FunctionCode = functionCode,
                 ProtoVersion = messageframe[2],
                 CommandNumber = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 4, 0, 2),
                 TransactionId = (ushort)DataConvertUtility.GetValueByByteLength(messageframe, 0, 0, 2)
