@@ -786,8 +786,7 @@ namespace Hmi.Informationize.VPNFunction
                     UTMDProjectDbEntity entiuty = (UTMDProjectDbEntity)data;
                     // ItemValue must be a numeric string, since int.Parse throws otherwise. Any
                     // integer is cast to the enum without a range check.
-                    NetAccessTypeEnum tmp = (NetAccessTypeEnum)int.Parse(entiuty.ItemValue);
-                    CurrentLowerNetAccess = tmp;
+                    CurrentLowerNetAccess = (NetAccessTypeEnum)int.Parse(entiuty.ItemValue);
                 }
             }
         }
