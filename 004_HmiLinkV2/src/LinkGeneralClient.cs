@@ -178,8 +178,7 @@ namespace Hmi.Link.V2
         {
             // Returns only the extra item sent back for sub-command 0x02, not a full status
             // snapshot.
-            SysInfoItem sysInfoItem = CommonRead<SysInfoItem>(LinkCodeAndTopic.StatusInfoCmd, LinkCodeAndTopic.StatusInfoExtraInfoSubCmd);
-            return sysInfoItem;
+            return CommonRead<SysInfoItem>(LinkCodeAndTopic.StatusInfoCmd, LinkCodeAndTopic.StatusInfoExtraInfoSubCmd);
         }
 
         public NetConfig NetSetRefresh(string topicHead = null,

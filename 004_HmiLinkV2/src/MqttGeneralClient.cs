@@ -243,8 +243,7 @@ namespace Hmi.Link.V2
                     MQTT_COMMON_S_REP REPONSE_OBJECT = mqttResult.Data.PAYLOAD.ToCaseSimpleRET();
                     // T must be something Convert.ChangeType can build from a string, such as
                     // string, a numeric type or bool. Otherwise this throws.
-                    T VALUE = (T)Convert.ChangeType(REPONSE_OBJECT.DATA.ToString(), typeof(T));
-                    return VALUE;
+                    return (T)Convert.ChangeType(REPONSE_OBJECT.DATA.ToString(), typeof(T));
                 }
             }
             return default(T);
@@ -702,8 +701,7 @@ namespace Hmi.Link.V2
 
             var buff = new BufferedStream(new MemoryStream(STREAM_STREAM_CONTEXT));
             //解析数据
-            MQTTConfig result = serializer.ReadObject(buff) as MQTTConfig;
-            return result;
+            return serializer.ReadObject(buff) as MQTTConfig;
         }
 
 
