@@ -29,8 +29,7 @@ namespace Hmi.Informationize.MQTT
         {
             get
             {
-                string devices = "mqttClient_" + DisplayDevice;
-                return devices;
+                return "mqttClient_" + DisplayDevice;
             }
             set => displayDevice = value;
         }

@@ -234,8 +234,7 @@ namespace Hmi.Service
             IPEndPoint[] ipsTCP = ipGlobalProperties.GetActiveUdpListeners();
 
             //查询本机所有的UDP侦听
-            bool isVisiblePort = ipsTCP.Any(p => p.Port == myPort);
-            return isVisiblePort;
+            return ipsTCP.Any(p => p.Port == myPort);
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace Hmi.Download.Implement.UpDownLoaderImpl
             // Assumes the local address contains a dot; if LastIndexOf returns -1, Substring(0, 0)
             // yields "" and the result is just "2".
             int index = ipAdre.LastIndexOf(".");
-            string result = ipAdre.Substring(0, index + 1) + "2";
-            return result;
+            return ipAdre.Substring(0, index + 1) + "2";
         }
     }
 }
