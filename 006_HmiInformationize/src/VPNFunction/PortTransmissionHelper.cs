@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace Hmi.Informationize.VPNFunction
 {
     /// <summary>
-    /// Runs up to four transfer channels, indexed by flag 0 to 3, each with its own state slot.
+    /// Runs up to four transfer channels, indexed 0 to 3, each with its own state slot.
     /// </summary>
     public class PortTransmissionHelper
     {
@@ -32,7 +32,7 @@ namespace Hmi.Informationize.VPNFunction
         public PortTransmissionHelper(InformationizeHelper maditor)
         {
             Maditor = maditor;
-            // One slot per flag; any flag outside 0 to 3 makes array access throw.
+            // One slot per channel; any channel outside 0 to 3 makes array access throw.
             virComConfigStatuses = new VirComConfigStatus[4]
             {
             new VirComConfigStatus(),
@@ -67,33 +67,33 @@ namespace Hmi.Informationize.VPNFunction
         }
 
         /// <summary>
-        /// Clears any earlier state for this flag and builds a new DataTransportProcess, then opens
+        /// Clears any earlier state for this channel and builds a new DataTransportProcess, then opens
         /// TCP when the port is "*" and a serial port otherwise. Returns false and raises the
         /// exception event on failure.
         /// </summary>
-        public bool StartPortTrans(PortConfig com, string anotherName, string ip, int flag, CancellationTokenSource cancellationTokenSource)
+        public bool StartPortTrans(PortConfig com, string anotherName, string ip, int channel, CancellationTokenSource cancellationTokenSource)
         {
-            RemoteConnectionHelper.InitServiceLog(flag);
+            RemoteConnectionHelper.InitServiceLog(channel);
             try
             {
-                CloseHandlePort(flag);
-                CloseTcpConnect(flag);
-                if (virComConfigStatuses[flag].dtp != null)
+                CloseHandlePort(channel);
+                CloseTcpConnect(channel);
+                if (virComConfigStatuses[channel].dtp != null)
                 {
-                    // An existing process for this flag fires StatusTipChange before it is
+                    // An existing process for this channel fires StatusTipChange before it is
                     // replaced.
                     CloseTip(ip);
                 }
-                CloseTransmission(flag);
-                virComConfigStatuses[flag].isStop = false;
-                virComConfigStatuses[flag].dtp = new DataTransportProcess(Maditor, true);
+                CloseTransmission(channel);
+                virComConfigStatuses[channel].isStop = false;
+                virComConfigStatuses[channel].dtp = new DataTransportProcess(Maditor, true);
                 if (com.PortName == "*")
                 {
-                    CreateTcpConnect(ip, flag, cancellationTokenSource);
+                    CreateTcpConnect(ip, channel, cancellationTokenSource);
                 }
                 else
                 {
-                    HandlePortAndOpen(com, flag, anotherName, cancellationTokenSource);
+                    HandlePortAndOpen(com, channel, anotherName, cancellationTokenSource);
                 }
                 Connected = true;
                 return true;
@@ -116,21 +116,21 @@ namespace Hmi.Informationize.VPNFunction
         /// Polls GetInData until cancellation, a stop flag, or the process is cleared; the first
         /// exception ends the loop and closes the channel.
         /// </summary>
-        private void CreateVirComPair(PortConfig com, string anotherName, int flag, CancellationTokenSource cancellationTokenSource)
+        private void CreateVirComPair(PortConfig com, string anotherName, int channel, CancellationTokenSource cancellationTokenSource)
         {
             CancellationToken cancellationToken = cancellationTokenSource.Token;
-            DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
+            DataTransportProcess dtp = virComConfigStatuses[channel].dtp;
             Task.Factory.StartNew(delegate
             {
-                while (!cancellationToken.IsCancellationRequested && !virComConfigStatuses[flag].isStop)
+                while (!cancellationToken.IsCancellationRequested && !virComConfigStatuses[channel].isStop)
                 {
                     try
                     {
-                        if (virComConfigStatuses[flag].dtp == null || virComConfigStatuses[flag].dtp != dtp)
+                        if (virComConfigStatuses[channel].dtp == null || virComConfigStatuses[channel].dtp != dtp)
                         {
                             break;
                         }
-                        virComConfigStatuses[flag].dtp.GetInData();
+                        virComConfigStatuses[channel].dtp.GetInData();
                     }
                     catch (Exception ex)
                     {
@@ -141,9 +141,9 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        if (virComConfigStatuses[flag].dtp == dtp)
+                        if (virComConfigStatuses[channel].dtp == dtp)
                         {
-                            CloseTransmission(flag);
+                            CloseTransmission(channel);
                         }
                         break;
                     }
@@ -155,13 +155,13 @@ namespace Hmi.Informationize.VPNFunction
         /// "*" means take the other name; a name equal to the current serial port yields null.
         /// Requires dtp.SerialPort1 to be set.
         /// </summary>
-        private string FindEmptyPortName(string inputport, string withoutPortName, int flag)
+        private string FindEmptyPortName(string inputport, string withoutPortName, int channel)
         {
             if (inputport == "*")
             {
                 return withoutPortName;
             }
-            if (virComConfigStatuses[flag].dtp.SerialPort1.PortName.Equals(inputport))
+            if (virComConfigStatuses[channel].dtp.SerialPort1.PortName.Equals(inputport))
             {
                 return null;
             }
@@ -200,18 +200,18 @@ namespace Hmi.Informationize.VPNFunction
             }
         }
 
-        private void HandlePortAndOpen(PortConfig com, int flag, string emptyPortName, CancellationTokenSource cancellationTokenSource)
+        private void HandlePortAndOpen(PortConfig com, int channel, string emptyPortName, CancellationTokenSource cancellationTokenSource)
         {
             if (com.PortName == "*")
             {
-                CreateTcpConnect(DefObj.Ip + ":" + DefObj.PortForIEDataTransfers + "&nodelay=1", flag, cancellationTokenSource);
+                CreateTcpConnect(DefObj.Ip + ":" + DefObj.PortForIEDataTransfers + "&nodelay=1", channel, cancellationTokenSource);
                 return;
             }
-            virComConfigStatuses[flag].dtp.PortConfig = com;
+            virComConfigStatuses[channel].dtp.PortConfig = com;
             // The port is opened under emptyPortName, not com.PortName.
             SerialPort serialPort = CreatPortByPortConfig(emptyPortName, com);
-            virComConfigStatuses[flag].dtp.SerialPort1 = serialPort;
-            CreateVirComPair(com, emptyPortName, flag, cancellationTokenSource);
+            virComConfigStatuses[channel].dtp.SerialPort1 = serialPort;
+            CreateVirComPair(com, emptyPortName, channel, cancellationTokenSource);
         }
 
         /// <summary>
@@ -244,21 +244,21 @@ namespace Hmi.Informationize.VPNFunction
         }
 
         /// <summary>
-        /// Listens locally, then dials the peer for this flag; a background task waits for the
+        /// Listens locally, then dials the peer for this channel; a background task waits for the
         /// peer's inbound connection and starts transfer once it arrives.
         /// </summary>
-        private void CreateTcpConnect(string ip, int flag, CancellationTokenSource cancellationTokenSource)
+        private void CreateTcpConnect(string ip, int channel, CancellationTokenSource cancellationTokenSource)
         {
-            IPEndPoint iPEndPoint = RemoteConnectionHelper.MakeFlagIPEndPoint(DefObj.Ip, flag);
+            IPEndPoint iPEndPoint = RemoteConnectionHelper.MakeFlagIPEndPoint(DefObj.Ip, channel);
             Console.WriteLine(iPEndPoint);
             TcpListener tcpListener = new TcpListener(iPEndPoint);
-            virComConfigStatuses[flag].tcpListener = tcpListener;
+            virComConfigStatuses[channel].tcpListener = tcpListener;
             tcpListener.Start();
             // Outbound dialing only happens once the listener is bound; Connect blocks the calling
             // thread.
-            if (virComConfigStatuses[flag].tcpListener.Server.IsBound)
+            if (virComConfigStatuses[channel].tcpListener.Server.IsBound)
             {
-                iPEndPoint = RemoteConnectionHelper.MakeFlagIPEndPoint(ip, flag);
+                iPEndPoint = RemoteConnectionHelper.MakeFlagIPEndPoint(ip, channel);
 
                 TcpClient client = new TcpClient();
                 try
@@ -268,21 +268,21 @@ namespace Hmi.Informationize.VPNFunction
                 catch
                 {
                     client.Close();
-                    CancleTcpListener(flag);
+                    CancleTcpListener(channel);
                     throw;
                 }
-                virComConfigStatuses[flag].dtp.Socket1 = client;
-                virComConfigStatuses[flag].dtp.IPEndPoint = iPEndPoint;
-                DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
+                virComConfigStatuses[channel].dtp.Socket1 = client;
+                virComConfigStatuses[channel].dtp.IPEndPoint = iPEndPoint;
+                DataTransportProcess dtp = virComConfigStatuses[channel].dtp;
                 Task.Factory.StartNew(delegate
                 {
                     try
                     {
                         TcpClient client2 = tcpListener.AcceptTcpClient();
-                        virComConfigStatuses[flag].dtp.Socket2 = client2;
-                        virComConfigStatuses[flag].dtp.dataIn += virComConfigStatuses[flag].dtp.DataInLocalPort1_DataReceived;
-                        virComConfigStatuses[flag].dtp.PortCommunicationRetailStart();
-                        StartTransmissionTask(flag);
+                        virComConfigStatuses[channel].dtp.Socket2 = client2;
+                        virComConfigStatuses[channel].dtp.dataIn += virComConfigStatuses[channel].dtp.DataInLocalPort1_DataReceived;
+                        virComConfigStatuses[channel].dtp.PortCommunicationRetailStart();
+                        StartTransmissionTask(channel);
                     }
                     catch (Exception ex)
                     {
@@ -293,20 +293,20 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        if (virComConfigStatuses[flag].dtp == dtp)
+                        if (virComConfigStatuses[channel].dtp == dtp)
                         {
-                            virComConfigStatuses[flag].dtp.Close();
-                            CloseTcpConnect(flag);
-                            CloseTransmission(flag);
+                            virComConfigStatuses[channel].dtp.Close();
+                            CloseTcpConnect(channel);
+                            CloseTransmission(channel);
                         }
                     }
                     finally
                     {
                         // The listener is stopped after one accept, whether it succeeded or
                         // failed, so only one inbound peer is taken.
-                        if (virComConfigStatuses[flag].tcpListener == tcpListener)
+                        if (virComConfigStatuses[channel].tcpListener == tcpListener)
                         {
-                            CancleTcpListener(flag);
+                            CancleTcpListener(channel);
                         }
                     }
                 }, cancellationTokenSource.Token);
@@ -317,20 +317,20 @@ namespace Hmi.Informationize.VPNFunction
         /// Loops without a cancellation token; only isStop or a cleared dtp ends it, apart from an
         /// exception.
         /// </summary>
-        private void StartTransmissionTask(int flag)
+        private void StartTransmissionTask(int channel)
         {
-            DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
+            DataTransportProcess dtp = virComConfigStatuses[channel].dtp;
             Task.Factory.StartNew(delegate
             {
-                while (!virComConfigStatuses[flag].isStop)
+                while (!virComConfigStatuses[channel].isStop)
                 {
                     try
                     {
-                        if (virComConfigStatuses[flag].dtp == null || virComConfigStatuses[flag].dtp != dtp)
+                        if (virComConfigStatuses[channel].dtp == null || virComConfigStatuses[channel].dtp != dtp)
                         {
                             break;
                         }
-                        virComConfigStatuses[flag].dtp.GetInData();
+                        virComConfigStatuses[channel].dtp.GetInData();
                         continue;
                     }
                     catch (Exception ex)
@@ -342,11 +342,11 @@ namespace Hmi.Informationize.VPNFunction
                                 exception = ex
                             });
                         }
-                        if (virComConfigStatuses[flag].dtp == dtp)
+                        if (virComConfigStatuses[channel].dtp == dtp)
                         {
-                            virComConfigStatuses[flag].dtp.Close();
-                            CloseTcpConnect(flag);
-                            CloseTransmission(flag);
+                            virComConfigStatuses[channel].dtp.Close();
+                            CloseTcpConnect(channel);
+                            CloseTransmission(channel);
                         }
                         break;
                     }
@@ -369,20 +369,20 @@ namespace Hmi.Informationize.VPNFunction
         /// dtp is detached first so polling loops see null and leave; sockets are then closed
         /// through the already cleared slot, so they are skipped here.
         /// </summary>
-        public void CloseTransmission(int flag)
+        public void CloseTransmission(int channel)
         {
-            DataTransportProcess dtp = virComConfigStatuses[flag].dtp;
-            virComConfigStatuses[flag].dtp = null;
-            virComConfigStatuses[flag].isStop = false;
+            DataTransportProcess dtp = virComConfigStatuses[channel].dtp;
+            virComConfigStatuses[channel].dtp = null;
+            virComConfigStatuses[channel].isStop = false;
             Connected = false;
             if (dtp != null)
             {
                 dtp.Close();
             }
-            CancleTcpListener(flag);
-            CloseHandlePort(flag);
-            DeletePortPair(flag);
-            CloseTcpConnect(flag);
+            CancleTcpListener(channel);
+            CloseHandlePort(channel);
+            DeletePortPair(channel);
+            CloseTcpConnect(channel);
         }
 
         public void CloseTip(string com)
@@ -397,11 +397,11 @@ namespace Hmi.Informationize.VPNFunction
         /// Rescans hardware before each delete so the pair number is looked up against current
         /// state.
         /// </summary>
-        private void DeletePortPair(int flag)
+        private void DeletePortPair(int channel)
         {
-            if (virComConfigStatuses[flag].pairNameOut != null)
+            if (virComConfigStatuses[channel].pairNameOut != null)
             {
-                foreach (string item in virComConfigStatuses[flag].pairNameOut)
+                foreach (string item in virComConfigStatuses[channel].pairNameOut)
                 {
                     RemoteConnectionHelper.ScanHardware();
                     RemoteConnectionHelper.DeletePortPair(RemoteConnectionHelper.GetOurPortPairNum(item, RemoteConnectionHelper.TakeOutInfo()));
@@ -412,16 +412,16 @@ namespace Hmi.Informationize.VPNFunction
         /// <summary>
         /// Closes and disposes the serial port, then clears it so a repeat call does nothing.
         /// </summary>
-        private void CloseHandlePort(int flag)
+        private void CloseHandlePort(int channel)
         {
-            if (virComConfigStatuses[flag].dtp != null && virComConfigStatuses[flag].dtp.SerialPort1 != null)
+            if (virComConfigStatuses[channel].dtp != null && virComConfigStatuses[channel].dtp.SerialPort1 != null)
             {
-                if (virComConfigStatuses[flag].dtp.SerialPort1.IsOpen)
+                if (virComConfigStatuses[channel].dtp.SerialPort1.IsOpen)
                 {
-                    virComConfigStatuses[flag].dtp.SerialPort1.Close();
+                    virComConfigStatuses[channel].dtp.SerialPort1.Close();
                 }
-                virComConfigStatuses[flag].dtp.SerialPort1.Dispose();
-                virComConfigStatuses[flag].dtp.SerialPort1 = null;
+                virComConfigStatuses[channel].dtp.SerialPort1.Dispose();
+                virComConfigStatuses[channel].dtp.SerialPort1 = null;
             }
         }
 
@@ -429,48 +429,48 @@ namespace Hmi.Informationize.VPNFunction
         /// Streams are closed only while a socket reports Connected; the reference is cleared in
         /// every case.
         /// </summary>
-        private void CloseTcpConnect(int flag)
+        private void CloseTcpConnect(int channel)
         {
-            if (virComConfigStatuses[flag].dtp != null)
+            if (virComConfigStatuses[channel].dtp != null)
             {
-                if (virComConfigStatuses[flag].dtp.Socket1 != null)
+                if (virComConfigStatuses[channel].dtp.Socket1 != null)
                 {
-                    if (virComConfigStatuses[flag].dtp.Socket1.Connected)
+                    if (virComConfigStatuses[channel].dtp.Socket1.Connected)
                     {
-                        virComConfigStatuses[flag].dtp.Socket1.GetStream().Close();
-                        virComConfigStatuses[flag].dtp.Socket1.Close();
+                        virComConfigStatuses[channel].dtp.Socket1.GetStream().Close();
+                        virComConfigStatuses[channel].dtp.Socket1.Close();
                     }
-                    virComConfigStatuses[flag].dtp.Socket1 = null;
+                    virComConfigStatuses[channel].dtp.Socket1 = null;
                 }
-                if (virComConfigStatuses[flag].dtp.Socket2 != null)
+                if (virComConfigStatuses[channel].dtp.Socket2 != null)
                 {
-                    if (virComConfigStatuses[flag].dtp.Socket2.Connected)
+                    if (virComConfigStatuses[channel].dtp.Socket2.Connected)
                     {
-                        virComConfigStatuses[flag].dtp.Socket2.GetStream().Close();
-                        virComConfigStatuses[flag].dtp.Socket2.Close();
+                        virComConfigStatuses[channel].dtp.Socket2.GetStream().Close();
+                        virComConfigStatuses[channel].dtp.Socket2.Close();
                     }
-                    virComConfigStatuses[flag].dtp.Socket2 = null;
+                    virComConfigStatuses[channel].dtp.Socket2 = null;
                 }
             }
         }
 
-        public void CancleTcpListener(int flag)
+        public void CancleTcpListener(int channel)
         {
-            if (virComConfigStatuses[flag].tcpListener != null)
+            if (virComConfigStatuses[channel].tcpListener != null)
             {
-                virComConfigStatuses[flag].tcpListener.Stop();
-                virComConfigStatuses[flag].tcpListener = null;
+                virComConfigStatuses[channel].tcpListener.Stop();
+                virComConfigStatuses[channel].tcpListener = null;
             }
         }
 
         /// <summary>
         /// Data for a channel without a process is dropped.
         /// </summary>
-        public void ReciveData(byte[] data, int flag)
+        public void ReciveData(byte[] data, int channel)
         {
-            if (virComConfigStatuses[flag].dtp != null)
+            if (virComConfigStatuses[channel].dtp != null)
             {
-                virComConfigStatuses[flag].dtp.BufferProcessing(data);
+                virComConfigStatuses[channel].dtp.BufferProcessing(data);
             }
         }
 

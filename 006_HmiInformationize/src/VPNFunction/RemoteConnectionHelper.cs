@@ -14,19 +14,19 @@ namespace Hmi.Informationize.VPNFunction
     {
         private static List<string> pairs = new List<string>();
 
-        public static void InitServiceLog(int flag)
+        public static void InitServiceLog(int channel)
         {
-            Trace.WriteLine("transmission channel " + flag + " starts");
+            Trace.WriteLine("transmission channel " + channel + " starts");
         }
 
         /// <summary>
         /// The channel's end point: the host of ip (before any ":port&amp;options") on
-        /// PortForIEDataTransfers plus the flag.
+        /// PortForIEDataTransfers plus the channel.
         /// </summary>
-        public static IPEndPoint MakeFlagIPEndPoint(string ip, int flag)
+        public static IPEndPoint MakeFlagIPEndPoint(string ip, int channel)
         {
             string host = ip.Split(':', '&')[0];
-            return new IPEndPoint(IPAddress.Parse(host), DefObj.PortForIEDataTransfers + flag);
+            return new IPEndPoint(IPAddress.Parse(host), DefObj.PortForIEDataTransfers + channel);
         }
 
         /// <summary>
