@@ -231,10 +231,10 @@ namespace Hmi.Service
             IPGlobalProperties ipGlobalProperties = IPGlobalProperties.GetIPGlobalProperties();
 
             //返回本地计算机上的UDP侦听端点的信息
-            IPEndPoint[] ipsTCP = ipGlobalProperties.GetActiveUdpListeners();
+            IPEndPoint[] udpListeners = ipGlobalProperties.GetActiveUdpListeners();
 
             //查询本机所有的UDP侦听
-            return ipsTCP.Any(p => p.Port == myPort);
+            return udpListeners.Any(p => p.Port == myPort);
         }
 
         /// <summary>
