@@ -14,19 +14,19 @@ namespace Hmi.Informationize.VPNFunction
     {
         private static List<string> pairs = new List<string>();
 
-        public static void InitServiceLog(int flag)
+        public static void InitServiceLog(int channel)
         {
-            Trace.WriteLine("transmission channel " + flag + " starts");
+            Trace.WriteLine("transmission channel " + channel + " starts");
         }
 
         /// <summary>
         /// The channel's end point: the host of ip (before any ":port&amp;options") on
-        /// PortForIEDataTransfers plus the flag.
+        /// PortForIEDataTransfers plus the channel.
         /// </summary>
-        public static IPEndPoint MakeFlagIPEndPoint(string ip, int flag)
+        public static IPEndPoint MakeFlagIPEndPoint(string ip, int channel)
         {
             string host = ip.Split(':', '&')[0];
-            return new IPEndPoint(IPAddress.Parse(host), DefObj.PortForIEDataTransfers + flag);
+            return new IPEndPoint(IPAddress.Parse(host), DefObj.PortForIEDataTransfers + channel);
         }
 
         /// <summary>
@@ -50,11 +50,11 @@ namespace Hmi.Informationize.VPNFunction
             return info.FindIndex(p => p.Split('-').Contains(portName));
         }
 
-        public static void DeletePortPair(int num)
+        public static void DeletePortPair(int pairIndex)
         {
-            if (num >= 0 && num < pairs.Count)
+            if (pairIndex >= 0 && pairIndex < pairs.Count)
             {
-                VirtualPortPairs.Delete(pairs[num].Split('-')[0]);
+                VirtualPortPairs.Delete(pairs[pairIndex].Split('-')[0]);
             }
         }
     }
