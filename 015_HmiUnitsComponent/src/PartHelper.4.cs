@@ -134,15 +134,15 @@ namespace Hmi.Units.Component {
                 return;
             }
             if (l1.Count > l2.Count) {
-                int num = (l1.Count - l2.Count);
-                for (int i = 0; (i < num); i++) {
+                int surplus = (l1.Count - l2.Count);
+                for (int i = 0; (i < surplus); i++) {
                     l1.RemoveAt((l1.Count - 1));
                 }
                 return;
             }
             if (l1.Count < l2.Count) {
-                int num2 = (l2.Count - l1.Count);
-                for (int i = 0; (i < num2); i++) {
+                int missing = (l2.Count - l1.Count);
+                for (int i = 0; (i < missing); i++) {
                     // Primitives, decimal and string get default(T1) (null for string); other
                     // types need a public parameterless constructor or Activator throws.
                     if (((typeof(T1).IsPrimitive || (typeof(T1) == typeof(decimal))) || (typeof(T1) == typeof(string)))) {
@@ -163,8 +163,8 @@ namespace Hmi.Units.Component {
                 return;
             }
             if (l1.Count > num) {
-                int num2 = (l1.Count - num);
-                for (int i = 0; (i < num2); i++) {
+                int surplus = (l1.Count - num);
+                for (int i = 0; (i < surplus); i++) {
                     l1.RemoveAt((l1.Count - 1));
                 }
                 return;
@@ -254,7 +254,7 @@ namespace Hmi.Units.Component {
                 LoggingService.Error(string.Format("{0}配方不存在", name));
                 return 0;
             }
-            int num = 0;
+            int wordCount = 0;
             if ((varIdRef.VarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)) {
                 foreach (RecipeItem item in table.Get()) {
                     // DataType's numeric value is treated as a size: values above 32 are divided
@@ -265,7 +265,7 @@ namespace Hmi.Units.Component {
                         i = (i / 32);
                     }
                     int j = (i / 2);
-                    num = (num + (((j > 0) ? j : 1) * item.UsedNum));
+                    wordCount = (wordCount + (((j > 0) ? j : 1) * item.UsedNum));
                 }
             }
             else {
@@ -279,10 +279,10 @@ namespace Hmi.Units.Component {
                     // register and each item's count is scaled by x / 2. If x is 0 this division
                     // throws, so the register type must report a nonzero width.
                     int j = (i / x);
-                    num = (num + ((((j > 0) ? j : 1) * item.UsedNum) * (x / 2)));
+                    wordCount = (wordCount + ((((j > 0) ? j : 1) * item.UsedNum) * (x / 2)));
                 }
             }
-            return num;
+            return wordCount;
         }
         
         public static void UpdateRecipeCountOfWString(string name, DataVarIdRef varIdRef) {
@@ -303,25 +303,25 @@ namespace Hmi.Units.Component {
             }
             foreach (RecipeItem item in table.Get()) {
                 // Here DataType is always divided by 32 and the word count is UsedNum * (i / 2);
-                // an i below 2 makes num 0 and cuts every string to empty. When num exceeds the
+                // an i below 2 makes wordCount 0 and cuts every string to empty. When wordCount exceeds the
                 // label's DataVar count, UsedNum is cut so the item fits the wide-string label.
                 int i = ((int)item.DataType / 32);
-                int num = (item.UsedNum * (i / 2));
-                if (num > label.VarInfo.DataVar.Count) {
+                int wordCount = (item.UsedNum * (i / 2));
+                if (wordCount > label.VarInfo.DataVar.Count) {
                     item.UsedNum = label.VarInfo.DataVar.Count * 2 / i;
                 }
                 if (item.RecipeData != null && item.RecipeData.Count > 0) {
                     List<string> names = item.RecipeData.Keys.ToList();
                     for (int j = 0; j < names.Count; j++) {
-                        string name1 = names[j];
+                        string key = names[j];
                         int totalChar = 0;
                         // Counts width per character with StringHelper.GetStrLength and cuts the
-                        // string just before the character that passes num, so a string is kept
-                        // whole only while its running width stays within num.
-                        for (int k = 0; k < item.RecipeData[name1].Length; k++) {
-                            totalChar += StringHelper.GetStrLength(item.RecipeData[name1][k].ToString(), true);
-                            if (totalChar > num) {
-                                item.RecipeData[name1] = item.RecipeData[name1].Substring(0, k);
+                        // string just before the character that passes wordCount, so a string is kept
+                        // whole only while its running width stays within wordCount.
+                        for (int k = 0; k < item.RecipeData[key].Length; k++) {
+                            totalChar += StringHelper.GetStrLength(item.RecipeData[key][k].ToString(), true);
+                            if (totalChar > wordCount) {
+                                item.RecipeData[key] = item.RecipeData[key].Substring(0, k);
                                 break;
                             }
                         }
@@ -378,12 +378,12 @@ namespace Hmi.Units.Component {
                 // Decimal places may not take the integer digits' room nor go past what the format
                 // allows; e.g. NumericLen 10, DecimalNum 3 and a format limit of 6 give a cap of
                 // min(7, 6) = 6.
-                int num2 = Math.Min((content.NumericLen - content.DecimalNum), ConvertHelper.DecimalLen(content.DataFmtStr, content.DataTypeStr, false));
+                int maxDecimal = Math.Min((content.NumericLen - content.DecimalNum), ConvertHelper.DecimalLen(content.DataFmtStr, content.DataTypeStr, false));
                 if ((content.DecimalNum < 0)) {
                     content.DecimalNum = 0;
                 }
-                else if ((content.DecimalNum > num2)) {
-                    content.DecimalNum = num2;
+                else if ((content.DecimalNum > maxDecimal)) {
+                    content.DecimalNum = maxDecimal;
                 }
             }
         }
@@ -494,14 +494,14 @@ namespace Hmi.Units.Component {
                 if ((value > max)) value = max;
                 if ((value < min)) value = min;
                 if ((baseStr.Equals("BCD"))) {
-                    string temp2 = ((long)value).ToString("X");
-                    if (!Regex.IsMatch(temp2, "^[0-9]+$"))
+                    string hex = ((long)value).ToString("X");
+                    if (!Regex.IsMatch(hex, "^[0-9]+$"))
                     {
                         return "*";
                     }
                     else
                     {
-                        return temp2;
+                        return hex;
                     }
                 }
                 else if ((baseStr.Equals("Hex"))) {

@@ -587,33 +587,33 @@ namespace Hmi.Units.Component.DataTables
                 if (nud.Name == "InputBox")
                 {
                     contents[selected].RegNum = (int)nud.Value;
-                    int num = 1;
+                    int numericNum = 1;
                     switch (contents[selected].DataType)
                     {
                         case VarDataTypes.Byte:
-                            num = 1;
+                            numericNum = 1;
                             break;
                         case VarDataTypes.Word:
-                            num = 1;
+                            numericNum = 1;
                             break;
                         case VarDataTypes.DWord:
-                            num = 2;
+                            numericNum = 2;
                             break;
                         case VarDataTypes.DDWord:
-                            num = 4;
+                            numericNum = 4;
                             break;
                         // For example, Word_Xte with 3 registers gives NumericNum 6.
                         case VarDataTypes.Bytes:
-                            num = contents[selected].RegNum;
+                            numericNum = contents[selected].RegNum;
                             break;
                         case VarDataTypes.Words:
-                            num = 2 * contents[selected].RegNum;
+                            numericNum = 2 * contents[selected].RegNum;
                             break;
                         case VarDataTypes.DWords:
-                            num = 4 * contents[selected].RegNum;
+                            numericNum = 4 * contents[selected].RegNum;
                             break;
                     }
-                    contents[selected].NumericNum = num;
+                    contents[selected].NumericNum = numericNum;
                 }
                 else if (nud.Name == "nudInteger")
                 {
@@ -624,8 +624,8 @@ namespace Hmi.Units.Component.DataTables
                     contents[selected].DecimalNum = (int)nud.Value;
                     // The integer limit is NumericLen minus decimals, with at least 1. For
                     // example, NumericLen 6 with 2 decimals caps integer digits at 4.
-                    int num1 = contents[selected].NumericLen - contents[selected].DecimalNum;
-                    nudInteger.Maximum = Math.Max(num1, 1);
+                    int maxInteger = contents[selected].NumericLen - contents[selected].DecimalNum;
+                    nudInteger.Maximum = Math.Max(maxInteger, 1);
                 }
                 else
                 {

@@ -166,20 +166,20 @@ namespace Hmi.Units.Component.OperationRecord
 
             // The order is fixed: 0 is the title, 1 is the column title, 2 is the record item.
             // GetUnit reads them back with GetStyle(0/1/2) and GetHeight(0/2).
-            List<StringStyle> list = new List<StringStyle>()
+            List<StringStyle> styles = new List<StringStyle>()
             {operationRecordDisplayUnit.TitleStringStyle,
              operationRecordDisplayUnit.ColTitleStringStyle,
              operationRecordDisplayUnit.RecordItemStringStyle
             };
             // Column titles and record rows both load RowHeight. Only height 2 is written back to
             // RowHeight.
-            List<int> list1 = new List<int>()
+            List<int> heights = new List<int>()
                      {
                 operationRecordDisplayUnit.TitleHeight,
                 operationRecordDisplayUnit.RowHeight,
                 operationRecordDisplayUnit.RowHeight
                      };
-            tableStringStyle.SetStyleAndHeight(list, list1, operationRecordDisplayUnit.UsedTitle, true, operationRecordDisplayUnit.TitleStringRes.IsStringUsed, operationRecordDisplayUnit.UseMultiLanguage, false);
+            tableStringStyle.SetStyleAndHeight(styles, heights, operationRecordDisplayUnit.UsedTitle, true, operationRecordDisplayUnit.TitleStringRes.IsStringUsed, operationRecordDisplayUnit.UseMultiLanguage, false);
             tableStringStyle.SameStyleUsed = operationRecordDisplayUnit.IsTitleRecordItemUseSameStyle;
             tableMultiFontControl = new TableMultiFontControl(multiLanguagePanelTitle, tableStringStyle, chkUseMultiLanguage, null);
             (xjInputBackgroundColor.InputBox as ComboBoxColorPicker).Color = ConvertHelper.IntToColor(operationRecordDisplayUnit.GridBackgroundColor);
