@@ -72,7 +72,7 @@ namespace Hmi.Units.Component
                 return newSize;
 
             //获取缩小化文本宽高
-            var s1 = PartHelper.GetTextSize(g, texts, fontName, newSize);
+            var newTextSize = PartHelper.GetTextSize(g, texts, fontName, newSize);
 
             //计算文本字体大小索引
             var index = PartHelper.FontSizeCollection.IndexOf(newSize);
@@ -84,7 +84,7 @@ namespace Hmi.Units.Component
 
             // The rounded estimate can still overflow, so the search steps down the ascending
             // table until a size fits, stopping at the minimum size.
-            if (s1.Width > width || s1.Height > height)//新文本宽高大于控件宽高
+            if (newTextSize.Width > width || newTextSize.Height > height)//新文本宽高大于控件宽高
             {
                 //查找文本字体大小表
                 for (int i = index - 1; i >= 0; i--)
@@ -104,7 +104,7 @@ namespace Hmi.Units.Component
                     }
                 }
             }
-            else if (s1.Width < width && s1.Height < height)//新文本宽高小于控件宽高
+            else if (newTextSize.Width < width && newTextSize.Height < height)//新文本宽高小于控件宽高
             {
                 //查找文本字体大小表
                 for (int i = index + 1; i < FontSizeCollection.Count; i++)
@@ -485,20 +485,20 @@ namespace Hmi.Units.Component
                 var label = ProjectControl.Instance.ProjectDataTableControl.StringStatusTableControl.GetItem(res.LabelName);
                 if (label != null)
                 {
-                    foreach (var s1 in label.Langs)
+                    foreach (var langText in label.Langs)
                     {
-                        var size1 = GetTextSize(g, s1, font, size);
-                        s.Width = Math.Max(s.Width, size1.Width);
-                        s.Height = Math.Max(s.Height, size1.Height);
+                        var langSize = GetTextSize(g, langText, font, size);
+                        s.Width = Math.Max(s.Width, langSize.Width);
+                        s.Height = Math.Max(s.Height, langSize.Height);
                     }
                 }
             }
             else if (res.TableNo >= 0 && res.RowNo >= 0)
             {
-                var temp = ProjectControl.Instance.ProjectDataTableControl.StringLabelTableControl.GetStringLabelTableControl(res.TableNo);
-                if (temp != null)
+                var labelTable = ProjectControl.Instance.ProjectDataTableControl.StringLabelTableControl.GetStringLabelTableControl(res.TableNo);
+                if (labelTable != null)
                 {
-                    var label = temp.GetItem(res.RowNo);
+                    var label = labelTable.GetItem(res.RowNo);
                     if (label != null)
                     {
                         s = PartHelper.GetTextSize(g, label.Langs, font, size);

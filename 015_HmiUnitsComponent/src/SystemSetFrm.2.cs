@@ -178,17 +178,17 @@ namespace Hmi.Units.Component
                         {
                             // GB2312 text is counted at 3 per character here and other encodings
                             // at 2. For example, Count 9 under GB2312 gives 3 characters.
-                            int num = unit.ReadVar.VarInfo.Count / (unit.Rule == CodeRuleCN.GB2312 ? 3 : 2);
-                            if (num == 0 || string.IsNullOrEmpty(unit.Text))
+                            int charCount = unit.ReadVar.VarInfo.Count / (unit.Rule == CodeRuleCN.GB2312 ? 3 : 2);
+                            if (charCount == 0 || string.IsNullOrEmpty(unit.Text))
                             {
                                 unit.Text = string.Empty;
                             }
                             else
                             {
-                                // The text is rebuilt as num copies of its first character, which
-                                // needs Text to be non-empty whenever num is above 0.
+                                // The text is rebuilt as charCount copies of its first character, which
+                                // needs Text to be non-empty whenever charCount is above 0.
                                 char chr = unit.Text[0];
-                                unit.Text = new string(chr, num);
+                                unit.Text = new string(chr, charCount);
                             }
                         }
                         else
@@ -197,15 +197,15 @@ namespace Hmi.Units.Component
                             if (characterUnit != null)
                             {
                                 // Unicode text takes 2 per character and other rules take 1.
-                                int num = characterUnit.ReadVar.VarInfo.Count / (characterUnit.Rule == CodeRule.Unicode ? 2 : 1);
-                                if (num == 0)
+                                int charCount = characterUnit.ReadVar.VarInfo.Count / (characterUnit.Rule == CodeRule.Unicode ? 2 : 1);
+                                if (charCount == 0)
                                 {
                                     characterUnit.FmtStr = string.Empty;
                                 }
                                 else
                                 {
                                     char chr = characterUnit.FmtStr[0];
-                                    characterUnit.FmtStr = new string(chr, num);
+                                    characterUnit.FmtStr = new string(chr, charCount);
                                 }
                             }
                         }

@@ -389,8 +389,8 @@ namespace Hmi.Units.Component
         {
             // Index 0 is taken to be the option with no screen saver; the note shows only for a
             // real wait time.
-            bool flag = cmbWaitTime.SelectedIndex >= 1 && cmbWaitTime.SelectedIndex < cmbWaitTime.Items.Count;
-            label24.Visible = flag;
+            bool hasWaitTime = cmbWaitTime.SelectedIndex >= 1 && cmbWaitTime.SelectedIndex < cmbWaitTime.Items.Count;
+            label24.Visible = hasWaitTime;
         }
         #endregion
 

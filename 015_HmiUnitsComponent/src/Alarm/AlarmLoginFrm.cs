@@ -1058,10 +1058,10 @@ namespace Hmi.Units.Component.Alarm
             // group text and the row's NumID.
             ConfigInfo var = lst.FindAll(t => t.AlarmGroupName == (string)grpdes && t.NumID == Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value))[0];
 
-            int num = Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value);
+            int numId = Convert.ToInt32(Alarmdgv.Rows[alarmrow].Cells[NUMID].Value);
             // A NumID of 4 becomes 10004. The entry stays in ConfigInfoLst with the shifted
             // number; only its variables and grid row go.
-            var.NumID = 10000 + num;//后续计算numid重新进行赋值
+            var.NumID = 10000 + numId;//后续计算numid重新进行赋值
             //删除关联变量
             DelDataVarInfo(var);
             Alarmdgv.Rows.RemoveAt(alarmrow);

@@ -263,10 +263,10 @@ namespace Hmi.Units.Component.DataHandle
             //默认使用group名+通道值，当出现重名时则递增，避免重名异常：名称_编号（goup名_编号）
             string defaultChanelName = LanguageHelper.Ins.GetValueFromText("通道") + simpleChannel.Channel.ToString();
             string currentName = defaultChanelName;
-            int num = 0;
+            int suffix = 0;
             while (true)
             {
-                simpleChannel.ChannelName = num == 0 ? defaultChanelName : string.Format("{0}_{1}", defaultChanelName, num);
+                simpleChannel.ChannelName = suffix == 0 ? defaultChanelName : string.Format("{0}_{1}", defaultChanelName, suffix);
                 currentName = simpleChannel.ChannelName;
                 List<SimpleChannel> cList = channelDisPlayers.Where(n => n.ChannelName == currentName).ToList();
 
@@ -279,14 +279,14 @@ namespace Hmi.Units.Component.DataHandle
                 }
                 // Before the counter could overflow, the suffix moves into the base name and the
                 // counter restarts at 1.
-                if (num == int.MaxValue)
+                if (suffix == int.MaxValue)
                 {
                     defaultChanelName += '_' + int.MaxValue.ToString();
-                    num = 1;
+                    suffix = 1;
                 }
                 else
                 {
-                    num++;
+                    suffix++;
                 }
             }
 

@@ -602,11 +602,11 @@ namespace Hmi.Units.Component.DigitalDisplay
         //失去焦点时若输入框为空, 恢复为当前数值
         private void NudNumeric_LostFocus(object sender, EventArgs e)
         {
-            var num = sender as NumericUpDown;
+            var nud = sender as NumericUpDown;
 
-            if (num.ActiveControl != null && num.ActiveControl.Text == @"")
+            if (nud.ActiveControl != null && nud.ActiveControl.Text == @"")
             {
-                num.ActiveControl.Text = num.Value.ToString();
+                nud.ActiveControl.Text = nud.Value.ToString();
             }
         }
 
@@ -680,23 +680,23 @@ namespace Hmi.Units.Component.DigitalDisplay
         {
             if (e.Row == 0)
             {
-                Point[] array = new Point[4];
+                Point[] points = new Point[4];
                 if (e.Column == 0)
                 {
-                    array[0] = new Point(e.CellBounds.Right, e.CellBounds.Top + 2);
-                    array[1] = new Point(e.CellBounds.Left + 6, e.CellBounds.Top + 2);
-                    array[2] = new Point(e.CellBounds.Left + 6, e.CellBounds.Bottom - 5);
-                    array[3] = new Point(e.CellBounds.Right, e.CellBounds.Bottom - 5);
+                    points[0] = new Point(e.CellBounds.Right, e.CellBounds.Top + 2);
+                    points[1] = new Point(e.CellBounds.Left + 6, e.CellBounds.Top + 2);
+                    points[2] = new Point(e.CellBounds.Left + 6, e.CellBounds.Bottom - 5);
+                    points[3] = new Point(e.CellBounds.Right, e.CellBounds.Bottom - 5);
                 }
                 else if (e.Column == 1)
                 {
-                    array[0] = new Point(e.CellBounds.Left, e.CellBounds.Top + 2);
-                    array[1] = new Point(e.CellBounds.Right - 7, e.CellBounds.Top + 2);
-                    array[2] = new Point(e.CellBounds.Right - 7, e.CellBounds.Bottom - 5);
-                    array[3] = new Point(e.CellBounds.Left, e.CellBounds.Bottom - 5);
+                    points[0] = new Point(e.CellBounds.Left, e.CellBounds.Top + 2);
+                    points[1] = new Point(e.CellBounds.Right - 7, e.CellBounds.Top + 2);
+                    points[2] = new Point(e.CellBounds.Right - 7, e.CellBounds.Bottom - 5);
+                    points[3] = new Point(e.CellBounds.Left, e.CellBounds.Bottom - 5);
                 }
 
-                e.Graphics.DrawLines(Pens.LightGray, array);
+                e.Graphics.DrawLines(Pens.LightGray, points);
             }
 
         }

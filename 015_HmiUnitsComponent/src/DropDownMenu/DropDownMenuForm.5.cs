@@ -372,9 +372,9 @@ namespace Hmi.Units.Component.DropDownMenu
             int index = inputValue.IndexOf(sumstr);
             if (index != -1)
             {
-                string temp1 = inputValue.Substring(0, index);
-                string temp2 = inputValue.Substring(index + sumstr.Length, inputValue.Length - (index + sumstr.Length));
-                inputValue = temp1 + temp2;
+                string before = inputValue.Substring(0, index);
+                string after = inputValue.Substring(index + sumstr.Length, inputValue.Length - (index + sumstr.Length));
+                inputValue = before + after;
             }
             if (!StringHelper.IsInteger(inputValue))
             {
@@ -416,9 +416,9 @@ namespace Hmi.Units.Component.DropDownMenu
             int index = inputValue.IndexOf(sumstr);
             if (index != -1)
             {
-                string temp1 = inputValue.Substring(0, index);
-                string temp2 = inputValue.Substring(index + sumstr.Length, inputValue.Length - (index + sumstr.Length));
-                inputValue = temp1 + temp2;
+                string before = inputValue.Substring(0, index);
+                string after = inputValue.Substring(index + sumstr.Length, inputValue.Length - (index + sumstr.Length));
+                inputValue = before + after;
             }
             if (!StringHelper.IsInteger(inputValue))
             {

@@ -825,9 +825,9 @@ namespace Hmi.Units.Component.GraphicGifPic
             FrameDimension pageguid = new FrameDimension(img.FrameDimensionsList[0]);
             int delaytime = 0;
             //获取Gif图片的帧数   
-            int num = img.GetFrameCount(pageguid);
+            int frameCount = img.GetFrameCount(pageguid);
             //遍历每一帧获取帧延时时间   
-            for (int index = 0; index < num; index++)
+            for (int index = 0; index < frameCount; index++)
             {
                 img.SelectActiveFrame(pageguid, index);
                 //GIF动画每帧延时时间在ID为0x5100的属性里，类型为Int32   

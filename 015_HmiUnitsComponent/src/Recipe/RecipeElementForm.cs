@@ -518,14 +518,14 @@ namespace Hmi.Units.Component.Recipe
                 }
                 else if (txt.Name == "txtInteger")
                 {
-                    if (int.TryParse(txt.Text, out int value1))
+                    if (int.TryParse(txt.Text, out int integerNum))
                     {
                         // Valid range is 1 to numericLen minus decimals. Example: numericLen 5 and
                         // 2 decimals give [1 - 3]. Empty text is ignored without a message.
                         var range = this.numericLen - item.DecimalNum;
-                        if (value1 > 0 && value1 <= range)
+                        if (integerNum > 0 && integerNum <= range)
                         {
-                            item.IntegerNum = value1;
+                            item.IntegerNum = integerNum;
                         }
                         else
                         {
@@ -546,14 +546,14 @@ namespace Hmi.Units.Component.Recipe
                 }
                 else if (txt.Name == "txtDecimal")
                 {
-                    if (int.TryParse(txt.Text, out int value1))
+                    if (int.TryParse(txt.Text, out int decimalNum))
                     {
                         // Valid range is 0 to numericLen minus integer digits. Empty text is
                         // ignored without a message.
                         var range = this.numericLen - item.IntegerNum;
-                        if (value1 >= 0 && value1 <= range)
+                        if (decimalNum >= 0 && decimalNum <= range)
                         {
-                            item.DecimalNum = value1;
+                            item.DecimalNum = decimalNum;
                         }
                         else
                         {

@@ -287,11 +287,11 @@ namespace Hmi.Units.Component.Recipe
                                  MessageBoxIcon.Asterisk);
                 return;
             }
-            int num = dgvData.RowCount;
+            int dataNo = dgvData.RowCount;
             // The candidate name is "数据" plus the row count, raised until no key of the first
             // element uses it. For example, with 3 rows and "数据3" taken, the name tried next is
             // "数据4".
-            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + num;
+            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + dataNo;
             // 存在配方列表元素不一样 去元素名称最多的
             List<string> objectNames = new List<string>();
 
@@ -304,11 +304,11 @@ namespace Hmi.Units.Component.Recipe
                 {
                     break;
                 }
-                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++num;
+                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++dataNo;
             }
             DataTable rdtbl = dgvData.DataSource as DataTable;
             var r = rdtbl.NewRow();
-            r["序号"] = num;
+            r["序号"] = dataNo;
             r["名称"] = dataName;
             foreach (var item in recipeTb.Get())
             {
@@ -362,8 +362,8 @@ namespace Hmi.Units.Component.Recipe
                                  MessageBoxIcon.Asterisk);
                 return;
             }
-            int num = dgvData.RowCount;
-            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + num;
+            int dataNo = dgvData.RowCount;
+            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + dataNo;
             // 存在配方列表元素不一样 去元素名称最多的
             List<string> objectNames = new List<string>();
 
@@ -376,7 +376,7 @@ namespace Hmi.Units.Component.Recipe
                 {
                     break;
                 }
-                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++num;
+                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++dataNo;
             }
 
             // The new row goes just below the lowest selected row, or at the end when nothing is

@@ -87,20 +87,20 @@ namespace Hmi.Units.Component.Recipe {
                 }
             }
             //修改数据格式时该条数据列表中所有value值按格式修改
-            List<KeyValuePair<string, string>> temp1 = itemCell.RecipeData.ToList();
-            for (int i = 0; i < temp1.Count; i++)
+            List<KeyValuePair<string, string>> entries = itemCell.RecipeData.ToList();
+            for (int i = 0; i < entries.Count; i++)
             {
-                string key = temp1[i].Key;
+                string key = entries[i].Key;
                 // Stored values are still text in the previous format, so they are parsed with
                 // olgFmt and then rewritten in the new format.
-                double value = ConvertToDouble(temp1[i].Value, itemCell.DataType, olgFmt);
+                double value = ConvertToDouble(entries[i].Value, itemCell.DataType, olgFmt);
                 string newValue = ConvertToString(value, itemCell);
                 // Replacing the pair at the same position keeps each value at the list index that
                 // matches its data row in dgvData.
-                temp1.RemoveAt(i);
-                temp1.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                entries.RemoveAt(i);
+                entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
             }
-            itemCell.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+            itemCell.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
             dgvElement.Refresh();
 		}
 
@@ -461,10 +461,10 @@ namespace Hmi.Units.Component.Recipe {
 				//扩展单元格时所有配方数据中名称也要更改
 				List<RecipeItem> rcps = recipeTbs[lstGroups.SelectedIndex].Get();
 				foreach (var rcp in rcps) {
-                    List<KeyValuePair<string, string>> temp1 = rcp.RecipeData.Select(n => n).ToList();
+                    List<KeyValuePair<string, string>> entries = rcp.RecipeData.Select(n => n).ToList();
                     // Elements with fewer entries than this row are skipped.
-                    if (temp1.Count > e.RowIndex) {
-                        string keyName = temp1[e.RowIndex].Key;
+                    if (entries.Count > e.RowIndex) {
+                        string keyName = entries[e.RowIndex].Key;
                         // An empty name restores the old key. The assignment raises this event
                         // again, so return here to avoid applying the rename twice.
                         if (dgvData[e.ColumnIndex, e.RowIndex].Value == null) {
@@ -472,10 +472,10 @@ namespace Hmi.Units.Component.Recipe {
                             return;
                         }
                         keyName = dgvData[e.ColumnIndex, e.RowIndex].Value.ToString();
-                        string value = temp1[e.RowIndex].Value;
-                        temp1.RemoveAt(e.RowIndex);
-                        temp1.Insert(e.RowIndex, new KeyValuePair<string, string>(keyName, value));
-                        rcp.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+                        string value = entries[e.RowIndex].Value;
+                        entries.RemoveAt(e.RowIndex);
+                        entries.Insert(e.RowIndex, new KeyValuePair<string, string>(keyName, value));
+                        rcp.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                     }
                 }
 			}
@@ -487,10 +487,10 @@ namespace Hmi.Units.Component.Recipe {
                 if (index < 0 || index >= dgvElement.RowCount) return;
                 RecipeItem rcp = recipeTbs[lstGroups.SelectedIndex].Get(index);
 				if (rcp == null) return;
-				List<KeyValuePair<string, string>> temp1 = rcp.RecipeData.Select(n => n).ToList();
-				if (temp1.Count > e.RowIndex)
+				List<KeyValuePair<string, string>> entries = rcp.RecipeData.Select(n => n).ToList();
+				if (entries.Count > e.RowIndex)
 				{
-					string key = temp1[e.RowIndex].Key;
+					string key = entries[e.RowIndex].Key;
 					string strValue = dgvData[e.ColumnIndex, e.RowIndex].Value.ToString();
 					// String types are checked against string rules, and other types against
 					// numeric rules. Either check may rewrite strValue.
@@ -506,9 +506,9 @@ namespace Hmi.Units.Component.Recipe {
 						dgvData[e.ColumnIndex, e.RowIndex].Value = strValue;
 						return;
 					}
-					temp1.RemoveAt(e.RowIndex);
-					temp1.Insert(e.RowIndex, new KeyValuePair<string, string>(key, strValue));
-					rcp.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+					entries.RemoveAt(e.RowIndex);
+					entries.Insert(e.RowIndex, new KeyValuePair<string, string>(key, strValue));
+					rcp.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
 				}
 			}
 		}

@@ -234,17 +234,17 @@ namespace Hmi.Units.Component.Recipe
         {
             var ri = new RecipeTable();
             // 当前已含有配方数
-            int num = recipeTbs.Count;
+            int tagNo = recipeTbs.Count;
             // The name counter starts at the table count and climbs until the name is free. With 3
             // tables and Recipe_3 taken, the new table is Recipe_4.
             while (true)
             {
-                if (recipeTbs.Where(n => n.RecipeTag == "Recipe_" + num).Count() == 0)
+                if (recipeTbs.Where(n => n.RecipeTag == "Recipe_" + tagNo).Count() == 0)
                 {
-                    ri.RecipeTag = "Recipe_" + num;
+                    ri.RecipeTag = "Recipe_" + tagNo;
                     break;
                 }
-                num++;
+                tagNo++;
             }
             // A new table always starts with one element with Id 0, and its RecipeLen equals that
             // element's UsedNum.

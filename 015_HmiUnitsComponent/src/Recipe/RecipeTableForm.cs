@@ -47,8 +47,8 @@ namespace Hmi.Units.Component.Recipe {
             // anyway.
             if (this.recipeRowCount == 0) {
                 string warnMsg = string.Format("{0}\r\n{1}", LanguageHelper.Ins.GetValueFromText("当前配方未找到数据"), LanguageHelper.Ins.GetValueFromText("是否添加数据(Y/N)?"));
-                DialogResult result1 = MessageBox.Show(warnMsg, LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-                if (result1 == DialogResult.Yes) {
+                DialogResult answer = MessageBox.Show(warnMsg, LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                if (answer == DialogResult.Yes) {
                     this.DialogResult = DialogResult.None;
                     return;
                 }

@@ -169,10 +169,10 @@ namespace Hmi.Units.Component.ReportForm
         {
             for (int i = tableAttributes.Count - 1; i >= 0; i--)
             {
-                TableAttribute temp1 = tableAttributes[i];
+                TableAttribute attribute = tableAttributes[i];
                 for (int j = i - 1; j >= 0; j--)
                 {
-                    if (tableAttributes[j].Equals(temp1))
+                    if (tableAttributes[j].Equals(attribute))
                     {
                         tableAttributes.RemoveAt(i);
                         break;

@@ -247,8 +247,8 @@ namespace Hmi.Units.Component.VideoPlayer
             {
                 return true;
             }
-            int num = ProjectControl.Instance.ProjectPagesControl.GetAllCountByCtrlType("CameraPlayerControl", winNo);
-            if (num>0)
+            int cameraCount = ProjectControl.Instance.ProjectPagesControl.GetAllCountByCtrlType("CameraPlayerControl", winNo);
+            if (cameraCount>0)
             {
                 return true;
             }
