@@ -33,12 +33,10 @@ namespace Hmi.Units.Component.Recipe
         private bool ExportToExcel(string excelPath, DataTable dt)
         {
             // A null table is logged and reported as failure; no workbook is created or saved.
-            bool flag;
             if (dt == null)
             {
                 LoggingService.Error("导出的数据表为空");
-                flag = false;
-                return flag;
+                return false;
             }
             using (ExcelPackage excelPackage = new ExcelPackage())
             {
@@ -96,8 +94,7 @@ namespace Hmi.Units.Component.Recipe
                 }
                 excelPackage.SaveAs(new FileInfo(excelPath));
             }
-            flag = true;
-            return flag;
+            return true;
         }
 
         /// <summary>
