@@ -248,7 +248,7 @@ namespace Hmi.Units.Component.DropDownMenu
             if (dvRead.InitialAddrPanel())
             {
                 dvRead.DataTypeChanged += DvRead_DataTypeChanged;
-                dvRead.SetAddr(dropDownMenu.ReadVar, Hmi.UI.GeneralAddrPanelInitData.CreatNew(isOpenFirst, ((object)this.DropDownMenu).GetType(), (string)null), 0);
+                dvRead.SetAddr(dropDownMenu.ReadVar, Hmi.UI.GeneralAddrPanelInitData.CreatNew(isOpenFirst, this.DropDownMenu.GetType(), null), 0);
             }
             // Decimal places are offered only when the read variable's DataFmt is 4.
             if (!dropDownMenu.ReadVar.IsEmpty

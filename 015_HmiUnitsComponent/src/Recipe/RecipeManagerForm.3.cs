@@ -375,7 +375,7 @@ namespace Hmi.Units.Component.Recipe {
 				// data rows already stored in the first element.
 				if (nudRecipeGrpNum.Value < value)
 				{
-					MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("配方数据已存在{0}条数据, 配方数据量无法少于配方数据"), (object)dgvData.RowCount), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("配方数据已存在{0}条数据, 配方数据量无法少于配方数据"), dgvData.RowCount), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					nudRecipeGrpNum.Value = value;
 				}
 			}
