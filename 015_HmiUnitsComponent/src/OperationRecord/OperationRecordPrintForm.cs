@@ -321,8 +321,7 @@ namespace Hmi.Units.Component.OperationRecord
             {
                 DataGridViewRow xrow = (DataGridViewRow)x;
                 DataGridViewRow yrow = (DataGridViewRow)y;
-                int temp = OperationStaticValue.allSaveItemList.IndexOf(xrow.Cells[1].Value.ToString()).CompareTo(OperationStaticValue.allSaveItemList.IndexOf(yrow.Cells[1].Value.ToString()));
-                return temp;
+                return OperationStaticValue.allSaveItemList.IndexOf(xrow.Cells[1].Value.ToString()).CompareTo(OperationStaticValue.allSaveItemList.IndexOf(yrow.Cells[1].Value.ToString()));
             }
         }
 
