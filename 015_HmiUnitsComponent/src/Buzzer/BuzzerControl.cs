@@ -109,10 +109,10 @@ namespace Hmi.Units.Component.Buzzer
         {
             // The dialog edits a deep clone, so Cancel leaves uintConfig untouched and returns
             // false without calling the base.
-            BuzzerUnit obj = ObjectClone.DeepClone<BuzzerUnit>(uintConfig);
+            BuzzerUnit clone = ObjectClone.DeepClone<BuzzerUnit>(uintConfig);
 
             UpdatePropertyDel del = new UpdatePropertyDel(DoUpdateProperty);
-            using (var frm = new BuzzerForm(obj, del, isOnCreat))
+            using (var frm = new BuzzerForm(clone, del, isOnCreat))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
@@ -120,7 +120,7 @@ namespace Hmi.Units.Component.Buzzer
                 }
                 else
                 {
-                    obj = null;
+                    clone = null;
                     return false;
                 }
             }

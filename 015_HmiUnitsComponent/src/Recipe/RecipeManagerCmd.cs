@@ -36,8 +36,8 @@ namespace Hmi.Units.Component.Recipe
                                           
                     }
 
-                  var obj=  HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("");
-                    obj.UpdateVarIdRefs(dataVarIdRefs, "配方索引地址", 0);
+                  var win=  HMICore.Ins.Frame.IMainForm.GetWin<IWinAddress>("");
+                    win.UpdateVarIdRefs(dataVarIdRefs, "配方索引地址", 0);
                 }
             }
         }

@@ -646,8 +646,8 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             else
             {
                 DataGridViewRow dr = dgv.SelectedRows[0];
-                var obj = dr.Cells["位置"].Value.ToString();
-                if (obj == LanguageHelper.Ins.GetValueFromText("全部") || obj == LanguageHelper.Ins.GetValueFromText("全局内容"))
+                var location = dr.Cells["位置"].Value.ToString();
+                if (location == LanguageHelper.Ins.GetValueFromText("全部") || location == LanguageHelper.Ins.GetValueFromText("全局内容"))
                 {
                     return 0;
                 }
@@ -656,7 +656,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                     // The location text is either "prefix id" or "prefix id:name", so the id is
                     // the second part after splitting on ':'. This needs the localized window
                     // prefix to contain exactly one ASCII ':' and to end with it.
-                    string[] mes = obj.Split(':');
+                    string[] mes = location.Split(':');
                     int winId = Int32.Parse(mes[1]);
                     return winId;
                 }
