@@ -69,7 +69,7 @@ namespace Hmi.Units.Component.DataHandle
                     chkSimpleFrequency.Location = new Point(336, 38);
                     btnRegSimpleFrequency.Location = new Point(451, 36);
                     palNotice.Size = new Size(338, 29);
-                    btnExportControl.Location = new Point(Capacity, 4);
+                    btnExportControl.Location = new Point(128, 4);
                     labExportControl.Location = new Point(207, 7);
                     txtFileName.Location = new Point(75, 16);
                     rdoFileFixed.Location = new Point(6, 43);
@@ -134,7 +134,7 @@ namespace Hmi.Units.Component.DataHandle
                     chkSimpleFrequency.Location = new Point(336, 38);
                     btnRegSimpleFrequency.Location = new Point(451, 36);
                     palNotice.Size = new Size(338, 29);
-                    btnExportControl.Location = new Point(Capacity, 4);
+                    btnExportControl.Location = new Point(128, 4);
                     labExportControl.Location = new Point(207, 7);
                     txtFileName.Location = new Point(75, 16);
                     rdoFileFixed.Location = new Point(0, 43);
@@ -212,7 +212,7 @@ namespace Hmi.Units.Component.DataHandle
                     pnlClearData.Size = new Size(277, 28);
                     btnClearData.Location = new Point(3, 3);
                     label2.Location = new Point(96, 5);
-                    cmbClearData.Location = new Point(Capacity, 2);
+                    cmbClearData.Location = new Point(128, 2);
                     pnlFilesaveLimit.Location = new Point(160, 54);
                     pnlFilesaveLimit.Size = new Size(226, 25);
                     label22.Location = new Point(6, 4);
