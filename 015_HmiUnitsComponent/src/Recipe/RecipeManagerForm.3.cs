@@ -212,23 +212,23 @@ namespace Hmi.Units.Component.Recipe {
                     //字符串类型单元格value值修改后赋值
                     var rcpEle = rcpEles[rowIndex];
                     //改变使用个数后已有的value值个数变化时也要修改列表中的vale值
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
-                        string value = temp[i].Value;
+                        string key = entries[i].Key;
+                        string value = entries[i].Value;
                         // Only string types depend on the count. Their values are re-verified
                         // without prompting, and any value the check changed is stored back.
                         if (rcpEle.DataType > VarDataTypes.String)
                         {
                             if (!VerifyInputString(rcpEle, ref value, false))
                             {
-                                temp.RemoveAt(i);
-                                temp.Insert(i, new KeyValuePair<string, string>(key, value));
+                                entries.RemoveAt(i);
+                                entries.Insert(i, new KeyValuePair<string, string>(key, value));
                             }
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
             }
             else if (columnIndex == 5 && rowIndex >= 0 && dgvElement[5, rowIndex].IsInEditMode)
@@ -266,21 +266,21 @@ namespace Hmi.Units.Component.Recipe {
                     }
                     var rcpEle = rcpEles[rowIndex];
                     rcpEle.IntegerNum = cellValue;
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
+                        string key = entries[i].Key;
                         // Only numeric types are reformatted when the digit layout changes. String
                         // values keep their text.
                         if (rcpEle.DataType < VarDataTypes.String)
                         {
-                            double oldValue = ConvertToDouble(temp[i].Value, rcpEle.DataType, rcpEle.DataFmt);
+                            double oldValue = ConvertToDouble(entries[i].Value, rcpEle.DataType, rcpEle.DataFmt);
                             string newValue = ConvertToString(oldValue, rcpEle);
-                            temp.RemoveAt(i);
-                            temp.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                            entries.RemoveAt(i);
+                            entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
                 else
                 {
@@ -329,19 +329,19 @@ namespace Hmi.Units.Component.Recipe {
                     }
                     var rcpEle = rcpEles[rowIndex];
                     rcpEle.DecimalNum = cellValue;
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
+                        string key = entries[i].Key;
                         if (rcpEle.DataType < VarDataTypes.String)
                         {
-                            double oldValue = ConvertToDouble(temp[i].Value, rcpEle.DataType, rcpEle.DataFmt);
+                            double oldValue = ConvertToDouble(entries[i].Value, rcpEle.DataType, rcpEle.DataFmt);
                             string newValue = ConvertToString(oldValue, rcpEle);
-                            temp.RemoveAt(i);
-                            temp.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                            entries.RemoveAt(i);
+                            entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
                 else
                 {
