@@ -33,12 +33,10 @@ namespace Hmi.Units.Component.Recipe
         private bool ExportToExcel(string excelPath, DataTable dt)
         {
             // A null table is logged and reported as failure; no workbook is created or saved.
-            bool flag;
             if (dt == null)
             {
                 LoggingService.Error("导出的数据表为空");
-                flag = false;
-                return flag;
+                return false;
             }
             using (ExcelPackage excelPackage = new ExcelPackage())
             {
@@ -96,8 +94,7 @@ namespace Hmi.Units.Component.Recipe
                 }
                 excelPackage.SaveAs(new FileInfo(excelPath));
             }
-            flag = true;
-            return flag;
+            return true;
         }
 
         /// <summary>
@@ -287,11 +284,11 @@ namespace Hmi.Units.Component.Recipe
                                  MessageBoxIcon.Asterisk);
                 return;
             }
-            int num = dgvData.RowCount;
+            int dataNo = dgvData.RowCount;
             // The candidate name is "数据" plus the row count, raised until no key of the first
             // element uses it. For example, with 3 rows and "数据3" taken, the name tried next is
             // "数据4".
-            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + num;
+            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + dataNo;
             // 存在配方列表元素不一样 去元素名称最多的
             List<string> objectNames = new List<string>();
 
@@ -304,11 +301,11 @@ namespace Hmi.Units.Component.Recipe
                 {
                     break;
                 }
-                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++num;
+                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++dataNo;
             }
             DataTable rdtbl = dgvData.DataSource as DataTable;
             var r = rdtbl.NewRow();
-            r["序号"] = num;
+            r["序号"] = dataNo;
             r["名称"] = dataName;
             foreach (var item in recipeTb.Get())
             {
@@ -362,8 +359,8 @@ namespace Hmi.Units.Component.Recipe
                                  MessageBoxIcon.Asterisk);
                 return;
             }
-            int num = dgvData.RowCount;
-            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + num;
+            int dataNo = dgvData.RowCount;
+            string dataName = LanguageHelper.Ins.GetValueFromText("数据") + dataNo;
             // 存在配方列表元素不一样 去元素名称最多的
             List<string> objectNames = new List<string>();
 
@@ -376,7 +373,7 @@ namespace Hmi.Units.Component.Recipe
                 {
                     break;
                 }
-                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++num;
+                dataName = LanguageHelper.Ins.GetValueFromText("数据") + ++dataNo;
             }
 
             // The new row goes just below the lowest selected row, or at the end when nothing is

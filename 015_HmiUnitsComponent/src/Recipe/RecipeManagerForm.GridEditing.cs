@@ -87,20 +87,20 @@ namespace Hmi.Units.Component.Recipe {
                 }
             }
             //修改数据格式时该条数据列表中所有value值按格式修改
-            List<KeyValuePair<string, string>> temp1 = itemCell.RecipeData.ToList();
-            for (int i = 0; i < temp1.Count; i++)
+            List<KeyValuePair<string, string>> entries = itemCell.RecipeData.ToList();
+            for (int i = 0; i < entries.Count; i++)
             {
-                string key = temp1[i].Key;
+                string key = entries[i].Key;
                 // Stored values are still text in the previous format, so they are parsed with
                 // olgFmt and then rewritten in the new format.
-                double value = ConvertToDouble(temp1[i].Value, itemCell.DataType, olgFmt);
+                double value = ConvertToDouble(entries[i].Value, itemCell.DataType, olgFmt);
                 string newValue = ConvertToString(value, itemCell);
                 // Replacing the pair at the same position keeps each value at the list index that
                 // matches its data row in dgvData.
-                temp1.RemoveAt(i);
-                temp1.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                entries.RemoveAt(i);
+                entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
             }
-            itemCell.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+            itemCell.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
             dgvElement.Refresh();
 		}
 
@@ -212,23 +212,23 @@ namespace Hmi.Units.Component.Recipe {
                     //字符串类型单元格value值修改后赋值
                     var rcpEle = rcpEles[rowIndex];
                     //改变使用个数后已有的value值个数变化时也要修改列表中的vale值
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
-                        string value = temp[i].Value;
+                        string key = entries[i].Key;
+                        string value = entries[i].Value;
                         // Only string types depend on the count. Their values are re-verified
                         // without prompting, and any value the check changed is stored back.
                         if (rcpEle.DataType > VarDataTypes.String)
                         {
                             if (!VerifyInputString(rcpEle, ref value, false))
                             {
-                                temp.RemoveAt(i);
-                                temp.Insert(i, new KeyValuePair<string, string>(key, value));
+                                entries.RemoveAt(i);
+                                entries.Insert(i, new KeyValuePair<string, string>(key, value));
                             }
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
             }
             else if (columnIndex == 5 && rowIndex >= 0 && dgvElement[5, rowIndex].IsInEditMode)
@@ -266,21 +266,21 @@ namespace Hmi.Units.Component.Recipe {
                     }
                     var rcpEle = rcpEles[rowIndex];
                     rcpEle.IntegerNum = cellValue;
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
+                        string key = entries[i].Key;
                         // Only numeric types are reformatted when the digit layout changes. String
                         // values keep their text.
                         if (rcpEle.DataType < VarDataTypes.String)
                         {
-                            double oldValue = ConvertToDouble(temp[i].Value, rcpEle.DataType, rcpEle.DataFmt);
+                            double oldValue = ConvertToDouble(entries[i].Value, rcpEle.DataType, rcpEle.DataFmt);
                             string newValue = ConvertToString(oldValue, rcpEle);
-                            temp.RemoveAt(i);
-                            temp.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                            entries.RemoveAt(i);
+                            entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
                 else
                 {
@@ -329,19 +329,19 @@ namespace Hmi.Units.Component.Recipe {
                     }
                     var rcpEle = rcpEles[rowIndex];
                     rcpEle.DecimalNum = cellValue;
-                    List<KeyValuePair<string, string>> temp = rcpEle.RecipeData.ToList();
-                    for (int i = 0; i < temp.Count; i++)
+                    List<KeyValuePair<string, string>> entries = rcpEle.RecipeData.ToList();
+                    for (int i = 0; i < entries.Count; i++)
                     {
-                        string key = temp[i].Key;
+                        string key = entries[i].Key;
                         if (rcpEle.DataType < VarDataTypes.String)
                         {
-                            double oldValue = ConvertToDouble(temp[i].Value, rcpEle.DataType, rcpEle.DataFmt);
+                            double oldValue = ConvertToDouble(entries[i].Value, rcpEle.DataType, rcpEle.DataFmt);
                             string newValue = ConvertToString(oldValue, rcpEle);
-                            temp.RemoveAt(i);
-                            temp.Insert(i, new KeyValuePair<string, string>(key, newValue));
+                            entries.RemoveAt(i);
+                            entries.Insert(i, new KeyValuePair<string, string>(key, newValue));
                         }
                     }
-                    rcpEle.RecipeData = temp.ToDictionary(k => k.Key, k => k.Value);
+                    rcpEle.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                 }
                 else
                 {
@@ -375,7 +375,7 @@ namespace Hmi.Units.Component.Recipe {
 				// data rows already stored in the first element.
 				if (nudRecipeGrpNum.Value < value)
 				{
-					MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("配方数据已存在{0}条数据, 配方数据量无法少于配方数据"), (object)dgvData.RowCount), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("配方数据已存在{0}条数据, 配方数据量无法少于配方数据"), dgvData.RowCount), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					nudRecipeGrpNum.Value = value;
 				}
 			}
@@ -461,10 +461,10 @@ namespace Hmi.Units.Component.Recipe {
 				//扩展单元格时所有配方数据中名称也要更改
 				List<RecipeItem> rcps = recipeTbs[lstGroups.SelectedIndex].Get();
 				foreach (var rcp in rcps) {
-                    List<KeyValuePair<string, string>> temp1 = rcp.RecipeData.Select(n => n).ToList();
+                    List<KeyValuePair<string, string>> entries = rcp.RecipeData.Select(n => n).ToList();
                     // Elements with fewer entries than this row are skipped.
-                    if (temp1.Count > e.RowIndex) {
-                        string keyName = temp1[e.RowIndex].Key;
+                    if (entries.Count > e.RowIndex) {
+                        string keyName = entries[e.RowIndex].Key;
                         // An empty name restores the old key. The assignment raises this event
                         // again, so return here to avoid applying the rename twice.
                         if (dgvData[e.ColumnIndex, e.RowIndex].Value == null) {
@@ -472,10 +472,10 @@ namespace Hmi.Units.Component.Recipe {
                             return;
                         }
                         keyName = dgvData[e.ColumnIndex, e.RowIndex].Value.ToString();
-                        string value = temp1[e.RowIndex].Value;
-                        temp1.RemoveAt(e.RowIndex);
-                        temp1.Insert(e.RowIndex, new KeyValuePair<string, string>(keyName, value));
-                        rcp.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+                        string value = entries[e.RowIndex].Value;
+                        entries.RemoveAt(e.RowIndex);
+                        entries.Insert(e.RowIndex, new KeyValuePair<string, string>(keyName, value));
+                        rcp.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
                     }
                 }
 			}
@@ -487,10 +487,10 @@ namespace Hmi.Units.Component.Recipe {
                 if (index < 0 || index >= dgvElement.RowCount) return;
                 RecipeItem rcp = recipeTbs[lstGroups.SelectedIndex].Get(index);
 				if (rcp == null) return;
-				List<KeyValuePair<string, string>> temp1 = rcp.RecipeData.Select(n => n).ToList();
-				if (temp1.Count > e.RowIndex)
+				List<KeyValuePair<string, string>> entries = rcp.RecipeData.Select(n => n).ToList();
+				if (entries.Count > e.RowIndex)
 				{
-					string key = temp1[e.RowIndex].Key;
+					string key = entries[e.RowIndex].Key;
 					string strValue = dgvData[e.ColumnIndex, e.RowIndex].Value.ToString();
 					// String types are checked against string rules, and other types against
 					// numeric rules. Either check may rewrite strValue.
@@ -506,9 +506,9 @@ namespace Hmi.Units.Component.Recipe {
 						dgvData[e.ColumnIndex, e.RowIndex].Value = strValue;
 						return;
 					}
-					temp1.RemoveAt(e.RowIndex);
-					temp1.Insert(e.RowIndex, new KeyValuePair<string, string>(key, strValue));
-					rcp.RecipeData = temp1.ToDictionary(k => k.Key, k => k.Value);
+					entries.RemoveAt(e.RowIndex);
+					entries.Insert(e.RowIndex, new KeyValuePair<string, string>(key, strValue));
+					rcp.RecipeData = entries.ToDictionary(k => k.Key, k => k.Value);
 				}
 			}
 		}
