@@ -784,14 +784,14 @@ namespace Hmi.Units.Component.ReportForm
                 // The fit below changes only this column. With canvas width 800, X 100, a column
                 // sum of 760 and this column at 80, the room is 700 and the others take 680, so
                 // the column becomes 20. If the other columns alone exceed 700, it becomes 0.
-                TableAttribute ixnotia = reportUnit.TableAttributes.Find(t => t.Project == "序号");
+                TableAttribute column = reportUnit.TableAttributes.Find(t => t.Project == "序号");
                 List<int> cols = reportUnit.TableAttributes.Select(col => col.ColSpace).ToList();
                 Rectangle rectangle = locationPanel1.GetRectangle();
                 int sum = cols.Sum();
                 if (sum > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X)
                 {
-                    ixnotia.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) > 0
-                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) : 0;
+                    column.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) > 0
+                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) : 0;
                 }
             }
         }
@@ -809,14 +809,14 @@ namespace Hmi.Units.Component.ReportForm
             if (chkViewDate.Checked)
             {
                 // Same fit as the serial column, applied to the date column.
-                TableAttribute ixnotia = reportUnit.TableAttributes.Find(t => t.Project == "日期");
+                TableAttribute column = reportUnit.TableAttributes.Find(t => t.Project == "日期");
                 List<int> cols = reportUnit.TableAttributes.Select(col => col.ColSpace).ToList();
                 Rectangle rectangle = locationPanel1.GetRectangle();
                 int sum = cols.Sum();
                 if (sum > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X)
                 {
-                    ixnotia.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) > 0
-                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) : 0;
+                    column.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) > 0
+                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) : 0;
                 }
             }
         }
@@ -834,14 +834,14 @@ namespace Hmi.Units.Component.ReportForm
             if (chkViewTime.Checked)
             {
                 // Same fit as the serial column, applied to the time column.
-                TableAttribute ixnotia = reportUnit.TableAttributes.Find(t => t.Project == "时间");
+                TableAttribute column = reportUnit.TableAttributes.Find(t => t.Project == "时间");
                 List<int> cols = reportUnit.TableAttributes.Select(col => col.ColSpace).ToList();
                 Rectangle rectangle = locationPanel1.GetRectangle();
                 int sum = cols.Sum();
                 if (sum > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X)
                 {
-                    ixnotia.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) > 0
-                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - ixnotia.ColSpace) : 0;
+                    column.ColSpace = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) > 0
+                        ? HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.Width - rectangle.X - (sum - column.ColSpace) : 0;
                 }
             }
         }
