@@ -4,10 +4,10 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
     /// An event identifier kept as a 4-byte DWord and shown in hex, unlike the 2-byte OB
     /// identifiers.
     /// </summary>
-    internal class EVENT_IXNOTIALayOut : AbstractLayOut
+    internal class EVENT_ATTLayOut : AbstractLayOut
     {
-        public EVENT_IXNOTIALayOut(){
-			DataTypeName="EVENT_IXNOTIA"; 
+        public EVENT_ATTLayOut(){
+			DataTypeName="EVENT_ATT"; 
 			OccupiedByteCount=4; 
 			IsBit=false; 
 			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.DWord; 

@@ -3,10 +3,10 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
     /// <summary>
     /// An OB identifier kept as a 2-byte Word and shown in hex rather than in decimal.
     /// </summary>
-    internal class OB_IXNOTIALayOut : AbstractLayOut
+    internal class OB_ATTLayOut : AbstractLayOut
     {
-        public OB_IXNOTIALayOut(){
-			DataTypeName="OB_IXNOTIA"; 
+        public OB_ATTLayOut(){
+			DataTypeName="OB_ATT"; 
 			OccupiedByteCount=2; 
 			IsBit=false; 
 			MatchedVarDatatype=Hmi.Project.Enums.VarDataTypes.Word; 
