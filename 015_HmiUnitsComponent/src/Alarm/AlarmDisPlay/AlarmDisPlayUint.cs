@@ -73,23 +73,23 @@ namespace Hmi.Units.Component.Alarm.AlarmDisPlay
 		/// Colours are stored as ints; 0xFFFFFF is white with no alpha byte set, while the
 		/// Color.Black defaults go through ConvertHelper.ColorToInt.
 		/// </summary>
-		int tableBgcolor = (int)0xFFFFFF;
-		int titleBgcolor=(int)0xFFFFFF;
+		int tableBgcolor = 0xFFFFFF;
+		int titleBgcolor=0xFFFFFF;
 		bool isBorder=true;
 		BorderStyles _BorderStyles=new BorderStyles();
 		bool isGrid=true;
 		BorderStyles _GridStyles=new BorderStyles();
 		
 		int triggerStrBgColor = ConvertHelper.ColorToInt(Color.Black);
-		int triggerBgColor = (int)0xFFFFFF;
+		int triggerBgColor = 0xFFFFFF;
 		
 		bool isAlarmConfirm = true;
 		int alarmConfirmStrBgColor = ConvertHelper.ColorToInt(Color.Black);
-		int alarmConfirmBgColor = (int)0xFFFFFF;
+		int alarmConfirmBgColor = 0xFFFFFF;
 		
 		bool isAlarmRestore = true;
 		int alarmRestoreStrBgColor = ConvertHelper.ColorToInt(Color.Black);
-		int alarmRestoreBgColor =(int)0xFFFFFF;
+		int alarmRestoreBgColor =0xFFFFFF;
 		
 		int titleHeight = 30;
 		int subTitleHeight=20;

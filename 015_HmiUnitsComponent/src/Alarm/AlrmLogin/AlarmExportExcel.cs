@@ -426,7 +426,7 @@ namespace Hmi.Units.Component.Alarm.AlrmLogin
                 dataVarInfo.DBId = (short)prjDev.DbID;
                 // The station number comes from the device, so the exported station columns 12 and
                 // 29 are not read back.
-                dataVarInfo.StaNo = (short)prjDev.StaNo;
+                dataVarInfo.StaNo = prjDev.StaNo;
                 var temp = cells[row, col + 1].Value.ToString();
                 dataVarInfo.RegType = ProjectControl.Instance.ProjectDeviceControl.GetRegType((short)prjDev.DbID, temp);
                 if (int.TryParse(cells[row, col + 2].Value.ToString(), out int v0))
