@@ -93,7 +93,7 @@ namespace Hmi.Units.Component.BackLight
             {
                 // The Graphics made from the device context is disposed here. The hdc itself stays
                 // with the caller.
-                Graphics g = System.Drawing.Graphics.FromHdc((IntPtr)hdc);
+                Graphics g = System.Drawing.Graphics.FromHdc(hdc);
                 DrawRectAndString(g);
                 g.Dispose();
             }
