@@ -294,10 +294,10 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             // Maximum is set before Value, because NumericUpDown throws when Value lies outside
             // Minimum and Maximum.
             this.nudInteger.Maximum = maxAct;
-            this.nudInteger.Value = act > this.nudInteger.Maximum ? this.nudInteger.Maximum : (decimal)act;
+            this.nudInteger.Value = act > this.nudInteger.Maximum ? this.nudInteger.Maximum : act;
 
             this.nudDecimal.Maximum = max;
-            this.nudDecimal.Value = bct > this.nudDecimal.Maximum ? this.nudDecimal.Maximum : (decimal)bct;
+            this.nudDecimal.Value = bct > this.nudDecimal.Maximum ? this.nudDecimal.Maximum : bct;
 
             this.nudInteger.ValueChanged += new EventHandler(NudNumeric_ValueChanged);
             this.nudDecimal.ValueChanged += new EventHandler(NudNumeric_ValueChanged);

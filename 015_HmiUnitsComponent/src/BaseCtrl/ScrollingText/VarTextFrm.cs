@@ -46,7 +46,7 @@ namespace Hmi.Units.Component.BaseCtrl.ScrollingText
             // Same rule as the function key dialog: only a product number without "Designer"
             // switches to the 12-pixel widget font.
             if (Application.ProductName.IndexOf("Designer") == -1)
-	            this.Font = new Font(this.Font.Name, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+	            this.Font = new Font(this.Font.Name, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 0);
 
             Load += VarTextFrm_Load;
             // FormClosed is raised for OK and Cancel alike, so its handler runs whichever way the
