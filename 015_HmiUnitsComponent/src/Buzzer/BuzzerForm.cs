@@ -101,7 +101,7 @@ namespace Hmi.Units.Component.Buzzer
             updatePropertyDel(Buzzer);
 
             //保存原对象状态
-            this.Buzzer = ObjectClone.DeepClone(this.Buzzer) as BuzzerUnit;
+            this.Buzzer = ObjectClone.DeepClone(this.Buzzer);
             //初始化窗体控件值
             Form_load(this, new EventArgs());
 
