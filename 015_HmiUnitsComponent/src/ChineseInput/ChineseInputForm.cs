@@ -202,7 +202,7 @@ namespace Hmi.Units.Component.ChineseInput
 
             Point ctxLocation = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation;
             // The keypad position is given relative to the canvas context origin.
-            keypadPanel.LoadKeyBoardPanel(chineseInputUnit.KeyMethod, chineseInputUnit.X - ctxLocation.X, chineseInputUnit.Y - ctxLocation.Y, chineseInputUnit.Width, chineseInputUnit.Height, (int)InfomationType.Set);
+            keypadPanel.LoadKeyBoardPanel(chineseInputUnit.KeyMethod, chineseInputUnit.X - ctxLocation.X, chineseInputUnit.Y - ctxLocation.Y, chineseInputUnit.Width, chineseInputUnit.Height, InfomationType.Set);
             picKeyBoard.Image = PartHelper.GetBmpByWinNo(chineseInputUnit.KeyMethod.KeypadRes.KeyPadIdx, picKeyBoard.Width, picKeyBoard.Height);
         }
 
