@@ -188,7 +188,7 @@ namespace Hmi.Units.Component.Dashboard
                 ? newrect.Size.Height
                 : newrect.Size.Width;
             //仪表环与表盘圆心线距离
-            decimal times = (decimal)newshorterSide * 1.0M / oldshorterSide;
+            decimal times = newshorterSide * 1.0M / oldshorterSide;
             // Scales by the shorter-side ratio, so the old shorter side must be nonzero. Example:
             // 200×100 to 300×150 gives times 1.5, so a distance of 40 becomes 60. Results under 1
             // are clamped to 1.
