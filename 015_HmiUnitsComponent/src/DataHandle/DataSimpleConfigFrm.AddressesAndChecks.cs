@@ -41,7 +41,7 @@ namespace Hmi.Units.Component.DataHandle
                 for (int i = 0; i < ContAddrChanel.Count; i++)
                 {
                     CodeSysVarLabel codesysvarlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(setRegInfo.UsedLabelName,
-                  (int)setRegInfo.DevId);
+                  setRegInfo.DevId);
 
                     // GetNextLabel walks i labels past the selected node under the same parent. If
                     // any link is null, daVarLabel is null and the channel's VarInfo is left
@@ -161,7 +161,7 @@ namespace Hmi.Units.Component.DataHandle
                     // Every channel is resolved from the first channel after sorting, offset by
                     // its own index.
                     CodeSysVarLabel codesysvarlabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(ContAddrChanel[0].VarInfo.UsedLabelName,
-                    (int)ContAddrChanel[0].VarInfo.DevId);
+                    ContAddrChanel[0].VarInfo.DevId);
 
                     DataVarLabel daVarLabel = codesysvarlabel?.ParentNode?.GetNextLabel(codesysvarlabel?.NodeName, i)?.VarInfo;
                     ContAddrChanel[i].VarInfo.Addr = daVarLabel?.DataVar?.Addr ?? 0;

@@ -52,10 +52,10 @@ namespace Hmi.Units.Component.DataHandle
 					// The moved-up channel takes over the previous channel's label. The previous
 					// channel then moves to the label after it if one exists; otherwise its label
 					// stays as it is.
-					thisChannel.VarInfo = (DataVarInfo)preChannel.VarInfo.Clone();
+					thisChannel.VarInfo = preChannel.VarInfo.Clone();
 					thisChannel.Addr = PartHelper.GetVarInfoName(thisChannel.VarInfo);
 
-					var preCodeNode = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(thisChannel.VarInfo.UsedLabelName, (int)thisChannel.VarInfo.DevId);
+					var preCodeNode = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(thisChannel.VarInfo.UsedLabelName, thisChannel.VarInfo.DevId);
 
 					var nextCodeNode = preCodeNode?.ParentNode?.GetNextLabel(preCodeNode?.NodeName, 1)?.VarInfo;
 					if (nextCodeNode != null)
@@ -451,7 +451,7 @@ namespace Hmi.Units.Component.DataHandle
 							else
 							{
 
-								var regInf = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)info.DevId, (int)info.RegType);
+								var regInf = ProjectControl.Instance.ProjectDeviceControl.GetReg(info.DevId, info.RegType);
 								VarDataTypes vdt;
 								if (Enum.TryParse<VarDataTypes>(regInf.DataType, out vdt))
 								{

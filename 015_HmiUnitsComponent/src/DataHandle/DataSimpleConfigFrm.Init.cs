@@ -241,7 +241,7 @@ namespace Hmi.Units.Component.DataHandle
             // is initialised again instead of keeping the stale label.
             if (info.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
             {
-                CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(info.UsedLabelName, (int)info.DevId);
+                CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(info.UsedLabelName, info.DevId);
                 if (codeSys.VarInfo == null)
                     gapReadAddr.InitialAddrPanel();
             }
@@ -520,7 +520,7 @@ namespace Hmi.Units.Component.DataHandle
             // 4. OnOk tests the same condition to decide whether DecimalNum is kept or reset to
             // -1, so both checks must change together.
             if (rdoTrrigerSimple.Checked && rdoWord.Checked
-                && (wordOrBitVarInfo[1] as BaseVar).DataFmt == 4)
+                && wordOrBitVarInfo[1].DataFmt == 4)
             {
                 lblDecimal.Visible = true;
                 nudDecimal.Visible = true;
@@ -642,7 +642,7 @@ namespace Hmi.Units.Component.DataHandle
             SetSimpleTableValue();
             SampleCfg = simpleConfig;
             if (rdoTrrigerSimple.Checked && rdoWord.Checked
-                && (wordOrBitVarInfo[1] as BaseVar).DataFmt == 4)
+                && wordOrBitVarInfo[1].DataFmt == 4)
             {
                 dataSimpleUnit.DecimalNum = (int)nudDecimal.Value;
             }

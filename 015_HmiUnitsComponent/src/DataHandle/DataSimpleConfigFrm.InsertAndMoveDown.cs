@@ -74,7 +74,7 @@ namespace Hmi.Units.Component.DataHandle
                     if (addrInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                     {
                         var mlab = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(
-                            AddrCurrentChanel.VarInfo.UsedLabelName, (int)AddrCurrentChanel.VarInfo.DevId);
+                            AddrCurrentChanel.VarInfo.UsedLabelName, AddrCurrentChanel.VarInfo.DevId);
                         // The new channel binds to the structure member that follows the selected
                         // channel's member.
                         var varlab = mlab?.ParentNode?.GetNextLabel(mlab?.NodeName, 1)?.VarInfo;
@@ -139,7 +139,7 @@ namespace Hmi.Units.Component.DataHandle
                         {
                             var ParentNode =
                                 ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(
-                                    addrInfo.UsedLabelName, (int)addrInfo.DevId);
+                                    addrInfo.UsedLabelName, addrInfo.DevId);
 
                             var nextlab = ParentNode?.ParentNode?.GetNextLabel(ParentNode?.NodeName, j)?.VarInfo;
                             if (nextlab != null)
@@ -224,7 +224,7 @@ namespace Hmi.Units.Component.DataHandle
                         {
                             var ParentNode =
                                 ProjectControl.Instance.ProjectPortVarControl.GetPouLabelByNode(
-                                    addrInfo.UsedLabelName, (int)addrInfo.DevId);
+                                    addrInfo.UsedLabelName, addrInfo.DevId);
                             // Same offset rule as the structure case, but labels come from the POU
                             // tree and are converted with ToDataVarLabel.
                             var nextlab = ParentNode?.ParentNode?.GetNextLabel(ParentNode?.NodeName, j);
@@ -470,7 +470,7 @@ namespace Hmi.Units.Component.DataHandle
                             TempDown.Addr = TempDown.VarInfo.GetVarInfoName();
 
                             var mlab = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(
-                                TempDown.VarInfo.UsedLabelName, (int)TempDown.VarInfo.DevId);
+                                TempDown.VarInfo.UsedLabelName, TempDown.VarInfo.DevId);
 
                             var varlab = mlab?.ParentNode?.GetNextLabel(mlab?.NodeName, 1)?.VarInfo;
 

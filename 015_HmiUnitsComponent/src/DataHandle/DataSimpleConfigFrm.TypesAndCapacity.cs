@@ -153,7 +153,7 @@ namespace Hmi.Units.Component.DataHandle
             {
                 // Every label type except IoLink needs register info for the selected DBId and
                 // register type. Without it, the method throws before anything is changed.
-                modbusVarNoticeRegisterInfo = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo((short)dataVarInfo.DBId, dataVarInfo.RegType);
+                modbusVarNoticeRegisterInfo = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo(dataVarInfo.DBId, dataVarInfo.RegType);
                 if (modbusVarNoticeRegisterInfo == null)
                 {
                     throw new Exception(string.Format(LanguageHelper.Ins.GetValueFromText("无法找到dbid={0},regtype={1}的数据"), dataVarInfo.DBId, dataVarInfo.RegType));
@@ -276,7 +276,7 @@ namespace Hmi.Units.Component.DataHandle
                     short preTypeLength = preSimpleChannel.VarInfo.DataType;
                     if (dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                     {
-                        CodeSysVarLabel varLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(dataVarInfo.UsedLabelName, (int)dataVarInfo.DevId);
+                        CodeSysVarLabel varLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(dataVarInfo.UsedLabelName, dataVarInfo.DevId);
                         // In the CoDesys case, channel i takes the i-th label after the first one
                         // under the same parent node. When no such label exists, the channel is
                         // left as it was.
@@ -510,7 +510,7 @@ namespace Hmi.Units.Component.DataHandle
             {
                 // For plain register addresses the choices come from the register's supported
                 // types. A missing register entry throws.
-                Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo modbusVarNoticeRegisterInfo = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo((short)dataVarInfo.DBId, dataVarInfo.RegType);
+                Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo modbusVarNoticeRegisterInfo = ProjectControl.Instance.ProjectPortVarControl.GetOutReginfo(dataVarInfo.DBId, dataVarInfo.RegType);
                 if (modbusVarNoticeRegisterInfo == null)
                 {
                     throw new Exception(string.Format(LanguageHelper.Ins.GetValueFromText("无法找到dbid={0},regtype={1}的数据"), dataVarInfo.DBId, dataVarInfo.RegType));

@@ -74,7 +74,7 @@ namespace Hmi.Units.Component.DataHandle
                 {
                     varType = (VarDataTypes)(dataVar.DataType <= 32 ? dataVar.DataType : 32);
                     simpleChannel.VarInfo = DataVarInfo.Clone(lastChanel.VarInfo) as DataVarInfo;
-                    CodeSysVarLabel labelChild = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(lastChanel.VarInfo.UsedLabelName, (int)lastChanel.VarInfo.DevId);
+                    CodeSysVarLabel labelChild = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(lastChanel.VarInfo.UsedLabelName, lastChanel.VarInfo.DevId);
 
                     // Any missing link in this chain yields null, and the channel then falls back
                     // to a plain address.

@@ -96,7 +96,7 @@ namespace Hmi.Units.Component.DataHandle
             {
                 if (null != this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value && 0 < ((string)this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value).Length)
                 {
-                    if (null == this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value || string.Empty == ((string)this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value) as string)
+                    if (null == this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value || string.Empty == (string)this.dgvSimpleGroup.Rows[i].Cells["clGroupText"].Value)
                     {
                         // The reported row number is one-based, so grid row index 0 is shown as
                         // row 1.
@@ -106,7 +106,7 @@ namespace Hmi.Units.Component.DataHandle
                     }
                     // A missing symbol is filled in as "equal" followed by the group value. For
                     // example, value "3" gets symbol "equal3".
-                    if (null == this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value || string.Empty == ((string)this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value) as string)
+                    if (null == this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value || string.Empty == (string)this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value)
                     {
                         this.dgvSimpleGroup.Rows[i].Cells["clSymbol"].Value = ((null == this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value) ? string.Empty : ("equal" + ""
                                                                                                                                                                  + "" + this.dgvSimpleGroup.Rows[i].Cells["clGroupValue"].Value + ""));
