@@ -154,8 +154,8 @@ namespace Hmi.Units.Component.DataTables
         /// </summary>
         public StringRes Res { get { return this.res; } set {this.res = value;} }
 
-        private int fillType = (int)0;
-        private int addrType = (int)0;
+        private int fillType = 0;
+        private int addrType = 0;
         private DataVarIdRef varIdRef = new DataVarIdRef();
         private VarDataTypes dataType = VarDataTypes.Word;
         private DigitalFmts dataFmt = DigitalFmts.Signed;

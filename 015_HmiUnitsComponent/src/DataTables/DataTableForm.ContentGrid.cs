@@ -678,7 +678,7 @@ namespace Hmi.Units.Component.DataTables
             nudColSize.Value = item.ColumnSize;
             cmbEncode.SelectedIndex = (int)item.Encoding;
             // Clamped to the control's Maximum so that setting Value does not throw.
-            nudRegNum.Value = item.RegNum > nudRegNum.Maximum ? nudRegNum.Maximum : (decimal)item.RegNum;
+            nudRegNum.Value = item.RegNum > nudRegNum.Maximum ? nudRegNum.Maximum : item.RegNum;
         }
 
         /// <summary>
