@@ -84,12 +84,12 @@ namespace Hmi.Units.Component.DigitalInput {
                     if (oldKeypadIdx != frmColumnSetting.DigitalInputObject.KeyMethod.KeypadRes.KeyPadIdx) {
                         var win = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(oldKeypadIdx) as HMIWindow_V2;
                         if (win != null && win.UsedCtrls.Count > 0) {
-                            foreach (var item in ((HMIWindow_V2)win).UsedCtrls) {
+                            foreach (var item in win.UsedCtrls) {
                                 if (!ProjectControl.Instance.ProjectPagesControl.ContainWin(item.Key)) {
 
                                     continue;
                                 } else if (item.Key == WinNo) {  //自定键盘
-                                    ((HMIWindow_V2)win).UsedCtrls[WinNo].Remove(CtrlName);
+                                    win.UsedCtrls[WinNo].Remove(CtrlName);
 
                                 } else continue;
                             }
@@ -153,8 +153,8 @@ namespace Hmi.Units.Component.DigitalInput {
 
         public void OnCompile() {
             // Requires the project to be an HMIProject_V3. Any other type gives null here.
-            int width = (UIHelper.Ins.Project as HMIProject_V3).Setting.ScreenWidth;
-            int height = (UIHelper.Ins.Project as HMIProject_V3).Setting.ScreenHeight;
+            int width = UIHelper.Ins.Project.Setting.ScreenWidth;
+            int height = UIHelper.Ins.Project.Setting.ScreenHeight;
             Point ctxLocation = CanvasConfig.CaculateCtxLocation(height, width);
 
             // The rectangle is made relative to the canvas offset. For example, X 300 with an
