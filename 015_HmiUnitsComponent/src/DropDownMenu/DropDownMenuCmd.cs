@@ -124,7 +124,7 @@ namespace Hmi.Units.Component.DropDownMenu
         protected override bool ShowPropertyDialog(bool isOnCreat = false)
         {
             // DropDownMenuForm:属性窗口
-            DropDownMenuUnit copyitem = Hmi.OBVITEC.Core.Tool.ObjectClone.DeepClone(uintConfig) as DropDownMenuUnit;
+            DropDownMenuUnit copyitem = Hmi.OBVITEC.Core.Tool.ObjectClone.DeepClone(uintConfig);
             UpdatePropertyDel informateion = DoUpdateProperty;
             using (DropDownMenuForm frm = new DropDownMenuForm(copyitem, informateion, isOnCreat))
             {
@@ -323,7 +323,7 @@ namespace Hmi.Units.Component.DropDownMenu
                 // With no styles, the row height comes from Arial 12.
                 if (uintConfig.MenuStyle == null || uintConfig.MenuStyle.Length < 1)
                 {
-                    hight = HmiRenderHelper.GetHeight(g, "Arial", (float)12);
+                    hight = HmiRenderHelper.GetHeight(g, "Arial", 12);
                 }
                 else
                 {
@@ -386,7 +386,7 @@ namespace Hmi.Units.Component.DropDownMenu
                             int height = 1;
                             if (uintConfig.MenuStyle == null || uintConfig.MenuStyle.Length < 1)
                             {
-                                height = HmiRenderHelper.GetHeight(g, "Arial", (float)12);
+                                height = HmiRenderHelper.GetHeight(g, "Arial", 12);
                             }
                             else
                             {

@@ -457,7 +457,7 @@ namespace Hmi.Units.Component.DropDownMenu
             StringRes res = tempInfo[curRow].Content;
 
             StringLabelDT dt = ProjectControl.Instance.ProjectDataTableControl.StringLabelTableControl.GetDT();
-            using (StringStatusForm frm = new StringStatusForm((int)res.TableNo,(int)res.RowNo))//Label, String
+            using (StringStatusForm frm = new StringStatusForm(res.TableNo,res.RowNo))//Label, String
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {

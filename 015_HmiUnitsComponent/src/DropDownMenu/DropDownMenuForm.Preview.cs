@@ -83,15 +83,15 @@ namespace Hmi.Units.Component.DropDownMenu
                         // half the box height, since two rows share the height.
                         int width = 216;
                         int height = 35;
-                        double size1 = (double)(pictureBox1.Width) * 0.8;
-                        double size2 = (double)(pictureBox1.Height) * 0.8 * 0.5;
+                        double size1 = pictureBox1.Width * 0.8;
+                        double size2 = pictureBox1.Height * 0.8 * 0.5;
                         // scale1 fits the row to the available width and scale2 fits it to the
                         // available height. The smaller factor keeps the row inside its slot with
                         // its aspect ratio. Example: a 300x200 box gives size1 = 240, size2 = 80,
                         // scale1 = 1.111 and scale2 = 2.286. 216 * 2.286 = 494 exceeds 240, so the
                         // scale1 branch runs and each row is 240x38.
-                        double scale1 = (double)(size1) / (double)(width);
-                        double scale2 = (double)(size2) / (double)(height);
+                        double scale1 = (double)(size1) / width;
+                        double scale2 = (double)(size2) / height;
 
 
                         // The height-bound factor is used only when the scaled width still fits.
@@ -202,39 +202,39 @@ namespace Hmi.Units.Component.DropDownMenu
                             if (System.IO.File.Exists(resImgCfgs[2].Path))
                             {
                                 imgs[2] = ProjectControl.Instance.ProjectResourceControl.GetImage(resImgCfgs[2].Path,
-                                                                                           new Size((int)(width), (int)(height)),
+                                                                                           new Size(width, height),
                                                                                            resImgCfgs[2], false);
                             }
                             else
                             {
                                 imgs[2] = ProjectControl.Instance.ProjectResourceControl.GetImage(picKey[2],
-                                                                                           new Size((int)(width), (int)(height)),
+                                                                                           new Size(width, height),
                                                                                            resImgCfgs[2]);
                             }
-                            g.DrawImage(imgs[2], (int)(pictureBox1.Width * 0.1), (int)(0.1 * pictureBox1.Height), (int)(width), (int)(height));
-                            g.DrawImage(imgs[2], (int)(pictureBox1.Width * 0.1), (int)(0.5 * pictureBox1.Height), (int)(width), (int)(height));
+                            g.DrawImage(imgs[2], (int)(pictureBox1.Width * 0.1), (int)(0.1 * pictureBox1.Height), width, height);
+                            g.DrawImage(imgs[2], (int)(pictureBox1.Width * 0.1), (int)(0.5 * pictureBox1.Height), width, height);
                             if (System.IO.File.Exists(resImgCfgs[0].Path))
                             {
                                 imgs[0] = ProjectControl.Instance.ProjectResourceControl.GetImage(resImgCfgs[0].Path,
-                                                                                           new Size((int)(resImgCfgs[0].Size.Width), (int)(resImgCfgs[0].Size.Height)),
+                                                                                           new Size(resImgCfgs[0].Size.Width, resImgCfgs[0].Size.Height),
                                                                                            resImgCfgs[0], false);
                             }
                             else
                             {
                                 imgs[0] = ProjectControl.Instance.ProjectResourceControl.GetImage(picKey[0],
-                                                                                           new Size((int)(resImgCfgs[0].Size.Width), (int)(resImgCfgs[0].Size.Height)),
+                                                                                           new Size(resImgCfgs[0].Size.Width, resImgCfgs[0].Size.Height),
                                                                                            resImgCfgs[0]);
                             }
                             if (System.IO.File.Exists(resImgCfgs[1].Path))
                             {
                                 imgs[1] = ProjectControl.Instance.ProjectResourceControl.GetImage(resImgCfgs[1].Path,
-                                                                                           new Size((int)(resImgCfgs[1].Size.Width), (int)(resImgCfgs[1].Size.Height)),
+                                                                                           new Size(resImgCfgs[1].Size.Width, resImgCfgs[1].Size.Height),
                                                                                            resImgCfgs[1], false);
                             }
                             else
                             {
                                 imgs[1] = ProjectControl.Instance.ProjectResourceControl.GetImage(picKey[1],
-                                                                                           new Size((int)(resImgCfgs[1].Size.Width), (int)(resImgCfgs[1].Size.Height)),
+                                                                                           new Size(resImgCfgs[1].Size.Width, resImgCfgs[1].Size.Height),
                                                                                            resImgCfgs[1]);
                             }
                             g.DrawImage(imgs[0], (int)(pictureBox1.Width * 0.1 + width - imgs[0].Width / 3 * 4), (int)(0.1 * pictureBox1.Height + imgs[0].Height / 3), imgs[0].Width, imgs[0].Height);
@@ -252,13 +252,13 @@ namespace Hmi.Units.Component.DropDownMenu
                 {
                     int width = 216;
                     int height = 133;
-                    double size1 = (double)(pictureBox1.Width) * 0.8;//占pictureBox1的0.8
-                    double size2 = (double)(pictureBox1.Height) * 0.8;
-                    double scale1 = (double)(size1) / (double)(width);
+                    double size1 = pictureBox1.Width * 0.8;//占pictureBox1的0.8
+                    double size2 = pictureBox1.Height * 0.8;
+                    double scale1 = (double)(size1) / width;
                     // As in the row mode, the smaller factor is taken. A 300x200 box gives size1 =
                     // 240 and size2 = 160. 216 * 1.203 = 260 exceeds 240, so scale1 = 1.111 is
                     // used and the panel is 240x147, drawn at x = 30, y = 26.
-                    double scale2 = (double)(size2) / (double)(height);
+                    double scale2 = (double)(size2) / height;
                     // Each branch below assigns img before it is drawn.
                     Bitmap img = null;
                     if (width * scale2 <= size1)
@@ -301,16 +301,16 @@ namespace Hmi.Units.Component.DropDownMenu
                         if (System.IO.File.Exists(resImgCfgs[0].Path))
                         {
                             img = ProjectControl.Instance.ProjectResourceControl.GetImage(resImgCfgs[0].Path,
-                                                                                       new Size((int)(width), (int)(height)),
+                                                                                       new Size(width, height),
                                                                                        resImgCfgs[0], false);
                         }
                         else
                         {
                             img = ProjectControl.Instance.ProjectResourceControl.GetImage(picKey[0],
-                                                                                       new Size((int)(width), (int)(height)),
+                                                                                       new Size(width, height),
                                                                                        resImgCfgs[0]);
                         }
-                        g.DrawImage(img, (int)(pictureBox1.Width * 0.1), (int)(pictureBox1.Height * 0.1), (int)(width), (int)(height));
+                        g.DrawImage(img, (int)(pictureBox1.Width * 0.1), (int)(pictureBox1.Height * 0.1), width, height);
                     }
 
                 }

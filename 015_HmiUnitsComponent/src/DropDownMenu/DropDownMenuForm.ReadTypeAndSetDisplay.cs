@@ -449,20 +449,20 @@ namespace Hmi.Units.Component.DropDownMenu
             #region
             // The auto-size, underline and strike-through options are hidden from the style panel.
             // They are looked up by name, and the null checks let the panel lack any of them.
-            if (((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkAutoSize"] != null)
+            if (this.sspMarkStyle.Controls["tlpFont"].Controls["chkAutoSize"] != null)
             {
-                ((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkAutoSize"].Hide();
+                this.sspMarkStyle.Controls["tlpFont"].Controls["chkAutoSize"].Hide();
             }
 
-            if (((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkUnderLine"] != null)
+            if (this.sspMarkStyle.Controls["tlpFont"].Controls["chkUnderLine"] != null)
             {
-                ((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkUnderLine"].Hide();
+                this.sspMarkStyle.Controls["tlpFont"].Controls["chkUnderLine"].Hide();
             }
 
 
-            if (((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkDelLine"] != null)
+            if (this.sspMarkStyle.Controls["tlpFont"].Controls["chkDelLine"] != null)
             {
-                ((System.Windows.Forms.Control)this.sspMarkStyle).Controls["tlpFont"].Controls["chkDelLine"].Hide();
+                this.sspMarkStyle.Controls["tlpFont"].Controls["chkDelLine"].Hide();
             }
             #endregion
             
