@@ -782,7 +782,7 @@ namespace Hmi.Units.Component.DynamicPictures
                 // centre stays inside it. For example, a 200x100 image gives halves of 100 and 50,
                 // and sqrt(100²+50²)*2 ≈ 223.6, so the canvas is 223x223. The halves use integer
                 // division, so an odd width of 201 counts as 100.
-                double tempLength = Math.Sqrt(Math.Pow((double)(originalBitmap.Width / 2), 2) + Math.Pow((double)(originalBitmap.Height / 2), 2)) * 2;
+                double tempLength = Math.Sqrt(Math.Pow(originalBitmap.Width / 2, 2) + Math.Pow(originalBitmap.Height / 2, 2)) * 2;
                 targetBitmap = new Bitmap((int)tempLength, (int)tempLength);
             }
             else
