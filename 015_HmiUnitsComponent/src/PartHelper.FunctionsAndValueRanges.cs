@@ -297,7 +297,7 @@ namespace Hmi.Units.Component {
                 return;
             }
             if ((varIdRef.VarInfo.UsedLabelType != LabelUsedType.UsedCodeSysLabel)) { return; }
-            CodeSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, ((int)(varIdRef.VarInfo.DevId)));
+            CodeSysVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varIdRef.VarInfo.UsedLabelName, varIdRef.VarInfo.DevId);
             if (((label == null) || !label.IsWString)) {
                 return;
             }

@@ -182,7 +182,7 @@ namespace Hmi.Units.Component
             long regMaxCnt = 0;
             if (varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
-                var data = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
+                var data = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, varInfo.DevId);
                 if (data != null)
                     regMaxCnt = data.MaxRange - data.MinRange + 1;
             }

@@ -102,7 +102,7 @@ namespace Hmi.Units.Component
         public static bool IsContainCameraOrVideo(int winId)
         {
             // A window number with no matching window returns false instead of throwing.
-            HMIWindow win = (HMIWindow)ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winId);
+            HMIWindow win = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winId);
             if (win == null)
                 return false;
             return IsContainCameraOrVideo(win);
@@ -160,7 +160,7 @@ namespace Hmi.Units.Component
             // to no window is skipped.
             if (win.Tempelement.TopWinId > 0)
             {
-                HMIWindow tempWin = (HMIWindow)ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(win.Tempelement.TopWinId);
+                HMIWindow tempWin = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(win.Tempelement.TopWinId);
                 if (tempWin != null)
                 {
                     if (IsContainCameraOrVideo(tempWin))
@@ -169,7 +169,7 @@ namespace Hmi.Units.Component
             }
             if (win.Tempelement.BottomWinId > 0)
             {
-                HMIWindow tempWin = (HMIWindow)ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(win.Tempelement.BottomWinId);
+                HMIWindow tempWin = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(win.Tempelement.BottomWinId);
                 if (tempWin != null)
                 {
                     if (IsContainCameraOrVideo(tempWin))

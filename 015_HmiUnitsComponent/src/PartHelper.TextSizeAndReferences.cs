@@ -268,7 +268,7 @@ namespace Hmi.Units.Component
         public static int GetTextHeight(System.Drawing.Graphics g, XJFont font, int height)
         {
             int size = HmiRenderHelper.GetHeight(g, font.Name, (int)font.Size);
-            float rate = (float)height / (float)size;
+            float rate = (float)height / size;
 
             // Scales the font by the ratio of wanted to current line height, then walks down one
             // size at a time until the measured height fits; if none fits, the scaled value is
@@ -591,7 +591,7 @@ namespace Hmi.Units.Component
             var win = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo);
             // The window is cast to HMIWindow_V2 and the control is found by name; the reference
             // is left unchanged when no such control or default config exists.
-            var shape = ((HMIWindow_V2)win).shapes.Find(t => t.CtrlName == ctrlName);
+            var shape = win.shapes.Find(t => t.CtrlName == ctrlName);
 
             if (shape == null)
                 return;
@@ -689,8 +689,8 @@ namespace Hmi.Units.Component
                 return;
             }
 
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
+            UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
+            UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
 
             foreach (var res in reses)
             {
@@ -703,11 +703,11 @@ namespace Hmi.Units.Component
                 // recorded in both tables.
                 if (!string.IsNullOrEmpty(res.LabelName))
                 {
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.AddUsedCtrl(res.LabelName, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrStatusDT.AddUsedCtrl(res.LabelName, ctrlName, winno);
                 }
                 if (res.TableNo >= 0 && res.RowNo >= 0)
                 {
-                    ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.AddUsedCtrl(res.TableNo, res.RowNo, ctrlName, winno);
+                    UIHelper.Ins.Project.DataTables.StrLabelDT.AddUsedCtrl(res.TableNo, res.RowNo, ctrlName, winno);
                 }
             }
         }
@@ -723,20 +723,20 @@ namespace Hmi.Units.Component
             // pointing at an old label.
             if (!string.IsNullOrEmpty(res.LabelName))
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.UpdateUsedCtrl(res.LabelName, ctrlName, winno);
+                UIHelper.Ins.Project.DataTables.StrStatusDT.UpdateUsedCtrl(res.LabelName, ctrlName, winno);
             }
             else
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
+                UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
             }
 
             if (res.TableNo >= 0 && res.RowNo >= 0)
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.UpdateUserCtrl(res.TableNo, res.RowNo, ctrlName, winno);
+                UIHelper.Ins.Project.DataTables.StrLabelDT.UpdateUserCtrl(res.TableNo, res.RowNo, ctrlName, winno);
             }
             else
             {
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
+                UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
             }
         }
 
@@ -752,8 +752,8 @@ namespace Hmi.Units.Component
             {
                 return;
             }
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
+            UIHelper.Ins.Project.DataTables.StrStatusDT.RemoveUsedCtrl(ctrlName, winno);
+            UIHelper.Ins.Project.DataTables.StrLabelDT.RemoveUsedCtrl(ctrlName, winno);
         }
 
         /// <summary>
@@ -770,8 +770,8 @@ namespace Hmi.Units.Component
             // table reference.
             if (res.TableNo >= 0 && res.RowNo >= 0)
             {
-                var y = ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.IndexOf(res.TableNo);
-                var x = ((HMIProject_V3)UIHelper.Ins.Project).DataTables.StrLabelDT.IndexOf(res.TableNo, res.RowNo);
+                var y = UIHelper.Ins.Project.DataTables.StrLabelDT.IndexOf(res.TableNo);
+                var x = UIHelper.Ins.Project.DataTables.StrLabelDT.IndexOf(res.TableNo, res.RowNo);
 
                 if (y != -1 && x != -1)
                 {
@@ -922,7 +922,7 @@ namespace Hmi.Units.Component
                 {
                     continue;
                 }
-                ((HMIProject_V3)UIHelper.Ins.Project).Macros.AddUsedCtrls(item, ctrlName, winno);
+                UIHelper.Ins.Project.Macros.AddUsedCtrls(item, ctrlName, winno);
             }
 
             foreach (var item in recipeNames)
@@ -931,7 +931,7 @@ namespace Hmi.Units.Component
                 {
                     continue;
                 }
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(item, ctrlName, winno);
+                UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(item, ctrlName, winno);
             }
 
             foreach (var item in windows)

@@ -288,7 +288,7 @@ namespace Hmi.Units.Component
 			{
 			case Hmi.Project.Var.LabelUsedType.Port:
 			{
-				Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)varInfo.DevId, (int)varInfo.RegType);
+				Hmi.Project.Modules.FormDisplayUnit.OuterDeviceRegInfo regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg(varInfo.DevId, varInfo.RegType);
 				if (regDport == null)
 				{
 					LoggingService.Error(string.Format("无法找到dbid = {0}, regtype = {1}", varInfo.DBId, varInfo.RegType));
@@ -299,7 +299,7 @@ namespace Hmi.Units.Component
 					varInfo.DBId = 0;
 					varInfo.StaNo = 0;
 					varInfo.RegType = varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.Bit ? (short)0 : (short)2;
-					regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg(0, (int)varInfo.RegType);
+					regDport = ProjectControl.Instance.ProjectDeviceControl.GetReg(0, varInfo.RegType);
 					// Long is not kept on the fallback register; it is turned into a two-register
 					// Float.
 					if (varInfo.DataType == (short)Hmi.Project.Enums.VarDataTypes.DDWord)
@@ -432,7 +432,7 @@ namespace Hmi.Units.Component
 			}
 			case Hmi.Project.Var.LabelUsedType.UsedCodeSysLabel:
 			{
-				Hmi.Project.Var.CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
+				Hmi.Project.Var.CodeSysVarLabel codeSys = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId);
 				// A CodeSys label with no parent node is changed into a local address and expanded
 				// as such. The address is kept, and the window and control ownership is copied
 				// from the label's own variable.
@@ -494,7 +494,7 @@ namespace Hmi.Units.Component
 			}
 			case Hmi.Project.Var.LabelUsedType.OmronEIPLabel:
 			{
-				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(varInfo.UsedLabelName, (int)varInfo.DevId);
+				Hmi.Project.Var.DataVarLabel label = ProjectControl.Instance.ProjectPortVarControl.GetOmronVarLabel(varInfo.UsedLabelName, varInfo.DevId);
 				// An unknown Omron label drops to a plain Port address and is expanded that way.
 				if (label == null)
 				{
@@ -502,7 +502,7 @@ namespace Hmi.Units.Component
 					varInfo.UsedLabelName = string.Empty;
 					return PartHelper.GetVarInfos(count, varInfo);
 				}
-				Hmi.Project.Var.OmronEIPLabel eipLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, (int)varInfo.DevId);
+				Hmi.Project.Var.OmronEIPLabel eipLabel = ProjectControl.Instance.ProjectPortVarControl.GetOmronEIPByNode(varInfo.UsedLabelName, varInfo.DevId);
 				// Only an indexed name such as "Node[3]" is expanded. Each entry is a clone of the
 				// label's variable, and the element index is clamped to 0..MaxRange.
 				if (StringHelper.IsMatch(varInfo.UsedLabelName, "\\[\\d{1,}\\]"))
@@ -565,7 +565,7 @@ namespace Hmi.Units.Component
 		public static void VerifyDataVarCount(Hmi.Project.Var.DataVarInfo varInfo)
 		{
 			Hmi.Project.Var.LabelUsedType oldType = varInfo.UsedLabelType;
-			Hmi.Project.Modules.PrjDev prjpoint = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)varInfo.DevId);
+			Hmi.Project.Modules.PrjDev prjpoint = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(varInfo.DevId);
 			if (oldType == Hmi.Project.Var.LabelUsedType.Port && varInfo.DataType != (short)Hmi.Project.Enums.VarDataTypes.Bit)
 			{
 				// Count is set to DataType / 2 for non-bit Port variables. A DataType below 2
@@ -639,7 +639,7 @@ namespace Hmi.Units.Component
 			{
 				// This cast assumes the open project is a HMIProject_V3. Any other project type
 				// throws InvalidCastException.
-				portVarInfos = ((HMIProject_V3)UIHelper.Ins.Project).PortVarsInfo;
+				portVarInfos = UIHelper.Ins.Project.PortVarsInfo;
 			}
 		}
 		public static string InitRegButtonName(Hmi.Project.Var.DataVarIdRef dataVarIdRef, ref Hmi.Project.Var.DataVarInfo dataVarInfo, int regtype = 2)
@@ -833,7 +833,7 @@ namespace Hmi.Units.Component
 		{
 			var keypad = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(keypadWinNo);
 			int w = keypad?.Size.W ?? 0, h = keypad?.Size.H ?? 0;
-			var setting = ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).Setting;
+			var setting = UIHelper.Ins.Project.Setting;
 			int vertical = align & 3, horizontal = align & 12;
 			int y = vertical == 1 ? rect.Y - h : vertical == 2 ? rect.Bottom : rect.Y + (rect.Height - h) / 2;
 			int x = horizontal == 4 ? rect.X - w : horizontal == 8 ? rect.Right : rect.X + (rect.Width - w) / 2;
