@@ -54,7 +54,7 @@ namespace Hmi.Units.Component
             ProjectControl.Instance.ProjectDeviceControl.RefreshDevRegCache();
             // Groups only devices that have a communication port name, so the main form shows each
             // port with the device types attached to it.
-            var uses = ((HMIProject_V3)UIHelper.Ins.Project).projectDevice.Devs.Values.Where(t => !string.IsNullOrEmpty(t.CommName)).GroupBy(dev => dev.CommName).ToDictionary(p => p.Key, p => p.ToList());
+            var uses = UIHelper.Ins.Project.projectDevice.Devs.Values.Where(t => !string.IsNullOrEmpty(t.CommName)).GroupBy(dev => dev.CommName).ToDictionary(p => p.Key, p => p.ToList());
             // Keeps only the device type of each device per port, which is the form PLCDevShown
             // takes.
             var dic = uses.ToDictionary(t => t.Key, t => t.Value.Select(n => n.DevTypeCE).ToList());
@@ -297,7 +297,7 @@ namespace Hmi.Units.Component
 
             SetScrnDirState();
             SetZoomModelCtrlState();
-            txtPrjName.Text = (UIHelper.Ins.Project != null && ((HMIProject_V3)UIHelper.Ins.Project).Info.Name != "") ? ((HMIProject_V3)UIHelper.Ins.Project).Info.Name : LanguageHelper.Ins.GetValueFromText("工程");  //显示当前项目名称
+            txtPrjName.Text = (UIHelper.Ins.Project != null && UIHelper.Ins.Project.Info.Name != "") ? UIHelper.Ins.Project.Info.Name : LanguageHelper.Ins.GetValueFromText("工程");  //显示当前项目名称
             // The current counts are kept in fields and shown in the parameter dialog. They are
             // compared there to decide whether to warn.
             pswNum = systemSetUnit.PSWNum;
@@ -322,11 +322,11 @@ namespace Hmi.Units.Component
                 desc.Height = t;
             }
             //当选择改变的时候才切换更新界面
-            if (desc != null && ((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries.ScreenModel != desc.ScreenModel)
+            if (desc != null && UIHelper.Ins.Project.Setting.SelSeries.ScreenModel != desc.ScreenModel)
             {
                 ProjectDataBase projectDataBase = new ProjectDataBase();
-                ((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries = desc;
-                ((HMIProject_V3)UIHelper.Ins.Project).Setting.Features = projectDataBase.GetFeatureByModel(desc.ScreenModel);
+                UIHelper.Ins.Project.Setting.SelSeries = desc;
+                UIHelper.Ins.Project.Setting.Features = projectDataBase.GetFeatureByModel(desc.ScreenModel);
                 //更新库窗口右键菜单
 
                 IWinProject iWinProject = HMICore.Ins.Frame.IMainForm.GetWin<IWinProject>();
@@ -448,7 +448,7 @@ namespace Hmi.Units.Component
 
         private void UpdatePFWSets()
         {
-            var pfwList = ((HMIProject_V3)UIHelper.Ins.Project).DataTables.PFWDataVars;
+            var pfwList = UIHelper.Ins.Project.DataTables.PFWDataVars;
             if (pfwList == null || pfwList.Count == 0) return;
             // Tables that start at or beyond the new PFW count are removed. Tables that cross the
             // count are trimmed so that End is PFWNum minus 1. For example, PFWNum 100 with a
@@ -567,13 +567,13 @@ namespace Hmi.Units.Component
             var prjPoints = ProjectControl.Instance.ProjectDeviceControl.GetAllPrjPointDevices();
             //查处不兼容通信PLC
             prjPoints = prjPoints.Skip(1).Where(t => !string.IsNullOrEmpty(t.CommName) && ((coms.ContainsKey(t.CommName) && coms[t.CommName].IsEmpty) || (nets.ContainsKey(t.CommName) && nets[t.CommName].IsEmpty))).ToList();
-            if (!((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries.IsSupportCodeSys)
+            if (!UIHelper.Ins.Project.Setting.SelSeries.IsSupportCodeSys)
             {
                 // Union adds the CodeSys and OPC UA server devices when the model lacks those
                 // features, without listing any device twice.
                 prjPoints = prjPoints.Union(ProjectControl.Instance.ProjectDeviceControl.GetAllCodeSysDevices()).ToList();
             }
-            if (!((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries.IsSupportOpcuaServer)
+            if (!UIHelper.Ins.Project.Setting.SelSeries.IsSupportOpcuaServer)
             {
                 prjPoints = prjPoints.Union(ProjectControl.Instance.ProjectDeviceControl.GetAllOpcuaServerDevices()).ToList();
             }
@@ -674,7 +674,7 @@ namespace Hmi.Units.Component
             int newDirScrn = GetDirScreen();
             //如果方向没有发生改变不做操作
             if (prjSet.DirScreen == newDirScrn) return false;
-            ((HMIProject_V3)UIHelper.Ins.Project).Setting.DirScreen = newDirScrn;
+            UIHelper.Ins.Project.Setting.DirScreen = newDirScrn;
             return true;
         }
 
@@ -714,8 +714,8 @@ namespace Hmi.Units.Component
                 // without changing it.
                 if (type == PageType.UserScreen)
                 {
-                    ((HMIProject_V3)UIHelper.Ins.Project).Setting.ScreenWidth = changWidth;
-                    ((HMIProject_V3)UIHelper.Ins.Project).Setting.ScreenHeight = changHeight;
+                    UIHelper.Ins.Project.Setting.ScreenWidth = changWidth;
+                    UIHelper.Ins.Project.Setting.ScreenHeight = changHeight;
                 }
                 foreach (BaseShape shape in win.shapes)
                 {

@@ -55,7 +55,7 @@ namespace Hmi.Units.Component
         /// Read from the current project when the form is built, so a project must be open before
         /// this dialog is created.
         /// </summary>
-        private UserDT userDT = ((HMIProject_V3)UIHelper.Ins.Project).DataTables.UserDT;
+        private UserDT userDT = UIHelper.Ins.Project.DataTables.UserDT;
         private List<HMIWindow> scrnProtectWin = new List<HMIWindow>();
         private List<HMIWindow> startWin = new List<HMIWindow>();
 
@@ -144,7 +144,7 @@ namespace Hmi.Units.Component
             List<HMIWindow> windows = ProjectControl.Instance.ProjectPagesControl.GetWindow(PageType.UserScreen).ToList<HMIWindow>();
 
             startWin.AddRange(windows);
-            cmbStartPage.InitControl(startWin.Select(pageName => ((HMIWindow_V2)pageName).WinName).ToList());
+            cmbStartPage.InitControl(startWin.Select(pageName => pageName.WinName).ToList());
         }
 
         /// <summary>
@@ -254,13 +254,13 @@ namespace Hmi.Units.Component
 
             // Matches by window id; if the id is not found, including -1, the text becomes null
             // and the box is shown empty.
-            cmbStartPage.Text = ((HMIWindow_V2)startWin.Find(t => ((HMIWindow_V2)t).WinId == systemSetUnit.StartPage))?.WinName;
+            cmbStartPage.Text = ((HMIWindow_V2)startWin.Find(t => t.WinId == systemSetUnit.StartPage))?.WinName;
             // WaitTime is used directly as an index, so a stored value outside the
             // ScreenProtectTime list throws here.
             cmbWaitTime.Text = DataSources.ScreenProtectTime[systemSetUnit.WaitTime];
             rdoOffBgLed.Checked = systemSetUnit.IsOffBgLed;
             rdoViewPage.Checked = systemSetUnit.IsViewPage;
-            cmbScreenProtectPage.Text = ((HMIWindow_V2)scrnProtectWin.Find(t => ((HMIWindow_V2)t).WinId == systemSetUnit.ViewPageIndex))?.WinName;
+            cmbScreenProtectPage.Text = ((HMIWindow_V2)scrnProtectWin.Find(t => t.WinId == systemSetUnit.ViewPageIndex))?.WinName;
             chkHideMouse.Checked = systemSetUnit.IsHideCursor;
 
             if (systemSetUnit.CursorSize >= 0 && systemSetUnit.CursorSize < cmbCursorSize.Items.Count)
@@ -292,12 +292,12 @@ namespace Hmi.Units.Component
         {
             // An empty box saves -1. A name typed in that matches no window makes Find return null
             // and throws.
-            systemSetUnit.StartPage = string.IsNullOrEmpty(cmbStartPage.Text) ? -1 : ((HMIWindow_V2)startWin.Find(t => ((HMIWindow_V2)t).WinName == cmbStartPage.Text)).WinId;
+            systemSetUnit.StartPage = string.IsNullOrEmpty(cmbStartPage.Text) ? -1 : startWin.Find(t => t.WinName == cmbStartPage.Text).WinId;
             // FindIndex returns -1 when the text matches no entry in the list.
             systemSetUnit.WaitTime = DataSources.ScreenProtectTime.FindIndex(t => t == cmbWaitTime.Text);
             systemSetUnit.IsViewPage = rdoViewPage.Checked;
             systemSetUnit.IsOffBgLed = rdoOffBgLed.Checked;
-            systemSetUnit.ViewPageIndex = string.IsNullOrEmpty(cmbScreenProtectPage.Text) ? -1 : ((HMIWindow_V2)scrnProtectWin.Find(t => ((HMIWindow_V2)t).WinName == cmbScreenProtectPage.Text)).WinId;
+            systemSetUnit.ViewPageIndex = string.IsNullOrEmpty(cmbScreenProtectPage.Text) ? -1 : scrnProtectWin.Find(t => t.WinName == cmbScreenProtectPage.Text).WinId;
             if (cmbModel.SelectedItem is HMIDesc desc)
             {
                 systemSetUnit.ScreenModel = desc.ScreenModel;

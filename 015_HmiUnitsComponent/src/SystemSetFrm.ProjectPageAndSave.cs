@@ -23,15 +23,15 @@ namespace Hmi.Units.Component
     {
         private void LoadPrjPage()
         {
-            txtPrjName.Text = ((HMIProject_V3)UIHelper.Ins.Project).Info.PrjName;
-            txtPrjAuthor.Text = ((HMIProject_V3)UIHelper.Ins.Project).Info.Author;
-            txtNote.Text = ((HMIProject_V3)UIHelper.Ins.Project).Info.Commit;
+            txtPrjName.Text = UIHelper.Ins.Project.Info.PrjName;
+            txtPrjAuthor.Text = UIHelper.Ins.Project.Info.Author;
+            txtNote.Text = UIHelper.Ins.Project.Info.Commit;
         }
 
         private void SetPrjPage()
         {
-            ((HMIProject_V3)UIHelper.Ins.Project).Info.Author = txtPrjAuthor.Text;
-            ((HMIProject_V3)UIHelper.Ins.Project).Info.Commit = txtNote.Text;
+            UIHelper.Ins.Project.Info.Author = txtPrjAuthor.Text;
+            UIHelper.Ins.Project.Info.Commit = txtNote.Text;
         }
 
         private void GetProjectExtendConfig()
@@ -63,8 +63,8 @@ namespace Hmi.Units.Component
             {
                 // The chosen model is compared with the stored screen model before any setting
                 // below is applied, so a model switch is flagged on the project.
-                if ((cmbModel.SelectedItem as HMIDesc).ScreenModel != ((HMIProject_V3)UIHelper.Ins.Project).Setting.SelSeries.ScreenModel)
-                    ((HMIProject_V3)UIHelper.Ins.Project).ExtendConfig.IsChangeModel = true;
+                if ((cmbModel.SelectedItem as HMIDesc).ScreenModel != UIHelper.Ins.Project.Setting.SelSeries.ScreenModel)
+                    UIHelper.Ins.Project.ExtendConfig.IsChangeModel = true;
 
                 GetUserPermits();
                 SetParaProperty();
@@ -108,7 +108,7 @@ namespace Hmi.Units.Component
             }
 
 
-            ((HMIProject_V3)UIHelper.Ins.Project).Setting.HmiStartPageNo = startWin.Find(t => t.WinName == cmbStartPage.Text).WinId;
+            UIHelper.Ins.Project.Setting.HmiStartPageNo = startWin.Find(t => t.WinName == cmbStartPage.Text).WinId;
         }
         protected override void OnCancel()
         {

@@ -119,7 +119,7 @@ namespace Hmi.Units.Component
 
             // The new resolution is written to both the project setting and the selected series
             // before windows are rescaled.
-            var prjSetting = (Hmi.UI.UIHelper.Ins.Project as HMIProject_V3).Setting;
+            var prjSetting = Hmi.UI.UIHelper.Ins.Project.Setting;
             prjSetting.ScreenWidth = newWidth;
             prjSetting.ScreenHeight = newHeight;
             prjSetting.SelSeries.Width = newWidth;

@@ -48,7 +48,7 @@ namespace Hmi.Units.Component
                         item.FlagVar.VarInfo.OffsetDataVar.WinNo = 0;
                         // When an offset variable is present, the current address is copied into
                         // RawAddr after both variables are rebound to the global settings holder.
-                        item.FlagVar.VarInfo.RawAddr = ((BaseVar)item.FlagVar.VarInfo).Addr;
+                        item.FlagVar.VarInfo.RawAddr = item.FlagVar.VarInfo.Addr;
                     }
                 }
 
