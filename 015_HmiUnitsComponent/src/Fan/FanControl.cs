@@ -149,7 +149,7 @@ namespace Hmi.Units.Component.Fan
             // The base copy runs first. Then the action trigger variable is copied with the same
             // offset and segment numbers.
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { ((FanUnit)this.uintConfig).ActTrigVar.VarIdRef }, offsetNumber, segmentNumber);
+            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { this.uintConfig.ActTrigVar.VarIdRef }, offsetNumber, segmentNumber);
         }
     }
 }
