@@ -59,7 +59,7 @@ namespace Hmi.Units.Component.Fluid
         /// <summary>
         /// 默认触发器控件属性信息
         /// </summary>
-        private int status = (int)ShapeChangeType.Operate;
+        private int status = ShapeChangeType.Operate;
         private FluidData uintConfig = new FluidData();
 
         // 工艺体
@@ -135,7 +135,7 @@ namespace Hmi.Units.Component.Fluid
             Graphics gs = Graphics.FromHdc(hdc);
 
             // 绘制Catheter 移动过程中的预览辅助线
-            if (status == (int)ShapeChangeType.Adjust && unitClone != null)
+            if (status == ShapeChangeType.Adjust && unitClone != null)
             {
 
                 // 设置虚线
@@ -250,9 +250,9 @@ namespace Hmi.Units.Component.Fluid
             {
                 // Each coordinate goes to the attach point with the same index, followed by one
                 // endChange refresh.
-                base.MoveAttachPoint(i, new Point(newConfigs.Coordinate[i].X, newConfigs.Coordinate[i].Y), (int)ShapeChangeType.Operate);
+                base.MoveAttachPoint(i, new Point(newConfigs.Coordinate[i].X, newConfigs.Coordinate[i].Y), ShapeChangeType.Operate);
             }
-            RefreshAPPos((int)ShapeChangeType.Determine);
+            RefreshAPPos(ShapeChangeType.Determine);
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Hmi.Units.Component.Fluid
             PartHelper.LimitRange(ref newPt, FluidLimit);
             // Only operAbort has an effect: bounds, attach lists and coordinates are restored from
             // old, and the Coordinate array is then shared with old. Always returns false.
-            if (status == (int)ShapeChangeType.Cancle)
+            if (status == ShapeChangeType.Cancle)
             {
                 Property.Size = old.Size;
                 this.Property.Position = old.Position;
@@ -329,29 +329,29 @@ namespace Hmi.Units.Component.Fluid
             // while a corner is dragged. Abort, endChange, the apply branch and
             // RefreshAndSetCloneNull clear it.
             isMoveAttach = true;
-            if (status == (int)ShapeChangeType.Cancle)
+            if (status == ShapeChangeType.Cancle)
             {
                 isMoveAttach = false;
                 return false;
             }
-            else if (status == (int)ShapeChangeType.Determine)
+            else if (status == ShapeChangeType.Determine)
             {
                 // endChange pushes the stored coordinates, not the preview clone, into the attach
                 // points.
                 for (int i = 0; i < uintConfig.Coordinate.Length; i++)
                 {
-                    base.MoveAttachPoint(i, new Point(uintConfig.Coordinate[i].X, uintConfig.Coordinate[i].Y), (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, new Point(uintConfig.Coordinate[i].X, uintConfig.Coordinate[i].Y), ShapeChangeType.Operate);
                 }
-                RefreshAPPos((int)ShapeChangeType.Determine);
+                RefreshAPPos(ShapeChangeType.Determine);
                 isMoveAttach = false;
                 return false;
             }
-            else if (status == (int)ShapeChangeType.Create)
+            else if (status == ShapeChangeType.Create)
             {
                 // A deep copy, so preview edits never reach uintConfig.
                 unitClone = ObjectClone.DeepClone<FluidData>(uintConfig);
             }
-            else if (status == (int)ShapeChangeType.Adjust)
+            else if (status == ShapeChangeType.Adjust)
             {
                 if (unitClone != null)//move 
                 {
@@ -505,17 +505,17 @@ namespace Hmi.Units.Component.Fluid
                 RecalculateCurrentRect(listPt); // 重新计算矩阵
                 for (int i = 0; i < listPt.Count; i++)
                 {
-                    base.MoveAttachPoint(i, listPt[i], (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, listPt[i], ShapeChangeType.Operate);
                 }
-                RefreshAPPos((int)ShapeChangeType.Determine);
+                RefreshAPPos(ShapeChangeType.Determine);
                 // This widens Position and Size by the pipe thickness, so the attach points are
                 // set a second time against the widened bounds.
                 ChangePositionAndSize();
                 for (int i = 0; i < listPt.Count; i++)
                 {
-                    base.MoveAttachPoint(i, listPt[i], (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, listPt[i], ShapeChangeType.Operate);
                 }
-                RefreshAPPos((int)ShapeChangeType.Determine);
+                RefreshAPPos(ShapeChangeType.Determine);
                 UpdateRender();
                 isMoveAttach = false;
 
@@ -770,11 +770,11 @@ namespace Hmi.Units.Component.Fluid
                 // 校准Points坐标位置
                 for (int i = 0; i < uintConfig.Coordinate.Length; i++)
                 {
-                    base.MoveAttachPoint(i, new Point(uintConfig.Coordinate[i].X, uintConfig.Coordinate[i].Y), (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, new Point(uintConfig.Coordinate[i].X, uintConfig.Coordinate[i].Y), ShapeChangeType.Operate);
                 }
 
                 // 让catheter跟随改变而改变
-                RefreshAPPos((int)ShapeChangeType.Determine);
+                RefreshAPPos(ShapeChangeType.Determine);
             }
             UpdateRender();
             base.OnResized(oldRect, newRect);
@@ -801,7 +801,7 @@ namespace Hmi.Units.Component.Fluid
                 }
             }
             // Attach points are refreshed even when isUpdateProperty kept the coordinates fixed.
-            RefreshAPPos((int)ShapeChangeType.Determine);
+            RefreshAPPos(ShapeChangeType.Determine);
             UpdateRender();
             base.OnPositionChanged(offx, offy);
         }
@@ -825,7 +825,7 @@ namespace Hmi.Units.Component.Fluid
 
             }
 
-            RefreshAPPos((int)ShapeChangeType.Determine);
+            RefreshAPPos(ShapeChangeType.Determine);
             UpdateRender();
 
         }
