@@ -56,7 +56,7 @@ namespace Hmi.Units.Component.FunctionDomain
                 {
                     // Assumes every screen returned by the lookup is an HMIWindow_V2; any other
                     // type makes this cast throw.
-                    sb.AppendFormat("[{0}]", ((HMIWindow_V2)hmiWind).WinId);
+                    sb.AppendFormat("[{0}]", hmiWind.WinId);
                 }
             }
 

@@ -270,9 +270,9 @@ namespace Hmi.Units.Component.FunctionDomain
             // These two references are rewritten on every OK, whatever the action mode.
             PartHelper.UpdateVarIdRef(functionDomainUnit.FirstDownLoadVar, DataVarInfo.BitVar(1, 7, -1, false), functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
             PartHelper.UpdateVarIdRef(functionDomainUnit.PowerOnVar, DataVarInfo.BitVar(1, 8, -1, false), functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
-            ((HMIProject_V3)UIHelper.Ins.Project).Macros.RemoveUsedCtrls(functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
+            UIHelper.Ins.Project.Macros.RemoveUsedCtrls(functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
             ProjectControl.Instance.ProjectPagesControl.DelWinUsedCtrl(functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.RemoveUsedCtrl(functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.RemoveUsedCtrl(functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
 
             // The unit's list is refilled in the order shown in lstSel. Moving items up or down
             // therefore changes the order the actions run in.
@@ -339,13 +339,13 @@ namespace Hmi.Units.Component.FunctionDomain
                 {
                     continue;
                 }
-                ((HMIProject_V3)UIHelper.Ins.Project).Macros.AddUsedCtrls(macro, functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
+                UIHelper.Ins.Project.Macros.AddUsedCtrls(macro, functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
             }
             foreach (var recipe in recipes)
             {
                 if (string.IsNullOrEmpty(recipe))
                     continue;
-                ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(recipe, functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
+                UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(recipe, functionDomainUnit.CtrlName, functionDomainUnit.WinNo);
             }
             foreach (var win in wins)
             {
