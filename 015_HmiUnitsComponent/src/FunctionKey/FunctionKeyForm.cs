@@ -124,7 +124,7 @@ namespace Hmi.Units.Component.FunctionKey
             _muti = new MutiFontControl(multiLangsPanel, stringPanel, imgPanel);
             // Style edits work on this deep copy, so a cancelled dialog leaves the unit's Csses
             // untouched; the copy is written back in OnOk.
-            styles = SerializableHelper.DeepCopyByBinary(functionKeyUnit.Csses) as StringStyle[];
+            styles = SerializableHelper.DeepCopyByBinary(functionKeyUnit.Csses);
             _muti.SetStyle(styles[status]);
             // Loaded with the unit's own style for the current state, not the working copy.
             multiLangsPanel.LoadMultiLanguagePanel(functionKeyUnit.Txt, functionKeyUnit.Csses[status]);
@@ -500,7 +500,7 @@ namespace Hmi.Units.Component.FunctionKey
 
             //按下
             functionKeyUnit.PressStates.Clear();
-            HMIProject_V3 prj = Hmi.UI.UIHelper.Ins.Project as HMIProject_V3;
+            HMIProject_V3 prj = Hmi.UI.UIHelper.Ins.Project;
             prj.Macros.RemoveUsedCtrls(functionKeyUnit.CtrlName, functionKeyUnit.WinNo);
             ProjectControl.Instance.ProjectPagesControl.DelWinUsedCtrl(functionKeyUnit.CtrlName, functionKeyUnit.WinNo);
             prj.DataTables.XJRecipeDT.RemoveUsedCtrl(functionKeyUnit.CtrlName, functionKeyUnit.WinNo);
