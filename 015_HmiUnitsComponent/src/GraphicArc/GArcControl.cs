@@ -103,7 +103,7 @@ namespace Hmi.Units.Component.GraphicArc
                             break;
                         case 1:
                             matrix.Scale(-1f, 1f, MatrixOrder.Append);
-                            matrix.Translate((float)(2 * this.Rect.X + this.Rect.Width), 1f, MatrixOrder.Append);
+                            matrix.Translate(2 * this.Rect.X + this.Rect.Width, 1f, MatrixOrder.Append);
                             break;
                         case 2:
                             matrix.Scale(-1f, -1f, MatrixOrder.Append);
@@ -111,7 +111,7 @@ namespace Hmi.Units.Component.GraphicArc
                             break;
                         case 3:
                             matrix.Scale(1f, -1f, MatrixOrder.Append);
-                            matrix.Translate(1f, (float)(2 * this.Rect.Y + this.Rect.Height), MatrixOrder.Append);
+                            matrix.Translate(1f, 2 * this.Rect.Y + this.Rect.Height, MatrixOrder.Append);
                             break;
                     }
                 }
@@ -122,7 +122,7 @@ namespace Hmi.Units.Component.GraphicArc
                 // is in progress and a clone exists, and it uses the clone's geometry.
                 if (status == 1 && unitClone != null)
                 {
-                    Pen pen = new Pen(Color.Black, (float)1);
+                    Pen pen = new Pen(Color.Black, 1);
                     pen.DashStyle = DashStyle.Custom;
                     pen.DashPattern = new float[] { 2, 2 };
 
@@ -856,7 +856,7 @@ namespace Hmi.Units.Component.GraphicArc
         {
             // The dialog edits a deep copy, so Cancel leaves uintConfig untouched and returns
             // false without calling the base.
-            GArc newConfigs = ObjectClone.DeepClone(uintConfig) as GArc;
+            GArc newConfigs = ObjectClone.DeepClone(uintConfig);
             UpdatePropertyDel dDel = DoUpdateProperty;
             using (ArcForm arcForm = new ArcForm(newConfigs, dDel, isOnCreat))
             {
@@ -939,8 +939,8 @@ namespace Hmi.Units.Component.GraphicArc
                 double offx = newRect.X - oldRect.X * pw;
                 double offy = newRect.Y - oldRect.Y * ph;
 
-                double with = pw * (double)uintConfig.LengthA;
-                double height = ph * (double)uintConfig.LengthB;
+                double with = pw * uintConfig.LengthA;
+                double height = ph * uintConfig.LengthB;
 
                 System.Diagnostics.Debug.WriteLine("pw * (double)this.uintConfig.LengthA):" + pw + "*" + uintConfig.LengthA + "=" + (pw * uintConfig.LengthA));
 
