@@ -485,9 +485,9 @@ namespace Hmi.Units.Component.GraphicBar
                 {
                     //如果为阴影区域，那么设定渐变的终止颜色和在起始颜色和终止颜色前面加上透明度
                     Color endcolor =
-                        Color.FromArgb((int)(barstyle.FadeoutValue), ConvertHelper.IntToColor(barstyle.ColorShadeStyle));
+                        Color.FromArgb(barstyle.FadeoutValue, ConvertHelper.IntToColor(barstyle.ColorShadeStyle));
                     Color c =
-                        Color.FromArgb((int)(barstyle.FadeoutValue), fillcolor);
+                        Color.FromArgb(barstyle.FadeoutValue, fillcolor);
 
                     LinearGradientBrush lb = new LinearGradientBrush(new Rectangle(x, y, d, d), c, endcolor, (LinearGradientMode)barstyle.ShadeStyle);
                     //高斯模糊，颜色更加平滑

@@ -241,8 +241,8 @@ namespace Hmi.Units.Component.GraphicBar
                 // gives 0.5.
                 var graphicspath = SpicialBarPathFinders[filename].GetFillGraphicsPathFromMask(SVGmask);
                 //给对应的mask的比例 R  mask actual with/mask actual height= bar actual width/bar actual height
-                var ScaleWithRate = (float)maskbitmap.Width / SVGmask.ViewBox.Width;
-                var ScaleHeightRate = (float)maskbitmap.Height / SVGmask.ViewBox.Height;
+                var ScaleWithRate = maskbitmap.Width / SVGmask.ViewBox.Width;
+                var ScaleHeightRate = maskbitmap.Height / SVGmask.ViewBox.Height;
                 // Graphics.Transform returns a copy, so the scaled matrix must be assigned back.
                 // Matrix.Scale prepends, so path points are scaled before the existing translate
                 // and rotation.

@@ -69,10 +69,10 @@ namespace Hmi.Units.Component.GraphicBar
             //step 1:
             gBar.Shape = rbBar.Checked ? (int)BarShapeType.Bar : (int)BarShapeType.Arc;
             //step 2:权限设置
-            securityPanel1.GetSecureProperty(((MoveableDisplayUnit)gBar).Perm, gBar.CtrlName);
+            securityPanel1.GetSecureProperty(gBar.Perm, gBar.CtrlName);
 
             //step 3:位置设置
-            locationPanel1.GetControlSize(((MoveableDisplayUnit)gBar));
+            locationPanel1.GetControlSize(gBar);
             // The minimum size must be set before the clamps below and depends on the shape and
             // direction chosen above. The ring is then made square from the smaller side, e.g.
             // 120x80 becomes 80x80.
@@ -178,7 +178,7 @@ namespace Hmi.Units.Component.GraphicBar
 
             if (rbBar.Checked)
             {
-                string selectpath = ((ImageComboBox)comboBoxBarStyle).GetCurrentSelectedImagePath();
+                string selectpath = comboBoxBarStyle.GetCurrentSelectedImagePath();
                 int barDir = GetBarDirection();
                 // The custom entry is recognised by its translated caption, so this comparison and
                 // the ones in SaveImageRes, the style handler and the preview must use the same
@@ -247,7 +247,7 @@ namespace Hmi.Units.Component.GraphicBar
         }
         private void SaveImageRes()
         {
-            string selectpath = ((ImageComboBox)comboBoxBarStyle).GetCurrentSelectedImagePath();
+            string selectpath = comboBoxBarStyle.GetCurrentSelectedImagePath();
             if (selectpath == LanguageHelper.Ins.GetValueFromText("自定义"))
             {
                 #region 自定义
@@ -307,7 +307,7 @@ namespace Hmi.Units.Component.GraphicBar
                         rotateAngle = 0;
                         break;
                 }
-                string maskPath = ((ImageComboBox)comboBoxBarStyle).GetCurrentSelectedImageMaskPath();
+                string maskPath = comboBoxBarStyle.GetCurrentSelectedImageMaskPath();
                 bool bSpecial = false;
                 string path = System.IO.Path.GetFileName(maskPath);
                 // Special bars are found by the mask's file name alone, so two masks with the same
@@ -653,7 +653,7 @@ namespace Hmi.Units.Component.GraphicBar
         /// </summary>
         private void ComboBoxBarStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (((ImageComboBox)this.comboBoxBarStyle).GetCurrentSelectedImagePath() == LanguageHelper.Ins.GetValueFromText("自定义"))
+            if (this.comboBoxBarStyle.GetCurrentSelectedImagePath() == LanguageHelper.Ins.GetValueFromText("自定义"))
             {
                 this.rbArc.Enabled = true;
                 this.numTxtInnerCcPct.Enabled = true;
@@ -736,8 +736,8 @@ namespace Hmi.Units.Component.GraphicBar
         {
             Graphics g = e.Graphics;
 
-            string barImagePath = ((ImageComboBox)comboBoxBarStyle).GetCurrentSelectedImagePath();
-            string barMaskImagePath = ((ImageComboBox)comboBoxBarStyle).GetCurrentSelectedImageMaskPath();
+            string barImagePath = comboBoxBarStyle.GetCurrentSelectedImagePath();
+            string barMaskImagePath = comboBoxBarStyle.GetCurrentSelectedImageMaskPath();
             if (barImagePath == LanguageHelper.Ins.GetValueFromText("自定义"))
             {
                 int borderCentX;

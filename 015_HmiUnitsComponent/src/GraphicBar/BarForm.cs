@@ -400,10 +400,10 @@ namespace Hmi.Units.Component.GraphicBar
             // ArgumentOutOfRangeException.
             this.cmbxShadeStyle.SelectedIndex = gBar.ShadeStyle;
             this.cmbxShadeFontColor.Color = ColorParseHelper.Int2Color(gBar.ColorShadeStyle);
-            this.tkbrShade.Value = (float)gBar.FadeoutValue;
+            this.tkbrShade.Value = gBar.FadeoutValue;
             // FadeoutValue must lie within numShadePecent's Minimum..Maximum, or setting Value
             // throws ArgumentOutOfRangeException.
-            this.numShadePecent.Value = (decimal)gBar.FadeoutValue;
+            this.numShadePecent.Value = gBar.FadeoutValue;
 
 
 
