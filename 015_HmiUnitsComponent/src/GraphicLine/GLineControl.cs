@@ -29,7 +29,7 @@ namespace Hmi.Units.Component.GraphicLine
         /// </summary>
         Hmi.Project.Units.Graphic.GLine unitClone;
 
-        private int status = (int)ShapeChangeType.Operate;
+        private int status = ShapeChangeType.Operate;
         public bool isUpdateProperty = false;
         #region
         public override Hmi.Project.Units.Comm.BaseDisplayUnit GetDisplayPropertyUnit()
@@ -239,14 +239,14 @@ namespace Hmi.Units.Component.GraphicLine
                 // Inflate by half the stroke or half the larger arrow, whichever is biggest, so
                 // invalidation covers the drawn pixels. Example: weight 3 gives 2, and SizeHead 9
                 // gives 5, so the result is 5.
-                int weight = (int)Math.Ceiling((double)uintConfig.Line.Weight * 0.5);
+                int weight = (int)Math.Ceiling(uintConfig.Line.Weight * 0.5);
                 if (uintConfig.SIsArrow)
                 {
-                    weight = Math.Max(weight, (int)Math.Ceiling((double)uintConfig.SizeHead * 0.5));
+                    weight = Math.Max(weight, (int)Math.Ceiling(uintConfig.SizeHead * 0.5));
                 }
                 if (uintConfig.EIsArrow)
                 {
-                    weight = Math.Max(weight, (int)Math.Ceiling((double)uintConfig.SizeTail * 0.5));
+                    weight = Math.Max(weight, (int)Math.Ceiling(uintConfig.SizeTail * 0.5));
                 }
                 outRectTem.Inflate(weight, weight);
                 return outRectTem;
@@ -297,7 +297,7 @@ namespace Hmi.Units.Component.GraphicLine
                     }
                     g.Transform = myMatrix;
                     // The dashed preview is drawn only while an Adjust drag has a clone.
-                    if (status == (int)ShapeChangeType.Adjust && unitClone != null)
+                    if (status == ShapeChangeType.Adjust && unitClone != null)
                     {
                         System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Black, 1);
                         p.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
@@ -372,7 +372,7 @@ namespace Hmi.Units.Component.GraphicLine
         {
             PartHelper.LimitRange(ref newPt, 0);
             // Cancel restores the geometry from old. PtSE takes old's array itself, not a copy.
-            if (status == (int)ShapeChangeType.Cancle)
+            if (status == ShapeChangeType.Cancle)
             {
                 Property.Size = old.Size;
                 Property.Position = old.Position;
@@ -389,7 +389,7 @@ namespace Hmi.Units.Component.GraphicLine
             return false;
         }
 
-        public override bool MoveAttachPoint(int index, Point newPt, int status = (int)ShapeChangeType.Operate)
+        public override bool MoveAttachPoint(int index, Point newPt, int status = ShapeChangeType.Operate)
         {
             PartHelper.LimitRange(ref newPt, 0);
             if (uintConfig == null)
@@ -434,16 +434,16 @@ namespace Hmi.Units.Component.GraphicLine
                     newPt = RectTool.GetRotatePoint(OutRect, newPt, 360 - Property.RotateAngle);
                 }
             }
-            if (status == (int)ShapeChangeType.Cancle)
+            if (status == ShapeChangeType.Cancle)
             {
                 return false;
             }
             // On the final confirm, re-sync the base attach points from PtSE and recompute the
             // centre. The points themselves are not moved.
-            if (status == (int)ShapeChangeType.Determine)//当最终确定编辑时,刷新整个bounding Rectangle
+            if (status == ShapeChangeType.Determine)//当最终确定编辑时,刷新整个bounding Rectangle
             {
-                base.MoveAttachPoint(0, new Point(uintConfig.PtSE[0].X, uintConfig.PtSE[0].Y), (int)ShapeChangeType.Operate);
-                base.MoveAttachPoint(1, new Point(uintConfig.PtSE[1].X, uintConfig.PtSE[1].Y), (int)ShapeChangeType.Operate);
+                base.MoveAttachPoint(0, new Point(uintConfig.PtSE[0].X, uintConfig.PtSE[0].Y), ShapeChangeType.Operate);
+                base.MoveAttachPoint(1, new Point(uintConfig.PtSE[1].X, uintConfig.PtSE[1].Y), ShapeChangeType.Operate);
                 base.RefreshAPPos(ShapeChangeType.Determine);
                 uintConfig.RotateCenter = new SPoint((int)(uintConfig.X + uintConfig.Width * 0.5), (int)(uintConfig.Y + uintConfig.Height * 0.5));
                 return false;
@@ -451,11 +451,11 @@ namespace Hmi.Units.Component.GraphicLine
             }
             // Create snapshots the config; Adjust then moves only this copy's end, which Draw(hdc)
             // shows dashed until an Operate commits.
-            if (status == (int)ShapeChangeType.Create)
+            if (status == ShapeChangeType.Create)
             {
                 unitClone = ObjectClone.DeepClone<GLine>(uintConfig);
             }
-            else if (status == (int)ShapeChangeType.Adjust)
+            else if (status == ShapeChangeType.Adjust)
             {
                 if (unitClone != null)
                 {
@@ -558,7 +558,7 @@ namespace Hmi.Units.Component.GraphicLine
                 // handles sit at the pre-shift positions.
                 for (int i = 0; i < uintConfig.PtSE.Length; i++)
                 {
-                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), ShapeChangeType.Operate);
                 }
                 base.RefreshAPPos(ShapeChangeType.Determine);
                 //添加吸附线
@@ -703,7 +703,7 @@ namespace Hmi.Units.Component.GraphicLine
         {
             for (int i = 0; i < newConfigs.PtSE.Length; i++)
             {
-                base.MoveAttachPoint(i, new Point(newConfigs.PtSE[i].X, newConfigs.PtSE[i].Y), (int)ShapeChangeType.Operate);
+                base.MoveAttachPoint(i, new Point(newConfigs.PtSE[i].X, newConfigs.PtSE[i].Y), ShapeChangeType.Operate);
             }
             base.RefreshAPPos(ShapeChangeType.Determine);
             //刷新并重新添加吸附线
@@ -731,7 +731,7 @@ namespace Hmi.Units.Component.GraphicLine
                 uintConfig.PtSE[1].Y = (int)Math.Round(uintConfig.PtSE[1].Y * 1.0 * hScale + yl);
                 for (int i = 0; i < uintConfig.PtSE.Length; i++)
                 {
-                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), ShapeChangeType.Operate);
                 }
                 uintConfig.RotateCenter = new SPoint(RectTool.GetCenter(uintConfig.PtSE[0].GetPoint(), uintConfig.PtSE[1].GetPoint()));
                 base.RefreshAPPos(ShapeChangeType.Determine);
@@ -780,7 +780,7 @@ namespace Hmi.Units.Component.GraphicLine
                 uintConfig.PtSE[1].Y = uintConfig.PtSE[1].Y + offy;
                 for (int i = 0; i < uintConfig.PtSE.Length; i++)
                 {
-                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), (int)ShapeChangeType.Operate);
+                    base.MoveAttachPoint(i, new Point(uintConfig.PtSE[i].X, uintConfig.PtSE[i].Y), ShapeChangeType.Operate);
                 }
                 uintConfig.RotateCenter = new SPoint(RectTool.GetCenter(uintConfig.PtSE[0].GetPoint(), uintConfig.PtSE[1].GetPoint()));
                 base.RefreshAPPos(ShapeChangeType.Determine);
