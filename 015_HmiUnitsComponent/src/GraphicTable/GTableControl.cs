@@ -544,7 +544,7 @@ namespace Hmi.Units.Component.GraphicTable
                 {
                     startY += uintConfig.TableRows[i].Height;
                     startPostion.X = uintConfig.X;
-                    startPostion.Y = (int)startY;
+                    startPostion.Y = startY;
                 }
             }
             if (dir == 1 && index >= 0 && index < uintConfig.TableCols.Length)
@@ -553,7 +553,7 @@ namespace Hmi.Units.Component.GraphicTable
                 for (int i = 0; i <= index; i++)
                 {
                     startX += uintConfig.TableCols[i].Width;
-                    startPostion.X = (int)startX;
+                    startPostion.X = startX;
                     startPostion.Y = uintConfig.Y;
                 }
             }

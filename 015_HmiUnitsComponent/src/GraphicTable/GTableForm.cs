@@ -104,7 +104,7 @@ namespace Hmi.Units.Component.GraphicTable
       Rectangle invalidtable = new Rectangle(table.X - 10, table.Y - 10, table.Width + 20, table.Height + 20);
       HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(invalidtable);
       this.OnOk();
-      updatePropertyDel(this.table as GTable, 0);
+      updatePropertyDel(this.table, 0);
       // From here, further edits in this dialog go to a deep copy rather than the instance passed
       // to updatePropertyDel. Form_load reloads the controls from that copy.
       table = ObjectClone.DeepClone<GTable>(table);
@@ -143,7 +143,7 @@ namespace Hmi.Units.Component.GraphicTable
       picBoxTableFadeout.HaveColBorder = table.HaveColBorder;
       picBoxTableFadeout.HaveRowBorder = table.HaveRowBorder;
 
-      picBoxTableFadeout.SetUnit(table as MoveableDisplayUnit);
+      picBoxTableFadeout.SetUnit(table);
 
 
       TableCols.Clear();
@@ -204,7 +204,7 @@ namespace Hmi.Units.Component.GraphicTable
           GTableUnit unit;
           // Integer division truncates, and the last column takes the remainder. For example, 100
           // over 3 gives 33, 33, 34.
-          int width = (int)table.Width / (int)nupCol.Value;
+          int width = table.Width / (int)nupCol.Value;
 
           if (i != (int)nupCol.Value - 1)
           {
@@ -335,11 +335,11 @@ namespace Hmi.Units.Component.GraphicTable
     #region 位置
     private void SetPosition()
     {
-      this.locationPanel1.SetControlSize(this.table as MoveableDisplayUnit);
+      this.locationPanel1.SetControlSize(this.table);
     }
     private void GetPosition()
     {
-      this.locationPanel1.GetControlSize(this.table as MoveableDisplayUnit);
+      this.locationPanel1.GetControlSize(this.table);
     }
     #endregion
 
