@@ -116,7 +116,7 @@ namespace Hmi.Units.Component.Recipe
                 recipeEditUnit.Width = Math.Max(recipeEditUnit.Width, size.Width);
                 recipeEditUnit.Height = Math.Max(recipeEditUnit.Height, size.Height);
             }         
-            FontHelper.VerifyFont(recipeEditUnit.Txt, ((StringStyle[])recipeEditUnit.Csses).ToList());
+            FontHelper.VerifyFont(recipeEditUnit.Txt, recipeEditUnit.Csses.ToList());
             // 安全权限
             securityPanel.GetSecureProperty(recipeEditUnit.Perm, recipeEditUnit.CtrlName);
            

@@ -246,7 +246,7 @@ namespace Hmi.Units.Component.Recipe
                 this.nudInteger.Value = this.nudInteger.Maximum;
             else
                 this.nudInteger.Value = item.IntegerNum;
-            this.nudDecimal.Maximum = Math.Min((decimal)numericLen - this.nudInteger.Value, (decimal)ConvertHelper.DecimalLen(item.DataFmtStr, item.DataTypeStr, true));
+            this.nudDecimal.Maximum = Math.Min(numericLen - this.nudInteger.Value, ConvertHelper.DecimalLen(item.DataFmtStr, item.DataTypeStr, true));
             if (item.DecimalNum < this.nudDecimal.Minimum)
                 this.nudDecimal.Value = this.nudDecimal.Minimum;
             else if (item.DecimalNum > this.nudDecimal.Maximum)
@@ -584,7 +584,7 @@ namespace Hmi.Units.Component.Recipe
                     // The decimal limit shrinks before the integer is stored so that integer plus
                     // decimals never exceeds numericLen. Lowering Maximum below the current Value
                     // pulls the value down, which raises ValueChanged on nudDecimal in turn.
-                    this.nudDecimal.Maximum = Math.Min((decimal)numericLen - num.Value, (decimal)ConvertHelper.DecimalLen(item.DataFmtStr, item.DataTypeStr, true));
+                    this.nudDecimal.Maximum = Math.Min(numericLen - num.Value, ConvertHelper.DecimalLen(item.DataFmtStr, item.DataTypeStr, true));
                     item.IntegerNum = (int)num.Value;
                 }
                 else if (num.Name == "nudDecimal")

@@ -153,14 +153,14 @@ namespace Hmi.Units.Component.Recipe
                     // element row of that group repeats them.
                     if (recipeTable.ExternalAddrUsed == true)
                     {
-                        PrjDev prjDev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)recipeTable.VarIdRef.VarInfo.DevId);
+                        PrjDev prjDev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(recipeTable.VarIdRef.VarInfo.DevId);
                         dev = prjDev.DevName;
                         offsetDev1 = ProjectControl.Instance.ProjectDeviceControl.GetRegName(recipeTable.VarIdRef.VarInfo);
 
                         if (recipeTable.VarIdRef.VarInfo.OffsetDataVar != null)
                         {
                             DataVarInfo dataVarInfo = recipeTable.VarIdRef.VarInfo.OffsetDataVar;
-                            PrjDev dev2 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById((int)dataVarInfo.DevId);
+                            PrjDev dev2 = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(dataVarInfo.DevId);
                             dev1 = dev2.DevName;
                             offsetDev = ProjectControl.Instance.ProjectDeviceControl.GetRegName(dataVarInfo);
                         }

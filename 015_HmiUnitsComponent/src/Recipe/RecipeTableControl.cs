@@ -137,7 +137,7 @@ namespace Hmi.Units.Component.Recipe
                 var sum = uintConfig.RecipeColAttrs.Select(t => t.Width).Sum();
                 foreach (var recipeCol in uintConfig.RecipeColAttrs)
                 {
-                    recipeCol.Percent = (float)recipeCol.Width / (float)sum;
+                    recipeCol.Percent = (float)recipeCol.Width / sum;
                 }
             }
             // Width is rebuilt from the rounded column widths, so it can differ from size.Width by
@@ -416,25 +416,25 @@ namespace Hmi.Units.Component.Recipe
         public override void OnCopyed(Hmi.OBVITEC.Core.Shape.BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
         {
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
         }
 
         public override void OnPasteFromCut(ShapeCopyClass shapeCopyClass)
         {
             base.OnPasteFromCut(shapeCopyClass);
-            ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
         }
 
         public override void OnDeleted(bool isRelease = false)
         {
             base.OnDeleted(isRelease);
-            ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.RemoveUsedCtrl(uintConfig.CtrlName, uintConfig.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.RemoveUsedCtrl(uintConfig.CtrlName, uintConfig.WinNo);
         }
 
         public override void OnAdd()
         {
             base.OnAdd();
-            ((Hmi.Project.HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(uintConfig.RecipeId, uintConfig.CtrlName, uintConfig.WinNo);
         }
 
         public void VerifyControlProperty(Graphics g)

@@ -240,7 +240,7 @@ namespace Hmi.Units.Component.Recipe
         #region 窗体加载
         private void RecipeTableForm_Load(object sender, EventArgs e)
         {
-            ctrlDescPanel.SetCtrlIdAndDesc((BaseDisplayUnit)recipeTableUnit);
+            ctrlDescPanel.SetCtrlIdAndDesc(recipeTableUnit);
             //控件配方绑定
             List<RecipeTable> recipeTableVos = ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.GetAllTable();
             var recipeTableVo = recipeTableVos.Find(t => t.RecipeTag == recipeTableUnit.RecipeId);
@@ -288,7 +288,7 @@ namespace Hmi.Units.Component.Recipe
             else nudPerPageRows.Value = recipeTableUnit.PerPageRowCount;
             //标题设置
             chkTitleUsed.Checked = recipeTableUnit.TitleUsed;
-            multiLangsPanel.LoadMultiLanguagePanel(recipeTableUnit.TxtTitle, recipeTableUnit.TitleStyle, (BorderStyles)null);
+            multiLangsPanel.LoadMultiLanguagePanel(recipeTableUnit.TxtTitle, recipeTableUnit.TitleStyle, null);
             if (recipeTableUnit.TxtTitle.IsEmpty && cmbRecipe.SelectedIndex>=0)
             {
                 multiLangsPanel.SetString(0, cmbRecipe.Text);

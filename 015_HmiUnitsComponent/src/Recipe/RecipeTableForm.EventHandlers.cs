@@ -44,7 +44,7 @@ namespace Hmi.Units.Component.Recipe {
             // Item lists are cached per RecipeTag, so switching recipes and back keeps the user's
             // Show and Editable choices. Only the first load of a recipe clears both flags.
             if (recipeReses.ContainsKey(recipeTable.RecipeTag)) {
-                newList = recipeReses[recipeTable.RecipeTag] as BindingList<RecipeItem>;
+                newList = recipeReses[recipeTable.RecipeTag];
             }
             else {
                 newList = new BindingList<RecipeItem>();
@@ -59,7 +59,7 @@ namespace Hmi.Units.Component.Recipe {
             this.dgvRecipe.DataSource = newList;
             // The data row count is read from the first item only. An empty recipe gives 0.
             if (newList != null && newList.Count > 0)
-                recipeRowCount = (newList.First() as RecipeItem).RecipeData.Count;
+                recipeRowCount = newList.First().RecipeData.Count;
             else
                 recipeRowCount = 0;
             this.EnsureShowAndEdit();
@@ -74,7 +74,7 @@ namespace Hmi.Units.Component.Recipe {
             // Column layouts are cached per RecipeTag as well. A new layout starts with only the
             // fixed rows whose checkboxes are ticked.
             if (recipeAttrs.ContainsKey(recipeTable.RecipeTag)) {
-                list = recipeAttrs[recipeTable.RecipeTag] as BindingList<RecipeColAttr>;
+                list = recipeAttrs[recipeTable.RecipeTag];
             }
             else {
                 list = new BindingList<RecipeColAttr>();
@@ -384,7 +384,7 @@ namespace Hmi.Units.Component.Recipe {
             int row = dgvTable.SelectedCells[0].RowIndex;
             var desc = (dgvTable.DataSource as BindingList<RecipeColAttr>)[row].Desc;
             var tables = ProjectControl.Instance.ProjectDataTableControl.StringLabelTableControl.GetDT();
-            StringStatusForm form = new StringStatusForm((int)desc.TableNo, (int)desc.RowNo);
+            StringStatusForm form = new StringStatusForm(desc.TableNo, desc.RowNo);
             if (form.ShowDialog() == DialogResult.OK) {
                 // The table and row are replaced only when the dialog returns both; -1 means
                 // nothing was chosen.

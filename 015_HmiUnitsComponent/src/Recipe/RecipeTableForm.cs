@@ -95,7 +95,7 @@ namespace Hmi.Units.Component.Recipe {
 
             // Records this control, by name and window number, as a user of the selected recipe.
             recipeTableUnit.RecipeId = ((RecipeTable)this.cmbRecipe.SelectedItem).RecipeTag;
-            (UIHelper.Ins.Project as HMIProject_V3).DataTables.XJRecipeDT.UpdateUsedCtrl(recipeTableUnit.RecipeId,
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(recipeTableUnit.RecipeId,
                                         recipeTableUnit.CtrlName, recipeTableUnit.WinNo);
             recipeTableUnit.IndexSync = this.chkIndexSync.Checked;
             recipeTableUnit.TotalRowCount = (int)this.nudTotalRows.Value;
@@ -266,7 +266,7 @@ namespace Hmi.Units.Component.Recipe {
                 recipeTableUnit.Width = itemColAttrs.Select(x => x.Width).Sum();
                 foreach (RecipeColAttr attrs in itemColAttrs) {
                     attrs.Height = this.tableStringStyle.GetHeight(2);
-                    attrs.Percent = (float)attrs.Width / (float)recipeTableUnit.Width;
+                    attrs.Percent = (float)attrs.Width / recipeTableUnit.Width;
                 }
                 recipeTableUnit.RecipeColAttrs = itemColAttrs;
                 BindingList<RecipeItem> recipeItems = this.dgvRecipe.DataSource as BindingList<RecipeItem>;
@@ -290,7 +290,7 @@ namespace Hmi.Units.Component.Recipe {
             List<StringRes> headSres = this.recipeTableUnit.RecipeColAttrs.Select(n => n.Desc).ToList();
             FontHelper.VerifyFont(headSres, this.recipeTableUnit.ColTitleStyle);
             StringBuilder sb = new StringBuilder();
-            RecipeTable recipeTable = (UIHelper.Ins.Project as HMIProject_V3).DataTables.XJRecipeDT.Get(this.recipeTableUnit.RecipeId);
+            RecipeTable recipeTable = UIHelper.Ins.Project.DataTables.XJRecipeDT.Get(this.recipeTableUnit.RecipeId);
             if (recipeTable != null && recipeTable.Count > 0) {
                 bool isCondition = true;
                 // Collects every character the body will draw so the text font can be verified.

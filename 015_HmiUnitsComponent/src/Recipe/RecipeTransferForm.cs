@@ -53,7 +53,7 @@ namespace Hmi.Units.Component.Recipe
             this.recipeTransferUnit = recipeTransferUnit;
             this.updateHandler = updateHandler;
             // The project must be an HMIProject_V3, or this cast throws.
-            this.recipeDt = ((HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.XJRecipeDT;
+            this.recipeDt = Hmi.UI.UIHelper.Ins.Project.DataTables.XJRecipeDT;
 
             // Slot 0 holds the download trigger variable and slot 1 the upload trigger, matching
             // TransmitVarIdRefs and TriggerFunc.
@@ -225,7 +225,7 @@ namespace Hmi.Units.Component.Recipe
             // the tag.
             this.recipeTransferUnit.RecipeId = this.cmbRecipe.Text;
 
-            ((HMIProject_V3)UIHelper.Ins.Project).DataTables.XJRecipeDT.UpdateUsedCtrl(recipeTransferUnit.RecipeId, recipeTransferUnit.CtrlName, recipeTransferUnit.WinNo);
+            UIHelper.Ins.Project.DataTables.XJRecipeDT.UpdateUsedCtrl(recipeTransferUnit.RecipeId, recipeTransferUnit.CtrlName, recipeTransferUnit.WinNo);
 
             // The PLC address is stored only when the address panel accepts it; otherwise the
             // previous PlcVarIdRef stays.
