@@ -479,7 +479,7 @@ namespace Hmi.Units.Component.ReportForm
             {
               // Setting Value outside the control's Minimum or Maximum throws, so the stored count
               // is put back instead. A change here raises this handler again.
-              this.nudIntegerNum.Value = (decimal)max - this.nudDecimalNum.Value;
+              this.nudIntegerNum.Value = max - this.nudDecimalNum.Value;
             }
             catch (Exception)
             {
@@ -507,7 +507,7 @@ namespace Hmi.Units.Component.ReportForm
           {
             // The decimal count is clamped before NudDecChange runs, and the value is read only
             // after both.
-            this.nudDecimalNum.Value = (decimal)max - this.nudIntegerNum.Value;
+            this.nudDecimalNum.Value = max - this.nudIntegerNum.Value;
           }
           catch (Exception)
           {
@@ -615,13 +615,13 @@ namespace Hmi.Units.Component.ReportForm
       {
         // 如果是数值类型
         short strsTyle = (realViewChannel[index].DataStyle);
-        e.Value = Enum.GetName(typeof(VarDataTypes), (short)strsTyle); // 设置为数值类型枚举值
+        e.Value = Enum.GetName(typeof(VarDataTypes), strsTyle); // 设置为数值类型枚举值
       }
       else if (e.ColumnIndex == 4)
       {
         // 如果是数值格式类型
         short strTyle = (realViewChannel[index].DataFormat);
-        e.Value = Enum.GetName(typeof(DigitalFmts), (short)strTyle); // 设置为数值格式类型枚举值
+        e.Value = Enum.GetName(typeof(DigitalFmts), strTyle); // 设置为数值格式类型枚举值
       }
     }
     
