@@ -472,7 +472,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             {
                 // The current item is preselected in the picker. Word mode filters on word tags here,
                 // while binding looked for a float tag first.
-                OPCUANEW opcua = new OPCUANEW(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.CodeSysDic[prjDev.ID], (int)(CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte), (sender as CustomComboBox).SelectedItem.ToString());
+                OPCUANEW opcua = new OPCUANEW((HMICore.Ins.Project as HMIProject).PortVarsInfo.CodeSysDic[prjDev.ID], (int)(CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte), (sender as CustomComboBox).SelectedItem.ToString());
                 if (opcua.ShowDialog() == DialogResult.OK)
                 {
                     if (opcua.SelectedValue == null || opcua.SelectedValue.VarInfo == null)
@@ -483,7 +483,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             }
             else if (prjDev.IsXDPOU)
             {
-                PouSelectPanel pou = new PouSelectPanel(((HMIProject_V3)(HMICore.Ins.Project as HMIProject)).PortVarsInfo.PouLabels[prjDev.ID], CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte, (sender as CustomComboBox).SelectedItem.ToString());
+                PouSelectPanel pou = new PouSelectPanel((HMICore.Ins.Project as HMIProject).PortVarsInfo.PouLabels[prjDev.ID], CurrentDataType == 0 ? LabelVarType.Bit : LabelVarType.Byte, (sender as CustomComboBox).SelectedItem.ToString());
                 if (pou.ShowDialog() == DialogResult.OK)
                 {
                     if (pou.SelectedValue == null || pou.SelectedValue.DataVarInfo == null)
@@ -1377,7 +1377,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             // This label form of the command carries the DevId of the new label, not of the
             // searched one.
             DatavarReplaceCmd cmd = new DatavarReplaceCmd(dataVarInfos, labelName, replaceLabelType,
-                                                            (int)updateDataLabel.DataVar.DevId);
+                                                            updateDataLabel.DataVar.DevId);
             UIHelper.Ins.CurObvitec.ObvitecCore.ReplaceDatvar(cmd);
             ProjectControl.Instance.ProjectPortVarControl.RefreshLabelRefMessage();
             UpdateAddressFrm(dataVarInfos);
@@ -1418,7 +1418,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 viewRow.Cells["地址"].Value = labelName;
             }
             DatavarReplaceCmd cmd = new DatavarReplaceCmd(dataVarInfos, labelName, replaceLabelType,
-                                                            (int)currentValiableLabel.DataVar.DevId);
+                                                            currentValiableLabel.DataVar.DevId);
             UIHelper.Ins.CurObvitec.ObvitecCore.ReplaceDatvar(cmd);
             ProjectControl.Instance.ProjectPortVarControl.RefreshLabelRefMessage();
             UpdateAddressFrm(dataVarInfos);
@@ -2175,7 +2175,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 }
                 UIHelper.Ins.Frame.IMainForm.SelCurDoc(selectedwpp);
                 BotchCopyManager.Ins.RegisterBatchCopyEvent(selectedwpp.OBVITEC);
-                UIHelper.Ins.Frame.IMainForm.SetAppTitle(((HMIProject_V3)UIHelper.Ins.Project).Info.PrjName + " - " + selectedWin.WinName);
+                UIHelper.Ins.Frame.IMainForm.SetAppTitle(UIHelper.Ins.Project.Info.PrjName + " - " + selectedWin.WinName);
                 var shapes = selectedWin.shapes;
                 var onShape = shapes.Find(t => t.CtrlName == name);
                 if (onShape != null)
@@ -2203,7 +2203,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             // The edit and compile handlers run only if the project is not already marked edited,
             // and they receive whether any replace happened. The address view is refreshed in
             // every case.
-            if (!((HMIProject_V3)UIHelper.Ins.Project).Setting.IsPrjEdited)
+            if (!UIHelper.Ins.Project.Setting.IsPrjEdited)
             {
                 GlobalAction.Ins.OnPrjEditHandler?.Invoke(isRepalced);
                 GlobalAction.Ins.OnComplieHandler?.Invoke(isRepalced);
@@ -2256,7 +2256,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             List<BaseShape> shapes = new List<BaseShape>();
             foreach (DataVarInfo item in varInfos)
             {
-                BaseShape shape = ProjectControl.Instance.ProjectPagesControl.GetBaseShape((int)item.WinNo, item.CtrlName);
+                BaseShape shape = ProjectControl.Instance.ProjectPagesControl.GetBaseShape(item.WinNo, item.CtrlName);
                 // Several variables can belong to one control, so each shape is passed once.
                 if (shape != null && !shapes.Contains(shape))
                 { shapes.Add(shape); }

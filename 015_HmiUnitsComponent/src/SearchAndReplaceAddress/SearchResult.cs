@@ -38,7 +38,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                     return string.Empty;
                 else if (varInfo.WinNo > 0)
                 {
-                    return ProjectControl.Instance.ProjectPagesControl.GetWinNameByWinNo((int)varInfo.WinNo);
+                    return ProjectControl.Instance.ProjectPagesControl.GetWinNameByWinNo(varInfo.WinNo);
                 }
                 else
                 {
