@@ -803,7 +803,7 @@ namespace Hmi.Units.Component.SwipeInput
         {
             // Stays unset when no project is open. Otherwise the project is expected to be
             // HMIProject_V3, because the cast throws for any other type.
-            if (Hmi.UI.UIHelper.Ins.Project != null) portVarInfos = ((HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).PortVarsInfo;
+            if (Hmi.UI.UIHelper.Ins.Project != null) portVarInfos = Hmi.UI.UIHelper.Ins.Project.PortVarsInfo;
         }
         /// <summary>
         /// 选择间接地址

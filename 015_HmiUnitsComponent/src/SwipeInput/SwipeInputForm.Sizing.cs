@@ -226,7 +226,7 @@ namespace Hmi.Units.Component.SwipeInput
                 {
                     // The amount is clamped at zero, so a rail wider than the old width takes
                     // nothing off.
-                    int minusSrw = (int)((oldW - widthSlideRail) > 0 ? (oldW - widthSlideRail) : 0) * 1;
+                    int minusSrw = ((oldW - widthSlideRail) > 0 ? (oldW - widthSlideRail) : 0) * 1;
                     // The rail's share of the old width, beyond the rail's own width, is scaled by
                     // newW/oldW and taken off the new width. For example, oldW 100, rail 40 and
                     // newW 150 give (60 * 150 / 100) = 90, so 60 is left for the rail and thumb.
@@ -235,7 +235,7 @@ namespace Hmi.Units.Component.SwipeInput
                 }
                 else
                 {
-                    int minusSrh = (int)((oldH - heightSlideRail) > 0 ? (oldH - heightSlideRail) : 0) * 1;
+                    int minusSrh = ((oldH - heightSlideRail) > 0 ? (oldH - heightSlideRail) : 0) * 1;
                     int addedH = (int)(minusSrh * 1.0 * newH / oldH * 1.0);
                     size = new Size(newW - maxScaleLen - textWidth, newH - addedH);
                 }
@@ -251,17 +251,17 @@ namespace Hmi.Units.Component.SwipeInput
             double scaleH = size.Height * 1.0 / Math.Max(heightSlideRail, heightSlide);
             if (cmbDir.SelectedIndex == 2 || cmbDir.SelectedIndex == 3)
             {
-                PartHelper.SetNumValue(nudSlideRailWidth, (decimal)(int)(widthSlideRail * scaleW));
-                PartHelper.SetNumValue(nudSlideWidth, (decimal)(int)(widthSlide * scaleW));
-                PartHelper.SetNumValue(nudSlideRailHeight, (decimal)(int)(heightSlideRail * scaleH));
-                PartHelper.SetNumValue(nudSlideHeight, (decimal)(int)(heightSlide * scaleH));
+                PartHelper.SetNumValue(nudSlideRailWidth, (int)(widthSlideRail * scaleW));
+                PartHelper.SetNumValue(nudSlideWidth, (int)(widthSlide * scaleW));
+                PartHelper.SetNumValue(nudSlideRailHeight, (int)(heightSlideRail * scaleH));
+                PartHelper.SetNumValue(nudSlideHeight, (int)(heightSlide * scaleH));
             }
             else
             {
-                PartHelper.SetNumValue(nudSlideRailWidth, (decimal)(int)(widthSlideRail * scaleW));
-                PartHelper.SetNumValue(nudSlideWidth, (decimal)(int)(widthSlide * scaleW));
-                PartHelper.SetNumValue(nudSlideRailHeight, (decimal)(int)(heightSlideRail * scaleH));
-                PartHelper.SetNumValue(nudSlideHeight, (decimal)(int)(heightSlide * scaleH));
+                PartHelper.SetNumValue(nudSlideRailWidth, (int)(widthSlideRail * scaleW));
+                PartHelper.SetNumValue(nudSlideWidth, (int)(widthSlide * scaleW));
+                PartHelper.SetNumValue(nudSlideRailHeight, (int)(heightSlideRail * scaleH));
+                PartHelper.SetNumValue(nudSlideHeight, (int)(heightSlide * scaleH));
             }
             // CacuControlWH runs after the four sizes are set, so the panel matches the
             // integer-truncated sizes. oldRect is then refreshed from the result, which makes the
