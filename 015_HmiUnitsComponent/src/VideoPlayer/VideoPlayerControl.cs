@@ -152,8 +152,8 @@ namespace Hmi.Units.Component.VideoPlayer
 
             // Each limit is the screen size plus 300, capped at 1280 by 720; an 800 by 480 screen
             // gives 1100 by 720.
-            uintConfig.MaxSize.Width = (int)Math.Min(width + 300, 1280);
-            uintConfig.MaxSize.Height = (int)Math.Min(height + 300, 720);
+            uintConfig.MaxSize.Width = Math.Min(width + 300, 1280);
+            uintConfig.MaxSize.Height = Math.Min(height + 300, 720);
 
             return uintConfig.MaxSize;
         }
