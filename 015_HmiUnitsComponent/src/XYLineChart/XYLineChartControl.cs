@@ -380,12 +380,12 @@ namespace Hmi.Units.Component.XYLineChart
 
             var xScaleFont = new StringStyle();
             xScaleFont.Fonts.Name = uintConfig.XScaleMarkFont;
-            xScaleFont.Fonts.Size = (float)uintConfig.XScaleMarkSize;
+            xScaleFont.Fonts.Size = uintConfig.XScaleMarkSize;
             xScaleFont.Colors = uintConfig.XScaleMarkColor;
             
             var yScaleFont = new StringStyle();
             yScaleFont.Fonts.Name = uintConfig.YScaleMarkFont;
-            yScaleFont.Fonts.Size = (float)uintConfig.YScaleMarkSize;
+            yScaleFont.Fonts.Size = uintConfig.YScaleMarkSize;
             yScaleFont.Colors = uintConfig.YScaleMarkColor;
 
             FontHelper.FontManager(fonts, content, xScaleFont);
