@@ -32,7 +32,7 @@ namespace Hmi.Units.Component.XYTrendChart
             }
             // Other variables offer the types flagged on their register, in the order Word,
             // DWord, Float. An unknown register yields an empty list.
-            OuterDeviceRegInfo regInfo = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)varInfo.DevId, (int)varInfo.RegType);
+            OuterDeviceRegInfo regInfo = ProjectControl.Instance.ProjectDeviceControl.GetReg(varInfo.DevId, varInfo.RegType);
             if (regInfo != null)
             {
                 VarDataTypes supportedTypes = (VarDataTypes)regInfo.SupportedTypes;

@@ -59,7 +59,7 @@ namespace Hmi.Units.Component.XYTrendChart
                     xyTrendChartUnit.CtrlName, xyTrendChartUnit.WinNo);
 
                 // Decimal places apply only to a Float word trigger. -1 marks them as unused.
-                if (rdoWord.Checked && ((DataVarInfo)triggerVarInfos[1]).DataFmt == (int)DigitalFmts.Float)
+                if (rdoWord.Checked && triggerVarInfos[1].DataFmt == (int)DigitalFmts.Float)
                 {
                     xyTrendChartUnit.TrendFreshUnit.SampleTrigger.TriggerCond.DecimalNum = (int)nudDecimal.Value;
                 }
@@ -421,7 +421,7 @@ namespace Hmi.Units.Component.XYTrendChart
                 {
                     // The maximum number of decimals comes from the part of the format text after
                     // the first '_'.
-                    nudDecimal.Maximum = (decimal)ConvertHelper.DecimalLen("Float", format.Split('_')[1]);
+                    nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", format.Split('_')[1]);
                     lblDecimal.Visible = true;
                     nudDecimal.Visible = true;
                 }
@@ -567,7 +567,7 @@ namespace Hmi.Units.Component.XYTrendChart
         private void BtnAddChannel_Click(object sender, EventArgs e)
         {
             // No channel is added once the grid holds the counter's Maximum.
-            if ((decimal)dgvChannel.RowCount >= nudChannelNum.Maximum)
+            if (dgvChannel.RowCount >= nudChannelNum.Maximum)
             {
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("通道数已达到最大值"),
                     LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

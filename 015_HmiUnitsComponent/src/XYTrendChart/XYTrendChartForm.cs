@@ -334,7 +334,7 @@ namespace Hmi.Units.Component.XYTrendChart
             if(xyTrendChartUnit.TrendFreshUnit.SampleCycle.CycleUnit == 0)
                 nudCycle.Value = (decimal)xyTrendChartUnit.TrendFreshUnit.SampleCycle.CycleTime/100;
             else
-                nudCycle.Value = (decimal)this.xyTrendChartUnit.TrendFreshUnit.SampleCycle.CycleTime;
+                nudCycle.Value = this.xyTrendChartUnit.TrendFreshUnit.SampleCycle.CycleTime;
 
             // The previous unit is recorded before SelectedIndex is set, because setting the index
             // raises SelectedIndexChanged, which the constructor already subscribed to
@@ -384,7 +384,7 @@ namespace Hmi.Units.Component.XYTrendChart
 
             //2、采样方式中的数据缩放
             this.chkZoom.Checked = this.xyTrendChartUnit.TrendZoomUnit.IsZoomed;
-            this.nudZoom.Value = (decimal)this.xyTrendChartUnit.TrendZoomUnit.ZoomValue;
+            this.nudZoom.Value = this.xyTrendChartUnit.TrendZoomUnit.ZoomValue;
 
             //3、采点个数
             if (this.xyTrendChartUnit.TrendPointsUnit.SamplePointNum > nudPoints.Maximum)

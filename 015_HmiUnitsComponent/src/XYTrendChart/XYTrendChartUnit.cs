@@ -648,7 +648,7 @@ namespace Hmi.Units.Component.XYTrendChart
         private DataVarIdRef triggerVarIdRef = new DataVarIdRef();
         private int bitCondition = 0;
         private Conditions wordCondition = 0;
-        private ManualOrVar movValueWord = new ManualOrVar((double)0);
+        private ManualOrVar movValueWord = new ManualOrVar(0);
         /// <summary>
         /// -1 is kept as a marker for showing every decimal place, not as a count.
         /// </summary>
@@ -803,10 +803,10 @@ namespace Hmi.Units.Component.XYTrendChart
         /// Each bound is either a fixed number or a variable; defaults give both axes the range 0
         /// to 100. Nothing here checks that the lower bound stays below the upper.
         /// </summary>
-        private NumOrVar novUpperX = new NumOrVar((double)100);
-        private NumOrVar novLowerX = new NumOrVar((double)0);
-        private NumOrVar novUpperY = new NumOrVar((double)100);
-        private NumOrVar novLowerY = new NumOrVar((double)0);
+        private NumOrVar novUpperX = new NumOrVar(100);
+        private NumOrVar novLowerX = new NumOrVar(0);
+        private NumOrVar novUpperY = new NumOrVar(100);
+        private NumOrVar novLowerY = new NumOrVar(0);
 
         /// <summary>
         /// X坐标范围最大值 - 手工还是变量，默认手工 100
