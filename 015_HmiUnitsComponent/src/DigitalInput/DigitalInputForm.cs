@@ -607,10 +607,10 @@ namespace Hmi.Units.Component.DigitalInput
 
             #region 键盘设置
             //绑定键盘事件
-            var pointOfWPFWP = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation;
+            var ctx = HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation;
             // The keypad panel gets the control position relative to the canvas origin. For
             // example, X 300 with CtxLocation.X 100 passes 200.
-            keypadPanel.LoadKeyBoardPanel(digitalInputUnit.KeyMethod, this.digitalInputUnit.X - pointOfWPFWP.X, this.digitalInputUnit.Y - pointOfWPFWP.Y, this.digitalInputUnit.Width, this.digitalInputUnit.Height);
+            keypadPanel.LoadKeyBoardPanel(digitalInputUnit.KeyMethod, this.digitalInputUnit.X - ctx.X, this.digitalInputUnit.Y - ctx.Y, this.digitalInputUnit.Width, this.digitalInputUnit.Height);
             #endregion
 
         }
