@@ -21,8 +21,8 @@ namespace Hmi.Units.Component.Alarm
                     // Gathered after the dialog closes, so the references match the alarm config
                     // as it now stands.
                     ProjectControl.AddVars(list, ProjectControl.Instance.ProjectAlarmControl.GetAlarmConfig());
-                    var wfdataw = HMICore.Ins.Frame.IMainForm.GetWin<UI.MainWin.IWinAddress>("");
-                    wfdataw.UpdateVarIdRefs(list, AlarmConfig.AlarmConfigCtrlName, 0);
+                    var win = HMICore.Ins.Frame.IMainForm.GetWin<UI.MainWin.IWinAddress>("");
+                    win.UpdateVarIdRefs(list, AlarmConfig.AlarmConfigCtrlName, 0);
                 }
             }
         }
