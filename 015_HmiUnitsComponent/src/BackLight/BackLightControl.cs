@@ -117,13 +117,13 @@ namespace Hmi.Units.Component.BackLight
             // The dialog edits a deep copy, so cancelling leaves this element's settings
             // unchanged.
             BackLightUnit unitTemp = ObjectClone.DeepClone<BackLightUnit>(this.uintConfig);
-            using (BackLightForm tzslpropertyForm = new BackLightForm(unitTemp, new UpdatePropertyDel(this.DoUpdateProperty), isOnCreat))
+            using (BackLightForm backLightForm = new BackLightForm(unitTemp, new UpdatePropertyDel(this.DoUpdateProperty), isOnCreat))
             {
                 // On OK the edited copy replaces the settings. On cancel the method returns false
                 // and the base dialog handling never runs.
-                if (tzslpropertyForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (backLightForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    this.DoUpdateProperty(tzslpropertyForm.BackLight, 0);
+                    this.DoUpdateProperty(backLightForm.BackLight, 0);
                 }
                 else
                 {
