@@ -262,7 +262,7 @@ namespace Hmi.Units.Component.DropDownMenu
         Size GetLimitWH(DropDownMenuUnit uintConfig)
         {
             int wvalue = 0;
-            int havlue = 0;
+            int hvalue = 0;
             // The Graphics is used only for text measurement and is disposed before returning.
             System.Windows.Forms.Control measureHost = new System.Windows.Forms.Control();
             Graphics g = measureHost.CreateGraphics();
@@ -279,8 +279,8 @@ namespace Hmi.Units.Component.DropDownMenu
                     int whight = (HmiRenderHelper.GetHeight(g, stringstyle.Fonts.Name, stringstyle.Fonts.Size));
                     if (wvalue < wwidth)
                         wvalue = wwidth;
-                    if (havlue < whight)
-                        havlue = whight;
+                    if (hvalue < whight)
+                        hvalue = whight;
                 }
             }
             else
@@ -291,19 +291,19 @@ namespace Hmi.Units.Component.DropDownMenu
                     // Name-list content uses a fixed width of 7 and the height of the first style,
                     // or 15 when there are no styles. With no styles the result is 11x24.
                     wvalue = 7;
-                    havlue = (HmiRenderHelper.GetHeight(g, stringstyle.Fonts.Name, (int)stringstyle.Fonts.Size));
+                    hvalue = (HmiRenderHelper.GetHeight(g, stringstyle.Fonts.Name, (int)stringstyle.Fonts.Size));
                 }
                 else
                 {
                     wvalue = 7;
-                    havlue = 15;
+                    hvalue = 15;
                 }
             }
             g.Dispose();
             measureHost.Dispose();
             // The widest text and tallest line are padded by a factor of 1.6; for example, a 20 px
             // line height becomes 32.
-            return new Size((int)(wvalue * 1.6), (int)(havlue * 1.6));
+            return new Size((int)(wvalue * 1.6), (int)(hvalue * 1.6));
         }
 
         public override void CacuMinSize(Rectangle rectangle)
