@@ -1384,13 +1384,13 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                 }
                 else if (shape is UnionShape union)
                 {
-                    foreach (var stapipe in union.shapes)
+                    foreach (var item in union.shapes)
                     {
-                        Type type = stapipe.GetType();
+                        Type type = item.GetType();
                         if (type.Name == "FunctionKeyControl" || type.Name == "FunctionDomainControl")
                         {
                             var method = type.GetMethod("DealCSVFunc");
-                            method.Invoke(stapipe, null);
+                            method.Invoke(item, null);
                         }
                     }
                 }
