@@ -998,10 +998,10 @@ namespace Hmi.Units.Component.SwipeInput
             for (int i = 0; i < scales.Count; i++)
             {
                 var scale = scales[i];
-                var coordana = scale.Coordinate;
-                coordana.x += offx;
-                coordana.y += offy;
-                scale.Coordinate = coordana;
+                var coordinate = scale.Coordinate;
+                coordinate.x += offx;
+                coordinate.y += offy;
+                scale.Coordinate = coordinate;
                 dp.ScaleInfo[i] = scale;
             }
 
