@@ -505,18 +505,18 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                 {
 
                     var type = ContAddrChanel[i - 1].ChannelVarId.VarInfo.DataType;
-                    int rssy;
+                    int step;
                     // A data type of 32 uses half the previous variable's Count as the step. Any
                     // other type divides the previous type by the register's data type.
                     if (type == 32)
                     {
-                        rssy = ContAddrChanel[i - 1].ChannelVarId.VarInfo.Count / 2;
+                        step = ContAddrChanel[i - 1].ChannelVarId.VarInfo.Count / 2;
                     }
                     else
                     {
-                        rssy = type / (short)curDataType;
+                        step = type / (short)curDataType;
                     }
-                    var tempAddr = ContAddrChanel[i - 1].ChannelVarId.VarInfo.Addr + rssy;
+                    var tempAddr = ContAddrChanel[i - 1].ChannelVarId.VarInfo.Addr + step;
                     if (tempAddr > outDevRegInfo.GetAddrMax(true))
                         tempAddr = (int)outDevRegInfo.GetAddrMax(true);
                     ContAddrChanel[i].ChannelVarId.VarInfo.Addr = tempAddr;
