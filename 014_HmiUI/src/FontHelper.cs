@@ -735,7 +735,7 @@ namespace Hmi.UI
         public static bool VerifyFont(List<StringRes> reses, List<StringStyle> csses)
         {
             List<string> result = new List<string>();
-            List<int> isRecoinex = new List<int>();
+            List<int> failedIndexes = new List<int>();
 
 
             // Caches each font's character set for this call, so a font shared by several styles
@@ -775,14 +775,14 @@ namespace Hmi.UI
                 if (exchars.Length > 0)
                 {
                     result.Add(string.Format(LanguageHelper.Ins.GetValueFromText("字体[{0}]无法显示 \"{1}\""), fontstr, exchars.ToString()));
-                    isRecoinex.Add(i);
+                    failedIndexes.Add(i);
                 }
                 i++;
             }
 
             // Fonts change only after the user answers Yes. Every style that failed is then reset
             // together.
-            if (isRecoinex.Count > 0)
+            if (failedIndexes.Count > 0)
             {
                 //提示功能
                 var mbresult = System.Windows.Forms.MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("{0}, 是否恢复默认字体(Y/N)"), string.Join(",\r\n", result)), LanguageHelper.Ins.GetValueFromText("警告"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -791,7 +791,7 @@ namespace Hmi.UI
                     return false;
                 }
                 //恢复默认字体
-                foreach (var v in isRecoinex)
+                foreach (var v in failedIndexes)
                 {
                     csses[v].Fonts.Name = "微软雅黑";
                 }
@@ -808,7 +808,7 @@ namespace Hmi.UI
         public static bool VerifyFont(List<StringRes> reses, StringStyle css)
         {
             Dictionary<string, string> dic = new Dictionary<string, string>();
-            List<int> isRecoinex = new List<int>();
+            List<int> failedIndexes = new List<int>();
             if (css.MultiStyleUsed)
             {
                 for (int i = 0; i < css.MutiStyles.Count; i++)
@@ -843,7 +843,7 @@ namespace Hmi.UI
                         {
                             dic.Add(css.MutiStyles[i].Fonts.Name.ToFontString(), string.Join("", noSupportChar));
                         }
-                        isRecoinex.Add(i);
+                        failedIndexes.Add(i);
                     }
                 }
             }
@@ -859,11 +859,11 @@ namespace Hmi.UI
                 if ((noSupportChar != null) && (noSupportChar.Count > 0))
                 {
                     dic.Add(css.Fonts.Name.ToFontString(), string.Join("", noSupportChar.Distinct()));
-                    isRecoinex.Add(-1);
+                    failedIndexes.Add(-1);
                 }
             }
 
-            if (isRecoinex.Count > 0)
+            if (failedIndexes.Count > 0)
             {
                 StringBuilder msg = new StringBuilder();
                 foreach (var s in dic)
@@ -879,7 +879,7 @@ namespace Hmi.UI
                     return false;
                 }
                 //恢复默认字体
-                foreach (var v in isRecoinex)
+                foreach (var v in failedIndexes)
                 {
                     // A value of -1 marks the single style. Only language indexes 0 to 7 are
                     // reset, so a recorded index of 8 or more leaves that style's font unchanged
