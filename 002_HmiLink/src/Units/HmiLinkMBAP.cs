@@ -42,10 +42,10 @@ namespace Hmi.Link.Units
         public static byte[] GetMbapFrame(HmiLinkMBAP mBAP)
         {
             byte[] mbapFrame = new byte[LinkConstValue.MbapLength];
-            DataConvertUtility.SetDataBytes((uint)mBAP.TransactionId, mbapFrame, 0);
+            DataConvertUtility.SetDataBytes(mBAP.TransactionId, mbapFrame, 0);
             mbapFrame[2] = mBAP.ProtocolVersion;
             mbapFrame[3] = mBAP.ProtoMark;
-            DataConvertUtility.SetDataBytes((uint)mBAP.CommandNumber, mbapFrame, 4);
+            DataConvertUtility.SetDataBytes(mBAP.CommandNumber, mbapFrame, 4);
             // This 4-byte length field ends at byte 9; the request factory then writes the
             // function code at byte 6, overwriting part of it. Written in the word order that
             // CreatNewByFrame reads it in.
