@@ -115,7 +115,7 @@ namespace Hmi.Link.V2
         {
             // A null argument yields PARAM_NULL without sending anything, so the result is false.
             LinkResult linkResult = CommonWriteWithMsg(t, cmd, subCmd);
-            HandleLinkResultCode((LinkResult)linkResult, cmd, subCmd);
+            HandleLinkResultCode(linkResult, cmd, subCmd);
             // True only for ACK_OK; every other code, including PARAM_NULL, becomes false.
             return linkResult == LinkResult.ACK_OK;
         }

@@ -148,7 +148,7 @@ namespace Hmi.Link.V2
             {
                 if (ack != null)
                 {
-                    LinkCmdReqPackage reqPackage = (msg as LinkCmdReqPackage);
+                    LinkCmdReqPackage reqPackage = msg;
                     var seqid = reqPackage.SeqId;
 
                     RegisterAckHandler(seqid, (respPackage) =>
@@ -208,7 +208,7 @@ namespace Hmi.Link.V2
             {
                 if (ack != null)
                 {
-                    LinkCmdReqPackage reqPackage = (msg as LinkCmdReqPackage);
+                    LinkCmdReqPackage reqPackage = msg;
                     var seqid = reqPackage.SeqId;
                     while (true)
                     {

@@ -128,7 +128,7 @@ namespace Hmi.Link.V2
             {
                 Bno = mate_res.VERSION_BUILD_NO,
                 //报文解析新版本， 0-实体 1-虚拟HMI 2-控制设备软件
-                DevType = ((int)mate_res.HMI_TYPE + 1).ToString(),
+                DevType = (mate_res.HMI_TYPE + 1).ToString(),
                 KeyPortType = StringUtil.ObjToString(mate_res.KEY_PORT_TYPE),
                 Mid = mate_res.WORK_DIR_CRC,
                 ProtoVer = mate_res.VERSION_PROTOCOL_VERSION,
@@ -164,7 +164,7 @@ namespace Hmi.Link.V2
             {
                 Bno = mate_res.VERSION_BUILD_NO,
                 //报文解析新版本， 0-实体 1-虚拟HMI 2-控制设备软件
-                DevType = ((int)mate_res.HMI_TYPE + 1).ToString(),
+                DevType = (mate_res.HMI_TYPE + 1).ToString(),
                 KeyPortType = StringUtil.ObjToString(mate_res.KEY_PORT_TYPE),
                 Mid = mate_res.WORK_DIR_CRC,
                 ProtoVer = mate_res.VERSION_PROTOCOL_VERSION,
