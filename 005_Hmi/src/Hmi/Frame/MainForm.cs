@@ -64,7 +64,7 @@ namespace Hmi.Frame
                 form.VisibleChanged += (s, a) =>
                 {
                     if (form.Visible && e.Content.DockHandler.DockState == WeifenLuo.WinFormsUI.Docking.DockState.Document && IsHandleCreated)
-                        BeginInvoke((Action)(() => RaiseDocChange(a)));
+                        BeginInvoke(() => RaiseDocChange(a));
                 };
             };
             Shown += (sender, e) => this.events.OnMainFormStarted?.Invoke(sender, e);
