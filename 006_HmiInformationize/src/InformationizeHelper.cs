@@ -47,7 +47,7 @@ namespace Hmi.Informationize
         public static InformationizeHelper Connect(string ip, int port, string password, string mqttDeviceId = null)
         {
             bool mqtt = !string.IsNullOrEmpty(mqttDeviceId);
-            IReadWriteHmiInfo link = mqtt ? (IReadWriteHmiInfo)new MqttGeneralClient() : new LinkGeneralClient();
+            IReadWriteHmiInfo link = mqtt ? new MqttGeneralClient() : new LinkGeneralClient();
             if (!((ILinkClient)link).Connect(mqtt ? ClientParam.NewMqttClientParam(ip, port, null, null, null) : ClientParam.NewLinkClientParam(ip, port)))
             {
                 throw new InvalidOperationException("the broker refused the connection");
@@ -167,7 +167,7 @@ namespace Hmi.Informationize
         /// </summary>
         public int? GetIntPointValue(string name)
         {
-            return int.TryParse(GetPointValue(name), out int value) ? value : (int?)null;
+            return int.TryParse(GetPointValue(name), out int value) ? value : null;
         }
 
         public void SetIntPointValue(string name, int value)

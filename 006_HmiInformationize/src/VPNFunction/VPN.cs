@@ -367,7 +367,7 @@ namespace Hmi.Informationize.VPNFunction
                         // used.
                         PortConf.FrameType = currentPortConfig.IfOddCheck ? FrameType.FT_RTUOdd : FrameType.FT_RTU;
                         // 配置信息中会根据这个信息决定通讯口
-                        var portConfig = TransCnf.ClientParamter.LocalPortConfig as PortConfig;
+                        var portConfig = TransCnf.ClientParamter.LocalPortConfig;
                         // Writes the virtual port name back into TransCnf so the stored config
                         // points at it; the jToken copy above still holds the earlier name.
                         if (portConfig != null) TransCnf.ClientParamter.LocalPortConfig.PortName = ss[1];
