@@ -126,7 +126,7 @@ namespace Hmi.OBVITEC.View
             RefreshDrawInfo();
             // Used only to measure label text, and released at the end of this method.
             Graphics graphics = this.CreateGraphics();
-            Rectangle rectangle = new Rectangle(new Point((int)(StartX + Offset_X), this.Location.Y), new Size(MaxWidth, 25));
+            Rectangle rectangle = new Rectangle(new Point(StartX + Offset_X, this.Location.Y), new Size(MaxWidth, 25));
             g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#DDDDDD")), rectangle);
             g.Flush();
             Pen pen = new Pen(Color.Black, 1);
@@ -150,7 +150,7 @@ namespace Hmi.OBVITEC.View
                         // The label is shifted left by its measured width, so its text ends on the
                         // tick.
                         SizeF sizeF1 = graphics.MeasureString((this.IntervalV * IntervalCount / 2).ToString(), new Font("Arial", 7f));
-                        g.DrawString((this.IntervalV * IntervalCount / 2).ToString(), font, Brushes.Black, i + (float)Offset_X + StartX - sizeF1.Width, 0f);
+                        g.DrawString((this.IntervalV * IntervalCount / 2).ToString(), font, Brushes.Black, i + Offset_X + StartX - sizeF1.Width, 0f);
                     }
                     else
                     {
@@ -177,7 +177,7 @@ namespace Hmi.OBVITEC.View
                     {
                         g.DrawLine(pen, (float)(i + (double)StartX + Offset_X), 0f, (float)(i + (double)StartX + Offset_X), 25f);
                         SizeF sizeF1 = graphics.MeasureString((this.IntervalV * IntervalCount).ToString(), new Font("Arial", 7f));
-                        g.DrawString((this.IntervalV * IntervalCount).ToString(), font, Brushes.Black, i + (float)Offset_X + StartX - sizeF1.Width, 0f);
+                        g.DrawString((this.IntervalV * IntervalCount).ToString(), font, Brushes.Black, i + Offset_X + StartX - sizeF1.Width, 0f);
                     }
                     else
                     {

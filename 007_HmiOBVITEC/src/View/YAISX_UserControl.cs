@@ -124,7 +124,7 @@ namespace Hmi.OBVITEC.View
             RefreshDrawInfo();
             // Used only to measure label text, and released at the end of this method.
             Graphics graphics = this.CreateGraphics();
-            Rectangle rectangle = new Rectangle(new Point(this.Location.X, (int)(StartY + Offset_Y)), new Size(25, MaxHeight));
+            Rectangle rectangle = new Rectangle(new Point(this.Location.X, StartY + Offset_Y), new Size(25, MaxHeight));
             g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#DDDDDD")), rectangle);
             g.Flush();
             Pen pen = new Pen(Color.Black, 1);
@@ -148,7 +148,7 @@ namespace Hmi.OBVITEC.View
                     {
                         g.DrawLine(pen, 0f, (float)(i + (double)Offset_Y + startY), 25f, (float)(i + (double)Offset_Y + startY));
                         SizeF sizeF2 = graphics.MeasureString((this.IntervalH * IntervalCount / 2).ToString(), new Font("Arial", 7f));
-                        g.DrawString((this.IntervalH * IntervalCount / 2).ToString(), font, Brushes.Black, 0f, i + (float)Offset_Y + startY - sizeF2.Width, stringFormat);
+                        g.DrawString((this.IntervalH * IntervalCount / 2).ToString(), font, Brushes.Black, 0f, i + Offset_Y + startY - sizeF2.Width, stringFormat);
                     }
                     else
                         if (IntervalCount % 2 == 0)
@@ -185,7 +185,7 @@ namespace Hmi.OBVITEC.View
                     {
                         g.DrawLine(pen, 0f, (float)(i + Offset_Y + startY), 25f, (float)(i + (double)Offset_Y + startY));
                         SizeF sizeF = graphics.MeasureString((this.IntervalH * IntervalCount).ToString(), new Font("Arial", 7));
-                        g.DrawString((this.IntervalH * IntervalCount).ToString(), font, Brushes.Black, 0f, i + (float)Offset_Y + startY - sizeF.Width, stringFormat);
+                        g.DrawString((this.IntervalH * IntervalCount).ToString(), font, Brushes.Black, 0f, i + Offset_Y + startY - sizeF.Width, stringFormat);
                     }
                     else
                     {

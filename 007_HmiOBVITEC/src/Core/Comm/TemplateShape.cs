@@ -64,8 +64,8 @@ namespace Hmi.OBVITEC.Core.Comm
 			double scaleHeight = 1 + (float)(Property.Size.Height - initRect.Size.Height) / initRect.Size.Height;
             foreach (BaseShape bshape in shapes)
             {
-                bshape.Property.Size.Width = (int)Math.Round((double)bshape.Property.Size.Width * scaleWidth);
-                bshape.Property.Size.Height = (int)Math.Round((double)bshape.Property.Size.Height * scaleHeight);
+                bshape.Property.Size.Width = (int)Math.Round(bshape.Property.Size.Width * scaleWidth);
+                bshape.Property.Size.Height = (int)Math.Round(bshape.Property.Size.Height * scaleHeight);
                 // Rounding can shrink a small child to zero, so it is kept at least one pixel.
                 if (bshape.Property.Size.Width == 0) { bshape.Property.Size.Width += 1; }
                 if (bshape.Property.Size.Height == 0) { bshape.Property.Size.Height += 1; }

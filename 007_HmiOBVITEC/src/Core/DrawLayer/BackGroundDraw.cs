@@ -134,8 +134,8 @@ namespace Hmi.OBVITEC.Core.DrawLayer
             {
                 // Offset is 30 source pixels scaled to the screen size; for a 100 pixel wide
                 // source drawn at 800, posX is 240.
-                float posX = 30 * ((float)rect.Width / (float)originalSize.Width);
-                float posY = 30 * ((float)rect.Height / (float)originalSize.Height);
+                float posX = 30 * ((float)rect.Width / originalSize.Width);
+                float posY = 30 * ((float)rect.Height / originalSize.Height);
                 // Only logs unusual geometry; drawing still goes ahead.
                 if (rect.X <= 0 || rect.Y <= 0 || rect.Width <= 0 || rect.Height <= 0 || posX <= 0 || posY <= 0)
                 {

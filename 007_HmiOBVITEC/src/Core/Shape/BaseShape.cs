@@ -671,7 +671,7 @@ namespace Hmi.OBVITEC.Core.Shape
                 marker.Property.Position = helper.GetTranslatedPos(pt);
 
                 // 对应位置的拖拽点
-                Property.AttachPointList[i] = marker as DefaultMarker;
+                Property.AttachPointList[i] = marker;
 
             }
         }

@@ -132,9 +132,9 @@ namespace Hmi.OBVITEC.Core.Shape
                 //当处于最边缘的时候,如果画的点和上一个点重复，则会导致多边形的修改失效
                 //此处进行判断，然后散多边形多添加一个点
                 int left = 0;
-                int right = (int)(Sel.Layer.Cnf.Width);
+                int right = Sel.Layer.Cnf.Width;
                 int top = 0;
-                int bottom = (int)(Sel.Layer.Cnf.Height);
+                int bottom = Sel.Layer.Cnf.Height;
                 Point p1 = new Point(curPoint.X, curPoint.Y);
                 if (curPoint.X + 1 > right)
                 {
