@@ -956,8 +956,8 @@ namespace Hmi.Builder.Compile
                     BinaryDataWorker.AddSaveFile(new PPTShapeSaveInfo(ppt, tmpindex), ProjectPath.Instance.GetGenerateSavePath(ppt), prj.GenerateScreenBmpSaveFormat);
                     tmpindex += ppt.ImageCount;
                 }
-                // The short cast wraps around if the total image count goes past 32767.
-                index = (short)Math.Max(index, tmpindex);
+                // tmpindex is a short, so it wraps around if the total image count goes past 32767.
+                index = Math.Max(index, tmpindex);
             }
 
             // The common count only ever grows. It never drops below the configured value.
@@ -1428,7 +1428,7 @@ namespace Hmi.Builder.Compile
                 {
                     // Only the path of the first variable is used as the array root for each
                     // device.
-                    this.AddCodesysArrayStruct((PrjDevCodesys)dev, (CodeSysVarLabel)prj.GetVarInfo(varList[0]).GetPathGroup(), codesysSamePathCount);
+                    this.AddCodesysArrayStruct((PrjDevCodesys)dev, prj.GetVarInfo(varList[0]).GetPathGroup(), codesysSamePathCount);
                 }
             }
             return true;
