@@ -1503,7 +1503,7 @@ namespace Hmi.Project.Control
                     else
                     {
                         int buttomLimit = ProjectControl.Instance.ProjectDeviceControl.GetRegDataType(varInfo.DevId, varInfo.RegType);
-                        OuterDeviceRegInfo prjreg = ProjectControl.Instance.ProjectDeviceControl.GetReg((int)varInfo.DevId, (int)varInfo.RegType);
+                        OuterDeviceRegInfo prjreg = ProjectControl.Instance.ProjectDeviceControl.GetReg(varInfo.DevId, varInfo.RegType);
                         int maxLimit = (int)prjreg.GetAddrMax(true);
 
                         // Leaves room for a multi-unit value at the end of a bit register. For

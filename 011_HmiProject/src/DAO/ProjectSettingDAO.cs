@@ -44,7 +44,7 @@ namespace Hmi.Project.DAO
         public ProjectSetting GetSettingClone()
         {
             // A binary deep copy, so changes to it leave the project untouched until SetSetting.
-            return this.projectSetting.DeepCopyByBinary() as ProjectSetting;
+            return this.projectSetting.DeepCopyByBinary();
         }
 
         public void SetDir(int dir)

@@ -35,7 +35,7 @@ namespace Hmi.Project.DAO
             // A binary deep copy for editing. Changes reach the project only through
             // SetSimpleConfig.
             SimpleConfig simpleConfig = this.ProjectDataSimple.SimpleConfigProperty;
-            return (SimpleConfig)simpleConfig.DeepCopyByBinary();
+            return simpleConfig.DeepCopyByBinary();
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Hmi.Project.DAO
         public SystemSetUnit GetSystemSetUnitClone()
         {
             SystemSetUnit user = this.ProjectSystemSet.SystemSetProperty;
-            return (SystemSetUnit)user.DeepCopyByBinary();
+            return user.DeepCopyByBinary();
         }
     }
 }
