@@ -278,30 +278,30 @@ namespace Hmi.Download.Manage
             switch(cmd)
             {
                 case CmdEnum.HmiRestart:
-                    // The cast keeps only the low byte, so CmdDefine values must fit in 0 to 255
-                    // or they wrap around silently.
-                    return (byte)CmdDefine.WD_RESTART_HMI;
+                    // CmdDefine values are int constants; each must fit in 0 to 255 to be returned
+                    // as a byte, or this does not compile.
+                    return CmdDefine.WD_RESTART_HMI;
 
                 case CmdEnum.HmiStart:
-                    return (byte)CmdDefine.WD_START_HMI;
+                    return CmdDefine.WD_START_HMI;
 
                 case CmdEnum.HmiStop:
-                    return (byte)CmdDefine.WD_STOP_HMI;
+                    return CmdDefine.WD_STOP_HMI;
 
                 case CmdEnum.SimulatorMode:
-                    return (byte)CmdDefine.WD_START_SIM;
+                    return CmdDefine.WD_START_SIM;
 
                 case CmdEnum.VirtualMode:
-                    return (byte)CmdDefine.WD_START_ANALOGUE;
+                    return CmdDefine.WD_START_ANALOGUE;
 
                 case CmdEnum.WorkStandBy:
-                    return (byte)CmdDefine.WD_STOP_SYSTEM;
+                    return CmdDefine.WD_STOP_SYSTEM;
 
                 case CmdEnum.RuntimeMode:
-                    return (byte)CmdDefine.WD_START_HMI;
+                    return CmdDefine.WD_START_HMI;
 
                 case CmdEnum.DiagnoseMode:
-                    return (byte)CmdDefine.WD_DIAGNOSE_HMI;
+                    return CmdDefine.WD_DIAGNOSE_HMI;
 
                 default:
                     // error

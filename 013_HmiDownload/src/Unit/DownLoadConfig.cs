@@ -119,8 +119,7 @@ namespace Hmi.Download.Unit
         {
             get
             {
-                // The cast is redundant because the field is already an int.
-                return (int)this._scanMode;
+                return this._scanMode;
             }
             set
             {
