@@ -91,7 +91,7 @@ namespace Hmi.UI
                             }
                             // The scaled integer is turned back into text with a fixed number of
                             // places. For example, 1234 / 10^2 = 12.34 becomes "12.34".
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Signed_16Bit:
@@ -117,7 +117,7 @@ namespace Hmi.UI
                                     MessageBoxIcon.Warning);
                                 throw new InvalidCastException();
                             }
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Signed_32Bit:
@@ -143,7 +143,7 @@ namespace Hmi.UI
                                         MessageBoxIcon.Warning);
                                 throw new InvalidCastException();
                             }
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Signed_64Bit:
@@ -198,7 +198,7 @@ namespace Hmi.UI
                                     MessageBoxIcon.Warning);
                                 throw new InvalidCastException();
                             }
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Unsigned_16Bit:
@@ -224,7 +224,7 @@ namespace Hmi.UI
                                     MessageBoxIcon.Warning);
                                 throw new InvalidCastException();
                             }
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Unsigned_32Bit:
@@ -250,7 +250,7 @@ namespace Hmi.UI
                                     MessageBoxIcon.Warning);
                                 throw new InvalidCastException();
                             }
-                            inputValue = MathHelper.ToDoubleString((double)sValue / Math.Pow(10, decimalNum), decimalNum);
+                            inputValue = MathHelper.ToDoubleString(sValue / Math.Pow(10, decimalNum), decimalNum);
                             break;
                         }
                     case DigitalTypes.Unsigned_64Bit:

@@ -110,7 +110,7 @@ namespace Hmi.UI
                         maxValue = sbyte.Parse(new string('9', numAdd));
                         // The lower limit mirrors the upper one, so 99 gives -99. With dynamic,
                         // the result is an int, not an sbyte.
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else//越界了
                     {
@@ -124,8 +124,8 @@ namespace Hmi.UI
                     {
                         // This uses bct, not decimalNum, so a negative bct leaves the limits
                         // unscaled.
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
-                        minValue = (dynamic)minValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
+                        minValue = minValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Signed_16Bit://代表有符号16位整形
@@ -134,7 +134,7 @@ namespace Hmi.UI
                     if (numAdd < numericLen)
                     {
                         maxValue = short.Parse(new string('9', numAdd));
-                       minValue = -1 * (dynamic)maxValue;
+                       minValue = -1 * maxValue;
                     }
                     else//越界了
                     {
@@ -143,8 +143,8 @@ namespace Hmi.UI
                     }
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
-                        minValue = (dynamic)minValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
+                        minValue = minValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Signed_32Bit://代表有符号32位整型
@@ -153,7 +153,7 @@ namespace Hmi.UI
                     if (numAdd < numericLen)
                     {
                         maxValue = int.Parse(new string('9', numAdd));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -162,8 +162,8 @@ namespace Hmi.UI
                     }
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
-                        minValue = (dynamic)minValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
+                        minValue = minValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Signed_64Bit://代表有符号64位整型
@@ -172,7 +172,7 @@ namespace Hmi.UI
                     if (numAdd < numericLen)
                     {
                         maxValue = long.Parse(new string('9', numAdd));
-                        minValue = -1 * (dynamic)maxValue;
+                        minValue = -1 * maxValue;
                     }
                     else
                     {
@@ -181,8 +181,8 @@ namespace Hmi.UI
                     }
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
-                        minValue = (dynamic)minValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
+                        minValue = minValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Unsigned_8Bit://代表无符号8位整型
@@ -195,7 +195,7 @@ namespace Hmi.UI
                     minValue = (byte)0;
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Unsigned_16Bit://代表无符号16位整形
@@ -206,7 +206,7 @@ namespace Hmi.UI
                     minValue = (ushort)0;
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Unsigned_32Bit://代表无符号32位整型
@@ -217,7 +217,7 @@ namespace Hmi.UI
                     minValue = (uint)0;
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Unsigned_64Bit://代表无符号64位整型
@@ -228,7 +228,7 @@ namespace Hmi.UI
                     minValue = (ulong)0;
                     if (bct > 0)
                     {
-                        maxValue = (dynamic)maxValue / Math.Pow(10, bct);
+                        maxValue = maxValue / Math.Pow(10, bct);
                     }
                     break;
                 case DigitalTypes.Float_32Bit://符点型
@@ -248,7 +248,7 @@ namespace Hmi.UI
                         // With act=3 and bct=2, "999.99" is parsed and rounded to 2 places, giving
                         // 999.99, and the lower limit becomes -999.99.
                         maxValue = Math.Round(Convert.ToDouble(floatTemp), Math.Max(bct, 0));
-                        minValue = (dynamic)maxValue * (-1);
+                        minValue = maxValue * (-1);
 
                     }
                     else
@@ -272,7 +272,7 @@ namespace Hmi.UI
                             doubleTemp = doubleTemp + "." + new string('9', bct);
                         }
                         maxValue = Math.Round(Convert.ToDouble(doubleTemp), Math.Max(bct, 0));
-                        minValue = (dynamic)maxValue * (-1);
+                        minValue = maxValue * (-1);
                     }
                     else
                     {

@@ -68,10 +68,10 @@ namespace Hmi.UI
                             if (decimalNum > 0)
                             {
                                 dynamic1 = VerifyHelper.GetValue<sbyte>(Text, (sbyte)maxValue, (sbyte)minValue, decimalNum);
-                                dynamic1 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic1 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic1 = VerifyHelper.GetValue<sbyte>((TextBox)this, true, (sbyte)maxValue, (sbyte)minValue);
+                                dynamic1 = VerifyHelper.GetValue<sbyte>(this, true, (sbyte)maxValue, (sbyte)minValue);
                             // This is a second range check on the scaled result, made against the
                             // uncast minValue and maxValue. Failing it shows the localized range
                             // warning and throws, so control jumps to the catch and prevValue is
@@ -87,125 +87,125 @@ namespace Hmi.UI
                             // "F" plus decimalNum fixes the number of decimals shown. For example,
                             // decimalNum 0 gives "F0", which prints 7 as "7", and decimalNum 3
                             // gives "F3", which prints 1.5 as "1.500".
-                            str = dynamic1.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic1.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_16Bit:
                             dynamic dynamic2 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic2 = VerifyHelper.GetValue<short>(Text, (short)maxValue, (short)minValue, decimalNum);
-                                dynamic2 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic2 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic2 = VerifyHelper.GetValue<short>((TextBox)this, true, (short)maxValue, (short)minValue);
+                                dynamic2 = VerifyHelper.GetValue<short>(this, true, (short)maxValue, (short)minValue);
                             if (dynamic2 < minValue || dynamic2 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic2.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic2.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_32Bit:
                             dynamic dynamic3 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic3 = VerifyHelper.GetValue<int>(Text, (int)maxValue, (int)minValue, decimalNum);
-                                dynamic3 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic3 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic3 = VerifyHelper.GetValue<int>((TextBox)this, true, (int)maxValue, (int)minValue);
+                                dynamic3 = VerifyHelper.GetValue<int>(this, true, (int)maxValue, (int)minValue);
                             if (dynamic3 < minValue || dynamic3 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic3.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic3.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_64Bit:
                             dynamic dynamic4 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic4 = VerifyHelper.GetValue<long>(Text, (long)maxValue, (long)minValue, decimalNum);
-                                dynamic4 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic4 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic4 = VerifyHelper.GetValue<long>((TextBox)this, true, (long)maxValue, (long)minValue);
+                                dynamic4 = VerifyHelper.GetValue<long>(this, true, (long)maxValue, (long)minValue);
                             if (dynamic4 < minValue || dynamic4 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic4.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic4.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_8Bit:
                             dynamic dynamic5 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic5 = VerifyHelper.GetValue<byte>(Text, (byte)maxValue, (byte)minValue, decimalNum);
-                                dynamic5 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic5 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic5 = VerifyHelper.GetValue<byte>((TextBox)this, true, (byte)maxValue, (byte)minValue);
+                                dynamic5 = VerifyHelper.GetValue<byte>(this, true, (byte)maxValue, (byte)minValue);
                             if (dynamic5 < minValue || dynamic5 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt8", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic5.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic5.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit:
                             dynamic dynamic6 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic6 = VerifyHelper.GetValue<ushort>(Text, (ushort)maxValue, (ushort)minValue, decimalNum);
-                                dynamic6 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic6 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic6 = VerifyHelper.GetValue<ushort>((TextBox)this, true, (ushort)maxValue, (ushort)minValue);
+                                dynamic6 = VerifyHelper.GetValue<ushort>(this, true, (ushort)maxValue, (ushort)minValue);
                             if (dynamic6 < minValue || dynamic6 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic6.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic6.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_32Bit:
                             dynamic dynamic7 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic7 = VerifyHelper.GetValue<uint>(Text, (uint)maxValue, (uint)minValue, decimalNum);
-                                dynamic7 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic7 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic7 = VerifyHelper.GetValue<uint>((TextBox)this, true, (uint)maxValue, (uint)minValue);
+                                dynamic7 = VerifyHelper.GetValue<uint>(this, true, (uint)maxValue, (uint)minValue);
                             if (dynamic7 < minValue || dynamic7 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic7.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic7.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_64Bit:
                             dynamic dynamic8 = 0;
                             if (decimalNum > 0)
                             {
                                 dynamic8 = VerifyHelper.GetValue<ulong>(Text, (ulong)maxValue, (ulong)minValue, decimalNum);
-                                dynamic8 /= (dynamic)Math.Pow(10.0, (double)decimalNum);
+                                dynamic8 /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic8 = VerifyHelper.GetValue<ulong>((TextBox)this, true, (ulong)maxValue, (ulong)minValue);
+                                dynamic8 = VerifyHelper.GetValue<ulong>(this, true, (ulong)maxValue, (ulong)minValue);
                             if (dynamic8 < minValue || dynamic8 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic8.ToString(string.Format("F{0}", (object)decimalNum));
+                            str = dynamic8.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Float_32Bit:
                             // The floating analog types are parsed directly, with no decimalNum
                             // scaling. The result is printed with the default ToString, so
                             // decimalNum does not control its decimals.
-                            float num1 = VerifyHelper.GetValue<float>((TextBox)this, true, (float)maxValue, (float)minValue);
+                            float num1 = VerifyHelper.GetValue<float>(this, true, (float)maxValue, (float)minValue);
                             if (num1 < minValue || num1 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Float", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -214,7 +214,7 @@ namespace Hmi.UI
                             str = num1.ToString();
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Float_64Bit:
-                            double num3 = VerifyHelper.GetValue<double>((TextBox)this, true, (double)maxValue, (double)minValue);
+                            double num3 = VerifyHelper.GetValue<double>(this, true, (double)maxValue, (double)minValue);
                             if (num3 < minValue || num3 > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Double", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -237,12 +237,12 @@ namespace Hmi.UI
             {
                 // If no value has been accepted yet, zero is shown using the current number of
                 // decimals. For example, decimalNum 2 gives "0.00".
-                Text = string.IsNullOrEmpty(prevValue) ? 0.ToString(string.Format("F{0}", (object)decimalNum)) : prevValue;
+                Text = string.IsNullOrEmpty(prevValue) ? 0.ToString(string.Format("F{0}", decimalNum)) : prevValue;
                 // This puts the caret at the end of the restored text.
                 SelectionStart = Text.Length;
                 // Only the exception message is logged. The user has already been warned by the
                 // message box in the failing case, if that case shows one.
-                LoggingService.Error((object)ex.Message);
+                LoggingService.Error(ex.Message);
             }
             finally
             {
