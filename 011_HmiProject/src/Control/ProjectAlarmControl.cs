@@ -83,11 +83,11 @@ namespace Hmi.Project.Control
         {
             // This loops over a copy so that Remove can change ConfigInfoLst during the loop.
             // Every entry with that group name is removed, not only the first.
-            foreach (var a in AlarmDAO.GetAlarmConfig().ConfigInfoLst.ToList())
+            foreach (var info in AlarmDAO.GetAlarmConfig().ConfigInfoLst.ToList())
             {
-                if (a.AlarmGroupName == name)
+                if (info.AlarmGroupName == name)
                 {
-                    AlarmDAO.GetAlarmConfig().ConfigInfoLst.Remove(a);
+                    AlarmDAO.GetAlarmConfig().ConfigInfoLst.Remove(info);
                 }
             }
         }
@@ -100,11 +100,11 @@ namespace Hmi.Project.Control
         {
             // The predicate runs once for each entry in the copy. All entries that match are
             // removed.
-            foreach (var a in AlarmDAO.GetAlarmConfig().ConfigInfoLst.ToList())
+            foreach (var info in AlarmDAO.GetAlarmConfig().ConfigInfoLst.ToList())
             {
-                if (predicate.Invoke(a))
+                if (predicate.Invoke(info))
                 {
-                    AlarmDAO.GetAlarmConfig().ConfigInfoLst.Remove(a);
+                    AlarmDAO.GetAlarmConfig().ConfigInfoLst.Remove(info);
                 }
             }
         }
@@ -118,11 +118,11 @@ namespace Hmi.Project.Control
         {
             // This returns the first entry whose AlarmGroupName equals name, or null when none
             // does. Duplicate group names after the first are never returned.
-            foreach (var a in AlarmDAO.GetAlarmConfig().ConfigInfoLst)
+            foreach (var info in AlarmDAO.GetAlarmConfig().ConfigInfoLst)
             {
-                if (a.AlarmGroupName == name)
+                if (info.AlarmGroupName == name)
                 {
-                    return a;
+                    return info;
                 }
             }
             return null;

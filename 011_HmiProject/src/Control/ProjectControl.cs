@@ -179,10 +179,10 @@ namespace Hmi.Project.Control
                     }
                     continue;
                 }
-                var well = GetShapeVars(baseShape, isBuilder);
-                if (well != null && well.Count > 0)
+                var shapeVars = GetShapeVars(baseShape, isBuilder);
+                if (shapeVars != null && shapeVars.Count > 0)
                 {
-                    varIdRefs.AddRange(well);
+                    varIdRefs.AddRange(shapeVars);
                 }
             }
             // Empty refs from every source are removed here. The same ref found in several places
@@ -319,12 +319,12 @@ namespace Hmi.Project.Control
             //遍历集合
             if (objType.IsArray || objType.Name==typeof(List<>).Name || typeof(IList).IsAssignableFrom(objType))
             {
-                var enuArray = property as IList;
-                if(enuArray == null)
+                var list = property as IList;
+                if(list == null)
                 {
                     return;
                 }
-                foreach(var element in enuArray)
+                foreach(var element in list)
                 {
                     if(element!=null)
                     {
@@ -338,12 +338,12 @@ namespace Hmi.Project.Control
                 return;
             } else if (typeof(IDictionary).IsAssignableFrom(objType))
             {
-                var enuArray = property as IDictionary;
-                if (enuArray == null)
+                var dictionary = property as IDictionary;
+                if (dictionary == null)
                 {
                     return;
                 }
-                foreach (var element in enuArray.Values)
+                foreach (var element in dictionary.Values)
                 {
                     if (element != null)
                     {
@@ -402,10 +402,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IEnumerable;
-                            if (ob != null)
+                            var elements = memberValue as IEnumerable;
+                            if (elements != null)
                             {
-                                foreach (var element in ob)
+                                foreach (var element in elements)
                                 {
                                     if (element != null)
                                     {
@@ -426,10 +426,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IDictionary;
-                            if (ob != null)
+                            var dictionary = memberValue as IDictionary;
+                            if (dictionary != null)
                             {
-                                foreach (var element in ob.Values)
+                                foreach (var element in dictionary.Values)
                                 {
                                     if (element != null)
                                     {
@@ -463,10 +463,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IEnumerable;
-                            if (ob != null)
+                            var elements = memberValue as IEnumerable;
+                            if (elements != null)
                             {
-                                foreach (var element in ob)
+                                foreach (var element in elements)
                                 {
                                     if (element != null)
                                     {
@@ -481,10 +481,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IDictionary;
-                            if (ob != null)
+                            var dictionary = memberValue as IDictionary;
+                            if (dictionary != null)
                             {
-                                foreach (var element in ob.Values)
+                                foreach (var element in dictionary.Values)
                                 {
                                     if (element != null)
                                     {
@@ -528,12 +528,12 @@ namespace Hmi.Project.Control
             //遍历集合
             if (objType.IsArray || objType.Name == typeof(List<>).Name || typeof(IList).IsAssignableFrom(objType))
             {
-                var enuArray = property as IList;
-                if (enuArray == null)
+                var list = property as IList;
+                if (list == null)
                 {
                     return;
                 }
-                foreach (var element in enuArray)
+                foreach (var element in list)
                 {
                     if (element != null)
                     {
@@ -548,12 +548,12 @@ namespace Hmi.Project.Control
             }
             else if (typeof(IDictionary).IsAssignableFrom(objType))
             {
-                var enuArray = property as IDictionary;
-                if (enuArray == null)
+                var dictionary = property as IDictionary;
+                if (dictionary == null)
                 {
                     return;
                 }
-                foreach (var element in enuArray.Values)
+                foreach (var element in dictionary.Values)
                 {
                     if (element != null)
                     {
@@ -613,10 +613,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IEnumerable;
-                            if (ob != null)
+                            var elements = memberValue as IEnumerable;
+                            if (elements != null)
                             {
-                                foreach (var element in ob)
+                                foreach (var element in elements)
                                 {
                                     if (element != null)
                                     {
@@ -635,10 +635,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IDictionary;
-                            if (ob != null)
+                            var dictionary = memberValue as IDictionary;
+                            if (dictionary != null)
                             {
-                                foreach (var element in ob.Values)
+                                foreach (var element in dictionary.Values)
                                 {
                                     if (element != null)
                                     {
@@ -669,10 +669,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IEnumerable;
-                            if (ob != null)
+                            var elements = memberValue as IEnumerable;
+                            if (elements != null)
                             {
-                                foreach (var element in ob)
+                                foreach (var element in elements)
                                 {
                                     if (element != null)
                                     {
@@ -687,10 +687,10 @@ namespace Hmi.Project.Control
                         var memberValue = item.GetValue(property);
                         if (memberValue != null)
                         {
-                            var ob = memberValue as IDictionary;
-                            if (ob != null)
+                            var dictionary = memberValue as IDictionary;
+                            if (dictionary != null)
                             {
-                                foreach (var element in ob.Values)
+                                foreach (var element in dictionary.Values)
                                 {
                                     if (element != null)
                                     {

@@ -328,10 +328,10 @@ namespace Hmi.Project.Control
                 if (item is UnionShape)
                 {
                     var unionShape = item as UnionShape;
-                    var basrShape = unionShape.shapes.Find(t => t.CtrlName == ctrlName);
-                    if (basrShape != null)
+                    var baseShape = unionShape.shapes.Find(t => t.CtrlName == ctrlName);
+                    if (baseShape != null)
                     {
-                        return basrShape;
+                        return baseShape;
                     }
                 }
                 else if (item.CtrlName == ctrlName)
@@ -619,8 +619,8 @@ namespace Hmi.Project.Control
         /// <param name="value"></param>
         public void SetPrintSettingAttribute(string attributeName, object value)
         {
-            var w = GetPrintSetUnit();
-            ControlHelper.SetObjectAttribute(w, attributeName, value);
+            var printSet = GetPrintSetUnit();
+            ControlHelper.SetObjectAttribute(printSet, attributeName, value);
         }
 
         //《以下是HMIonPrinter接口》
@@ -834,8 +834,8 @@ namespace Hmi.Project.Control
             {
                 // For a group, only the members' fonts are scaled, not the group's own. Fonts are
                 // processed even at a 1:1 ratio, so sizes are still rounded and clamped then.
-                var un = shape as UnionShape;
-                foreach (var item in un.shapes)
+                var union = shape as UnionShape;
+                foreach (var item in union.shapes)
                 {
                     ScaledFontSize(item, horizontalProportion, verticalProportion);
                 }

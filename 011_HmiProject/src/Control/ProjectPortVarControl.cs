@@ -206,7 +206,7 @@ namespace Hmi.Project.Control
             // With register type "全部", only the device DB id is compared.
             if (regTypeName == "全部")
             {
-                short regtyperType = Convert.ToInt16(projectDataBase.GetRegTypeByRegNameAndDevId(regTypeName, devdbid));
+                short regType = Convert.ToInt16(projectDataBase.GetRegTypeByRegNameAndDevId(regTypeName, devdbid));
 
                 return datasorce.Where((Label) =>
                 {
@@ -222,11 +222,11 @@ namespace Hmi.Project.Control
                 if (dbdev == null)
                     return new List<DataVarLabel>();
 
-                short regtyperType = Convert.ToInt16(projectDataBase.GetRegTypeByRegNameAndDevId(regTypeName, devdbid));
+                short regType = Convert.ToInt16(projectDataBase.GetRegTypeByRegNameAndDevId(regTypeName, devdbid));
 
                 return datasorce.Where((Label) =>
                 {
-                    return (Label.DataVar.DBId == devdbid) && (Label.DataVar.RegType == regtyperType) && Label.DataVar.DevId == dbdev.ID;
+                    return (Label.DataVar.DBId == devdbid) && (Label.DataVar.RegType == regType) && Label.DataVar.DevId == dbdev.ID;
                 }
                 ).ToList();
             }
@@ -1049,7 +1049,7 @@ namespace Hmi.Project.Control
         /// Keys are boxed Int16 device ids, and each value is a Hashtable from register id to
         /// register name. A lookup with an Int32 key of the same value is not found.
         /// </summary>
-        Hashtable ht = new Hashtable();
+        Hashtable devRegCache = new Hashtable();
 
 
         /// <summary>
@@ -1066,7 +1066,7 @@ namespace Hmi.Project.Control
 
         public void RefreshDevRegCache()
         {
-            ht.Clear();
+            devRegCache.Clear();
             foreach (var dev in ProjectPortVarDAO.GetPoints())
             {
                 InitDevRegCache(dev.Value.DevId);
@@ -1076,7 +1076,7 @@ namespace Hmi.Project.Control
 
         void InitDevRegCache(short devid)
         {
-            if(ht.ContainsKey(devid))
+            if(devRegCache.ContainsKey(devid))
             {
                 return;
             }
@@ -1086,7 +1086,7 @@ namespace Hmi.Project.Control
             if (regs != null && regs.Count > 0)
             {
                 var data = new Hashtable();
-                ht.Add(devid, data);
+                devRegCache.Add(devid, data);
                 foreach (OuterDeviceRegInfo item in regs)
                 {
                     // Two registers with the same id on one device make Hashtable.Add throw
@@ -1438,12 +1438,12 @@ namespace Hmi.Project.Control
                                 else if (offset >= typeBits)
                                 {
                                     // Forward carry. With typeBits = 16, Addr = 100 and offset = 20,
-                                    // mulaAdd = 1 and remainder = 4, so the result is address 101,
+                                    // addrCarry = 1 and remainder = 4, so the result is address 101,
                                     // bit 4.
-                                    int mulaAdd = offset / typeBits;
+                                    int addrCarry = offset / typeBits;
                                     int remainder = offset % typeBits;
                                     //虽然此时int会溢出，但是实际上不会发生这种问题，least有限制
-                                    long nextAddr = varInfo.Addr + mulaAdd;
+                                    long nextAddr = varInfo.Addr + addrCarry;
                                     // If the carried address would pass the register's last
                                     // address, it stops at that address and takes the last
                                     // position typeBits - 1 instead of the remainder.
@@ -1463,16 +1463,16 @@ namespace Hmi.Project.Control
                                 else if (offset < 0)
                                 {
                                     // Backward carry with floor division. If GetTypeLens gives typeBits
-                                    // = 16 and offset = -3, mulaAdd = (-3 + 1 - 16) / 16 = -1 and
+                                    // = 16 and offset = -3, addrCarry = (-3 + 1 - 16) / 16 = -1 and
                                     // remainder = 13, so the reference lands on bit 13 of the
-                                    // previous address. An offset of -17 gives mulaAdd = -2 and
+                                    // previous address. An offset of -17 gives addrCarry = -2 and
                                     // remainder = 15.
-                                    int mulaAdd = (offset + 1 - typeBits) / typeBits;
+                                    int addrCarry = (offset + 1 - typeBits) / typeBits;
                                     // The double modulo keeps the remainder in 0..typeBits-1 even
                                     // though C# % keeps the sign of the dividend. For example, -3
                                     // % 16 is -3, and (-3 + 16) % 16 = 13.
                                     int remainder = ((offset % typeBits) + typeBits) % typeBits;//c#没有取模 这里是按照java写的
-                                    int nextaddr = varInfo.Addr + mulaAdd;
+                                    int nextaddr = varInfo.Addr + addrCarry;
                                     // If the borrow would go below address 0, the reference is
                                     // pinned to address 0, bit 0, and the computed remainder is
                                     // dropped.

@@ -61,9 +61,9 @@ namespace Hmi.Project.Control
         public void SetSettingAttribute(string attributeName, object value)
         {
             //获取projectSetting实体对象
-            var w = projectSettingDAO.GetSetting();
+            var setting = projectSettingDAO.GetSetting();
             //反射set对象
-            ControlHelper.SetObjectAttribute(w, attributeName, value);
+            ControlHelper.SetObjectAttribute(setting, attributeName, value);
         }
 
         /// <summary>
