@@ -248,13 +248,11 @@ namespace Hmi.Project.Control
             }
             else
             {
-                var returns = datasorce;
-
                 // A window text that is neither keyword nor an integer throws FormatException
                 // here.
                 int.Parse(winNoStr);
                 {
-                    return returns.Where((Label) =>
+                    return datasorce.Where((Label) =>
                     {
                         return ContainsWindowNo(winNoStr, Label);
                     }
