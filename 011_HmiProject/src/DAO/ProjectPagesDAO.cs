@@ -395,23 +395,23 @@ namespace Hmi.Project.DAO
 
         private bool CompareShapes(BaseShape shape, List<string> ctrlNames)
         {
-            List<string> sns = new List<string>();
+            List<string> shapeNames = new List<string>();
             UnionShape unionShape = shape as UnionShape;
             if (unionShape != null)
             {
-                sns = unionShape.shapes.Select(n => n.CtrlName).ToList();
+                shapeNames = unionShape.shapes.Select(n => n.CtrlName).ToList();
             }
             else
             {
-                sns.Add(shape.CtrlName);
+                shapeNames.Add(shape.CtrlName);
             }
             // Order is ignored. The counts must agree and each of the shape's names must appear in
             // ctrlNames.
-            if (sns.Count != ctrlNames.Count)
+            if (shapeNames.Count != ctrlNames.Count)
                 return false;
-            foreach(var c in sns)
+            foreach(var name in shapeNames)
             {
-                if (ctrlNames.IndexOf(c) == -1)
+                if (ctrlNames.IndexOf(name) == -1)
                     return false;
             }
             return true;

@@ -890,14 +890,14 @@ namespace Hmi.Project.DAO
             {
                 return null;
             }
-            PouLabel addr = null;
+            PouLabel label = null;
             // The first POU whose tree yields a node for this name wins.
             foreach (var item in projectPortVarsInfo.PouLabels[devID])
             {
-                addr = item.GetNode(node);
-                if (addr != null)
+                label = item.GetNode(node);
+                if (label != null)
                 {
-                    return addr;
+                    return label;
                 }
             }
             return null;

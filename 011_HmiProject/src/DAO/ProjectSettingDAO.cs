@@ -92,8 +92,8 @@ namespace Hmi.Project.DAO
             }
 
             // 检查这个型号名字是否在规定的枚举中
-            string mn = projectSetting.HmiName.Replace('-', '_').Split('/')[0];
-            // mn is the name with '-' turned into '_' and everything from the first '/' on
+            string modelName = projectSetting.HmiName.Replace('-', '_').Split('/')[0];
+            // modelName is the name with '-' turned into '_' and everything from the first '/' on
             // dropped, e.g. "A-B/C" becomes "A_B". The series ID picks which model enum it must
             // match.
             SerialEnum serialEnum = (SerialEnum)projectSetting.SelSeries.ID;
@@ -104,7 +104,7 @@ namespace Hmi.Project.DAO
                     TS3ModelEnum modelEnum;
                     // This TryParse overload is case-sensitive, so the name must match the enum
                     // member's case exactly.
-                    if (!Enum.TryParse<TS3ModelEnum>(mn, out modelEnum))
+                    if (!Enum.TryParse<TS3ModelEnum>(modelName, out modelEnum))
                     {
                         return -2;
                     }
@@ -113,7 +113,7 @@ namespace Hmi.Project.DAO
                 case SerialEnum.TS5:
                 {
                     TS5ModelEnum modelEnum;
-                    if (!Enum.TryParse<TS5ModelEnum>(mn, out modelEnum))
+                    if (!Enum.TryParse<TS5ModelEnum>(modelName, out modelEnum))
                     {
                         return -2;
                     }
@@ -122,7 +122,7 @@ namespace Hmi.Project.DAO
                 case SerialEnum.TS2:
                 {
                     TS2ModelEnum modelEnum;
-                    if (!Enum.TryParse<TS2ModelEnum>(mn, out modelEnum))
+                    if (!Enum.TryParse<TS2ModelEnum>(modelName, out modelEnum))
                     {
                         return -2;
                     }
@@ -131,7 +131,7 @@ namespace Hmi.Project.DAO
                 case SerialEnum.TSH3:
                 {
                     TSH3ModelEnum modelEnum;
-                    if (!Enum.TryParse<TSH3ModelEnum>(mn, out modelEnum))
+                    if (!Enum.TryParse<TSH3ModelEnum>(modelName, out modelEnum))
                     {
                         return -2;
                     }
@@ -141,7 +141,7 @@ namespace Hmi.Project.DAO
                 {
                     // PC models are not listed. The only check is that the text before the first
                     // '_' is exactly "PC".
-                    string[] strs = mn.Split('_');
+                    string[] strs = modelName.Split('_');
                     if (strs[0] != "PC")
                     {
                         return -2;

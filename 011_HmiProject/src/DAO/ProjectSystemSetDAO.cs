@@ -31,8 +31,8 @@ namespace Hmi.Project.DAO
         /// </summary>
         public SystemSetUnit GetSystemSetUnitClone()
         {
-            SystemSetUnit user = this.ProjectSystemSet.SystemSetProperty;
-            return user.DeepCopyByBinary();
+            SystemSetUnit systemSet = this.ProjectSystemSet.SystemSetProperty;
+            return systemSet.DeepCopyByBinary();
         }
     }
 }
