@@ -113,8 +113,8 @@ namespace Hmi.Project.ResourceCmds
                         if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.ContainsKey(keybuff))
                         {
                             resIdRef.KeyVal = keybuff;
-                            ProjectResourceItem oryprojectresourceitem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(resIdRef);
-                            OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oryprojectresourceitem.FileHash);
+                            ProjectResourceItem liveItem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(resIdRef);
+                            OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(liveItem.FileHash);
                             originalfile.RefCount += 1;
                             ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses.Remove(projectResourceItem.Key);
                             ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Remove(originalFile.Hash);

@@ -123,13 +123,13 @@ namespace Hmi.Project.ResourceCmds
                                 if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.ContainsKey(item.Value.Key))
                                 {
                                     item.Key.KeyVal = item.Value.Key;
-                                    ProjectResourceItem oryprojectresourceitem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(item.Key);
-                                    OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oryprojectresourceitem.FileHash);
+                                    ProjectResourceItem liveItem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(item.Key);
+                                    OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(liveItem.FileHash);
                                     originalfile.RefCount += 1;
                                     ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses.Remove(projectResourceItem.Key);
                                     ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Remove(originalFile.Hash);
                                     item.Value.Iscache = false;
-                                    HMIService.Logging.Info("重做拷贝资源命令:Key:" + oryprojectresourceitem.Key + ",Hash:" + originalfile.Hash + ",\r\n                                                        Item已经存在,原始文件已经存在");
+                                    HMIService.Logging.Info("重做拷贝资源命令:Key:" + liveItem.Key + ",Hash:" + originalfile.Hash + ",\r\n                                                        Item已经存在,原始文件已经存在");
 
                                 }
                                 else

@@ -126,10 +126,10 @@ namespace Hmi.Project.ResourceCmds
                             //放回资源项
                             if (ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses.ContainsKey(item.Key.KeyVal))
                             {
-                                ProjectResourceItem sprojectresourceitem = ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses[item.Key.KeyVal];
-                                if (!ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.ContainsKey(sprojectresourceitem.Key))
+                                ProjectResourceItem cachedItem = ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses[item.Key.KeyVal];
+                                if (!ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.ContainsKey(cachedItem.Key))
                                 {
-                                    ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Add(sprojectresourceitem.Key, sprojectresourceitem);
+                                    ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Add(cachedItem.Key, cachedItem);
                                 }
                             }
 
@@ -154,8 +154,8 @@ namespace Hmi.Project.ResourceCmds
                             if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.ContainsKey(item.Value.Key))
                             {
                                 item.Key.KeyVal = item.Value.Key;
-                                ProjectResourceItem oryprojectresourceitem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(item.Key);
-                                OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oryprojectresourceitem.FileHash);
+                                ProjectResourceItem liveItem = ProjectControl.Instance.ProjectResourceControl.GetProjectResourceItem(item.Key);
+                                OriginalFile originalfile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(liveItem.FileHash);
                                 originalfile.RefCount += 1;
                                 ProjectControl.Instance.ProjectResourceControl.GetCacheResource().Reses.Remove(projectResourceItem.Key);
                                 ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Remove(originalFile.Hash);

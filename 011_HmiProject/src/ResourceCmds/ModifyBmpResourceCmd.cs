@@ -504,15 +504,15 @@ namespace Hmi.Project.ResourceCmds
                 else
                 {
                     //重绘
-                    Bitmap bimap;
+                    Bitmap bitmap;
                     // -1 is the marker left by the constructor that takes RedrawDel.
                     if (indexbuff == -1)
                     {
-                        bimap = RedrawDel(controlUnit, newSize);
+                        bitmap = RedrawDel(controlUnit, newSize);
                     }
                     else
                     {
-                        bimap = RedrawDel2(controlUnit, newSize, indexbuff);
+                        bitmap = RedrawDel2(controlUnit, newSize, indexbuff);
                     }
                     //记录下旧的原始文件信息，以便用于撤回
                     OriginalFile oldFileInfo =
@@ -521,7 +521,7 @@ namespace Hmi.Project.ResourceCmds
 
                     //将新的图片写入到项目
                     OriginalFile newOriginalFile =
-                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(bimap);
+                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(bitmap);
 
                     // A redraw that matches a file already in the project reuses that file, so
                     // identical bitmaps share one entry.

@@ -103,9 +103,9 @@ namespace Hmi.Project.ResourceCmds
                 {
                     // If the current hash has no original file, mode 1 changes nothing, and Undo
                     // then also changes nothing.
-                    var oldOrigferenceOgl = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItem.FileHash);
+                    var oldOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItem.FileHash);
                     {
-                        if (oldOrigferenceOgl != null)
+                        if (oldOriginalFile != null)
                         {
                             // Exact type comparison, not "is": an item whose type is neither class
                             // exactly falls through both branches unchanged.
@@ -113,82 +113,82 @@ namespace Hmi.Project.ResourceCmds
                             {
                                 // Only this item uses the old file. It is moved out of the project
                                 // into the cache, so Undo can take it back from there.
-                                if (oldOrigferenceOgl.RefCount <= 1)//直接在缓存中，修改原始资源文件。
+                                if (oldOriginalFile.RefCount <= 1)//直接在缓存中，修改原始资源文件。
                                 {
                                     // Snapshot taken before the decrement, so it keeps the count
                                     // from before the change. Undo compares that count with 1 to
                                     // take the matching branch.
-                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOrigferenceOgl);
+                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOriginalFile);
 
-                                    OriginalFile oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
+                                    OriginalFile newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
 
                                     // The new picture is already in the project, so the existing
                                     // entry is shared and gains a reference instead of being added
                                     // twice.
-                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(oldOrigferenceBuff.Hash))
+                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(newOriginalFile.Hash))
                                     {
-                                        oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[oldOrigferenceBuff.Hash];
-                                        oldOrigferenceBuff.RefCount++;
+                                        newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[newOriginalFile.Hash];
+                                        newOriginalFile.RefCount++;
                                         // Cache the old file only once, so repeated execute/undo
                                         // cycles do not add the same hash again.
-                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOrigferenceOgl.Hash))
+                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOriginalFile.Hash))
                                         {
-                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOrigferenceOgl.Hash, oldOrigferenceOgl);
+                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOriginalFile.Hash, oldOriginalFile);
                                         }
 
-                                        oldOrigferenceOgl.RefCount--;
-                                        if (oldOrigferenceBuff.Hash != oldOrigferenceOgl.Hash)
+                                        oldOriginalFile.RefCount--;
+                                        if (newOriginalFile.Hash != oldOriginalFile.Hash)
                                         {
-                                            ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                            ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOriginalFile.Hash);
                                         }
                                         Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:SVG=>SVG,修改前原始文件引用数<=1,修改后的原始文件已经存在，使用现有。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                            + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                            + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                     }
                                     else
                                     {
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(oldOrigferenceBuff.Hash, oldOrigferenceBuff);
-                                        oldOrigferenceBuff.RefCount++;
-                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOrigferenceOgl.Hash))
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(newOriginalFile.Hash, newOriginalFile);
+                                        newOriginalFile.RefCount++;
+                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOriginalFile.Hash))
                                         {
-                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOrigferenceOgl.Hash, oldOrigferenceOgl);
+                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOriginalFile.Hash, oldOriginalFile);
                                         }
-                                        oldOrigferenceOgl.RefCount--;
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                        oldOriginalFile.RefCount--;
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOriginalFile.Hash);
                                         Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:SVG=>SVG,修改前原始文件引用数<=1,修改后的原始文件不存在，将其添加。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                           + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                           + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                     }
-                                    oldItem.FileHash = oldOrigferenceBuff.Hash;
+                                    oldItem.FileHash = newOriginalFile.Hash;
                                     oldItem.ImageConfig = newConfig;
 
                                 }
                                 else
                                 {
-                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOrigferenceOgl);//此Clone关系到undo
+                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOriginalFile);//此Clone关系到undo
 
-                                    OriginalFile oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
+                                    OriginalFile newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
 
-                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(oldOrigferenceBuff.Hash))
+                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(newOriginalFile.Hash))
                                     {
-                                        oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[oldOrigferenceBuff.Hash];
+                                        newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[newOriginalFile.Hash];
 
                                     }
                                     else
                                     {
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(oldOrigferenceBuff.Hash, oldOrigferenceBuff);
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(newOriginalFile.Hash, newOriginalFile);
 
                                     }
                                     // Kept so Undo can give back the reference taken on the new
                                     // file.
-                                    neworiginalFileBuff = oldOrigferenceBuff;
+                                    neworiginalFileBuff = newOriginalFile;
 
-                                    oldItem.FileHash = oldOrigferenceBuff.Hash;
+                                    oldItem.FileHash = newOriginalFile.Hash;
 
                                     oldItem.ImageConfig = newConfig;
-                                    oldOrigferenceBuff.RefCount++;
+                                    newOriginalFile.RefCount++;
 
-                                    oldOrigferenceOgl.RefCount--;
+                                    oldOriginalFile.RefCount--;
                                     Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:SVG=>SVG,修改前原始文件引用数>=1,修改后的原始文件已经存在。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                            + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                            + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                 }
                                 oldItem.Invalid();
 
@@ -197,38 +197,38 @@ namespace Hmi.Project.ResourceCmds
                             {
                                 // BMP to SVG: same file bookkeeping as above, but the item itself
                                 // is replaced by a new SvgProjectResourceItem under the same key.
-                                if (oldOrigferenceOgl.RefCount <= 1)//直接在缓存中，修改原始资源文件。
+                                if (oldOriginalFile.RefCount <= 1)//直接在缓存中，修改原始资源文件。
                                 {
-                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOrigferenceOgl);
+                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOriginalFile);
 
-                                    OriginalFile oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
+                                    OriginalFile newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
 
-                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(oldOrigferenceBuff.Hash))
+                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(newOriginalFile.Hash))
                                     {
-                                        oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[oldOrigferenceBuff.Hash];
-                                        oldOrigferenceBuff.RefCount++;
-                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOrigferenceOgl.Hash))
+                                        newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[newOriginalFile.Hash];
+                                        newOriginalFile.RefCount++;
+                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOriginalFile.Hash))
                                         {
-                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOrigferenceOgl.Hash, oldOrigferenceOgl);
+                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOriginalFile.Hash, oldOriginalFile);
                                         }
 
-                                        oldOrigferenceOgl.RefCount--;
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                        oldOriginalFile.RefCount--;
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOriginalFile.Hash);
                                         Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:BMP=>SVG,修改前原始文件引用数<=1,修改后的原始文件已经存在。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                           + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                           + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                     }
                                     else
                                     {
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(oldOrigferenceBuff.Hash, oldOrigferenceBuff);
-                                        oldOrigferenceBuff.RefCount++;
-                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOrigferenceOgl.Hash))
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(newOriginalFile.Hash, newOriginalFile);
+                                        newOriginalFile.RefCount++;
+                                        if (!ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Keys.Contains(oldOriginalFile.Hash))
                                         {
-                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOrigferenceOgl.Hash, oldOrigferenceOgl);
+                                            ProjectControl.Instance.ProjectResourceControl.GetCacheResource().OriginalFiles.Add(oldOriginalFile.Hash, oldOriginalFile);
                                         }
-                                        oldOrigferenceOgl.RefCount--;
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOrigferenceOgl.Hash);
+                                        oldOriginalFile.RefCount--;
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Remove(oldOriginalFile.Hash);
                                         Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:BMP=>SVG,修改前原始文件引用数<=1,修改后的原始文件不存在，将其添加。\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                          + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                          + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                     }
                                     // Key captured before removal. The old entry is removed first
                                     // so the new item can be added under the same key.
@@ -236,7 +236,7 @@ namespace Hmi.Project.ResourceCmds
                                     ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Remove(oldItem.Key);
 
                                     SvgProjectResourceItem tmpSvg = new SvgProjectResourceItem(); 
-                                    tmpSvg.FileHash = oldOrigferenceBuff.Hash;
+                                    tmpSvg.FileHash = newOriginalFile.Hash;
                                     tmpSvg.Type = Enums.ResType.ResPic_SVG;
                                     tmpSvg.Key = key;
                                     tmpSvg.ImageConfig = newConfig;
@@ -248,39 +248,39 @@ namespace Hmi.Project.ResourceCmds
                                 }
                                 else
                                 {
-                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOrigferenceOgl);//此Clone关系到undo
+                                    OldoriginalFileClone = ObjectClone.DeepClone(oldOriginalFile);//此Clone关系到undo
 
-                                    OriginalFile oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
+                                    OriginalFile newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.NewOriginalFile(newPath);
 
                               
-                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(oldOrigferenceBuff.Hash))
+                                    if (ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Keys.Contains(newOriginalFile.Hash))
                                     {
-                                        oldOrigferenceBuff = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[oldOrigferenceBuff.Hash];
+                                        newOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles[newOriginalFile.Hash];
 
                                        
                                     }
                                     else
                                     {
-                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(oldOrigferenceBuff.Hash, oldOrigferenceBuff);
+                                        ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.OriginalFiles.Add(newOriginalFile.Hash, newOriginalFile);
 
                                     }
-                                    neworiginalFileBuff = oldOrigferenceBuff;
+                                    neworiginalFileBuff = newOriginalFile;
 
                                     var key = oldItem.Key;
                                     ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Remove(oldItem.Key);
 
                                     SvgProjectResourceItem tmpSvg = new SvgProjectResourceItem();
-                                    tmpSvg.FileHash = oldOrigferenceBuff.Hash;
+                                    tmpSvg.FileHash = newOriginalFile.Hash;
                                     tmpSvg.Type = Enums.ResType.ResPic_SVG;
                                     tmpSvg.Key = key;
                                     tmpSvg.ImageConfig = newConfig;
                                     ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Add(tmpSvg.Key, tmpSvg);
                                     oldItem = tmpSvg;
-                                    oldOrigferenceBuff.RefCount++;
+                                    newOriginalFile.RefCount++;
 
-                                    oldOrigferenceOgl.RefCount--;
+                                    oldOriginalFile.RefCount--;
                                     Hmi.BaseTool.HMIService.Logging.Info("执行修改svg资源命令:BMP=>SVG,修改前原始文件引用数>=1,\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                           + oldOrigferenceOgl.Hash + "NewHash:" + oldOrigferenceBuff.Hash);
+                                           + oldOriginalFile.Hash + "NewHash:" + newOriginalFile.Hash);
                                 }
                                 oldItem.Invalid();
                             }
@@ -328,8 +328,8 @@ namespace Hmi.Project.ResourceCmds
                 {
                     // After Excute this is the file of the new picture, which the item currently
                     // points to.
-                    var oldOrigferenceOgl = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItem.FileHash);
-                    if (oldOrigferenceOgl != null)
+                    var oldOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItem.FileHash);
+                    if (oldOriginalFile != null)
                     {
                         // The clone's type is used because oldItem may already be the replacement
                         // SVG item.
@@ -339,7 +339,7 @@ namespace Hmi.Project.ResourceCmds
                             // Excute took.
                             if (OldoriginalFileClone.RefCount <= 1)
                             {
-                                oldOrigferenceOgl.RefCount--;
+                                oldOriginalFile.RefCount--;
 
                                 oldItem.FileHash = oldoriginalFileClone.Hash;
 
@@ -355,13 +355,13 @@ namespace Hmi.Project.ResourceCmds
                                     tmpToadd.RefCount++;
                                 }
 
-                                if (oldOrigferenceOgl.Hash == oldItem.FileHash)
+                                if (oldOriginalFile.Hash == oldItem.FileHash)
                                 {
-                                    oldOrigferenceOgl.RefCount++;
+                                    oldOriginalFile.RefCount++;
                                 }
                                 oldItem.Invalid();
                                 Hmi.BaseTool.HMIService.Logging.Info("撤销修改svg资源命令:SVG<=SVG,修改前原始文件引用数>=1,\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                           + OldoriginalFileClone.Hash + "NewHash:" + oldOrigferenceOgl.Hash);
+                                           + OldoriginalFileClone.Hash + "NewHash:" + oldOriginalFile.Hash);
                             }
                             else
                             {
@@ -378,7 +378,7 @@ namespace Hmi.Project.ResourceCmds
                                 // hash lookup finds it and regains this item's reference.
                                 ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItem.FileHash).RefCount++;
                                 Hmi.BaseTool.HMIService.Logging.Info("撤销修改svg资源命令:SVG<=SVG,修改前原始文件引用数>=1,\r\n                                                            Key:" + oldItem.Key + ",OldHash:"
-                                           + OldoriginalFileClone.Hash + "NewHash:" + oldOrigferenceOgl.Hash);
+                                           + OldoriginalFileClone.Hash + "NewHash:" + oldOriginalFile.Hash);
                             }
                             oldItem.Invalid();
                         }
@@ -386,7 +386,7 @@ namespace Hmi.Project.ResourceCmds
                         {
                             if (OldoriginalFileClone.RefCount <= 1)
                             {
-                                oldOrigferenceOgl.RefCount--;
+                                oldOriginalFile.RefCount--;
                                 ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Remove(oldItem.Key);
                                 // A further deep copy goes into the project, so oldItemclone stays
                                 // unchanged for the next execute/undo cycle.
@@ -413,11 +413,11 @@ namespace Hmi.Project.ResourceCmds
 
                                 ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Remove(oldItem.Key);
                                 ProjectControl.Instance.ProjectResourceControl.ResourceDAO.SelectedProjectResources.Reses.Add(oldItemclone.Key, ObjectClone.DeepClone(oldItemclone));
-                                OriginalFile oldOrigferenceOgl2 = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItemclone.FileHash);
+                                OriginalFile restoredOriginalFile = ProjectControl.Instance.ProjectResourceControl.ResourceDAO.GetOriginalFile(oldItemclone.FileHash);
 
-                                oldOrigferenceOgl2.RefCount++;
+                                restoredOriginalFile.RefCount++;
                                 Hmi.BaseTool.HMIService.Logging.Info("撤销修改svg资源命令:BMP<=SVG,修改前原始文件引用数>=1,\r\n                                                            Key:" + oldItemclone.Key + ",OldHash:"
-                                           + oldOrigferenceOgl2.Hash + "NewHash:" + oldItem.FileHash);
+                                           + restoredOriginalFile.Hash + "NewHash:" + oldItem.FileHash);
                             }
                             oldItem.Invalid();
                         }
