@@ -301,23 +301,23 @@ namespace Hmi.Project.DataTables
             }
             // Every item's UsedCtrls must be non-null here. The lists are built first, so removing
             // entries in the loop does not disturb the enumeration.
-            var tmplist0 = stringStatusDT.Where(n => n.UsedCtrls.ContainsKey(winno)).Select(n => n.UsedCtrls).ToList();
-            if (tmplist0 == null || tmplist0.Count == 0)
+            var windowUses = stringStatusDT.Where(n => n.UsedCtrls.ContainsKey(winno)).Select(n => n.UsedCtrls).ToList();
+            if (windowUses == null || windowUses.Count == 0)
             {
                 return;
             }
-            var tmplist1 = tmplist0.Where(n => n[winno].IndexOf(ctrlName) != -1).ToList();
-            if (tmplist1 == null || tmplist1.Count == 0)
+            var ctrlUses = windowUses.Where(n => n[winno].IndexOf(ctrlName) != -1).ToList();
+            if (ctrlUses == null || ctrlUses.Count == 0)
             {
                 return;
             }
-            for (int i = 0; i < tmplist1.Count; i++)
+            for (int i = 0; i < ctrlUses.Count; i++)
             {
-                tmplist1[i][winno].Remove(ctrlName);
-                if (tmplist1[i][winno].Count == 0)
+                ctrlUses[i][winno].Remove(ctrlName);
+                if (ctrlUses[i][winno].Count == 0)
                 {
                     // Empty lists are dropped so the window key disappears.
-                    tmplist1[i].Remove(winno);
+                    ctrlUses[i].Remove(winno);
                 }
             }
         }
@@ -328,21 +328,21 @@ namespace Hmi.Project.DataTables
         public void CopyUsedCtrl(string newCtrlName, int newWinno, string oldCtrlName, int oldWinno)
         {
             // Old records are kept. The new name and window are added next to each old one.
-            var tmplist0 =stringStatusDT.Where(n => n.UsedCtrls.ContainsKey(oldWinno)).Select(n => n.UsedCtrls).ToList();
-            if (tmplist0 == null || tmplist0.Count == 0)
+            var windowUses =stringStatusDT.Where(n => n.UsedCtrls.ContainsKey(oldWinno)).Select(n => n.UsedCtrls).ToList();
+            if (windowUses == null || windowUses.Count == 0)
             {
                 return;
             }
-            var tmplist1 = tmplist0.Where(n => n[oldWinno].IndexOf(oldCtrlName) != -1).ToList();
-            for (int i = 0; i < tmplist1.Count; i++)
+            var ctrlUses = windowUses.Where(n => n[oldWinno].IndexOf(oldCtrlName) != -1).ToList();
+            for (int i = 0; i < ctrlUses.Count; i++)
             {
-                if (tmplist1[i].ContainsKey(newWinno))
+                if (ctrlUses[i].ContainsKey(newWinno))
                 {
-                    tmplist1[i][newWinno].Add(newCtrlName);
+                    ctrlUses[i][newWinno].Add(newCtrlName);
                 }
                 else
                 {
-                    tmplist1[i].Add(newWinno, new List<string> { newCtrlName });
+                    ctrlUses[i].Add(newWinno, new List<string> { newCtrlName });
                 }
             }
         }

@@ -49,11 +49,11 @@ namespace Hmi.Project.Modules
             string deviceName = ProjectControl.Instance.ProjectSettingControl.GetHMIName();
             // The device's own config file is used when it exists; otherwise DefaultConfig.xml is
             // used. If neither exists, an exception is thrown before either list is touched.
-            string confifgPath = AppDomain.CurrentDomain.BaseDirectory + "\\HMI\\Config\\DownloadFileConfig\\" + deviceName + ".xml";
-            if (!File.Exists(confifgPath))
+            string configPath = AppDomain.CurrentDomain.BaseDirectory + "\\HMI\\Config\\DownloadFileConfig\\" + deviceName + ".xml";
+            if (!File.Exists(configPath))
             {
-                confifgPath = AppDomain.CurrentDomain.BaseDirectory + "\\HMI\\Config\\DownloadFileConfig\\DefaultConfig.xml";
-                if (!File.Exists(confifgPath))
+                configPath = AppDomain.CurrentDomain.BaseDirectory + "\\HMI\\Config\\DownloadFileConfig\\DefaultConfig.xml";
+                if (!File.Exists(configPath))
                 {
                     throw (new Exception(LanguageHelper.Ins.GetValueFromText("无法找到默认配置文件")));
                 }
@@ -63,7 +63,7 @@ namespace Hmi.Project.Modules
             outPutPathMessages = new List<OutPutPathMessage>();
             clearPathMessags = new List<OutPutPathMessage>();
             XmlDocument xdoc = new XmlDocument();
-            xdoc.Load(confifgPath);
+            xdoc.Load(configPath);
             XmlNodeList outnodes = xdoc.SelectNodes("/root/fileOutputPath/resource");
             XmlNodeList clearnodes = xdoc.SelectNodes("/root/clearPath/resource");
             foreach (XmlNode node in outnodes)
@@ -119,13 +119,13 @@ namespace Hmi.Project.Modules
             if (tagname == "font" || tagname == "device" || tagname == "sound" || tagname == "video"||tagname=="OPCUAServer")
             {
                 //工业模拟器的文件名处理，输出地址含有文件名字
-                int x = sourcePath.LastIndexOf('\\');
+                int lastSlash = sourcePath.LastIndexOf('\\');
                 // If the path has no backslash, or has one only at index 0, the download path is
                 // left unchanged.
-                if (x > 0)
+                if (lastSlash > 0)
                 {
                     // Substring keeps the leading backslash, and the next line turns it into '/'.
-                    string file = sourcePath.Substring(x);
+                    string file = sourcePath.Substring(lastSlash);
                     file = file.Replace('\\', '/');
                     fileDownloadMessage.DownloadPath += file;
                 }
@@ -183,24 +183,24 @@ namespace Hmi.Project.Modules
                 LoggingService.Error("ProjectFile->FindTagPath 未找到" + tagname + "类型节点");
                 return null;
             }
-            string ops = string.Empty;
+            string path = string.Empty;
             switch (searchHandling)
             {
                 case PathSearchHandling.DstPath:
-                    ops = item.Dstpath;
+                    path = item.Dstpath;
                     break;
                 case PathSearchHandling.ExportFlashPath:
-                    ops = item.ExportFlashPath;
+                    path = item.ExportFlashPath;
                     break;
                 case PathSearchHandling.ExportScadaPath:
-                    ops = item.ExportScadaPath;
+                    path = item.ExportScadaPath;
                     break;
                 // Any other handling value falls back to Dstpath.
                 default:
-                    ops = item.Dstpath;
+                    path = item.Dstpath;
                     break;
             }
-            return ops;
+            return path;
         }
         private string FindChmod(string tagname)
         {
