@@ -689,13 +689,13 @@ namespace Hmi.Project
 	                            did = {0} 
 	                            AND rid ={1}", devid, regtype);
             SQLiteDataReader reader = this.sqlite.ExecuteReader(cmd);
-            bool length = false;
+            bool allowCross = false;
             while (reader.Read())
             {
-                length = reader.GetBoolean(0);
+                allowCross = reader.GetBoolean(0);
             }
             reader.Close();
-            return length;
+            return allowCross;
         }
         /// <summary>
         /// 根据dbid和regtype获得该地址类型，在标签长度包含其他标签地址的时候，采用组合方式的最大长度限制

@@ -337,8 +337,8 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 {
                     // Keys are copied with ToArray before removal. Removing from the dictionary
                     // while the Where query is still enumerating it would throw.
-                    var cobj = prj.projectDevice.Devs.Where(t => t.Value.IsCodeSysDevice == true);
-                    foreach (var key in cobj.Select(t => t.Key).ToArray())
+                    var codeSysDevs = prj.projectDevice.Devs.Where(t => t.Value.IsCodeSysDevice == true);
+                    foreach (var key in codeSysDevs.Select(t => t.Key).ToArray())
                     {
                         prj.projectDevice.Devs.Remove(key);
                     }
@@ -347,8 +347,8 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 //无OPCUASERVER功能，清理设备配置
                 if (prj.Setting.SelSeries.IsSupportOpcuaServer == false)
                 {
-                    var cobj = prj.projectDevice.Devs.Where(t => t.Value.IsOpcuaServerDevice == true);
-                    foreach (var key in cobj.Select(t => t.Key).ToArray())
+                    var opcuaServerDevs = prj.projectDevice.Devs.Where(t => t.Value.IsOpcuaServerDevice == true);
+                    foreach (var key in opcuaServerDevs.Select(t => t.Key).ToArray())
                     {
                         prj.projectDevice.Devs.Remove(key);
                     }
@@ -503,8 +503,8 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                         // a null project. A suffix on or before the threshold below marks the
                         // shapes for refresh.
                         DateTime version = DateTime.ParseExact(dataSimpleConfig.Version.Substring(dataSimpleConfig.Version.LastIndexOf(".") + 1), "yyyyMMdd", CultureInfo.CurrentCulture);
-                        DateTime curver = DateTime.ParseExact("20221121", "yyyyMMdd", CultureInfo.CurrentCulture);
-                        if (version <= curver)
+                        DateTime threshold = DateTime.ParseExact("20221121", "yyyyMMdd", CultureInfo.CurrentCulture);
+                        if (version <= threshold)
                         {
                             needModify = true;
                         }
@@ -648,9 +648,9 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 // ConvertOPCUA is reset first, so it reports only conversions made during this
                 // load.
                 HMIBaseTool.Ins.ConvertOPCUA = false;
-                foreach (var obj in projDev.Devs)
+                foreach (var entry in projDev.Devs)
                 {
-                    PrjDev item = obj.Value;
+                    PrjDev item = entry.Value;
                     //编译码平台ID统一，需要修改成码平台。
                     if (item.DbID == (int)DataBaseName.CodeSys_XS3) //编译码平台
                     {
@@ -1026,10 +1026,10 @@ namespace Hmi.Project.VerConvert.ProjectLoader
                 }
 
                 // For the fixed columns of this group, ChannelName is reset to equal Project.
-                var nos = allSimplechanelList.FindAll(t => (int)t.GetType().GetProperty("SimpleGroupName").GetValue(t) == simpleGroupName && (int)t.GetType().GetProperty("SimpleGroupNo").GetValue(t) == simpleGroupNo && ((string)t.GetType().GetProperty("Project").GetValue(t) == "序号" || (string)t.GetType().GetProperty("Project").GetValue(t) == "时间" || (string)t.GetType().GetProperty("Project").GetValue(t) == "日期"));
-                if (nos != null)
+                var fixedColumns = allSimplechanelList.FindAll(t => (int)t.GetType().GetProperty("SimpleGroupName").GetValue(t) == simpleGroupName && (int)t.GetType().GetProperty("SimpleGroupNo").GetValue(t) == simpleGroupNo && ((string)t.GetType().GetProperty("Project").GetValue(t) == "序号" || (string)t.GetType().GetProperty("Project").GetValue(t) == "时间" || (string)t.GetType().GetProperty("Project").GetValue(t) == "日期"));
+                if (fixedColumns != null)
                 {
-                    foreach (object item in nos)
+                    foreach (object item in fixedColumns)
                     {
                         if (!object.Equals(item.GetType().GetProperty("Project").GetValue(item), item.GetType().GetProperty("ChannelName").GetValue(item)))
                         {
