@@ -323,7 +323,7 @@ namespace Hmi.Informationize
         {
             // Refresh throttle. The window starts at the click that resets the counter, because
             // preTime changes only on that click. Within the next 2 s, six more clicks pass
-            // (reqCount2 runs 0 to 5). The eighth click in that window is refused.
+            // (previousCount runs 0 to 5). The eighth click in that window is refused.
             if (DateTime.Now.Subtract(preTime).TotalSeconds > 2.0)
             {
                 reqCount = 0;
@@ -333,9 +333,9 @@ namespace Hmi.Informationize
             {
                 // The old value is tested and the incremented value is kept. This lets one extra
                 // click through before the limit applies.
-                int reqCount2 = reqCount;
-                reqCount = reqCount2 + 1;
-                if (reqCount2 > 5)
+                int previousCount = reqCount;
+                reqCount = previousCount + 1;
+                if (previousCount > 5)
                 {
                     MessageBox.Show("Not Response So Fast\r\n");
                     return;

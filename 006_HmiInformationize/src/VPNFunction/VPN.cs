@@ -783,10 +783,10 @@ namespace Hmi.Informationize.VPNFunction
                 //写入记录
                 if (data is UTMDProjectDbEntity)
                 {
-                    UTMDProjectDbEntity entiuty = (UTMDProjectDbEntity)data;
+                    UTMDProjectDbEntity entity = (UTMDProjectDbEntity)data;
                     // ItemValue must be a numeric string, since int.Parse throws otherwise. Any
                     // integer is cast to the enum without a range check.
-                    CurrentLowerNetAccess = (NetAccessTypeEnum)int.Parse(entiuty.ItemValue);
+                    CurrentLowerNetAccess = (NetAccessTypeEnum)int.Parse(entity.ItemValue);
                 }
             }
         }

@@ -259,16 +259,16 @@ namespace Hmi.Informationize.VPNFunction
 
                     // 只有这一种情况意味着需要更新界面展示
                     //网关不能是用户设置了是这个值，而且所设置的值也并未保存在配置文件，所以就需要展示配置文件里的值。
-                    NetworkInfo n1 = new NetworkInfo(result.VPNConfig.IPAddressPoolStart);
-                    NetworkInfo n2 = new NetworkInfo(result.VPNConfig.IPAddressPoolEnd);
-                    // Slash is taken from n1 before SetUseMask32 is called on it, and that value
-                    // becomes the mask of n2; n2 then supplies the mask and network boxes.
-                    var ss1 = n1.Slash;
-                    n1.SetUseMask32();
-                    n2.Mask = ss1;
-                    this.txtVirtualGateWay.Text = n1.IPAddress;
-                    this.txtMask.Text = n2.Mask;
-                    this.txtVirtualNetSegment.Text = n2.NetworkAddress;
+                    NetworkInfo poolStart = new NetworkInfo(result.VPNConfig.IPAddressPoolStart);
+                    NetworkInfo poolEnd = new NetworkInfo(result.VPNConfig.IPAddressPoolEnd);
+                    // Slash is taken from poolStart before SetUseMask32 is called on it, and that value
+                    // becomes the mask of poolEnd; poolEnd then supplies the mask and network boxes.
+                    var slash = poolStart.Slash;
+                    poolStart.SetUseMask32();
+                    poolEnd.Mask = slash;
+                    this.txtVirtualGateWay.Text = poolStart.IPAddress;
+                    this.txtMask.Text = poolEnd.Mask;
+                    this.txtVirtualNetSegment.Text = poolEnd.NetworkAddress;
                 }
             }
 
@@ -307,14 +307,14 @@ namespace Hmi.Informationize.VPNFunction
                 return false;
             }
 
-            string[] ss1 = mask.Split(new char[] { '.' });
-            string[] ss2 = txtVirtualNetSegment2.GetIpString().Split(new char[] { '.' });
+            string[] maskParts = mask.Split(new char[] { '.' });
+            string[] netParts = txtVirtualNetSegment2.GetIpString().Split(new char[] { '.' });
             int sameCondition = 0;
-            if (ss1.Length == 4 && ss2.Length == 4)
+            if (maskParts.Length == 4 && netParts.Length == 4)
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (Convert.ToInt32(ss1[i]) == 255 && Convert.ToInt32(ss2[i]) != 0)
+                    if (Convert.ToInt32(maskParts[i]) == 255 && Convert.ToInt32(netParts[i]) != 0)
                     {
                         sameCondition++;
                     }
@@ -446,17 +446,17 @@ namespace Hmi.Informationize.VPNFunction
         {
             // Same order as the LostFocus handlers (mask, network, host); it stops at the first
             // failure.
-            bool r2 = TxtMaskCheck();
+            bool valid = TxtMaskCheck();
 
-            if (r2)
+            if (valid)
             {
-                r2 = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment);
             }
-            if (r2)
+            if (valid)
             {
-                r2 = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
+                valid = TxtVirtualNetSegmentCheck(txtVirtualNetSegment2);
             }
-            return r2;
+            return valid;
         }
 
         /// <summary>
@@ -493,11 +493,11 @@ namespace Hmi.Informationize.VPNFunction
             // 校验
             try
             {
-                var mt = infoHelper.GetIntPointValue(Protocol.MdtHostType);
+                var hostType = infoHelper.GetIntPointValue(Protocol.MdtHostType);
                 // These host types are refused before anything is sent.
-                if (mt == (uint)EMdtHostType.AutoCom ||
-                    mt == (uint)EMdtHostType.STK ||
-                    mt == (uint)EMdtHostType.AndCfg)
+                if (hostType == (uint)EMdtHostType.AutoCom ||
+                    hostType == (uint)EMdtHostType.STK ||
+                    hostType == (uint)EMdtHostType.AndCfg)
                 {
                     SysMessageBox.Show("Andcfg系列不支持VPN功能,请切换至com模式。");
                     return false;
