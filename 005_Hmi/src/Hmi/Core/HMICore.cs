@@ -47,13 +47,13 @@ namespace Hmi.Core
                     }
                 }
 
-                var doc2 = Frame.IMainForm.GetLastActiveDoc();
-                if (doc2 == null)
+                var lastDoc = Frame.IMainForm.GetLastActiveDoc();
+                if (lastDoc == null)
                 {
                     return null;
                 }
 
-                return doc2 as IWorkbench;
+                return lastDoc as IWorkbench;
 
             }
         }

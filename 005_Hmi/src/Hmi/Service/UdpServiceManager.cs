@@ -74,37 +74,37 @@ namespace Hmi.Service
             // are not down.
             _cacheIp.Clear();
             //取出各网络默认网关
-            string h = "";
-            string m = "";
-            foreach (NetworkInterface mo in NetworkInterface.GetAllNetworkInterfaces())
+            string address = "";
+            string mask = "";
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (mo.OperationalStatus != OperationalStatus.Down)//当前网卡是否已启用 TCP/IP
+                if (adapter.OperationalStatus != OperationalStatus.Down)//当前网卡是否已启用 TCP/IP
                 {
                     //一般获得的IP为string[]，子网掩码为IPSubnet
-                    UnicastIPAddressInformation[] unicast = mo.GetIPProperties().UnicastAddresses.ToArray();
+                    UnicastIPAddressInformation[] unicast = adapter.GetIPProperties().UnicastAddresses.ToArray();
                     string[] addresses = unicast.Select(u => u.Address.ToString()).ToArray();
                     string[] IPSubnet = unicast.Select(u => u.IPv4Mask?.ToString() ?? "").ToArray();
 
                     for (int i = 0; i < addresses.Length; i++)
                     {
-                        h = addresses[i];
-                        // When IPSubnet has fewer entries than IPAddress, m keeps the previous
+                        address = addresses[i];
+                        // When IPSubnet has fewer entries than IPAddress, mask keeps the previous
                         // mask.
                         if (i < IPSubnet.Length)
                         {
-                            m = IPSubnet[i];
+                            mask = IPSubnet[i];
                         }
                         // -1 for what is not IPv4, so IPv6 addresses are skipped.
                         IPAddress parsed;
-                        int ip = IPAddress.TryParse(h, out parsed) && parsed.AddressFamily == AddressFamily.InterNetwork ? 0 : -1;
-                        Hmi.BaseTool.LoggingService.Info(($"Index:" + i.ToString() + " IPAddress:" + h + " IPSubnet:" + m +" IsIPv4:"+(ip != -1).ToString()));
+                        int ip = IPAddress.TryParse(address, out parsed) && parsed.AddressFamily == AddressFamily.InterNetwork ? 0 : -1;
+                        Hmi.BaseTool.LoggingService.Info(($"Index:" + i.ToString() + " IPAddress:" + address + " IPSubnet:" + mask +" IsIPv4:"+(ip != -1).ToString()));
                         if (ip != -1)
                         {
-                            string bipStr = GetBroadcast(h, m);
+                            string broadcast = GetBroadcast(address, mask);
                             // The first occurrence of an address wins when two adapters report it.
-                            if (!_cacheIp.ContainsKey(h))
+                            if (!_cacheIp.ContainsKey(address))
                             {
-                                _cacheIp.Add(h, bipStr);
+                                _cacheIp.Add(address, broadcast);
                             }
                         }
                     }
@@ -209,8 +209,8 @@ namespace Hmi.Service
             {
                 CreateUDPByIP(port);
                 //在后台开启监听线程，监听业务端传回的数据
-                Task tastT = new Task(() => { ReceiveMessage(); });
-                tastT.Start();
+                Task receiveTask = new Task(() => { ReceiveMessage(); });
+                receiveTask.Start();
             }
             catch (Exception ex)
             {

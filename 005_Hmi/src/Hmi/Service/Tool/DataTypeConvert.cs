@@ -10,10 +10,10 @@ namespace Hmi.Service.Tool
     /// </summary>
     public class DataTypeConvert
     {
-        public static List<T> BingToList<T>(BindingList<T> bingdings)
+        public static List<T> BingToList<T>(BindingList<T> bindings)
         {
             List<T> lists = new List<T>();
-            foreach (var item in bingdings)
+            foreach (var item in bindings)
             {
                 lists.Add(item);
             }

@@ -30,7 +30,7 @@ namespace Hmi.UI.Model
         /// /解析xml
         /// </summary>
         /// <param name="node"></param>
-        public void Parse(XmlNode node, System.Reflection.Assembly ass = null)
+        public void Parse(XmlNode node, System.Reflection.Assembly assembly = null)
         {
             // A command is created only when both "cmd" and "namespace" are present and non-empty;
             // otherwise Cmd keeps its current value. The node must be an element, because its
@@ -38,7 +38,7 @@ namespace Hmi.UI.Model
             if (node.Attributes["cmd"] != null && !string.IsNullOrEmpty(node.Attributes["cmd"].InnerText)
                 && node.Attributes["namespace"] != null && !string.IsNullOrEmpty(node.Attributes["namespace"].InnerText))
             {
-                if (ass == null)
+                if (assembly == null)
                 {
                     Cmd = ReflectHelper.CreateInstance<IMenuCommand>(node.Attributes["namespace"].InnerText, node.Attributes["cmd"].InnerText);
                 }
@@ -52,8 +52,8 @@ namespace Hmi.UI.Model
                     // Assembly.CreateInstance needs the full type name and gives null when the
                     // type is not found, and the cast gives null when the type is not an
                     // IMenuCommand.
-                    Cmd = (ass.CreateInstance(node.Attributes["namespace"].InnerText + "." + node.Attributes["cmd"].InnerText)
-                        ?? ass.CreateInstance(node.Attributes["cmd"].InnerText)) as IMenuCommand;
+                    Cmd = (assembly.CreateInstance(node.Attributes["namespace"].InnerText + "." + node.Attributes["cmd"].InnerText)
+                        ?? assembly.CreateInstance(node.Attributes["cmd"].InnerText)) as IMenuCommand;
                 }
             }
 

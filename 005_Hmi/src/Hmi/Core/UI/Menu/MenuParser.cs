@@ -358,9 +358,9 @@ namespace Hmi.Core.UI.Menu
                         ts.RenderMode = ToolStripRenderMode.System;
                         ts.Name = "Font";
                     }
-                    XmlNodeList nodes1 = nodes[i].ChildNodes;
-                    for (int j = 0; j < nodes1.Count; j++) {
-                        ToolStripItem item = NewToolStripItem(nodes1[j]);
+                    XmlNodeList childNodes = nodes[i].ChildNodes;
+                    for (int j = 0; j < childNodes.Count; j++) {
+                        ToolStripItem item = NewToolStripItem(childNodes[j]);
                         if (item != null) {
                             item.Font = new System.Drawing.Font("微软雅黑", 9);
                             item.ForeColor = System.Drawing.ColorTranslator.FromHtml("#424242");
@@ -403,7 +403,7 @@ namespace Hmi.Core.UI.Menu
             // Created by reflection from the Hmi.UI assembly by full type name, so renaming or
             // moving that class breaks this lookup at run time. The four buttons and the up-down
             // share this one command and are told apart by the sender.
-            IMenuCommand cmd1 = ReflectHelper.CreateInstance<IMenuCommand>("Hmi.UI", "Hmi.UI.Menu.Edit.StateChangedCmd");
+            IMenuCommand stateChangedCmd = ReflectHelper.CreateInstance<IMenuCommand>("Hmi.UI", "Hmi.UI.Menu.Edit.StateChangedCmd");
             for (int i = 0; i < 4; i++)
             {
                 ToolStripButton btn = new ToolStripButton
@@ -421,7 +421,7 @@ namespace Hmi.Core.UI.Menu
                     btn.Checked = true;
                     btn.CheckState = CheckState.Checked;
                 }
-                btn.Click += cmd1.MenuClick;
+                btn.Click += stateChangedCmd.MenuClick;
                 ts.Items.Add(btn);
             }
             // Keeps the default minimum of 0, since states start at S0.
@@ -430,14 +430,14 @@ namespace Hmi.Core.UI.Menu
                 Font = new System.Drawing.Font("微软雅黑", 9f),
                 Width = 60
             };
-            updown.ValueChanged += cmd1.MenuClick;
+            updown.ValueChanged += stateChangedCmd.MenuClick;
             ToolStripControlHost host = new ToolStripControlHost(updown)
             {
                 Anchor = AnchorStyles.Left,
                 AutoSize = false
             };
             ts.Items.Add(host);
-            IMenuCommand cmd2 = ReflectHelper.CreateInstance<IMenuCommand>("Hmi.UI", "Hmi.UI.Menu.Edit.LangsChangedCmd");
+            IMenuCommand langsChangedCmd = ReflectHelper.CreateInstance<IMenuCommand>("Hmi.UI", "Hmi.UI.Menu.Edit.LangsChangedCmd");
             for (int i = 1; i <= 4; i++)
             {
                 ToolStripButton btn = new ToolStripButton
@@ -455,7 +455,7 @@ namespace Hmi.Core.UI.Menu
                     btn.Checked = true;
                     btn.CheckState = CheckState.Checked;
                 }
-                btn.Click += cmd2.MenuClick;
+                btn.Click += langsChangedCmd.MenuClick;
                 ts.Items.Add(btn);
             }
             // Minimum 1 keeps the language number at L1 or higher.
@@ -465,7 +465,7 @@ namespace Hmi.Core.UI.Menu
                 Minimum = 1,
                 Width = 60
             };
-            updown.ValueChanged += cmd2.MenuClick;
+            updown.ValueChanged += langsChangedCmd.MenuClick;
             host = new ToolStripControlHost(updown)
             {
                 Anchor = AnchorStyles.Left,
@@ -488,9 +488,9 @@ namespace Hmi.Core.UI.Menu
                     ToolStrip ts = new ToolStrip();
                     ts.GripStyle = ToolStripGripStyle.Hidden;
                     ts.RenderMode = ToolStripRenderMode.System;
-                    XmlNodeList nodes1 = nodes[i].ChildNodes;
-                    for (int j = 0; j < nodes1.Count; j++) {
-                        ToolStripItem item = NewToolStripItem(nodes1[j], 16, 16);
+                    XmlNodeList childNodes = nodes[i].ChildNodes;
+                    for (int j = 0; j < childNodes.Count; j++) {
+                        ToolStripItem item = NewToolStripItem(childNodes[j], 16, 16);
                         if (item != null) {
                             item.ImageScaling = ToolStripItemImageScaling.None;
                             item.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -526,12 +526,12 @@ namespace Hmi.Core.UI.Menu
                     // "order" is required. Convert.ToInt32 throws FormatException on non-numeric
                     // text, and a missing attribute throws NullReferenceException.
                     group.Order = Convert.ToInt32(nodes[i].Attributes["order"].InnerText);
-                    XmlNodeList nodes1 = nodes[i].ChildNodes;
-                    for (int j = 0; j < nodes1.Count; j++) {
+                    XmlNodeList childNodes = nodes[i].ChildNodes;
+                    for (int j = 0; j < childNodes.Count; j++) {
                         ListMenuItem item = new ListMenuItem();
                         // Every child here must have an "id" attribute; a missing one throws
                         // NullReferenceException.
-                        string value = GetId(nodes1[j].Attributes["id"].InnerText);
+                        string value = GetId(childNodes[j].Attributes["id"].InnerText);
                         // Ids not defined in ht are skipped; the group is still added even if it
                         // ends up empty.
                         if (ht.ContainsKey(value)) {
