@@ -216,8 +216,7 @@ namespace Hmi
                 return "";
             }
 
-            errstr = errstr + "\n-----------------------------";
-            return errstr;
+            return errstr + "\n-----------------------------";
         }
     }
     /// <summary>

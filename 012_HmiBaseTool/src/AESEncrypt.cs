@@ -25,8 +25,7 @@ namespace Hmi.BaseTool
                 Padding = PaddingMode.PKCS7
             };
             var cryptoTransform = rijndaelCipher.CreateEncryptor();
-            var resultArray = cryptoTransform.TransformFinalBlock(array, 0, array.Length);
-            return resultArray;
+            return cryptoTransform.TransformFinalBlock(array, 0, array.Length);
         }
 
         public static void EncryptFile(string sourceFile, string destFile, string password)
@@ -54,8 +53,7 @@ namespace Hmi.BaseTool
                 Padding = PaddingMode.PKCS7
             };
             var cryptoTransform = rijndaelCipher.CreateDecryptor();
-            var resultArray = cryptoTransform.TransformFinalBlock(array, 0, array.Length);
-            return resultArray;
+            return cryptoTransform.TransformFinalBlock(array, 0, array.Length);
         }
 
         public static void DecryptFile(string sourceFile, string destFile, string password)

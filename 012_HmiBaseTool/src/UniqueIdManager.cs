@@ -34,11 +34,9 @@ namespace Hmi.BaseTool
 
         public void RecycleId(int id)
         {
-            bool alreadyReserved = false;
             lock (this.syncRoot)
             {
-                alreadyReserved = reserveIds.Contains(id);
-                if (!alreadyReserved)
+                if (!reserveIds.Contains(id))
                 {
                     this.reserveIds.Push(id);
                 }

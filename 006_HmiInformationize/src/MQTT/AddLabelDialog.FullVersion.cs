@@ -246,8 +246,7 @@ namespace Hmi.Informationize.MQTT
                 string ErrInfo;
                 // A copy is added as a new label, so a name clash comes back as false with the
                 // reason in ErrInfo.
-                bool result = ProjectControl.Instance.ProjectPortVarControl.AddNewUserLabel(out ErrInfo,this.CurrentLabel);
-                if (!result)
+                if (!ProjectControl.Instance.ProjectPortVarControl.AddNewUserLabel(out ErrInfo,this.CurrentLabel))
                 {
                     MessageBox.Show(ErrInfo);
                     this.DialogResult = DialogResult.None;
