@@ -91,9 +91,8 @@ namespace Hmi.BaseTool
 
         public static bool IsEnglish(string str)
         {
-            bool flag = false;
             if (System.Text.RegularExpressions.Regex.IsMatch(str, @"[^A-Za-z0-9]"))
-                return flag;
+                return false;
             return true;
         }
         #endregion
@@ -195,7 +194,6 @@ namespace Hmi.BaseTool
 
         public static bool IsEAN13(string str)
         {
-            bool flag = true;
             if ((13 == str.Length) && IsDigital(str))
             {
                 char ch;
@@ -213,11 +211,10 @@ namespace Hmi.BaseTool
                 checksum += (((((ch - '0') + (str[3] - '0')) + (str[5] - '0')) + (str[7] - '0')) + (str[9] - '0') + (str[11] - '0')) * 3;
                 if (0 == (checksum % 10))
                 {
-                    return flag;
+                    return true;
                 }
             }
-            flag = false;
-            return flag;
+            return false;
         }
         #endregion
 
@@ -236,7 +233,6 @@ namespace Hmi.BaseTool
 
         public static bool IsCode128(string str)
         {
-            bool flag = true;
             string temp = "";
             for (int i = 0; i < str.Length; i++)
             {
@@ -248,7 +244,7 @@ namespace Hmi.BaseTool
             {
                 return false;
             }
-            return flag;
+            return true;
         }
         #endregion
 
@@ -271,12 +267,11 @@ namespace Hmi.BaseTool
         /// <returns>返回类型</returns>
         public static bool PwdVerity(string str)
         {
-            bool flag = false;
             if (System.Text.RegularExpressions.Regex.IsMatch(str, @"^[A-Za-z0-9_ ]{6,12}$"))
             {
                 return (!string.IsNullOrEmpty(str) && !CommonPwd.Equals(str));
             }
-            return flag;
+            return false;
 
         }
         public static bool PwdVerity(string str, int pwdLength)
@@ -287,22 +282,20 @@ namespace Hmi.BaseTool
         public static bool PwdVerityFix(string str, int pwdLength)
         {
             var strVerity = string.Format(@"^[A-Za-z0-9_ ]{{{0}}}$", pwdLength);
-            bool flag = false;
             if (System.Text.RegularExpressions.Regex.IsMatch(str, strVerity))
             {
                 return (!string.IsNullOrEmpty(str) && !CommonPwd.Equals(str));
             }
-            return flag;
+            return false;
         }
 
         public static bool PwdVerityWithoutLength(string str)
         {
-            bool flag = false;
             if (System.Text.RegularExpressions.Regex.IsMatch(str, @"^[A-Za-z0-9_ ]+$"))
             {
                 return (!string.IsNullOrEmpty(str) && !CommonPwd.Equals(str));
             }
-            return flag;
+            return false;
         }
 
         public static bool VerifyPassword(string password, bool isLostFocus = true, bool allowSpecialChar = true,
@@ -318,13 +311,12 @@ namespace Hmi.BaseTool
         /// <returns></returns>
         public static bool PwdNoSpecialCharVerity(string str, int pwdLength = 8)
         {
-            bool flag = false;
             var strFormat = string.Format(@"^[A-Za-z0-9]{{{0},}}$", pwdLength);
             if (System.Text.RegularExpressions.Regex.IsMatch(str, strFormat))
             {
                 return (!string.IsNullOrEmpty(str) && !CommonPwd.Equals(str));
             }
-            return flag;
+            return false;
         }
 
         #region 验证是否有特殊字符
