@@ -415,9 +415,9 @@ namespace Hmi.BaseTool
 			this.AutoSizeDropDown();
 		}
 
-		protected void SetPanelSource(IList<string> sours)
+		protected void SetPanelSource(IList<string> sources)
 		{
-			this.panel.InternalList = sours;
+			this.panel.InternalList = sources;
 			this.AutoSizeDropDown();
 		}
 
@@ -513,8 +513,8 @@ namespace Hmi.BaseTool
 				}
 				if (dataSource is IList<string>)
 				{
-					IList<string> sours = (IList<string>)dataSource;
-					this.SetPanelSource(sours);
+					IList<string> sources = (IList<string>)dataSource;
+					this.SetPanelSource(sources);
 				}
 			}
 		}

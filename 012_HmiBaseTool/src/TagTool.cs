@@ -269,15 +269,15 @@ namespace Hmi.BaseTool
     public class GlobalTypeGetter
     {
         //程序集集合，存储所有可能用到的程序集
-        static List<System.Reflection.Assembly> assmblyList;
+        static List<System.Reflection.Assembly> assemblyList;
         /// <summary>
         /// Must be assigned before GetTypeByFullName is called; enumerating a null list throws
         /// NullReferenceException.
         /// </summary>
         public static List<System.Reflection.Assembly> Assemblies
         {
-            get { return GlobalTypeGetter.assmblyList; }
-            set { GlobalTypeGetter.assmblyList = value; }
+            get { return GlobalTypeGetter.assemblyList; }
+            set { GlobalTypeGetter.assemblyList = value; }
         }
 
         //加载程序集
@@ -291,7 +291,7 @@ namespace Hmi.BaseTool
         {
             // Searches in list order and returns the first match, so earlier assemblies win when a
             // name is duplicated. Returns null when no assembly has the type.
-            foreach (var item in assmblyList)
+            foreach (var item in assemblyList)
             {
                 Type type = item.GetType(typename);
 

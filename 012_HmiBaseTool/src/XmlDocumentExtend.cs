@@ -33,8 +33,8 @@ namespace Hmi.BaseTool
                 XmlNameTable nt = xml.NameTable;
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(nt);
                 nsmgr.AddNamespace(nameSpace, "http://www.vendor.example");
-                var node1 = node.Replace("/", "/" + nameSpace + ":");
-                xNode = xml.SelectSingleNode(node1, nsmgr);
+                var xpath = node.Replace("/", "/" + nameSpace + ":");
+                xNode = xml.SelectSingleNode(xpath, nsmgr);
             }
             else
             {
