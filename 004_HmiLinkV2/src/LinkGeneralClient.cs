@@ -17,7 +17,7 @@ namespace Hmi.Link.V2
         /// <summary>
         /// Twenty kilobytes, 20 * 1024 = 20480 bytes.
         /// </summary>
-        int capatity = 20 * 1024;
+        int capacity = 20 * 1024;
 
         /// <summary>
         /// Closes any existing transfer before replacing it so the old socket is not left open; a

@@ -19,7 +19,7 @@ namespace Hmi.Link.V2
     /// </summary>
     public class MqttGeneralClient : MqttClientImpl, IReadWriteHmiInfo
     {
-        int capatity = 65536;
+        int capacity = 65536;
 
         /// <summary>
         /// Always throws and never returns. The number in the message is (cmd &lt;&lt; 8) + subCmd,
@@ -110,21 +110,21 @@ namespace Hmi.Link.V2
         /// <returns></returns>
         public AboxDeviceInfo GetDeviceInfo(string topicHead = null, BackgroundWorker bgWorker = null)
         {
-            AboxDeviceInfo rp = null;
-            // A null topicHead throws, so rp is never returned as null from here.
+            AboxDeviceInfo deviceInfo = null;
+            // A null topicHead throws, so deviceInfo is never returned as null from here.
             if (topicHead == null)
             {
                 HandleLinkResultCode(LinkResult.LinkResultTopicHeadIsNull, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_SET, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_C);
-                return rp;
+                return deviceInfo;
             }
             var reply = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
             info_mate_res mate_res = reply.PAYLOAD.ToCaseSimpleRET().MATE;
-            info_mate_res_version_mcu_bus verion_Mcu_Bus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
+            info_mate_res_version_mcu_bus versionMcuBus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
             // DevType is HMI_TYPE + 1, so wire value 0 becomes 1. ProType is 1 when VERSION_BOOT
             // is non-zero, else 0. Crc puts MCU_CRC in the upper 32 bits and VERSION_CRC in the
             // lower; for example 0x1 and 0x2 give 0x100000002. The cast to long must come before
             // the shift, because shifting a 32-bit value by 32 in C# leaves it unchanged.
-            rp = new AboxDeviceInfo()
+            deviceInfo = new AboxDeviceInfo()
             {
                 Bno = mate_res.VERSION_BUILD_NO,
                 //报文解析新版本， 0-实体 1-虚拟HMI 2-控制设备软件
@@ -136,10 +136,10 @@ namespace Hmi.Link.V2
                 SoftVer = 0,
                 ProType = Convert.ToInt32(mate_res.VERSION_BOOT != 0),
                 Ver = mate_res.VERSION_CRC,
-                Crc = (((long)verion_Mcu_Bus.MCU_CRC) << 32) | mate_res.VERSION_CRC,
+                Crc = (((long)versionMcuBus.MCU_CRC) << 32) | mate_res.VERSION_CRC,
                 SysVer = mate_res.VERSION_BUILD_DATE
             };
-            return rp;
+            return deviceInfo;
         }
 
 
@@ -149,18 +149,18 @@ namespace Hmi.Link.V2
         /// <returns></returns>
         public AboxDeviceInfo GetDeviceInfoWithoutSend(string topicHead = null, BackgroundWorker bgWorker = null)
         {
-            AboxDeviceInfo rp = null;
+            AboxDeviceInfo deviceInfo = null;
             if (topicHead == null)
             {
                 HandleLinkResultCode(LinkResult.LinkResultTopicHeadIsNull, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_SET, MqttGeneralCmd.ABOX_NORMAL_INFO_INFO_C);
-                return rp;
+                return deviceInfo;
             }
             // Same request and same field mapping as GetDeviceInfo, including the
             // SendSubDeviceInfoReq call.
             var reply = MQTTCommon.SendSubDeviceInfoReq(topicHead, bgWorker);
             info_mate_res mate_res = reply.PAYLOAD.ToCaseSimpleRET().MATE;
-            info_mate_res_version_mcu_bus verion_Mcu_Bus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
-            rp = new AboxDeviceInfo()
+            info_mate_res_version_mcu_bus versionMcuBus = reply.PAYLOAD.ToCaseSimpleRET().MATE.VERSION_MCU_BUS;
+            deviceInfo = new AboxDeviceInfo()
             {
                 Bno = mate_res.VERSION_BUILD_NO,
                 //报文解析新版本， 0-实体 1-虚拟HMI 2-控制设备软件
@@ -172,10 +172,10 @@ namespace Hmi.Link.V2
                 SoftVer = 0,
                 ProType = Convert.ToInt32(mate_res.VERSION_BOOT != 0),
                 Ver = mate_res.VERSION_CRC,
-                Crc = (((long)verion_Mcu_Bus.MCU_CRC) << 32) | mate_res.VERSION_CRC,
+                Crc = (((long)versionMcuBus.MCU_CRC) << 32) | mate_res.VERSION_CRC,
                 SysVer = mate_res.VERSION_BUILD_DATE
             };
-            return rp;
+            return deviceInfo;
         }
 
 
