@@ -116,9 +116,9 @@ namespace Hmi.Link
             }
         }
 
-        public static byte[] StuctToByte(object objstuct)
+        public static byte[] StuctToByte(object structure)
         {
-            Int32 size = Marshal.SizeOf(objstuct);//取结构体的大小
+            Int32 size = Marshal.SizeOf(structure);//取结构体的大小
 
             IntPtr buffer = Marshal.AllocHGlobal(size);//分配内存
 
@@ -126,7 +126,7 @@ namespace Hmi.Link
             {
                 // false because the block is freshly allocated and holds no earlier structure
                 // whose references would need releasing.
-                Marshal.StructureToPtr(objstuct, buffer, false);//把结构体转换成指向结构体的指针
+                Marshal.StructureToPtr(structure, buffer, false);//把结构体转换成指向结构体的指针
 
                 byte[] packet = new byte[size]; //暂存转换后的结构体
 
