@@ -173,16 +173,16 @@ namespace Hmi.LabelImport.CodeSys
                 item.AliasedType = type.Descendants(XName.Get("AliasedType", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
                 item.AliasedIecName = type.Descendants(XName.Get("AliasedIecName", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
 
-                var tyeps = type.Descendants(XName.Get("Type", nmsp.LookupNamespace("ns")));
+                var types = type.Descendants(XName.Get("Type", nmsp.LookupNamespace("ns")));
                 // Only Enum and PLC_PRG nodes get a TypeList; other array nodes are added with
                 // TypeList left null.
                 if (nodeName == "Enum")
                 {
-                  item.TypeList = (from x in tyeps select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
+                  item.TypeList = (from x in types select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
                 }
                 else if (nodeName == "PLC_PRG")
                 {
-                  item.TypeList = (from x in tyeps select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
+                  item.TypeList = (from x in types select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
                   // Min and Max are looked up with no namespace, so they must be unqualified child
                   // elements of Range.
                   item.Ranges = (from x in type.Descendants(XName.Get("Range", nmsp.LookupNamespace("ns"))) select new RangeDef { MinRange = Convert.ToInt32(x.Element("Min").Value), MaxRange = Convert.ToInt32(x.Element("Max").Value) }).ToList();
