@@ -69,7 +69,7 @@ namespace Hmi.Download.Implement.FileHandleImpl
         /// Returns 0 for any block sizes, offset or retry count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private int txrx_HMI(IConnect socket, byte downsys_code, int def_datablk_size, DownSys_Offset offset, int ack_OK_datablk_size, int ack_NG_datablk_size, byte[] ack_datablk, int retyrCount)
+		private int txrx_HMI(IConnect socket, byte downsys_code, int def_datablk_size, DownSys_Offset offset, int ack_OK_datablk_size, int ack_NG_datablk_size, byte[] ack_datablk, int retryCount)
 		{
 			return 0;
 		}
