@@ -15,15 +15,15 @@ namespace Hmi.BaseTool
         public static List<T> LoadEntity<T>(XmlNodeList nodeList) where T : new()
         {
             if (null == nodeList) return new List<T>();
-            List<T> t = new List<T>();
+            List<T> entities = new List<T>();
             foreach (XmlNode node in nodeList)
             {
-                T p = new T();
+                T entity = new T();
                 PropertyInfo[] attrs = typeof(T).GetProperties();
-                LoadEntity(node, attrs, ref p);
-                t.Add(p);
+                LoadEntity(node, attrs, ref entity);
+                entities.Add(entity);
             }
-            return t;
+            return entities;
         }
 
         public static void LoadEntity<T>(XmlNode node, PropertyInfo[] attrs, ref T t)
@@ -43,15 +43,14 @@ namespace Hmi.BaseTool
                 {
                     var xmlNodeList = node.SelectNodes(xmlElementEx.ElementArrayNode + '/' + xmlElementEx.ElementNode);
                     if (null == xmlNodeList) continue;
-                    List<string> lt = new List<string>();
+                    List<string> values = new List<string>();
                     foreach (XmlNode xmlNode in xmlNodeList)
                     {
                         if (string.IsNullOrEmpty(xmlNode.InnerText)) continue;
-                        string subStr = xmlNode.InnerText;
-                        lt.Add(subStr);
+                        values.Add(xmlNode.InnerText);
                     }
 
-                    SetValue(ref t, prop.Name, lt);
+                    SetValue(ref t, prop.Name, values);
                     continue;
                 }
                 //直接找节点序列化
@@ -95,7 +94,7 @@ namespace Hmi.BaseTool
                 return mrList;
             foreach (XmlNode node in nodeList)
             {
-                T p = new T();
+                T entity = new T();
                 foreach (PropertyInfo property in typeof(T).GetProperties())
                 {
                     if (property.Name != subName) continue;
@@ -103,10 +102,10 @@ namespace Hmi.BaseTool
                     if (null == xmlNodeList)
                         continue;
                     var tList = LoadArray<T1>(xmlNodeList);
-                    SetValue(ref p, property.Name, tList);
+                    SetValue(ref entity, property.Name, tList);
                 }
 
-                mrList.Add(p);
+                mrList.Add(entity);
             }
 
             return mrList;
@@ -121,16 +120,16 @@ namespace Hmi.BaseTool
         public static List<T> LoadArray<T>(XmlNodeList nodeList) where T : new()
         {
             if (null == nodeList) return new List<T>();
-            List<T> t = new List<T>();
+            List<T> entities = new List<T>();
             foreach (XmlNode node in nodeList)
             {
-                T p = new T();
+                T entity = new T();
                 PropertyInfo[] attrs = typeof(T).GetProperties();
-                LoadEntity(node, attrs, ref p);
-                t.Add(p);
+                LoadEntity(node, attrs, ref entity);
+                entities.Add(entity);
             }
 
-            return t;
+            return entities;
         }
 
         /// <summary>
