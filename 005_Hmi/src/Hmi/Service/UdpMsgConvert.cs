@@ -46,8 +46,8 @@ namespace Hmi.Service
             {
                 // Each string must be a decimal number from 0 to 255. Otherwise Convert.ToByte
                 // throws and the result is String.Empty.
-                byte[] array = new byte[2] { System.Convert.ToByte(series), System.Convert.ToByte(model) };
-                return ParseModel(array);
+                byte[] modelBytes = new byte[2] { System.Convert.ToByte(series), System.Convert.ToByte(model) };
+                return ParseModel(modelBytes);
             }
             catch (Exception er)
             {
@@ -86,8 +86,8 @@ namespace Hmi.Service
             try
             {
                 // Two zero bytes pad the values into positions 2 and 3.
-                byte[] array = new byte[4] { 0, 0, System.Convert.ToByte(series), System.Convert.ToByte(model) };
-                return ParseModelOld(array);
+                byte[] modelBytes = new byte[4] { 0, 0, System.Convert.ToByte(series), System.Convert.ToByte(model) };
+                return ParseModelOld(modelBytes);
             }
             catch (Exception er)
             {
@@ -166,8 +166,8 @@ namespace Hmi.Service
                 // BitConverter puts the low byte first on little-endian machines. Series is
                 // therefore the low byte of DeviceType and model the next one: 0x0203 gives series
                 // 3, model 2.
-                byte[] array = System.BitConverter.GetBytes(System.Convert.ToInt32(info.DeviceType));
-                message.DisplayModel = ParseModel(array);
+                byte[] modelBytes = System.BitConverter.GetBytes(System.Convert.ToInt32(info.DeviceType));
+                message.DisplayModel = ParseModel(modelBytes);
                 if (string.IsNullOrEmpty(message.DisplayModel))
                 {
                     LoggingService.Info(nameof(UdpMsgConvert) + "->" + nameof(ParseModelNew) + "-> string.IsNullOrEmpty(message.DisplayModel)");
@@ -201,14 +201,14 @@ namespace Hmi.Service
                     // empty model is not rejected.
                     if (ip == "192.168.80.1")
                     {
-                        var array = Value.Skip(48).Take(4).ToArray();
-                        scanMessage.DisplayModel = ParseModelByByte(array);
-                        string str = Encoding.UTF8.GetString(Value.Skip(52).ToArray());
-                        if (!string.IsNullOrEmpty(str))
+                        var modelBytes = Value.Skip(48).Take(4).ToArray();
+                        scanMessage.DisplayModel = ParseModelByByte(modelBytes);
+                        string deviceId = Encoding.UTF8.GetString(Value.Skip(52).ToArray());
+                        if (!string.IsNullOrEmpty(deviceId))
                         {
-                            str = str.Split('\0')[0];
+                            deviceId = deviceId.Split('\0')[0];
                         }
-                        scanMessage.DeviceID = str;
+                        scanMessage.DeviceID = deviceId;
                     }
                     else
                     {
