@@ -104,9 +104,7 @@ namespace Hmi.Tools
             {
                 var node =nodes.Item(i);
 
-                var str = node.InnerText;
-
-                if (Directory.Exists(str))
+                if (Directory.Exists(node.InnerText))
                 {
                     continue;
                 }

@@ -119,7 +119,6 @@ namespace Hmi.Frame.Comm
             // TabText is read here before the null check below, so a null handler throws at this
             // line.
             string compareValue = dock.TabText;
-            string val = compare;
 
             if (dock != null && !string.IsNullOrWhiteSpace(dock.TabText))
             {
