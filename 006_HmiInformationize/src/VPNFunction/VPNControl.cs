@@ -614,8 +614,8 @@ namespace Hmi.Informationize.VPNFunction
             // runs, the text is forced to "vpn已连接" and SetBtnState is skipped.
             BtnVpn.BeginInvoke((EventHandler)delegate
             {
-                var p = Process.GetProcessesByName("CTSClient");
-                if (p != null && p.Length > 0)
+                var processes = Process.GetProcessesByName("CTSClient");
+                if (processes != null && processes.Length > 0)
                 {
                     BtnVpn.Text = "vpn已连接";
                     return;
