@@ -26,16 +26,16 @@ namespace Hmi.BaseTool
         public static bool IsInvAlidFileName(string fileName)
         {
             string[] strArrayFile = new string[] { "\\", "/", ":", "*", "?", "<", ">", "|", "\"" };
-            bool isFlag = false;
+            bool hasInvalidChar = false;
             foreach (string str in strArrayFile)
             {
                 if (fileName.Contains(str))
                 {
-                    isFlag = true;
+                    hasInvalidChar = true;
                     break;
                 }
             }
-            return !isFlag;
+            return !hasInvalidChar;
         }
 
         #endregion
