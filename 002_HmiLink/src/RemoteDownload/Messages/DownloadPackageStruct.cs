@@ -11,7 +11,7 @@ namespace Hmi.Link.RemoteDownload.Messages
         /// <summary>
         /// SizeConst sets a fixed package data size of 204800 bytes.
         /// </summary>
-        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 204800)]
+        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = (int)Units.LinkConstValue.DownLoadSinglePackageSize)]
         public byte[] Data;
     }
 }
