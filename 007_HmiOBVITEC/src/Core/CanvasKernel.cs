@@ -1691,17 +1691,17 @@ namespace Hmi.OBVITEC.Core
             // up-down mirror swaps 0↔3 and 1↔2. Any other value passes through unchanged.
             switch (newP.MirrorState)
             {
-                case 0:
-                    newP.MirrorState = 1;
+                case MirrorStateEM.None:
+                    newP.MirrorState = MirrorStateEM.PortraitMirror;
                     break;
-                case 1:
-                    newP.MirrorState = 0;
+                case MirrorStateEM.PortraitMirror:
+                    newP.MirrorState = MirrorStateEM.None;
                     break;
-                case 2:
-                    newP.MirrorState = 3;
+                case MirrorStateEM.B_diagonalMirror:
+                    newP.MirrorState = MirrorStateEM.F_diagonalMirror;
                     break;
-                case 3:
-                    newP.MirrorState = 2;
+                case MirrorStateEM.F_diagonalMirror:
+                    newP.MirrorState = MirrorStateEM.B_diagonalMirror;
                     break;
             }
             // The mirrored property is applied first, then OnMirror runs, so the shape sees the
@@ -1729,17 +1729,17 @@ namespace Hmi.OBVITEC.Core
             // form a closed cycle.
             switch (newP.MirrorState)
             {
-                case 0:
-                    newP.MirrorState = 3;
+                case MirrorStateEM.None:
+                    newP.MirrorState = MirrorStateEM.F_diagonalMirror;
                     break;
-                case 1:
-                    newP.MirrorState = 2;
+                case MirrorStateEM.PortraitMirror:
+                    newP.MirrorState = MirrorStateEM.B_diagonalMirror;
                     break;
-                case 2:
-                    newP.MirrorState = 1;
+                case MirrorStateEM.B_diagonalMirror:
+                    newP.MirrorState = MirrorStateEM.PortraitMirror;
                     break;
-                case 3:
-                    newP.MirrorState = 0;
+                case MirrorStateEM.F_diagonalMirror:
+                    newP.MirrorState = MirrorStateEM.None;
                     break;
             }
             selection.SelShapeList[0].UpdateMirror(newP);

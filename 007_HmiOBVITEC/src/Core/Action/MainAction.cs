@@ -62,7 +62,7 @@ namespace Hmi.OBVITEC.Core.Action
                             // Same toggle rule as for Rotate: it is guarded by EnableMirror() so
                             // the bit is only ever cleared here, never set.
                             Sel.SShape.Property.SupportOPMethod ^= OPMethodEM.MirrorEnable;
-                            Sel.SShape.Property.MirrorState = 0;
+                            Sel.SShape.Property.MirrorState = MirrorStateEM.None;
                         }
                     }
                 }
@@ -78,7 +78,7 @@ namespace Hmi.OBVITEC.Core.Action
                     if (Sel.SShape.EnableMirror())
                     {
                         Sel.SShape.Property.SupportOPMethod ^= OPMethodEM.MirrorEnable;
-                        Sel.SShape.Property.MirrorState = 0;
+                        Sel.SShape.Property.MirrorState = MirrorStateEM.None;
                     }
                 }
             }

@@ -117,7 +117,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                             this.sel.SShape.Property.RotateAngle = 0;
                         }
                     }
-                    if (this.sel.SelShapeList[0].EnableMirror() && this.sel.SelShapeList[0].Property.MirrorState != 0)
+                    if (this.sel.SelShapeList[0].EnableMirror() && this.sel.SelShapeList[0].Property.MirrorState != MirrorStateEM.None)
                     {
                         this.sel.SShape.Property.SupportOPMethod = this.sel.SelShapeList[0].Property.SupportOPMethod;
                         this.sel.SShape.Property.MirrorState = this.sel.SelShapeList[0].Property.MirrorState;
@@ -129,7 +129,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                         {
                             // Same toggle as for rotation, applied to MirrorEnable.
                             this.sel.SShape.Property.SupportOPMethod = this.sel.SShape.Property.SupportOPMethod ^ OPMethodEM.MirrorEnable;
-                            this.sel.SShape.Property.MirrorState = 0;
+                            this.sel.SShape.Property.MirrorState = MirrorStateEM.None;
                         }
                     }
                 }
@@ -143,7 +143,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                     if (this.sel.SShape.EnableMirror())
                     {
                         this.sel.SShape.Property.SupportOPMethod = this.sel.SShape.Property.SupportOPMethod ^ OPMethodEM.MirrorEnable;
-                        this.sel.SShape.Property.MirrorState = 0;
+                        this.sel.SShape.Property.MirrorState = MirrorStateEM.None;
                     }
                 }
                 if (this.sel.SelShapeList.Count == 1 && !(this.sel.SelShapeList[0] is UnionShape) && System.Text.RegularExpressions.Regex.Replace(this.sel.SelShapeList[0].CtrlName, @"\d", "").Trim() == "L")
@@ -177,7 +177,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                         this.sel.MShape.Property.RotateAngle = 0;
                     }
                 }
-                if (this.sel.SelShapeList[0].EnableMirror() && this.sel.SelShapeList[0].Property.MirrorState != 0 && !sel.MShape.isEmptyDrag)
+                if (this.sel.SelShapeList[0].EnableMirror() && this.sel.SelShapeList[0].Property.MirrorState != MirrorStateEM.None && !sel.MShape.isEmptyDrag)
                 {
                     this.sel.MShape.Property.SupportOPMethod = this.sel.SelShapeList[0].Property.SupportOPMethod;
                     this.sel.MShape.Property.MirrorState = this.sel.SelShapeList[0].Property.MirrorState;
@@ -188,7 +188,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                     if (this.sel.MShape.EnableMirror())
                     {
                         this.sel.MShape.Property.SupportOPMethod = this.sel.MShape.Property.SupportOPMethod ^ OPMethodEM.MirrorEnable;
-                        this.sel.MShape.Property.MirrorState = 0;
+                        this.sel.MShape.Property.MirrorState = MirrorStateEM.None;
 
                     }
                 }
@@ -203,7 +203,7 @@ namespace Hmi.OBVITEC.Core.DrawLayer
                 if (this.sel.MShape.EnableMirror())
                 {
                     this.sel.MShape.Property.SupportOPMethod = this.sel.MShape.Property.SupportOPMethod ^ OPMethodEM.MirrorEnable;
-                    this.sel.MShape.Property.MirrorState = 0;
+                    this.sel.MShape.Property.MirrorState = MirrorStateEM.None;
                 }
             }
             this.sel.MShape.Draw(g);
