@@ -486,7 +486,7 @@ namespace Hmi.OBVITEC.Core
             // status 0 means no mirroring. 1 mirrors X, 2 mirrors both axes, 3 mirrors Y, each
             // about the centre of oldR. Any other value keeps the centre and only truncation
             // changes the position.
-            if (status == 0)
+            if (status == Comm.MirrorStateEM.None)
             {
                 return newR;
             }
@@ -494,16 +494,16 @@ namespace Hmi.OBVITEC.Core
             Point op = new Point((int)(newR.X + newR.Width * 0.5), (int)(newR.Y + newR.Height * 0.5));//目标区域中心点
             switch (status)
             {
-                case 1:
+                case Comm.MirrorStateEM.PortraitMirror:
                     // Reflects about cenp.X. Example: centre 50 and point 70 give 30.
                     op.X = cenp.X + (cenp.X - op.X);
                     op.Y = op.Y;
                     break;
-                case 2:
+                case Comm.MirrorStateEM.B_diagonalMirror:
                     op.X = cenp.X + (cenp.X - op.X);
                     op.Y = cenp.Y + (cenp.Y - op.Y);
                     break;
-                case 3:
+                case Comm.MirrorStateEM.F_diagonalMirror:
                     op.X = op.X;
                     op.Y = cenp.Y + (cenp.Y - op.Y);
                     break;

@@ -201,18 +201,18 @@ namespace Hmi.OBVITEC.Core.Extend
                 {
                     switch (sel.SelShapeList[0].Property.MirrorState)
                     {
-                        case 1://水平镜像
+                        case MirrorStateEM.PortraitMirror://水平镜像
                             // Appended after the rotation: flip x, then shift by 2X+W so the shape
                             // maps back onto itself, e.g. X=10, W=30 maps x=10 to 40-10=30...
                             // overall range stays [10,40].
                             mat.Scale(-1, 1, MatrixOrder.Append);
                             mat.Translate(2 * sel.SelShapeList[0].Rect.X + sel.SelShapeList[0].Rect.Width, 1, MatrixOrder.Append);
                             break;
-                        case 2:
+                        case MirrorStateEM.B_diagonalMirror:
                             mat.Scale(-1, -1, MatrixOrder.Append);
                             mat.Translate(2 * sel.SelShapeList[0].Rect.X + sel.SelShapeList[0].Rect.Width, 2 * sel.SelShapeList[0].Rect.Y + sel.SelShapeList[0].Rect.Height, MatrixOrder.Append);
                             break;
-                        case 3:
+                        case MirrorStateEM.F_diagonalMirror:
                             mat.Scale(1, -1, MatrixOrder.Append);
                             mat.Translate(1, 2 * sel.SelShapeList[0].Rect.Y + sel.SelShapeList[0].Rect.Height, MatrixOrder.Append);
                             break;

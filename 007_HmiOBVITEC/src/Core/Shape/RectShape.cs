@@ -117,10 +117,10 @@ namespace Hmi.OBVITEC.Core.Shape
                 {
                     switch (mirrorStatus)
                     {
-                        case 0:
+                        case MirrorStateEM.None:
 
                             break;
-                        case 1:
+                        case MirrorStateEM.PortraitMirror:
                             // Scale(-1, 1) appended maps x to -x, then the translate by 2X + W
                             // maps it to 2X + W - x, which mirrors across the vertical centre
                             // line. Example: X=10, W=20 sends 10 to 30 and 30 to 10.
@@ -129,11 +129,11 @@ namespace Hmi.OBVITEC.Core.Shape
                             break;
                         // Case 2 flips both axes about the centre, the same as a 180 degree turn
                         // of the outline.
-                        case 2:
+                        case MirrorStateEM.B_diagonalMirror:
                             tempMatrix.Scale(-1, -1, MatrixOrder.Append);
                             tempMatrix.Translate(2 * rectangle.X + rectangle.Width,  2 * rectangle.Y + rectangle.Height, MatrixOrder.Append);
                             break;
-                        case 3:
+                        case MirrorStateEM.F_diagonalMirror:
                             // Maps y to 2Y + H - y, which mirrors across the horizontal centre
                             // line and keeps the outline over the same area.
                             tempMatrix.Scale(1, -1, MatrixOrder.Append);

@@ -544,7 +544,7 @@ namespace Hmi.OBVITEC.Core.Tool
         {
             switch (mirrorStatus)
             {
-                case 1:
+                case MirrorStateEM.PortraitMirror:
                     if (cursor == Cursors.SizeNWSE)
                     {
                         cursor = Cursors.SizeNESW;
@@ -554,7 +554,7 @@ namespace Hmi.OBVITEC.Core.Tool
                         cursor = Cursors.SizeNWSE;
                     }
                     break;
-                case 3:
+                case MirrorStateEM.F_diagonalMirror:
                     if (cursor == Cursors.SizeNWSE)
                     {
                         cursor = Cursors.SizeNESW;
