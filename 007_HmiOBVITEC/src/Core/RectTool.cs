@@ -328,7 +328,6 @@ namespace Hmi.OBVITEC.Core
             using (GraphicsPath gp = new GraphicsPath())
             {
                 List<Point> pts = new List<Point>();
-                Point centerP = cen;
                 gp.AddRectangle(rect);
 
                 double radianAngle = -angle * (System.Math.PI / 180);
@@ -336,8 +335,8 @@ namespace Hmi.OBVITEC.Core
                 float xy = (float)(System.Math.Sin(radianAngle));
                 float yx = (float)(-System.Math.Sin(radianAngle));
                 float yy = (float)(System.Math.Cos(radianAngle));
-                float dx = (float)((centerP.X) * (1 - System.Math.Cos(radianAngle)) + centerP.Y * (System.Math.Sin(radianAngle)));
-                float dy = (float)((centerP.Y) * (1 - System.Math.Cos(radianAngle)) - centerP.X * (System.Math.Sin(radianAngle)));
+                float dx = (float)((cen.X) * (1 - System.Math.Cos(radianAngle)) + cen.Y * (System.Math.Sin(radianAngle)));
+                float dy = (float)((cen.Y) * (1 - System.Math.Cos(radianAngle)) - cen.X * (System.Math.Sin(radianAngle)));
 
                 Matrix matr = new Matrix(xx, xy, yx, yy, dx, dy);
                 gp.Transform(matr);

@@ -271,8 +271,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
         private int FindAlignX(int dir, int curx, bool isright)
         {
-            List<BaseShape> shapes = null;
-            shapes = GetShapeX(curx, dir, isright);
+            List<BaseShape> shapes = GetShapeX(curx, dir, isright);
 
             if (shapes == null || shapes.Count == 0)
                 return -1;
@@ -285,8 +284,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
         private int FindAlignY(int dir, int cury, bool isbottom)
         {
-            List<BaseShape> shapes = null;
-            shapes = GetShapeY(cury, dir, isbottom);
+            List<BaseShape> shapes = GetShapeY(cury, dir, isbottom);
 
             if (shapes == null || shapes.Count == 0)
                 return -1;
