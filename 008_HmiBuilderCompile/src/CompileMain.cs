@@ -154,10 +154,9 @@ namespace Hmi.Builder.Compile
             }
 
             //创建工程文件版本管理，基于MD5
-            var bRet = ModulesManager.Prj.CreationMD5InfoFiles();
             // The only failure after building that sets result to false. It goes through
             // OutPutEvent rather than CompileResultEvent, so it does not add to compileMessages.
-            if (!bRet)
+            if (!ModulesManager.Prj.CreationMD5InfoFiles())
             {
                 LogNet.Error("MD5摘要文件创建失败！");
                 // Throws if OutPutEvent has no subscribers.
@@ -994,8 +993,7 @@ namespace Hmi.Builder.Compile
 
                 //质硗计Bottomshape频引弦玫腡f
                 ProjectPath.Instance.MakeBottomShapeStyle();
-                var bRet = ModulesManager.Prj.CreationMD5InfoFiles();
-                if (!bRet)
+                if (!ModulesManager.Prj.CreationMD5InfoFiles())
                 {
                     LogNet.Error("MD5摘要文件创建失败！");
                     return null;
@@ -1498,8 +1496,7 @@ namespace Hmi.Builder.Compile
 
             void AddArr(CodeSysVarLabel label)
             {
-                CodesysUnitAryStruct stru = null;
-                stru = new CodesysUnitAryStruct(label.CPUDataAddress)
+                CodesysUnitAryStruct stru = new CodesysUnitAryStruct(label.CPUDataAddress)
                 {
                     AddrLen = (UInt32)Math.Max(1, label.InDataLength + label.OutDataLength)
                 };
@@ -1792,8 +1789,7 @@ namespace Hmi.Builder.Compile
             #region 图片资源处理
             try
             {
-                var hasNandFlash = path.hmiProject.PlatFormSetUnit.HasNandFlash;
-                if (hasNandFlash)
+                if (path.hmiProject.PlatFormSetUnit.HasNandFlash)
                 {
                     //处理图片资源
                     if (!resourceCompiler.ProcessResourceStore(path.hmiProject))
@@ -1811,8 +1807,7 @@ namespace Hmi.Builder.Compile
             #endregion
 
             #region 创建工程文件版本管理，基于MD5
-            var bResult = ProjectPath.Instance.CreationMD5InfoFiles(path);
-            if (!bResult)
+            if (!ProjectPath.Instance.CreationMD5InfoFiles(path))
             {
                 result = false;
             }
