@@ -320,8 +320,7 @@ namespace Hmi.Simulator
                 // The target path is formed by text replacement of srcPath, so srcPath must match
                 // the prefix of the paths returned by GetFiles exactly.
                 string tmpDstFile = files[i].Replace(srcPath, dstPath);
-                bool success = FileHelper.FileCopy(files[i], tmpDstFile);
-                if (!success)
+                if (!FileHelper.FileCopy(files[i], tmpDstFile))
                 {
                     return false;
                 }
