@@ -174,7 +174,7 @@ namespace Hmi.Builder.Compile
             }
             LogNet.Info("HMI组态软件PC端工程编译结束");
 
-            #region 需要编译的窗口或者元件注册。BUG 6611
+            #region 需要编译的窗口或者元件注册
             // Modal screens, and screens flagged NeedToCompile, have their folders listed for the
             // device side in NeedCompileFileDirsOnMCU.
             var needCompileFileDirs = new List<string>();
