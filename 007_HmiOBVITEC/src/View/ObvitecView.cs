@@ -160,17 +160,17 @@ namespace Hmi.OBVITEC.View
                 if (sps[0] is UnionShape)
                 {
                     UnionShape us = sps[0] as UnionShape;
-                    bool ret = false;
+                    bool hasAnim = false;
                     for (int i = 0; i < us.shapes.Count; i++)
                     {
                         if (us.shapes[i].CtrlName == null) continue;
                         if (us.shapes[i].CtrlName.Contains("TR"))
                         {
-                            ret = true;
+                            hasAnim = true;
                             break;
                         }
                     }
-                    btnAnimProperty.Visible = ret;
+                    btnAnimProperty.Visible = hasAnim;
                     btnProperty.Visible = false;
                 }
                 else

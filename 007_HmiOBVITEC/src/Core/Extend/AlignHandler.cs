@@ -280,7 +280,7 @@ namespace Hmi.OBVITEC.Core.Extend
             InvalidateLinesRect();
         }
 
-        private Point[] FindPeek(Rectangle rect, DirectionEnum directionEnum, DirectionEnum directionEnum1)
+        private Point[] FindPeek(Rectangle rect, DirectionEnum directionEnum, DirectionEnum shapeDirection)
         {
             // The result holds the two ends of one segment: the smallest and the largest point
             // along the edge, taken from the aligned shapes together with rect.
@@ -305,7 +305,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
             // Null means no shape has an edge of that kind at exactly this coordinate. In that
             // case no line is produced for this pairing.
-            List<BaseShape> shapes = FindShapes(location, directionEnum1);
+            List<BaseShape> shapes = FindShapes(location, shapeDirection);
             if (shapes == null)
                 return null;
 
@@ -315,7 +315,7 @@ namespace Hmi.OBVITEC.Core.Extend
 
             foreach (var item in shapes)
             {
-                switch (directionEnum1)
+                switch (shapeDirection)
                 {
                     case DirectionEnum.Left:
                         lp.Add(new Point(item.OutRect.X, item.OutRect.Y));

@@ -442,22 +442,22 @@ namespace Hmi.OBVITEC.Core.Shape
             // and a point at x=20 maps to x=100.
             if (EnableMirror())
             {
-                Point mitPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
+                Point mirrorPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
                                    (int)(OutRect.Y + 0.5 * OutRect.Height));
 
                 switch (Property.MirrorState)
                 {
                     case MirrorStateEM.PortraitMirror:// 纵向关于x=k[v]的镜像
-                        pt.X = pt.X + (mitPoint.X - pt.X) * 2;
+                        pt.X = pt.X + (mirrorPoint.X - pt.X) * 2;
                         pt.Y = pt.Y;
                         break;
                     case MirrorStateEM.B_diagonalMirror:// 关于y=-x+b的镜像
-                        pt.X = pt.X + (mitPoint.X - pt.X) * 2;
-                        pt.Y = pt.Y + (mitPoint.Y - pt.Y) * 2;
+                        pt.X = pt.X + (mirrorPoint.X - pt.X) * 2;
+                        pt.Y = pt.Y + (mirrorPoint.Y - pt.Y) * 2;
                         break;
                     case MirrorStateEM.F_diagonalMirror:// 关于y=x+b的镜像
                         pt.X = pt.X;
-                        pt.Y = pt.Y + (mitPoint.Y - pt.Y) * 2;
+                        pt.Y = pt.Y + (mirrorPoint.Y - pt.Y) * 2;
                         break;
                     default:
                         break;
@@ -508,22 +508,22 @@ namespace Hmi.OBVITEC.Core.Shape
                 {
                     if (EnableMirror())
                     {
-                        Point mitPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
+                        Point mirrorPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
                                            (int)(OutRect.Y + 0.5 * OutRect.Height));
 
                         switch (Property.MirrorState)
                         {
                             case MirrorStateEM.PortraitMirror:// 纵向关于x=k[v]的镜像
-                                pt.X = pt.X + (mitPoint.X - pt.X) * 2;
+                                pt.X = pt.X + (mirrorPoint.X - pt.X) * 2;
                                 pt.Y = pt.Y;
                                 break;
                             case MirrorStateEM.B_diagonalMirror:// 关于y=-x+b的镜像
-                                pt.X = pt.X + (mitPoint.X - pt.X) * 2;
-                                pt.Y = pt.Y + (mitPoint.Y - pt.Y) * 2;
+                                pt.X = pt.X + (mirrorPoint.X - pt.X) * 2;
+                                pt.Y = pt.Y + (mirrorPoint.Y - pt.Y) * 2;
                                 break;
                             case MirrorStateEM.F_diagonalMirror:// 关于y=x+b的镜像
                                 pt.X = pt.X;
-                                pt.Y = pt.Y + (mitPoint.Y - pt.Y) * 2;
+                                pt.Y = pt.Y + (mirrorPoint.Y - pt.Y) * 2;
                                 break;
                             default:
                                 break;
@@ -705,22 +705,22 @@ namespace Hmi.OBVITEC.Core.Shape
 
             if (EnableMirror())
             {
-                Point mitPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
+                Point mirrorPoint = new Point((int)(OutRect.X + 0.5 * OutRect.Width),   // 镜像点
                                    (int)(OutRect.Y + 0.5 * OutRect.Height));
 
                 switch (Property.MirrorState)
                 {
                     case MirrorStateEM.PortraitMirror:// 纵向关于x=k[v]的镜像
-                        p.X = p.X + (mitPoint.X - p.X) * 2;
+                        p.X = p.X + (mirrorPoint.X - p.X) * 2;
                         p.Y = p.Y;
                         break;
                     case MirrorStateEM.B_diagonalMirror:// 关于y=-x+b的镜像
-                        p.X = p.X + (mitPoint.X - p.X) * 2;
-                        p.Y = p.Y + (mitPoint.Y - p.Y) * 2;
+                        p.X = p.X + (mirrorPoint.X - p.X) * 2;
+                        p.Y = p.Y + (mirrorPoint.Y - p.Y) * 2;
                         break;
                     case MirrorStateEM.F_diagonalMirror:// 关于y=x+b的镜像
                         p.X = p.X;
-                        p.Y = p.Y + (mitPoint.Y - p.Y) * 2;
+                        p.Y = p.Y + (mirrorPoint.Y - p.Y) * 2;
                         break;
                     default:
                         break;

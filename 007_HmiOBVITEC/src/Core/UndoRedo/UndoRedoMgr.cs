@@ -136,11 +136,11 @@ namespace Hmi.OBVITEC.Core.UndoRedo
         {
             if (shapes[0].ProcessId == Process.GetCurrentProcess().Id && shapes[0].OpenProjectUUid == OpenProjectUUIDStorer.OpenProjectUUID)//同进程
             {
-                var basehapes = shapes.Select(shapeCopyClass => shapeCopyClass.BaseShape).ToList();
-                if (basehapes.Count == 0) return;
+                var baseShapes = shapes.Select(shapeCopyClass => shapeCopyClass.BaseShape).ToList();
+                if (baseShapes.Count == 0) return;
                 // In AddShapesCmd the i-th copy is shifted by copyOffset * (i + 1). With
                 // copyOffset 10, three copies land 10, 20 and 30 away from their sources.
-                UndoRedoCmd cmd = new AddShapesCmd(basehapes, obvitecShapes, true, copyOffset, segNum);
+                UndoRedoCmd cmd = new AddShapesCmd(baseShapes, obvitecShapes, true, copyOffset, segNum);
                 Add(cmd);
                 cmd.Excute();
             }
@@ -1551,11 +1551,11 @@ namespace Hmi.OBVITEC.Core.UndoRedo
 
                 // The resource cache of the old property is cleared before that property is put
                 // back, if the shape has such a method.
-                var removeres = shape.GetType().GetMethod("RemoveResCache",new Type[] { oldproperty.GetType() });
+                var removeResCache = shape.GetType().GetMethod("RemoveResCache",new Type[] { oldproperty.GetType() });
 
-                if (removeres != null)
+                if (removeResCache != null)
                 {
-                    removeres.Invoke(shape, new object[] { oldproperty });
+                    removeResCache.Invoke(shape, new object[] { oldproperty });
                 }
 
                 if (this.oldproperty is IMergeProperty)
@@ -2039,19 +2039,19 @@ namespace Hmi.OBVITEC.Core.UndoRedo
                 switch (shapes[i].Property.IsOnlySquare)
                 {
                     case 1:
-                        int it = maxSize.Size.Width < maxSize.Size.Height ? maxSize.Size.Height : maxSize.Size.Width;
+                        int maxSide = maxSize.Size.Width < maxSize.Size.Height ? maxSize.Size.Height : maxSize.Size.Width;
                         maxSize.Size = new Size()
                         {
-                            Width = it,
-                            Height = it
+                            Width = maxSide,
+                            Height = maxSide
                         };
                         break;
                     case 2:
-                        int it1 = maxSize.Size.Width >= maxSize.Size.Height ? maxSize.Size.Height : maxSize.Size.Width;
+                        int minSide = maxSize.Size.Width >= maxSize.Size.Height ? maxSize.Size.Height : maxSize.Size.Width;
                         maxSize.Size = new Size()
                         {
-                            Width = it1,
-                            Height = it1
+                            Width = minSide,
+                            Height = minSide
                         };
                         break;
                 }
