@@ -160,13 +160,13 @@ namespace Hmi.Builder.Compile
             ConcurrentBag<SubFileSizeMessage> subfilesize = BuildHelper.CallSubBuilder(path);
             
             var logfolder = Hmi.Core.Log.Helper.GetProjectLogFolder(Hmi.Core.Log.Helper.LogTargetCompileError);
-            var lognamie = Hmi.Core.Log.Helper.GetProjectLogFileName(lmsg, ".log");
+            var logFileName = Hmi.Core.Log.Helper.GetProjectLogFileName(lmsg, ".log");
 
             string logstr;
             string errstr;  
             //写入本次编译相关日志信息
             DumpCompileMessage(subfilesize, out logstr, out errstr);
-            Utility.DumpFile(logfolder, lognamie, logstr);
+            Utility.DumpFile(logfolder, logFileName, logstr);
 
             var msg = lmsg+"]";
             OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
@@ -174,12 +174,12 @@ namespace Hmi.Builder.Compile
 
             //计算信息条数
             int errnum = 0;
-            int wannum = 0;
+            int warnnum = 0;
             foreach (var item in subfilesize)
             {    
                     
                 errnum += item.Data.CompileErr.Count();
-                wannum += item.Data.CompileWarning.Count();
+                warnnum += item.Data.CompileWarning.Count();
             }
 
             if (errnum > 0)
@@ -201,20 +201,20 @@ namespace Hmi.Builder.Compile
             }
             else
             {
-                if (wannum > 0)
+                if (warnnum > 0)
                 {
                     string sname = strs.Find("compileProcessWarn");
                     msg = string.Format(sname, " ");
 
                     OutputHelper.Write(new Tuple<BuildMessageType, string, string, string, bool>(
-                                       BuildMessageType.WARN_MESSAGE, wannum + msg, " ", null, true));
+                                       BuildMessageType.WARN_MESSAGE, warnnum + msg, " ", null, true));
 
                     string sWarn;
                     string sError;
                     OutputHelper.GetBuildInformation(out sError, out sWarn);
                     logstr = string.Join(Environment.NewLine,  sWarn);
                     string spre = strs.Find("compileProcessWarn");
-                    spre = string.Format(spre, wannum);
+                    spre = string.Format(spre, warnnum);
                     WarnBox.Show("", spre + Environment.NewLine + logstr);
                 }
 

@@ -178,8 +178,8 @@ namespace Hmi.Builder.Compile
             // Modal screens, and screens flagged NeedToCompile, have their folders listed for the
             // device side in NeedCompileFileDirsOnMCU.
             var needCompileFileDirs = new List<string>();
-            var scrk = prj.ScreenUnit.AllScreens;
-            var targetScreens = scrk.Where(win => win.Modal == true || win.NeedToCompile == true);
+            var allScreens = prj.ScreenUnit.AllScreens;
+            var targetScreens = allScreens.Where(win => win.Modal == true || win.NeedToCompile == true);
             foreach (var target in targetScreens)
             {
                 needCompileFileDirs.Add(ProjectPath.Instance.GetScreenPath(target));
@@ -1048,9 +1048,9 @@ namespace Hmi.Builder.Compile
 
             #region 获取数据量最大的项目报表的报表变量个数
             {
-                var reprotTables = prj.ProjectReportFormUnit.ReportTables;
+                var reportTables = prj.ProjectReportFormUnit.ReportTables;
                 int appReportMaxNumber = 0;
-                foreach (var reportTable in reprotTables)
+                foreach (var reportTable in reportTables)
                 {
                     if (appReportMaxNumber < reportTable.ItemList.Count)
                         appReportMaxNumber = reportTable.ItemList.Count;
@@ -1409,14 +1409,14 @@ namespace Hmi.Builder.Compile
             foreach (var item in codesysList)
             {
                 var info = (CodeSysVarInfo)prj.GetVarInfo(item);
-                var ipg = info.GetPathGroup();
+                var pathGroup = info.GetPathGroup();
 
                 // Paths starting with $ that are shared by fewer than 256 elements have their node
                 // name changed to "$$$", with the original name kept in LabelName.
-                if (ipg.NodeName.Contains("$") && item.CodesysAddress2 != null && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
+                if (pathGroup.NodeName.Contains("$") && item.CodesysAddress2 != null && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
                 {
-                    info.LabelName = (string)ipg.NodeName.Clone();
-                    ipg.NodeName = "$$$";
+                    info.LabelName = (string)pathGroup.NodeName.Clone();
+                    pathGroup.NodeName = "$$$";
                 }
             }
 

@@ -122,11 +122,11 @@ namespace Hmi.Builder.Compile.SubBuilder
             var msgname = ProjectPath.Instance.SampleMsgFile;
             var calname = ProjectPath.Instance.SampleCalFile;
             var datename = ProjectPath.Instance.SampleDateFile;
-            var commonFileholeName = ProjectPath.Instance.SampleCommonJsonFile;
+            var commonJsonFile = ProjectPath.Instance.SampleCommonJsonFile;
             var sampleDate = ModulesManager.Prj.ModulesDevs.SampleDataInfo.Value;
             if (sampleDate.IsSave())
             {
-                this.AddDownLoadFile(commonFileholeName, ProjectFileType.BinFile, EnumFileName.SAMPLE_JSON);
+                this.AddDownLoadFile(commonJsonFile, ProjectFileType.BinFile, EnumFileName.SAMPLE_JSON);
             }
             else
             {
