@@ -286,7 +286,7 @@ namespace Hmi.Simulator
                         continue;
                 }
                 // A failed copy is ignored, and the loop moves on to the next file.
-                bool success = FileHelper.FileCopy(Path.Combine(srcPath, sqlFiles[j]), tarFileName);
+                FileHelper.FileCopy(Path.Combine(srcPath, sqlFiles[j]), tarFileName);
 
             }  
         }
