@@ -154,10 +154,9 @@ namespace Hmi.Builder.Compile
             }
 
             //创建工程文件版本管理，基于MD5
-            var bRet = ModulesManager.Prj.CreationMD5InfoFiles();
             // The only failure after building that sets result to false. It goes through
             // OutPutEvent rather than CompileResultEvent, so it does not add to compileMessages.
-            if (!bRet)
+            if (!ModulesManager.Prj.CreationMD5InfoFiles())
             {
                 LogNet.Error("MD5摘要文件创建失败！");
                 // Throws if OutPutEvent has no subscribers.
@@ -175,12 +174,12 @@ namespace Hmi.Builder.Compile
             }
             LogNet.Info("HMI组态软件PC端工程编译结束");
 
-            #region 需要编译的窗口或者元件注册。BUG 6611
+            #region 需要编译的窗口或者元件注册
             // Modal screens, and screens flagged NeedToCompile, have their folders listed for the
             // device side in NeedCompileFileDirsOnMCU.
             var needCompileFileDirs = new List<string>();
-            var scrk = prj.ScreenUnit.AllScreens;
-            var targetScreens = scrk.Where(win => win.Modal == true || win.NeedToCompile == true);
+            var allScreens = prj.ScreenUnit.AllScreens;
+            var targetScreens = allScreens.Where(win => win.Modal == true || win.NeedToCompile == true);
             foreach (var target in targetScreens)
             {
                 needCompileFileDirs.Add(ProjectPath.Instance.GetScreenPath(target));
@@ -994,8 +993,7 @@ namespace Hmi.Builder.Compile
 
                 //质硗计Bottomshape频引弦玫腡f
                 ProjectPath.Instance.MakeBottomShapeStyle();
-                var bRet = ModulesManager.Prj.CreationMD5InfoFiles();
-                if (!bRet)
+                if (!ModulesManager.Prj.CreationMD5InfoFiles())
                 {
                     LogNet.Error("MD5摘要文件创建失败！");
                     return null;
@@ -1050,9 +1048,9 @@ namespace Hmi.Builder.Compile
 
             #region 获取数据量最大的项目报表的报表变量个数
             {
-                var reprotTables = prj.ProjectReportFormUnit.ReportTables;
+                var reportTables = prj.ProjectReportFormUnit.ReportTables;
                 int appReportMaxNumber = 0;
-                foreach (var reportTable in reprotTables)
+                foreach (var reportTable in reportTables)
                 {
                     if (appReportMaxNumber < reportTable.ItemList.Count)
                         appReportMaxNumber = reportTable.ItemList.Count;
@@ -1411,14 +1409,14 @@ namespace Hmi.Builder.Compile
             foreach (var item in codesysList)
             {
                 var info = (CodeSysVarInfo)prj.GetVarInfo(item);
-                var ipg = info.GetPathGroup();
+                var pathGroup = info.GetPathGroup();
 
                 // Paths starting with $ that are shared by fewer than 256 elements have their node
                 // name changed to "$$$", with the original name kept in LabelName.
-                if (ipg.NodeName.Contains("$") && item.CodesysAddress2 != null && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
+                if (pathGroup.NodeName.Contains("$") && item.CodesysAddress2 != null && codesysSamePathCount.TryGetValue(item.CodesysAddress2, out var count) && count < 256)
                 {
-                    info.LabelName = (string)ipg.NodeName.Clone();
-                    ipg.NodeName = "$$$";
+                    info.LabelName = (string)pathGroup.NodeName.Clone();
+                    pathGroup.NodeName = "$$$";
                 }
             }
 
@@ -1498,8 +1496,7 @@ namespace Hmi.Builder.Compile
 
             void AddArr(CodeSysVarLabel label)
             {
-                CodesysUnitAryStruct stru = null;
-                stru = new CodesysUnitAryStruct(label.CPUDataAddress)
+                CodesysUnitAryStruct stru = new CodesysUnitAryStruct(label.CPUDataAddress)
                 {
                     AddrLen = (UInt32)Math.Max(1, label.InDataLength + label.OutDataLength)
                 };
@@ -1792,8 +1789,7 @@ namespace Hmi.Builder.Compile
             #region 图片资源处理
             try
             {
-                var hasNandFlash = path.hmiProject.PlatFormSetUnit.HasNandFlash;
-                if (hasNandFlash)
+                if (path.hmiProject.PlatFormSetUnit.HasNandFlash)
                 {
                     //处理图片资源
                     if (!resourceCompiler.ProcessResourceStore(path.hmiProject))
@@ -1811,8 +1807,7 @@ namespace Hmi.Builder.Compile
             #endregion
 
             #region 创建工程文件版本管理，基于MD5
-            var bResult = ProjectPath.Instance.CreationMD5InfoFiles(path);
-            if (!bResult)
+            if (!ProjectPath.Instance.CreationMD5InfoFiles(path))
             {
                 result = false;
             }

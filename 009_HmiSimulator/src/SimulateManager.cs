@@ -286,7 +286,7 @@ namespace Hmi.Simulator
                         continue;
                 }
                 // A failed copy is ignored, and the loop moves on to the next file.
-                bool success = FileHelper.FileCopy(Path.Combine(srcPath, sqlFiles[j]), tarFileName);
+                FileHelper.FileCopy(Path.Combine(srcPath, sqlFiles[j]), tarFileName);
 
             }  
         }
@@ -320,8 +320,7 @@ namespace Hmi.Simulator
                 // The target path is formed by text replacement of srcPath, so srcPath must match
                 // the prefix of the paths returned by GetFiles exactly.
                 string tmpDstFile = files[i].Replace(srcPath, dstPath);
-                bool success = FileHelper.FileCopy(files[i], tmpDstFile);
-                if (!success)
+                if (!FileHelper.FileCopy(files[i], tmpDstFile))
                 {
                     return false;
                 }

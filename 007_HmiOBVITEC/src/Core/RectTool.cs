@@ -328,7 +328,6 @@ namespace Hmi.OBVITEC.Core
             using (GraphicsPath gp = new GraphicsPath())
             {
                 List<Point> pts = new List<Point>();
-                Point centerP = cen;
                 gp.AddRectangle(rect);
 
                 double radianAngle = -angle * (System.Math.PI / 180);
@@ -336,8 +335,8 @@ namespace Hmi.OBVITEC.Core
                 float xy = (float)(System.Math.Sin(radianAngle));
                 float yx = (float)(-System.Math.Sin(radianAngle));
                 float yy = (float)(System.Math.Cos(radianAngle));
-                float dx = (float)((centerP.X) * (1 - System.Math.Cos(radianAngle)) + centerP.Y * (System.Math.Sin(radianAngle)));
-                float dy = (float)((centerP.Y) * (1 - System.Math.Cos(radianAngle)) - centerP.X * (System.Math.Sin(radianAngle)));
+                float dx = (float)((cen.X) * (1 - System.Math.Cos(radianAngle)) + cen.Y * (System.Math.Sin(radianAngle)));
+                float dy = (float)((cen.Y) * (1 - System.Math.Cos(radianAngle)) - cen.X * (System.Math.Sin(radianAngle)));
 
                 Matrix matr = new Matrix(xx, xy, yx, yy, dx, dy);
                 gp.Transform(matr);
@@ -486,7 +485,7 @@ namespace Hmi.OBVITEC.Core
             // status 0 means no mirroring. 1 mirrors X, 2 mirrors both axes, 3 mirrors Y, each
             // about the centre of oldR. Any other value keeps the centre and only truncation
             // changes the position.
-            if (status == 0)
+            if (status == Comm.MirrorStateEM.None)
             {
                 return newR;
             }
@@ -494,16 +493,16 @@ namespace Hmi.OBVITEC.Core
             Point op = new Point((int)(newR.X + newR.Width * 0.5), (int)(newR.Y + newR.Height * 0.5));//目标区域中心点
             switch (status)
             {
-                case 1:
+                case Comm.MirrorStateEM.PortraitMirror:
                     // Reflects about cenp.X. Example: centre 50 and point 70 give 30.
                     op.X = cenp.X + (cenp.X - op.X);
                     op.Y = op.Y;
                     break;
-                case 2:
+                case Comm.MirrorStateEM.B_diagonalMirror:
                     op.X = cenp.X + (cenp.X - op.X);
                     op.Y = cenp.Y + (cenp.Y - op.Y);
                     break;
-                case 3:
+                case Comm.MirrorStateEM.F_diagonalMirror:
                     op.X = op.X;
                     op.Y = cenp.Y + (cenp.Y - op.Y);
                     break;
