@@ -1026,15 +1026,15 @@ namespace Hmi.Project.Control
             // is why this check comes first.
             if (varInfo.Addr2 > -1)
             {
-                varInfo.DataType = 1;
+                varInfo.DataType = (short)VarDataTypes.Bit;
                 varInfo.Addr2 = -1;
             }
             // Bits use RegType 0 and everything else 2. DataType 2 is then widened to 4 with Count
             // 2.
-            varInfo.RegType = (Int16)(varInfo.DataType == 1 ? 0 : 2);
-            if (varInfo.DataType == 2)
+            varInfo.RegType = (Int16)(varInfo.DataType == (short)VarDataTypes.Bit ? 0 : 2);
+            if (varInfo.DataType == (short)VarDataTypes.Byte)
             {
-                varInfo.DataType = 4;
+                varInfo.DataType = (short)VarDataTypes.Word;
                 varInfo.Count = 2;
             }
         }
@@ -1509,7 +1509,7 @@ namespace Hmi.Project.Control
                         // Leaves room for a multi-unit value at the end of a bit register. For
                         // example, with Count 2 and a register maximum of 1000, maxLimit becomes
                         // 985, so 16 addresses (985..1000) still fit.
-                        if (buttomLimit == 1 && varInfo.DataType != 1)
+                        if (buttomLimit == 1 && varInfo.DataType != (short)VarDataTypes.Bit)
                         {
                             maxLimit -= 8 * varInfo.Count - 1;
                         }
@@ -1798,14 +1798,14 @@ namespace Hmi.Project.Control
             // position.
             if (varInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel || varInfo.UsedLabelType == LabelUsedType.OmronEIPLabel)
             {
-                return varInfo.DataType != 1 && varInfo.Addr2 >= 0;
+                return varInfo.DataType != (short)VarDataTypes.Bit && varInfo.Addr2 >= 0;
             }
             else
             {
                 Int16 buttomLimit = ProjectControl.Instance.ProjectDeviceControl.GetRegDataType(varInfo.DevId, varInfo.RegType);
                 // Other vars are in word-bit mode when they address a bit on a non-bit register,
                 // or when they are Pou word-register bits.
-                if (varInfo.DataType == 1 && buttomLimit != 1) //按位 且 下限类型不是位类型
+                if (varInfo.DataType == (short)VarDataTypes.Bit && buttomLimit != 1) //按位 且 下限类型不是位类型
                 {
                     return true;
                 }
@@ -1875,12 +1875,12 @@ namespace Hmi.Project.Control
                             varInfo.DevId = 0;
                             varInfo.DBId = 0;
                             varInfo.StaNo = 0;
-                            varInfo.RegType = (Int16)((varInfo.DataType == 1) ? 0 : 2);
+                            varInfo.RegType = (Int16)((varInfo.DataType == (short)VarDataTypes.Bit) ? 0 : 2);
                             prjreg = ProjectControl.Instance.ProjectDeviceControl.GetReg(0, varInfo.RegType);
 
-                            if (varInfo.DataType == 2)
+                            if (varInfo.DataType == (short)VarDataTypes.Byte)
                             {
-                                varInfo.DataType = 4;
+                                varInfo.DataType = (short)VarDataTypes.Word;
                                 varInfo.Count = 2;
                             }
                         }
@@ -1894,7 +1894,7 @@ namespace Hmi.Project.Control
                         {
 
 
-                            if (vtype == VarDataTypes.Bit && varInfo.DataType != 1)
+                            if (vtype == VarDataTypes.Bit && varInfo.DataType != (short)VarDataTypes.Bit)
                             {
                                 maxAddr -= 8 * varInfo.Count - 1;
                             }
@@ -1983,15 +1983,15 @@ namespace Hmi.Project.Control
                         Var.CodeSysVarLabel codeLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(varInfo.UsedLabelName, varInfo.DevId);
                         if (codeLabel == null || codeLabel.ParentNode == null)
                         {
-                            if (codeLabel?.VarInfo?.IsBit ?? varInfo.DataType == 1)
+                            if (codeLabel?.VarInfo?.IsBit ?? varInfo.DataType == (short)VarDataTypes.Bit)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);//保留addr是后面排错用的
                             }
-                            else if (codeLabel?.VarInfo?.IsByte ?? (varInfo.DataType > 1 && varInfo.DataType < 32))
+                            else if (codeLabel?.VarInfo?.IsByte ?? (varInfo.DataType > (short)VarDataTypes.Bit && varInfo.DataType < (short)VarDataTypes.String))
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (codeLabel?.VarInfo?.IsString ?? varInfo.DataType >= 32)
+                            else if (codeLabel?.VarInfo?.IsString ?? varInfo.DataType >= (short)VarDataTypes.String)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
@@ -2042,15 +2042,15 @@ namespace Hmi.Project.Control
 
                         if (userlabel == null)
                         {
-                            if (varInfo.DataType == 1)
+                            if (varInfo.DataType == (short)VarDataTypes.Bit)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);//保留addr是后面排错用的
                             }
-                            else if (varInfo.DataType > 1 && varInfo.DataType < 32)
+                            else if (varInfo.DataType > (short)VarDataTypes.Bit && varInfo.DataType < (short)VarDataTypes.String)
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (varInfo.DataType >= 32)
+                            else if (varInfo.DataType >= (short)VarDataTypes.String)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
@@ -2130,15 +2130,15 @@ namespace Hmi.Project.Control
                         }
                         else
                         {
-                            if (varInfo.DataType == 1)
+                            if (varInfo.DataType == (short)VarDataTypes.Bit)
                             {
                                 varInfo = DataVarInfo.BitVar(0, varInfo.Addr);
                             }
-                            else if (varInfo.DataType > 1 && varInfo.DataType < 32)
+                            else if (varInfo.DataType > (short)VarDataTypes.Bit && varInfo.DataType < (short)VarDataTypes.String)
                             {
                                 varInfo = DataVarInfo.WordVar(varInfo.Addr, varInfo.DataType, varInfo.DataFmt);
                             }
-                            else if (varInfo.DataType >= 32)
+                            else if (varInfo.DataType >= (short)VarDataTypes.String)
                             {
                                 varInfo = DataVarInfo.StringVar(varInfo.Addr, varInfo.DataType, varInfo.Count);
                             }
@@ -2244,14 +2244,14 @@ namespace Hmi.Project.Control
 
                     if (varInfo.Addr2 > -1)
                     {
-                        varInfo.DataType = 1;
+                        varInfo.DataType = (short)VarDataTypes.Bit;
                         varInfo.Addr2 = -1;
                     }
 
-                    varInfo.RegType = (Int16)((varInfo.DataType == 1) ? 0 : 2);
-                    if (varInfo.DataType == 2)
+                    varInfo.RegType = (Int16)((varInfo.DataType == (short)VarDataTypes.Bit) ? 0 : 2);
+                    if (varInfo.DataType == (short)VarDataTypes.Byte)
                     {
-                        varInfo.DataType = 4;
+                        varInfo.DataType = (short)VarDataTypes.Word;
                         var issys = labelOfVarInfo?.DataVar != null;
                         if (StringHelper.IsCtrlType(varInfo.CtrlName, "X") && issys && varInfo.Count == 0)
                         {
@@ -2341,7 +2341,7 @@ namespace Hmi.Project.Control
                 varInfo.UsedLabelName = "";
                 varInfo.UsedLabelType = LabelUsedType.NoUsedLabel;
                 varInfo.StaNo = dev.StaNo;
-                if (varInfo.DataType == 1)
+                if (varInfo.DataType == (short)VarDataTypes.Bit)
                 {
                     varInfo.RegType = 0;
                 }
@@ -2381,7 +2381,7 @@ namespace Hmi.Project.Control
             int stringConvert = 0;
 
             //boolType
-            if (varInfo.DataType > 32)
+            if (varInfo.DataType > (short)VarDataTypes.String)
             {
                 // For arrays DataType holds base × 32, and stringConvert becomes the element
                 // count. For example, DataType 128 (base 4) with Count 10 gives 10 / (4 / 2) = 5
@@ -2390,7 +2390,7 @@ namespace Hmi.Project.Control
                 //更改为2021.11.15
                 stringConvert = varInfo.Count / ((short)thisDataType / 2);
             }
-            else if (varInfo.DataType == 32)
+            else if (varInfo.DataType == (short)VarDataTypes.String)
             {
                 // A plain string keeps its Count as the length to restore later.
                 stringConvert = varInfo.Count;
@@ -2404,7 +2404,7 @@ namespace Hmi.Project.Control
                 // thisDataType becomes the default value of the enum.
                 Enum.TryParse<VarDataTypes>(reg.DataType, out thisDataType);
                 //修改为2021.11.15 需要判断是否是bool
-                if (varInfo.DataType > 32)
+                if (varInfo.DataType > (short)VarDataTypes.String)
                 {
                     thisDataType = (VarDataTypes)((Int16)thisDataType * 32);
                 }
@@ -2413,9 +2413,9 @@ namespace Hmi.Project.Control
             }
 
             //判断数值的有效性
-            if (varInfo.DataType == 1) // bit
+            if (varInfo.DataType == (short)VarDataTypes.Bit) // bit
             {
-                varInfo.DataFmt = 3;
+                varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 int ofsetmin = 0;
                 if (reg.DataType == "Byte")
                 {
@@ -2455,13 +2455,13 @@ namespace Hmi.Project.Control
 
                 varInfo.Count = 1;
             }
-            else if (varInfo.DataType > 1 && varInfo.DataType < 32)
+            else if (varInfo.DataType > (short)VarDataTypes.Bit && varInfo.DataType < (short)VarDataTypes.String)
             {
-                if (varInfo.DataType == 2 || varInfo.DataType == 4)
+                if (varInfo.DataType == (short)VarDataTypes.Byte || varInfo.DataType == (short)VarDataTypes.Word)
                 {
-                    if (varInfo.DataFmt == 4)
+                    if (varInfo.DataFmt == (short)DigitalFmts.Float)
                     {
-                        varInfo.DataFmt = 3;
+                        varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                     }
                 }
                 varInfo.Addr2 = -1;
@@ -2470,9 +2470,9 @@ namespace Hmi.Project.Control
                 varInfo.Count = (Int16)(varInfo.DataType / 2);
 
             }
-            else if (varInfo.DataType > 32)
+            else if (varInfo.DataType > (short)VarDataTypes.String)
             {
-                varInfo.DataFmt = 3;
+                varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 varInfo.Addr2 = -1;
                 int dataCount = varInfo.DataType / 32 / 2;
                 // The element count is kept across a type change. The 5 elements from above become
@@ -2480,9 +2480,9 @@ namespace Hmi.Project.Control
                 varInfo.Count = (Int16)(dataCount * stringConvert);
             }
 
-            else if (varInfo.DataType == 32)
+            else if (varInfo.DataType == (short)VarDataTypes.String)
             {
-                varInfo.DataFmt = 3;
+                varInfo.DataFmt = (short)DigitalFmts.Unsigned;
                 varInfo.Addr2 = -1;
                 varInfo.Count = (Int16)stringConvert;
             }
@@ -2491,7 +2491,7 @@ namespace Hmi.Project.Control
             // The number of addresses the value occupies. DataType 1, 2 and 64 count one address
             // per Count. Other types count one address per two Count, so Count 4 with DataType 8
             // needs 2 addresses.
-            int varInfoNumberCount = varInfo.DataType == 1 || varInfo.DataType == 2 || varInfo.DataType == 64 ? varInfo.Count : varInfo.Count / 2;
+            int varInfoNumberCount = varInfo.DataType == (short)VarDataTypes.Bit || varInfo.DataType == (short)VarDataTypes.Byte || varInfo.DataType == (short)VarDataTypes.Bytes ? varInfo.Count : varInfo.Count / 2;
 
             if (varInfo.Addr < reg.MinAddr)
             {

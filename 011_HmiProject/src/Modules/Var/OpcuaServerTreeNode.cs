@@ -1,4 +1,5 @@
 using System;
+using Hmi.Project.Enums;
 using Hmi.Project.Var;
 
 namespace Hmi.Project.Modules.Var
@@ -58,20 +59,20 @@ namespace Hmi.Project.Modules.Var
                 // When register type is 0, any variable whose Addr2 is not negative is treated as
                 // a bit and wins over every format check below.
                 if (this.RegisterType == 0 && plcVarInfo.Addr2 >= 0) return "Boolean";
-                else if (plcVarInfo.DataType == 1 && plcVarInfo.DataFmt == 3) return "Boolean";
-                else if (plcVarInfo.DataType == 2 && plcVarInfo.DataFmt == 3) return "Byte";
-                else if (plcVarInfo.DataType == 2 && plcVarInfo.DataFmt == 2) return "SByte";
-                else if (plcVarInfo.DataType == 4 && plcVarInfo.DataFmt == 2) return "Int16";
-                else if (plcVarInfo.DataType == 4 && (plcVarInfo.DataFmt == 3 || plcVarInfo.DataFmt == 0 || plcVarInfo.DataFmt == 1)) return "UInt16";
-                else if (plcVarInfo.DataType == 8 && plcVarInfo.DataFmt == 2) return "Int32";
-                else if (plcVarInfo.DataType == 8 && (plcVarInfo.DataFmt == 3 || plcVarInfo.DataFmt == 0 || plcVarInfo.DataFmt == 1)) return "UInt32";
-                else if (plcVarInfo.DataType == 32 && plcVarInfo.DataFmt == 3) return "DateTime";
-                else if (plcVarInfo.DataType == 8 && plcVarInfo.DataFmt == 4) return "Float";
-                else if (plcVarInfo.DataType == 16 && plcVarInfo.DataFmt == 4) return "Double";
-                else if (plcVarInfo.DataType == 16 && plcVarInfo.DataFmt == 2) return "Int64";
-                else if (plcVarInfo.DataType == 16 && (plcVarInfo.DataFmt == 3 || plcVarInfo.DataFmt == 0 || plcVarInfo.DataFmt == 1)) return "UInt64";
-                else if (plcVarInfo.DataType == 128 && plcVarInfo.DataFmt == 3) return "String";
-                else if (plcVarInfo.DataType == 8 && plcVarInfo.DataFmt == 3) return "String";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Bit && plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned) return "Boolean";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Byte && plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned) return "Byte";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Byte && plcVarInfo.DataFmt == (short)DigitalFmts.Signed) return "SByte";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Word && plcVarInfo.DataFmt == (short)DigitalFmts.Signed) return "Int16";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Word && (plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned || plcVarInfo.DataFmt == (short)DigitalFmts.BCD || plcVarInfo.DataFmt == (short)DigitalFmts.Hex)) return "UInt16";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DWord && plcVarInfo.DataFmt == (short)DigitalFmts.Signed) return "Int32";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DWord && (plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned || plcVarInfo.DataFmt == (short)DigitalFmts.BCD || plcVarInfo.DataFmt == (short)DigitalFmts.Hex)) return "UInt32";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.String && plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned) return "DateTime";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DWord && plcVarInfo.DataFmt == (short)DigitalFmts.Float) return "Float";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DDWord && plcVarInfo.DataFmt == (short)DigitalFmts.Float) return "Double";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DDWord && plcVarInfo.DataFmt == (short)DigitalFmts.Signed) return "Int64";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DDWord && (plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned || plcVarInfo.DataFmt == (short)DigitalFmts.BCD || plcVarInfo.DataFmt == (short)DigitalFmts.Hex)) return "UInt64";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.Words && plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned) return "String";
+                else if (plcVarInfo.DataType == (short)VarDataTypes.DWord && plcVarInfo.DataFmt == (short)DigitalFmts.Unsigned) return "String";
             }
             // An empty string comes back when no variable is linked or the type/format pair is not
             // listed; GetNodeValueType then logs it and falls back to 5.

@@ -607,7 +607,7 @@ namespace Hmi.Project.Modules.Units.Alarm
             // format gives an empty string.
             switch (readAddress.VarInfo.DataFmt)
             {
-                case 0:
+                case (short)DigitalFmts.BCD:
                     if (System.Text.RegularExpressions.Regex.IsMatch(Convert.ToString((long)ConditionValue, 16), "[abcdef]"))
                     {//转换出来的数值包含abcdef
                         return "*".PadLeft(Convert.ToString((long)ConditionValue, 16).Length, '*');
@@ -616,13 +616,13 @@ namespace Hmi.Project.Modules.Units.Alarm
                     {
                         return Convert.ToString((long)ConditionValue, 16);
                     }
-                case 1:
+                case (short)DigitalFmts.Hex:
                     return Convert.ToString((long)ConditionValue, 16);
-                case 2:
+                case (short)DigitalFmts.Signed:
                     return ConditionValue.ToString();
-                case 3:
+                case (short)DigitalFmts.Unsigned:
                     return ConditionValue.ToString();
-                case 4:
+                case (short)DigitalFmts.Float:
                     return ConditionValue.ToString();
                 default:
                     return "";
