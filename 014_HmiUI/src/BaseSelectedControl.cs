@@ -1284,7 +1284,7 @@ namespace Hmi.UI
                             if (!((VarDataTypes)regInfo.SupportedTypes).HasFlag(type))
                             {
                                 Enum.TryParse<VarDataTypes>(regInfo.DataType, out type);
-                                if (varInfo.DataType > 32)
+                                if (varInfo.DataType > (short)VarDataTypes.String)
                                 {
                                     type = (VarDataTypes)((short)type * 32);
                                 }
@@ -1367,7 +1367,7 @@ namespace Hmi.UI
             if (!((VarDataTypes)regInfo.SupportedTypes).HasFlag(baseType))
             {
                 Enum.TryParse<VarDataTypes>(regInfo.DataType, out baseType);
-                if (varInfo.DataType > 32)
+                if (varInfo.DataType > (short)VarDataTypes.String)
                 {
                     baseType = (VarDataTypes)((short)baseType * 32);
                 }

@@ -1,4 +1,5 @@
 using Hmi.Project;
+using Hmi.Project.Enums;
 using Hmi.Project.Modules;
 using Hmi.Project.Modules.FormDisplayUnit;
 using Hmi.Project.Var;
@@ -200,22 +201,22 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                         case GXWork3LabelDataType.COUNTER:
                                         case GXWork3LabelDataType.RETENTIVETIMER:
                                             hmiVar.Count = 2;
-                                            hmiVar.DataType = 4;
+                                            hmiVar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork3LabelDataType.INT:
                                             hmiVar.Count = 2;
-                                            hmiVar.DataFmt = 2;
-                                            hmiVar.DataType = 4;
+                                            hmiVar.DataFmt = (short)DigitalFmts.Signed;
+                                            hmiVar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork3LabelDataType.DINT:
                                             hmiVar.Count = 4;
-                                            hmiVar.DataFmt = 2;
-                                            hmiVar.DataType = 8;
+                                            hmiVar.DataFmt = (short)DigitalFmts.Signed;
+                                            hmiVar.DataType = (short)VarDataTypes.DWord;
                                             break;
                                         case GXWork3LabelDataType.DWORD:
                                         case GXWork3LabelDataType.LCOUNTER:
                                             hmiVar.Count = 4;
-                                            hmiVar.DataType = 8;
+                                            hmiVar.DataType = (short)VarDataTypes.DWord;
                                             break;
                                     }
                                     varLabel.DataVar=hmiVar;
