@@ -139,7 +139,7 @@ namespace Hmi.Units.Component
 				// ref varInfo and varIdRef then keep the value held before the dialog.
 				if (!allowFloat)
 				{
-					if (ia.IndirectVarInfo.DataFmt == 4)
+					if (ia.IndirectVarInfo.DataFmt == (short)DigitalFmts.Float)
 					{
 						MessageBox.Show(LanguageHelper.Ins.GetValueFromText("该项不允许使用Float类型，请重新选择"));
 						return;

@@ -1,6 +1,7 @@
 using Hmi.Units.ControlStyle;
 using Hmi.Project.Units.Comm;
 using Hmi.Project.Units.Style;
+using Hmi.Project.Enums;
 using Hmi.Project.Var;
 using Hmi.UI;
 using Hmi.OBVITEC.Core.Comm;
@@ -62,7 +63,7 @@ namespace Hmi.Units.Component
             PinYinPageUnit button = new PinYinPageUnit();
             // The keypad variable is fixed at window 25900, address 124, 16 units long; every new
             // unit binds to this same variable.
-            DataVarInfo varInfo = new DataVarInfo() { WinNo = 25900, CtrlName = "PinYin", DBId = 0, RegType = 4, Addr = 124, Addr2 = -1, Count = 16, DataType = 32 };
+            DataVarInfo varInfo = new DataVarInfo() { WinNo = 25900, CtrlName = "PinYin", DBId = 0, RegType = 4, Addr = 124, Addr2 = -1, Count = 16, DataType = (short)VarDataTypes.String };
             // The variable info is assigned only when a project is loaded, but the window number
             // and control name below are set in every case.
             if (UIHelper.Ins.Project != null)

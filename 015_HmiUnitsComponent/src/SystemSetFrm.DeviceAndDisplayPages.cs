@@ -110,10 +110,10 @@ namespace Hmi.Units.Component
                         if (b == 0)
                         {
                             sourceCount = 1;
-                            if (varRef.VarInfo.DataType > 32)
-                                varRef.VarInfo.DataType = 128;
+                            if (varRef.VarInfo.DataType > (short)VarDataTypes.String)
+                                varRef.VarInfo.DataType = (short)VarDataTypes.Words;
                             else
-                                varRef.VarInfo.DataType = 4;
+                                varRef.VarInfo.DataType = (short)VarDataTypes.Word;
                             varRef.VarInfo.Count = 2;
                         }
                         else

@@ -60,7 +60,7 @@ namespace Hmi.Units.Component.DataHandle
 
                         ContAddrChanel[i].VarInfo.DevId = daVarLabel.DataVar.DevId;
                         ContAddrChanel[i].VarInfo.StaNo = daVarLabel.DataVar.StaNo;
-                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > 32 ? (short)32 : daVarLabel.DataVar.DataType;
+                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : daVarLabel.DataVar.DataType;
 
                         ContAddrChanel[i].VarInfo.DataFmt = daVarLabel.DataVar.DataFmt;
 
@@ -92,7 +92,7 @@ namespace Hmi.Units.Component.DataHandle
 
                         ContAddrChanel[i].VarInfo.DevId = daVarLabel.DataVar.DevId;
                         ContAddrChanel[i].VarInfo.StaNo = daVarLabel.DataVar.StaNo;
-                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > 32 ? (short)32 : setRegInfo.DataType;
+                        ContAddrChanel[i].VarInfo.DataType = daVarLabel.DataVar.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : setRegInfo.DataType;
 
                         ContAddrChanel[i].VarInfo.DataFmt = daVarLabel.DataVar.DataFmt;
 
@@ -219,7 +219,7 @@ namespace Hmi.Units.Component.DataHandle
                     if (i > 0)
                     {
                         int offset;
-                        if (ContAddrChanel[i - 1].VarInfo.DataType == 32)
+                        if (ContAddrChanel[i - 1].VarInfo.DataType == (short)VarDataTypes.String)
                         {
                             // For DataType 32 the step comes from the word count, rounded up. With
                             // WordNum 3 and a register type value of 8, 3 × 4 / 8 = 1.5 rounds up

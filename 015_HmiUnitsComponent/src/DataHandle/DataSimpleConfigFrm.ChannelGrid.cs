@@ -74,7 +74,7 @@ namespace Hmi.Units.Component.DataHandle
 
 						// The type becomes 32 only when the next label's type exceeds 32;
 						// otherwise it takes this channel's type.
-						preChannel.VarInfo.DataType = (nextCodeNode.DataVar.DataType) > 32 ? (short)32 : thisChannel.VarInfo.DataType;
+						preChannel.VarInfo.DataType = (nextCodeNode.DataVar.DataType) > (short)VarDataTypes.String ? (short)VarDataTypes.String : thisChannel.VarInfo.DataType;
 						preChannel.VarInfo.DataFmt = nextCodeNode.DataVar.DataFmt;
 
 						preChannel.Addr = PartHelper.GetVarInfoName(preChannel.VarInfo);

@@ -520,7 +520,7 @@ namespace Hmi.Units.Component.DataHandle
             // 4. OnOk tests the same condition to decide whether DecimalNum is kept or reset to
             // -1, so both checks must change together.
             if (rdoTrrigerSimple.Checked && rdoWord.Checked
-                && wordOrBitVarInfo[1].DataFmt == 4)
+                && wordOrBitVarInfo[1].DataFmt == (short)DigitalFmts.Float)
             {
                 lblDecimal.Visible = true;
                 nudDecimal.Visible = true;
@@ -642,7 +642,7 @@ namespace Hmi.Units.Component.DataHandle
             SetSimpleTableValue();
             SampleCfg = simpleConfig;
             if (rdoTrrigerSimple.Checked && rdoWord.Checked
-                && wordOrBitVarInfo[1].DataFmt == 4)
+                && wordOrBitVarInfo[1].DataFmt == (short)DigitalFmts.Float)
             {
                 dataSimpleUnit.DecimalNum = (int)nudDecimal.Value;
             }

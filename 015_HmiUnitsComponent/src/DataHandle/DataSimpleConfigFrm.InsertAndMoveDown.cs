@@ -91,8 +91,8 @@ namespace Hmi.Units.Component.DataHandle
                             sc.VarInfo.StaNo = varlab.DataVar.StaNo;
                             // Member types above 32 are clamped to 32. Otherwise the editor's data
                             // type is used, not the member's own.
-                            sc.VarInfo.DataType = varlab.DataVar.DataType > 32
-                                ? (short)32
+                            sc.VarInfo.DataType = varlab.DataVar.DataType > (short)VarDataTypes.String
+                                ? (short)VarDataTypes.String
                                 : addrInfo.DataType;
                             sc.VarInfo.DataFmt = varlab.DataVar.DataFmt;
                         }
@@ -153,8 +153,8 @@ namespace Hmi.Units.Component.DataHandle
                                 AddrChanel[j].VarInfo.DBId = nextlab.DataVar.DBId;
                                 AddrChanel[j].VarInfo.DevId = nextlab.DataVar.DevId;
                                 AddrChanel[j].VarInfo.StaNo = nextlab.DataVar.StaNo;
-                                AddrChanel[j].VarInfo.DataType = nextlab.DataVar.DataType > 32
-                                    ? (short)32
+                                AddrChanel[j].VarInfo.DataType = nextlab.DataVar.DataType > (short)VarDataTypes.String
+                                    ? (short)VarDataTypes.String
                                     : addrInfo.DataType;
                                 AddrChanel[j].VarInfo.DataFmt = nextlab.DataVar.DataFmt;
                             }
@@ -183,8 +183,8 @@ namespace Hmi.Units.Component.DataHandle
                             sc.VarInfo.DBId = varlab.DataVar.DBId;
                             sc.VarInfo.DevId = varlab.DataVar.DevId;
                             sc.VarInfo.StaNo = varlab.DataVar.StaNo;
-                            sc.VarInfo.DataType = varlab.DataVar.DataType > 32
-                                ? (short)32
+                            sc.VarInfo.DataType = varlab.DataVar.DataType > (short)VarDataTypes.String
+                                ? (short)VarDataTypes.String
                                 : addrInfo.DataType;
                             sc.VarInfo.DataFmt = varlab.DataVar.DataFmt;
                             sc.VarInfo.LHBytes = varlab.DataVar.LHBytes;
@@ -241,8 +241,8 @@ namespace Hmi.Units.Component.DataHandle
                                 AddrChanel[j].VarInfo.DBId = nextlabvar.DataVar.DBId;
                                 AddrChanel[j].VarInfo.DevId = nextlabvar.DataVar.DevId;
                                 AddrChanel[j].VarInfo.StaNo = nextlabvar.DataVar.StaNo;
-                                AddrChanel[j].VarInfo.DataType = nextlabvar.DataVar.DataType > 32
-                                    ? (short)32
+                                AddrChanel[j].VarInfo.DataType = nextlabvar.DataVar.DataType > (short)VarDataTypes.String
+                                    ? (short)VarDataTypes.String
                                     : addrInfo.DataType;
                                 AddrChanel[j].VarInfo.DataFmt = nextlabvar.DataVar.DataFmt;
                             }
@@ -257,7 +257,7 @@ namespace Hmi.Units.Component.DataHandle
                         // parsed above. Type 32 uses ceil(WordNum*4/size); for example, WordNum
                         // 2.5 with a size of 4 gives ceil(10/4)=3. Other types use integer
                         // division, which drops any remainder.
-                        var infosize = AddrCurrentChanel.VarInfo.DataType == 32
+                        var infosize = AddrCurrentChanel.VarInfo.DataType == (short)VarDataTypes.String
                             ? (int) Math.Ceiling(AddrCurrentChanel.WordNum*4.0*1/(short) size)
                             : AddrCurrentChanel.VarInfo.DataType/(short) size;
                         // Clamped to the register's highest address, so the new channel can share
@@ -304,7 +304,7 @@ namespace Hmi.Units.Component.DataHandle
                         // itself, because its WordNum comes from the editor's data type and can
                         // differ from the selected channel's. This must stay after the switch that
                         // sets WordNum.
-                        if (sc.VarInfo.DataType == 32)
+                        if (sc.VarInfo.DataType == (short)VarDataTypes.String)
                         {
                             infosize = (int) Math.Ceiling(sc.WordNum*4.0*1/(short) size);
                         }
@@ -485,8 +485,8 @@ namespace Hmi.Units.Component.DataHandle
                                 TempUP.VarInfo.DBId = varlab.DataVar.DBId;
                                 TempUP.VarInfo.DevId = varlab.DataVar.DevId;
                                 TempUP.VarInfo.StaNo = varlab.DataVar.StaNo;
-                                TempUP.VarInfo.DataType = varlab.DataVar.DataType > 32
-                                    ? (short) 32
+                                TempUP.VarInfo.DataType = varlab.DataVar.DataType > (short)VarDataTypes.String
+                                    ? (short)VarDataTypes.String
                                     : TempDown.VarInfo.DataType;
                                 TempUP.VarInfo.DataFmt = varlab.DataVar.DataFmt;
                                 TempUP.Addr = TempUP.VarInfo.GetVarInfoName();
@@ -514,8 +514,8 @@ namespace Hmi.Units.Component.DataHandle
                                 TempUP.VarInfo.DBId = varlab.DataVar.DBId;
                                 TempUP.VarInfo.DevId = varlab.DataVar.DevId;
                                 TempUP.VarInfo.StaNo = varlab.DataVar.StaNo;
-                                TempUP.VarInfo.DataType = varlab.DataVar.DataType > 32
-                                    ? (short) 32
+                                TempUP.VarInfo.DataType = varlab.DataVar.DataType > (short)VarDataTypes.String
+                                    ? (short)VarDataTypes.String
                                     : TempDown.VarInfo.DataType;
                                 TempUP.VarInfo.DataFmt = varlab.DataVar.DataFmt;
                                 TempUP.VarInfo.LHBytes = varlab.DataVar.LHBytes;
@@ -548,7 +548,7 @@ namespace Hmi.Units.Component.DataHandle
 
                             // The step uses the lower channel's own size, since that channel now
                             // comes first.
-                            var infosize = TempDown.VarInfo.DataType == 32
+                            var infosize = TempDown.VarInfo.DataType == (short)VarDataTypes.String
                                 ? (int) Math.Ceiling(TempDown.WordNum*4.0*1/(short) size)
                                 : TempDown.VarInfo.DataType/(short) size;
                             var addr1 = TempDown.VarInfo.Addr + infosize;

@@ -221,7 +221,7 @@ namespace Hmi.Units.Component.DataHandle
                 // Label-tunnel data types are capped at 32, the highest type a simple-group
                 // channel accepts.
                 if (dataVarInfo.UsedLabelType == LabelUsedType.OmronEIPLabel || dataVarInfo.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
-                    list[0].VarInfo.DataType = (short)(dataVarInfo.DataType > 32 ? 32 : dataVarInfo.DataType);//简单组通道支持32简单组数据类型
+                    list[0].VarInfo.DataType = (short)(dataVarInfo.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : dataVarInfo.DataType);//简单组通道支持32简单组数据类型
 
                 list[0].VarInfo.DataFmt = dataVarInfo.DataFmt;
                 list[0].VarInfo.Count = dataVarInfo.Count;
@@ -293,7 +293,7 @@ namespace Hmi.Units.Component.DataHandle
                             list[i].VarInfo.DBId = nextVarlabel.DataVar.DBId;
                             list[i].VarInfo.DevId = nextVarlabel.DataVar.DevId;
                             list[i].VarInfo.StaNo = nextVarlabel.DataVar.StaNo;
-                            list[i].VarInfo.DataType = (short)(nextVarlabel.DataVar.DataType > 32 ? 32 : dataVarInfo.DataType);
+                            list[i].VarInfo.DataType = (short)(nextVarlabel.DataVar.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : dataVarInfo.DataType);
                             list[i].VarInfo.DataFmt = nextVarlabel.DataVar.DataFmt;
                         }
                     }
@@ -488,7 +488,7 @@ namespace Hmi.Units.Component.DataHandle
             {
                 // IoLink types above 32 are capped. When the capped type yields no choices, it
                 // becomes the only choice and is written back to dataVarInfo.
-                short dataType = dataVarInfo.DataType > 32 ? (short)32 : dataVarInfo.DataType;
+                short dataType = dataVarInfo.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : dataVarInfo.DataType;
 
                 lsTypes.AddRange(this.gapReadAddr.ParseDataTypes((VarDataTypes)(int)dataType));
 

@@ -56,7 +56,7 @@ namespace Hmi.Units.Component.DataHandle
                 if (dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel || dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
                     //变量数据类型
-                    simpleChannel.VarInfo.DataType = dataVar.DataType > 32 ? (short)32 : dataVar.DataType;
+                    simpleChannel.VarInfo.DataType = dataVar.DataType > (short)VarDataTypes.String ? (short)VarDataTypes.String : dataVar.DataType;
                     simpleChannel.DataStyle = Enum.GetName(typeof(VarDataTypes), simpleChannel.VarInfo.DataType);
                 }
             }
@@ -72,7 +72,7 @@ namespace Hmi.Units.Component.DataHandle
                 VarDataTypes varType = VarDataTypes.Byte;
                 if (dataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 {
-                    varType = (VarDataTypes)(dataVar.DataType <= 32 ? dataVar.DataType : 32);
+                    varType = (VarDataTypes)(dataVar.DataType <= (short)VarDataTypes.String ? dataVar.DataType : (short)VarDataTypes.String);
                     simpleChannel.VarInfo = DataVarInfo.Clone(lastChanel.VarInfo) as DataVarInfo;
                     CodeSysVarLabel labelChild = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(lastChanel.VarInfo.UsedLabelName, lastChanel.VarInfo.DevId);
 
@@ -91,7 +91,7 @@ namespace Hmi.Units.Component.DataHandle
                         simpleChannel.VarInfo.DevId = nextLabel.DataVar.DevId;
                         simpleChannel.VarInfo.StaNo = nextLabel.DataVar.StaNo;
                         // Data types above 32 are shown as DDWord.
-                        simpleChannel.DataStyle = dataVar.DataType > 32 ? VarDataTypes.DDWord.ToString() : Enum.GetName(typeof(VarDataTypes), dataVar.DataType);
+                        simpleChannel.DataStyle = dataVar.DataType > (short)VarDataTypes.String ? VarDataTypes.DDWord.ToString() : Enum.GetName(typeof(VarDataTypes), dataVar.DataType);
                         simpleChannel.DataFormat = Enum.GetName(typeof(DigitalFmts), dataVar.DataFmt);
                         simpleChannel.Addr = PartHelper.GetVarInfoName(simpleChannel.VarInfo);
                     }

@@ -149,7 +149,7 @@ namespace Hmi.Units.Component.DataTables
                     dataCellUnits[i].DataFmtStr = ((DigitalFmts)varInfo.DataFmt).ToString();
                     // Types 1, 2 and 64 use Count as the register count as it stands; every other
                     // type halves it, so a Count of 10 gives 5.
-                    dataCellUnits[i].RegNum = (varInfo.DataType == 1 || varInfo.DataType == 2 || varInfo.DataType == 64) ? varInfo.Count : varInfo.Count / 2;
+                    dataCellUnits[i].RegNum = (varInfo.DataType == (short)VarDataTypes.Bit || varInfo.DataType == (short)VarDataTypes.Byte || varInfo.DataType == (short)VarDataTypes.Bytes) ? varInfo.Count : varInfo.Count / 2;
                     PartHelper.UpdateVarIdRef(dataCellUnits[i].VarIdRef, varInfo, ctrlName, winno);
                     // Clone before shifting so the instance just passed for this cell keeps its
                     // address; the next cell starts AddrSpace further on. With a start of 100 and

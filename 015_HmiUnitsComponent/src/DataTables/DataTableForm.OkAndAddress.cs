@@ -135,7 +135,7 @@ namespace Hmi.Units.Component.DataTables
                             varInfo.DataFmt = (short)dcUnit.DataFmt;
                             // For DataType 2 or 0x40 the count equals AddrSpace. Any other type
                             // doubles it, so AddrSpace 3 gives Count 6.
-                            varInfo.Count = (varInfo.DataType == 2 || varInfo.DataType == 0x40) ? dcUnit.AddrSpace : dcUnit.AddrSpace * 2;
+                            varInfo.Count = (varInfo.DataType == (short)VarDataTypes.Byte || varInfo.DataType == (short)VarDataTypes.Bytes) ? dcUnit.AddrSpace : dcUnit.AddrSpace * 2;
                             PartHelper.UpdateVarIdRef(dcUnit.VarIdRef, varInfo, this.dataTableUnit.CtrlName, this.dataTableUnit.WinNo);
                             // The next cell works on a fresh clone rather than the object just
                             // handed to UpdateVarIdRef.

@@ -252,11 +252,11 @@ namespace Hmi.Units.Component.DropDownMenu
             }
             // Decimal places are offered only when the read variable's DataFmt is 4.
             if (!dropDownMenu.ReadVar.IsEmpty
-                        && dropDownMenu.ReadVar.VarInfo.DataFmt == 4)
+                        && dropDownMenu.ReadVar.VarInfo.DataFmt == (short)DigitalFmts.Float)
             {
                 // The value is clamped before assignment because NumericUpDown throws when Value
                 // is outside Minimum..Maximum.
-                if (dropDownMenu.ReadVar.VarInfo.DataType == 8)
+                if (dropDownMenu.ReadVar.VarInfo.DataType == (short)VarDataTypes.DWord)
                 {
                     nudDecimal.Maximum = ConvertHelper.DecimalLen("Float", "DWord", false);
                     if (dropDownMenu.DecimalNum < nudDecimal.Minimum)
@@ -394,7 +394,7 @@ namespace Hmi.Units.Component.DropDownMenu
             dropDownMenu.MenuMode = cmbMenuMode.SelectedIndex;
             dvRead.OnOK(dropDownMenu.CtrlName, -10);
             dropDownMenu.ReadVar = dvRead.GetAddr();
-            if (!dropDownMenu.ReadVar.IsEmpty && dropDownMenu.ReadVar.VarInfo.DataFmt == 4)
+            if (!dropDownMenu.ReadVar.IsEmpty && dropDownMenu.ReadVar.VarInfo.DataFmt == (short)DigitalFmts.Float)
             {
                 dropDownMenu.DecimalNum = (int)nudDecimal.Value;
             }

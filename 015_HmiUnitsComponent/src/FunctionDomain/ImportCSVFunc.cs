@@ -210,10 +210,10 @@ namespace Hmi.Units.Component.FunctionDomain
                 // Enum values 64, 128, 256 and 512 are shown as a string type, named after the
                 // value divided by 32; for example 64 maps to the enum member with value 2, giving
                 // "<name>_String".
-                if ((int)DataType == 64 ||
-                    (int)DataType == 128 ||
-                    (int)DataType == 256 ||
-                    (int)DataType == 512)
+                if (DataType == VarDataTypes.Bytes ||
+                    DataType == VarDataTypes.Words ||
+                    DataType == VarDataTypes.DWords ||
+                    DataType == VarDataTypes.DDWords)
                 {
                     var type = (VarDataTypes)((int)DataType / 32);
                     return string.Format("{0}_String", type);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Hmi.BaseTool;
 using Hmi.BaseTool.Json;
 using Hmi.Project.Control;
+using Hmi.Project.Enums;
 using Hmi.Project.Res;
 using Hmi.Project.Var;
 using Hmi.Project.Units.Comm;
@@ -392,7 +393,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             {
                 DataVarIdRef var = multiStatusKeypadUnit.Vars[multiStatusKeypadUnit.BitNum];
                 if (multiStatusKeypadUnit.DecimalNum <= 0)
-                    multiStatusKeypadUnit.DecimalNum = var.VarInfo.DataFmt == 4 ? 0 : -1;
+                    multiStatusKeypadUnit.DecimalNum = var.VarInfo.DataFmt == (short)DigitalFmts.Float ? 0 : -1;
             }
 
             // The styles are reset and pushed into Txt before measuring, so the measurement uses

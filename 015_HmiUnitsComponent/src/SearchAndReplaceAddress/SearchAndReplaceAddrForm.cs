@@ -348,14 +348,14 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 // Bit mode takes labels whose DataVar.DataType is 1 and word mode those of 2 and
                 // above. The system label binder uses 4 and above for word mode.
                 var lables = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel()
-                              where label.DataVar.DBId == devid && label.DataVar.DataType == 1
+                              where label.DataVar.DBId == devid && label.DataVar.DataType == (short)VarDataTypes.Bit
                               select label.LabelName);
                 regcomboBox.DataSource = lables.ToList();
             }
             else if (datatype == 1)
             {
                 var labels = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel()
-                              where label.DataVar.DBId == devid && label.DataVar.DataType >= 2
+                              where label.DataVar.DBId == devid && label.DataVar.DataType >= (short)VarDataTypes.Byte
                               select label.LabelName);
                 List<string> labelcount = labels.ToList();
                 // An empty word list leaves DataSource null rather than binding an empty list.
@@ -519,14 +519,14 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             if (datatype == 0)
             {
                 var lables = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel()
-                              where label.DataVar.DBId == devid && label.DataVar.DataType == 1
+                              where label.DataVar.DBId == devid && label.DataVar.DataType == (short)VarDataTypes.Bit
                               select label.LabelNameCE);
                 regcomboBox.DataSource = lables.ToList();
             }
             else if (datatype == 1)
             {
                 var labels = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel()
-                              where label.DataVar.DBId == devid && label.DataVar.DataType >= 4
+                              where label.DataVar.DBId == devid && label.DataVar.DataType >= (short)VarDataTypes.Word
                               select label.LabelNameCE);
                 regcomboBox.DataSource = labels.ToList();
             }
