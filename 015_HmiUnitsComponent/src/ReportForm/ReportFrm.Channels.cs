@@ -459,19 +459,19 @@ namespace Hmi.Units.Component.ReportForm
             // Hex and BCD values get no decimal places. The decimal count is capped first so the
             // integer cap uses the capped value.
             if (isHex | isBcd) decimalValue = 0;
-            int maxDecimal2 = ConvertHelper.DecimalLen(strDatFmtTypes[0], strDatFmtTypes[1], true);
-            if (decimalValue > maxDecimal2)
+            int maxDecimal = ConvertHelper.DecimalLen(strDatFmtTypes[0], strDatFmtTypes[1], true);
+            if (decimalValue > maxDecimal)
             {
-                decimalValue = maxDecimal2;
+                decimalValue = maxDecimal;
             }
             // Integer digits may use whatever the value length leaves after the decimals, but at
             // least 1. Example: a length of 10 with 3 decimals allows 7 integer digits. A length
             // of 2 with 3 decimals still allows 1.
-            int maxDecimal = numericLen - decimalValue;
-            if (maxDecimal < 1) maxDecimal = 1;
-            if (NumericValue > maxDecimal)
+            int maxInteger = numericLen - decimalValue;
+            if (maxInteger < 1) maxInteger = 1;
+            if (NumericValue > maxInteger)
             {
-                NumericValue = maxDecimal;
+                NumericValue = maxInteger;
             }
             if (chanelInfo.IntegerNum != NumericValue)
             {
@@ -726,16 +726,16 @@ namespace Hmi.Units.Component.ReportForm
             Int32 NumericValue = Convert.ToInt32(selectInfo.IntegerNum);//整数位数
             Int32 decimalValue = Convert.ToInt32(selectInfo.DecimalNum);//小数位数
             if (isHex | isBcd) decimalValue = 0;
-            int maxDecimal = numericLen - decimalValue;
-            if (maxDecimal < 1) maxDecimal = 1;
-            if (NumericValue > maxDecimal)
+            int maxInteger = numericLen - decimalValue;
+            if (maxInteger < 1) maxInteger = 1;
+            if (NumericValue > maxInteger)
             {
-                NumericValue = maxDecimal;
+                NumericValue = maxInteger;
             }
-            int maxDecimal2 = ConvertHelper.DecimalLen(strDatFmtTypes[0], strDatFmtTypes[1], true);
-            if (decimalValue > maxDecimal2)
+            int maxDecimal = ConvertHelper.DecimalLen(strDatFmtTypes[0], strDatFmtTypes[1], true);
+            if (decimalValue > maxDecimal)
             {
-                decimalValue = maxDecimal2;
+                decimalValue = maxDecimal;
             }
             // Hex hides the decimal controls, and BCD shows them but disables them.
             labDecimal.Visible = false;
@@ -755,14 +755,14 @@ namespace Hmi.Units.Component.ReportForm
             // Each control handler is detached while its value is set and attached again
             // afterwards. Without this, showing a channel would fire the handlers, and they write
             // back into realViewChannel. Maximum is set before Value because NumericUpDown throws
-            // when Value exceeds Maximum. NumericValue is already capped at maxDecimal, so the
+            // when Value exceeds Maximum. NumericValue is already capped at maxInteger, so the
             // order holds.
             nudIntegerNum.ValueChanged -= new EventHandler(this.nudIntegerNum_Value);
-            nudIntegerNum.Maximum = maxDecimal;
+            nudIntegerNum.Maximum = maxInteger;
             nudIntegerNum.Value = NumericValue;
             nudIntegerNum.ValueChanged += new EventHandler(this.nudIntegerNum_Value);
             nudDecimalNum.ValueChanged -= new EventHandler(this.nudDecimalNum_Value);
-            nudDecimalNum.Maximum = maxDecimal2;
+            nudDecimalNum.Maximum = maxDecimal;
             nudDecimalNum.Value = decimalValue;
             nudDecimalNum.ValueChanged += new EventHandler(this.nudDecimalNum_Value);
             chkLead.Checked = selectInfo.IsLead;
