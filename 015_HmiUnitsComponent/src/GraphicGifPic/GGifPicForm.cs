@@ -745,10 +745,10 @@ namespace Hmi.Units.Component.GraphicGifPic
             int h = res.Height;
             // Frame 0 is drawn into one bitmap and every later frame into another. The unused one
             // is cleared before returning.
-            Image fisrt = new Bitmap(w, h);
+            Image first = new Bitmap(w, h);
             Image other = new Bitmap(w, h);
 
-            Graphics fisrtg = Graphics.FromImage(fisrt);
+            Graphics firstGraphics = Graphics.FromImage(first);
             Rectangle rect = new Rectangle(0, 0, w, h);
             Graphics otherg = Graphics.FromImage(other);
 
@@ -773,13 +773,13 @@ namespace Hmi.Units.Component.GraphicGifPic
                         if (k == index)
                         {
                             //获取到目标帧
-                            fisrtg.DrawImage(res, rect);
+                            firstGraphics.DrawImage(res, rect);
                             res.ClearImage();
                             other.ClearImage();
-                            fisrtg.ClearGraphics();
+                            firstGraphics.ClearGraphics();
                             otherg.ClearGraphics();
                             GC.Collect();
-                            return fisrt;
+                            return first;
                         }
 
                     }
@@ -791,8 +791,8 @@ namespace Hmi.Units.Component.GraphicGifPic
                             //获取到目标帧
                             otherg.DrawImage(res, rect);
                             res.ClearImage();
-                            fisrt.ClearImage();
-                            fisrtg.ClearGraphics();
+                            first.ClearImage();
+                            firstGraphics.ClearGraphics();
                             otherg.ClearGraphics();
                             GC.Collect();
                             return other;
@@ -804,8 +804,8 @@ namespace Hmi.Units.Component.GraphicGifPic
             }
             res.ClearImage();
             other.ClearImage();
-            fisrt.ClearImage();
-            fisrtg.ClearGraphics();
+            first.ClearImage();
+            firstGraphics.ClearGraphics();
             otherg.ClearGraphics();
             GC.Collect();
             return null;
