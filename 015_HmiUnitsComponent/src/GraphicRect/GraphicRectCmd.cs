@@ -15,9 +15,9 @@ namespace Hmi.Units.Component.GraphicRect
             Size size = new System.Drawing.Size(100, 50);
             // Only the size passed here is known from the shown code; Size is set again on the
             // next line after construction.
-            GRectangleControl conn1 = new GRectangleControl(size);
-            conn1.Size = size;
-            HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(conn1, OBVITECInterfaceMethod.ld__add);
+            GRectangleControl ctrl = new GRectangleControl(size);
+            ctrl.Size = size;
+            HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(ctrl, OBVITECInterfaceMethod.ld__add);
 
             IWinToolBox iWinToolBox = Hmi.Core.HMICore.Ins.Frame.IMainForm.GetWin<IWinToolBox>("");
             // Records this command in the toolbox's recently used list, after the shape has been

@@ -18,8 +18,8 @@ namespace Hmi.Units.Component.Valve
             valve.Size = size;
             UI.HMIApp.Ins.CurObvitec.ObvitecCore.DrawShape(valve, OBVITECInterfaceMethod.NONE);
             // Records the command in the toolbox's recently used list after the valve is placed.
-            var asd = HMICore.Ins.Frame.IMainForm.GetWin<UI.Forms.MainWin.IWinToolBox>();
-            asd.AddRecently(sender, e);
+            var toolBox = HMICore.Ins.Frame.IMainForm.GetWin<UI.Forms.MainWin.IWinToolBox>();
+            toolBox.AddRecently(sender, e);
         }
     }
 }
