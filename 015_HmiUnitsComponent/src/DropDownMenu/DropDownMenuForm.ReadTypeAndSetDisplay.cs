@@ -71,12 +71,12 @@ namespace Hmi.Units.Component.DropDownMenu
                 // entry becomes 5.
                 while (true)
                 {
-                    List<MenuContontLst> xxx = tempInfo.Where(n =>
+                    List<MenuContontLst> matches = tempInfo.Where(n =>
                                       !(n.Value is string)
                                    && Math.Abs(n.Value - value - sumAdd) < 0.000001
                                     && (n.Value != tempInfo[i].Value)// 要排除自己，因为 +0 也在范围内， 导致会无限循环
                     ).ToList();
-                    if (xxx.Count() == 0)
+                    if (matches.Count() == 0)
                     {
                         break;
                     }
@@ -416,22 +416,22 @@ namespace Hmi.Units.Component.DropDownMenu
             cbcpBgColor.Color = ConvertHelper.IntToColor(dropDownMenu.BgColor);
             cbcpFrameColor.Color = ConvertHelper.IntToColor(dropDownMenu.FrameColor);
 
-            List<string> xxx = new List<string>();
+            List<string> indexMarks = new List<string>();
             for (int i = 0; i < tempStyle.Count; i++)
             {
                 // The last style index is labelled "(error)". With 3 styles the list reads "0",
                 // "1", "2(error)".
                 if (i == tempStyle.Count - 1)
                 {
-                    xxx.Add((i.ToString()) + "(error)");
+                    indexMarks.Add((i.ToString()) + "(error)");
                 }
                 else
                 {
-                    xxx.Add(i.ToString());
+                    indexMarks.Add(i.ToString());
                 }
             }
-            cmbIndexMark.DataSource = xxx;
-            if (xxx.Count > 0) cmbIndexMark.SelectedIndex = 0;
+            cmbIndexMark.DataSource = indexMarks;
+            if (indexMarks.Count > 0) cmbIndexMark.SelectedIndex = 0;
 
 
             // The font panel is enabled only when at least one style exists, and it loads the
