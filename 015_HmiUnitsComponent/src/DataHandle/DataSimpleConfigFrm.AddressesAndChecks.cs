@@ -302,12 +302,12 @@ namespace Hmi.Units.Component.DataHandle
                 {
                     SimpleChanelSetdgv.Rows[e.RowIndex].Cells[5].Value = _count == 0 ? firstName : firstName + "_" + _count;
                     currentName = System.Convert.ToString(SimpleChanelSetdgv.Rows[e.RowIndex].Cells[5].Value);
-                    List<SimpleChannel> deS = channelDisPlayers.Where(n => n.ChannelName == currentName).ToList();
-                    // Every match in deS already carries currentName, so a single match is
+                    List<SimpleChannel> sameNamed = channelDisPlayers.Where(n => n.ChannelName == currentName).ToList();
+                    // Every match in sameNamed already carries currentName, so a single match is
                     // accepted as the edited row's own channel, and two or more mean another
                     // channel holds the name. For instance, if another row is "Temp", editing a
                     // row to "Temp" finds two matches and the loop settles on "Temp_1".
-                    if (deS.Count() == 0 || (deS.Count() == 1 && deS[0].ChannelName == currentName))
+                    if (sameNamed.Count() == 0 || (sameNamed.Count() == 1 && sameNamed[0].ChannelName == currentName))
                     {
                         break;
                     }

@@ -85,12 +85,12 @@ namespace Hmi.Units.Component.DataHandle
             lengths.Add(128);
             lengths.Add(256);
             lengths.Add(512);
-            using (SetAddressInfo cuz2 = new SetAddressInfo(list[idx].VarInfo, 0, lengths, true, true, true, false, false))
+            using (SetAddressInfo setAddressInfo = new SetAddressInfo(list[idx].VarInfo, 0, lengths, true, true, true, false, false))
             {
-                cuz2.ViewTypeAndFrmatPanel = false;
-                cuz2.RequireLabelArray = false;
-                DialogResult dlgRes = cuz2.ShowDialog();
-                DataVarInfo newDataVarInfo = cuz2.VarInfo;
+                setAddressInfo.ViewTypeAndFrmatPanel = false;
+                setAddressInfo.RequireLabelArray = false;
+                DialogResult dlgRes = setAddressInfo.ShowDialog();
+                DataVarInfo newDataVarInfo = setAddressInfo.VarInfo;
 
                 if (dlgRes == DialogResult.OK)
                 {

@@ -343,50 +343,50 @@ namespace Hmi.Units.Component.DataHandle
                 //连续赋值时
 
                 //datagrids上的通道集
-                List<SimpleChannel> simpleChannel1 = dataSimpleUnit.ChannelSetLst.ToList().FindAll(t => t.IsContinue == chkContinueAddr.Checked);
-                if (simpleChannel1.Count == 0) return;
+                List<SimpleChannel> channels = dataSimpleUnit.ChannelSetLst.ToList().FindAll(t => t.IsContinue == chkContinueAddr.Checked);
+                if (channels.Count == 0) return;
                 // The grid row index is used on the filtered list, which relies on both having the
                 // same order.
-                DataVarIdRef channelRef = simpleChannel1[index].ChannelVarId;
+                DataVarIdRef channelRef = channels[index].ChannelVarId;
                 PartHelper.DeleteDatavarCmd(channelRef);
 
                 //Data类里的通道集
-                SimpleChannel simpleChannel = simpleChannel1[index];
+                SimpleChannel simpleChannel = channels[index];
                 // Found by reference because the row index in ChannelSetLst differs from the grid
                 // index whenever channels of both modes exist.
                 int sindex = dataSimpleUnit.ChannelSetLst.FindIndex(t => t == simpleChannel);
                 dataSimpleUnit.ChannelSetLst.RemoveAt(sindex);  //原有通道
 
-                simpleChannel1.RemoveAt(index);//datagrids上的通道集
+                channels.RemoveAt(index);//datagrids上的通道集
                 // When the first channel goes, the new first one takes the picker's address, since
                 // it has no predecessor to derive from.
-                if (index == 0 && simpleChannel1.Count > 0)
+                if (index == 0 && channels.Count > 0)
                 {
-                    simpleChannel1[0].Addr = ProjectControl.Instance.ProjectDeviceControl.GetRegName(gapReadAddr.GetAddrInfo()) + gapReadAddr.GetAddrInfo().Addr;
+                    channels[0].Addr = ProjectControl.Instance.ProjectDeviceControl.GetRegName(gapReadAddr.GetAddrInfo()) + gapReadAddr.GetAddrInfo().Addr;
                 }
                 UpdataRegAddr();
                 ReUpdataChannel();//更新通道排列
 
-                channelDisPlayers = simpleChannel1;
+                channelDisPlayers = channels;
             }
             else//如果不连续赋值时，清理数据
             {
 
                 //datagrids上的通道集
-                List<SimpleChannel> simpleChannel = dataSimpleUnit.ChannelSetLst.ToList().FindAll(t => t.IsContinue == chkContinueAddr.Checked);
-                if (simpleChannel.Count == 0) return;
-                DataVarIdRef channelRef = simpleChannel[index].ChannelVarId;
+                List<SimpleChannel> channels = dataSimpleUnit.ChannelSetLst.ToList().FindAll(t => t.IsContinue == chkContinueAddr.Checked);
+                if (channels.Count == 0) return;
+                DataVarIdRef channelRef = channels[index].ChannelVarId;
                 PartHelper.DeleteDatavarCmd(channelRef);
 
 
                 //Data类里的通道集
-                SimpleChannel simpleChannel1 = simpleChannel[index];
-                int sindex = dataSimpleUnit.ChannelSetLst.FindIndex(t => t == simpleChannel1);
+                SimpleChannel simpleChannel = channels[index];
+                int sindex = dataSimpleUnit.ChannelSetLst.FindIndex(t => t == simpleChannel);
                 dataSimpleUnit.ChannelSetLst.RemoveAt(sindex);  //原有通道
 
-                simpleChannel.RemoveAt(index);//datagrids上的通道集          
+                channels.RemoveAt(index);//datagrids上的通道集          
 
-                channelDisPlayers = simpleChannel;
+                channelDisPlayers = channels;
 
             }
 
