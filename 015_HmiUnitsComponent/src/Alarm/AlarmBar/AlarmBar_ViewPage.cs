@@ -109,13 +109,13 @@ namespace Hmi.Units.Component.Alarm.AlarmBar
             };
             this.nudTransparency.ValueChanged += (object sender, EventArgs e) =>
             {
-                float aa = (float)this.nudTransparency.Value * 255 / 100;
+                float alpha = (float)this.nudTransparency.Value * 255 / 100;
                 // The reverse step maps 40% to 40 * 255 / 100 = 102. A gap of 1 or less is
                 // ignored, so a bar change echoed back through the percent box does not move the
                 // bar again, and the two handlers stop after one round.
-                if (Math.Abs(aa - this.TransparencyTrackBar.Value) > 1)
+                if (Math.Abs(alpha - this.TransparencyTrackBar.Value) > 1)
                 {
-                    this.TransparencyTrackBar.Value = aa;
+                    this.TransparencyTrackBar.Value = alpha;
                 }
 
             };
