@@ -578,12 +578,12 @@ namespace Hmi.Units.Component
                         {
                             continue;
                         }
-                        IEnumerable enoy = proTmp as IEnumerable;
-                        if (enoy == null)
+                        IEnumerable items = proTmp as IEnumerable;
+                        if (items == null)
                         {
                             continue;
                         }
-                        foreach (object value in enoy)
+                        foreach (object value in items)
                         {
                             GetDataSimpleVarsAndHandle(value);
                         }
