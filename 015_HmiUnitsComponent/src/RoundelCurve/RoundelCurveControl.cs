@@ -282,8 +282,7 @@ namespace Hmi.Units.Component.RoundelCurve
             PartHelper.HandleDataSimple(simpleSet, simpleUnit);
 
             string[] ims = simpleSet.Split(':');
-            int at = PartHelper.GetIntInString(ims[0]);
-            string ats0 = ims[1];
+            int groupOld = PartHelper.GetIntInString(ims[0]);
             int simpleDataFlag = Convert.ToInt32(ims[2]);
 
             int simpleGroup = simpleUnit.SimpleGroupName;
