@@ -555,8 +555,7 @@ namespace Hmi.Units.Component.GraphicArc
                     Rectangle resOutrect = RectTool.GetRotateRectOuterMinRect(outrect, 360 - unitClone.RotateAngle);
                     resOutrect.Inflate(10, 10);
 
-                    Rectangle minRect = Rectangle.Union(resOutrect, this.Rect);
-                    return minRect;
+                    return Rectangle.Union(resOutrect, this.Rect);
                 }
                 else
                 {

@@ -457,13 +457,11 @@ namespace Hmi.Units.Component.SwipeInput
             int  expand = this.CacuExpandOff(dir, showScale, showMark, showPer, act, bct, markStyle, perStyle, slideWidth, slideHeight);
             if (dir == 0 || dir == 1)
             {
-                Rectangle outer = new Rectangle(inner.X, inner.Y, inner.Width, inner.Height + expand);
-                return outer;
+                return new Rectangle(inner.X, inner.Y, inner.Width, inner.Height + expand);
             }
             else
             {
-                Rectangle outer = new Rectangle(inner.X, inner.Y, inner.Width + expand, inner.Height);
-                return outer;
+                return new Rectangle(inner.X, inner.Y, inner.Width + expand, inner.Height);
             }
         }
         /// <summary>
@@ -477,13 +475,11 @@ namespace Hmi.Units.Component.SwipeInput
             int expand = this.CacuExpandOff(dir, showScale, showMark, showPer, act, bct, markStyle, perStyle, slideWidth, slideHeight);
             if (dir == 0 || dir == 1)
             {
-                Rectangle inner = new Rectangle(outer.X, outer.Y, outer.Width, outer.Height - expand);
-                return inner;
+                return new Rectangle(outer.X, outer.Y, outer.Width, outer.Height - expand);
             }
             else
             {
-                Rectangle inner = new Rectangle(outer.X, outer.Y, outer.Width - expand, outer.Height);
-                return inner;
+                return new Rectangle(outer.X, outer.Y, outer.Width - expand, outer.Height);
             }
         }
         #endregion
