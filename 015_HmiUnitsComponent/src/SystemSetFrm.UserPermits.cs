@@ -59,8 +59,7 @@ namespace Hmi.Units.Component
 
         private UserPermit AdminLimitInit()
         {
-            var adminLevel = new UserPermit() { Id = 0, UserName = "权限1", PreSetPwd = "666666", UserPermision = "1:管理员权限", PerimitDescribe = { { 0, "管理员权限" } }, Region = 2 };
-            return adminLevel;
+            return new UserPermit() { Id = 0, UserName = "权限1", PreSetPwd = "666666", UserPermision = "1:管理员权限", PerimitDescribe = { { 0, "管理员权限" } }, Region = 2 };
         }
 
         private Dictionary<int, string> CreateAdminPerm()

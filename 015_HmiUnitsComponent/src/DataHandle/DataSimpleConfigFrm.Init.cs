@@ -473,8 +473,7 @@ namespace Hmi.Units.Component.DataHandle
                 // True when at least two continuous channels share the same Addr. In that case the
                 // whole channel list is rebuilt; otherwise only the register addresses are
                 // refreshed.
-                bool ret = lstChanel.GroupBy(i => i.Addr).Where(g => g.Count() > 1).Count() > 0;
-                if (ret)
+                if (lstChanel.GroupBy(i => i.Addr).Where(g => g.Count() > 1).Count() > 0)
                 {
                     ReUpdataChannel();
                 }

@@ -405,8 +405,7 @@ namespace Hmi.Units.Component.DynamicPictures
             bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
             byte[] buffer = new byte[ms.Length];
             buffer = ms.ToArray();
-            string hashString = HashHelper.ComputeSHA1(buffer);
-            return hashString;
+            return HashHelper.ComputeSHA1(buffer);
         }
         #region 交换的次序输入验证
         void UpdateExchangedSort()

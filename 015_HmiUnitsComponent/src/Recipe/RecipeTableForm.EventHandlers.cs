@@ -300,8 +300,7 @@ namespace Hmi.Units.Component.Recipe {
                 int colW = 0;
                 // Column widths must be whole numbers from 1 to the screen width. With width 800,
                 // 0 and 900 are both rejected and the edit is cancelled back to the old value.
-                bool tryParse = int.TryParse(e.FormattedValue.ToString(), out colW);
-                if (!tryParse) {
+                if (!int.TryParse(e.FormattedValue.ToString(), out colW)) {
                     MessageBox.Show(LanguageHelper.Ins.GetValueFromText("列宽仅能输入正整数"),
                         LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     dgvTable.CancelEdit();

@@ -657,8 +657,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                     // the second part after splitting on ':'. This needs the localized window
                     // prefix to contain exactly one ASCII ':' and to end with it.
                     string[] mes = location.Split(':');
-                    int winId = Int32.Parse(mes[1]);
-                    return winId;
+                    return Int32.Parse(mes[1]);
                 }
 
             }
@@ -676,8 +675,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             else
             {
                 DataGridViewRow dr = dgv.SelectedRows[0];
-                var ctrlName = dr.Cells["名称"].Value.ToString();
-                return ctrlName;
+                return dr.Cells["名称"].Value.ToString();
 
             }
         }
