@@ -86,16 +86,16 @@ namespace Hmi.Units.Component.DynamicPictures
         {
             // The dialog edits a deep copy. Cancelling returns false before the base call and
             // leaves the current properties untouched.
-            var t = ObjectClone.DeepClone(uintConfig);
-            using (var frm = new DynamicPictureForm(t, isOnCreat))
+            var unitClone = ObjectClone.DeepClone(uintConfig);
+            using (var frm = new DynamicPictureForm(unitClone, isOnCreat))
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    UpdateProperty(t);
+                    UpdateProperty(unitClone);
                 }
                 else
                 {
-                    t = null;
+                    unitClone = null;
                     return false;
                 }
             }
