@@ -185,10 +185,10 @@ namespace Hmi.Units.Component.DropDownMenu
             // × height). For a 30 px content height the bound is 18 + 6 = 24, so a 20 px width
             // becomes 24. Math.Ceiling keeps a fractional bound from rounding down.
             double temp = minSize.Height * 0.2;
-            double a = minSize.Height * 0.6 + temp;
-            if (minSize.Width < a)
+            double minWidth = minSize.Height * 0.6 + temp;
+            if (minSize.Width < minWidth)
             {
-                this.dropDownMenu.MinSize.Width = (int)Math.Ceiling(a);
+                this.dropDownMenu.MinSize.Width = (int)Math.Ceiling(minWidth);
             }
             else
             {
