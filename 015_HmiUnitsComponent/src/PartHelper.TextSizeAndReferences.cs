@@ -318,11 +318,11 @@ namespace Hmi.Units.Component
 
         private static int GetMaxWidth(System.Drawing.Graphics g, string[] texts, string font, float size)
         {
-            int height = 0;
+            int maxWidth = 0;
 
             foreach (var text in texts)
             {
-                int weith = 0;
+                int width = 0;
                 
                 if (string.IsNullOrEmpty(text))
                     continue;
@@ -357,14 +357,14 @@ namespace Hmi.Units.Component
                                 // and size.
                                 if (dic.ContainsKey(size))
                                 {
-                                    weith += (int)(dic[size]);
+                                    width += (int)(dic[size]);
                                 }
                                 else
                                 {
                                     var count = HmiRenderHelper.GetWidth(g, cha, font, size);
                                     dic.Add(size, count);
 
-                                    weith += count;
+                                    width += count;
                                 }
                             }
                             else
@@ -376,7 +376,7 @@ namespace Hmi.Units.Component
                                 };
                                 arg.Add('中', item);
 
-                                weith += count;
+                                width += count;
                             }
                         }
                         else
@@ -386,14 +386,14 @@ namespace Hmi.Units.Component
                                 var dic = arg[charItem] as Hashtable;
                                 if (dic.ContainsKey(size))
                                 {
-                                    weith += (int)(dic[size]);
+                                    width += (int)(dic[size]);
                                 }
                                 else
                                 {
                                     var count = HmiRenderHelper.GetWidth(g, cha, font, size);
                                     dic.Add(size, count);
 
-                                    weith += count;
+                                    width += count;
                                 }
                             }
                             else
@@ -405,7 +405,7 @@ namespace Hmi.Units.Component
                                     };
                                 arg.Add(charItem, item);
 
-                                weith += count;
+                                width += count;
                             }
                         }
                     }
@@ -415,14 +415,13 @@ namespace Hmi.Units.Component
                 {
                     // A multi-line text counts as wide as its widest line, found by recursion on
                     // the split lines.
-                    weith = Math.Max(weith, GetMaxWidth(g, s, font, size));
+                    width = Math.Max(width, GetMaxWidth(g, s, font, size));
                 }
 
-                // The variable holds the widest text width so far, despite its name.
-                height = Math.Max(height, weith);
+                maxWidth = Math.Max(maxWidth, width);
             }
 
-            return height;
+            return maxWidth;
         }
 
         private static int GetMaxHeight(string[] array)
