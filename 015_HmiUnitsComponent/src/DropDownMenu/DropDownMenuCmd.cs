@@ -276,11 +276,11 @@ namespace Hmi.Units.Component.DropDownMenu
                     string lb = content.DefaultTexts0;
                     StringStyle stringstyle = uintConfig.MenuStyle[i];
                     int wwidth = (HmiRenderHelper.GetWidth(g, lb, stringstyle.Fonts.Name, stringstyle.Fonts.Size));
-                    int whight = (HmiRenderHelper.GetHeight(g, stringstyle.Fonts.Name, stringstyle.Fonts.Size));
+                    int wheight = (HmiRenderHelper.GetHeight(g, stringstyle.Fonts.Name, stringstyle.Fonts.Size));
                     if (wvalue < wwidth)
                         wvalue = wwidth;
-                    if (hvalue < whight)
-                        hvalue = whight;
+                    if (hvalue < wheight)
+                        hvalue = wheight;
                 }
             }
             else

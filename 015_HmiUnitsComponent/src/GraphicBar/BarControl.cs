@@ -333,51 +333,51 @@ namespace Hmi.Units.Component.GraphicBar
             var barstyle = unit as GBar;
             Bitmap bitmap = new Bitmap(size.Width, size.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics gg = Graphics.FromImage(bitmap);
-            int lenght, width, x1, y1, x2, y2, x3, y3;
+            int length, width, x1, y1, x2, y2, x3, y3;
             // The four directions differ only in the fill origin. Up shifts it one pixel on both
             // axes, left on x only, and down and right not at all.
             if (barstyle.Shape == 0)//切割矩形
             {
                 if (barstyle.BarDirection == 0)//上
                 {
-                    lenght = size.Width;
+                    length = size.Width;
                     width = size.Height;
                     x1 = 0;
                     y1 = 0;
-                    x2 = lenght;
+                    x2 = length;
                     y2 = width;
                     x3 = x1 + 1;
                     y3 = y1 + 1;
                 }
                 else if (barstyle.BarDirection == 1)//下
                 {
-                    lenght = size.Width;
+                    length = size.Width;
                     width = size.Height;
                     x1 = 0;
                     y1 = 0;
-                    x2 = lenght;
+                    x2 = length;
                     y2 = width;
                     x3 = x1;
                     y3 = y1;
                 }
                 else if (barstyle.BarDirection == 2)//左
                 {
-                    lenght = size.Width;
+                    length = size.Width;
                     width = size.Height;
                     x1 = 0;
                     y1 = 0;
-                    x2 = lenght;
+                    x2 = length;
                     y2 = width;
                     x3 = x1 + 1;
                     y3 = y1;
                 }
                 else//右
                 {
-                    lenght = size.Width;
+                    length = size.Width;
                     width = size.Height;
                     x1 = 0;
                     y1 = 0;
-                    x2 = lenght;
+                    x2 = length;
                     y2 = width;
                     x3 = x1;
                     y3 = y1;
@@ -388,7 +388,7 @@ namespace Hmi.Units.Component.GraphicBar
                 {
                     Color backgroundColor = ConvertHelper.IntToColor(barstyle.ColorBack);
                     SolidBrush bckBrush = new SolidBrush(backgroundColor);
-                    gg.FillRectangle(bckBrush, x1, y1, lenght, width);
+                    gg.FillRectangle(bckBrush, x1, y1, length, width);
 
                 }
 
@@ -439,7 +439,7 @@ namespace Hmi.Units.Component.GraphicBar
                     Pen ps = new Pen(ConvertHelper.IntToColor(barstyle.ColorShowFrame), 1.0f);
 
                     //画框
-                    gg.DrawRectangle(ps, x1, y1, lenght, width);
+                    gg.DrawRectangle(ps, x1, y1, length, width);
                 }
 
             }
