@@ -830,8 +830,8 @@ namespace Hmi.Units.Component.Alarm
          for (int j = 0; j < 1; j++)
          {
             e.Graphics.TranslateTransform(x - curWidth - 1, y);
-            var collumnRect = new Rectangle(0, 0, dgv.Columns[j].Width, e.CellBounds.Height);
-            if (collumnRect.Contains(dgv.PointToClient(Cursor.Position)))
+            var columnRect = new Rectangle(0, 0, dgv.Columns[j].Width, e.CellBounds.Height);
+            if (columnRect.Contains(dgv.PointToClient(Cursor.Position)))
             {
                e.Graphics.FillRectangle(new SolidBrush(Color.AliceBlue), new Rectangle(0, 0, dgv.Columns[j].Width, e.CellBounds.Height));
             }
@@ -862,14 +862,14 @@ namespace Hmi.Units.Component.Alarm
          // Each variable tied to the alarm entry is removed from the project's VarInfos by ID.
          // Variables not found there are skipped.
          List<VarInfo> virVarInfo = _alarmConfig.PrimaryVarInfosByConfig(singleAlarmInfo);
-         foreach (VarInfo deleltinfo in virVarInfo)
+         foreach (VarInfo deleteInfo in virVarInfo)
          {
             // The break is required: after Remove, moving on in this foreach would throw
             // InvalidOperationException. It also means only the first variable with a given ID is
             // removed.
             foreach (VarInfo primaryvar in _alarmConfig.Config.VarInfos)
             {
-               if (primaryvar.ID == deleltinfo.ID)
+               if (primaryvar.ID == deleteInfo.ID)
                {
                   _alarmConfig.Config.VarInfos.Remove(primaryvar);
                   break;

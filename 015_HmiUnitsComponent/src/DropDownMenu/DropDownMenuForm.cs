@@ -323,11 +323,11 @@ namespace Hmi.Units.Component.DropDownMenu
             chkMultiLangs.Checked = dropDownMenu.IsUseMultiLanguage;
             tempInfo.Clear();
 
-            string dataTypeFromat = dvRead.GetTypeAndFormat();
+            string dataTypeFormat = dvRead.GetTypeAndFormat();
             // This local shadows the field. The field keeps Float unless the panel's type string
             // parses as a DigitalTypes name.
             DigitalTypes digitalType;
-            if (Enum.TryParse<DigitalTypes>(dataTypeFromat, out digitalType))
+            if (Enum.TryParse<DigitalTypes>(dataTypeFormat, out digitalType))
             {
                 this.digitalType = digitalType;
             }

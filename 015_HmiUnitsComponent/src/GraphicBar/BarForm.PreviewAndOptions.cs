@@ -246,9 +246,9 @@ namespace Hmi.Units.Component.GraphicBar
                 // Graphics.Transform returns a copy, so the scaled matrix must be assigned back.
                 // Matrix.Scale prepends, so path points are scaled before the existing translate
                 // and rotation.
-                var tranform = g.Transform;
-                tranform.Scale(ScaleWithRate, ScaleHeightRate);
-                g.Transform = tranform;
+                var transform = g.Transform;
+                transform.Scale(ScaleWithRate, ScaleHeightRate);
+                g.Transform = transform;
                 if (!ckbxUseShade.Checked)
                 {
                     SolidBrush brush = new SolidBrush(cmbxFillColor.Color);

@@ -189,10 +189,10 @@ namespace Hmi.Units.Component.MultiPilotLamp
             imgPanel.Init(resosIdRefs.ToArray(), imgIndex != -1);
 
             //多语言和字体
-            var stlye = multiPilotLampUnit.StateConds.Select(n => n.Css).ToList();
-            stlye.Add(multiPilotLampUnit.ErrState.Css);
+            var styles = multiPilotLampUnit.StateConds.Select(n => n.Css).ToList();
+            styles.Add(multiPilotLampUnit.ErrState.Css);
             imgPanel.SetStrings(multiPilotLampUnit.Txt.DefaultText,
-                       stlye.ToArray());
+                       styles.ToArray());
             imgPanel.SelectedStateChanged += ImgPanel_SelectedStateChanged;
             cmbStatus.DataSource = stateConds;
             cmbStatus.SelectedIndexChanged += CmbStatus_SelectedIndexChanged;
@@ -339,10 +339,10 @@ namespace Hmi.Units.Component.MultiPilotLamp
             {
                 PartHelper.RemoveRes(multiPilotLampUnit.CtrlName, multiPilotLampUnit.WinNo);
             }
-            var stlye = multiPilotLampUnit.StateConds.Select(n => n.Css).ToList();
-            stlye.Add(multiPilotLampUnit.ErrState.Css);
-            _mutiFont.OnOK(stlye.ToArray(), chkTextVisible.Checked);
-            FontHelper.VerifyFont(multiPilotLampUnit.Txt, stlye);
+            var styles = multiPilotLampUnit.StateConds.Select(n => n.Css).ToList();
+            styles.Add(multiPilotLampUnit.ErrState.Css);
+            _mutiFont.OnOK(styles.ToArray(), chkTextVisible.Checked);
+            FontHelper.VerifyFont(multiPilotLampUnit.Txt, styles);
 
             if (!multiPilotLampUnit.Txt.IsTextVisble)
             {
@@ -355,7 +355,7 @@ namespace Hmi.Units.Component.MultiPilotLamp
                 {
                     multiPilotLampUnit.MinSize =
                     PartHelper.GetTextSizeMuti(graphic,
-                    multiPilotLampUnit.Txt, stlye);
+                    multiPilotLampUnit.Txt, styles);
                 }
             }
             // The size only ever grows to fit the measured text; it is never reduced here. With

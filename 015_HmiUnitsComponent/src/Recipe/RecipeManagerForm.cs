@@ -343,9 +343,9 @@ namespace Hmi.Units.Component.Recipe
 
                 foreach (var elem in addElementForm.Items)
                 {
-                    foreach (var vairableName in dataNameList)
+                    foreach (var variableName in dataNameList)
                     {
-                        elem.RecipeData.Add(vairableName, "0");
+                        elem.RecipeData.Add(variableName, "0");
                     }
                     recipeNames.Add(elem);
                     //注意递增

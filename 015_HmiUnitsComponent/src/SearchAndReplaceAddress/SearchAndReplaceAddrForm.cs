@@ -347,10 +347,10 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             {
                 // Bit mode takes labels whose DataVar.DataType is 1 and word mode those of 2 and
                 // above. The system label binder uses 4 and above for word mode.
-                var lables = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel()
+                var labels = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllUserLabel()
                               where label.DataVar.DBId == devid && label.DataVar.DataType == 1
                               select label.LabelName);
-                regcomboBox.DataSource = lables.ToList();
+                regcomboBox.DataSource = labels.ToList();
             }
             else if (datatype == 1)
             {
@@ -518,10 +518,10 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             regcomboBox.DataSource = null;
             if (datatype == 0)
             {
-                var lables = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel()
+                var labels = (from label in ProjectControl.Instance.ProjectPortVarControl.GetAllSystemLabel()
                               where label.DataVar.DBId == devid && label.DataVar.DataType == 1
                               select label.LabelNameCE);
-                regcomboBox.DataSource = lables.ToList();
+                regcomboBox.DataSource = labels.ToList();
             }
             else if (datatype == 1)
             {
@@ -1387,8 +1387,8 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
         /// </summary>
         private void NormalRegisterReplaceToLabel()
         {
-            var currentValiableLabel = this.GetCurrentChoosedLabel();
-            if (currentValiableLabel == null)
+            var currentVariableLabel = this.GetCurrentChoosedLabel();
+            if (currentVariableLabel == null)
             {
                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("请选择一个标签用来替换"));
                 return;
@@ -1396,16 +1396,16 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
             List<DataVarInfo> dataVarInfos = new List<DataVarInfo>();
 
             LabelUsedType replaceLabelType = LabelUsedType.NoUsedLabel;
-            if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
+            if (currentVariableLabel.DataVar.UsedLabelType == LabelUsedType.UsedCodeSysLabel)
                 replaceLabelType = LabelUsedType.UsedCodeSysLabel;
-            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.UsedPouLabel)
+            else if (currentVariableLabel.DataVar.UsedLabelType == LabelUsedType.UsedPouLabel)
                 replaceLabelType = LabelUsedType.UsedPouLabel;
-            else if (currentValiableLabel.DataVar.UsedLabelType == LabelUsedType.OmronEIPLabel)
+            else if (currentVariableLabel.DataVar.UsedLabelType == LabelUsedType.OmronEIPLabel)
                 replaceLabelType = LabelUsedType.OmronEIPLabel;
             else
-                replaceLabelType = currentValiableLabel.IsSystemLabel ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
+                replaceLabelType = currentVariableLabel.IsSystemLabel ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
 
-            string labelName = currentValiableLabel.LabelName;
+            string labelName = currentVariableLabel.LabelName;
             foreach (DataGridViewRow viewRow in this.dgv.SelectedRows)
             {
                 // The row index maps to the same position in NormalSearchBuff; register results
@@ -1416,7 +1416,7 @@ namespace Hmi.Units.Component.SearchAndReplaceAddress
                 viewRow.Cells["地址"].Value = labelName;
             }
             DatavarReplaceCmd cmd = new DatavarReplaceCmd(dataVarInfos, labelName, replaceLabelType,
-                                                            currentValiableLabel.DataVar.DevId);
+                                                            currentVariableLabel.DataVar.DevId);
             UIHelper.Ins.CurObvitec.ObvitecCore.ReplaceDatvar(cmd);
             ProjectControl.Instance.ProjectPortVarControl.RefreshLabelRefMessage();
             UpdateAddressFrm(dataVarInfos);

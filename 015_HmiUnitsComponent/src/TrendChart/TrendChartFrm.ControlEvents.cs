@@ -631,7 +631,7 @@ namespace Hmi.Units.Component.TrendChart
             if (e.RowIndex == -1)
                 return;
 
-            var dataGirdView = sender as DataGridView;
+            var dataGridView = sender as DataGridView;
 
             var channelLst = RealViewChannel();
 
@@ -640,7 +640,7 @@ namespace Hmi.Units.Component.TrendChart
             var channel = channelLst[e.RowIndex];
             // Cell 0 is the selection checkbox. Convert.ToBoolean turns a null cell value into
             // false, so an unset cell counts as unselected.
-            if (Convert.ToBoolean(dataGirdView.Rows[e.RowIndex].Cells[0].Value))
+            if (Convert.ToBoolean(dataGridView.Rows[e.RowIndex].Cells[0].Value))
             {
                 pnlTrendStyle.Visible = true;
                 groupBox6.Visible = true;

@@ -157,15 +157,15 @@ namespace Hmi.Units.Component.VarString
         protected override void OnApply()
         {
             base.OnApply();
-            //druwRect更新原控件区域，然后Invalidate将原来控件区域重画，避免原控件残留痕迹
-            Rectangle druwRect = new Rectangle(varStringUnit.X - 10, varStringUnit.Y - 10, varStringUnit.Width + 20, varStringUnit.Height + 20);
-            HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(druwRect);
+            //drawRect更新原控件区域，然后Invalidate将原来控件区域重画，避免原控件残留痕迹
+            Rectangle drawRect = new Rectangle(varStringUnit.X - 10, varStringUnit.Y - 10, varStringUnit.Width + 20, varStringUnit.Height + 20);
+            HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(drawRect);
             OnOk();
             // A deep copy is handed over, because the grid keeps editing this unit's string items.
             updatePropertyDel?.Invoke(this.varStringUnit.DeepClone());
             //Invalidate刷新新控件区域
-            druwRect = new Rectangle(varStringUnit.X, varStringUnit.Y, varStringUnit.Width, varStringUnit.Height);
-            HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(druwRect);
+            drawRect = new Rectangle(varStringUnit.X, varStringUnit.Y, varStringUnit.Width, varStringUnit.Height);
+            HMIApp.Ins.CurObvitec.ObvitecCore.InvalidateRectWithShapes(drawRect);
             SetBtnApplyEnable(false);
         }
 
