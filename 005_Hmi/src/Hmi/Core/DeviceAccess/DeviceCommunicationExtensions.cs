@@ -131,7 +131,7 @@ namespace HMI.Core.DeviceAccess
                         completed = true;
                         transactionIds?.Remove(transactionId);
                     }
-                    // HACK #11496: look, lets pretend arguments are in a dictionary. we need to analyze the individual
+                    // HACK: look, lets pretend arguments are in a dictionary. we need to analyze the individual
                     // argument results and forward to the arguments passed in so they are correct again.
                     arguments.WriteArgumentResults(completedArguments);
                     if (!tcs.Task.IsCompleted)
@@ -188,7 +188,7 @@ namespace HMI.Core.DeviceAccess
                         completed = true;
                         transactionIds?.Remove(transactionId);
                     }
-                    // HACK #11496: look, lets pretend arguments are in a dictionary. we need to analyze the individual
+                    // HACK: look, lets pretend arguments are in a dictionary. we need to analyze the individual
                     // argument results and forward to the arguments passed in so they are correct again.
                     arguments.ToArray().WriteArgumentResults(completedArguments);
                     if (!tcs.Task.IsCompleted)
