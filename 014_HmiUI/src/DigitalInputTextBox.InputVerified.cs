@@ -61,22 +61,22 @@ namespace Hmi.UI
                             // dynamic lets one variable hold the parsed integer and then the
                             // double quotient. The later comparison with minValue and maxValue,
                             // and the ToString call, bind at runtime to whichever type is stored.
-                            dynamic dynamic1 = 0;
+                            dynamic sbyteValue = 0;
                             // With decimal places, the parsed whole number is treated as a scaled
                             // value. For example, 125 with decimalNum 2 becomes 125 / 10^2 = 1.25,
                             // and "F2" formats it as "1.25".
                             if (decimalNum > 0)
                             {
-                                dynamic1 = VerifyHelper.GetValue<sbyte>(Text, (sbyte)maxValue, (sbyte)minValue, decimalNum);
-                                dynamic1 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                sbyteValue = VerifyHelper.GetValue<sbyte>(Text, (sbyte)maxValue, (sbyte)minValue, decimalNum);
+                                sbyteValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic1 = VerifyHelper.GetValue<sbyte>(this, true, (sbyte)maxValue, (sbyte)minValue);
+                                sbyteValue = VerifyHelper.GetValue<sbyte>(this, true, (sbyte)maxValue, (sbyte)minValue);
                             // This is a second range check on the scaled result, made against the
                             // uncast minValue and maxValue. Failing it shows the localized range
                             // warning and throws, so control jumps to the catch and prevValue is
                             // left unchanged.
-                            if (dynamic1 < minValue || dynamic1 > maxValue)
+                            if (sbyteValue < minValue || sbyteValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int8", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 // The exception is used only to reach the shared restore path in
@@ -87,140 +87,140 @@ namespace Hmi.UI
                             // "F" plus decimalNum fixes the number of decimals shown. For example,
                             // decimalNum 0 gives "F0", which prints 7 as "7", and decimalNum 3
                             // gives "F3", which prints 1.5 as "1.500".
-                            str = dynamic1.ToString(string.Format("F{0}", decimalNum));
+                            str = sbyteValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_16Bit:
-                            dynamic dynamic2 = 0;
+                            dynamic shortValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic2 = VerifyHelper.GetValue<short>(Text, (short)maxValue, (short)minValue, decimalNum);
-                                dynamic2 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                shortValue = VerifyHelper.GetValue<short>(Text, (short)maxValue, (short)minValue, decimalNum);
+                                shortValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic2 = VerifyHelper.GetValue<short>(this, true, (short)maxValue, (short)minValue);
-                            if (dynamic2 < minValue || dynamic2 > maxValue)
+                                shortValue = VerifyHelper.GetValue<short>(this, true, (short)maxValue, (short)minValue);
+                            if (shortValue < minValue || shortValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic2.ToString(string.Format("F{0}", decimalNum));
+                            str = shortValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_32Bit:
-                            dynamic dynamic3 = 0;
+                            dynamic intValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic3 = VerifyHelper.GetValue<int>(Text, (int)maxValue, (int)minValue, decimalNum);
-                                dynamic3 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                intValue = VerifyHelper.GetValue<int>(Text, (int)maxValue, (int)minValue, decimalNum);
+                                intValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic3 = VerifyHelper.GetValue<int>(this, true, (int)maxValue, (int)minValue);
-                            if (dynamic3 < minValue || dynamic3 > maxValue)
+                                intValue = VerifyHelper.GetValue<int>(this, true, (int)maxValue, (int)minValue);
+                            if (intValue < minValue || intValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic3.ToString(string.Format("F{0}", decimalNum));
+                            str = intValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Signed_64Bit:
-                            dynamic dynamic4 = 0;
+                            dynamic longValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic4 = VerifyHelper.GetValue<long>(Text, (long)maxValue, (long)minValue, decimalNum);
-                                dynamic4 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                longValue = VerifyHelper.GetValue<long>(Text, (long)maxValue, (long)minValue, decimalNum);
+                                longValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic4 = VerifyHelper.GetValue<long>(this, true, (long)maxValue, (long)minValue);
-                            if (dynamic4 < minValue || dynamic4 > maxValue)
+                                longValue = VerifyHelper.GetValue<long>(this, true, (long)maxValue, (long)minValue);
+                            if (longValue < minValue || longValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Int64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic4.ToString(string.Format("F{0}", decimalNum));
+                            str = longValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_8Bit:
-                            dynamic dynamic5 = 0;
+                            dynamic byteValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic5 = VerifyHelper.GetValue<byte>(Text, (byte)maxValue, (byte)minValue, decimalNum);
-                                dynamic5 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                byteValue = VerifyHelper.GetValue<byte>(Text, (byte)maxValue, (byte)minValue, decimalNum);
+                                byteValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic5 = VerifyHelper.GetValue<byte>(this, true, (byte)maxValue, (byte)minValue);
-                            if (dynamic5 < minValue || dynamic5 > maxValue)
+                                byteValue = VerifyHelper.GetValue<byte>(this, true, (byte)maxValue, (byte)minValue);
+                            if (byteValue < minValue || byteValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt8", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic5.ToString(string.Format("F{0}", decimalNum));
+                            str = byteValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_16Bit:
-                            dynamic dynamic6 = 0;
+                            dynamic ushortValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic6 = VerifyHelper.GetValue<ushort>(Text, (ushort)maxValue, (ushort)minValue, decimalNum);
-                                dynamic6 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                ushortValue = VerifyHelper.GetValue<ushort>(Text, (ushort)maxValue, (ushort)minValue, decimalNum);
+                                ushortValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic6 = VerifyHelper.GetValue<ushort>(this, true, (ushort)maxValue, (ushort)minValue);
-                            if (dynamic6 < minValue || dynamic6 > maxValue)
+                                ushortValue = VerifyHelper.GetValue<ushort>(this, true, (ushort)maxValue, (ushort)minValue);
+                            if (ushortValue < minValue || ushortValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt16", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic6.ToString(string.Format("F{0}", decimalNum));
+                            str = ushortValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_32Bit:
-                            dynamic dynamic7 = 0;
+                            dynamic uintValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic7 = VerifyHelper.GetValue<uint>(Text, (uint)maxValue, (uint)minValue, decimalNum);
-                                dynamic7 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                uintValue = VerifyHelper.GetValue<uint>(Text, (uint)maxValue, (uint)minValue, decimalNum);
+                                uintValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic7 = VerifyHelper.GetValue<uint>(this, true, (uint)maxValue, (uint)minValue);
-                            if (dynamic7 < minValue || dynamic7 > maxValue)
+                                uintValue = VerifyHelper.GetValue<uint>(this, true, (uint)maxValue, (uint)minValue);
+                            if (uintValue < minValue || uintValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt32", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic7.ToString(string.Format("F{0}", decimalNum));
+                            str = uintValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Unsigned_64Bit:
-                            dynamic dynamic8 = 0;
+                            dynamic ulongValue = 0;
                             if (decimalNum > 0)
                             {
-                                dynamic8 = VerifyHelper.GetValue<ulong>(Text, (ulong)maxValue, (ulong)minValue, decimalNum);
-                                dynamic8 /= (dynamic)Math.Pow(10.0, decimalNum);
+                                ulongValue = VerifyHelper.GetValue<ulong>(Text, (ulong)maxValue, (ulong)minValue, decimalNum);
+                                ulongValue /= (dynamic)Math.Pow(10.0, decimalNum);
                             }
                             else
-                                dynamic8 = VerifyHelper.GetValue<ulong>(this, true, (ulong)maxValue, (ulong)minValue);
-                            if (dynamic8 < minValue || dynamic8 > maxValue)
+                                ulongValue = VerifyHelper.GetValue<ulong>(this, true, (ulong)maxValue, (ulong)minValue);
+                            if (ulongValue < minValue || ulongValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": UInt64", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = dynamic8.ToString(string.Format("F{0}", decimalNum));
+                            str = ulongValue.ToString(string.Format("F{0}", decimalNum));
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Float_32Bit:
                             // The floating analog types are parsed directly, with no decimalNum
                             // scaling. The result is printed with the default ToString, so
                             // decimalNum does not control its decimals.
-                            float num1 = VerifyHelper.GetValue<float>(this, true, (float)maxValue, (float)minValue);
-                            if (num1 < minValue || num1 > maxValue)
+                            float floatValue = VerifyHelper.GetValue<float>(this, true, (float)maxValue, (float)minValue);
+                            if (floatValue < minValue || floatValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Float", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = num1.ToString();
+                            str = floatValue.ToString();
                             break;
                         case Hmi.Project.Enums.DigitalTypes.Float_64Bit:
-                            double num3 = VerifyHelper.GetValue<double>(this, true, (double)maxValue, (double)minValue);
-                            if (num3 < minValue || num3 > maxValue)
+                            double doubleValue = VerifyHelper.GetValue<double>(this, true, (double)maxValue, (double)minValue);
+                            if (doubleValue < minValue || doubleValue > maxValue)
                             {
                                 MessageBox.Show(LanguageHelper.Ins.GetValueFromText("输入值格式不正确，请重新输入！") + "\r\n" + LanguageHelper.Ins.GetValueFromText("限制值范围: ") + minValue + " ~ " + maxValue, LanguageHelper.Ins.GetValueFromText("提示 限制值类型") + ": Double", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 throw new InvalidCastException();
                             }
-                            str = num3.ToString();
+                            str = doubleValue.ToString();
                             break;
                         // Any type not listed here is accepted exactly as typed, with no parsing
                         // and no range check.
