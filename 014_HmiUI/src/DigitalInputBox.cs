@@ -658,8 +658,8 @@ namespace Hmi.UI
                     }
                     break;
                 case DigitalTypes.Float_32Bit:
-                    int i32 = text.IndexOf('.');
-                    if (i32 == -1)
+                    int pointIndex32 = text.IndexOf('.');
+                    if (pointIndex32 == -1)
                     {
                         double n32;
                         if (double.TryParse(text, out n32))
@@ -668,29 +668,29 @@ namespace Hmi.UI
                     }
                     // The fraction digits of the input text set the rounding, capped at 8 for
                     // Float and 15 for Double; e.g. "1.2345" rounds to 4 places.
-                    int i31 = text.Length - (i32 + 1);
+                    int decimals32 = text.Length - (pointIndex32 + 1);
                     // The cap keeps the rounding within what a Float value can hold.
-                    if (i31 > 8) i31 = 8; // 使用64位取值，整数+小数+小数点不能超过 8 位
+                    if (decimals32 > 8) decimals32 = 8; // 使用64位取值，整数+小数+小数点不能超过 8 位
                     double d32;
                     if (double.TryParse(text, out d32))
-                        value = Math.Round(d32, i31);
+                        value = Math.Round(d32, decimals32);
                     else
                         value = 0;
                     break;
                 case DigitalTypes.Float_64Bit:
-                    int i64 = text.IndexOf('.');
-                    if (i64 == -1)
+                    int pointIndex64 = text.IndexOf('.');
+                    if (pointIndex64 == -1)
                     {
                         double n64;
                         if (double.TryParse(text, out n64))
                             value = n64;
                         break;
                     }
-                    int i63 = text.Length - i64 - 1;
-                    if (i63 > 15) i63 = 15;  // 使用64位取值，整数+小数（小数点后最多 15 位） 不能超过 15 位
+                    int decimals64 = text.Length - pointIndex64 - 1;
+                    if (decimals64 > 15) decimals64 = 15;  // 使用64位取值，整数+小数（小数点后最多 15 位） 不能超过 15 位
                     double d64;
                     if (double.TryParse(text, out d64))
-                        value = Math.Round(d64, i63);
+                        value = Math.Round(d64, decimals64);
                     else
                         value = 0;
                     break;
