@@ -603,8 +603,8 @@ namespace Hmi.UI
                     UpdateChange();
                 }
             }
-            var sharp = ProjectControl.Instance.ProjectPagesControl.GetBaseShape(WinNo, CtrlName);
-            bool isNew = sharp == null;
+            var shape = ProjectControl.Instance.ProjectPagesControl.GetBaseShape(WinNo, CtrlName);
+            bool isNew = shape == null;
             SetCtrlFix(newunit.IsFix);
             HMIApp.Ins.CurObvitec?.ObvitecCore.UpdateProperty(this, newunit, flag, isNew);
             InitVarManagerListVal(ResGroupInfo, newunit);
@@ -826,14 +826,14 @@ namespace Hmi.UI
         /// <summary>
         /// SizeChangeEnd 函数，目前无作用，未实现
         /// </summary>
-        public virtual void SizeChangeEnd(int falg = 0)
+        public virtual void SizeChangeEnd(int flag = 0)
         {
 
         }
         /// <summary>
         /// SizeChangeStart 函数，目前无作用，未实现
         /// </summary>
-        public virtual void SizeChangeStart(int falg = 0)
+        public virtual void SizeChangeStart(int flag = 0)
         {
 
         }
