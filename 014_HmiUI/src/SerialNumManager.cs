@@ -63,12 +63,11 @@ namespace Hmi.UI
                         continue;
 
                     var snm = new WindowSerialNumManager();
-                    var dict = wm;
 
-                    if (dict is SortedList<int, HMIWindow>)
+                    if (wm is SortedList<int, HMIWindow>)
                     {
                         var winno = wm.Keys[j];
-                        var window = dict[winno];
+                        var window = wm[winno];
 
                         wht.Add(wm.Keys[j], snm);
                     }
