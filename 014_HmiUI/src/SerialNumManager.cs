@@ -82,10 +82,10 @@ namespace Hmi.UI
         {
             if (!wht.ContainsKey(winNo))
                 return null;
-            WindowSerialNumManager wsnm = wht[winNo] as WindowSerialNumManager;
-            if (wsnm == null) return null;
+            WindowSerialNumManager manager = wht[winNo] as WindowSerialNumManager;
+            if (manager == null) return null;
 
-            return wsnm.Get(key);
+            return manager.Get(key);
         }
 
         public WindowSerialNumManager GetManager(int winNo)
@@ -101,14 +101,14 @@ namespace Hmi.UI
         /// </summary>
         public void Copy(BaseSelectedControl ctlr)
         {
-            var wnsm = GetManager(ctlr.WinNo);
-            if (wnsm == null)
+            var manager = GetManager(ctlr.WinNo);
+            if (manager == null)
             {
                 ctlr.Order = New(ctlr);
-                wnsm = GetManager(ctlr.WinNo);
+                manager = GetManager(ctlr.WinNo);
             }
 
-            wnsm.Copy(ctlr);
+            manager.Copy(ctlr);
         }
 
         /// <summary>
@@ -117,14 +117,14 @@ namespace Hmi.UI
         /// </summary>
         public int New(BaseSelectedControl ctlr)
         {
-            var wnsm = GetManager(ctlr.WinNo);
-            if (wnsm == null)
+            var manager = GetManager(ctlr.WinNo);
+            if (manager == null)
             {
-                wnsm = new WindowSerialNumManager();
-                wht.Add(ctlr.WinNo, wnsm);
+                manager = new WindowSerialNumManager();
+                wht.Add(ctlr.WinNo, manager);
             }
 
-            return wnsm.New(ctlr);
+            return manager.New(ctlr);
         }
 
         /// <summary>
@@ -132,14 +132,14 @@ namespace Hmi.UI
         /// </summary>
         public void Add(BaseSelectedControl ctlr)
         {
-            var wnsm = GetManager(ctlr.WinNo);
-            wnsm?.Add(ctlr);
+            var manager = GetManager(ctlr.WinNo);
+            manager?.Add(ctlr);
         }
 
         public void Delete(BaseSelectedControl ctlr)
         {
-            var wnsm = GetManager(ctlr.WinNo);
-            wnsm?.Delete(ctlr);
+            var manager = GetManager(ctlr.WinNo);
+            manager?.Delete(ctlr);
         }
 
         #endregion
@@ -214,13 +214,13 @@ namespace Hmi.UI
                 {
                     if (shape is UnionShape union)
                     {
-                        foreach (BaseShape baseShape1 in union.shapes)
+                        foreach (BaseShape member in union.shapes)
                         {
-                            if (baseShape1.GetType() == to.GetType())
+                            if (member.GetType() == to.GetType())
                             {
-                                if (!ctrls.Contains(baseShape1))
+                                if (!ctrls.Contains(member))
                                 {
-                                    ctrls.Add(baseShape1);
+                                    ctrls.Add(member);
                                 }
                             }
                         }
