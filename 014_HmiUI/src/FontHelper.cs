@@ -46,8 +46,7 @@ namespace Hmi.UI
                     stbfont.Append(str);
                     // The stored value is the old characters followed by the new ones, with
                     // repeats removed. For example, "ab" plus "bc" is stored as "abc".
-                    string chebfonts = DeleteDuplicateString(stbfont.ToString());
-                    fonts[cfontstr] = chebfonts;
+                    fonts[cfontstr] = DeleteDuplicateString(stbfont.ToString());
                     // Clears the builder so the next style starts from its own stored characters
                     // only.
                     stbfont.Clear();
@@ -95,8 +94,7 @@ namespace Hmi.UI
                         string txt = SplicingStringMuti(res, i);
                         stbfont.Append(txt);
                     }
-                    string chebfonts = DeleteDuplicateString(stbfont.ToString());
-                    fonts[cfontstr] = chebfonts;
+                    fonts[cfontstr] = DeleteDuplicateString(stbfont.ToString());
                 }
             }
             else
@@ -148,8 +146,7 @@ namespace Hmi.UI
                     string txt = SplicingString(res, i);
                     stbfont.Append(txt);
 
-                    string chebfonts = DeleteDuplicateString(stbfont.ToString());
-                    fonts[cfontstr] = chebfonts;
+                    fonts[cfontstr] = DeleteDuplicateString(stbfont.ToString());
                     continue;
                 }
                 // j is the language index, and i, the style position, is the state.
@@ -185,8 +182,7 @@ namespace Hmi.UI
                 string txt = SplicingString(res);
                 stbfont.Append(txt);
 
-                string chebfonts = DeleteDuplicateString(stbfont.ToString());
-                fonts[fontstr] = chebfonts;
+                fonts[fontstr] = DeleteDuplicateString(stbfont.ToString());
 
                 return;
             }
