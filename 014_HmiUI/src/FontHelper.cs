@@ -350,11 +350,11 @@ namespace Hmi.UI
                     }
                     else
                     {
-                        foreach (var strtr in res.ManualTxts)
+                        foreach (var manualTxt in res.ManualTxts)
                         {
-                            if (string.IsNullOrEmpty(strtr))
+                            if (string.IsNullOrEmpty(manualTxt))
                                 continue;
-                            txt.Append(strtr);
+                            txt.Append(manualTxt);
                         }
                     }
                 }
@@ -578,8 +578,8 @@ namespace Hmi.UI
             }
             // Reads the families straight from the font file path rather than from installed
             // fonts.
-            var exitFonts = System.Windows.Media.Fonts.GetFontFamilies(path);
-            foreach (var p in exitFonts)
+            var fontFamilies = System.Windows.Media.Fonts.GetFontFamilies(path);
+            foreach (var p in fontFamilies)
             {
                 var ctypefaces = p.GetTypefaces();
                 // Only the first typeface that yields a GlyphTypeface is read, and the method
