@@ -296,14 +296,14 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                 return;
             var dataObj = Clipboard.GetDataObject();
             if (dataObj == null) return;
-            var copyObji = dataObj.GetData(copyHMIWindowFormat.Name);
-            if (copyObji == null)
+            var copyObj = dataObj.GetData(copyHMIWindowFormat.Name);
+            if (copyObj == null)
             {
                 LoggingService.Warn($"页面复制剪切板数据为空, 页面{newNo}复制失败");
                 return;
             }
-            var hmiWindowCpoy = copyObji as HMIWindowCopyClass;
-            if (hmiWindowCpoy == null)
+            var hmiWindowCopy = copyObj as HMIWindowCopyClass;
+            if (hmiWindowCopy == null)
             {
                 return;
             }
@@ -313,11 +313,11 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
             // Data from another process or another open project is accepted only when it was
             // copied by the same software version. An unset version is reported with its own text.
-            if (hmiWindowCpoy.ProcessId != currentProcessId || hmiWindowCpoy.OpenProjectUUid != OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID)
+            if (hmiWindowCopy.ProcessId != currentProcessId || hmiWindowCopy.OpenProjectUUid != OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID)
             {
-                if (!object.Equals(hmiWindowCpoy.Version, OBVITEC.GlobalValue.GetVersion))
+                if (!object.Equals(hmiWindowCopy.Version, OBVITEC.GlobalValue.GetVersion))
                 {
-                    var tempVersion = hmiWindowCpoy.Version == default(Version) ? LanguageHelper.Ins.GetValueFromText("为未保存版本号的版本") : hmiWindowCpoy.Version.ToString();
+                    var tempVersion = hmiWindowCopy.Version == default(Version) ? LanguageHelper.Ins.GetValueFromText("为未保存版本号的版本") : hmiWindowCopy.Version.ToString();
                     LoggingService.Info($"页面粘贴数据版本{tempVersion}，当前软件版本{ConstValue.GetVersion}");
                     MessageBox.Show(this, LanguageHelper.Ins.GetValueFromText(
                         $"请在同一版本范围内粘贴，页面粘贴数据版本{tempVersion}，当前软件版本{ConstValue.GetShowVersion}"));
@@ -332,9 +332,9 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             // anything up to that size. Other categories are not size-checked.
             if (idx == 0 || idx == 4)
             {
-                if (hmiWindowCpoy.HMIWindow.Size.W != maxScreenWidth || hmiWindowCpoy.HMIWindow.Size.H != maxScreenHeight)
+                if (hmiWindowCopy.HMIWindow.Size.W != maxScreenWidth || hmiWindowCopy.HMIWindow.Size.H != maxScreenHeight)
                 {
-                    MessageBox.Show($"{LanguageHelper.Ins.GetValueFromText("复制页面尺寸与工程页面尺寸不匹配")}\r\n{LanguageHelper.Ins.GetValueFromText("工程页面支持复制尺寸")}: {maxScreenWidth} x {maxScreenHeight}\r\n{LanguageHelper.Ins.GetValueFromText("复制页面尺寸")}: {hmiWindowCpoy.HMIWindow.Size.W} x {hmiWindowCpoy.HMIWindow.Size.H}", LanguageHelper.Ins.GetValueFromText("提示"),
+                    MessageBox.Show($"{LanguageHelper.Ins.GetValueFromText("复制页面尺寸与工程页面尺寸不匹配")}\r\n{LanguageHelper.Ins.GetValueFromText("工程页面支持复制尺寸")}: {maxScreenWidth} x {maxScreenHeight}\r\n{LanguageHelper.Ins.GetValueFromText("复制页面尺寸")}: {hmiWindowCopy.HMIWindow.Size.W} x {hmiWindowCopy.HMIWindow.Size.H}", LanguageHelper.Ins.GetValueFromText("提示"),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                     return;
@@ -342,7 +342,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             }
             else if (idx == 1 || idx == 5)
             {
-                if (hmiWindowCpoy.HMIWindow.Size.W > maxScreenWidth || hmiWindowCpoy.HMIWindow.Size.H > maxScreenHeight)
+                if (hmiWindowCopy.HMIWindow.Size.W > maxScreenWidth || hmiWindowCopy.HMIWindow.Size.H > maxScreenHeight)
                 {
                     MessageBox.Show($"{LanguageHelper.Ins.GetValueFromText("复制窗体尺寸超出工程窗体支持最大尺寸")}\r\n{LanguageHelper.Ins.GetValueFromText("工程窗体支持最大尺寸")}: {maxScreenWidth} x {maxScreenHeight}", LanguageHelper.Ins.GetValueFromText("提示"),
                         MessageBoxButtons.OK,
@@ -355,7 +355,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             HMIWindow waitPastePage = new HMIWindow();
             // A second deep copy keeps the clipboard object unchanged, so the same data can be
             // pasted again.
-            waitPastePage = SerializableHelper.DeepCopyByBinary(hmiWindowCpoy.HMIWindow);
+            waitPastePage = SerializableHelper.DeepCopyByBinary(hmiWindowCopy.HMIWindow);
             waitPastePage.WinId = newNo;
             waitPastePage.WinName = SetNewWorkbetchName(newNo);
             // The pasted page starts with no control references and takes the user's current grid
@@ -383,13 +383,13 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
             AddExsitWorkbetchSubNode(waitPastePage, tvwProject, cmsWindowOpt, idx);
 
-            if (hmiWindowCpoy.ProcessId != currentProcessId || hmiWindowCpoy.OpenProjectUUid != OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID)
+            if (hmiWindowCopy.ProcessId != currentProcessId || hmiWindowCopy.OpenProjectUUid != OBVITEC.Core.OpenProjectUUIDStorer.OpenProjectUUID)
             {
                 // For foreign data, only shapes that allow cross-process paste are kept.
-                hmiWindowCpoy.Shapes.RemoveAll((t) => !t.BaseShape.IsAllowCrossProcessPaste());
+                hmiWindowCopy.Shapes.RemoveAll((t) => !t.BaseShape.IsAllowCrossProcessPaste());
             }
             waitPastePage.shapes.Clear();
-            hmiWindowCpoy.Shapes.ForEach((shape) =>
+            hmiWindowCopy.Shapes.ForEach((shape) =>
             {
                 // Shapes from this same process and project are re-numbered through OnCopyed.
                 // PublicId is saved around that call and restored, and -1 means the shape is not
@@ -811,10 +811,10 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
                     return;
                 var data = Clipboard.GetDataObject();
                 if (data == null) return;
-                var tempWinCpoy = data.GetData(copyHMIWindowFormat.Name);
-                var tempHmiWinCpoy = tempWinCpoy as HMIWindowCopyClass;
+                var tempWinCopy = data.GetData(copyHMIWindowFormat.Name);
+                var tempHmiWinCopy = tempWinCopy as HMIWindowCopyClass;
 
-                if (tempHmiWinCpoy == null) return;
+                if (tempHmiWinCopy == null) return;
                 var pageTypeIdx =
                     PageTypeInfos.ToList().FindIndex(t => t.name == node.Text);
                 if (pageTypeIdx < 0 || pageTypeIdx >= PageTypeInfos.Length)
@@ -828,7 +828,7 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
                 // Right-clicking a category node only shows Paste when the copied window's number
                 // falls in that category's range. Nothing else is cached in this case.
-                btnPastePage.Visible = tempHmiWinCpoy.HMIWindow.WinId >= rangeLowerLimit && tempHmiWinCpoy.HMIWindow.WinId <= rangeUpperLimit;
+                btnPastePage.Visible = tempHmiWinCopy.HMIWindow.WinId >= rangeLowerLimit && tempHmiWinCopy.HMIWindow.WinId <= rangeUpperLimit;
                 return;
             }
             var tempWin = node.Tag as HMIWindow;
@@ -896,29 +896,29 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         /// <param name="e"></param>
         private void TreeViewProject_MouseDown(object sender, MouseEventArgs e)
         {
-            TreeNode noed = tvwProject.GetNodeAt(e.Location);
-            if (noed == null) return;
+            TreeNode node = tvwProject.GetNodeAt(e.Location);
+            if (node == null) return;
             //设置选中
-            tvwProject.SelectedNode = noed;
+            tvwProject.SelectedNode = node;
 
             switch (e.Button)
             {
                 case MouseButtons.Right:
-                    RightClickSelectNodeHandler(noed);
+                    RightClickSelectNodeHandler(node);
                     break;
                 case MouseButtons.Left:
-                    LeftClickSelectNodeHandler(noed);
+                    LeftClickSelectNodeHandler(node);
                     break;
             }
-            if (noed.Parent != null)
+            if (node.Parent != null)
             {
                 // Encrypt and Decrypt are enabled to match the clicked macro's current state.
-                if (noed.Parent.Text == LanguageHelper.Ins.GetValueFromText("头文件") || noed.Parent.Text == LanguageHelper.Ins.GetValueFromText("源文件"))
+                if (node.Parent.Text == LanguageHelper.Ins.GetValueFromText("头文件") || node.Parent.Text == LanguageHelper.Ins.GetValueFromText("源文件"))
                 {
-                    int sourceType = noed.Parent.Index;
-                    if (noed.Parent.Parent != null && noed.Parent.Parent.Text == LanguageHelper.Ins.GetValueFromText("函数功能块"))
+                    int sourceType = node.Parent.Index;
+                    if (node.Parent.Parent != null && node.Parent.Parent.Text == LanguageHelper.Ins.GetValueFromText("函数功能块"))
                     {
-                        var curmacro = ProjectControl.Instance.ProjectMacrosControl.GetMacro(noed.Text, sourceType);
+                        var curmacro = ProjectControl.Instance.ProjectMacrosControl.GetMacro(node.Text, sourceType);
                         if (curmacro != null)
                         {
                             btnMacroEncrypt.Enabled = !curmacro.IsEncrypt;
@@ -996,34 +996,34 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         {
             // Library nodes are recognized by their localized text, so these strings must match
             // the ones used in InitialSourceLibrary.
-            TreeNode noed = e.Node;
+            TreeNode node = e.Node;
             string lgStrTag = LanguageHelper.Ins.GetValueFromText("标签多语言");
             string varLabelStoreNodeTag = LanguageHelper.Ins.GetValueFromText("地址标签库");
             string varResStoreNodeTag = LanguageHelper.Ins.GetValueFromText("资源素材库");
             string varSoundResStoreNodeTag = LanguageHelper.Ins.GetValueFromText("音频资源库");
 
-            if (string.Equals(lgStrTag, noed.Text))
+            if (string.Equals(lgStrTag, node.Text))
             {
                 using (StringStatusForm stringFrm = new StringStatusForm())
                 {
                     stringFrm.ShowDialog();
                 }
             }
-            else if (string.Equals(varLabelStoreNodeTag, noed.Text))
+            else if (string.Equals(varLabelStoreNodeTag, node.Text))
             {
                 using (Units.CommUI.SettingForms.SetAddress.LabelForm.VarLabelStore labelStoreFrm = new Units.CommUI.SettingForms.SetAddress.LabelForm.VarLabelStore(true))
                 {
                     labelStoreFrm.ShowDialog();
                 }
             }
-            else if (string.Equals(varResStoreNodeTag, noed.Text))
+            else if (string.Equals(varResStoreNodeTag, node.Text))
             {
                 using (ResourceForm frm = new ResourceForm(null, true))
                 {
                     frm.ShowDialog();
                 }
             }
-            else if (string.Equals(varSoundResStoreNodeTag, noed.Text))
+            else if (string.Equals(varSoundResStoreNodeTag, node.Text))
             {
                 using (SoundResourceForm frm = new SoundResourceForm((ResIdRef)null))
                 {
@@ -2227,12 +2227,12 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
                     for (var j = 0; j < comWinShape.Count; j++)
                     {
-                        var tempUnionShape1 = OBVITEC.Core.Tool.ObjectClone.DeepClone(comWinShape[j]);
-                        var UnionShapePublicId = tempUnionShape1.PublicId;
-                        tempUnionShape1.OnCopyed(tempUnionShape1, 0, 0, newNo, false);
-                        tempUnionShape1.IsPublic = true;
-                        tempUnionShape1.PublicId = UnionShapePublicId;
-                        newHmiWin.shapes.Add(tempUnionShape1);
+                        var commonShape = OBVITEC.Core.Tool.ObjectClone.DeepClone(comWinShape[j]);
+                        var UnionShapePublicId = commonShape.PublicId;
+                        commonShape.OnCopyed(commonShape, 0, 0, newNo, false);
+                        commonShape.IsPublic = true;
+                        commonShape.PublicId = UnionShapePublicId;
+                        newHmiWin.shapes.Add(commonShape);
                     }
                     ProjectControl.Instance.ProjectPagesControl.AddCommonShapes(newHmiWin.shapes);
                     OBVITEC.Tool.GlobalAction.Ins.AddShapeAddrsHandler?.Invoke(newHmiWin.shapes);
