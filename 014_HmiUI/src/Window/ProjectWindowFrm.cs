@@ -683,9 +683,8 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             }
             else if (property.GetType() == typeof(TrigRegVar) || property.GetType() == typeof(TrigByteVar))
             {
-                var property1 = property as Hmi.Project.Var.Trig.TrigVar;
-                var property2 = property1.VarIdRef;
-                HandleDataSimpleDatavar(property2);
+                var trigVar = property as Hmi.Project.Var.Trig.TrigVar;
+                HandleDataSimpleDatavar(trigVar.VarIdRef);
             }
             else
             {
