@@ -30,8 +30,8 @@ namespace Hmi.UI
             List<HMIWindow> all = new List<HMIWindow>();
             // GetAllPages yields dictionaries of windows. They are flattened into one list so they
             // can be searched by WinId.
-            var all2 = ProjectControl.Instance.ProjectPagesControl.GetAllPages();
-            foreach (var item in all2)
+            var pageGroups = ProjectControl.Instance.ProjectPagesControl.GetAllPages();
+            foreach (var item in pageGroups)
             {
                 foreach (var i in item.Values)
                 {
