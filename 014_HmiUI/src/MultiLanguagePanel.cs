@@ -504,10 +504,10 @@ namespace Hmi.UI
                 List<Hmi.Project.DataTables.StringLabelItem> rows = cmbId.DataSource as List<Hmi.Project.DataTables.StringLabelItem>;
                 // cmbId now holds the selected table's Rows. The row is matched by RowId, not by
                 // position. If it is already selected, the table handler has applied it already.
-                int index2 = rows.FindIndex(t => t.RowId == row);
-                if(index2 >=0 && index2 < cmbId.Items.Count && index2 != cmbId.SelectedIndex)
+                int rowIndex = rows.FindIndex(t => t.RowId == row);
+                if(rowIndex >=0 && rowIndex < cmbId.Items.Count && rowIndex != cmbId.SelectedIndex)
                 {
-                    cmbId.SelectedIndex = index2;
+                    cmbId.SelectedIndex = rowIndex;
                     CmbId_SelectedIndexChanged(this.cmbId,EventArgs.Empty);
                 }
 
