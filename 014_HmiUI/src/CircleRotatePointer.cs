@@ -59,15 +59,15 @@ namespace Hmi.UI
                 // Converts radians to degrees (180/π) and rounds to whole degrees, e.g. π/2 gives
                 // 90. Anything that rounds to 360 is reported as 0, so 6.28 rad (359.8°) reads 0.
                 degree = (57.29577951308232 * radiansAC).ToString("F0");
-                int convered = Convert.ToInt32(degree);
+                int converted = Convert.ToInt32(degree);
 
-                if (convered == 360)
+                if (converted == 360)
                 {
                     return 0;
                 }
                 else
                 { 
-                    return convered; 
+                    return converted; 
                 }
 
             }
