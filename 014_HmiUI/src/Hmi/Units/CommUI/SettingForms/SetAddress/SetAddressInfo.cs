@@ -903,9 +903,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     {
                         ltype = LabelVarType | LabelVarType.Byte;
                     }
-                    var it = ProjectControl.Instance.ProjectPortVarControl.GetALLPouLabels(dev.ID);
+                    var pouLabels = ProjectControl.Instance.ProjectPortVarControl.GetALLPouLabels(dev.ID);
                     PouLabel pl = null;
-                    foreach (var p in it)
+                    foreach (var p in pouLabels)
                     {
                         pl = p.First(ltype);
                         if (pl != null)
@@ -1094,7 +1094,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                         tlpBase.Controls.Remove(cmbOffset);
                         tlpBase.Controls.Add(cmbOffset, 2, 2);
                     }
-                    var reg2 = ProjectControl.Instance.ProjectDeviceControl.GetReg(lbl.DataVar.DevId, lbl.DataVar.RegType);
+                    var labelReg = ProjectControl.Instance.ProjectDeviceControl.GetReg(lbl.DataVar.DevId, lbl.DataVar.RegType);
 
                     //  根据当前的标签类型更新选中类型
                     if ((lbl.DataVar.DBId == 2 || lbl.DataVar.DBId == 15) && chkUserLabel.Checked)
@@ -1103,7 +1103,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress
                     }
 
                     var dev = cmbDevice.SelectedItem as PrjDev;
-                    regAddr.InitRegAndType(reg2, lbl.DataVar.DataType, 1, dev);
+                    regAddr.InitRegAndType(labelReg, lbl.DataVar.DataType, 1, dev);
 
                     var sbr = new StringBuilder();
                     if (chkUserLabel.Checked)
