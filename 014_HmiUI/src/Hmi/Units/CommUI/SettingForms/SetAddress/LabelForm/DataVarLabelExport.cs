@@ -323,36 +323,36 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             }
                             else
                             {
-                                DataVarLabel dataVarLabel1 = null;
+                                DataVarLabel usedLabel = null;
                                 // For a non-register offset, the referenced label must already
                                 // exist in the project. A lookup that misses drops the row.
                                 if (useLabelType == LabelUsedType.UsedCodeSysLabel)
                                 {
                                     CodeSysVarLabel codeSysVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(regname, prjDev.ID);
                                     if (codeSysVarLabel is null) continue;
-                                    dataVarLabel1 = codeSysVarLabel.VarInfo;
+                                    usedLabel = codeSysVarLabel.VarInfo;
                                 }
                                 else if (useLabelType == LabelUsedType.UsedSystemLabel)
                                 {
-                                    dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regname);
+                                    usedLabel = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regname);
                                 }
                                 else if (useLabelType == LabelUsedType.UsedUserLabel)
                                 {
-                                    dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
+                                    usedLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                 }
                                 else if (useLabelType == LabelUsedType.UsedPouLabel)
                                 {
                                     DataVarLabel scriptLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                     if (scriptLabel is null) continue;
-                                    dataVarLabel1 = scriptLabel;
+                                    usedLabel = scriptLabel;
                                 }
-                                if (dataVarLabel1 is null || dataVarLabel1.DataVar is null) continue;
-                                dataVarInfo.UsedLabelName = dataVarLabel1.LabelName;
-                                dataVarInfo.RegType = dataVarLabel1.DataVar.RegType;
+                                if (usedLabel is null || usedLabel.DataVar is null) continue;
+                                dataVarInfo.UsedLabelName = usedLabel.LabelName;
+                                dataVarInfo.RegType = usedLabel.DataVar.RegType;
                                 // The address, byte count, type and format in the sheet must equal
                                 // those of the project label. A difference throws, which ends the
                                 // whole import with the failure message and returns null.
-                                if (!(dataVarLabel1.DataVar.Addr == addr && dataVarLabel1.DataVar.Count == count && dataVarLabel1.DataVar.DataType == (short)datatype && dataVarLabel1.DataVar.DataFmt == (short)datafmt))
+                                if (!(usedLabel.DataVar.Addr == addr && usedLabel.DataVar.Count == count && usedLabel.DataVar.DataType == (short)datatype && usedLabel.DataVar.DataFmt == (short)datafmt))
                                 {
                                     throw new Exception(LanguageHelper.Ins.GetValueFromText("导入标签与当前工程中标签数据不符"));
                                 }
