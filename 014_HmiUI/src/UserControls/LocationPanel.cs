@@ -488,37 +488,37 @@ namespace Hmi.UI.UserControls
 
         public int GetRectangleX()
         {
-            int wi = 0;
+            int width = 0;
             List<BaseShape> slist = HMIApp.Ins.CurObvitec.ObvitecCore.GetSelectShapes();
             if (slist.Count == 0)
             {
                 // With no shape selected the width field is used; otherwise the first selected
                 // shape's width.
-                wi = Convert.ToInt32(nudWidth.Value);
+                width = Convert.ToInt32(nudWidth.Value);
             }
             else
             {
-                wi = slist[0].Size.Width;
+                width = slist[0].Size.Width;
             }
-            // Returns the field value unless it passes CtxLocation.X + CtxWidth - wi, in which
+            // Returns the field value unless it passes CtxLocation.X + CtxWidth - width, in which
             // case that limit is returned.
-            if (Convert.ToDouble(nudXpos.Value) > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.X + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxWidth - wi) return HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.X + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxWidth - wi;
+            if (Convert.ToDouble(nudXpos.Value) > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.X + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxWidth - width) return HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.X + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxWidth - width;
             else return Convert.ToInt32(nudXpos.Value);
         }
 
         public int GetRectangleY()
         {
-            int he = 0;
+            int height = 0;
             List<BaseShape> slist = HMIApp.Ins.CurObvitec.ObvitecCore.GetSelectShapes();
             if (slist.Count == 0)
             {
-                he = Convert.ToInt32(nudHeight.Value);
+                height = Convert.ToInt32(nudHeight.Value);
             }
             else
             {
-                he = slist[0].Size.Height;
+                height = slist[0].Size.Height;
             }
-            if (Convert.ToDouble(nudYpos.Value) > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.Y + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxHeight - he) return HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.Y + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxHeight - he;
+            if (Convert.ToDouble(nudYpos.Value) > HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.Y + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxHeight - height) return HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxLocation.Y + HMIApp.Ins.CurObvitec.ObvitecCore.CanvasConfig.CtxHeight - height;
             else return Convert.ToInt32(nudYpos.Value);
         }
 
