@@ -270,14 +270,14 @@ namespace Hmi.UI
                     result[i] = new DataVarIdRef();
                 }
                 result[i].VarInfo = BaseVar.Clone(result[i - 1].VarInfo) as DataVarInfo;
-                int valadd = result[i].VarInfo.Addr + dataLength;
+                int nextAddr = result[i].VarInfo.Addr + dataLength;
                 // Addresses past the register maximum stay at that maximum. With max 103, the
                 // example gives 100, 102, 103.
-                if (valadd > regInfo.GetAddrMax())
+                if (nextAddr > regInfo.GetAddrMax())
                 {
-                    valadd = (int)regInfo.GetAddrMax();
+                    nextAddr = (int)regInfo.GetAddrMax();
                 }
-                result[i].VarInfo.Addr = valadd;
+                result[i].VarInfo.Addr = nextAddr;
             }
             return result;
         }
