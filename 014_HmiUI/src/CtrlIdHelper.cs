@@ -82,8 +82,7 @@ namespace Hmi.UI
                 // a clear bit.
                 if (ints[i] != UInt32.MaxValue)
                 {
-                    int n = i * 32 + GetBitPos(ints[i]);
-                    return n; //返回编号
+                    return i * 32 + GetBitPos(ints[i]); //返回编号
                 }
             }
             // Every number is taken.

@@ -179,8 +179,7 @@ namespace Hmi.UI
                 {
                     try
                     {
-                        T back = action.Invoke();
-                        return back; //执行方法
+                        return action.Invoke(); //执行方法
                     }
                     catch (Exception)
                     {
@@ -211,8 +210,7 @@ namespace Hmi.UI
                 {
                     try
                     {
-                        T2 back = action.Invoke(Input);
-                        return back; //执行方法
+                        return action.Invoke(Input); //执行方法
                     }
                     catch (Exception)
                     {

@@ -519,8 +519,7 @@ namespace Hmi.UI.Forms.MainWin.OutLine
             {
                 ctrlText = "[" + ConstValueBase.ShapeNameCollection[regexText].Trim() + "]-" + nodeText;
             }
-            var node = parent.AddTreeNode(ctrlText);
-            return node;
+            return parent.AddTreeNode(ctrlText);
         }
 
         /// <summary>

@@ -299,8 +299,7 @@ namespace Hmi.UI.Forms.General.NewProject.PrjHelper
                     return string.Empty;
                 }
 
-                string md5Str = DotNet.Utilities.DEncrypt.GetMD5StringFromFile(UIHelper.Ins.Project.Info.Path);
-                return md5Str;
+                return DotNet.Utilities.DEncrypt.GetMD5StringFromFile(UIHelper.Ins.Project.Info.Path);
             }
             finally
             {

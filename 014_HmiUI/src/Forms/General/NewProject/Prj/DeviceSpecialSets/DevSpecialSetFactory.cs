@@ -24,8 +24,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets
             {
                 return null;
             }
-            LanelImportPanel lpr = new LanelImportPanel(dev, labelProductType, deviceSelectPage);
-            return lpr;
+            return new LanelImportPanel(dev, labelProductType, deviceSelectPage);
         }
     }
 }

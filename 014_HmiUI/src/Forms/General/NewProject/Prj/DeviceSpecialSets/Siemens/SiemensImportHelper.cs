@@ -55,8 +55,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
         {
             // Looks up the register info by the device's database ID and the block name such as
             // "DB5"; SetDatavarInfoDevdata reads Rid from the result directly.
-            OuterDeviceRegInfo outerDeviceRegInfo = projectDataBase.GetOuterDeviceRegInfo((short)convertToLabelInputData.Selecteddev.DbID, convertToLabelInputData.DBNumber);
-            return outerDeviceRegInfo;
+            return projectDataBase.GetOuterDeviceRegInfo((short)convertToLabelInputData.Selecteddev.DbID, convertToLabelInputData.DBNumber);
         }
 
         /// <summary>

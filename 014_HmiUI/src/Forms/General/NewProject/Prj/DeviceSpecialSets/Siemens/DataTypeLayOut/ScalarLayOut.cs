@@ -166,8 +166,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
             Debug.WriteLine("AbstractStructLayOut,GetLabels");
 
             int baseAddr = convertToLabelInputData.StartDbByteNumber;
-            List<DataVarLabel> labels = FillLabelsForArray(labelName, convertToLabelInputData, baseAddr);
-            return labels;
+            return FillLabelsForArray(labelName, convertToLabelInputData, baseAddr);
         }
 
         //填充Array==>Struct==>Array==>Array==>Array==>Struct....
