@@ -60,8 +60,7 @@ namespace Hmi.UI.General.Permission
             if (e.ColumnIndex == 1 && e.RowIndex != -1)
             {
                 DataGridViewCheckBoxCell cbCell = _dgDataList.Rows[e.RowIndex].Cells[1] as DataGridViewCheckBoxCell;
-                bool temps = Convert.ToBoolean(cbCell.Value);
-                if (temps)
+                if (Convert.ToBoolean(cbCell.Value))
                     _bpu._permissionRange |= (uint)(1 << (e.RowIndex + _stIndex));
                 else
                     _bpu._permissionRange &= ~(uint)(1 << (e.RowIndex + _stIndex));

@@ -13,8 +13,7 @@ namespace Hmi.UI.Menu.File
         {
             // The argument true requests a "save as" configuration; returning false means the user
             // cancelled.
-            bool bl = Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.SetSaveConfig(true);
-            if (!bl)
+            if (!Hmi.UI.Forms.General.NewProject.PrjHelper.PrjHelper.Ins.SetSaveConfig(true))
             {
                 return;
             }

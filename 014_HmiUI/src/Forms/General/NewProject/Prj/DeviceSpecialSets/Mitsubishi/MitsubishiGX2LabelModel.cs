@@ -85,8 +85,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                     GXWork2LabelDataType datatype;
                     // TryParse is case sensitive here and also accepts numeric strings such as
                     // "2", which then parse as enum values.
-                    bool result = Enum.TryParse(gX2LabelModel.DataType, out datatype);
-                    if (result)
+                    if (Enum.TryParse(gX2LabelModel.DataType, out datatype))
                     {
                         DataVarInfo basevar ;
                         switch (datatype)
@@ -125,8 +124,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                         if (regInfo != null)
                         {
                             int addr;
-                            bool r = int.TryParse(regnameandnumber[1], out addr);
-                            if (r)
+                            if (int.TryParse(regnameandnumber[1], out addr))
                             {
                                 // The address is only accepted if it lies within the register's
                                 // MinAddr and GetAddrMax, both ends included.

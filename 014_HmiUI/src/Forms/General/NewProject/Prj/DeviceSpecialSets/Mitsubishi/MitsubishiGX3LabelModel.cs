@@ -171,8 +171,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                         if (reginfo != null)
                         {
                             int addr;
-                            bool tryparseint = int.TryParse(usedregnamewithnumber[1], out addr);
-                            if (tryparseint)
+                            if (int.TryParse(usedregnamewithnumber[1], out addr))
                             {
                                 // Both bounds are inclusive: addr equal to MinAddr or to
                                 // GetAddrMax() is accepted.
