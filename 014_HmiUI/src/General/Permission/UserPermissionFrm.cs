@@ -34,11 +34,11 @@ namespace Hmi.UI.General.Permission
             int perIndex = 0;
             foreach (PermissionUser pu in pmsManager.PermissionList)
             {
-                DataGridViewTextBoxCell textBoxCell1 = new DataGridViewTextBoxCell();
-                textBoxCell1.Value = (perIndex + 1).ToString();
+                DataGridViewTextBoxCell numberCell = new DataGridViewTextBoxCell();
+                numberCell.Value = (perIndex + 1).ToString();
 
-                DataGridViewTextBoxCell textBoxCell2 = new DataGridViewTextBoxCell();
-                textBoxCell2.Value = pu._userName;
+                DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
+                nameCell.Value = pu._userName;
 
                 DataGridViewComboBoxCell stateCell = new DataGridViewComboBoxCell();
                 stateCell.Items.Add("off");
@@ -46,14 +46,14 @@ namespace Hmi.UI.General.Permission
                 // Status 0 shows as "off" and any other value as "on".
                 stateCell.Value = pu._status == 0 ? "off" : "on";
 
-                DataGridViewTextBoxCell textBoxCell3 = new DataGridViewTextBoxCell();
-                textBoxCell3.Value = pu._password.ToString();
+                DataGridViewTextBoxCell passwordCell = new DataGridViewTextBoxCell();
+                passwordCell.Value = pu._password.ToString();
 
                 DataGridViewRow curRow = new DataGridViewRow();
-                curRow.Cells.Add(textBoxCell1);
-                curRow.Cells.Add(textBoxCell2);
+                curRow.Cells.Add(numberCell);
+                curRow.Cells.Add(nameCell);
                 curRow.Cells.Add(stateCell);
-                curRow.Cells.Add(textBoxCell3);
+                curRow.Cells.Add(passwordCell);
 
                 //计算每个权限当前值
                 for (int i = 0; i <= 31; i++)
@@ -184,26 +184,26 @@ namespace Hmi.UI.General.Permission
         {
             DataGridViewRow curRow = new DataGridViewRow();
 
-            DataGridViewTextBoxCell textBoxCell1 = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell numberCell = new DataGridViewTextBoxCell();
             // With 3 rows, the new row shows "4" and the default name "user4".
-            textBoxCell1.Value = (this.dataGridView1.RowCount + 1).ToString();
+            numberCell.Value = (this.dataGridView1.RowCount + 1).ToString();
 
-            DataGridViewTextBoxCell textBoxCell2 = new DataGridViewTextBoxCell();
-            textBoxCell2.Value = "user" + (this.dataGridView1.RowCount + 1).ToString();
+            DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
+            nameCell.Value = "user" + (this.dataGridView1.RowCount + 1).ToString();
 
             DataGridViewComboBoxCell stateCell = new DataGridViewComboBoxCell();
             stateCell.Items.Add("on");
             stateCell.Items.Add("off");
             stateCell.Value = "off";
 
-            DataGridViewTextBoxCell textBoxCell3 = new DataGridViewTextBoxCell();
-            textBoxCell3.Value = "";
+            DataGridViewTextBoxCell passwordCell = new DataGridViewTextBoxCell();
+            passwordCell.Value = "";
 
             //! 添加权限数
-            curRow.Cells.Add(textBoxCell1);
-            curRow.Cells.Add(textBoxCell2);
+            curRow.Cells.Add(numberCell);
+            curRow.Cells.Add(nameCell);
             curRow.Cells.Add(stateCell);
-            curRow.Cells.Add(textBoxCell3);
+            curRow.Cells.Add(passwordCell);
 
             for (int i = 1; i <= 32; i++)
             {
