@@ -527,24 +527,24 @@ namespace Hmi.UI
                                     if (i == idx)
                                         continue;
                                     var newUnit = ObjectClone.DeepClone<BaseDisplayUnit>(this.Property as BaseDisplayUnit);
-                                    BaseSelectedControl temp = (shapes[i] as UnionShape).shapes[thisIdx] as BaseSelectedControl;
-                                    newUnit.CtrlName = temp.CtrlName;
-                                    newUnit.WinNo = temp.WinNo;
-                                    temp.Property = newUnit;
+                                    BaseSelectedControl peer = (shapes[i] as UnionShape).shapes[thisIdx] as BaseSelectedControl;
+                                    newUnit.CtrlName = peer.CtrlName;
+                                    newUnit.WinNo = peer.WinNo;
+                                    peer.Property = newUnit;
                                     shapes[i].Position = shapes[idx].Position;
                                     shapes[i].Size = shapes[idx].Size;
-                                    temp.InitVarManagerListVal(temp.ResGroupInfo, temp.Property);
-                                    foreach (var var in temp.ResGroupInfo.Vars)
+                                    peer.InitVarManagerListVal(peer.ResGroupInfo, peer.Property);
+                                    foreach (var var in peer.ResGroupInfo.Vars)
                                     {
                                         if (var.IsEmpty)
                                         {
                                             continue;
                                         }
-                                        HandleDataVar(var.VarInfo, temp.WinNo, temp.CtrlName, false);
+                                        HandleDataVar(var.VarInfo, peer.WinNo, peer.CtrlName, false);
                                     }
-                                    StringManager.Ins.Update(ResGroupInfo.Stringreses, temp.CtrlName, temp.WinNo);
-                                    temp.UpdateFunctionUsedCtrls();
-                                    temp.UpdateRender();
+                                    StringManager.Ins.Update(ResGroupInfo.Stringreses, peer.CtrlName, peer.WinNo);
+                                    peer.UpdateFunctionUsedCtrls();
+                                    peer.UpdateRender();
                                 }
                             }
                         }
@@ -555,22 +555,22 @@ namespace Hmi.UI
 
                                 if ((item as BaseSelectedControl) == null || item == this) continue;
                                 var newUnit = ObjectClone.DeepClone<BaseDisplayUnit>(this.Property as BaseDisplayUnit);
-                                BaseSelectedControl temp = (item as BaseSelectedControl);
-                                newUnit.CtrlName = temp.CtrlName;
-                                newUnit.WinNo = temp.WinNo;
-                                temp.Property = newUnit;
-                                temp.InitVarManagerListVal(temp.ResGroupInfo, temp.Property);
-                                foreach (var var in temp.ResGroupInfo.Vars)
+                                BaseSelectedControl peer = (item as BaseSelectedControl);
+                                newUnit.CtrlName = peer.CtrlName;
+                                newUnit.WinNo = peer.WinNo;
+                                peer.Property = newUnit;
+                                peer.InitVarManagerListVal(peer.ResGroupInfo, peer.Property);
+                                foreach (var var in peer.ResGroupInfo.Vars)
                                 {
                                     if (var.IsEmpty)
                                     {
                                         continue;
                                     }
-                                    HandleDataVar(var.VarInfo, temp.WinNo, temp.CtrlName, false);
+                                    HandleDataVar(var.VarInfo, peer.WinNo, peer.CtrlName, false);
                                 }
-                                StringManager.Ins.Update(ResGroupInfo.Stringreses, temp.CtrlName, temp.WinNo);
-                                temp.UpdateFunctionUsedCtrls();
-                                temp.UpdateRender();
+                                StringManager.Ins.Update(ResGroupInfo.Stringreses, peer.CtrlName, peer.WinNo);
+                                peer.UpdateFunctionUsedCtrls();
+                                peer.UpdateRender();
                             }
                         }
                     }
