@@ -216,10 +216,10 @@ namespace Hmi.UI.UI.UserControls
                 var byteFactor = 1;
                 if (this.regType == 1)
                 {
-                    Enums.VarDataTypes temp;
-                    if (Enum.TryParse(reg.DataType, out temp) && temp != Enums.VarDataTypes.Bit)
+                    Enums.VarDataTypes dataType;
+                    if (Enum.TryParse(reg.DataType, out dataType) && dataType != Enums.VarDataTypes.Bit)
                     {
-                        byteFactor = (int)temp;
+                        byteFactor = (int)dataType;
                     }
                     else
                         byteFactor = (int)Enums.VarDataTypes.DWord;
