@@ -87,9 +87,9 @@ namespace Hmi.UI.UI.UserControls
                     }
                     // On load, a multi-language part shows its first language, whatever the
                     // language box shows.
-                    var temp = multiLangsFlags[i] ? styles[i].MutiStyles[0] : styles[i];
-                    stringPanel.IsFontFixed = temp.Fonts.IsFontFixed;
-                    stringPanel.SetFontProperty(temp);
+                    var style = multiLangsFlags[i] ? styles[i].MutiStyles[0] : styles[i];
+                    stringPanel.IsFontFixed = style.Fonts.IsFontFixed;
+                    stringPanel.SetFontProperty(style);
                 }
             }
             for (int i = 0; i < rowHeights.Count; i++)
@@ -344,9 +344,9 @@ namespace Hmi.UI.UI.UserControls
             }
             else
             {
-                var temp = styles[styleIndex].MutiStyles;
+                var mutiStyles = styles[styleIndex].MutiStyles;
                 styles[styleIndex] = stringPanel.GetFontProperty();
-                styles[styleIndex].MutiStyles = temp;
+                styles[styleIndex].MutiStyles = mutiStyles;
             }
             // Copies nothing unless the same-style box is checked.
             ChkSameStyle_CheckedChanged(sender, e);
