@@ -128,8 +128,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                     // Enum.TryParse here is case-sensitive and also accepts numeric text such as
                     // "3". Values outside the enum then fall to the default branch and return
                     // null.
-                    var result =Enum.TryParse(labelModel.DataType, out GX3LabelDataType);
-                    if (result)
+                    if (Enum.TryParse(labelModel.DataType, out GX3LabelDataType))
                     {
                         DataVarInfo hmiVar;
                         switch (GX3LabelDataType)
