@@ -155,8 +155,7 @@ namespace Hmi.UI.UI.CustomControls
         /// </summary>
         private void this_LostFocus(object sender, EventArgs e)
         {
-            var tmp = Text;
-            if (!listOnit.Contains(tmp))
+            if (!listOnit.Contains(Text))
             {
                 if (!listOnit.Contains(preString))
                 {
