@@ -75,9 +75,9 @@ namespace Hmi.UI.General.Permission
         {
             for (int i = _stIndex; i < _maxIndex; i++)
             {
-                DataGridViewCheckBoxCell temp = _dgDataList.Rows[i - _stIndex].Cells[1] as DataGridViewCheckBoxCell;
-                temp.ReadOnly = true;
-                if ((bool)temp.Value)
+                DataGridViewCheckBoxCell cbCell = _dgDataList.Rows[i - _stIndex].Cells[1] as DataGridViewCheckBoxCell;
+                cbCell.ReadOnly = true;
+                if ((bool)cbCell.Value)
                     _bpu._permissionRange |= (uint)(1 << (i));
                 else
                     _bpu._permissionRange &= ~(uint)(1 << (i));
