@@ -236,11 +236,11 @@ namespace Hmi.UI
             }
             if (win.Tempelement.BottomWinId > 0)
             {
-                var bootomWin = ProjectControl.Instance.ProjectPagesControl
+                var bottomWin = ProjectControl.Instance.ProjectPagesControl
                 .GetWindowByNo(win.Tempelement.BottomWinId);
-                if (bootomWin != null)
+                if (bottomWin != null)
                 {
-                    if (!CanUsedAsKeypad(bootomWin, false))
+                    if (!CanUsedAsKeypad(bottomWin, false))
                         return false;
                 }
             }

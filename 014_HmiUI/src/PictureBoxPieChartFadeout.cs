@@ -259,10 +259,10 @@ namespace Hmi.UI
             Brush brush = new SolidBrush(Color.FromArgb(Alpha, ConvertHelper.IntToColor(Channels[i].FontColor)));
             // Midway between the inner and outer radius. Outer 80 and inner 40 give (40 - 20)/2 +
             // 20 = 30.
-            double halfDinstance = ((rectangleOuter.Width * 0.5 - rectangleInner.Width * 0.5) * 0.5 + rectangleInner.Width * 0.5);
+            double halfDistance = ((rectangleOuter.Width * 0.5 - rectangleInner.Width * 0.5) * 0.5 + rectangleInner.Width * 0.5);
             double halfAngle = startAngle + sweepAngle / 2;
-            double halfX = halfDinstance * Math.Cos(halfAngle / 180 * Math.PI);
-            double halfY = halfDinstance * Math.Sin(halfAngle / 180 * Math.PI);
+            double halfX = halfDistance * Math.Cos(halfAngle / 180 * Math.PI);
+            double halfY = halfDistance * Math.Sin(halfAngle / 180 * Math.PI);
 
             // Mode 1 shows i+1 as a sample value in Format. Mode 2 shows the slice's share as a
             // percent. Other modes draw no text.

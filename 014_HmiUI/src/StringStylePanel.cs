@@ -514,10 +514,10 @@ namespace Hmi.UI
                 {
                     // Several pixel sizes can convert to the same point size, so duplicates are
                     // skipped and the list may have fewer than 397 entries.
-                    float fontSzi = ConvertHelper.PxToPt(i);
-                    if (!fontSize.Contains(fontSzi))
+                    float ptSize = ConvertHelper.PxToPt(i);
+                    if (!fontSize.Contains(ptSize))
                     {
-                        fontSize.Add(fontSzi);
+                        fontSize.Add(ptSize);
                     }
                 }
             }

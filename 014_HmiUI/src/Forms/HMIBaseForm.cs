@@ -319,10 +319,10 @@ namespace Hmi.UI.Forms
         /// </summary>
         protected void SetScreenHeight(TableLayoutPanel tlp)
         {
-            int screenHeiht = SystemInformation.WorkingArea.Height;
+            int screenHeight = SystemInformation.WorkingArea.Height;
             // A form shorter than the working area is left untouched. A form of equal or greater
             // height gets a scrolling panel.
-            if (this.Height < screenHeiht)
+            if (this.Height < screenHeight)
                 return;
 
             //重新设置效果为显示滚动条
@@ -338,8 +338,8 @@ namespace Hmi.UI.Forms
             // Example: with a working area of 1040 px and a form of 1200 px, the form becomes 1040
             // px. Later calls from AdaptScreen then see equal heights and still enable scrolling
             // on their own panel.
-            if (this.Height > screenHeiht)
-                this.Height = screenHeiht;
+            if (this.Height > screenHeight)
+                this.Height = screenHeight;
             foreach (var item in list)
                 tlp.RowStyles.Add(item);
             tlp.RowCount = rowCount;

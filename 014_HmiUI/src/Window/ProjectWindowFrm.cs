@@ -559,8 +559,8 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         private bool HandleDataSimpleDatavar(DataVarIdRef dataVarIdRef)
         {
             bool Isthere = true;
-            int winNoNumbr = 0;
-            string ctrlNme = "DataSimple";
+            int winNo = 0;
+            string ctrlName = "DataSimple";
             // Because this flag is always true here, devices are matched by DbID and the DevId
             // branch is not taken.
             bool isCrossProcess = true;
@@ -647,13 +647,13 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             }
             // Every handled variable, including its offset variable, is stamped with window 0 and
             // control name "DataSimple".
-            dataVarIdRef.VarInfo.WinNo = (ushort)winNoNumbr;
-            dataVarIdRef.VarInfo.CtrlName = ctrlNme;
+            dataVarIdRef.VarInfo.WinNo = (ushort)winNo;
+            dataVarIdRef.VarInfo.CtrlName = ctrlName;
             //远程变量处理
             if (dataVarIdRef.VarInfo.OffsetDataVar != null)
             {
-                dataVarIdRef.VarInfo.OffsetDataVar.WinNo = (ushort)winNoNumbr;
-                dataVarIdRef.VarInfo.OffsetDataVar.CtrlName = ctrlNme;
+                dataVarIdRef.VarInfo.OffsetDataVar.WinNo = (ushort)winNo;
+                dataVarIdRef.VarInfo.OffsetDataVar.CtrlName = ctrlName;
             }
             return Isthere;
         }
@@ -2059,10 +2059,10 @@ ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             }
             if (tempWin.Tempelement.BottomWinId > 0)
             {
-                var bottonWin = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(tempWin.Tempelement.BottomWinId);
-                if (bottonWin != null && bottonWin.UsedBtmWinIds.Contains(tempWin.WinId))
+                var bottomWin = ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(tempWin.Tempelement.BottomWinId);
+                if (bottomWin != null && bottomWin.UsedBtmWinIds.Contains(tempWin.WinId))
                 {
-                    bottonWin.UsedBtmWinIds.Remove(tempWin.WinId);
+                    bottomWin.UsedBtmWinIds.Remove(tempWin.WinId);
                 }
 
             }

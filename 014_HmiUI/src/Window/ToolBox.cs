@@ -65,25 +65,25 @@ namespace Hmi.UI.Window
 
             foreach (ListMenuItem listMenuItem in stripInfo.Items)
             {
-                VMenuItem childen = new VMenuItem();
-                childen.Text = listMenuItem.Title;
-                childen.Tag = listMenuItem.Flag;
-                childen.Group = listMenuItem.Group;
-                childen.HasSubMenuItem = false;
+                VMenuItem child = new VMenuItem();
+                child.Text = listMenuItem.Title;
+                child.Tag = listMenuItem.Flag;
+                child.Group = listMenuItem.Group;
+                child.HasSubMenuItem = false;
                 if (!string.IsNullOrEmpty(listMenuItem.Icon))
                 {
-                    childen.LeftImage = HMIService.Reses.GetIcon("Icon\\Units\\" + listMenuItem.Icon, 0, 0);
+                    child.LeftImage = HMIService.Reses.GetIcon("Icon\\Units\\" + listMenuItem.Icon, 0, 0);
                 }
                 if (listMenuItem.Cmd != null)
                 {
                     // The command runs first, then focus returns to the search box.
-                    childen.ClickAction += listMenuItem.Cmd.MenuClick;
-                    childen.ClickAction += delegate
+                    child.ClickAction += listMenuItem.Cmd.MenuClick;
+                    child.ClickAction += delegate
                     {
                         txtSearch.Focus();
                     };
                 }
-                childrenItems.Add(childen);
+                childrenItems.Add(child);
             }
             parentItems.Add(parentMenu);
             vMenu1.SetMenu(parentItems, childrenItems);

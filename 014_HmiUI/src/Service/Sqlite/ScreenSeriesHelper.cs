@@ -34,10 +34,10 @@ namespace Hmi.UI.Service.Sqlite
 
             foreach (DataRow dr in dt.Rows)
             {
-                HMISeries hmiSreies = new HMISeries();
-                hmiSreies.ID = int.Parse(dr["id"].ToString());//型号Id
-                hmiSreies.Series = dr["series"].ToString();//屏幕型号
-                seriesList.Add(hmiSreies);
+                HMISeries hmiSeries = new HMISeries();
+                hmiSeries.ID = int.Parse(dr["id"].ToString());//型号Id
+                hmiSeries.Series = dr["series"].ToString();//屏幕型号
+                seriesList.Add(hmiSeries);
             }
 
             return seriesList;

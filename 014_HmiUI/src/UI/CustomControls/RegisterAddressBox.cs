@@ -392,8 +392,8 @@ namespace Hmi.UI.UI.CustomControls
             {
                 if(addressBase == 0)
                 {
-                    var sepraters = Enumerable.Reverse(addrFormat.ToCharArray());
-                    if (Text.Length > sepraters.Count())
+                    var separators = Enumerable.Reverse(addrFormat.ToCharArray());
+                    if (Text.Length > separators.Count())
                     {
                         System.Windows.Forms.MessageBox.Show(
                         $"{LanguageHelper.Ins.GetValueFromText("输入地址格式错误")}\r\n{LanguageHelper.Ins.GetValueFromText("寄存器地址范围")}: [{this.MinAddrShown} - {this.MaxAddrShown}]",
@@ -409,7 +409,7 @@ namespace Hmi.UI.UI.CustomControls
                         int i = Text.Length;
                         // Each character is checked from the right against its place's radix; a
                         // bad digit throws and is handled below.
-                        foreach (var c in sepraters)
+                        foreach (var c in separators)
                         {
                             if (i < 1)
                             {

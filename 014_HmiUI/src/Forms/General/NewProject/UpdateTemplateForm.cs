@@ -143,10 +143,10 @@ namespace Hmi.UI.Forms.General.NewProject
                         }
                         else if (entry.Name.EndsWith(".xof"))
                         {
-                            var origanalFile = UnzipStream<OriginalFile>(entry.Open());
-                            if (!resource.ContainsKey(origanalFile.Hash))
+                            var originalFile = UnzipStream<OriginalFile>(entry.Open());
+                            if (!resource.ContainsKey(originalFile.Hash))
                             {
-                                resource.Add(origanalFile.Hash, origanalFile);
+                                resource.Add(originalFile.Hash, originalFile);
                             }
                         }
                     }

@@ -811,8 +811,8 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.OPCUAServer
             // A bit variable may only use the Bit type. A word variable may use Byte, Word, DWord
             // or DDWord, and must also be among the register's SupportedTypes flags.
             var parseTypes = type == 0 ? "Bit":"Byte,Word,DWord,DDWord";
-            var distintTypes = parseTypes.Split(',').Distinct();
-            var targetDataTypes = distintTypes.Select(x => (VarDataTypes)Enum.Parse(typeof(VarDataTypes), Regex.Replace(x, @"\s", ""))).ToList();
+            var distinctTypes = parseTypes.Split(',').Distinct();
+            var targetDataTypes = distinctTypes.Select(x => (VarDataTypes)Enum.Parse(typeof(VarDataTypes), Regex.Replace(x, @"\s", ""))).ToList();
             foreach(VarDataTypes dataTypes in Enum.GetValues(typeof(VarDataTypes)))
             {
                 // SupportedTypes is a bit mask tested against each enum value, so this relies on

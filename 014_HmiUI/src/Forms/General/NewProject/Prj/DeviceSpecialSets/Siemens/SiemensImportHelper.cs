@@ -271,16 +271,16 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
                         int rightIndex = dataType.IndexOf("]");
                         // The bounds text between the first brackets is split per dimension, e.g.
                         // "0..1,0..3" gives two dimensions.
-                        string dimenstionString = dataType.Substring(leftIndex + 1, rightIndex - leftIndex - 1);
-                        string[] dimenstionArray = dimenstionString.Split(',');
-                        arrayLayOut.Dimension = dimenstionArray.Length;
+                        string dimensionString = dataType.Substring(leftIndex + 1, rightIndex - leftIndex - 1);
+                        string[] dimensionArray = dimensionString.Split(',');
+                        arrayLayOut.Dimension = dimensionArray.Length;
                         arrayLayOut.Length = new int[arrayLayOut.Dimension];
                         for (int i = 0; i < arrayLayOut.Dimension; i++)
                         {
                             // "0..3" becomes "0.3", lower bound 0 and upper 3, so Length is 3-0+1
                             // = 4.
-                            string istring = dimenstionArray[i].Trim().Replace("..", ".").Split('.')[0];
-                            string lstring = dimenstionArray[i].Trim().Replace("..", ".").Split('.')[1];
+                            string istring = dimensionArray[i].Trim().Replace("..", ".").Split('.')[0];
+                            string lstring = dimensionArray[i].Trim().Replace("..", ".").Split('.')[1];
                             int il = Convert.ToInt32(istring);
                             int ll = Convert.ToInt32(lstring);
                             arrayLayOut.Length[i] = ll-il+1;

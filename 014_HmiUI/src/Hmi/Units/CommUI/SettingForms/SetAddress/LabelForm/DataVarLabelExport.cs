@@ -154,7 +154,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
         {
             FileInfo fileInfo = new FileInfo(path);
             List<DataVarLabel> dataVarLabels = new List<DataVarLabel>();
-            SortedSet<string> errDeviecType = new SortedSet<string>();
+            SortedSet<string> errDeviceType = new SortedSet<string>();
             try
             {
                 using (ExcelPackage package = new ExcelPackage(fileInfo))
@@ -230,16 +230,16 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             dataVarLabel.Description = worksheet.Cells[row, 2].Value.ToString();
                         }
                         var devicename = worksheet.Cells[row, 3].Value.ToString().Trim();
-                        var deviecType = worksheet.Cells[row, 4].Value.ToString().Trim();
+                        var deviceType = worksheet.Cells[row, 4].Value.ToString().Trim();
 
                         // The main device is matched on DevNameCE and DevTypeCE, the same values
                         // the export writes to columns 3 and 4.
-                        PrjDev prjDev = prjPointDevices.Find(x => x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviecType));
+                        PrjDev prjDev = prjPointDevices.Find(x => x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviceType));
                         if (prjDev == null)
                         {
                             // A device that is not found is remembered by name for one summary
                             // message. The SortedSet keeps the names unique and sorted.
-                            if (!errDeviecType.Contains(devicename)) errDeviecType.Add(devicename);
+                            if (!errDeviceType.Contains(devicename)) errDeviceType.Add(devicename);
                             continue;
                         }
                         var regname = worksheet.Cells[row, 5].Value.ToString();
@@ -285,14 +285,14 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             dataVarInfo.UsedLabelType = useLabelType;
                             //偏移寄存器
                             devicename = worksheet.Cells[row, 11].Value.ToString().Trim();
-                            deviecType = worksheet.Cells[row, 12].Value.ToString().Trim();
+                            deviceType = worksheet.Cells[row, 12].Value.ToString().Trim();
 
                             // The offset device is matched on the CE forms written by the export,
                             // or on DevName and DevType.
-                            prjDev = prjPointDevices.Find(x => (x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviecType)) || (x.DevName.Equals(devicename) && x.DevType.Equals(deviecType)));
+                            prjDev = prjPointDevices.Find(x => (x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviceType)) || (x.DevName.Equals(devicename) && x.DevType.Equals(deviceType)));
                             if (prjDev == null)
                             {
-                                if (!errDeviecType.Contains(devicename)) errDeviecType.Add(devicename);
+                                if (!errDeviceType.Contains(devicename)) errDeviceType.Add(devicename);
                                 continue;
                             }
 
@@ -372,9 +372,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                     }
                     // Missing devices and empty required cells are reported only after all rows
                     // are read, each in one message.
-                    if (errDeviecType.Count > 0)
+                    if (errDeviceType.Count > 0)
                     {
-                        MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("该工程中没有类型为{0}的设备,此设备的标签未能导入"), string.Join(",", errDeviecType).TrimEnd(',')), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("该工程中没有类型为{0}的设备,此设备的标签未能导入"), string.Join(",", errDeviceType).TrimEnd(',')), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     if (NotNullColumnEmptyRows.Count > 0)
                     {
