@@ -279,11 +279,11 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
                         {
                             // "0..3" becomes "0.3", lower bound 0 and upper 3, so Length is 3-0+1
                             // = 4.
-                            string istring = dimensionArray[i].Trim().Replace("..", ".").Split('.')[0];
-                            string lstring = dimensionArray[i].Trim().Replace("..", ".").Split('.')[1];
-                            int il = Convert.ToInt32(istring);
-                            int ll = Convert.ToInt32(lstring);
-                            arrayLayOut.Length[i] = ll-il+1;
+                            string lowerText = dimensionArray[i].Trim().Replace("..", ".").Split('.')[0];
+                            string upperText = dimensionArray[i].Trim().Replace("..", ".").Split('.')[1];
+                            int lower = Convert.ToInt32(lowerText);
+                            int upper = Convert.ToInt32(upperText);
+                            arrayLayOut.Length[i] = upper-lower+1;
                         }
 
                         // The element type follows "of " (three characters), e.g. "Array[0..3] of
