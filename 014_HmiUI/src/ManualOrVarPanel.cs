@@ -275,9 +275,9 @@ namespace Hmi.UI
 
         private void BtnVar_MouseClick(object sender, MouseEventArgs e)
         {
-            string bn = ApplyForVarForm(ref varInfo, varType);
-            if (string.IsNullOrEmpty(bn)) return;
-            btnVar.Text = bn;
+            string varName = ApplyForVarForm(ref varInfo, varType);
+            if (string.IsNullOrEmpty(varName)) return;
+            btnVar.Text = varName;
             ValueChanged?.Invoke(this, e);
         }
 
