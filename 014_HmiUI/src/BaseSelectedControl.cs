@@ -1715,8 +1715,7 @@ namespace Hmi.UI
             else if (property.GetType() == typeof(TrigRegVar) || property.GetType() == typeof(TrigByteVar))
             {
                 var trigVar = property as TrigVar;
-                var v = trigVar.VarIdRef;
-                resGroup.Vars.Add(v);
+                resGroup.Vars.Add(trigVar.VarIdRef);
             }
             else if (property.GetType() == typeof(ResIdRef) || typeof(ResIdRef).IsAssignableFrom(property.GetType()))
             {
