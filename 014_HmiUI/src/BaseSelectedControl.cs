@@ -527,24 +527,24 @@ namespace Hmi.UI
                                     if (i == idx)
                                         continue;
                                     var newUnit = ObjectClone.DeepClone<BaseDisplayUnit>(this.Property as BaseDisplayUnit);
-                                    BaseSelectedControl temp = (shapes[i] as UnionShape).shapes[thisIdx] as BaseSelectedControl;
-                                    newUnit.CtrlName = temp.CtrlName;
-                                    newUnit.WinNo = temp.WinNo;
-                                    temp.Property = newUnit;
+                                    BaseSelectedControl peer = (shapes[i] as UnionShape).shapes[thisIdx] as BaseSelectedControl;
+                                    newUnit.CtrlName = peer.CtrlName;
+                                    newUnit.WinNo = peer.WinNo;
+                                    peer.Property = newUnit;
                                     shapes[i].Position = shapes[idx].Position;
                                     shapes[i].Size = shapes[idx].Size;
-                                    temp.InitVarManagerListVal(temp.ResGroupInfo, temp.Property);
-                                    foreach (var var in temp.ResGroupInfo.Vars)
+                                    peer.InitVarManagerListVal(peer.ResGroupInfo, peer.Property);
+                                    foreach (var var in peer.ResGroupInfo.Vars)
                                     {
                                         if (var.IsEmpty)
                                         {
                                             continue;
                                         }
-                                        HandleDataVar(var.VarInfo, temp.WinNo, temp.CtrlName, false);
+                                        HandleDataVar(var.VarInfo, peer.WinNo, peer.CtrlName, false);
                                     }
-                                    StringManager.Ins.Update(ResGroupInfo.Stringreses, temp.CtrlName, temp.WinNo);
-                                    temp.UpdateFunctionUsedCtrls();
-                                    temp.UpdateRender();
+                                    StringManager.Ins.Update(ResGroupInfo.Stringreses, peer.CtrlName, peer.WinNo);
+                                    peer.UpdateFunctionUsedCtrls();
+                                    peer.UpdateRender();
                                 }
                             }
                         }
@@ -555,22 +555,22 @@ namespace Hmi.UI
 
                                 if ((item as BaseSelectedControl) == null || item == this) continue;
                                 var newUnit = ObjectClone.DeepClone<BaseDisplayUnit>(this.Property as BaseDisplayUnit);
-                                BaseSelectedControl temp = (item as BaseSelectedControl);
-                                newUnit.CtrlName = temp.CtrlName;
-                                newUnit.WinNo = temp.WinNo;
-                                temp.Property = newUnit;
-                                temp.InitVarManagerListVal(temp.ResGroupInfo, temp.Property);
-                                foreach (var var in temp.ResGroupInfo.Vars)
+                                BaseSelectedControl peer = (item as BaseSelectedControl);
+                                newUnit.CtrlName = peer.CtrlName;
+                                newUnit.WinNo = peer.WinNo;
+                                peer.Property = newUnit;
+                                peer.InitVarManagerListVal(peer.ResGroupInfo, peer.Property);
+                                foreach (var var in peer.ResGroupInfo.Vars)
                                 {
                                     if (var.IsEmpty)
                                     {
                                         continue;
                                     }
-                                    HandleDataVar(var.VarInfo, temp.WinNo, temp.CtrlName, false);
+                                    HandleDataVar(var.VarInfo, peer.WinNo, peer.CtrlName, false);
                                 }
-                                StringManager.Ins.Update(ResGroupInfo.Stringreses, temp.CtrlName, temp.WinNo);
-                                temp.UpdateFunctionUsedCtrls();
-                                temp.UpdateRender();
+                                StringManager.Ins.Update(ResGroupInfo.Stringreses, peer.CtrlName, peer.WinNo);
+                                peer.UpdateFunctionUsedCtrls();
+                                peer.UpdateRender();
                             }
                         }
                     }
@@ -603,8 +603,8 @@ namespace Hmi.UI
                     UpdateChange();
                 }
             }
-            var sharp = ProjectControl.Instance.ProjectPagesControl.GetBaseShape(WinNo, CtrlName);
-            bool isNew = sharp == null;
+            var shape = ProjectControl.Instance.ProjectPagesControl.GetBaseShape(WinNo, CtrlName);
+            bool isNew = shape == null;
             SetCtrlFix(newunit.IsFix);
             HMIApp.Ins.CurObvitec?.ObvitecCore.UpdateProperty(this, newunit, flag, isNew);
             InitVarManagerListVal(ResGroupInfo, newunit);
@@ -826,14 +826,14 @@ namespace Hmi.UI
         /// <summary>
         /// SizeChangeEnd 函数，目前无作用，未实现
         /// </summary>
-        public virtual void SizeChangeEnd(int falg = 0)
+        public virtual void SizeChangeEnd(int flag = 0)
         {
 
         }
         /// <summary>
         /// SizeChangeStart 函数，目前无作用，未实现
         /// </summary>
-        public virtual void SizeChangeStart(int falg = 0)
+        public virtual void SizeChangeStart(int flag = 0)
         {
 
         }
@@ -1715,8 +1715,7 @@ namespace Hmi.UI
             else if (property.GetType() == typeof(TrigRegVar) || property.GetType() == typeof(TrigByteVar))
             {
                 var trigVar = property as TrigVar;
-                var v = trigVar.VarIdRef;
-                resGroup.Vars.Add(v);
+                resGroup.Vars.Add(trigVar.VarIdRef);
             }
             else if (property.GetType() == typeof(ResIdRef) || typeof(ResIdRef).IsAssignableFrom(property.GetType()))
             {

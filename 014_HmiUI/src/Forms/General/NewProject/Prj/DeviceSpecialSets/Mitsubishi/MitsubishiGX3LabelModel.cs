@@ -129,8 +129,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                     // Enum.TryParse here is case-sensitive and also accepts numeric text such as
                     // "3". Values outside the enum then fall to the default branch and return
                     // null.
-                    var result =Enum.TryParse(labelModel.DataType, out GX3LabelDataType);
-                    if (result)
+                    if (Enum.TryParse(labelModel.DataType, out GX3LabelDataType))
                     {
                         DataVarInfo hmiVar;
                         switch (GX3LabelDataType)
@@ -172,8 +171,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                         if (reginfo != null)
                         {
                             int addr;
-                            bool tryparseint = int.TryParse(usedregnamewithnumber[1], out addr);
-                            if (tryparseint)
+                            if (int.TryParse(usedregnamewithnumber[1], out addr))
                             {
                                 // Both bounds are inclusive: addr equal to MinAddr or to
                                 // GetAddrMax() is accepted.

@@ -55,8 +55,7 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
         {
             // Looks up the register info by the device's database ID and the block name such as
             // "DB5"; SetDatavarInfoDevdata reads Rid from the result directly.
-            OuterDeviceRegInfo outerDeviceRegInfo = projectDataBase.GetOuterDeviceRegInfo((short)convertToLabelInputData.Selecteddev.DbID, convertToLabelInputData.DBNumber);
-            return outerDeviceRegInfo;
+            return projectDataBase.GetOuterDeviceRegInfo((short)convertToLabelInputData.Selecteddev.DbID, convertToLabelInputData.DBNumber);
         }
 
         /// <summary>
@@ -272,19 +271,19 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens
                         int rightIndex = dataType.IndexOf("]");
                         // The bounds text between the first brackets is split per dimension, e.g.
                         // "0..1,0..3" gives two dimensions.
-                        string dimenstionString = dataType.Substring(leftIndex + 1, rightIndex - leftIndex - 1);
-                        string[] dimenstionArray = dimenstionString.Split(',');
-                        arrayLayOut.Dimension = dimenstionArray.Length;
+                        string dimensionString = dataType.Substring(leftIndex + 1, rightIndex - leftIndex - 1);
+                        string[] dimensionArray = dimensionString.Split(',');
+                        arrayLayOut.Dimension = dimensionArray.Length;
                         arrayLayOut.Length = new int[arrayLayOut.Dimension];
                         for (int i = 0; i < arrayLayOut.Dimension; i++)
                         {
                             // "0..3" becomes "0.3", lower bound 0 and upper 3, so Length is 3-0+1
                             // = 4.
-                            string istring = dimenstionArray[i].Trim().Replace("..", ".").Split('.')[0];
-                            string lstring = dimenstionArray[i].Trim().Replace("..", ".").Split('.')[1];
-                            int il = Convert.ToInt32(istring);
-                            int ll = Convert.ToInt32(lstring);
-                            arrayLayOut.Length[i] = ll-il+1;
+                            string lowerText = dimensionArray[i].Trim().Replace("..", ".").Split('.')[0];
+                            string upperText = dimensionArray[i].Trim().Replace("..", ".").Split('.')[1];
+                            int lower = Convert.ToInt32(lowerText);
+                            int upper = Convert.ToInt32(upperText);
+                            arrayLayOut.Length[i] = upper-lower+1;
                         }
 
                         // The element type follows "of " (three characters), e.g. "Array[0..3] of

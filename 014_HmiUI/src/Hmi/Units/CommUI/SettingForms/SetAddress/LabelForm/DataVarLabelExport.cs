@@ -154,7 +154,7 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
         {
             FileInfo fileInfo = new FileInfo(path);
             List<DataVarLabel> dataVarLabels = new List<DataVarLabel>();
-            SortedSet<string> errDeviecType = new SortedSet<string>();
+            SortedSet<string> errDeviceType = new SortedSet<string>();
             try
             {
                 using (ExcelPackage package = new ExcelPackage(fileInfo))
@@ -230,16 +230,16 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             dataVarLabel.Description = worksheet.Cells[row, 2].Value.ToString();
                         }
                         var devicename = worksheet.Cells[row, 3].Value.ToString().Trim();
-                        var deviecType = worksheet.Cells[row, 4].Value.ToString().Trim();
+                        var deviceType = worksheet.Cells[row, 4].Value.ToString().Trim();
 
                         // The main device is matched on DevNameCE and DevTypeCE, the same values
                         // the export writes to columns 3 and 4.
-                        PrjDev prjDev = prjPointDevices.Find(x => x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviecType));
+                        PrjDev prjDev = prjPointDevices.Find(x => x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviceType));
                         if (prjDev == null)
                         {
                             // A device that is not found is remembered by name for one summary
                             // message. The SortedSet keeps the names unique and sorted.
-                            if (!errDeviecType.Contains(devicename)) errDeviecType.Add(devicename);
+                            if (!errDeviceType.Contains(devicename)) errDeviceType.Add(devicename);
                             continue;
                         }
                         var regname = worksheet.Cells[row, 5].Value.ToString();
@@ -285,14 +285,14 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             dataVarInfo.UsedLabelType = useLabelType;
                             //偏移寄存器
                             devicename = worksheet.Cells[row, 11].Value.ToString().Trim();
-                            deviecType = worksheet.Cells[row, 12].Value.ToString().Trim();
+                            deviceType = worksheet.Cells[row, 12].Value.ToString().Trim();
 
                             // The offset device is matched on the CE forms written by the export,
                             // or on DevName and DevType.
-                            prjDev = prjPointDevices.Find(x => (x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviecType)) || (x.DevName.Equals(devicename) && x.DevType.Equals(deviecType)));
+                            prjDev = prjPointDevices.Find(x => (x.DevNameCE.Equals(devicename) && x.DevTypeCE.Equals(deviceType)) || (x.DevName.Equals(devicename) && x.DevType.Equals(deviceType)));
                             if (prjDev == null)
                             {
-                                if (!errDeviecType.Contains(devicename)) errDeviecType.Add(devicename);
+                                if (!errDeviceType.Contains(devicename)) errDeviceType.Add(devicename);
                                 continue;
                             }
 
@@ -323,36 +323,36 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                             }
                             else
                             {
-                                DataVarLabel dataVarLabel1 = null;
+                                DataVarLabel usedLabel = null;
                                 // For a non-register offset, the referenced label must already
                                 // exist in the project. A lookup that misses drops the row.
                                 if (useLabelType == LabelUsedType.UsedCodeSysLabel)
                                 {
                                     CodeSysVarLabel codeSysVarLabel = ProjectControl.Instance.ProjectPortVarControl.GetCodeSysByNode(regname, prjDev.ID);
                                     if (codeSysVarLabel is null) continue;
-                                    dataVarLabel1 = codeSysVarLabel.VarInfo;
+                                    usedLabel = codeSysVarLabel.VarInfo;
                                 }
                                 else if (useLabelType == LabelUsedType.UsedSystemLabel)
                                 {
-                                    dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regname);
+                                    usedLabel = ProjectControl.Instance.ProjectPortVarControl.GetSystemLabelByName(regname);
                                 }
                                 else if (useLabelType == LabelUsedType.UsedUserLabel)
                                 {
-                                    dataVarLabel1 = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
+                                    usedLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                 }
                                 else if (useLabelType == LabelUsedType.UsedPouLabel)
                                 {
                                     DataVarLabel scriptLabel = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelByName(regname);
                                     if (scriptLabel is null) continue;
-                                    dataVarLabel1 = scriptLabel;
+                                    usedLabel = scriptLabel;
                                 }
-                                if (dataVarLabel1 is null || dataVarLabel1.DataVar is null) continue;
-                                dataVarInfo.UsedLabelName = dataVarLabel1.LabelName;
-                                dataVarInfo.RegType = dataVarLabel1.DataVar.RegType;
+                                if (usedLabel is null || usedLabel.DataVar is null) continue;
+                                dataVarInfo.UsedLabelName = usedLabel.LabelName;
+                                dataVarInfo.RegType = usedLabel.DataVar.RegType;
                                 // The address, byte count, type and format in the sheet must equal
                                 // those of the project label. A difference throws, which ends the
                                 // whole import with the failure message and returns null.
-                                if (!(dataVarLabel1.DataVar.Addr == addr && dataVarLabel1.DataVar.Count == count && dataVarLabel1.DataVar.DataType == (short)datatype && dataVarLabel1.DataVar.DataFmt == (short)datafmt))
+                                if (!(usedLabel.DataVar.Addr == addr && usedLabel.DataVar.Count == count && usedLabel.DataVar.DataType == (short)datatype && usedLabel.DataVar.DataFmt == (short)datafmt))
                                 {
                                     throw new Exception(LanguageHelper.Ins.GetValueFromText("导入标签与当前工程中标签数据不符"));
                                 }
@@ -372,9 +372,9 @@ namespace Hmi.Units.CommUI.SettingForms.SetAddress.LabelForm
                     }
                     // Missing devices and empty required cells are reported only after all rows
                     // are read, each in one message.
-                    if (errDeviecType.Count > 0)
+                    if (errDeviceType.Count > 0)
                     {
-                        MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("该工程中没有类型为{0}的设备,此设备的标签未能导入"), string.Join(",", errDeviecType).TrimEnd(',')), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(string.Format(LanguageHelper.Ins.GetValueFromText("该工程中没有类型为{0}的设备,此设备的标签未能导入"), string.Join(",", errDeviceType).TrimEnd(',')), LanguageHelper.Ins.GetValueFromText("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     if (NotNullColumnEmptyRows.Count > 0)
                     {
