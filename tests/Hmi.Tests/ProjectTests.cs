@@ -162,6 +162,16 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void SettingMonitorModeSetsItAndKeepsTheVncPassword()
+        {
+            var systemSet = new ProjectSystemSetControl(HMIProject.New(""));
+            systemSet.SetVNCPwd("654321");
+            systemSet.SetIsMonitorMode(true);
+            Assert.True(systemSet.GetSystemSetUnit().IsMonitorMode);
+            Assert.Equal("654321", systemSet.GetSystemSetUnit().VNCPwd);
+        }
+
+        [Fact]
         public void ChangedPagesAreTrackedUntilSavedButNotWhileAProjectLoads()
         {
             var pm = ProjectManager.Ins;

@@ -215,9 +215,9 @@ namespace Hmi.Project.Control
             ProjectSystemSetDAO.GetSystemSetUnit().VNCPwd = vNCPwd;
         }
 
-        public void SetIsMonitorMode(string vNCPwd)
+        public void SetIsMonitorMode(bool isMonitorMode)
         {
-            ProjectSystemSetDAO.GetSystemSetUnit().VNCPwd = vNCPwd;
+            ProjectSystemSetDAO.GetSystemSetUnit().IsMonitorMode = isMonitorMode;
         }
         #endregion
 
