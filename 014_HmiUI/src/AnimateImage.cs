@@ -105,13 +105,13 @@ namespace Hmi.UI
             else
             {
                 // Without looping the index is clamped: with 3 frames it goes 1, 2 and stays at 2.
-                // Once it is at the last index this returns, so no frame is selected and
+                // Once the last frame is shown this returns, so no frame is selected again and
                 // OnFrameChanged is not raised.
-                iCurrentFrame = iCurrentFrame + 1 >= iFrameCount ? iFrameCount - 1 : iCurrentFrame + 1;
                 if (iCurrentFrame == iFrameCount - 1)
                 {
                     return;
                 }
+                iCurrentFrame = iCurrentFrame + 1 >= iFrameCount ? iFrameCount - 1 : iCurrentFrame + 1;
             }
             // SelectActiveFrame changes the Image's shared state, so the switch is done under a
             // lock on the Image itself, the same object other code can lock while drawing it.

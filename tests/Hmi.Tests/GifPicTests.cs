@@ -149,6 +149,25 @@ namespace Hmi.Tests
             Assert.Empty(unit.ResIdRefs);
         }
 
+        /// <summary>A GIF played once, without looping, moves on to its last frame and shows it.</summary>
+        [Fact]
+        public void GifPlayedOnceShowsItsLastFrame()
+        {
+            var img = Image.FromFile(TwoFrameGif());
+            var anim = new AnimateImage(img) { UseCycle = false };
+            int changes = 0;
+            anim.OnFrameChanged += (s, e) => changes++;
+            anim.Play();
+            var until = System.DateTime.Now.AddSeconds(5);
+            while (changes == 0 && System.DateTime.Now < until) System.Threading.Thread.Sleep(50);
+            Bitmap shown;
+            lock (img) shown = new Bitmap(img);
+            anim.Stop();
+            Assert.Equal(1, anim.CurrentFrame);
+            Assert.Equal(1, changes);
+            Assert.Equal(Color.Blue.ToArgb(), shown.GetPixel(20, 15).ToArgb());
+        }
+
         /// <summary>A two-frame GIF (red, then blue), 500 ms a frame.</summary>
         private static string TwoFrameGif()
         {
