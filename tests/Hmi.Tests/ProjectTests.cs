@@ -122,6 +122,19 @@ namespace Hmi.Tests
             Assert.Equal("Old window", prj.Pages.Screens[(int)ProjectPages.PageType.UserWindow][5001].WinName);
         }
 
+        /// <summary>A font queued for the SCADA export, its path written with a backslash as on Windows, is copied into the export's font folder.</summary>
+        [Fact]
+        public void ScadaExportCopiesAFontIntoTheFontFolder()
+        {
+            var src = TempDir();
+            var dst = TempDir();
+            File.WriteAllText(Path.Combine(src, "a.ttf"), "font");
+            var files = new ProjectFile { OutPutPathMessages = new List<OutPutPathMessage> { new OutPutPathMessage { Tagname = "font", ExportScadaPath = "/scada/font/" } } };
+            files.AddFile(src + "\\a.ttf", ProjectFileType.Font, "font", PathSearchHandling.ExportScadaPath);
+            files.Export(dst, ExportType.Scacda);
+            Assert.Equal("font", File.ReadAllText(Path.Combine(dst, "scada", "font", "a.ttf")));
+        }
+
         [Fact]
         public void VersionIsReadFromTheContextAndIsOneWithoutIt()
         {

@@ -345,6 +345,14 @@ namespace Hmi.Project.Modules
                 }
                 else if (exportType == ExportType.Scacda)
                 {
+                    // A path that AddFile ended with the file name names the file itself: it is
+                    // copied under that name into the folder above, as the flash export does.
+                    string name = fileInfo.Name;
+                    if ((item.Tagname == "font" || item.Tagname == "device" || item.Tagname == "sound" || item.Tagname == "video" || item.Tagname == "OPCUAServer") && !item.DownloadPath.EndsWith("/"))
+                    {
+                        name = Path.GetFileName(item.DownloadPath);
+                        newdir = new DirectoryInfo(Path.GetDirectoryName(rootdir.FullName + item.DownloadPath));
+                    }
                     if (!newdir.Exists)
                     {
                         newdir.Create();
@@ -357,7 +365,7 @@ namespace Hmi.Project.Modules
                             msg.AppendFormat("{0}{1}\r\n", item.SourcePath,LanguageHelper.Ins.GetValueFromText("被占用"));
                             continue;
                         }
-                        fileInfo.CopyTo(Path.Combine(newdir.FullName, fileInfo.Name), true);
+                        fileInfo.CopyTo(Path.Combine(newdir.FullName, name), true);
                     }
                 }
             }
