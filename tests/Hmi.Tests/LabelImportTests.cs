@@ -116,6 +116,36 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void GxWorks2RealAndTimeRowsGiveTwoWordLabels()
+        {
+            DeviceRegisters(906, "Mitsubishi_FX3U_Test2", ("D", 0, 7999));
+            var path = GbkExport("类,标签名,数据类型,常量,软元件,地址,注释,备注,系统标签的关联,系统标签名,属性\n"
+                               + "VAR_GLOBAL,Temp,REAL,,D10,,,,,,\n"
+                               + "VAR_GLOBAL,Delay,TIME,,D20,,,,,,\n");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 2, DbID = 906, ProtocolId = "Mitsubishi_FX3U_Test2" };
+
+            Assert.True(LabelImportController.GetImport(LabelProductType.Mitsubishi_FX3U).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
+            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Float), (labels[0].DataVar.Count, labels[0].DataVar.DataType, labels[0].DataVar.DataFmt));
+            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Signed), (labels[1].DataVar.Count, labels[1].DataVar.DataType, labels[1].DataVar.DataFmt));
+        }
+
+        [Fact]
+        public void GxWorks3RealAndTimeRowsGiveTwoWordLabels()
+        {
+            DeviceRegisters(907, "Mitsubishi_FX5U_Test2", ("D", 0, 7999));
+            var path = GbkExport("类,标签名,数据类型,常数,初始值,分配(软元件/标签),地址,注释,注释2,注释3,注释4,注释5,备注,系统标签的关联,系统标签名,属性\n"
+                               + "VAR_GLOBAL,Temp,REAL,,,D10,,,,,,,,,,\n"
+                               + "VAR_GLOBAL,Delay,TIME,,,D20,,,,,,,,,,\n");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 4, DbID = 907, ProtocolId = "Mitsubishi_FX5U_Test2" };
+
+            Assert.True(LabelImportController.GetImport(LabelProductType.Mitsubishi_FX5U).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
+            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Float), (labels[0].DataVar.Count, labels[0].DataVar.DataType, labels[0].DataVar.DataFmt));
+            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Signed), (labels[1].DataVar.Count, labels[1].DataVar.DataType, labels[1].DataVar.DataFmt));
+        }
+
+        [Fact]
         public void OmronTagExportGivesLabelsOfItsTypesAndSkipsUnknownTypes()
         {
             var path = Export("Name\tNotes\tDataType\tAddress\tComment\n"
@@ -328,6 +358,23 @@ namespace Hmi.Tests
             Assert.Equal(2, labels[1].DataVar.Addr);
             Assert.Equal((short)VarDataTypes.DWord, labels[2].DataVar.DataType);
             Assert.Equal(4, labels[2].DataVar.Addr);
+        }
+
+        [Fact]
+        public void TiaPortalBoolArrayElementsGetTheirByteAndBitAndTheNextMemberFollowsTheArray()
+        {
+            DeviceRegisters(908, "Siemens_S71200", ("DB7", 0, 65535));
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path, "<Document><SW.Blocks.GlobalDB><AttributeList><Interface><Sections><Section Name=\"Static\">"
+                                  + "<Member Name=\"Speed\" Datatype=\"Int\" /><Member Name=\"Flags\" Datatype=\"Array[0..9] of Bool\" /><Member Name=\"Total\" Datatype=\"DInt\" />"
+                                  + "</Section></Sections></Interface><Number>7</Number></AttributeList></SW.Blocks.GlobalDB></Document>");
+            var labels = new List<DataVarLabel>();
+            var dev = new PrjDev { ID = 6, DbID = 908, ProtocolId = "Siemens_S71200" };
+
+            Assert.True(LabelImportController.GetImport(LabelProductType.Siemens_S71200).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
+            Assert.Equal(("Flags[0]", 2, 0), (labels[1].LabelName, labels[1].DataVar.Addr, labels[1].DataVar.Addr2));
+            Assert.Equal(("Flags[9]", 3, 1), (labels[10].LabelName, labels[10].DataVar.Addr, labels[10].DataVar.Addr2));
+            Assert.Equal(("Total", 4), (labels[11].LabelName, labels[11].DataVar.Addr));
         }
     }
 }

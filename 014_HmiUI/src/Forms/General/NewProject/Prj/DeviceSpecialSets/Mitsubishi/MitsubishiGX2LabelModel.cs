@@ -143,8 +143,6 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                         case GXWork2LabelDataType.BOOL:
                                             break;
                                         case GXWork2LabelDataType.WORD:     //后续确定数据类型
-                                        case GXWork2LabelDataType.TIME:
-                                        case GXWork2LabelDataType.REAL:
                                             // Count is in bytes: 2 for one-word types and 4 for
                                             // two-word types.
                                             basevar.Count = 2;
@@ -156,8 +154,14 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                             basevar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork2LabelDataType.DINT:
+                                        case GXWork2LabelDataType.TIME:
                                             basevar.Count = 4;
                                             basevar.DataFmt = (short) DigitalFmts.Signed;
+                                            basevar.DataType = (short) VarDataTypes.DWord;
+                                            break;
+                                        case GXWork2LabelDataType.REAL:
+                                            basevar.Count = 4;
+                                            basevar.DataFmt = (short) DigitalFmts.Float;
                                             basevar.DataType = (short) VarDataTypes.DWord;
                                             break;
                                         case GXWork2LabelDataType.DWORD:

@@ -184,16 +184,14 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                     hmiVar.RegType = Convert.ToInt16(reginfo.Rid);
                                     hmiVar.Addr = addr;
                                     // Count is a size in bytes and DataType is the HMI type code:
-                                    // 16-bit kinds get 2/4 and 32-bit kinds get 4/8. DataFmt = 2
-                                    // is set only for the signed INT and DINT. BOOL keeps what
-                                    // BitVar() gives it.
+                                    // 16-bit kinds get 2/4 and 32-bit kinds get 4/8. DataFmt is
+                                    // set to Signed (2) only for INT, DINT and TIME, and to Float
+                                    // for REAL. BOOL keeps what BitVar() gives it.
                                     switch (GX3LabelDataType)
                                     {
                                         case GXWork3LabelDataType.BOOL:
                                             break;
                                         case GXWork3LabelDataType.WORD:
-                                        case GXWork3LabelDataType.TIME:
-                                        case GXWork3LabelDataType.REAL:
                                         case GXWork3LabelDataType.POINTER:
                                         case GXWork3LabelDataType.TIMER:
                                         case GXWork3LabelDataType.COUNTER:
@@ -207,8 +205,14 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Mitsubishi
                                             hmiVar.DataType = (short)VarDataTypes.Word;
                                             break;
                                         case GXWork3LabelDataType.DINT:
+                                        case GXWork3LabelDataType.TIME:
                                             hmiVar.Count = 4;
                                             hmiVar.DataFmt = (short)DigitalFmts.Signed;
+                                            hmiVar.DataType = (short)VarDataTypes.DWord;
+                                            break;
+                                        case GXWork3LabelDataType.REAL:
+                                            hmiVar.Count = 4;
+                                            hmiVar.DataFmt = (short)DigitalFmts.Float;
                                             hmiVar.DataType = (short)VarDataTypes.DWord;
                                             break;
                                         case GXWork3LabelDataType.DWORD:
