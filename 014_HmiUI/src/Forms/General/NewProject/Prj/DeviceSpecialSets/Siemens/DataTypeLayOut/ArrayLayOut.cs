@@ -41,13 +41,17 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
 
         /// <summary>
         /// Total size = element size × every dimension length, with odd-sized structs padded first.
-        /// For example, a 3×4 array of 2-byte elements gives 2 × 3 × 4 = 24. For bit elements this
-        /// is 0.
+        /// For example, a 3×4 array of 2-byte elements gives 2 × 3 × 4 = 24. Bit elements pack eight
+        /// to a byte, so ten of them take 2.
         /// </summary>
         public override int OccupiedByteCount
         {
             get
             {
+                if (elementDataTypeLayOut.IsBit)
+                {
+                    return (ElementCount + 7) / 8;
+                }
                 int result = GetElementOccupiedByteNumber();
                 // This loops over dimension, not length.Length, so Dimension must be set to match
                 // Length.
@@ -260,9 +264,10 @@ namespace Hmi.UI.Forms.General.NewProject.Prj.DeviceSpecialSets.Siemens.DataType
                         else
                         {
                             SiemensImportHelper.SetDatavarInfoDevdata(currentLabel.DataVar, convertToLabelInputData);
-                            // Addr holds only the bit position, 0 to 7. Eight bits in a row move
-                            // the byte offset on by one.
-                            currentLabel.DataVar.Addr = bitoffset;
+                            // Addr holds the byte and Addr2 the bit position, 0 to 7. Eight bits
+                            // in a row move the byte offset on by one.
+                            currentLabel.DataVar.Addr = baseAddr + byteoffset[currentRank - 1];
+                            currentLabel.DataVar.Addr2 = bitoffset;
                             bitoffset++;
                             if (bitoffset > 7)
                             {
