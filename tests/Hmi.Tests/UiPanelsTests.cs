@@ -117,6 +117,22 @@ namespace Hmi.Tests
             panel.TxtShown = panel.TxtShown;
             Assert.Equal("a\r\nb", panel.TxtShown);
         }
+
+        [Fact]
+        public void TableStylePanelGivesEveryMultiLanguagePartItsLanguagesAndKeepsSavedOnes()
+        {
+            // Title and column header use multi-language; only the title has saved per-language
+            // styles (an older table has none). Turning the title off shows the column header.
+            var styles = new List<Hmi.Project.Units.Style.StringStyle> { new Hmi.Project.Units.Style.StringStyle(), new Hmi.Project.Units.Style.StringStyle(), new Hmi.Project.Units.Style.StringStyle() };
+            styles[0].MutiStyles = styles[0].CreateNew(8);
+            styles[0].MutiStyles[1].Fonts.Size = 30;
+            var panel = new Hmi.UI.UI.UserControls.TableStringStyle();
+            panel.SetStyleAndHeight(styles, new List<int> { 20, 20, 20 }, true, true, true, true);
+            panel.SetTitleUsed(false, 0);
+
+            Assert.Equal(8, panel.GetStyle(1).MutiStyles.Count);
+            Assert.Equal(30, panel.GetStyle(0).MutiStyles[1].Fonts.Size);
+        }
     }
 
     /// <summary>File → New with a Mitsubishi FX5U over Ethernet and its labels, and the OPC UA server's variables exported.</summary>

@@ -78,13 +78,13 @@ namespace Hmi.UI.UI.UserControls
             for (int i = 0; i < styles.Count; i++)
             {
                 this.styles[i] = styles[i];
+                if(multiLangsFlags[i] && styles[i].MutiStyles == null)
+                {
+                    //旧项目表格组件没有多语言
+                    styles[i].MutiStyles = styles[i].CreateNew(8);
+                }
                 if(i == styleIndex)
                 {
-                    if(multiLangsFlags[i] && !styles[i].MultiStyleUsed)
-                    {
-                        //旧项目表格组件没有多语言
-                        styles[i].MutiStyles = styles[i].CreateNew(8);
-                    }
                     // On load, a multi-language part shows its first language, whatever the
                     // language box shows.
                     var style = multiLangsFlags[i] ? styles[i].MutiStyles[0] : styles[i];
