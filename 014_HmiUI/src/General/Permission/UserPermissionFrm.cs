@@ -173,8 +173,8 @@ namespace Hmi.UI.General.Permission
             if (e.ColumnIndex >= 4)
             {
                 DataGridViewCheckBoxCell cbCell = this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
-                pmsManager.EditPermission(e.RowIndex - 1,
-                    (uint)(e.ColumnIndex - 2),
+                pmsManager.EditPermission(e.RowIndex,
+                    (uint)(e.ColumnIndex - 4),
                     (bool)cbCell.Value
                     );
             }
