@@ -740,5 +740,27 @@ namespace Hmi.Tests
             Assert.Equal(new[] { "admin", "user2", "user4", "op5" }, ((Hmi.Project.HMIProject_V3)Hmi.UI.UIHelper.Ins.Project).DataTables.UserDT.Users.Select(u => u.Uname));
             Assert.Equal(new[] { "admin", "user2", "user4", "op5" }, Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits.Select(u => u.UserName));
         }
+
+        [Fact]
+        public void UserAddedInThePermissionWindowCanBeRemovedBeforeSaving()
+        {
+            if (!(HMIService.ServiceProvider is HMIServiceProvider))
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            Hmi.Project.Control.ProjectControl.SetInstance(Hmi.Project.ProjectManager.Ins.NewProject());
+            var permits = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
+            permits.Clear();
+            permits.Add(new Hmi.Project.Units.UserPermit { UserName = "admin" });
+            permits.Add(new Hmi.Project.Units.UserPermit { UserName = "op" });
+            using (var form = new Hmi.UI.General.Permission.UserPermissionFrm())
+            {
+                form.Show();
+                var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
+                ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "添加")).PerformClick();
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
+
+                Assert.Equal(new[] { "admin", "op" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            }
+        }
     }
 }

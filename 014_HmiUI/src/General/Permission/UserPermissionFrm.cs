@@ -231,8 +231,9 @@ namespace Hmi.UI.General.Permission
                 {
                     DataGridViewRow dRow = this.dataGridView1.CurrentRow;
                     // Removes the same index from the list and the grid so their positions stay
-                    // aligned.
-                    pmsManager.PermissionList.RemoveAt(dRow.Index);
+                    // aligned. A row added since the list was filled is in the grid only.
+                    if (dRow.Index < pmsManager.PermissionList.Count)
+                        pmsManager.PermissionList.RemoveAt(dRow.Index);
                     this.dataGridView1.Rows.Remove(dRow);
                     modified = true;
                 }
