@@ -173,8 +173,8 @@ namespace Hmi.UI.General.Permission
             if (e.ColumnIndex >= 4)
             {
                 DataGridViewCheckBoxCell cbCell = this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
-                pmsManager.EditPermission(e.RowIndex - 1,
-                    (uint)(e.ColumnIndex - 2),
+                pmsManager.EditPermission(e.RowIndex,
+                    (uint)(e.ColumnIndex - 4),
                     (bool)cbCell.Value
                     );
             }
@@ -231,8 +231,9 @@ namespace Hmi.UI.General.Permission
                 {
                     DataGridViewRow dRow = this.dataGridView1.CurrentRow;
                     // Removes the same index from the list and the grid so their positions stay
-                    // aligned.
-                    pmsManager.PermissionList.RemoveAt(dRow.Index);
+                    // aligned. A row added since the list was filled is in the grid only.
+                    if (dRow.Index < pmsManager.PermissionList.Count)
+                        pmsManager.PermissionList.RemoveAt(dRow.Index);
                     this.dataGridView1.Rows.Remove(dRow);
                     modified = true;
                 }
