@@ -249,5 +249,37 @@ namespace Hmi.Tests
             });
             Assert.Equal(20f, ((StaticStringUnit)text.GetDisplayPropertyUnit()).Css.Fonts.Size);
         }
+
+        [Fact]
+        public void ClockBubbleTakesItsSizeBeforeTheDefaultsAreLoaded()
+        {
+            // The name the base constructor gives comes from the registered defaults (kept if already there).
+            DefCtrlConfigManager.Ins.AddConfig("ClockBubbleControl", new Hmi.Units.ControlStyle.UnitDefCtrlConfig());
+            NewProject(out int winNo);
+            var config = Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config;
+            Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config = null;
+            try
+            {
+                var bubble = Place(winNo, () => new Hmi.Units.Component.ClockBubble.ClockBubbleControl(new Size(80, 40)));
+                Assert.Equal(80, bubble.GetDisplayPropertyUnit().Width);
+            }
+            finally { Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config = config; }
+        }
+
+        [Fact]
+        public void DashboardTakesItsSizeBeforeTheDefaultsAreLoaded()
+        {
+            // The name the base constructor gives comes from the registered defaults (kept if already there).
+            DefCtrlConfigManager.Ins.AddConfig("DashboardControl", new Hmi.Units.ControlStyle.UnitDefCtrlConfig());
+            NewProject(out int winNo);
+            var config = Hmi.Units.Component.Dashboard.DashboardControl.Config;
+            Hmi.Units.Component.Dashboard.DashboardControl.Config = null;
+            try
+            {
+                var dial = Place(winNo, () => new Hmi.Units.Component.Dashboard.DashboardControl(new Size(90, 90)));
+                Assert.Equal(90, dial.GetDisplayPropertyUnit().Width);
+            }
+            finally { Hmi.Units.Component.Dashboard.DashboardControl.Config = config; }
+        }
     }
 }

@@ -78,7 +78,7 @@ namespace Hmi.Units.Component.ClockBubble
             }
            unitConfig.Width = Size.Width;
             unitConfig.Height = Size.Height;
-            if (Config.SupportTypes != SupportResTypes.None)
+            if (Config != null && Config.SupportTypes != SupportResTypes.None)
             {
                 SupportResType = Config.SupportTypes;
             }

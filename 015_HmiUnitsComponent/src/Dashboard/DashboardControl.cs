@@ -63,7 +63,7 @@ namespace Hmi.Units.Component.Dashboard
             unitConfig.Size = this.Size;
             // Supported resource types are narrowed only when the configuration does not allow all
             // types.
-            if (Config.SupportTypes != SupportResTypes.All)
+            if (Config != null && Config.SupportTypes != SupportResTypes.All)
             {
                 SupportResType = Config.SupportTypes;
             }
