@@ -128,6 +128,41 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void FirstContinuousChannelWithATypeTheRegisterLacksTakesASupportedOneWhenTheAddressChanges()
+        {
+            UnitsDisplayTests.NewProject(out _);
+            ProjectControl.Instance.Project.projectDevice.Devs[0] = Hmi.Project.Modules.PrjDev.LocalDev();
+            using (var cfg = new DataSimpleConfigFrm(ProjectControl.Instance.ProjectSimpleControl.GetSimpleConfig(), null))
+            {
+                cfg.Show();
+                Field<CheckBox>(cfg, "chkContinueAddr").Checked = true;
+                Field<TabControl>(cfg, "tabControl1").SelectedIndex = 1;
+                Field<Button>(cfg, "btnAddChanel").PerformClick();
+                Field<Button>(cfg, "btnAddChanel").PerformClick();
+                // Byte, as chosen on a register that offers it; LW offers Word, DWord and DDWord.
+                List<SimpleChannel> channels = Field<DataSimpleUnit>(cfg, "dataSimpleUnit").ChannelSetLst.ToList();
+                channels[0].DataStyle = "Byte";
+                channels[0].WordNum = 0.5f;
+                channels[1].DataStyle = "DDWord";
+                channels[1].WordNum = 4;
+
+                // A DWord address picked in the address dialog.
+                var addr = Field<GeneralAddrPanel>(cfg, "gapReadAddr");
+                var dword = addr.GetAddrInfo();
+                dword.DataType = (short)Hmi.Project.Enums.VarDataTypes.DWord;
+                addr.SetAddrPanel(dword);
+                typeof(GeneralAddrPanel).GetMethod("RaiseTypeChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(addr, null);
+
+                Assert.Equal("Word", channels[0].DataStyle);
+                Assert.Equal(1, channels[0].WordNum);
+                Assert.Equal("DDWord", channels[1].DataStyle);
+                Assert.Equal(4, channels[1].WordNum);
+                cfg.DialogResult = DialogResult.Cancel;
+                cfg.Close();
+            }
+        }
+
+        [Fact]
         public void SamplingTimesAreKeptInMillisecondsOfTheChosenUnit()
         {
             Assert.Equal(90000, ConvertHelper.GetMilliSecond(90, "秒"));

@@ -231,7 +231,7 @@ namespace Hmi.Units.Component.DataHandle
                 list[0].VarInfo.OriDataType = dataVarInfo.OriDataType;
 
                 // 设置类型和格式
-                if (dataTypeSource.Contains(list[0].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.OmronEIPLabel)
+                if (!dataTypeSource.Contains(list[0].DataStyle) && dataVarInfo.UsedLabelType != LabelUsedType.OmronEIPLabel)
                 {
                     // WordNum is the number of words one sample of this channel takes. Byte counts
                     // as half a word, and String counts as 1. The capacity calculation sums these
