@@ -734,12 +734,13 @@ namespace Hmi.Units.Component.DataTables
 
 		private void PresetPanel_SelectedStyleChanged(object sender, EventArgs e)
 		{
-			// Only a CustomPanel sender with CustomSelectStyleEventArgs is handled. Any other
-			// sender, including null, changes nothing.
-			if (sender is CustomPanel && e is CustomSelectStyleEventArgs)
+			// CustomSelectStyleEventArgs from a CustomPanel, or from the form itself (null sender), is
+			// handled. Any other sender changes nothing.
+			if ((sender == null || sender is CustomPanel) && e is CustomSelectStyleEventArgs)
 			{
 				CustomSelectStyleEventArgs item = (CustomSelectStyleEventArgs)e;
-				// A "None" selection keeps the current fields but still collapses an open panel.
+				// A "None" selection keeps the current fields but still collapses an open panel when
+				// the panel sent it.
 				if (item.StyleName != "None")
 				{
                     
@@ -753,7 +754,7 @@ namespace Hmi.Units.Component.DataTables
                     this.txtTableTypeName.Text = item.StyleName.Trim();
                     this.txtTableStyleDllPath.Text = item.DynamicDllPath;
                 }
-				if (this.presetPanel2.IsVisible)
+				if (sender != null && this.presetPanel2.IsVisible)
 				{
 					this.presetPanel2.IsVisible = false;
 					presetPanel1_1.IsVisible = true;
