@@ -115,32 +115,17 @@ namespace Hmi.Tests
             Assert.True(import.LoadLabelList(GbkExport(header), dev, ref none) != ImportReturn.Success);
         }
 
-        [Fact]
-        public void GxWorks2RealAndTimeRowsGiveTwoWordLabels()
+        [Theory]
+        [InlineData(LabelProductType.Mitsubishi_FX3U, "类,标签名,数据类型,常量,软元件,地址,注释,备注,系统标签的关联,系统标签名,属性", ",,D10,,,,,,", ",,D20,,,,,,")]
+        [InlineData(LabelProductType.Mitsubishi_FX5U, "类,标签名,数据类型,常数,初始值,分配(软元件/标签),地址,注释,注释2,注释3,注释4,注释5,备注,系统标签的关联,系统标签名,属性", ",,,D10,,,,,,,,,,", ",,,D20,,,,,,,,,,")]
+        public void GxWorksRealAndTimeRowsGiveTwoWordLabels(LabelProductType product, string header, string tempRest, string delayRest)
         {
-            DeviceRegisters(906, "Mitsubishi_FX3U_Test2", ("D", 0, 7999));
-            var path = GbkExport("类,标签名,数据类型,常量,软元件,地址,注释,备注,系统标签的关联,系统标签名,属性\n"
-                               + "VAR_GLOBAL,Temp,REAL,,D10,,,,,,\n"
-                               + "VAR_GLOBAL,Delay,TIME,,D20,,,,,,\n");
+            DeviceRegisters(906 + (int)product, "Mitsubishi_Test_" + product, ("D", 0, 7999));
+            var path = GbkExport(header + "\n" + "VAR_GLOBAL,Temp,REAL" + tempRest + "\n" + "VAR_GLOBAL,Delay,TIME" + delayRest + "\n");
             var labels = new List<DataVarLabel>();
-            var dev = new PrjDev { ID = 2, DbID = 906, ProtocolId = "Mitsubishi_FX3U_Test2" };
+            var dev = new PrjDev { ID = 2, DbID = 906 + (int)product, ProtocolId = "Mitsubishi_Test_" + product };
 
-            Assert.True(LabelImportController.GetImport(LabelProductType.Mitsubishi_FX3U).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
-            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Float), (labels[0].DataVar.Count, labels[0].DataVar.DataType, labels[0].DataVar.DataFmt));
-            Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Signed), (labels[1].DataVar.Count, labels[1].DataVar.DataType, labels[1].DataVar.DataFmt));
-        }
-
-        [Fact]
-        public void GxWorks3RealAndTimeRowsGiveTwoWordLabels()
-        {
-            DeviceRegisters(907, "Mitsubishi_FX5U_Test2", ("D", 0, 7999));
-            var path = GbkExport("类,标签名,数据类型,常数,初始值,分配(软元件/标签),地址,注释,注释2,注释3,注释4,注释5,备注,系统标签的关联,系统标签名,属性\n"
-                               + "VAR_GLOBAL,Temp,REAL,,,D10,,,,,,,,,,\n"
-                               + "VAR_GLOBAL,Delay,TIME,,,D20,,,,,,,,,,\n");
-            var labels = new List<DataVarLabel>();
-            var dev = new PrjDev { ID = 4, DbID = 907, ProtocolId = "Mitsubishi_FX5U_Test2" };
-
-            Assert.True(LabelImportController.GetImport(LabelProductType.Mitsubishi_FX5U).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
+            Assert.True(LabelImportController.GetImport(product).LoadLabelList(path, dev, ref labels) == ImportReturn.Success);
             Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Float), (labels[0].DataVar.Count, labels[0].DataVar.DataType, labels[0].DataVar.DataFmt));
             Assert.Equal((4, (short)VarDataTypes.DWord, (short)DigitalFmts.Signed), (labels[1].DataVar.Count, labels[1].DataVar.DataType, labels[1].DataVar.DataFmt));
         }

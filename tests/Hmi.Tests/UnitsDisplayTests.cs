@@ -251,35 +251,24 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void ClockBubbleTakesItsSizeBeforeTheDefaultsAreLoaded()
+        public void ClockBubbleAndDashboardTakeTheirSizeBeforeTheDefaultsAreLoaded()
         {
             // The name the base constructor gives comes from the registered defaults (kept if already there).
-            DefCtrlConfigManager.Ins.AddConfig("ClockBubbleControl", new Hmi.Units.ControlStyle.UnitDefCtrlConfig());
-            NewProject(out int winNo);
-            var config = Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config;
-            Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config = null;
-            try
+            void Check(string name, Func<Hmi.Units.ControlStyle.UnitDefCtrlConfig> get, Action<Hmi.Units.ControlStyle.UnitDefCtrlConfig> set, Func<BaseSelectedControl> create)
             {
-                var bubble = Place(winNo, () => new Hmi.Units.Component.ClockBubble.ClockBubbleControl(new Size(80, 40)));
-                Assert.Equal(80, bubble.GetDisplayPropertyUnit().Width);
+                DefCtrlConfigManager.Ins.AddConfig(name, new Hmi.Units.ControlStyle.UnitDefCtrlConfig());
+                NewProject(out int winNo);
+                var config = get();
+                set(null);
+                try { Assert.Equal(90, Place(winNo, create).GetDisplayPropertyUnit().Width); }
+                finally { set(config); }
             }
-            finally { Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config = config; }
-        }
-
-        [Fact]
-        public void DashboardTakesItsSizeBeforeTheDefaultsAreLoaded()
-        {
-            // The name the base constructor gives comes from the registered defaults (kept if already there).
-            DefCtrlConfigManager.Ins.AddConfig("DashboardControl", new Hmi.Units.ControlStyle.UnitDefCtrlConfig());
-            NewProject(out int winNo);
-            var config = Hmi.Units.Component.Dashboard.DashboardControl.Config;
-            Hmi.Units.Component.Dashboard.DashboardControl.Config = null;
-            try
-            {
-                var dial = Place(winNo, () => new Hmi.Units.Component.Dashboard.DashboardControl(new Size(90, 90)));
-                Assert.Equal(90, dial.GetDisplayPropertyUnit().Width);
-            }
-            finally { Hmi.Units.Component.Dashboard.DashboardControl.Config = config; }
+            Check("ClockBubbleControl", () => Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config,
+                c => Hmi.Units.Component.ClockBubble.ClockBubbleControl.Config = c,
+                () => new Hmi.Units.Component.ClockBubble.ClockBubbleControl(new Size(90, 40)));
+            Check("DashboardControl", () => Hmi.Units.Component.Dashboard.DashboardControl.Config,
+                c => Hmi.Units.Component.Dashboard.DashboardControl.Config = c,
+                () => new Hmi.Units.Component.Dashboard.DashboardControl(new Size(90, 90)));
         }
     }
 }
