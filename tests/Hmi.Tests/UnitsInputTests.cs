@@ -134,6 +134,50 @@ namespace Hmi.Tests
             Assert.Equal("Speed", unit.Vars[unit.BitNum].VarInfo.UsedLabelName);
         }
 
+        [Fact]
+        public void MultiStatusKeyDialogConvertsValuesToHexAndBcd8AndAddsStatesInOrder()
+        {
+            DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
+            UnitsDisplayTests.NewProject(out int winNo);
+            var key = UnitsDisplayTests.Place(winNo, () => new MultiStatusKeypadControl(new Size(80, 40)));
+            // Word mode, as the dialog leaves it, with a value past the 31 bits of an int.
+            var unit = (MultiStatusKeypadUnit)key.GetDisplayPropertyUnit();
+            unit.DataVarType = 1;
+            unit.Actions[0].Val = "3000000000";
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            string hex = null;
+            Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(key), form =>
+            {
+                // A box here is the font check's question on the state texts.
+                if (!(form is MultiStatusKeypadForm))
+                {
+                    form.Close();
+                    return;
+                }
+                // The register made DWord, then Hex; then a BCD byte (the type list offers no
+                // byte, so the address takes it as a byte label's would).
+                var word = FunctionKeyTests.Find<GeneralAddrPanel>(form, "dvWord");
+                ((ComboBox)typeof(GeneralAddrPanel).GetField("cmbType", flags).GetValue(word)).SelectedItem = "DWord";
+                ((ComboBox)typeof(GeneralAddrPanel).GetField("cmbFormat", flags).GetValue(word)).SelectedItem = "Hex";
+                var actions = (System.ComponentModel.BindingList<StateAction>)typeof(MultiStatusKeypadForm).GetField("bActions", flags).GetValue(form);
+                hex = actions[0].Val;
+                word.GetAddrInfo(false).DataType = (short)VarDataTypes.Byte;
+                word.GetAddrInfo(false).DataFmt = (short)DigitalFmts.BCD;
+                typeof(GeneralAddrPanel).GetMethod("RaiseTypeChanged", flags).Invoke(word, null);
+                // The states then go from 3 to 5 in one step.
+                FunctionKeyTests.Find<NumericUpDown>(form, "nudState").Value = 5;
+                UnitsDisplayTests.OkButton(form).PerformClick();
+            }));
+            Assert.Equal("B2D05E00", hex);
+            unit = (MultiStatusKeypadUnit)key.GetDisplayPropertyUnit();
+            Assert.Equal(new[] { "99", "2", "4", "0", "0" }, unit.Actions.Select(a => a.Val));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, unit.Actions.Select(a => a.Id));
+            Assert.Equal(5, unit.ErrAction.Id);
+            // The error text stays last, after the texts of the two new states.
+            Assert.Equal(LanguageHelper.Ins.GetValueFromText("其他(错误)"), unit.Txt.ManualTxts[5]);
+            Assert.EndsWith("4", unit.Txt.ManualTxts[4]);
+        }
+
         private static Hmi.Project.Units.HMIWindow ProjectControlPage(int winNo)
         {
             return Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetWindowByNo(winNo);
