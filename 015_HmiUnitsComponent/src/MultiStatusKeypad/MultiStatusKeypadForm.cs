@@ -594,16 +594,16 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             {
                 for (int i = 0; i < diff; i++)
                 {
-                    var newAction = new StateAction(originVal)
+                    var newAction = new StateAction(originVal + i)
                     {
                         Css = defaultStyle.DeepClone(),
                     };
                     // Each new action is inserted before the error action. The image and text
                     // panels get a matching state at the same position.
-                    bActions.Insert(originVal, newAction);
+                    bActions.Insert(originVal + i, newAction);
                     SetAction(newAction);
-                    multiLangsPanel.InsertAt(bActions.Count - 1, LanguageHelper.Ins.GetValueFromText("状态") + (bActions.Count - 1).ToString());
-                    imgPanel.InsertStatus(originVal);
+                    multiLangsPanel.InsertAt(originVal + i, LanguageHelper.Ins.GetValueFromText("状态") + (originVal + i).ToString());
+                    imgPanel.InsertStatus(originVal + i);
                     imgPanel.SetStrings(multiLangsPanel.GetStrings(), null);
                 }
             }
@@ -872,7 +872,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
             {
                 case DigitalTypes.BCD_8Bit:
                     if (srcId < 0) val = "0";
-                    else if (srcId > (SByte)Int32.Parse("99", System.Globalization.NumberStyles.HexNumber)) val = "99";
+                    else if (srcId > (Byte)Int32.Parse("99", System.Globalization.NumberStyles.HexNumber)) val = "99";
                     else val = ((int)srcId).ToString("X");
                     break;
                 case DigitalTypes.BCD_16Bit:
@@ -883,13 +883,13 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 case DigitalTypes.BCD_32Bit:
                     if (srcId < 0) val = "0";
                     else if (srcId > (UInt32)Int32.Parse("99999999", System.Globalization.NumberStyles.HexNumber)) val = "99999999";
-                    else val = ((int)srcId).ToString("X");
+                    else val = ((long)srcId).ToString("X");
                     break;
                 case DigitalTypes.BCD_64Bit:
                     ulong max64 = Convert.ToUInt64("19999999999999", 16);
                     if (srcId < 0) val = "0";
                     else if (srcId > max64) val = "19999999999999";
-                    else val = ((int)srcId).ToString("X");
+                    else val = ((long)srcId).ToString("X");
                     break;
                 case DigitalTypes.Hex_8Bit:
                 case DigitalTypes.Unsigned_8Bit:
@@ -907,13 +907,13 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 case DigitalTypes.Unsigned_32Bit:
                     if (srcId < 0) srcId = 0; 
                     else if (srcId > 0xFFFFFFFF) srcId = 0xFFFFFFFF;
-                    val = type == DigitalTypes.Hex_32Bit ? ((int)srcId).ToString("X") : srcId.ToString();
+                    val = type == DigitalTypes.Hex_32Bit ? ((long)srcId).ToString("X") : srcId.ToString();
                     break;
                 case DigitalTypes.Hex_64Bit:
                     ulong max = Convert.ToUInt64("1FFFFFFFFFFFFF", 16);
                     if (srcId < 0) srcId = 0;
                     else if (srcId > max) srcId = max;
-                    val = ((int)srcId).ToString("X");
+                    val = ((long)srcId).ToString("X");
                     break;
                 case DigitalTypes.Unsigned_64Bit:
                     if (srcId < 0) srcId = 0;
