@@ -201,8 +201,9 @@ namespace Hmi.Units.Component.Stirrer
         public override void OnCopyed(BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
         {
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            // The read variable is copied with the same offset and segment numbers as the shape.
-            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { uintConfig.ReadVar },
+            // The read and speed variables are copied with the same offset and segment numbers as
+            // the shape.
+            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { uintConfig.ReadVar, uintConfig.SpDataVarId },
                 offsetNumber, segmentNumber, false);
         }
         #endregion
