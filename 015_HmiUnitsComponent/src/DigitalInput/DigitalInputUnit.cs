@@ -45,7 +45,7 @@ namespace Hmi.Units.Component.DigitalInput {
     [NotifyParentPropertyAttribute(true)]
     [EditorAttribute("Hmi.UI.Prop.Editor.KeyInputEditor,Hmi.UI",
       "System.Drawing.Design.UITypeEditor")]
-    [XmlElement("InputKey", Order = 7)]
+    [XmlElement("InputKey", Order = 8)]
     public InputMethod KeyMethod {
       get { return keyMethod; }
       set { keyMethod = value; }
