@@ -134,5 +134,22 @@ namespace Hmi.Tests
             page.OnOK();
             Assert.Equal(2, prj.projectDevice.Devs.Values.Single(d => d.ProtocolId == "OmronEIP").DeviceType);
         }
+
+        [Fact]
+        public void DamagedTemplateLeavesTheProjectsSystemWindowsInPlace()
+        {
+            // A model's template whose system window entry does not read: nothing is updated or removed.
+            var template = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xjtmp");
+            using (var zip = System.IO.Compression.ZipFile.Open(template, System.IO.Compression.ZipArchiveMode.Create))
+            using (var w = new StreamWriter(zip.CreateEntry("PageScreens/25001").Open()))
+                w.Write("{ damaged");
+            var prj = ProjectManager.Ins.NewProject();
+            prj.Setting.SelSeries = new Hmi.Project.Modules.Units.NewPrjModel.HMIDesc { TemplateName = template };
+            ProjectControl.SetInstance(prj);
+            ProjectControl.Instance.ProjectPagesControl.AddWindow(new Hmi.Project.Units.HMIWindow { WinName = "Sys" }, 25001);
+
+            using (var form = new Hmi.UI.Forms.General.NewProject.UpdateTemplateForm(prj))
+                Assert.True(form.CompareToTemplate(prj));
+        }
     }
 }

@@ -119,6 +119,13 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void HatchPickerSetToAStyleItReadGivesTheSameStyleBack()
+        {
+            var picker = new ComboBoxImageStyle { SelectedIndexEx = 7 };
+            Assert.Equal(7, picker.SelectedIndexEx);
+        }
+
+        [Fact]
         public void TableStylePanelGivesEveryMultiLanguagePartItsLanguagesAndKeepsSavedOnes()
         {
             // Title and column header use multi-language; only the title has saved per-language

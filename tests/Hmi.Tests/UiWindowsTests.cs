@@ -95,6 +95,9 @@ namespace Hmi.Tests
                 };
                 HMICore.Ins.Frame.Events.OnMainFormStarted += (s, e) => { dialogs.Start(); stepper.Start(); };
                 Application.Run(main);
+                // Stopped, or they would answer the dialogs of the tests run after this one.
+                dialogs.Dispose();
+                stepper.Dispose();
             }
             finally
             {
@@ -760,6 +763,32 @@ namespace Hmi.Tests
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
 
                 Assert.Equal(new[] { "admin", "op" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void UserCanBeRemovedAfterASaveToTheDatabaseWasCancelled()
+        {
+            if (!(HMIService.ServiceProvider is HMIServiceProvider))
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            Hmi.Project.Control.ProjectControl.SetInstance(Hmi.Project.ProjectManager.Ins.NewProject());
+            var permits = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
+            permits.Clear();
+            foreach (var name in new[] { "admin", "op", "op2" })
+                permits.Add(new Hmi.Project.Units.UserPermit { UserName = name });
+            using (var form = new Hmi.UI.General.Permission.UserPermissionFrm())
+            using (var cancel = new Timer { Interval = 200 })
+            {
+                form.Show();
+                var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
+                // The confirmation of 保存到数据库 is answered 取消.
+                cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Cancel);
+                cancel.Start();
+                ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "保存到数据库")).PerformClick();
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
+
+                Assert.Equal(new[] { "admin", "op2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             }
         }
     }
