@@ -42,8 +42,7 @@ namespace Hmi.UI
         #region 属性
         /// <summary>
         /// The linear cell index minus one gives the HatchStyle; e.g. row 1, col 2 gives 2+6-1 = 7.
-        /// The setter takes the raw cell index without the -1, so setting a value and reading it
-        /// back returns one less.
+        /// The setter takes the same HatchStyle and selects its cell.
         /// </summary>
         public int SelectedIndexEx
         {
@@ -53,8 +52,8 @@ namespace Hmi.UI
             }
             set
             {
-                selectedRow = value / colCount;
-                selectedCol = value % colCount;
+                selectedRow = (value + 1) / colCount;
+                selectedCol = (value + 1) % colCount;
             }
         }
         public int SelectedRow { get => selectedRow; set =>selectedRow = value ; }

@@ -86,11 +86,11 @@ namespace Hmi.UI.General.Permission
         /// </summary>
         private void CoverSql()
         {
-            pmsManager.PermissionList.Clear();//清空重写
             if (MessageBox.Show(LanguageHelper.Ins.GetValueFromText("确定写入并覆盖数据库?"),
                 LanguageHelper.Ins.GetValueFromText("数据库操作"),
                 MessageBoxButtons.OKCancel) ==  DialogResult.OK)
             {
+                pmsManager.PermissionList.Clear();//清空重写
                 for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
                 {
                     DataGridViewRow curCol = dataGridView1.Rows[i];

@@ -46,6 +46,10 @@ namespace Hmi.UI.Forms.General.NewProject
         /// 资源文件
         /// </summary>
         Dictionary<string, OriginalFile> resource = new Dictionary<string, OriginalFile>();
+        /// <summary>
+        /// 模板文件解析失败（模板界面列表不全，不作比较和更新）
+        /// </summary>
+        bool parseFailed = false;
 
         private Hmi.UI.MainWin.IWinProject winProject = HMICore.Ins.Frame.IMainForm.GetWin<Hmi.UI.MainWin.IWinProject>();
 
@@ -94,7 +98,10 @@ namespace Hmi.UI.Forms.General.NewProject
                         {
                             var win = UnzipStream<HMIWindow>(entry.Open());
                             if (win == null)
+                            {
+                                parseFailed = true;
                                 return;
+                            }
 
                             // Unicode使用固定字体
                             if (ProjectControl.Instance.ProjectSystemSetControl.IsUnicodeUsed()
@@ -154,6 +161,7 @@ namespace Hmi.UI.Forms.General.NewProject
             }
             catch (Exception ex)
             {
+                parseFailed = true;
                 LoggingService.Error("模板文件解析失败\r\n" + ex.ToString());
             }
             finally
@@ -217,6 +225,10 @@ namespace Hmi.UI.Forms.General.NewProject
         /// <param name="project"></param>
         public bool CompareToTemplate(HMIProject project)
         {
+            // 模板解析失败时按无需更新处理，否则缺失的模板界面会被当作要删除的界面
+            if (parseFailed)
+                return true;
+
             List<HMIWindow> windows = project.Pages.Screens[(int)PageType.SysScreen].Values.ToList();
             windows.AddRange(project.Pages.Screens[(int)PageType.SysWindow].Values);
             windows.RemoveAll(t => t.WinId == 25900);
