@@ -745,7 +745,7 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void UserAddedInThePermissionWindowCanBeRemovedBeforeSaving()
+        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving()
         {
             if (!(HMIService.ServiceProvider is HMIServiceProvider))
                 HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
@@ -760,6 +760,8 @@ namespace Hmi.Tests
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "添加")).PerformClick();
                 grid.CurrentCell = grid.Rows[2].Cells[1];
+                // A click on its name, as to rename it.
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 2) });
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
 
                 Assert.Equal(new[] { "admin", "op" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
