@@ -164,7 +164,8 @@ namespace Hmi.UI.General.Permission
             // Any click outside the header and the super user's locked cells counts as a change,
             // even one that alters nothing.
             modified = true;
-            if (e.ColumnIndex == 1)
+            // A row added since the list was filled is in the grid only.
+            if (e.ColumnIndex == 1 && e.RowIndex < pmsManager.PermissionList.Count)
             {
                 //! 不存储用户名
                 PermissionUser curPmsUser = pmsManager.PermissionList[e.RowIndex];
