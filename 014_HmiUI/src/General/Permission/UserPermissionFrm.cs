@@ -86,11 +86,11 @@ namespace Hmi.UI.General.Permission
         /// </summary>
         private void CoverSql()
         {
-            pmsManager.PermissionList.Clear();//清空重写
             if (MessageBox.Show(LanguageHelper.Ins.GetValueFromText("确定写入并覆盖数据库?"),
                 LanguageHelper.Ins.GetValueFromText("数据库操作"),
                 MessageBoxButtons.OKCancel) ==  DialogResult.OK)
             {
+                pmsManager.PermissionList.Clear();//清空重写
                 for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
                 {
                     DataGridViewRow curCol = dataGridView1.Rows[i];
@@ -164,7 +164,8 @@ namespace Hmi.UI.General.Permission
             // Any click outside the header and the super user's locked cells counts as a change,
             // even one that alters nothing.
             modified = true;
-            if (e.ColumnIndex == 1)
+            // A row added since the list was filled is in the grid only.
+            if (e.ColumnIndex == 1 && e.RowIndex < pmsManager.PermissionList.Count)
             {
                 //! 不存储用户名
                 PermissionUser curPmsUser = pmsManager.PermissionList[e.RowIndex];
