@@ -36,13 +36,12 @@ namespace HMI.Core.BlackBoxTests
         /// <summary>
         /// Constructor
         /// </summary>
-        public PluginUnderTest(IPlugin plugin, IHmiContract contract, IContext context, string pluginAssemblyName)
+        public PluginUnderTest(IPlugin plugin, IHmiContract contract, IArgument[] arguments, IContext context, string pluginAssemblyName)
         {
-            // The arguments field is never assigned here, so Arguments always returns null for any
-            // handle built by this constructor.
             this.plugin = plugin;
 
             this.contract = contract;
+            this.arguments = arguments;
             this.context = context;
             this.pluginAssemblyName = pluginAssemblyName;
         }
