@@ -126,6 +126,34 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void BarCodeKeepsCode128FixedContent()
+        {
+            var prj = Start(out int winNo);
+            var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
+            // Code128 carries ASCII text: "AB-12" is kept, not refused with a message box.
+            int boxes = 0;
+            bool placed = WithDialogs(() => Click(code), form =>
+            {
+                if (!(form is BarCodeForm))
+                {
+                    boxes++;
+                    form.Close();
+                    return;
+                }
+                ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
+                ((RadioButton)Find(form, "rdbConstValue")).Checked = true;
+                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code128;
+                Find(form, "txtboxConstValue").Text = "AB-12";
+                OkButton(form).PerformClick();
+                if (form.Visible) form.Close();
+            });
+            Assert.Equal(0, boxes);
+            Assert.True(placed);
+            var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
+            Assert.Equal(new object[] { OneDimensionCodeType.Code128, "AB-12" }, new object[] { back.OneDimensionType, back.ConstString });
+        }
+
+        [Fact]
         public void BarCodeOffersOnlyTheKindsItsCheckKnows()
         {
             Start(out int winNo);

@@ -209,6 +209,20 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void RemovingOneOfTheControlsAPageListsMarksThePageChanged()
+        {
+            // As deleting one of two function keys on page 1 that both open window 5001.
+            var pages = new ProjectPagesControl(HMIProject.New(""));
+            Assert.True(pages.AddWindow(new HMIWindow(), 5001));
+            pages.AddWinUsedCtrl(5001, "Key1", 1);
+            pages.AddWinUsedCtrl(5001, "Key2", 1);
+            ProjectManager.Ins.UnRegisterChangedPage(5001);
+            pages.DelWinUsedCtrl("Key1", 1);
+            Assert.Equal(new[] { "Key2" }, pages.GetWindow(5001).UsedCtrls[1]);
+            Assert.True(ProjectManager.Ins.CheckChangedPage(5001));
+        }
+
+        [Fact]
         public void RenamingAUserLabelToTheNameOfAnotherIsRefusedAndKeepsBoth()
         {
             // As the label dialog renames one (ChangeLabelAttribute, mode 0).
