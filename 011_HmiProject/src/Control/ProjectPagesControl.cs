@@ -538,8 +538,8 @@ namespace Hmi.Project.Control
                         if (win.UsedCtrls[winno].Count == 0)
                         {
                             win.UsedCtrls.Remove(winno);
-                            ProjectManager.Ins.RegisterChangedPage(win.WinId);
                         }
+                        ProjectManager.Ins.RegisterChangedPage(win.WinId);
                     }
                 }
             }
