@@ -75,13 +75,13 @@ namespace Hmi.Core.Tool.Files
             DataTable dt = new DataTable();  //实例化
             try
             {
-                // Any parse or type error is swallowed by the empty catch, and whatever rows were
-                // built so far are returned.
+                // Any parse or type error is passed on to the caller, so no empty or partial table
+                // is returned as if the conversion had succeeded.
                 List<Dictionary<string, object>> arrayList = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
                 if (arrayList.Count > 0)
                 {
                     // Each element must deserialize to Dictionary<string, object>, or deserialization
-                    // throws into that catch.
+                    // throws.
                     foreach (Dictionary<string, object> dictionary in arrayList)
                     {
                         // The first empty object ends the import early.
@@ -110,6 +110,7 @@ namespace Hmi.Core.Tool.Files
             }
             catch
             {
+                throw;
             }
             return dt;
         }
