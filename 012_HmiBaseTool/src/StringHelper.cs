@@ -231,12 +231,20 @@ namespace Hmi.BaseTool
 
         #region 验证是否为合法的Code128条码
 
-        /// <summary>
-        /// Code128 的内容：可显示的 ASCII 字符，长度 1-60
-        /// </summary>
         public static bool IsCode128(string str)
         {
-            return IsAscII(str) && str.Length >= 1 && str.Length <= 60;
+            string temp = "";
+            for (int i = 0; i < str.Length; i++)
+            {
+                temp = temp + (System.Convert.ToInt32(str[i]) - 0x20);
+            }
+            str = temp;
+            temp = "";
+            if ((str.Length >= 2) && (((!str.StartsWith("103 ") && !str.StartsWith("104 ")) && !str.StartsWith("105 ")) || (str.Substring(str.Length - 4) != " 106")))
+            {
+                return false;
+            }
+            return true;
         }
         #endregion
 
