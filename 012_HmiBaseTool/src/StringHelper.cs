@@ -236,7 +236,7 @@ namespace Hmi.BaseTool
             string temp = "";
             for (int i = 0; i < str.Length; i++)
             {
-                temp = temp + (System.Convert.ToInt32(str[i]) - 0x20);
+                temp = temp + (i > 0 ? " " : "") + (System.Convert.ToInt32(str[i]) - 0x20);
             }
             str = temp;
             temp = "";

@@ -103,13 +103,15 @@ namespace Hmi.Tests
             Assert.Single(back.OriginalImages);
         }
 
-        [Fact]
-        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept()
+        [Theory]
+        [InlineData(OneDimensionCodeType.Code39)]
+        [InlineData(OneDimensionCodeType.Code128)]
+        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept(OneDimensionCodeType kept)
         {
             var prj = Start(out int winNo);
             var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
             // Placing opens the dialog: Code128 with no content is refused (a bar code has at least one
-            // character), then Code39 "AB-12" is kept.
+            // character), then "AB-12" is kept as Code39 or as Code128 (ASCII text).
             PlaceRefusingOnce<BarCodeForm>(code, form =>
             {
                 ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
@@ -118,39 +120,11 @@ namespace Hmi.Tests
                 Find(form, "txtboxConstValue").Text = "";
             }, form =>
             {
-                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code39;
+                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = kept;
                 Find(form, "txtboxConstValue").Text = "AB-12";
             });
             var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(new object[] { 0, OneDimensionCodeType.Code39, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
-        }
-
-        [Fact]
-        public void BarCodeKeepsCode128FixedContent()
-        {
-            var prj = Start(out int winNo);
-            var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
-            // Code128 carries ASCII text: "AB-12" is kept, not refused with a message box.
-            int boxes = 0;
-            bool placed = WithDialogs(() => Click(code), form =>
-            {
-                if (!(form is BarCodeForm))
-                {
-                    boxes++;
-                    form.Close();
-                    return;
-                }
-                ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
-                ((RadioButton)Find(form, "rdbConstValue")).Checked = true;
-                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code128;
-                Find(form, "txtboxConstValue").Text = "AB-12";
-                OkButton(form).PerformClick();
-                if (form.Visible) form.Close();
-            });
-            Assert.Equal(0, boxes);
-            Assert.True(placed);
-            var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(new object[] { OneDimensionCodeType.Code128, "AB-12" }, new object[] { back.OneDimensionType, back.ConstString });
+            Assert.Equal(new object[] { 0, kept, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
         }
 
         [Fact]

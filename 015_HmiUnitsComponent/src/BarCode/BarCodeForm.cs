@@ -209,7 +209,7 @@ namespace Hmi.Units.Component.BarCode
                     CheckResult = StringHelper.IsCode39(txtboxConstValue.Text);
                     message = LanguageHelper.Ins.GetValueFromText("输入只能是a-z,A-Z,0-9,.*+%-空格符号，长度1-80。"); break;
                 case "Code128":
-                    CheckResult = StringHelper.IsCode128(txtboxConstValue.Text);
+                    CheckResult = StringHelper.IsAscII(txtboxConstValue.Text) && txtboxConstValue.Text.Length <= 60;
                     message = LanguageHelper.Ins.GetValueFromText("输入只能是ascii字符，且长度在1-60."); break;
                 default:
                     CheckResult = false;
