@@ -60,6 +60,8 @@ namespace Hmi.Tests
                 stayedOpen = form.Visible;
                 fix(form);
                 OkButton(form).PerformClick();
+                // A fix that is refused too leaves the dialog up: it is closed, so the test fails instead of waiting.
+                if (form.Visible) form.Close();
             });
             Assert.True(placed);
             Assert.True(boxes == 1 && stayedOpen);
