@@ -60,6 +60,8 @@ namespace Hmi.Tests
                 stayedOpen = form.Visible;
                 fix(form);
                 OkButton(form).PerformClick();
+                // A fix that is refused too leaves the dialog up: it is closed, so the test fails instead of waiting.
+                if (form.Visible) form.Close();
             });
             Assert.True(placed);
             Assert.True(boxes == 1 && stayedOpen);
@@ -103,13 +105,15 @@ namespace Hmi.Tests
             Assert.Single(back.OriginalImages);
         }
 
-        [Fact]
-        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept()
+        [Theory]
+        [InlineData(OneDimensionCodeType.Code39)]
+        [InlineData(OneDimensionCodeType.Code128)]
+        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept(OneDimensionCodeType kept)
         {
             var prj = Start(out int winNo);
             var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
             // Placing opens the dialog: Code128 with no content is refused (a bar code has at least one
-            // character), then Code39 "AB-12" is kept.
+            // character), then "AB-12" is kept as Code39 or as Code128 (ASCII text).
             PlaceRefusingOnce<BarCodeForm>(code, form =>
             {
                 ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
@@ -118,11 +122,11 @@ namespace Hmi.Tests
                 Find(form, "txtboxConstValue").Text = "";
             }, form =>
             {
-                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = OneDimensionCodeType.Code39;
+                ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = kept;
                 Find(form, "txtboxConstValue").Text = "AB-12";
             });
             var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(new object[] { 0, OneDimensionCodeType.Code39, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
+            Assert.Equal(new object[] { 0, kept, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
         }
 
         [Fact]
