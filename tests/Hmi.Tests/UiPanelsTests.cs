@@ -55,6 +55,16 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void AddressBoxKeepsTheRegisterTopForATypeNarrowerThanTheRegister()
+        {
+            // A byte on a word register takes no more than its one register, so the top stays 100.
+            var box = new Hmi.UI.UI.CustomControls.RegisterAddressBox();
+            box.InitRegAndType(new OuterDeviceRegInfo { FDevId = 10, Rid = 2, RegName = "4x", DataType = "Word", Format = "DDD", MaxAddr = 100 }, (int)VarDataTypes.Word);
+            box.SetDataType((int)VarDataTypes.Byte);
+            Assert.Equal(100, box.MaxAddress);
+        }
+
+        [Fact]
         public void SecurityPageKeepsOneOfConfirmAndKeyDelay()
         {
             // Each control dialog loads its security settings into the panel and takes them back

@@ -370,6 +370,36 @@ namespace Hmi.Tests
             Assert.Equal(100, kept.MaxReciveLength);
             Assert.Equal(-1, kept.ReciveLengthAddr);
         }
+
+        [Fact]
+        public void ScannerStartAndEndCodesOfTwoBytesAreShownAndKept()
+        {
+            var user = new UiMain.User();
+            Hmi.Project.Units.ScannerConfig kept = null;
+            string shown = null;
+            UiMain.RunMain(f =>
+            {
+                if (!(f is Hmi.Units.Component.SystemSetFrm)) user.Answer(f);
+                else if (shown != null) f.Close(); // its OK was refused
+                else
+                {
+                    shown = UiProjectModelTests.Find(f, c => c.Name == "tbxStartCode").Text + "|" + UiProjectModelTests.Find(f, c => c.Name == "tbxEndCode").Text;
+                    // After this tick returns, so that the timer answers a message box it opens too.
+                    f.BeginInvoke((Action)(() => UiProjectModelTests.Ok(f)));
+                }
+            },
+            main => UiMain.Click(main, "文件", "NewProject"),
+            main => Hmi.Project.Control.ProjectControl.Instance.ProjectScannerControl.SetScannerConfig(new Hmi.Project.Units.ScannerConfig
+                { ScannerUsed = true, UsedCom = "COM1", MaxReciveLength = 100, ReciveLengthAddr = -1,
+                  UseStartCode = true, StartCode = new[] { 2, 3 }, UseEndCode = true, EndCode = new[] { 13, 10 } }),
+            main => { var tree = UiMain.Tree(main); tree.SelectedNode = tree.Nodes[0];
+                tree.Nodes[0].ContextMenuStrip.Items["tsProjectProperty"].PerformClick(); },
+            main => kept = Hmi.Project.Control.ProjectControl.Instance.ProjectScannerControl.GetScannerConfig());
+
+            Assert.Equal("02 03|0D 0A", shown);
+            Assert.Equal(new[] { 2, 3 }, kept.StartCode);
+            Assert.Equal(new[] { 13, 10 }, kept.EndCode);
+        }
     }
 
     /// <summary>A version-2 project, made by hand and packed as the program packs one, opened from the File menu.</summary>
