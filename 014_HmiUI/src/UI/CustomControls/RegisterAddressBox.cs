@@ -250,10 +250,12 @@ namespace Hmi.UI.UI.CustomControls
                 }
                 else
                 {
-                    // There is no check for a zero count here, so a type smaller than the register
-                    // raises the maximum by one.
+                    // As in InitRegAndType, a type smaller than the register gives zero and no change.
                     int typeCount = dataType / (int)oriType;
-                    maxAddress -= typeCount * count - 1;
+                    if (typeCount > 0)
+                    {
+                        maxAddress -= typeCount * count - 1;
+                    }
                 }
 
             }
