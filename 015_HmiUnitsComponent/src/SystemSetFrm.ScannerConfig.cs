@@ -562,16 +562,16 @@ namespace Hmi.Units.Component
             // that is already formatted, so it leaves it as is, which stops the recursion.
             if (tbx.Name == "tbxStartCode")
             {
-                // Any formatted text longer than 2 characters is rolled back to the last accepted
-                // value. So this box keeps at most one byte.
-                if (tbx.Text.Length > 2)
+                // Any formatted text longer than 11 characters ("AA BB CC DD") is rolled back to
+                // the last accepted value. So this box keeps at most four bytes.
+                if (tbx.Text.Length > 11)
                     tbx.Text = preScannerStartCode;
                 else
                     preScannerStartCode = tbx.Text;
             }
             if (tbx.Name == "tbxEndCode")
             {
-                if (tbx.Text.Length > 2)
+                if (tbx.Text.Length > 11)
                     tbx.Text = preScannerEndCode;
                 else
                     preScannerEndCode = tbx.Text;
