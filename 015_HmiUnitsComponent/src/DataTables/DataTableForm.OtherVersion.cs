@@ -163,10 +163,6 @@ namespace Hmi.Units.Component.DataTables
             // stored even if two radios read as checked.
             this.dataTableObject.DynamicExport = this.rdoCustom.Checked ? DynamicDataTableEnum.UserCustom : this.rdoAppear.Checked ? DynamicDataTableEnum.UserDefine : DynamicDataTableEnum.System;
 
-			// Undo is recorded before listeners receive the unit.
-			RecordUndo();
-			UpdateProperty?.Invoke(this.dataTableObject);
-
 			//动态输出属性赋值
             if (this.rdoAppear.Checked == true)
             {
@@ -195,6 +191,10 @@ namespace Hmi.Units.Component.DataTables
 				// The stored marker is this Chinese literal whatever the UI language is.
 				this.dataTableObject.ChooseStyle = "自定义";
 			}
+
+			// Undo is recorded before listeners receive the unit.
+			RecordUndo();
+			UpdateProperty?.Invoke(this.dataTableObject);
 			#endregion
 		}
 
