@@ -173,6 +173,8 @@ namespace Hmi.Tests
                 Field<Button>(form, "btnAddRecipe").PerformClick();
                 Field<TabControl>(form, "tabRecipe").SelectedIndex = 1;
                 Field<ToolStripButton>(form, "tsBtnRecipeAdd").PerformClick();
+                // The group uses an external address whose register is not yet picked.
+                Field<CheckBox>(form, "chkOutAddr").Checked = true;
                 Func<string, object[], object> call = (name, args) => typeof(RecipeManagerForm)
                     .GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
                 var covered = typeof(RecipeManagerForm).GetField("recipeCovered", BindingFlags.NonPublic | BindingFlags.Instance);
