@@ -106,7 +106,8 @@ namespace Hmi.Units.Component.Recipe
         {
             // Every value row written below fills the group and address columns (配方组名称, 设备名称
             // and so on) as well as the element columns. The address columns stay empty for a group
-            // without an external address, and import reads an empty cell as "", so they are text.
+            // without an external address or its register, and import reads an empty cell as "", so
+            // they are text.
             DataTable dt = new DataTable("配方组");
 
             dt.Columns.Add("序号", typeof(int));
@@ -151,7 +152,7 @@ namespace Hmi.Units.Component.Recipe
 
                     // Device and register names are looked up once per group, because every
                     // element row of that group repeats them.
-                    if (recipeTable.ExternalAddrUsed == true)
+                    if (recipeTable.ExternalAddrUsed == true && !recipeTable.VarIdRef.IsEmpty)
                     {
                         PrjDev prjDev = ProjectControl.Instance.ProjectDeviceControl.GetPrjPointById(recipeTable.VarIdRef.VarInfo.DevId);
                         dev = prjDev.DevName;
@@ -175,7 +176,7 @@ namespace Hmi.Units.Component.Recipe
                         r["配方组名称"] = recipeTable.RecipeTag;
                         r["配方数据量"] = recipeTable.RecipeDataNum;
                         r["使用外部地址"] = recipeTable.ExternalAddrUsed;
-                        if (recipeTable.ExternalAddrUsed == true)
+                        if (recipeTable.ExternalAddrUsed == true && !recipeTable.VarIdRef.IsEmpty)
                         {
                             r["设备名称"] = dev;
                             r["寄存器名称"] = offsetDev1;
