@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Hmi.Builder.Compile;
 using Hmi.Builder.Compile.Enums;
 using Hmi.Core;
@@ -54,7 +55,7 @@ namespace Hmi.Tests
         public void CompileCommandCompilesTheOpenProjectAndListsItsMessages()
         {
             File.WriteAllText(file, "");
-            Pub.PFWShellObject.TrendPoints = new[] { 30, 50 };
+            Pub.PFWShellObject.TrendPoints = Enumerable.Range(0, 64).Select(i => 30 + 20 * i).ToArray(); // 64 real-time trend maps
             // Two pages, each with a control bound to a bit variable (LB5, LB6), as the canvas leaves them.
             var pages = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl;
             var nos = new List<int>();
@@ -86,7 +87,7 @@ namespace Hmi.Tests
             var download = Path.Combine(Path.GetDirectoryName(file), "Compile", "Download");
             Assert.True(File.Exists(Path.Combine(download, "0_Page.bin")));
             Assert.True(File.Exists(Path.Combine(download, "Hmi.bin")) && File.Exists(Path.Combine(download, "HmiDownloadFile.acc")));
-            Assert.Equal(new[] { 30, 50 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2] });
+            Assert.Equal(new[] { 30, 50, 1290 }, new[] { Pub.NumMaps[1], Pub.NumMaps[2], Pub.NumMaps[64] });
         }
 
         [Fact]

@@ -61,8 +61,10 @@ namespace Hmi.Tests
         {
             var messages = new System.Collections.Concurrent.ConcurrentBag<CompileResultMessage>();
             var first = new FailingChecker(messages);
+            var shapes = new ShapesChecker(messages); // nothing selected on the canvas
             var second = new ResourceChecker(messages);
-            first.SetNext(second);
+            first.SetNext(shapes);
+            shapes.SetNext(second);
             var raised = new List<CompileResultMessage>();
             void OnResult(object s, CompileResultLog e) => raised.Add(e.Result);
             Hmi.Builder.Compile.Event.OutputLog.CompileResultEvent += OnResult;
