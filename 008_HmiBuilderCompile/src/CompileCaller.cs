@@ -73,7 +73,7 @@ namespace Hmi.Builder.Compile
                 //这里不管有没有编译成功都是返回字符串碰到换行符都是加 “<Br>" 如果重加载工程都会丢失此标志位   要想实时趋势的更改显示 必须重加载工程 
                 Pub.CompileMsg = Pub.PFWShellObject.ComplieProject();
             }
-            Pub.NumMaps = new int[64];
+            Pub.NumMaps = new int[65];
             Pub.CompileMsg = Pub.CompileMsg.Replace(":", "").Replace(" ", "").Replace("<Br>", "<BR>");
             if (Pub.CompileMsg != "")
             {
