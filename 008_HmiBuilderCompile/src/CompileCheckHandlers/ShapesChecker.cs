@@ -63,10 +63,10 @@ namespace Hmi.Builder.Compile.CompileCheckHandlers
                 return lastResult;
             }
 
-            // When nothing is selected, this returns true even if an earlier handler failed.
+            // When nothing is selected, the previous result is kept too.
             if (!result.HasSelectShapes)
             {
-                return true;
+                return lastResult;
             }
 
             //获取所有图形,需获取所有图形，省去多次调用sdk
