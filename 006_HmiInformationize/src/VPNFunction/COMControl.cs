@@ -389,11 +389,15 @@ namespace Hmi.Informationize.VPNFunction
 		}
 
 		/// <summary>
-		/// The tip text is ignored; CloseTip(null) raises this same callback again, so each call
-		/// re-enters.
+		/// A tip closes the tip and stops the link; CloseTip(null) raises this same callback again
+		/// with null, which returns at once.
 		/// </summary>
 		private void TransmissionHelper_StatusTipChange(string tip)
 		{
+			if (tip == null)
+			{
+				return;
+			}
 			transmissionHelper.CloseTip(null);
 			base.LinkDevInfo.stopLink();
 		}
