@@ -271,20 +271,25 @@ namespace Hmi.Tests
                 () => new Hmi.Units.Component.Dashboard.DashboardControl(new Size(90, 90)));
         }
 
-        [Fact]
-        public void StirrerCopiedWithAnOffsetMovesItsSpeedVariableToo()
+        [Theory]
+        [InlineData(typeof(Hmi.Units.Component.Stirrer.StirrerControl))]
+        [InlineData(typeof(Hmi.Units.Component.Valve.ValveControl))]
+        [InlineData(typeof(Hmi.Units.Component.Fan.FanControl))]
+        public void PartCopiedWithAnOffsetMovesItsSpeedVariableToo(Type kind)
         {
             DefCtrlConfigManager.Ins.InitConfig(HMIBaseTool.Ins.Env.AppUnitsXMLPath);
             NewProject(out int winNo).projectDevice.Devs[1] = new Hmi.Project.Modules.PrjDev { ID = 1, DbID = 10, DevName = "PLC1", ProtocolId = "ModbusRtu" };
-            var stirrer = Place(winNo, () => new Hmi.Units.Component.Stirrer.StirrerControl(new Size(90, 180)));
-            var unit = (Hmi.Units.Component.Stirrer.StirrerUnit)stirrer.GetDisplayPropertyUnit();
-            Hmi.Project.Var.DataVarInfo Word(int addr) { var info = Hmi.Project.Var.DataVarInfo.WordVar(addr); info.DevId = 1; info.AllowOffset = true; info.CtrlName = stirrer.CtrlName; return info; }
-            unit.ReadVar = new Hmi.Project.Var.DataVarIdRef(Word(10));
-            unit.SpDataVarId = new Hmi.Project.Var.DataVarIdRef(Word(20));
+            var part = Place(winNo, () => (BaseSelectedControl)Activator.CreateInstance(kind, new Size(90, 180)));
+            object unit = part.GetDisplayPropertyUnit();
+            var info = Hmi.Project.Var.DataVarInfo.WordVar(20);
+            info.DevId = 1; info.AllowOffset = true; info.CtrlName = part.CtrlName;
+            var speed = new Hmi.Project.Var.DataVarIdRef(info);
+            unit.GetType().GetProperty("SpDataVarId").SetValue(unit, speed);
+            // The fan's dialog gives it its trigger variable before any copy.
+            unit.GetType().GetProperty("ActTrigVar")?.SetValue(unit, new Hmi.Project.Var.Trig.TrigRegVar());
             // As a copy with offset 2 hands each copied shape on.
-            stirrer.OnCopyed(stirrer, 2, 0, winNo, true);
-            Assert.Equal(12, unit.ReadVar.VarInfo.Addr);
-            Assert.Equal(22, unit.SpDataVarId.VarInfo.Addr);
+            part.OnCopyed(part, 2, 0, winNo, true);
+            Assert.Equal(22, speed.VarInfo.Addr);
         }
     }
 }

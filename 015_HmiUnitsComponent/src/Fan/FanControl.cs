@@ -146,10 +146,10 @@ namespace Hmi.Units.Component.Fan
 
         public override void OnCopyed(Hmi.OBVITEC.Core.Shape.BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
         {
-            // The base copy runs first. Then the action trigger variable is copied with the same
-            // offset and segment numbers.
+            // The base copy runs first. Then the action trigger and speed variables are copied with
+            // the same offset and segment numbers.
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { this.uintConfig.ActTrigVar.VarIdRef }, offsetNumber, segmentNumber);
+            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { this.uintConfig.ActTrigVar.VarIdRef, this.uintConfig.SpDataVarId }, offsetNumber, segmentNumber);
         }
     }
 }

@@ -162,9 +162,9 @@ namespace Hmi.Units.Component.Valve
         public override void OnCopyed(BaseShape newshape, int offsetNumber = 0, int segmentNumber = 0, int winno = -1, bool blockRename = false)
         {
             base.OnCopyed(newshape, offsetNumber, segmentNumber, winno, blockRename);
-            // Copies the read variable along with the shape, using the same offset and segment
-            // numbers as the copy.
-            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { uintConfig.ReadVar }, offsetNumber, segmentNumber, false);
+            // Copies the read and speed variables along with the shape, using the same offset and
+            // segment numbers as the copy.
+            ProjectControl.Instance.ProjectPortVarControl.CopyDataVar(new List<DataVarIdRef>() { uintConfig.ReadVar, uintConfig.SpDataVarId }, offsetNumber, segmentNumber, false);
         }
     }
 }
