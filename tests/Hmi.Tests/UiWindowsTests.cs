@@ -774,19 +774,26 @@ namespace Hmi.Tests
             Assert.Equal(new[] { "admin", "user2", "user4", "op5" }, Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits.Select(u => u.UserName));
         }
 
-        [Fact]
-        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving()
+        /// <summary>The permission window of a new project whose users are those named.</summary>
+        static Hmi.UI.General.Permission.UserPermissionFrm PermissionWindow(params string[] names)
         {
             if (!(HMIService.ServiceProvider is HMIServiceProvider))
                 HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
             Hmi.Project.Control.ProjectControl.SetInstance(Hmi.Project.ProjectManager.Ins.NewProject());
             var permits = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
             permits.Clear();
-            permits.Add(new Hmi.Project.Units.UserPermit { UserName = "admin" });
-            permits.Add(new Hmi.Project.Units.UserPermit { UserName = "op" });
-            using (var form = new Hmi.UI.General.Permission.UserPermissionFrm())
+            foreach (var name in names)
+                permits.Add(new Hmi.Project.Units.UserPermit { UserName = name });
+            var form = new Hmi.UI.General.Permission.UserPermissionFrm();
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving()
+        {
+            using (var form = PermissionWindow("admin", "op"))
             {
-                form.Show();
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "添加")).PerformClick();
                 grid.CurrentCell = grid.Rows[2].Cells[1];
@@ -801,17 +808,9 @@ namespace Hmi.Tests
         [Fact]
         public void UserCanBeRemovedAfterASaveToTheDatabaseWasCancelled()
         {
-            if (!(HMIService.ServiceProvider is HMIServiceProvider))
-                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
-            Hmi.Project.Control.ProjectControl.SetInstance(Hmi.Project.ProjectManager.Ins.NewProject());
-            var permits = Hmi.Project.Control.ProjectControl.Instance.ProjectPagesControl.GetGlobalWindow().GSysSet.UserPermits;
-            permits.Clear();
-            foreach (var name in new[] { "admin", "op", "op2" })
-                permits.Add(new Hmi.Project.Units.UserPermit { UserName = name });
-            using (var form = new Hmi.UI.General.Permission.UserPermissionFrm())
+            using (var form = PermissionWindow("admin", "op", "op2"))
             using (var cancel = new Timer { Interval = 200 })
             {
-                form.Show();
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 // The confirmation of 保存到数据库 is answered 取消.
                 cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Cancel);
