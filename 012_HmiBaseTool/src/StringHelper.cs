@@ -194,7 +194,7 @@ namespace Hmi.BaseTool
 
         public static bool IsEAN13(string str)
         {
-            if ((13 == str.Length) && IsDigital(str))
+            if ((13 == str.Length) && System.Text.RegularExpressions.Regex.IsMatch(str, @"^[0-9]+$"))
             {
                 char ch;
                 foreach (char ch1 in str)

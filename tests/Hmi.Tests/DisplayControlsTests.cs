@@ -106,14 +106,16 @@ namespace Hmi.Tests
         }
 
         [Theory]
-        [InlineData(OneDimensionCodeType.Code39)]
-        [InlineData(OneDimensionCodeType.Code128)]
-        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept(OneDimensionCodeType kept)
+        [InlineData(OneDimensionCodeType.Code39, "AB-12")]
+        [InlineData(OneDimensionCodeType.Code128, "AB-12")]
+        [InlineData(OneDimensionCodeType.EAN13, "0123456789012")]
+        public void BarCodeWithFixedContentIsCheckedAgainstItsCodeAndKept(OneDimensionCodeType kept, string content)
         {
             var prj = Start(out int winNo);
             var code = (BarCodeControl)Place(winNo, () => new BarCodeControl(new Size(80, 80)));
             // Placing opens the dialog: Code128 with no content is refused (a bar code has at least one
-            // character), then "AB-12" is kept as Code39 or as Code128 (ASCII text).
+            // character), then the content is kept: "AB-12" as Code39 or as Code128 (ASCII text), a
+            // 13-digit EAN13 with its check digit even when it starts with 0.
             PlaceRefusingOnce<BarCodeForm>(code, form =>
             {
                 ((RadioButton)Find(form, "rdbOneDimension")).Checked = true;
@@ -123,10 +125,10 @@ namespace Hmi.Tests
             }, form =>
             {
                 ((ComboBox)Find(form, "cboBarCodeType")).SelectedItem = kept;
-                Find(form, "txtboxConstValue").Text = "AB-12";
+                Find(form, "txtboxConstValue").Text = content;
             });
             var back = (BarCodeUnit)Reopen(prj, winNo, code).shapes.OfType<BarCodeControl>().Single().GetDisplayPropertyUnit();
-            Assert.Equal(new object[] { 0, kept, true, "AB-12" }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
+            Assert.Equal(new object[] { 0, kept, true, content }, new object[] { back.Dimension, back.OneDimensionType, back.UseConstValue, back.ConstString });
         }
 
         [Fact]
