@@ -322,7 +322,7 @@ namespace Hmi.BaseTool
         #region 验证是否有特殊字符
         public static bool IsSpecialChar(string str)
         {
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/-/=/+/[/]/\{/}/:/;/,/?]");
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/\-/=/+/\[/\]/\{/}/:/;/,/?]");
             return reg.IsMatch(str);
         }
         #endregion
@@ -337,7 +337,7 @@ namespace Hmi.BaseTool
         #region 单个中括号
         public static bool IsSpecialCharSingleBracket(string str)
         {
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/-/=/+/[/]/\{/}/:/;/,/?]");
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"[/~/`/!/@/#/$/%/^/*/(/)/\-/=/+/\[/\]/\{/}/:/;/,/?]");
             return reg.IsMatch(str);
         }
         #endregion

@@ -150,16 +150,34 @@ namespace Hmi.Tests
         public void RecipeManagerAddsAGroupAndADataRowThatOkWritesToTheProject()
         {
             NewProject(out _);
+            var messages = 0;
             using (var form = new RecipeManagerForm("", -1))
             {
                 form.Show();
                 Field<Button>(form, "btnAddRecipe").PerformClick();
+                // A group name with a special character is refused with a message when its box is left.
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                    {
+                        messages++;
+                        open.Close();
+                    }
+                };
+                closer.Start();
+                var tag = Field<TextBox>(form, "txtRecipeTag");
+                tag.Text = "Oven!";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tag, new object[] { EventArgs.Empty });
+                closer.Stop();
                 Field<TabControl>(form, "tabRecipe").SelectedIndex = 1;
                 Field<ToolStripButton>(form, "tsBtnRecipeAdd").PerformClick();
                 Field<Button>(form, "btnOk").PerformClick();
             }
             var table = ProjectControl.Instance.ProjectDataTableControl.RecipeTableControl.GetAllTable().Single();
             Assert.Single(table.Get(0).RecipeData);
+            Assert.Equal(1, messages);
+            Assert.Equal("Recipe_0", table.RecipeTag);
         }
 
         [Fact]
