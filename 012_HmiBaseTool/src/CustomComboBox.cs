@@ -573,9 +573,9 @@ namespace Hmi.BaseTool
 		{
 			get
 			{
-				int maxIndex = (base.Items.Count == 0) ? -1 : (base.Items.Count - 1);
-				// Clamps into 0..Count-1, so a native -1 reads as 0 while items exist; only an
-				// empty base list yields -1.
+				int maxIndex = (this.Items.Count == 0) ? -1 : (this.Items.Count - 1);
+				// Clamps into 0..Count-1 of the listed items (as the setter checks), so a native -1
+				// reads as 0 while items exist; only an empty list yields -1.
 				return Math.Min(Math.Max(base.SelectedIndex, 0), maxIndex);
 			}
 			set

@@ -136,6 +136,15 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void CustomComboBoxWithAnObjectListReadsItsSelectedItemAndValue()
+        {
+            // An object list as DataSource, shown by one member and valued by another.
+            var combo = new CustomComboBox { DisplayMember = "Width", ValueMember = "Height" };
+            combo.DataSource = new List<Size> { new Size(3, 1), new Size(5, 2) };
+            Assert.Equal(new object[] { 0, new Size(3, 1), "1" }, new object[] { combo.SelectedIndex, combo.SelectedItem, combo.SelectedValue });
+        }
+
+        [Fact]
         public void TableStylePanelGivesEveryMultiLanguagePartItsLanguagesAndKeepsSavedOnes()
         {
             // Title and column header use multi-language; only the title has saved per-language
