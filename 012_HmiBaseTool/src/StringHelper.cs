@@ -166,7 +166,7 @@ namespace Hmi.BaseTool
                 isDecimal = true;
                 foreach (string s in strArray)
                 {
-                    if (!IsDigital(s))
+                    if (!System.Text.RegularExpressions.Regex.IsMatch(s, @"^[0-9]+$"))
                     {
                         return false;
                     }
