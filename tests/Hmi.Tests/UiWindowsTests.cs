@@ -789,19 +789,23 @@ namespace Hmi.Tests
             return form;
         }
 
-        [Fact]
-        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving()
+        // A new project's list holds one user, admin.
+        [Theory]
+        [InlineData("admin,op")]
+        [InlineData("admin")]
+        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving(string users)
         {
-            using (var form = PermissionWindow("admin", "op"))
+            var names = users.Split(',');
+            using (var form = PermissionWindow(names))
             {
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "添加")).PerformClick();
-                grid.CurrentCell = grid.Rows[2].Cells[1];
+                grid.CurrentCell = grid.Rows[names.Length].Cells[1];
                 // A click on its name, as to rename it.
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 2) });
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, names.Length) });
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
 
-                Assert.Equal(new[] { "admin", "op" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal(names, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             }
         }
 

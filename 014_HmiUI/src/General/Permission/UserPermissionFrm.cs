@@ -222,7 +222,7 @@ namespace Hmi.UI.General.Permission
         private void _btnRmvPms_Click(object sender, EventArgs e)
         {
             // At least one entry always stays, and row 0 can never be removed.
-            if (pmsManager.PermissionList.Count > 1)
+            if (this.dataGridView1.RowCount > 1)
             {
                 if (this.dataGridView1.CurrentRow.Index == 0)
                 {
