@@ -826,5 +826,22 @@ namespace Hmi.Tests
                 Assert.Equal(new[] { "admin", "op2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             }
         }
+
+        [Fact]
+        public void OkOnARepeatedUserNameKeepsThePermissionWindowOpen()
+        {
+            using (var form = PermissionWindow("admin", "op"))
+            using (var answer = new Timer { Interval = 200 })
+            {
+                var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
+                grid.Rows[1].Cells[1].Value = "admin";
+                // The confirmation of OK is answered 确定, and so is the message on the repeated name.
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                UiProjectModelTests.Ok(form);
+
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
     }
 }

@@ -82,9 +82,9 @@ namespace Hmi.UI.General.Permission
         
         /// <summary>
         /// Rebuilds PermissionList from the grid in row order, so grid row i becomes list index i.
-        /// Then it saves the whole list over the database.
+        /// Then it saves the whole list over the database. False when it stopped on a bad name.
         /// </summary>
-        private void CoverSql()
+        private bool CoverSql()
         {
             if (MessageBox.Show(LanguageHelper.Ins.GetValueFromText("确定写入并覆盖数据库?"),
                 LanguageHelper.Ins.GetValueFromText("数据库操作"),
@@ -105,12 +105,12 @@ namespace Hmi.UI.General.Permission
                     if (ret == -1)
                     {
                         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("用户名不能为空！"));
-                        return;
+                        return false;
                     }
                     else if (ret == -2)
                     {
                         MessageBox.Show(LanguageHelper.Ins.GetValueFromText("用户名不能重复！"));
-                        return;
+                        return false;
                     }
                     // Cell j + 4 carries permission bit j.
                     for (int j = 0; j < 32; j++)
@@ -125,6 +125,7 @@ namespace Hmi.UI.General.Permission
                 //覆盖数据库
                 HMIService.GetService<IUserService>().SaveHmiUserList(pmsManager.PermissionList);
             }
+            return true;
         }
 
         private void Form_Load(object sender, EventArgs e)
@@ -245,12 +246,14 @@ namespace Hmi.UI.General.Permission
         {
             // Mono's combo box cell keeps a chosen 状态 in its editing control until the edit ends.
             dataGridView1.EndEdit();
-            if (modified)
+            if (modified && !CoverSql())
             {
-                CoverSql();
+                // A bad name keeps the window open, its edits with it.
+                this.DialogResult = DialogResult.None;
+                return;
             }
 
-            // OK is set even when CoverSql was cancelled or stopped on a bad name.
+            // OK is set even when CoverSql was cancelled.
             this.DialogResult = DialogResult.OK;
         }
 
