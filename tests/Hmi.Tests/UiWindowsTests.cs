@@ -789,19 +789,23 @@ namespace Hmi.Tests
             return form;
         }
 
-        [Fact]
-        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving()
+        // A new project's list holds one user, admin.
+        [Theory]
+        [InlineData("admin,op")]
+        [InlineData("admin")]
+        public void UserAddedInThePermissionWindowCanBeClickedAndRemovedBeforeSaving(string users)
         {
-            using (var form = PermissionWindow("admin", "op"))
+            var names = users.Split(',');
+            using (var form = PermissionWindow(names))
             {
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "添加")).PerformClick();
-                grid.CurrentCell = grid.Rows[2].Cells[1];
+                grid.CurrentCell = grid.Rows[names.Length].Cells[1];
                 // A click on its name, as to rename it.
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 2) });
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, names.Length) });
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
 
-                Assert.Equal(new[] { "admin", "op" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal(names, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             }
         }
 
@@ -820,6 +824,23 @@ namespace Hmi.Tests
                 ((Button)UiProjectModelTests.Find(form, c => c is Button && c.Text == "删除")).PerformClick();
 
                 Assert.Equal(new[] { "admin", "op2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void OkOnARepeatedUserNameKeepsThePermissionWindowOpen()
+        {
+            using (var form = PermissionWindow("admin", "op"))
+            using (var answer = new Timer { Interval = 200 })
+            {
+                var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
+                grid.Rows[1].Cells[1].Value = "admin";
+                // The confirmation of OK is answered 确定, and so is the message on the repeated name.
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                UiProjectModelTests.Ok(form);
+
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
         }
     }
