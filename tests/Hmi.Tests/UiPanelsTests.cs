@@ -54,14 +54,15 @@ namespace Hmi.Tests
             Assert.Equal(1e20, double.Parse(box.Text));
         }
 
-        [Fact]
-        public void AddressBoxKeepsTheRegisterTopForATypeNarrowerThanTheRegister()
+        [Theory]
+        [InlineData("Word", VarDataTypes.Byte, 1, 100)] // a byte on a word register takes no more than its one register
+        [InlineData("Bit", VarDataTypes.Word, 2, 69)]   // two words on a bit register take 32 bits: 100 - 31
+        public void AddressBoxTopLeavesRoomForTheValuesOfTheChosenType(string regType, VarDataTypes type, int count, long top)
         {
-            // A byte on a word register takes no more than its one register, so the top stays 100.
             var box = new Hmi.UI.UI.CustomControls.RegisterAddressBox();
-            box.InitRegAndType(new OuterDeviceRegInfo { FDevId = 10, Rid = 2, RegName = "4x", DataType = "Word", Format = "DDD", MaxAddr = 100 }, (int)VarDataTypes.Word);
-            box.SetDataType((int)VarDataTypes.Byte);
-            Assert.Equal(100, box.MaxAddress);
+            box.InitRegAndType(new OuterDeviceRegInfo { FDevId = 10, Rid = 2, RegName = "4x", DataType = regType, Format = "DDD", MaxAddr = 100 }, (int)(VarDataTypes)Enum.Parse(typeof(VarDataTypes), regType));
+            box.SetDataType((int)type, count);
+            Assert.Equal(top, box.MaxAddress);
         }
 
         [Fact]

@@ -217,8 +217,8 @@ namespace Hmi.UI.UI.CustomControls
         /// <param name="count"></param>
         public void SetDataType(int dataType, int count=1, bool getMaxBySet=true)
         {
-            // Unlike InitRegAndType, the bit-register cut here ignores count and the minimum is
-            // left as it was.
+            // As in InitRegAndType the bit-register cut spans count values; unlike it, the minimum
+            // is left as it was.
             if (reg == null) return;
             maxAddress = reg.GetAddrMax(getMaxBySet);
 
@@ -235,16 +235,16 @@ namespace Hmi.UI.UI.CustomControls
                     switch ((Hmi.Project.Enums.VarDataTypes)dataType)
                     {
                         case Hmi.Project.Enums.VarDataTypes.Byte:
-                            maxAddress -= 7;
+                            maxAddress -= 8 * count - 1;
                             break;
                         case Hmi.Project.Enums.VarDataTypes.Word:
-                            maxAddress -= 15;
+                            maxAddress -= 16 * count - 1;
                             break;
                         case Hmi.Project.Enums.VarDataTypes.DWord:
-                            maxAddress -= 31;
+                            maxAddress -= 32 * count - 1;
                             break;
                         case Hmi.Project.Enums.VarDataTypes.DDWord:
-                            maxAddress -= 63;
+                            maxAddress -= 64 * count - 1;
                             break;                        
                     }
                 }
