@@ -65,6 +65,53 @@ namespace Hmi.Tests
             Assert.Equal(top, box.MaxAddress);
         }
 
+        /// <summary>
+        /// A new project with the device given as number 1 and the labels that fill adds, set up as
+        /// the address panels read it, and the panel of the type on a shown form, in bit mode.
+        /// </summary>
+        private static UserControl RegisterPanel(Type panelType, PrjDev dev, Action<HMIProject> fill, Form form)
+        {
+            // The registers are read from BaseDirectory + "HMI\\hmi.db" (see ProjectTests).
+            var b = AppDomain.CurrentDomain.BaseDirectory;
+            if (!b.EndsWith("/"))
+            {
+                Directory.CreateDirectory(b + "HMI");
+                File.Copy(Path.Combine(b, "HMI", "hmi.db"), b + "HMI/hmi.db", true);
+            }
+            var prj = ProjectManager.Ins.NewProject();
+            prj.projectDevice.Devs[1] = dev;
+            ProjectControl.SetInstance(prj);
+            UIHelper.Ins.Project = prj;
+            fill(prj);
+            var panel = (UserControl)Activator.CreateInstance(panelType);
+            form.Controls.Add(panel);
+            form.Show();
+            panelType.GetMethod("InitialPanel").Invoke(panel, new object[] { 0 });
+            return panel;
+        }
+
+        private static T PanelField<T>(UserControl panel, string name) => (T)panel.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+
+        [Theory]
+        [InlineData(typeof(Hmi.UI.UI.UserControls.RegReplacePanel))]
+        [InlineData(typeof(Hmi.UI.UI.UserControls.RegSearchPanel))]
+        public void RegisterPanelLetsGoOfUserLabelsOnADeviceWithoutMatchingOnes(Type panelType)
+        {
+            // The local device has a bit label, the Modbus device none: picked with the user-label
+            // box ticked, the Modbus device unticks it and lists its bit registers.
+            using (var form = new Form())
+            {
+                var panel = RegisterPanel(panelType, new PrjDev { ID = 1, DbID = 10, ProtocolId = "ModbusRtu", DevName = "RTU", CommName = "COM1" },
+                    prj => ProjectControl.Instance.ProjectPortVarControl.AddNewUserLabel(out _, new DataVarLabel("Lamp", DataVarInfo.BitVar())), form);
+                var devices = PanelField<ComboBox>(panel, "cmbDevice");
+                PanelField<CheckBox>(panel, "chkUsrLabel").Checked = true;
+                devices.SelectedIndex = devices.Items.Cast<PrjDev>().ToList().FindIndex(d => d.ID == 1);
+
+                Assert.False(PanelField<CheckBox>(panel, "chkUsrLabel").Checked);
+                Assert.Equal(new[] { "0x", "1x" }, PanelField<ComboBox>(panel, "cmbReg").Items.Cast<OuterDeviceRegInfo>().Select(r => r.RegName));
+            }
+        }
+
         [Fact]
         public void SecurityPageKeepsOneOfConfirmAndKeyDelay()
         {

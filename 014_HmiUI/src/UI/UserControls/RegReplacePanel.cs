@@ -124,7 +124,7 @@ namespace Hmi.UI.UI.UserControls
             var userLabels = ProjectControl.Instance.ProjectPortVarControl.GetUserLabelById(device.ID).FindAll(t => (this.regType == 0 && t.DataVar.DataType == (int)Enums.VarDataTypes.Bit) || (this.regType == 1 && t.DataVar.DataType > (int)Enums.VarDataTypes.Bit));
             if (this.chkUsrLabel.Checked)
             {
-                if (userLabels == null)
+                if (userLabels.Count == 0)
                 {
                     // Unchecking reruns ChkLabelUsed_CheckedChanged, which reloads cmbReg with the
                     // device's registers.

@@ -130,7 +130,7 @@ namespace Hmi.UI.UI.UserControls
                 // registers.
                 if (this.chkUsrLabel.Checked)
                 {
-                    if (labels == null)
+                    if (labels.Count == 0)
                     {
                         this.chkUsrLabel.Checked = false;
                     }
