@@ -113,6 +113,29 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void SearchPanelListsTheTagsOfADeviceAddressedByLabelsOnly()
+        {
+            // After the local device's registers, an Omron NJ lists its bit tags, and the picked
+            // tag is given as an Omron label.
+            using (var form = new Form())
+            {
+                var nj = new PrjDev { ID = 1, DbID = 60, ProtocolId = "OmronEIP", DeviceType = 2, DevName = "NJ", CommName = "Net1" };
+                var panel = (Hmi.UI.UI.UserControls.RegSearchPanel)RegisterPanel(typeof(Hmi.UI.UI.UserControls.RegSearchPanel), nj,
+                    prj => prj.PortVarsInfo.OmronEIPLabels[1] = new List<OmronEIPLabel>
+                    {
+                        new OmronEIPLabel { NodeName = "Start", DataType = VarDataTypes.Bit, DeviceID = 1 },
+                        new OmronEIPLabel { NodeName = "Level", DataType = VarDataTypes.Word, DeviceID = 1 },
+                    }, form);
+                var devices = PanelField<ComboBox>(panel, "cmbDevice");
+                devices.SelectedIndex = devices.Items.Cast<PrjDev>().ToList().FindIndex(d => d.ID == 1);
+
+                Assert.Equal(new[] { "Start" }, PanelField<ComboBox>(panel, "cmbReg").Items.Cast<DataVarLabel>().Select(l => l.LabelName));
+                var info = panel.GetVarInfos()[0];
+                Assert.Equal(("Start", LabelUsedType.OmronEIPLabel), (info.UsedLabelName, info.UsedLabelType));
+            }
+        }
+
+        [Fact]
         public void SecurityPageKeepsOneOfConfirmAndKeyDelay()
         {
             // Each control dialog loads its security settings into the panel and takes them back

@@ -87,10 +87,12 @@ namespace Hmi.UI.UI.UserControls
             else if (cmbReg.SelectedItem is DataVarLabel label)
             {
                 // A label contributes its stored address. Only the label name and its kind are
-                // added here.
+                // added here; a device addressed by labels only gives its own kind.
+                PrjDev device = cmbDevice.SelectedItem as PrjDev;
                 infos[0] = label.DataVar;
                 infos[0].UsedLabelName = label.LabelName;
-                infos[0].UsedLabelType = this.chkSysLabel.Checked ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
+                infos[0].UsedLabelType = device.IsCodeSysDevice ? LabelUsedType.UsedCodeSysLabel : device.IsOmronEIP ? LabelUsedType.OmronEIPLabel
+                    : device.IsXDPOU ? LabelUsedType.UsedPouLabel : this.chkSysLabel.Checked ? LabelUsedType.UsedSystemLabel : LabelUsedType.UsedUserLabel;
             }
             return infos;
         }
@@ -100,7 +102,8 @@ namespace Hmi.UI.UI.UserControls
             if (!(cmbDevice.SelectedItem is PrjDev device)) return;
 
             // These device kinds are addressed by label only. Station and label boxes are hidden,
-            // and the register combo spans the freed columns.
+            // and the register combo spans the freed columns and lists the device's own labels,
+            // filtered by width as the user labels are.
             if (device.IsCodeSysDevice || device.IsOmronEIP || device.IsXDPOU)
             {
                 this.chkUsrLabel.Visible = false;
@@ -108,6 +111,11 @@ namespace Hmi.UI.UI.UserControls
                 this.lblStation.Visible = false;
                 this.txtStation.Visible = false;
                 this.tableLayoutPanel1.SetColumnSpan(this.cmbReg, 5);
+                ProjectPortVarControl portVars = ProjectControl.Instance.ProjectPortVarControl;
+                List<DataVarLabel> devLabels = device.IsCodeSysDevice ? portVars.GetALLCodeSysLabels(0, device.ID)
+                    : device.IsOmronEIP ? portVars.GetALLOmronVarLabels(0, device.ID)
+                    : portVars.GetALLPouLabels(device.ID).Select(t => t.ToDataVarLabel()).Where(t => t != null).ToList();
+                cmbReg.DataSource = devLabels.FindAll(t => (regType == 0 && t.IsBit) || (regType == 1 && t.Datatype > VarDataTypes.Bit));
                 cmbReg.DisplayMember = nameof(DataVarLabel.LabelName);
             }
             else
