@@ -54,14 +54,85 @@ namespace Hmi.Tests
             Assert.Equal(1e20, double.Parse(box.Text));
         }
 
-        [Fact]
-        public void AddressBoxKeepsTheRegisterTopForATypeNarrowerThanTheRegister()
+        [Theory]
+        [InlineData("Word", VarDataTypes.Byte, 1, 100)] // a byte on a word register takes no more than its one register
+        [InlineData("Bit", VarDataTypes.Word, 2, 69)]   // two words on a bit register take 32 bits: 100 - 31
+        public void AddressBoxTopLeavesRoomForTheValuesOfTheChosenType(string regType, VarDataTypes type, int count, long top)
         {
-            // A byte on a word register takes no more than its one register, so the top stays 100.
             var box = new Hmi.UI.UI.CustomControls.RegisterAddressBox();
-            box.InitRegAndType(new OuterDeviceRegInfo { FDevId = 10, Rid = 2, RegName = "4x", DataType = "Word", Format = "DDD", MaxAddr = 100 }, (int)VarDataTypes.Word);
-            box.SetDataType((int)VarDataTypes.Byte);
-            Assert.Equal(100, box.MaxAddress);
+            box.InitRegAndType(new OuterDeviceRegInfo { FDevId = 10, Rid = 2, RegName = "4x", DataType = regType, Format = "DDD", MaxAddr = 100 }, (int)(VarDataTypes)Enum.Parse(typeof(VarDataTypes), regType));
+            box.SetDataType((int)type, count);
+            Assert.Equal(top, box.MaxAddress);
+        }
+
+        /// <summary>
+        /// A new project with the device given as number 1 and the labels that fill adds, set up as
+        /// the address panels read it, and the panel of the type on a shown form, in bit mode.
+        /// </summary>
+        private static UserControl RegisterPanel(Type panelType, PrjDev dev, Action<HMIProject> fill, Form form)
+        {
+            // The registers are read from BaseDirectory + "HMI\\hmi.db" (see ProjectTests).
+            var b = AppDomain.CurrentDomain.BaseDirectory;
+            if (!b.EndsWith("/"))
+            {
+                Directory.CreateDirectory(b + "HMI");
+                File.Copy(Path.Combine(b, "HMI", "hmi.db"), b + "HMI/hmi.db", true);
+            }
+            var prj = ProjectManager.Ins.NewProject();
+            prj.projectDevice.Devs[1] = dev;
+            ProjectControl.SetInstance(prj);
+            UIHelper.Ins.Project = prj;
+            fill(prj);
+            var panel = (UserControl)Activator.CreateInstance(panelType);
+            form.Controls.Add(panel);
+            form.Show();
+            panelType.GetMethod("InitialPanel").Invoke(panel, new object[] { 0 });
+            return panel;
+        }
+
+        private static T PanelField<T>(UserControl panel, string name) => (T)panel.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+
+        [Theory]
+        [InlineData(typeof(Hmi.UI.UI.UserControls.RegReplacePanel))]
+        [InlineData(typeof(Hmi.UI.UI.UserControls.RegSearchPanel))]
+        public void RegisterPanelLetsGoOfUserLabelsOnADeviceWithoutMatchingOnes(Type panelType)
+        {
+            // The local device has a bit label, the Modbus device none: picked with the user-label
+            // box ticked, the Modbus device unticks it and lists its bit registers.
+            using (var form = new Form())
+            {
+                var panel = RegisterPanel(panelType, new PrjDev { ID = 1, DbID = 10, ProtocolId = "ModbusRtu", DevName = "RTU", CommName = "COM1" },
+                    prj => ProjectControl.Instance.ProjectPortVarControl.AddNewUserLabel(out _, new DataVarLabel("Lamp", DataVarInfo.BitVar())), form);
+                var devices = PanelField<ComboBox>(panel, "cmbDevice");
+                PanelField<CheckBox>(panel, "chkUsrLabel").Checked = true;
+                devices.SelectedIndex = devices.Items.Cast<PrjDev>().ToList().FindIndex(d => d.ID == 1);
+
+                Assert.False(PanelField<CheckBox>(panel, "chkUsrLabel").Checked);
+                Assert.Equal(new[] { "0x", "1x" }, PanelField<ComboBox>(panel, "cmbReg").Items.Cast<OuterDeviceRegInfo>().Select(r => r.RegName));
+            }
+        }
+
+        [Fact]
+        public void SearchPanelListsTheTagsOfADeviceAddressedByLabelsOnly()
+        {
+            // After the local device's registers, an Omron NJ lists its bit tags, and the picked
+            // tag is given as an Omron label.
+            using (var form = new Form())
+            {
+                var nj = new PrjDev { ID = 1, DbID = 60, ProtocolId = "OmronEIP", DeviceType = 2, DevName = "NJ", CommName = "Net1" };
+                var panel = (Hmi.UI.UI.UserControls.RegSearchPanel)RegisterPanel(typeof(Hmi.UI.UI.UserControls.RegSearchPanel), nj,
+                    prj => prj.PortVarsInfo.OmronEIPLabels[1] = new List<OmronEIPLabel>
+                    {
+                        new OmronEIPLabel { NodeName = "Start", DataType = VarDataTypes.Bit, DeviceID = 1 },
+                        new OmronEIPLabel { NodeName = "Level", DataType = VarDataTypes.Word, DeviceID = 1 },
+                    }, form);
+                var devices = PanelField<ComboBox>(panel, "cmbDevice");
+                devices.SelectedIndex = devices.Items.Cast<PrjDev>().ToList().FindIndex(d => d.ID == 1);
+
+                Assert.Equal(new[] { "Start" }, PanelField<ComboBox>(panel, "cmbReg").Items.Cast<DataVarLabel>().Select(l => l.LabelName));
+                var info = panel.GetVarInfos()[0];
+                Assert.Equal(("Start", LabelUsedType.OmronEIPLabel), (info.UsedLabelName, info.UsedLabelType));
+            }
         }
 
         [Fact]
