@@ -93,7 +93,7 @@ namespace Hmi.Tests
         }
 
         [Fact]
-        public void AlarmGridOffersNoNewRowAndSortsOnlyOnAColumnHeaderClick()
+        public void AlarmGridOffersNoNewRowSortsOnlyOnAColumnHeaderClickAndMovesAnEntryInItsGroup()
         {
             UnitsDisplayTests.NewProject(out _);
             var config = new AlarmConfig { EditAlarmGroup = new List<string> { "A", "B" } };
@@ -110,6 +110,16 @@ namespace Hmi.Tests
                 Assert.Equal(new[] { 5, 3, 4 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
                 Raise(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(new[] { 3, 4, 5 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
+                // 上移 and 下移 swap the entry with its neighbour in the shown group A (3, 5), in the
+                // grid and in the list; B's entry 4, numbered 0 as A's first, stays where it is.
+                grid.CurrentCell = grid[col, 1];
+                Field<Button>(frm, "btnUpMove").PerformClick();
+                Assert.Equal(new[] { 5, 4, 3 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
+                Assert.Equal(new[] { 5, 3 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[col].Value));
+                grid.CurrentCell = grid[col, 0];
+                Field<Button>(frm, "btnDownMove").PerformClick();
+                Assert.Equal(new[] { 3, 4, 5 }, config.ConfigInfoLst.Select(c => c.AlarmVarID));
+                Assert.Equal(new[] { 3, 5 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[col].Value));
             }
         }
 

@@ -522,6 +522,8 @@ namespace Hmi.Units.Component.Alarm
          ConfigInfo next = new ConfigInfo();
          foreach (ConfigInfo info in _alarmConfig.ConfigInfoLst)
          {
+            if (!info.AlarmGroupNo.Equals((cmbAlarmGroup.SelectedItem as AlarmGrp).Id))
+               continue;
             if (Alarmdgv.Rows[seletedRow].Cells[NUMID].Value.ToString() == info.NumID.ToString())
                next = info;
             if (Alarmdgv.Rows[seletedRow - 1].Cells[NUMID].Value.ToString() == info.NumID.ToString())
@@ -530,6 +532,11 @@ namespace Hmi.Units.Component.Alarm
          ConfigInfo tem = next;
          next = pre;
          pre = tem;
+         //文件中数据交换
+         int index1 = _alarmConfig.ConfigInfoLst.IndexOf(next);
+         int index2 = _alarmConfig.ConfigInfoLst.IndexOf(pre);
+         _alarmConfig.ConfigInfoLst[index1] = pre;
+         _alarmConfig.ConfigInfoLst[index2] = next;
          if (Alarmdgv.Rows.Count == 0)
             return;
          else
@@ -540,9 +547,11 @@ namespace Hmi.Units.Component.Alarm
             }
             else
             {
-               DataGridViewRow insertPreRow = Alarmdgv.Rows[seletedRow];
-               Alarmdgv.Rows.RemoveAt(seletedRow);
-               Alarmdgv.Rows.Insert(seletedRow - 1, insertPreRow);
+               // The grid is bound to the group's list, so the entry moves in that list.
+               BindingSource insertPreRows = (BindingSource)Alarmdgv.DataSource;
+               object insertPreRow = insertPreRows[seletedRow];
+               insertPreRows.RemoveAt(seletedRow);
+               insertPreRows.Insert(seletedRow - 1, insertPreRow);
                Alarmdgv.Refresh();
             }
          }
@@ -572,6 +581,8 @@ namespace Hmi.Units.Component.Alarm
          ConfigInfo next = new ConfigInfo();
          foreach (ConfigInfo info in _alarmConfig.ConfigInfoLst)
          {
+            if (!info.AlarmGroupNo.Equals((cmbAlarmGroup.SelectedItem as AlarmGrp).Id))
+               continue;
             if (Alarmdgv.Rows[seletedRow].Cells[NUMID].Value.ToString() == info.NumID.ToString())
                next = info;
             if (Alarmdgv.Rows[seletedRow + 1].Cells[NUMID].Value.ToString() == info.NumID.ToString())
@@ -597,9 +608,11 @@ namespace Hmi.Units.Component.Alarm
          }
          else
          {
-            DataGridViewRow insertPreRow = Alarmdgv.Rows[seletedRow + 1];
-            Alarmdgv.Rows.RemoveAt(seletedRow + 1);
-            Alarmdgv.Rows.Insert(seletedRow, insertPreRow);
+            // The grid is bound to the group's list, so the entry moves in that list.
+            BindingSource insertPreRows = (BindingSource)Alarmdgv.DataSource;
+            object insertPreRow = insertPreRows[seletedRow + 1];
+            insertPreRows.RemoveAt(seletedRow + 1);
+            insertPreRows.Insert(seletedRow, insertPreRow);
             Alarmdgv.Refresh();
          }
       }
