@@ -361,5 +361,24 @@ namespace Hmi.Tests
             Assert.Equal(("Flags[9]", 3, 1), (labels[10].LabelName, labels[10].DataVar.Addr, labels[10].DataVar.Addr2));
             Assert.Equal(("Total", 4), (labels[11].LabelName, labels[11].DataVar.Addr));
         }
+
+        [Fact]
+        public void CodeSysTypesWithAnArrayNodeWithoutBaseTypeAndItsRangeInTheDefaultNamespaceAreRead()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path, "<Symbols xmlns=\"urn:codesys\"><ST770025><Struct><Types>"
+                                  + "<Int><TypeClass>Simple</TypeClass><BaseType>INT</BaseType><NativeSize>2</NativeSize></Int>"
+                                  + "<PLC_PRG><TypeClass>Array</TypeClass><AliasedType>PLC_PRG</AliasedType><AliasedIecName>PLC_PRG</AliasedIecName>"
+                                  + "<Type>INT</Type><Range><Min>0</Min><Max>9</Max></Range></PLC_PRG>"
+                                  + "</Types></Struct></ST770025></Symbols>");
+            var tree = new CodeSysVarLabel { NodeName = "Root", BaseType = "INT" };
+
+            Hmi.LabelImport.CodeSys.CodeSysImportHelper.Ins.Deserialize("PCLinkCodeSys", path, new PrjDev(), ref tree);
+
+            Assert.Equal("Simple", tree.TypeClass);
+            var arrays = (List<Hmi.LabelImport.CodeSys.CodeSysTypeArray>)typeof(Hmi.LabelImport.CodeSys.CodeSysImportHelper)
+                .GetField("Arrays", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Hmi.LabelImport.CodeSys.CodeSysImportHelper.Ins);
+            Assert.Equal((0, 9), (arrays[0].Ranges[0].MinRange, arrays[0].Ranges[0].MaxRange));
+        }
     }
 }

@@ -133,10 +133,9 @@ namespace Hmi.LabelImport.CodeSys
         foreach(var type in typeList)
         {
           var nodeName = type.Name.LocalName;
-          // ToList()[0] throws when a node has no TypeClass or BaseType; the ?. does not guard the
-          // empty case.
-          var typeClass = type.Descendants(XName.Get("TypeClass", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
-          var baseType = type.Descendants(XName.Get("BaseType", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
+          // A node without TypeClass or BaseType (an array alias has no BaseType) gets null.
+          var typeClass = type.Descendants(XName.Get("TypeClass", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value;
+          var baseType = type.Descendants(XName.Get("BaseType", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value;
           var nativeSizeStr = type.Descendants(XName.Get("NativeSize", nmsp.LookupNamespace("ns")))?.FirstOrDefault();
           // A missing NativeSize is stored as -1; text that is not an integer throws
           // FormatException.
@@ -157,10 +156,9 @@ namespace Hmi.LabelImport.CodeSys
               {
                 var item = new CodeSysTypeUserDef();
                 item.BaseType = baseType;
-                // Convert.ToInt16 of null gives 0, but the [0] index still throws when the element
-                // is absent.
-                item.FBlockType = Convert.ToInt16(type.Descendants(XName.Get("FBlockType", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value);
-                item.FBlockCode = Convert.ToInt16(type.Descendants(XName.Get("FBlockCode", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value);
+                // An absent element gives null, which Convert.ToInt16 turns into 0.
+                item.FBlockType = Convert.ToInt16(type.Descendants(XName.Get("FBlockType", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value);
+                item.FBlockCode = Convert.ToInt16(type.Descendants(XName.Get("FBlockCode", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value);
                 item.TypeClass = typeClass;
                 item.NativeSize = nativeSize;
                 this.UserDefs.Add(item);
@@ -170,8 +168,8 @@ namespace Hmi.LabelImport.CodeSys
               {
                 //看上去只有PLC_PRG和Enum这样特殊的类型才会在XML文件中出现，对的。
                 var item = new CodeSysTypeArray();
-                item.AliasedType = type.Descendants(XName.Get("AliasedType", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
-                item.AliasedIecName = type.Descendants(XName.Get("AliasedIecName", nmsp.LookupNamespace("ns")))?.ToList()[0]?.Value;
+                item.AliasedType = type.Descendants(XName.Get("AliasedType", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value;
+                item.AliasedIecName = type.Descendants(XName.Get("AliasedIecName", nmsp.LookupNamespace("ns"))).FirstOrDefault()?.Value;
 
                 var types = type.Descendants(XName.Get("Type", nmsp.LookupNamespace("ns")));
                 // Only Enum and PLC_PRG nodes get a TypeList; other array nodes are added with
@@ -183,9 +181,8 @@ namespace Hmi.LabelImport.CodeSys
                 else if (nodeName == "PLC_PRG")
                 {
                   item.TypeList = (from x in types select new CodeSysTypeBase { NodeName = x.Name.LocalName, Type = x.Value }).ToList();
-                  // Min and Max are looked up with no namespace, so they must be unqualified child
-                  // elements of Range.
-                  item.Ranges = (from x in type.Descendants(XName.Get("Range", nmsp.LookupNamespace("ns"))) select new RangeDef { MinRange = Convert.ToInt32(x.Element("Min").Value), MaxRange = Convert.ToInt32(x.Element("Max").Value) }).ToList();
+                  // Min and Max are child elements of Range in the same namespace.
+                  item.Ranges = (from x in type.Descendants(XName.Get("Range", nmsp.LookupNamespace("ns"))) select new RangeDef { MinRange = Convert.ToInt32(x.Element(XName.Get("Min", nmsp.LookupNamespace("ns"))).Value), MaxRange = Convert.ToInt32(x.Element(XName.Get("Max", nmsp.LookupNamespace("ns"))).Value) }).ToList();
                 }
 
                 this.Arrays.Add(item);
