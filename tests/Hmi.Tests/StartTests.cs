@@ -105,5 +105,15 @@ namespace Hmi.Tests
             Assert.Contains(typeof(ArgumentException).FullName, report);
             Assert.Equal("", Program.GetExceptionMsg(null, "ignored"));
         }
+
+        // A service with a declared default implementation resolves to an instance of its interface.
+        [Fact]
+        public void ToolServicesResolveToTheirDefaultImplementations()
+        {
+            if (!(HMIService.ServiceProvider is HMIServiceProvider))
+                HMIService.ServiceProvider = new HMIServiceProvider(HMIService.ServiceProvider);
+            Assert.IsType<Hmi.Core.Tool.Files.SysFileImple>(HMIService.GetService<Hmi.Core.Tool.Files.ISysFile>());
+            Assert.IsType<Hmi.Core.Tool.Storage.StorageImpl>(HMIService.GetService<Hmi.Core.Tool.Storage.IStorage>());
+        }
     }
 }

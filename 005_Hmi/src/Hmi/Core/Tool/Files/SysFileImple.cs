@@ -5,14 +5,14 @@ namespace Hmi.Core.Tool.Files
     /// <summary>
     /// Members are empty; ForEachFile returns null.
     /// </summary>
-    internal class SysFileImple
+    internal class SysFileImple : ISysFile
     {
-        private List<string> ForEachFile(string format)
+        public List<string> ForEachFile(string format)
         {
             return null;
         }
 
-        private void ForEachImages(ForEachImagesHandle handle)
+        public void ForEachImages(ForEachImagesHandle handle)
         {
             
         }

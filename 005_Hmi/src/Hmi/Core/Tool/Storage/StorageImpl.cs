@@ -5,20 +5,20 @@ namespace Hmi.Core.Tool.Storage
     /// <summary>
     /// All members are empty, and CreatTemp returns null.
     /// </summary>
-    class StorageImpl
+    class StorageImpl : IStorage
     {
-        private void SaveTemp(string path)
+        public void SaveTemp(string path)
         {
            
         }
 
 
-        private void ClearTemp(string path)
+        public void ClearTemp(string path)
         {
             
         }
 
-        private string CreatTemp()
+        public string CreatTemp()
         {
             return null;
         }
