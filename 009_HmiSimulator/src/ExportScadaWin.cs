@@ -155,6 +155,11 @@ MessageBoxButtons.YesNo);
                 }
 
             }
+            if (res != CompileResultCode.OK)
+            {
+                MessageBox.Show(@"导出失败！请先编译工程。", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
             MessageBox.Show(@"导出成功！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             this.DialogResult = DialogResult.OK;
             this.Close();

@@ -143,14 +143,18 @@ namespace Hmi.Tests
             Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
         }
 
-        [Fact]
-        public void ExportPcRuntimeWritesTheRuntimeItsSystemFilesAndTheScreenBundle()
+        [Theory]
+        [InlineData(true, "导出成功！")]
+        [InlineData(false, "导出失败！")]
+        public void ExportPcRuntimeWritesTheRuntimeItsSystemFilesAndTheScreenBundleOfACompiledProject(bool compiled, string message)
         {
             string runs = Path.Combine(root, "Out", "Run");
-            ExportPcRuntime(runs);
+            var messages = new System.Collections.Generic.List<string>();
+            ExportPcRuntime(runs, compiled: compiled, messages: messages);
+            Assert.StartsWith(message, Assert.Single(messages));
             Assert.True(File.Exists(Path.Combine(runs, "Run.exe")));
             Assert.True(File.Exists(Path.Combine(runs, "System", "sys.cfg")));
-            Assert.True(File.Exists(Path.Combine(runs, "screenbundle.bin")));
+            Assert.Equal(compiled, File.Exists(Path.Combine(runs, "screenbundle.bin")));
         }
 
         [Fact]
@@ -168,9 +172,10 @@ namespace Hmi.Tests
         /// <summary>
         /// 导出运行程序 of a new project into the folder runs (the dialog is given runs\Run).
         /// </summary>
-        private void ExportPcRuntime(string runs, System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.None)
+        private void ExportPcRuntime(string runs, System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.None, bool compiled = true, System.Collections.Generic.List<string> messages = null)
         {
-            WriteCompiledFiles();
+            if (compiled)
+                WriteCompiledFiles();
             var project = Hmi.Project.HMIProject.New("p");
             project.Info.Path = Path.Combine(prj, "p.xjp");
             Hmi.Core.HMICore.Ins.Project = project;
@@ -187,7 +192,7 @@ namespace Hmi.Tests
                 {
                     form.Controls.Find("txtFolder", true)[0].Text = Path.Combine(runs, "Run");
                     ((System.Windows.Forms.Button)form.Controls.Find("btnExport", true)[0]).PerformClick();
-                }, answer: answer))
+                }, messages, answer))
                     new ExportScadaCmd().MenuClick(null, EventArgs.Empty);
             }
             finally
