@@ -240,6 +240,28 @@ namespace Hmi.Tests
         }
 
         [Fact]
+        public void SerialPortMappingOkSavesTheCheckedTable()
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = root;
+            try
+            {
+                using (var form = new Hmi.Simulator.NoticeForm.SerialPortMatchFrm(new System.Collections.Generic.List<string>()))
+                {
+                    ((System.Windows.Forms.ListBox)form.Controls.Find("lsbLocalPort", true)[0]).Items.Add("int  3");
+                    ((System.Windows.Forms.ListBox)form.Controls.Find("lstConfig", true)[0]).Items.Add("3,1");
+                    form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    typeof(Hmi.Simulator.NoticeForm.SerialPortMatchFrm).GetMethod("BtnOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(new[] { "3,1" }, Hmi.Simulator.Tools.Deserialization(File.ReadAllText(Path.Combine(root, "PortConfiguration.xml"))));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
         public void NothingStartsWhenACompiledFileIsMissing()
         {
             WriteCompiledFiles();

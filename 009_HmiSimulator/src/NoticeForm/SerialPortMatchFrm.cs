@@ -183,11 +183,11 @@ namespace Hmi.Simulator.NoticeForm
                         }
                     }
 
-                    // Both branches write an empty string, so the file is left empty whatever
-                    // Configinfo holds.
+                    // The checked table is what is saved.
+                    Configinfo = this.lstConfig.Items.Cast<object>().Select(item => item.ToString()).ToList();
                     if (Configinfo.Count > 0)
                     {
-                        FileHelper.FileWrite("PortConfiguration.xml", "");
+                        FileHelper.FileWrite("PortConfiguration.xml", Tools.Serialization<List<string>>(Configinfo));
                     }
                     else
                     {
