@@ -146,6 +146,7 @@ namespace Hmi.Tests
             unit.Actions[0].Val = "3000000000";
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
             string hex = null;
+            string[] big = null;
             Assert.True(UnitsDisplayTests.WithDialogs(() => UnitsDisplayTests.Click(key), form =>
             {
                 // A box here is the font check's question on the state texts.
@@ -161,6 +162,9 @@ namespace Hmi.Tests
                 ((ComboBox)typeof(GeneralAddrPanel).GetField("cmbFormat", flags).GetValue(word)).SelectedItem = "Hex";
                 var actions = (System.ComponentModel.BindingList<StateAction>)typeof(MultiStatusKeypadForm).GetField("bActions", flags).GetValue(form);
                 hex = actions[0].Val;
+                // A 64-bit value converted to decimal keeps all its digits.
+                big = new[] { DigitalTypes.Unsigned_64Bit, DigitalTypes.Signed_64Bit }.Select(t =>
+                    (string)typeof(MultiStatusKeypadForm).GetMethod("Converted", flags).Invoke(form, new object[] { (double)0x1FFFFFFFFFFFFF, t })).ToArray();
                 word.GetAddrInfo(false).DataType = (short)VarDataTypes.Byte;
                 word.GetAddrInfo(false).DataFmt = (short)DigitalFmts.BCD;
                 typeof(GeneralAddrPanel).GetMethod("RaiseTypeChanged", flags).Invoke(word, null);
@@ -169,6 +173,7 @@ namespace Hmi.Tests
                 UnitsDisplayTests.OkButton(form).PerformClick();
             }));
             Assert.Equal("B2D05E00", hex);
+            Assert.Equal(new[] { "9007199254740991", "9007199254740991" }, big);
             unit = (MultiStatusKeypadUnit)key.GetDisplayPropertyUnit();
             Assert.Equal(new[] { "99", "2", "4", "0", "0" }, unit.Actions.Select(a => a.Val));
             Assert.Equal(new[] { 0, 1, 2, 3, 4 }, unit.Actions.Select(a => a.Id));

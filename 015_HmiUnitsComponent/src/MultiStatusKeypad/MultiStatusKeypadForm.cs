@@ -918,7 +918,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 case DigitalTypes.Unsigned_64Bit:
                     if (srcId < 0) srcId = 0;
                     else if (srcId > 0x001FFFFFFFFFFFFF) srcId = 0x001FFFFFFFFFFFFF;
-                    val = srcId.ToString();
+                    val = ((long)srcId).ToString();
                     break;
                 case DigitalTypes.Signed_8Bit:
                     if (srcId < SByte.MinValue) srcId = SByte.MinValue;
@@ -938,7 +938,7 @@ namespace Hmi.Units.Component.MultiStatusKeypad
                 case DigitalTypes.Signed_64Bit:
                     if (srcId < -0x001FFFFFFFFFFFFF) srcId = -0x001FFFFFFFFFFFFF;
                     else if (srcId > 0x001FFFFFFFFFFFFF) srcId = 0x001FFFFFFFFFFFFF;
-                    val = srcId.ToString();
+                    val = ((long)srcId).ToString();
                     break;
                 case DigitalTypes.Float_32Bit:
                     if (srcId < Single.MinValue) srcId = Single.MinValue;
