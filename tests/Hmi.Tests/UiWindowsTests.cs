@@ -827,16 +827,19 @@ namespace Hmi.Tests
             }
         }
 
-        [Fact]
-        public void OkOnARepeatedUserNameKeepsThePermissionWindowOpen()
+        // The confirmation of OK answered 取消 saves nothing either.
+        [Theory]
+        [InlineData(DialogResult.OK)]
+        [InlineData(DialogResult.Cancel)]
+        public void OkOnARepeatedUserNameKeepsThePermissionWindowOpen(DialogResult confirmation)
         {
             using (var form = PermissionWindow("admin", "op"))
             using (var answer = new Timer { Interval = 200 })
             {
                 var grid = (DataGridView)UiProjectModelTests.Find(form, c => c is DataGridView);
                 grid.Rows[1].Cells[1].Value = "admin";
-                // The confirmation of OK is answered 确定, and so is the message on the repeated name.
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                // The confirmation of OK is answered as given, and the message on the repeated name 确定.
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = f.Controls.OfType<Button>().Count() > 1 ? confirmation : DialogResult.OK);
                 answer.Start();
                 UiProjectModelTests.Ok(form);
 

@@ -82,7 +82,7 @@ namespace Hmi.UI.General.Permission
         
         /// <summary>
         /// Rebuilds PermissionList from the grid in row order, so grid row i becomes list index i.
-        /// Then it saves the whole list over the database. False when it stopped on a bad name.
+        /// Then it saves the whole list over the database. False when it stopped on a bad name or was cancelled.
         /// </summary>
         private bool CoverSql()
         {
@@ -124,8 +124,9 @@ namespace Hmi.UI.General.Permission
                 }
                 //覆盖数据库
                 HMIService.GetService<IUserService>().SaveHmiUserList(pmsManager.PermissionList);
+                return true;
             }
-            return true;
+            return false;
         }
 
         private void Form_Load(object sender, EventArgs e)
@@ -248,12 +249,12 @@ namespace Hmi.UI.General.Permission
             dataGridView1.EndEdit();
             if (modified && !CoverSql())
             {
-                // A bad name keeps the window open, its edits with it.
+                // A bad name or a cancelled save keeps the window open, its edits with it.
                 this.DialogResult = DialogResult.None;
                 return;
             }
 
-            // OK is set even when CoverSql was cancelled.
+            // OK is set when nothing changed or the list was saved.
             this.DialogResult = DialogResult.OK;
         }
 
