@@ -438,7 +438,7 @@ namespace Hmi.BaseTool
         {
             if (input == "0.0.0.0" || input == "127.0.0.1" || input == "0.0.0.0")
                 return true;
-            var IPRegex = new System.Text.RegularExpressions.Regex(@"([1-9]|[1-9]\d|1\d{2}|2[0-4]\d|25[0-5])(\.(\d|[1-9]\d|1\d{2}|2[0-4]\d|25[0-5])){3}");
+            var IPRegex = new System.Text.RegularExpressions.Regex(@"^([1-9]|[1-9]\d|1\d{2}|2[0-4]\d|25[0-5])(\.(\d|[1-9]\d|1\d{2}|2[0-4]\d|25[0-5])){3}$");
             var match = IPRegex.Match(input);
             return match.Success;
         }
