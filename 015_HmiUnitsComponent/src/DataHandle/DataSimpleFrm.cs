@@ -718,7 +718,8 @@ namespace Hmi.Units.Component.DataHandle
             if (newconfigInfo.Id != null) DataSimpleUnit.GetInformDic.Remove(newconfigInfo.Id);
             // The clone is tied to this dialog's WinNo and the selected group number.
             newconfigInfo = oldConfigInfo.Clone(newconfigInfo, this.UndoRedoManager.EditManager.ModelEditHandler, this.WinNo, int.Parse(cmbSimpleGroup.SelectedValue.ToString()));
-            newconfigInfo.Id = 1;
+            // The clone starts without an Id, as a new unit does, so no other unit's Id or entry is touched.
+            newconfigInfo.Id = null;
             if (newconfigInfo.Id != null) DataSimpleUnit.GetInformDic.Remove(newconfigInfo.Id);
             var sample = DetailsGet((newconfigInfo.SampleChannel as SimpleChannel));
             SetGetValueDicEx(sample);
