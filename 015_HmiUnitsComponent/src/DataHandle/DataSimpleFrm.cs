@@ -1216,9 +1216,9 @@ namespace Hmi.Units.Component.DataHandle
             //空间向量去除
             DBVarManager.Delete((dtUnit.SampleChannel as SimpleChannel).VarID, this.UndoRedoManager.EditManager.ModelEditHandler);
             DeleteTableUtils();
-            // Id is set to 0 before the entry is removed from GetInformDic.
-            dtUnit.Id = 0;
+            // The unit's own entry is removed from GetInformDic before its Id is set to 0.
             if (dtUnit.Id != null) DataSimpleUnit.GetInformDic.Remove(dtUnit.Id);
+            dtUnit.Id = 0;
         }
 
         private void DeleteVarInfos()
