@@ -90,6 +90,18 @@ namespace Hmi.Tests
             config.SaveConfigToFile();
             Assert.Equal(new[] { "B", "C" }, config.EditAlarmGroup);
             Assert.Equal(0, config.ConfigInfoLst[0].AlarmGroupNo);
+            // With no group yet, 添加 in the group menu adds the first one, shown in the list.
+            var none = new AlarmConfig();
+            using (var frm = new AlarmLoginFrm(none))
+            {
+                frm.Show();
+                UnitsDisplayTests.WithDialogs(() => { Field<ContextMenuStrip>(frm, "cmstAlarmGrp").Items[0].PerformClick(); return 0; }, add =>
+                {
+                    add.Controls.OfType<TextBox>().Single().Text = "A";
+                    UnitsDisplayTests.OkButton(add).PerformClick();
+                });
+                Assert.Equal("A", (Field<ComboBox>(frm, "cmbAlarmGroup").SelectedItem as AlarmGrp)?.Grpdes);
+            }
         }
 
         [Fact]

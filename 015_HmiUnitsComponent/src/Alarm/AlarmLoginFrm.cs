@@ -69,16 +69,12 @@ namespace Hmi.Units.Component.Alarm
          cmstAlarmGrp.Items.Add(ModifyAlarmGrp);
          cmstAlarmGrp.Items.Add(sleDel);
          cmstAlarmGrp.Items.Add(allDel);
-         // The menu handlers are attached only if at least one group exists when the dialog is
-         // built. With none, the items appear but do nothing for the life of this dialog.
-         if (_alarmConfig.SystemAlarmLst.Count > 0)
-         {
-            addAlarmGrp.Click += Add;
-            deleteAlarmGrp.Click += Delete;
-            ModifyAlarmGrp.Click += Modify;
-            sleDel.Click += DelAllAlarmVarinfo;
-            allDel.Click += DeleteAll;
-         }
+         // The menu handlers are attached even when no group exists yet, so 添加 can add the first.
+         addAlarmGrp.Click += Add;
+         deleteAlarmGrp.Click += Delete;
+         ModifyAlarmGrp.Click += Modify;
+         sleDel.Click += DelAllAlarmVarinfo;
+         allDel.Click += DeleteAll;
          SaveInfoInit();
          // SaveInfoInit sets StoragePosPanel.Checked before RegisterEvent wires CheckedChanged, so
          // the handler is called by hand here to bring the text box and mode in line with the box.
@@ -376,6 +372,8 @@ namespace Hmi.Units.Component.Alarm
          if (_permissionChecker.CheckModifyOrNot(AddBlockStyleFrm.handleType.Add, _alarmConfig.SystemAlarmLst.Count))
          {
             new AlarmGrp(this, _alarmConfig).ShowDialog();
+            // The combo lists the new group (the first one, when there was none).
+            RefreahDgv();
          }
       }
 
